@@ -1,0 +1,8 @@
+namespace SELTENIX.ADM
+{
+    internal interface ICacheDependency
+    {
+        string GetCacheDepedencyCommand();
+
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Linq;
+
+namespace SELTENIX.Core.Controls.AutoComplete
+{
+    /// <summary>
+    /// Flag values are powers of two so several buttons can be combined in one value.
+    /// </summary>
+    [Flags]
+    public enum ExtraActionButtons
+    {
+        None=0, Menu=1, Lookup=2, Down=4, Cancel=8, Edit=16, GetData=32
+    }
+}

@@ -1,0 +1,12 @@
+namespace SELTENIX.Core.Controls.Controls
+{
+    public enum PermissionStatusEnum
+    {
+        /// <summary>
+        /// On allows full use, ReadOnly allows viewing only, Off denies use.
+        /// </summary>
+        On
+        ,ReadOnly
+        , Off
+    }
+}

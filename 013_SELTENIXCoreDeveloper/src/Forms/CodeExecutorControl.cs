@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using SELTENIX.Core.Client.Interfaces;
+
+namespace SELTENIX.Core.Developer.Forms
+{
+    [FormControl(Name = "CodeExecutor", Description = "FormDescription", Presenter = typeof(QueryAnalyzerPresenter), InputElements = "InputFormElements")]
+    public partial class CodeExecutorControl : UserControl, ITransferrableView
+    {
+        #region Fields
+        private CodeExecutorPresenter _presenter = null;
+        #endregion
+        #region Ctors
+        public CodeExecutorControl()
+        {
+            InitializeComponent();
+            _presenter = new CodeExecutorPresenter(this);
+        }
+
+        #endregion
+    
+
+        #region ITransferrableView Members
+
+        public IList<Control> TransferrableControls
+        {
+            get { return null;}
+        }
+
+        #endregion
+
+        #region IView Members
+
+        public IPresenter IPresenter
+        {
+            get { return _presenter; }
+        }
+
+        #endregion
+
+        internal void AfterShow()
+        {
+            // The relative path resolves against the process working directory.
+            memoEdit1.Document.SyntaxFile = "LocalRepository\\Syntax\\CSharp.syn";
+        }
+
+        private void resultsGrid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            try{
+                var val = e.Value;
+            }
+            catch(Exception ex){
+                e.Value = ex.Message;
+            }
+        }
+
+        #region Methods
+        internal string GetCodeString()
+        {
+            return memoEdit1.BoundString;
+        }
+
+        internal void SetOutput(string p)
+        {
+            // This rebuilds the whole text from the start banner, so any earlier output is
+            // replaced, not appended. Before ExecutionStarted, the null banner concatenates as
+            // empty.
+            outputEdit.Text = startString + "\r\n[Output:]\r\n" + p;
+        }
+
+        internal void SetCode(string res)
+        {
+            memoEdit1.BoundString = res;
+        }
+
+        string startString;
+        string finishString;
+        internal void ExecutionStarted()
+        {
+            // The banner is stored so that every later SetOutput keeps it at the top.
+            this.startString = "---- [ Execution Started: " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " ] ----------";
+            this.finishString = null;
+            SetOutput("");
+            
+        }
+
+        internal void ExecutionFinished()
+        {
+            // This appends to the text already shown. Calling it twice adds two finish lines, and
+            // a later SetOutput drops this line.
+            this.outputEdit.Text = outputEdit.Text +
+                "\r\n---- [ Execution Finished: " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " ] ----------";
+        }
+        #endregion
+    }
+}

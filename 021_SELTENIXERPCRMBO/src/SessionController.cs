@@ -1,0 +1,57 @@
+using System;
+using SELTENIX.Core.Interfaces;
+using SELTENIX.ERP.CRM.BO.DAL;
+using SELTENIX.Core.Interfaces.Ops;
+
+namespace SELTENIX.ERP.CRM.BO
+{
+    /// <summary>
+    /// Aktualizuje informacje o aktywnej sesji w bazie danych
+    /// </summary>
+    public static class SessionController
+    {
+        /// <summary>
+        /// Czas ostatniej aktualizacji sesji
+        /// </summary>
+        private static DateTime lastUpdate;
+        /// <summary>
+        /// Aktualizuje aktywna sesje w nowym kontekscie
+        /// </summary>
+        internal static void UpdateSession()
+        {
+            // A separate context, disposed at once, keeps this update out of any caller's context.
+            using (DaLinqDataContext ctx = new DaLinqDataContext(ConstantsBusinessEntities.ConnectionString))
+            {
+                UpdateSession(ctx);
+            }
+        }
+        /// <summary>
+        /// Aktualizuje aktywna sesje, nie czesciej niz co 10 minut
+        /// </summary>
+        internal static void UpdateSession(DaLinqDataContext ctx)
+        {
+            SELTENIX.Core.Interfaces.ISession session = SELTENIX.Core.Interfaces.Sessions.Current;
+            // The lock keeps two threads from both passing the ten-minute check and writing at the
+            // same moment.
+            lock(lockobject)
+            { 
+              // lastUpdate is shared by the whole process, not kept per session, so one session's
+              // write also delays the next session's write by up to ten minutes.
+              if(lastUpdate.AddMinutes(10d)<DateTime.Now)
+              {
+                // The first call updates the activity time; if no row exists yet, it inserts one,
+                // using the same UTC time as its creation date.
+                ctx.ExecuteCommand(@"update dbo.sysAktywnaSesja set DataOstatniejAktywnosci={0} where UIDSesji={1}
+                                     if @@rowcount=0 begin
+                                        insert into dbo.sysAktywnaSesja (UIDSesji,DataUtworzenia,LoginUzytkownika)
+                                        values ({1},{0},{2})
+                                     end",DateTime.UtcNow, session.SessionId.ToString(), session.UserId);
+                // This uses local time for the throttle check while the database gets UTC; the two
+                // must not be mixed.
+                lastUpdate = DateTime.Now;
+              }
+            }
+        }
+        private static object lockobject = new object();
+    }
+}

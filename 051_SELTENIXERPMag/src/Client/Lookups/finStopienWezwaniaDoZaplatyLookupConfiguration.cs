@@ -1,0 +1,39 @@
+using System.Drawing;
+using SELTENIX.Core.Controls.AutoComplete;
+using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
+using SELTENIX.Core.Interfaces;
+using SELTENIX.ERP.Mag.BO;
+
+namespace SELTENIX.ERP.Mag.Client.Lookups
+{
+    public static class finStopienWezwaniaDoZaplatyLookupConfiguration
+    {
+        public static StandardOperators MakeStaticFreeQuery(AutoCompleteRepositoryItem repositoryItem)
+        {
+            return Common.MakeStaticFreeQuery(repositoryItem, typeof (finStopienWezwaniaDoZaplaty),
+                                              new finStopienWezwaniaDoZaplatyFullTextQuery(), new[] {"Nazwa"}, "Nazwa",
+                                              null);
+        }
+
+        public static void MakeStandardConfiguration(AutoCompleteRepositoryItem repositoryItem)
+        {
+            // The returned operators are kept so the results view can be adjusted after the common
+            // configuration is applied.
+            StandardOperators sorfq = MakeStaticFreeQuery(repositoryItem);
+
+            Common.ApplyConfigurations(repositoryItem, "Small");
+            repositoryItem.MakeActionButtons(ExtraActionButtons.Ok | ExtraActionButtons.Cancel, true);
+            repositoryItem.ExtraActionsOperator.Add(new AddNew()
+                                                        {
+                                                            OnPrepareObject =
+                                                                (ob, str) => ((finStopienWezwaniaDoZaplaty) ob).Nazwa
+                                                                             = str
+                                                        });
+            repositoryItem.ExtraActionsOperator.Add(new SelectInBrowser());
+            repositoryItem.EmptyResultsOperator = new EmptyResultsViewOperator();
+            sorfq.ResultsViewOperator.ShowHeader = false;
+            // Width 500 with height 0; the header is hidden since only the name column is shown.
+            sorfq.ResultsViewOperator.PopupSize = new Size(500, 0);
+        }
+    }
+}

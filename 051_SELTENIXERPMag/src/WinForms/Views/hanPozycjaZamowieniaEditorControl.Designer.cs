@@ -1,0 +1,808 @@
+namespace SELTENIX.ERP.Mag.WinForms.Views
+{
+    partial class hanPozycjaZamowieniaEditorControl
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.Windows.Forms.Label iloscZarezerwowanaLabel;
+            System.Windows.Forms.Label opisLabel;
+            SELTENIX.Core.Controls.AutoComplete.BusinessBindingOperator businessBindingOperator1 = new SELTENIX.Core.Controls.AutoComplete.BusinessBindingOperator();
+            SELTENIX.Core.Controls.AutoComplete.ValidationCancelledOperator validationCancelledOperator1 = new SELTENIX.Core.Controls.AutoComplete.ValidationCancelledOperator();
+            SELTENIX.Core.Controls.AutoComplete.BusinessBindingOperator businessBindingOperator2 = new SELTENIX.Core.Controls.AutoComplete.BusinessBindingOperator();
+            SELTENIX.Core.Controls.AutoComplete.ValidationCancelledOperator validationCancelledOperator2 = new SELTENIX.Core.Controls.AutoComplete.ValidationCancelledOperator();
+            SELTENIX.Core.Controls.AutoComplete.BusinessBindingOperator businessBindingOperator3 = new SELTENIX.Core.Controls.AutoComplete.BusinessBindingOperator();
+            SELTENIX.Core.Controls.AutoComplete.ValidationCancelledOperator validationCancelledOperator3 = new SELTENIX.Core.Controls.AutoComplete.ValidationCancelledOperator();
+            SELTENIX.Core.Controls.AutoComplete.BusinessBindingOperator businessBindingOperator4 = new SELTENIX.Core.Controls.AutoComplete.BusinessBindingOperator();
+            SELTENIX.Core.Controls.AutoComplete.ValidationCancelledOperator validationCancelledOperator4 = new SELTENIX.Core.Controls.AutoComplete.ValidationCancelledOperator();
+            SELTENIX.Core.Controls.AutoComplete.BusinessBindingOperator businessBindingOperator5 = new SELTENIX.Core.Controls.AutoComplete.BusinessBindingOperator();
+            SELTENIX.Core.Controls.AutoComplete.ValidationCancelledOperator validationCancelledOperator5 = new SELTENIX.Core.Controls.AutoComplete.ValidationCancelledOperator();
+            SELTENIX.Core.Controls.AutoComplete.BusinessBindingOperator businessBindingOperator6 = new SELTENIX.Core.Controls.AutoComplete.BusinessBindingOperator();
+            SELTENIX.Core.Controls.AutoComplete.ValidationCancelledOperator validationCancelledOperator6 = new SELTENIX.Core.Controls.AutoComplete.ValidationCancelledOperator();
+            this.TowarControl = new SELTENIX.Core.Controls.AutoComplete.AutoCompleteTextEditor();
+            this.BindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.JednostkaControl = new SELTENIX.Core.Controls.AutoComplete.AutoCompleteTextEditor();
+            this.TypCenyControl = new SELTENIX.Core.Controls.AutoComplete.AutoCompleteTextEditor();
+            this.StawkaVatControl = new SELTENIX.Core.Controls.AutoComplete.AutoCompleteTextEditor();
+            this.partiaControl = new SELTENIX.Core.Controls.AutoComplete.AutoCompleteTextEditor();
+            this.magazynControl = new SELTENIX.Core.Controls.AutoComplete.AutoCompleteTextEditor();
+            this.iloscLabel = new System.Windows.Forms.Label();
+            this.wartoscNettoLabel = new System.Windows.Forms.Label();
+            this.wartoscBruttoLabel = new System.Windows.Forms.Label();
+            this.WartoscBruttoControl = new DevExpress.XtraEditors.SpinEdit();
+            this.WartoscNettoControl = new DevExpress.XtraEditors.SpinEdit();
+            this.IloscControl = new DevExpress.XtraEditors.SpinEdit();
+            this.CenaNettoControl = new DevExpress.XtraEditors.SpinEdit();
+            this.CenaBruttoControl = new DevExpress.XtraEditors.SpinEdit();
+            this.RabatControl = new DevExpress.XtraEditors.SpinEdit();
+            this.CenaNettoPoRabacieControl = new DevExpress.XtraEditors.SpinEdit();
+            this.CenaBruttoPoRabacieControl = new DevExpress.XtraEditors.SpinEdit();
+            this.IloscZarezerwowanaControl = new DevExpress.XtraEditors.SpinEdit();
+            this.OpisControl = new DevExpress.XtraEditors.MemoEdit();
+            this.extendedErrorProvider = new SELTENIX.Core.Controls.Controls.ExtendedErrorProvider(this.components);
+            this.dataWaznosciDateEdit = new DevExpress.XtraEditors.DateEdit();
+            this.WagaBruttoControl = new DevExpress.XtraEditors.SpinEdit();
+            this.ParametryControlReal = new DevExpress.XtraNavBar.NavBarControl();
+            this.partieControl = new SELTENIX.Core.Controls.Controls.GinaGridControl();
+            this.magSpecyfikacjaPartiiDokumentusBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.partieView = new SELTENIX.Core.Controls.Controls.GinaGridView();
+            this.colNumerPartii = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colDataWaznosci = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colIlosc = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemSpinEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit();
+            this.colData1 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colData2 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colTekst1 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colTekst2 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colParametry = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colKodKreskowy = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colIloscZarezerwowana = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colIloscZrealizowana = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colWariant = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.ParametryControl = new SELTENIX.Core.Controls.Controls.GinaPanel();
+            iloscZarezerwowanaLabel = new System.Windows.Forms.Label();
+            opisLabel = new System.Windows.Forms.Label();
+            ((System.ComponentModel.ISupportInitialize)(this.TowarControl.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.JednostkaControl.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.TypCenyControl.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.StawkaVatControl.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.partiaControl.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.magazynControl.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.WartoscBruttoControl.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.WartoscNettoControl.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.IloscControl.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CenaNettoControl.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CenaBruttoControl.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.RabatControl.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CenaNettoPoRabacieControl.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CenaBruttoPoRabacieControl.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.IloscZarezerwowanaControl.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.OpisControl.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.extendedErrorProvider)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataWaznosciDateEdit.Properties.VistaTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataWaznosciDateEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.WagaBruttoControl.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ParametryControlReal)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.partieControl)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.magSpecyfikacjaPartiiDokumentusBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.partieView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemSpinEdit1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ParametryControl)).BeginInit();
+            this.ParametryControl.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // iloscZarezerwowanaLabel
+            // 
+            iloscZarezerwowanaLabel.AutoSize = true;
+            iloscZarezerwowanaLabel.Location = new System.Drawing.Point(94, 266);
+            iloscZarezerwowanaLabel.Name = "iloscZarezerwowanaLabel";
+            iloscZarezerwowanaLabel.Size = new System.Drawing.Size(111, 13);
+            iloscZarezerwowanaLabel.TabIndex = 23;
+            iloscZarezerwowanaLabel.Text = "Ilosc Zarezerwowana:";
+            // 
+            // opisLabel
+            // 
+            opisLabel.AutoSize = true;
+            opisLabel.Location = new System.Drawing.Point(354, 67);
+            opisLabel.Name = "opisLabel";
+            opisLabel.Size = new System.Drawing.Size(31, 13);
+            opisLabel.TabIndex = 24;
+            opisLabel.Text = "Opis:";
+            // 
+            // TowarControl
+            // 
+            this.TowarControl.BusinessBindingOperator = businessBindingOperator1;
+            this.TowarControl.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.BindingSource, "Nazwa", true));
+            this.TowarControl.EmptyResultsOperator = null;
+            this.TowarControl.ExtraActionsOperator = null;
+            this.TowarControl.IsAccepting = false;
+            this.TowarControl.IsValidating = false;
+            this.TowarControl.Location = new System.Drawing.Point(3, 3);
+            this.TowarControl.Name = "TowarControl";
+            this.TowarControl.Properties.AcceptLookupText = false;
+            this.TowarControl.Properties.ActLikePopupLink = false;
+            this.TowarControl.Properties.BusinessBindingOperator = businessBindingOperator1;
+            this.TowarControl.Properties.CustomReadOnly = false;
+            this.TowarControl.Properties.CustomValidationFirst = false;
+            this.TowarControl.Properties.ExtraActionsOperator = null;
+            this.TowarControl.Properties.QueryOperator = null;
+            this.TowarControl.QueryOperator = null;
+            this.TowarControl.ResultsViewOperator = null;
+            this.TowarControl.Size = new System.Drawing.Size(265, 20);
+            this.TowarControl.TabIndex = 9;
+            this.TowarControl.UniqueId = null;
+            validationCancelledOperator1.Editor = this.TowarControl;
+            this.TowarControl.ValidationCancelledOperator = validationCancelledOperator1;
+            this.TowarControl.EditValueChanged += new System.EventHandler(this.TowarControl_EditValueChanged);
+            // 
+            // BindingSource
+            // 
+            this.BindingSource.DataSource = typeof(SELTENIX.ERP.Mag.BO.hanPozycjaZamowienia);
+            this.BindingSource.CurrentChanged += new System.EventHandler(this.BindingSource_CurrentChanged);
+            // 
+            // JednostkaControl
+            // 
+            this.JednostkaControl.BusinessBindingOperator = businessBindingOperator2;
+            this.JednostkaControl.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.BindingSource, "NazwaJednostkiMiary", true));
+            this.JednostkaControl.EmptyResultsOperator = null;
+            this.JednostkaControl.ExtraActionsOperator = null;
+            this.JednostkaControl.IsAccepting = false;
+            this.JednostkaControl.IsValidating = false;
+            this.JednostkaControl.Location = new System.Drawing.Point(202, 29);
+            this.JednostkaControl.Name = "JednostkaControl";
+            this.JednostkaControl.Properties.AcceptLookupText = false;
+            this.JednostkaControl.Properties.ActLikePopupLink = false;
+            this.JednostkaControl.Properties.BusinessBindingOperator = businessBindingOperator2;
+            this.JednostkaControl.Properties.CustomReadOnly = false;
+            this.JednostkaControl.Properties.CustomValidationFirst = false;
+            this.JednostkaControl.Properties.ExtraActionsOperator = null;
+            this.JednostkaControl.Properties.QueryOperator = null;
+            this.JednostkaControl.QueryOperator = null;
+            this.JednostkaControl.ResultsViewOperator = null;
+            this.JednostkaControl.Size = new System.Drawing.Size(66, 20);
+            this.JednostkaControl.TabIndex = 13;
+            this.JednostkaControl.UniqueId = null;
+            validationCancelledOperator2.Editor = this.JednostkaControl;
+            this.JednostkaControl.ValidationCancelledOperator = validationCancelledOperator2;
+            // 
+            // TypCenyControl
+            // 
+            this.TypCenyControl.BusinessBindingOperator = businessBindingOperator3;
+            this.TypCenyControl.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.BindingSource, "NazwaTypuCeny", true));
+            this.TypCenyControl.EmptyResultsOperator = null;
+            this.TypCenyControl.ExtraActionsOperator = null;
+            this.TypCenyControl.IsAccepting = false;
+            this.TypCenyControl.IsValidating = false;
+            this.TypCenyControl.Location = new System.Drawing.Point(104, 159);
+            this.TypCenyControl.Name = "TypCenyControl";
+            this.TypCenyControl.Properties.AcceptLookupText = false;
+            this.TypCenyControl.Properties.ActLikePopupLink = false;
+            this.TypCenyControl.Properties.BusinessBindingOperator = businessBindingOperator3;
+            this.TypCenyControl.Properties.CustomReadOnly = false;
+            this.TypCenyControl.Properties.CustomValidationFirst = false;
+            this.TypCenyControl.Properties.ExtraActionsOperator = null;
+            this.TypCenyControl.Properties.QueryOperator = null;
+            this.TypCenyControl.QueryOperator = null;
+            this.TypCenyControl.ResultsViewOperator = null;
+            this.TypCenyControl.Size = new System.Drawing.Size(164, 20);
+            this.TypCenyControl.TabIndex = 18;
+            this.TypCenyControl.UniqueId = null;
+            validationCancelledOperator3.Editor = this.TypCenyControl;
+            this.TypCenyControl.ValidationCancelledOperator = validationCancelledOperator3;
+            // 
+            // StawkaVatControl
+            // 
+            this.StawkaVatControl.BusinessBindingOperator = businessBindingOperator4;
+            this.StawkaVatControl.DataBindings.Add(new System.Windows.Forms.Binding("UniqueId", this.BindingSource, "IdStawkiVat", true));
+            this.StawkaVatControl.EmptyResultsOperator = null;
+            this.StawkaVatControl.ExtraActionsOperator = null;
+            this.StawkaVatControl.IsAccepting = false;
+            this.StawkaVatControl.IsValidating = false;
+            this.StawkaVatControl.Location = new System.Drawing.Point(202, 185);
+            this.StawkaVatControl.Name = "StawkaVatControl";
+            this.StawkaVatControl.Properties.AcceptLookupText = false;
+            this.StawkaVatControl.Properties.ActLikePopupLink = false;
+            this.StawkaVatControl.Properties.BusinessBindingOperator = businessBindingOperator4;
+            this.StawkaVatControl.Properties.CustomReadOnly = false;
+            this.StawkaVatControl.Properties.CustomValidationFirst = false;
+            this.StawkaVatControl.Properties.ExtraActionsOperator = null;
+            this.StawkaVatControl.Properties.QueryOperator = null;
+            this.StawkaVatControl.QueryOperator = null;
+            this.StawkaVatControl.ResultsViewOperator = null;
+            this.StawkaVatControl.Size = new System.Drawing.Size(66, 20);
+            this.StawkaVatControl.TabIndex = 19;
+            this.StawkaVatControl.UniqueId = null;
+            validationCancelledOperator4.Editor = this.StawkaVatControl;
+            this.StawkaVatControl.ValidationCancelledOperator = validationCancelledOperator4;
+            // 
+            // partiaControl
+            // 
+            this.partiaControl.BusinessBindingOperator = businessBindingOperator5;
+            this.partiaControl.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.BindingSource, "NumerPartii", true));
+            this.partiaControl.DataBindings.Add(new System.Windows.Forms.Binding("UniqueId", this.BindingSource, "IdPartii", true));
+            this.partiaControl.EmptyResultsOperator = null;
+            this.partiaControl.ExtraActionsOperator = null;
+            this.partiaControl.IsAccepting = false;
+            this.partiaControl.IsValidating = false;
+            this.partiaControl.Location = new System.Drawing.Point(226, 325);
+            this.partiaControl.Name = "partiaControl";
+            this.partiaControl.Properties.AcceptLookupText = false;
+            this.partiaControl.Properties.ActLikePopupLink = false;
+            this.partiaControl.Properties.BusinessBindingOperator = businessBindingOperator5;
+            this.partiaControl.Properties.CustomReadOnly = false;
+            this.partiaControl.Properties.CustomValidationFirst = false;
+            this.partiaControl.Properties.ExtraActionsOperator = null;
+            this.partiaControl.Properties.QueryOperator = null;
+            this.partiaControl.QueryOperator = null;
+            this.partiaControl.ResultsViewOperator = null;
+            this.partiaControl.Size = new System.Drawing.Size(265, 20);
+            this.partiaControl.TabIndex = 31;
+            this.partiaControl.UniqueId = null;
+            validationCancelledOperator5.Editor = this.partiaControl;
+            this.partiaControl.ValidationCancelledOperator = validationCancelledOperator5;
+            // 
+            // magazynControl
+            // 
+            this.magazynControl.BusinessBindingOperator = businessBindingOperator6;
+            this.magazynControl.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.BindingSource, "SymbolMagazynu", true));
+            this.magazynControl.EmptyResultsOperator = null;
+            this.magazynControl.ExtraActionsOperator = null;
+            this.magazynControl.IsAccepting = false;
+            this.magazynControl.IsValidating = false;
+            this.magazynControl.Location = new System.Drawing.Point(226, 351);
+            this.magazynControl.Name = "magazynControl";
+            this.magazynControl.Properties.AcceptLookupText = false;
+            this.magazynControl.Properties.ActLikePopupLink = false;
+            this.magazynControl.Properties.BusinessBindingOperator = businessBindingOperator6;
+            this.magazynControl.Properties.CustomReadOnly = false;
+            this.magazynControl.Properties.CustomValidationFirst = false;
+            this.magazynControl.Properties.ExtraActionsOperator = null;
+            this.magazynControl.Properties.QueryOperator = null;
+            this.magazynControl.QueryOperator = null;
+            this.magazynControl.ResultsViewOperator = null;
+            this.magazynControl.Size = new System.Drawing.Size(265, 20);
+            this.magazynControl.TabIndex = 32;
+            this.magazynControl.UniqueId = null;
+            validationCancelledOperator6.Editor = this.magazynControl;
+            this.magazynControl.ValidationCancelledOperator = validationCancelledOperator6;
+            // 
+            // iloscLabel
+            // 
+            this.iloscLabel.AutoSize = true;
+            this.iloscLabel.Location = new System.Drawing.Point(130, 58);
+            this.iloscLabel.Name = "iloscLabel";
+            this.iloscLabel.Size = new System.Drawing.Size(32, 13);
+            this.iloscLabel.TabIndex = 13;
+            this.iloscLabel.Text = "Ilosc:";
+            // 
+            // wartoscNettoLabel
+            // 
+            this.wartoscNettoLabel.AutoSize = true;
+            this.wartoscNettoLabel.Location = new System.Drawing.Point(306, 6);
+            this.wartoscNettoLabel.Name = "wartoscNettoLabel";
+            this.wartoscNettoLabel.Size = new System.Drawing.Size(79, 13);
+            this.wartoscNettoLabel.TabIndex = 19;
+            this.wartoscNettoLabel.Text = "Wartosc Netto:";
+            // 
+            // wartoscBruttoLabel
+            // 
+            this.wartoscBruttoLabel.AutoSize = true;
+            this.wartoscBruttoLabel.Location = new System.Drawing.Point(304, 32);
+            this.wartoscBruttoLabel.Name = "wartoscBruttoLabel";
+            this.wartoscBruttoLabel.Size = new System.Drawing.Size(81, 13);
+            this.wartoscBruttoLabel.TabIndex = 20;
+            this.wartoscBruttoLabel.Text = "Wartosc Brutto:";
+            // 
+            // WartoscBruttoControl
+            // 
+            this.WartoscBruttoControl.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.BindingSource, "WartoscBrutto", true));
+            this.WartoscBruttoControl.EditValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.WartoscBruttoControl.Location = new System.Drawing.Point(391, 29);
+            this.WartoscBruttoControl.Name = "WartoscBruttoControl";
+            this.WartoscBruttoControl.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.WartoscBruttoControl.Properties.ReadOnly = true;
+            this.WartoscBruttoControl.Size = new System.Drawing.Size(100, 20);
+            this.WartoscBruttoControl.TabIndex = 21;
+            this.WartoscBruttoControl.TabStop = false;
+            // 
+            // WartoscNettoControl
+            // 
+            this.WartoscNettoControl.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.BindingSource, "WartoscNetto", true));
+            this.WartoscNettoControl.EditValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.WartoscNettoControl.Location = new System.Drawing.Point(391, 3);
+            this.WartoscNettoControl.Name = "WartoscNettoControl";
+            this.WartoscNettoControl.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.WartoscNettoControl.Properties.ReadOnly = true;
+            this.WartoscNettoControl.Size = new System.Drawing.Size(100, 20);
+            this.WartoscNettoControl.TabIndex = 20;
+            this.WartoscNettoControl.TabStop = false;
+            // 
+            // IloscControl
+            // 
+            this.IloscControl.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.BindingSource, "Ilosc", true));
+            this.IloscControl.EditValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.IloscControl.Location = new System.Drawing.Point(168, 55);
+            this.IloscControl.Name = "IloscControl";
+            this.IloscControl.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            this.IloscControl.Properties.Appearance.Options.UseFont = true;
+            this.IloscControl.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.IloscControl.Properties.MaxValue = new decimal(new int[] {
+            1000000,
+            0,
+            0,
+            0});
+            this.IloscControl.Size = new System.Drawing.Size(100, 26);
+            this.IloscControl.TabIndex = 14;
+            this.IloscControl.InvalidValue += new DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler(this.IloscControl_InvalidValue);
+            this.IloscControl.Leave += new System.EventHandler(this.IloscControl_Leave);
+            this.IloscControl.Validating += new System.ComponentModel.CancelEventHandler(this.IloscControl_Validating);
+            // 
+            // CenaNettoControl
+            // 
+            this.CenaNettoControl.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.BindingSource, "CenaNetto", true));
+            this.CenaNettoControl.EditValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.CenaNettoControl.Location = new System.Drawing.Point(168, 81);
+            this.CenaNettoControl.Name = "CenaNettoControl";
+            this.CenaNettoControl.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.CenaNettoControl.Properties.MaxValue = new decimal(new int[] {
+            1000000,
+            0,
+            0,
+            0});
+            this.CenaNettoControl.Size = new System.Drawing.Size(100, 20);
+            this.CenaNettoControl.TabIndex = 15;
+            this.CenaNettoControl.Leave += new System.EventHandler(this.CenaNettoControl_Leave);
+            // 
+            // CenaBruttoControl
+            // 
+            this.CenaBruttoControl.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.BindingSource, "CenaBrutto", true));
+            this.CenaBruttoControl.EditValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.CenaBruttoControl.Location = new System.Drawing.Point(168, 107);
+            this.CenaBruttoControl.Name = "CenaBruttoControl";
+            this.CenaBruttoControl.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.CenaBruttoControl.Properties.MaxValue = new decimal(new int[] {
+            1000000,
+            0,
+            0,
+            0});
+            this.CenaBruttoControl.Size = new System.Drawing.Size(100, 20);
+            this.CenaBruttoControl.TabIndex = 16;
+            this.CenaBruttoControl.Leave += new System.EventHandler(this.CenaBruttoControl_Leave);
+            // 
+            // RabatControl
+            // 
+            this.RabatControl.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.BindingSource, "Rabat", true));
+            this.RabatControl.EditValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.RabatControl.Location = new System.Drawing.Point(168, 133);
+            this.RabatControl.Name = "RabatControl";
+            this.RabatControl.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.RabatControl.Properties.MaxValue = new decimal(new int[] {
+            99,
+            0,
+            0,
+            0});
+            this.RabatControl.Properties.MinValue = new decimal(new int[] {
+            99,
+            0,
+            0,
+            -2147483648});
+            this.RabatControl.Size = new System.Drawing.Size(100, 20);
+            this.RabatControl.TabIndex = 17;
+            // 
+            // CenaNettoPoRabacieControl
+            // 
+            this.CenaNettoPoRabacieControl.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.BindingSource, "CenaNettoPoRabacie", true));
+            this.CenaNettoPoRabacieControl.EditValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.CenaNettoPoRabacieControl.Location = new System.Drawing.Point(211, 211);
+            this.CenaNettoPoRabacieControl.Name = "CenaNettoPoRabacieControl";
+            this.CenaNettoPoRabacieControl.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.CenaNettoPoRabacieControl.Properties.ReadOnly = true;
+            this.CenaNettoPoRabacieControl.Size = new System.Drawing.Size(100, 20);
+            this.CenaNettoPoRabacieControl.TabIndex = 22;
+            this.CenaNettoPoRabacieControl.TabStop = false;
+            // 
+            // CenaBruttoPoRabacieControl
+            // 
+            this.CenaBruttoPoRabacieControl.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.BindingSource, "CenaBruttoPoRabacie", true));
+            this.CenaBruttoPoRabacieControl.EditValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.CenaBruttoPoRabacieControl.Location = new System.Drawing.Point(211, 237);
+            this.CenaBruttoPoRabacieControl.Name = "CenaBruttoPoRabacieControl";
+            this.CenaBruttoPoRabacieControl.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.CenaBruttoPoRabacieControl.Properties.ReadOnly = true;
+            this.CenaBruttoPoRabacieControl.Size = new System.Drawing.Size(100, 20);
+            this.CenaBruttoPoRabacieControl.TabIndex = 23;
+            this.CenaBruttoPoRabacieControl.TabStop = false;
+            // 
+            // IloscZarezerwowanaControl
+            // 
+            this.IloscZarezerwowanaControl.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.BindingSource, "IloscZarezerwowana", true));
+            this.IloscZarezerwowanaControl.EditValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.IloscZarezerwowanaControl.Location = new System.Drawing.Point(211, 263);
+            this.IloscZarezerwowanaControl.Name = "IloscZarezerwowanaControl";
+            this.IloscZarezerwowanaControl.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.IloscZarezerwowanaControl.Size = new System.Drawing.Size(100, 20);
+            this.IloscZarezerwowanaControl.TabIndex = 24;
+            this.IloscZarezerwowanaControl.InvalidValue += new DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler(this.IloscZarezerwowanaControl_InvalidValue);
+            this.IloscZarezerwowanaControl.Validating += new System.ComponentModel.CancelEventHandler(this.IloscZarezerwowanaControl_Validating);
+            // 
+            // OpisControl
+            // 
+            this.OpisControl.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.BindingSource, "Opis", true));
+            this.OpisControl.Location = new System.Drawing.Point(391, 64);
+            this.OpisControl.Name = "OpisControl";
+            this.OpisControl.Size = new System.Drawing.Size(100, 20);
+            this.OpisControl.TabIndex = 25;
+            this.OpisControl.TabStop = false;
+            // 
+            // extendedErrorProvider
+            // 
+            this.extendedErrorProvider.ContainerControl = this;
+            this.extendedErrorProvider.DataMember = "";
+            this.extendedErrorProvider.DataSource = this.BindingSource;
+            // 
+            // dataWaznosciDateEdit
+            // 
+            this.dataWaznosciDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.BindingSource, "DataWaznosci", true));
+            this.dataWaznosciDateEdit.EditValue = null;
+            this.dataWaznosciDateEdit.Location = new System.Drawing.Point(391, 377);
+            this.dataWaznosciDateEdit.Name = "dataWaznosciDateEdit";
+            this.dataWaznosciDateEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.dataWaznosciDateEdit.Properties.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.dataWaznosciDateEdit.Size = new System.Drawing.Size(100, 20);
+            this.dataWaznosciDateEdit.TabIndex = 30;
+            // 
+            // WagaBruttoControl
+            // 
+            this.WagaBruttoControl.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.BindingSource, "WagaBrutto", true));
+            this.WagaBruttoControl.EditValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.WagaBruttoControl.Location = new System.Drawing.Point(391, 259);
+            this.WagaBruttoControl.Name = "WagaBruttoControl";
+            this.WagaBruttoControl.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.WagaBruttoControl.Properties.MaxValue = new decimal(new int[] {
+            1000000,
+            0,
+            0,
+            0});
+            this.WagaBruttoControl.Size = new System.Drawing.Size(100, 20);
+            this.WagaBruttoControl.TabIndex = 33;
+            // 
+            // ParametryControlReal
+            // 
+            this.ParametryControlReal.ActiveGroup = null;
+            this.ParametryControlReal.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ParametryControlReal.Location = new System.Drawing.Point(2, 2);
+            this.ParametryControlReal.Name = "ParametryControlReal";
+            this.ParametryControlReal.OptionsNavPane.ExpandedWidth = 313;
+            this.ParametryControlReal.Size = new System.Drawing.Size(313, 153);
+            this.ParametryControlReal.SkinExplorerBarViewScrollStyle = DevExpress.XtraNavBar.SkinExplorerBarViewScrollStyle.ScrollBar;
+            this.ParametryControlReal.TabIndex = 126;
+            this.ParametryControlReal.Text = "navBarControl1";
+            this.ParametryControlReal.Visible = false;
+            // 
+            // partieControl
+            // 
+            this.partieControl.DataSource = this.magSpecyfikacjaPartiiDokumentusBindingSource;
+            this.partieControl.Location = new System.Drawing.Point(516, 7);
+            this.partieControl.MainView = this.partieView;
+            this.partieControl.Name = "partieControl";
+            this.partieControl.PermissionStatus = SELTENIX.Core.Controls.Controls.PermissionStatusEnum.Default;
+            this.partieControl.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.repositoryItemSpinEdit1});
+            this.partieControl.Size = new System.Drawing.Size(347, 214);
+            this.partieControl.TabIndex = 127;
+            this.partieControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.partieView});
+            // 
+            // magSpecyfikacjaPartiiDokumentusBindingSource
+            // 
+            this.magSpecyfikacjaPartiiDokumentusBindingSource.DataMember = "magSpecyfikacjaPartiiDokumentus";
+            this.magSpecyfikacjaPartiiDokumentusBindingSource.DataSource = this.BindingSource;
+            // 
+            // partieView
+            // 
+            this.partieView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colNumerPartii,
+            this.colDataWaznosci,
+            this.colIlosc,
+            this.colData1,
+            this.colData2,
+            this.colTekst1,
+            this.colTekst2,
+            this.colParametry,
+            this.colKodKreskowy,
+            this.colIloscZarezerwowana,
+            this.colIloscZrealizowana,
+            this.colWariant});
+            this.partieView.DontShowBoInformations = false;
+            this.partieView.GridControl = this.partieControl;
+            this.partieView.Name = "partieView";
+            this.partieView.OptionsDetail.AllowZoomDetail = false;
+            this.partieView.OptionsDetail.EnableMasterViewMode = false;
+            this.partieView.OptionsDetail.ShowDetailTabs = false;
+            this.partieView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+            this.partieView.OptionsView.ShowDetailButtons = false;
+            // 
+            // colNumerPartii
+            // 
+            this.colNumerPartii.FieldName = "NumerPartii";
+            this.colNumerPartii.Name = "colNumerPartii";
+            this.colNumerPartii.Visible = true;
+            this.colNumerPartii.VisibleIndex = 0;
+            // 
+            // colDataWaznosci
+            // 
+            this.colDataWaznosci.FieldName = "DataWaznosci";
+            this.colDataWaznosci.Name = "colDataWaznosci";
+            this.colDataWaznosci.Visible = true;
+            this.colDataWaznosci.VisibleIndex = 1;
+            // 
+            // colIlosc
+            // 
+            this.colIlosc.ColumnEdit = this.repositoryItemSpinEdit1;
+            this.colIlosc.FieldName = "Ilosc";
+            this.colIlosc.Name = "colIlosc";
+            this.colIlosc.Visible = true;
+            this.colIlosc.VisibleIndex = 2;
+            // 
+            // repositoryItemSpinEdit1
+            // 
+            this.repositoryItemSpinEdit1.AutoHeight = false;
+            this.repositoryItemSpinEdit1.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.repositoryItemSpinEdit1.Name = "repositoryItemSpinEdit1";
+            // 
+            // colData1
+            // 
+            this.colData1.FieldName = "Data1";
+            this.colData1.Name = "colData1";
+            this.colData1.Visible = true;
+            this.colData1.VisibleIndex = 3;
+            // 
+            // colData2
+            // 
+            this.colData2.FieldName = "Data2";
+            this.colData2.Name = "colData2";
+            this.colData2.Visible = true;
+            this.colData2.VisibleIndex = 4;
+            // 
+            // colTekst1
+            // 
+            this.colTekst1.FieldName = "Tekst1";
+            this.colTekst1.Name = "colTekst1";
+            this.colTekst1.Visible = true;
+            this.colTekst1.VisibleIndex = 5;
+            // 
+            // colTekst2
+            // 
+            this.colTekst2.FieldName = "Tekst2";
+            this.colTekst2.Name = "colTekst2";
+            this.colTekst2.Visible = true;
+            this.colTekst2.VisibleIndex = 6;
+            // 
+            // colParametry
+            // 
+            this.colParametry.FieldName = "Parametry";
+            this.colParametry.Name = "colParametry";
+            this.colParametry.OptionsColumn.AllowEdit = false;
+            this.colParametry.OptionsColumn.ReadOnly = true;
+            this.colParametry.Visible = true;
+            this.colParametry.VisibleIndex = 7;
+            // 
+            // colKodKreskowy
+            // 
+            this.colKodKreskowy.FieldName = "KodKreskowy";
+            this.colKodKreskowy.Name = "colKodKreskowy";
+            this.colKodKreskowy.Visible = true;
+            this.colKodKreskowy.VisibleIndex = 8;
+            // 
+            // colIloscZarezerwowana
+            // 
+            this.colIloscZarezerwowana.ColumnEdit = this.repositoryItemSpinEdit1;
+            this.colIloscZarezerwowana.FieldName = "IloscZarezerwowana";
+            this.colIloscZarezerwowana.Name = "colIloscZarezerwowana";
+            this.colIloscZarezerwowana.OptionsColumn.AllowEdit = false;
+            this.colIloscZarezerwowana.OptionsColumn.ReadOnly = true;
+            this.colIloscZarezerwowana.Visible = true;
+            this.colIloscZarezerwowana.VisibleIndex = 9;
+            // 
+            // colIloscZrealizowana
+            // 
+            this.colIloscZrealizowana.ColumnEdit = this.repositoryItemSpinEdit1;
+            this.colIloscZrealizowana.FieldName = "IloscZrealizowana";
+            this.colIloscZrealizowana.Name = "colIloscZrealizowana";
+            this.colIloscZrealizowana.OptionsColumn.AllowEdit = false;
+            this.colIloscZrealizowana.OptionsColumn.ReadOnly = true;
+            this.colIloscZrealizowana.Visible = true;
+            this.colIloscZrealizowana.VisibleIndex = 10;
+            // 
+            // colWariant
+            // 
+            this.colWariant.FieldName = "Wariant";
+            this.colWariant.Name = "colWariant";
+            this.colWariant.Visible = true;
+            this.colWariant.VisibleIndex = 11;
+            // 
+            // ParametryControl
+            // 
+            this.ParametryControl.Bindable1 = null;
+            this.ParametryControl.ChildrenAutoConfiguration = false;
+            this.ParametryControl.Controls.Add(this.ParametryControlReal);
+            this.ParametryControl.Location = new System.Drawing.Point(519, 240);
+            this.ParametryControl.Name = "ParametryControl";
+            this.ParametryControl.Size = new System.Drawing.Size(317, 157);
+            this.ParametryControl.TabIndex = 0;
+            // 
+            // hanPozycjaZamowieniaEditorControl
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.ParametryControl);
+            this.Controls.Add(this.partieControl);
+            this.Controls.Add(this.WagaBruttoControl);
+            this.Controls.Add(this.magazynControl);
+            this.Controls.Add(this.partiaControl);
+            this.Controls.Add(this.dataWaznosciDateEdit);
+            this.Controls.Add(opisLabel);
+            this.Controls.Add(iloscZarezerwowanaLabel);
+            this.Controls.Add(this.IloscZarezerwowanaControl);
+            this.Controls.Add(this.CenaBruttoPoRabacieControl);
+            this.Controls.Add(this.CenaNettoPoRabacieControl);
+            this.Controls.Add(this.wartoscBruttoLabel);
+            this.Controls.Add(this.WartoscBruttoControl);
+            this.Controls.Add(this.wartoscNettoLabel);
+            this.Controls.Add(this.StawkaVatControl);
+            this.Controls.Add(this.TypCenyControl);
+            this.Controls.Add(this.iloscLabel);
+            this.Controls.Add(this.JednostkaControl);
+            this.Controls.Add(this.TowarControl);
+            this.Controls.Add(this.WartoscNettoControl);
+            this.Controls.Add(this.IloscControl);
+            this.Controls.Add(this.CenaNettoControl);
+            this.Controls.Add(this.CenaBruttoControl);
+            this.Controls.Add(this.RabatControl);
+            this.Controls.Add(this.OpisControl);
+            this.Name = "hanPozycjaZamowieniaEditorControl";
+            this.Size = new System.Drawing.Size(903, 509);
+            ((System.ComponentModel.ISupportInitialize)(this.TowarControl.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.JednostkaControl.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.TypCenyControl.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.StawkaVatControl.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.partiaControl.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.magazynControl.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.WartoscBruttoControl.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.WartoscNettoControl.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.IloscControl.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CenaNettoControl.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CenaBruttoControl.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.RabatControl.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CenaNettoPoRabacieControl.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CenaBruttoPoRabacieControl.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.IloscZarezerwowanaControl.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.OpisControl.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.extendedErrorProvider)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataWaznosciDateEdit.Properties.VistaTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataWaznosciDateEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.WagaBruttoControl.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ParametryControlReal)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.partieControl)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.magSpecyfikacjaPartiiDokumentusBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.partieView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemSpinEdit1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ParametryControl)).EndInit();
+            this.ParametryControl.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        public SELTENIX.Core.Controls.AutoComplete.AutoCompleteTextEditor TowarControl;
+        public SELTENIX.Core.Controls.AutoComplete.AutoCompleteTextEditor JednostkaControl;
+        public SELTENIX.Core.Controls.AutoComplete.AutoCompleteTextEditor TypCenyControl;
+        public SELTENIX.Core.Controls.AutoComplete.AutoCompleteTextEditor StawkaVatControl;
+        private DevExpress.XtraEditors.SpinEdit WartoscBruttoControl;
+        private DevExpress.XtraEditors.SpinEdit WartoscNettoControl;
+        private DevExpress.XtraEditors.SpinEdit IloscControl;
+        private DevExpress.XtraEditors.SpinEdit CenaNettoControl;
+        private DevExpress.XtraEditors.SpinEdit CenaBruttoControl;
+        private DevExpress.XtraEditors.SpinEdit RabatControl;
+        private DevExpress.XtraEditors.SpinEdit CenaNettoPoRabacieControl;
+        private DevExpress.XtraEditors.SpinEdit CenaBruttoPoRabacieControl;
+        private System.Windows.Forms.Label iloscLabel;
+        private System.Windows.Forms.Label wartoscNettoLabel;
+        private System.Windows.Forms.Label wartoscBruttoLabel;
+        private DevExpress.XtraEditors.SpinEdit IloscZarezerwowanaControl;
+        private DevExpress.XtraEditors.MemoEdit OpisControl;
+        private SELTENIX.Core.Controls.Controls.ExtendedErrorProvider extendedErrorProvider;
+        public SELTENIX.Core.Controls.AutoComplete.AutoCompleteTextEditor partiaControl;
+        private DevExpress.XtraEditors.DateEdit dataWaznosciDateEdit;
+        public SELTENIX.Core.Controls.AutoComplete.AutoCompleteTextEditor magazynControl;
+        private DevExpress.XtraEditors.SpinEdit WagaBruttoControl;
+        private DevExpress.XtraNavBar.NavBarControl ParametryControlReal;
+        public SELTENIX.Core.Controls.Controls.GinaGridControl partieControl;
+        private SELTENIX.Core.Controls.Controls.GinaGridView partieView;
+        private DevExpress.XtraGrid.Columns.GridColumn colNumerPartii;
+        private DevExpress.XtraGrid.Columns.GridColumn colDataWaznosci;
+        private DevExpress.XtraGrid.Columns.GridColumn colIlosc;
+        private DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit repositoryItemSpinEdit1;
+        private DevExpress.XtraGrid.Columns.GridColumn colData1;
+        private DevExpress.XtraGrid.Columns.GridColumn colData2;
+        private DevExpress.XtraGrid.Columns.GridColumn colTekst1;
+        private DevExpress.XtraGrid.Columns.GridColumn colTekst2;
+        private DevExpress.XtraGrid.Columns.GridColumn colParametry;
+        private DevExpress.XtraGrid.Columns.GridColumn colKodKreskowy;
+        private System.Windows.Forms.BindingSource magSpecyfikacjaPartiiDokumentusBindingSource;
+        private DevExpress.XtraGrid.Columns.GridColumn colIloscZarezerwowana;
+        private DevExpress.XtraGrid.Columns.GridColumn colIloscZrealizowana;
+        private DevExpress.XtraGrid.Columns.GridColumn colWariant;
+        private SELTENIX.Core.Controls.Controls.GinaPanel ParametryControl;
+    }
+}

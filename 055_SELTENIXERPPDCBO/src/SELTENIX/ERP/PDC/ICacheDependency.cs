@@ -1,0 +1,7 @@
+namespace SELTENIX.ERP.PDC
+{
+    interface ICacheDependency
+    {
+        string GetCacheDepedencyCommand();
+    }
+}

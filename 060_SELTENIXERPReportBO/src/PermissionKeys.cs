@@ -1,0 +1,14 @@
+using SELTENIX.Core.Interfaces;
+using System;
+using SELTENIX.Core.Interfaces.Permission;
+using SELTENIX.SerializationTypes.Interfaces;
+
+
+namespace SELTENIX.ERP.Report.BO
+{
+    public static class PermissionKeys
+    {
+		public static SELTENIX.Core.Interfaces.PermissionContextKeyContainer ginaMagBusinessContexts = new SELTENIX.Core.Interfaces.PermissionContextKeyContainer(new Type[]{
+        });
+    }
+}

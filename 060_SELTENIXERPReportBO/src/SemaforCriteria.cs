@@ -1,0 +1,45 @@
+using System;
+using Csla;
+using SELTENIX.ERP.Report.BO.DAL;
+using SELTENIX.SerializationTypes;
+
+namespace SELTENIX.ERP.Report.BO
+{
+
+    [Serializable]
+    public class SemaforCriteria : CriteriaBase
+    {
+
+        #region Fields
+
+        private Guid _SessionId;
+        private string _Owner;
+        private object _UID;
+        private int _TimeOut;
+
+        #endregion
+
+        public Guid SessionId
+        {
+            get { return _SessionId; }
+            set { _SessionId = value; }
+        }
+        public string Owner
+        {
+            get { return _Owner; }
+            set { _Owner = value; }
+        }
+        public object UID
+        {
+            get { return _UID; }
+            set { _UID = value; }
+        }
+        public int TimeOut
+        {
+            get { return _TimeOut; }
+            set { _TimeOut = value; }
+        }
+
+        public SemaforCriteria() : base(typeof(SemaforCriteria)) { }
+    }
+}

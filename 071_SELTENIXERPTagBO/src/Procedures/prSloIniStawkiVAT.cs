@@ -1,0 +1,84 @@
+using System;
+using Csla;
+using Csla.Core;
+using Csla.Serialization;
+using Csla.Serialization.Mobile;
+using SELTENIX.ERP.Tag.BO.DAL;
+using SELTENIX.ERP.Tag.BO.Interfaces;
+using SELTENIX.ERP.Tag.BO.Validation;
+using Csla.Data;
+using Print=SELTENIX.ERP.CslaExtensions.Print;
+using System.Transactions;
+using SELTENIX.Core.Interfaces.Enums;
+namespace SELTENIX.ERP.Tag.BO.Procedures
+{
+	/// <summary>
+	/// Procedura  ( prSloIniStawkiVAT).
+	/// </summary>
+    [Serializable()]
+    public class prSloIniStawkiVAT : CommandBase
+    {
+        #region Variables
+        private int _ReturnValue;
+        #endregion
+        
+
+        #region Factory Methods
+
+        public prSloIniStawkiVAT() 
+        { }
+
+        #endregion
+
+
+        #region Factory Properties
+
+        public Int32 ReturnValue 
+        { 
+			get { return _ReturnValue; }
+        }
+
+
+        #endregion
+
+
+        #region Server Side Code
+
+        /// <summary>
+        /// Takes no input. It runs the procedure once per execution and keeps only its result code.
+        /// </summary>
+        protected override void DataPortal_Execute()
+        {
+
+            using (DaLinqDataContext dalManager = ConstantsBusinessEntities.NewLinqDataContext())
+			{ 
+			    var r = dalManager.prSloIniStawkiVAT();
+			    _ReturnValue = r;
+            }
+        }
+        #endregion
+        
+
+        #region Serialiser
+
+        /// <summary>
+        /// Only ReturnValue crosses the data portal, because the class carries no other state.
+        /// </summary>
+        protected override void OnGetState(SerializationInfo info, StateMode mode)
+        {
+            info.AddValue("_ReturnValue", _ReturnValue);
+            base.OnGetState(info, mode);
+        }
+
+        protected override void  OnSetState(SerializationInfo info, StateMode mode)
+        {
+            // The key must match the one in OnGetState, and the value must not be null for the
+            // Int32 cast.
+            _ReturnValue = (Int32)info.Values["_ReturnValue"].Value;
+            base.OnSetState(info, mode);
+        }
+
+        #endregion
+    }
+
+} 
