@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 
-namespace SELTENIX.Konfiguracje.Serwisy
+namespace SELTENIX.Core.Interfaces
 {
     public static class XmlHelper
     {
