@@ -67,7 +67,10 @@ namespace SELTENIX.Konfiguracje.Serwisy
             {
                 if (_ConfigDir == null)
                 {
-                    string AppData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+                    // SELTENIX_COMMONAPPDATA, when set, stands in for that folder (Mono's is root-only /usr/share).
+                    string AppData = Environment.GetEnvironmentVariable("SELTENIX_COMMONAPPDATA");
+                    if (string.IsNullOrEmpty(AppData))
+                        AppData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
                     _ConfigDir = Path.Combine(AppData, "SELTENIX");
                 }
                 return _ConfigDir;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 
 using SELTENIX;
-using SELTENIX.Hosting;
 
 namespace SELTENIX.Konfiguracje.Serwisy
 {

@@ -1,5 +1,5 @@
 using System;
-using SELTENIX.Skrypty.Dane.Tables;
+using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.Konfiguracje.Serwisy
 {

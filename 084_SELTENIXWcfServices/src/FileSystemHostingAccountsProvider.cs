@@ -1,5 +1,6 @@
 using SELTENIX.HostingAccounts.Interfaces;
 using SELTENIX.Konfiguracje.Serwisy;
+using SELTENIX.Core.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Configuration;

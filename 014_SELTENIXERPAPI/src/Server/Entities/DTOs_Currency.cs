@@ -1,10 +1,6 @@
 using System;
 using System.Runtime.Serialization;
-using SELTENIX.ERP.API.Server.Common;
-using SELTENIX.ERP.API.Server.Entities.Dictionary;
 using System.ServiceModel;
-using SELTENIX.ERP.API.Server.Business.Catalog;
-using SELTENIX.ERP.API.Server.Business.System;
 
 namespace SELTENIX.ERP.API.Server.Entities
 {

@@ -1,8 +1,4 @@
 using System;
-using SELTENIX.ERP.API.Server.Common;
-using SELTENIX.ERP.API.Server.Entities.Dictionary;
-using SELTENIX.ERP.API.Server.Business.Catalog;
-using SELTENIX.ERP.API.Server.Business.System;
 
 namespace SELTENIX.ERP.API.Server.Entities
 {

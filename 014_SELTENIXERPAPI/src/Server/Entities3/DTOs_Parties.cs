@@ -1,10 +1,4 @@
 using System;
-using SELTENIX.ERP.API.Server.Common;
-using SELTENIX.ERP.API.Server.Entities.Dictionary;
-using SELTENIX.ERP.API.Server.Business.Flows;
-using SELTENIX.ERP.API.Server.Business.System;
-using SELTENIX.ERP.API.Server.Entities.Data;
-using SELTENIX.ERP.API.Server.Entities2;
 using SELTENIX.ERP.API.Server.Entities3;
 
 namespace SELTENIX.ERP.API.Server.Entities3

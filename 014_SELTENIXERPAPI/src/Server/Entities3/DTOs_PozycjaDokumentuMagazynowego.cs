@@ -1,10 +1,5 @@
-using SELTENIX.ERP.API.Server.Common;
-using SELTENIX.ERP.API.Server.Entities.Dictionary;
-using SELTENIX.ERP.API.Server.Business.Catalog;
-using SELTENIX.ERP.API.Server.Business.System;
 using SELTENIX.ERP.API.Server.Entities;
 using System;
-using SELTENIX.ERP.API.Server.Entities2;
 using SELTENIX.ERP.API.Server.Entities3;
 
 namespace SELTENIX.ERP.API.Server.Entities3
