@@ -1,6 +1,6 @@
 using SELTENIX.CacheDb.Interfaces;
 using System.Data.Common;
-using System.Data.SQLite;
+using Mono.Data.Sqlite;
 using System.Data;
 
 namespace SqliteNet40Wrapper
@@ -18,24 +18,24 @@ namespace SqliteNet40Wrapper
 
         public DbCommand CreateCommand(string p, DbConnection conn)
         {
-            // The cast throws InvalidCastException unless conn is a SQLiteConnection, so
+            // The cast throws InvalidCastException unless conn is a SqliteConnection, so
             // connections passed here should come from CreateConnection.
-            return new SQLiteCommand(p, (SQLiteConnection)conn);
+            return new SqliteCommand(p, (SqliteConnection)conn);
         }
 
         public DbCommand CreateCommand()
         {
-            return new SQLiteCommand();
+            return new SqliteCommand();
         }
 
         public DbParameter CreateParameter(string parName, DbType dbType)
         {
-            return new SQLiteParameter(parName, dbType);
+            return new SqliteParameter(parName, dbType);
         }
 
         public DbConnection CreateConnection(string connectionString)
         {
-            return new SQLiteConnection(connectionString);
+            return new SqliteConnection(connectionString);
         }
 
         #endregion

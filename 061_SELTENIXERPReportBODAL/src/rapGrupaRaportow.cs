@@ -1,11 +1,9 @@
 using System;
-using SELTENIX.XmlStorage;
 using System.Data.SqlTypes;
 using System.Data.Linq.Mapping;
 using System.Data.Linq;
 using System.Data;
 using SELTENIX.ERP.Report.Interfaces;
-using SELTENIX.lib.DAL;
 
 namespace SELTENIX.ERP.Report.BO.DAL
 {

@@ -1,7 +1,7 @@
 using System.Linq;
 using Csla.Data;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.Tag.BO.DAL;
 
 namespace SELTENIX.ERP.Tag.BO
@@ -9,6 +9,11 @@ namespace SELTENIX.ERP.Tag.BO
     internal static class ConstantsBusinessEntities
     {
         public const string DatabaseConfig = "SELTENIX.ERP.Tag.DAL.ConnectionString";
+
+        /// <summary>
+        /// When true, every factory and data method first requires an authenticated user.
+        /// </summary>
+        public const bool RequireAuthenticationForAllMethods = false;
         
         internal static ContextManager<DaLinqDataContext> GetDataContext()
         {

@@ -11,7 +11,7 @@ namespace SELTENIX.ERP.Tag.BO
     /// tagInterHoryzontalny
     /// </summary>
     [Serializable]
-    public class tagInterHoryzontalny : BOBase<tagInterHoryzontalny>, IBusinessElement, IUid, IFieldsProvider, ItagInterHoryzontalny
+    public partial class tagInterHoryzontalny : BOBase<tagInterHoryzontalny>, IBusinessElement, IUid, IFieldsProvider, ItagInterHoryzontalny
     {
         public FieldDataManager GetFields()
         {

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using Csla;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.Core.Interfaces.Schema;
 using SELTENIX.ERP.Tag.BO.Schemas;
 using NotSupportedException = System.NotSupportedException;

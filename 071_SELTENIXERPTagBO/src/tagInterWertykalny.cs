@@ -14,7 +14,7 @@ namespace SELTENIX.ERP.Tag.BO
 	using SELTENIX.Core.Interfaces;
 
 	[Serializable] 
-	public class tagInterWertykalny : BOBase<tagInterWertykalny>, ItagInterWertykalny
+	public partial class tagInterWertykalny : BOBase<tagInterWertykalny>, ItagInterWertykalny
 		, IBusinessElement, IUid, IFieldsProvider
 	{ 
 		#region Properties
@@ -751,7 +751,7 @@ IdTaguProperty = RegisterBusinessProperty<long>(typeof(tagInterWertykalny), new 
 
 		public void BeginSave(EventHandler<DataPortalResult<IBusinessElement>> handler)
 		{
-			BeginSave((o, r) => handler(o, new DataPortalResult<IBusinessElement>(r.Object, r.Error, r.UserState)));
+			BeginSave(new EventHandler<DataPortalResult<tagInterWertykalny>>((o, r) => handler(o, new DataPortalResult<IBusinessElement>(r.Object, r.Error, r.UserState))));
 		}
 
 		public void BeginReFetchEntity(EventHandler<DataPortalResult<IBusinessElement>> handler)

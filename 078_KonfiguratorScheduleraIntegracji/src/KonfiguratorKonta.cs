@@ -5,6 +5,7 @@ using SELTENIX.WorkFramework;
 using SELTENIX.Tools;
 using System.ServiceProcess;
 using SELTENIX.Konfiguracje.Serwisy;
+using KonfiguratorSerweraAplikacji.InstallerLogic;
 
 namespace KonfiguratorScheduleraIntegracji
 {

@@ -12,6 +12,8 @@ using System.Collections.Generic;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using SELTENIX.Konfiguracje.Serwisy;
+using KonfiguratorSerweraAplikacji;
+using KonfiguratorSerweraAplikacji.InstallerLogic;
 using System.IO;
 
 namespace KonfiguratorScheduleraIntegracji

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using SELTENIX.Konfiguracje.Serwisy;
+using KonfiguratorSerweraAplikacji.InstallerLogic;
 using SELTENIX.Tools;
 using SELTENIX.WorkFramework;
 using System.ServiceProcess;

@@ -130,7 +130,7 @@ namespace KonfiguratorSerweraApi
             // 
             // isActiveCheckBox
             // 
-            this.isActiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.apiAccountBindingSource, "IsActive", true));
+            this.isActiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.apiAccountBindingSource, "IsActive", true));
             this.isActiveCheckBox.Location = new System.Drawing.Point(531, 25);
             this.isActiveCheckBox.Name = "isActiveCheckBox";
             this.isActiveCheckBox.Size = new System.Drawing.Size(104, 24);

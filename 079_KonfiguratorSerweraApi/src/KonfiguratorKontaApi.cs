@@ -3,6 +3,8 @@ using System.Windows.Forms;
 using SELTENIX.Konfiguracje.Serwisy;
 using SELTENIX.WorkFramework;
 using SELTENIX.Tools;
+using KonfiguratorSerweraAplikacji;
+using KonfiguratorSerweraAplikacji.InstallerLogic;
 
 namespace KonfiguratorSerweraApi
 {

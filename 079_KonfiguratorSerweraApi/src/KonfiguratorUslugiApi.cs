@@ -5,8 +5,8 @@ using System.Diagnostics;
 using SELTENIX.Tools;
 using System.IO;
 using SELTENIX.WorkFramework;
-using KonfiguratorSerwera;
 using SELTENIX.Konfiguracje.Serwisy;
+using KonfiguratorSerweraAplikacji.InstallerLogic;
 
 namespace KonfiguratorSerweraApi
 {

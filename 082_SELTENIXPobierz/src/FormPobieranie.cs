@@ -8,6 +8,8 @@ using System.Net;
 using System.IO;
 using System.Xml;
 using System.Diagnostics;
+using SELTENIX.Core.Interfaces;
+using SELTENIX.Tools;
 
 namespace SELTENIX.Pobierz {
     public partial class FormPobieranie : Form {
@@ -19,25 +21,25 @@ namespace SELTENIX.Pobierz {
 
         public void Init() {
             if (Program.cmdLine != null && Program.cmdLine.Length > 0) {
-                Sync.ExecUnsafe(() => {
+                Sync.ExecUnsafe = () => {
                     appCode = Program.cmdLine[0];
                     appName = Program.cmdLine[1];
                     appVer = Program.cmdLine[2];
                     appUrl = Program.cmdLine[3];
-                    Sync.SyncDelayed(() => {
+                    Sync.SyncDelayed = () => {
                         RozpocznijPobieranie();
                         
-                    });
-                });
+                    };
+                };
                 return;
                 
             }
 
-            Sync.ExecUnsafe(() => {
+            Sync.ExecUnsafe = () => {
                 try{
 
                     var wc = new WebClient();
-                    var binaryfile = wc.DownloadData("http://download.example/wersje.xml");
+                    var binaryfile = wc.DownloadData(Properties.Settings.Default.AdresListyWersji);
                     var plik = Encoding.UTF8.GetString(binaryfile);
 
                     var doc = new XmlDocument();
@@ -54,14 +56,14 @@ namespace SELTENIX.Pobierz {
                     var pAktywny = XmlHelper.GetAttributeValue(doc.DocumentElement, "Aktywny", false);
                     var pWygaszony = XmlHelper.GetAttributeValue(doc.DocumentElement, "Wygaszony", false);
                     if (pAktywny == "False") {
-                        Sync.SyncDelayed(() => {
+                        Sync.SyncDelayed = () => {
                             MessageBox.Show("Serwis aktualizacji nie jest w tej chwili aktywny. Spróbuj ponownie później.");
-                        });
+                        };
                         return;
                     }else if (pWygaszony == "True") {
-                        Sync.SyncDelayed(() => {
+                        Sync.SyncDelayed = () => {
                             MessageBox.Show("Serwis aktualizacji nie jest w tej chwili aktywny. Spróbuj ponownie później.");
-                        });
+                        };
                         return;
                     }
 
@@ -73,12 +75,12 @@ namespace SELTENIX.Pobierz {
                         
 
                         {
-                            Sync.SyncDelayed(() => {
+                            Sync.SyncDelayed = () => {
                                 Text = "Pobieranie aktualizacji programu " + appName + " wersja " + ver;
-                            });
+                            };
                             var verNew = new Version(ver);
                             var verCurr = new Version(appVer);
-                            Sync.SyncDelayed(() => {
+                            Sync.SyncDelayed = () => {
                                 if (verNew > verCurr) {
                                     appUrl = XmlHelper.GetAttributeValue(nod[0], "AdresMaly", true);
                                     RozpocznijPobieranie();
@@ -86,15 +88,15 @@ namespace SELTENIX.Pobierz {
                                 } else {
                                     MessageBox.Show("Posiadasz najnowszą wersję programu. Pobieranie wersji nie jest potrzebne");
                                 }
-                            });
+                            };
                         }
                     }
                 }catch(Exception ex){
-                    Sync.SyncDelayed(() => {
+                    Sync.SyncDelayed = () => {
                         MessageBox.Show(ex.Message + "\r\n\r\n[Stack]:\r\n" + ex.StackTrace);
-                    });
+                    };
                 }
-            });
+            };
         }
 
         public static void OpenFileLocalization(string pathToFile) {

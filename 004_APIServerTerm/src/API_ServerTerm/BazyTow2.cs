@@ -86,6 +86,12 @@ namespace API_ServerTerm
         void NieWidoczne(NieWidoczny co);
         [DispId(8)]
         void UruchomSerwer(string Dir);
+        [DispId(9)]
+        void WylaczSerwer(bool zawsze);
+        [DispId(10)]
+        void OdswiezEkranBazTow();
+        [DispId(11)]
+        void OdswiezEkranDok();
     }
 
     
@@ -260,7 +266,9 @@ namespace API_ServerTerm
         Aktywny,
         Transfer_danych,
         Przetwarzanie_danych,
-        Unknow
+        Unknow,
+        ssPracaSerwera = Przetwarzanie_danych,
+        ssWysylka = Transfer_danych
     }
 
     [ComVisible(true)]
@@ -273,7 +281,8 @@ namespace API_ServerTerm
         Magazyn = 3,
         r1 = 4,
         r2 = 5,
-        r3 = 6
+        r3 = 6,
+        rbWejscie = BazaTow
     }
 
 

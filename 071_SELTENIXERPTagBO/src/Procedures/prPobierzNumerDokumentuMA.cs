@@ -4,12 +4,8 @@ using Csla.Core;
 using Csla.Serialization;
 using Csla.Serialization.Mobile;
 using SELTENIX.ERP.Tag.BO.DAL;
-using SELTENIX.ERP.Tag.BO.Interfaces;
-using SELTENIX.ERP.Tag.BO.Validation;
 using Csla.Data;
-using Print=SELTENIX.ERP.CslaExtensions.Print;
 using System.Transactions;
-using SELTENIX.Core.Interfaces.Enums;
 namespace SELTENIX.ERP.Tag.BO.Procedures
 {
 	/// <summary>

@@ -289,7 +289,7 @@ namespace KonfiguratorSerweraAplikacji
             // 
             // isActiveCheckBox
             // 
-            this.isActiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.hostingAccountBindingSource, "IsActive", true));
+            this.isActiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.hostingAccountBindingSource, "IsActive", true));
             this.isActiveCheckBox.Location = new System.Drawing.Point(521, 41);
             this.isActiveCheckBox.Name = "isActiveCheckBox";
             this.isActiveCheckBox.Size = new System.Drawing.Size(104, 24);
@@ -299,7 +299,7 @@ namespace KonfiguratorSerweraAplikacji
             // 
             // isAdminCheckBox
             // 
-            this.isAdminCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.hostingAccountBindingSource, "IsAdmin", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.isAdminCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.hostingAccountBindingSource, "IsAdmin", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.isAdminCheckBox.Location = new System.Drawing.Point(521, 21);
             this.isAdminCheckBox.Name = "isAdminCheckBox";
             this.isAdminCheckBox.Size = new System.Drawing.Size(104, 24);
@@ -310,7 +310,7 @@ namespace KonfiguratorSerweraAplikacji
             // 
             // isEnabledCheckBox
             // 
-            this.isEnabledCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.hostingAccountBindingSource, "IsDisabled", true));
+            this.isEnabledCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.hostingAccountBindingSource, "IsDisabled", true));
             this.isEnabledCheckBox.Location = new System.Drawing.Point(521, 60);
             this.isEnabledCheckBox.Name = "isEnabledCheckBox";
             this.isEnabledCheckBox.Size = new System.Drawing.Size(104, 21);
@@ -458,7 +458,7 @@ namespace KonfiguratorSerweraAplikacji
             // 
             // checkBox1
             // 
-            this.checkBox1.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.hostingAccountBindingSource, "CanOverrideBrowserRowLimit", true));
+            this.checkBox1.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.hostingAccountBindingSource, "CanOverrideBrowserRowLimit", true));
             this.checkBox1.Location = new System.Drawing.Point(53, 54);
             this.checkBox1.Name = "checkBox1";
             this.checkBox1.Size = new System.Drawing.Size(156, 24);
@@ -572,7 +572,7 @@ namespace KonfiguratorSerweraAplikacji
             // 
             // checkBoxCzyAktywnyDostepBezposredni
             // 
-            this.checkBoxCzyAktywnyDostepBezposredni.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.hostingAccountBindingSource, "AllowDirectRead", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.checkBoxCzyAktywnyDostepBezposredni.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.hostingAccountBindingSource, "AllowDirectRead", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.checkBoxCzyAktywnyDostepBezposredni.Location = new System.Drawing.Point(29, 107);
             this.checkBoxCzyAktywnyDostepBezposredni.Name = "checkBoxCzyAktywnyDostepBezposredni";
             this.checkBoxCzyAktywnyDostepBezposredni.Size = new System.Drawing.Size(359, 24);

@@ -1,10 +1,5 @@
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using SELTENIX.Konfiguracje.Serwisy;
-using SELTENIX.SerweryBaz.Ustawienia;
 using SELTENIX.Tools;
-using SELTENIX.Utils;
 using System;
 using System.Drawing;
 using System.ServiceProcess;

@@ -33,20 +33,28 @@ namespace KonfiguratorSql
             ShowOdczytywanieDanych();
 
 
-            Sync.SyncDelayed2(100, delegate () 
+            Sync.SyncDelayed2[100] = delegate () 
             {
 
 
+                // Reading services and the registry fails without Windows or rights: the error is shown.
+                try
+                {
                 sqlServiceItemBindingSource.DataSource = GetSqlServerItems();
                 // Editing is blocked when no instance was found.
                 this.buttonEdit.Enabled = this.sqlServiceItemBindingSource.Count > 0;
                 this.ReadFirewallInfo();
                 this.ReadSqlBrowserInfo();
+                }
+                catch (Exception ex)
+                {
+                    MsgBox.ShowException(ex);
+                }
 
 
                 panelWait.Visible = false;
             }
-            );
+            ;
 
 
 
@@ -64,7 +72,7 @@ namespace KonfiguratorSql
 
         private object GetSqlServerItems()
         {
-            ServicesController s = new ServicesController();
+            TechLogic.ServicesController s = new TechLogic.ServicesController();
             var c = s.ReadServices();
             return c;
         }
@@ -81,7 +89,7 @@ namespace KonfiguratorSql
             curr.InitStop();
             RefreshCurrent();
 
-            Sync.ExecUnsafe(delegate ()
+            Sync.ExecUnsafe = delegate ()
             {
 
 
@@ -91,16 +99,16 @@ namespace KonfiguratorSql
                 curr.SvcController.WaitForStatus(System.ServiceProcess.ServiceControllerStatus.Stopped,
                     new TimeSpan(0, 10, 0));
 
-                Sync.SyncDelayed(
+                Sync.SyncDelayed =
                 delegate ()
                 {
                     // The captured item is refreshed rather than Current, because the selection
                     // may change during the wait.
                     RefreshItem(curr);
-                });
+                };
 
             }
-            );
+            ;
         }
 
         private void buttonStart_Click(object sender, EventArgs e)
@@ -122,20 +130,20 @@ namespace KonfiguratorSql
 
 
 
-            Sync.ExecUnsafe(delegate ()
+            Sync.ExecUnsafe = delegate ()
             {
                 curr.SvcController.WaitForStatus(System.ServiceProcess.ServiceControllerStatus.Running,
                    new TimeSpan(0, 10, 0));
 
-                Sync.SyncDelayed(
+                Sync.SyncDelayed =
                     delegate ()
                     {
                         // The captured item is refreshed for the same reason as in DoStopItem.
                         RefreshItem(curr);
-                    });
+                    };
 
             }
-            );
+            ;
         }
 
         /// <summary>
@@ -305,14 +313,23 @@ namespace KonfiguratorSql
             // left stays at row 0.
             int position = sqlServiceItemBindingSource.Position;
             ShowProszeCzekac();
-            Sync.SyncDelayed2(20, delegate ()
+            Sync.SyncDelayed2[20] = delegate ()
             {
+                try
+                {
                 sqlServiceItemBindingSource.DataSource = GetSqlServerItems();
                 if (position >= 0 && position < sqlServiceItemBindingSource.Count)
                     sqlServiceItemBindingSource.Position = position;
                 this.buttonEdit.Enabled = this.sqlServiceItemBindingSource.Count > 0;
                 this.ReadFirewallInfo();
                 this.ReadSqlBrowserInfo();
+                }
+                catch (Exception ex)
+                {
+                    panelWait.Visible = false;
+                    MsgBox.ShowException(ex);
+                    return;
+                }
 
                 panelWait.Visible = false;
                 // With no instances there is nothing to edit. The wait panel is already hidden.
@@ -337,14 +354,14 @@ namespace KonfiguratorSql
                 DoRefreshAll();
 
             }
-            );
+            ;
 
         }
 
         private void DoEditSQLBrowser()
         {
             ShowProszeCzekac();
-            Sync.SyncDelayed2(20, delegate ()
+            Sync.SyncDelayed2[20] = delegate ()
             {
 
                 Form form = new Form();
@@ -365,14 +382,14 @@ namespace KonfiguratorSql
                 panelWait.Visible = false;
                 DoRefreshAll();
             }
-            );
+            ;
 
         }
 
         private void DoEditFirewall()
         {
             ShowProszeCzekac();
-            Sync.SyncDelayed2(50, delegate ()
+            Sync.SyncDelayed2[50] = delegate ()
             {
 
 
@@ -392,7 +409,7 @@ namespace KonfiguratorSql
                 form.ShowDialog();
                 DoRefreshAll();
             }
-            );
+            ;
 
         }
 

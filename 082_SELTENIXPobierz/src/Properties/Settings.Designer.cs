@@ -10,5 +10,14 @@ namespace SELTENIX.Pobierz.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://download.example/wersje.xml")]
+        public string AdresListyWersji {
+            get {
+                return ((string)(this["AdresListyWersji"]));
+            }
+        }
     }
 }

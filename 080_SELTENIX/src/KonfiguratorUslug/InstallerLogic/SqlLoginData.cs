@@ -1,8 +1,6 @@
 using System.Xml.XPath;
-using KonfiguratorUslug.ConfigStructs;
 using System.ServiceProcess;
 using System.Windows.Forms;
-using KonfiguratorSerweraAplikacji.Objects.ApplicationObjects;
 using SELTENIX.Tools;
 
 namespace KonfiguratorUslug.InstallerLogic

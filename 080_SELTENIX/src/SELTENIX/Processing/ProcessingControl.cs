@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SELTENIX.Common.Controls;
 using SELTENIX.Tools;
-using SELTENIX.Common.Resource;
-using SELTENIX.Common.Visualisation;
 
 namespace SELTENIX.Processing {
     public class ProcessingControl : UserControl, IProcessingNotifier {

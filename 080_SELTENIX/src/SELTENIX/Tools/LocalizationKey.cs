@@ -1,6 +1,7 @@
 using System.Resources;
 using System.Reflection;
 using System.Windows.Forms;
+using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.Tools
 {

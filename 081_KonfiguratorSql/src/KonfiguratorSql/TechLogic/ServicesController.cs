@@ -48,10 +48,6 @@ namespace KonfiguratorSql.TechLogic
 
                 }
             }
-
-            // Runs only after the caller enumerates to the end and blocks until console input
-            // arrives.
-            Console.Read();
         }
     }
 }

@@ -1,0 +1,68 @@
+using System;
+using System.Configuration;
+using System.Linq;
+using System.Windows.Forms;
+using SELTENIX.Core.Client;
+using SELTENIX.Core.Client.Business;
+using SELTENIX.Core.Client.Business.Interfaces;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Client.Modules;
+using SELTENIX.Core.Client.Services;
+using SELTENIX.Core.Interfaces;
+
+namespace SELTENIX.Client
+{
+    /// <summary>
+    /// Start klienta: rdzeń z usługami, moduły z App.config, okno główne (zakres główny "Root").
+    /// </summary>
+    public static class Program
+    {
+        [STAThread]
+        static int Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            var core = CreateCore(ConfigurationManager.AppSettings["DeveloperMode"] == "true");
+            var modules = (ConfigurationManager.AppSettings["Modules"] ?? "")
+                .Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(m => m.Trim());
+
+            Exception startError = null;
+            var initiator = new CoreInitiator(core, new InitialUi { Form = new Form() });
+            initiator.BeginLoadModules(modules, (o, e) => startError = e.Error);
+            if (startError == null)
+                startError = OpenMainScope(core);
+            if (startError != null)
+            {
+                core.GetService<IUiService>().MsgException(startError);
+                return 1;
+            }
+            Application.Run(core.GetService<IUiService>().MainForm);
+            return 0;
+        }
+
+        /// <summary>Rdzeń z usługami klienta.</summary>
+        public static GinaCoreService CreateCore(bool developerMode)
+        {
+            var core = new GinaCoreService { IsDeveloperMode = developerMode };
+            core.RegService<IUiService>(new UiService());
+            core.RegService<ILocalizationService>(new LocalizationService());
+            core.RegService<ILogService>(new LogService());
+            core.RegService<ICoreRegistryService>(new CoreRegistryService(core));
+            core.RegService<IDebugService>(new DebugService());
+            core.RegService<IBusinessRegistryService>(new BusinessRegistryService());
+            core.RegisterAssemblyTypes(typeof(Program).Assembly);
+            return core;
+        }
+
+        /// <summary>Otwiera zakres główny z widokiem "Root" (okno główne).</summary>
+        static Exception OpenMainScope(GinaCoreService core)
+        {
+            Exception error = null;
+            var root = new FormScope(null, "Root") { IsMainScope = true };
+            core.MainScope = root;
+            root.BeginRun((o, e) => error = e.Error);
+            return error;
+        }
+    }
+}

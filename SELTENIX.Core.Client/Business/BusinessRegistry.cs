@@ -1,0 +1,49 @@
+using System;
+using SELTENIX.Core.Client.Services;
+using SELTENIX.Core.Client.Structures;
+
+namespace SELTENIX.Core.Client.Business.Interfaces
+{
+    /// <summary>
+    /// Rejestr typów biznesowych: listy (browsers) i edytory zarejestrowane dla typów.
+    /// </summary>
+    public interface IBusinessRegistryService
+    {
+        TwoTierDictionary<Type, string, CreatedControlsCollectionElement> Browsers { get; }
+        TwoTierDictionary<Type, string, CreatedControlsCollectionElement> Editors { get; }
+    }
+
+    /// <summary>
+    /// Rejestruje kontrolkę jako edytor obiektów typu <see cref="ScopedType"/>.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public class EditorControlAttribute : Attribute
+    {
+        public Type ScopedType { get; set; }
+        public string Key { get; set; }
+    }
+}
+
+namespace SELTENIX.Core.Client.Business
+{
+    using SELTENIX.Core.Client.Business.Interfaces;
+
+    /// <summary>Rejestr typów biznesowych w pamięci.</summary>
+    public class BusinessRegistryService : IBusinessRegistryService
+    {
+        private readonly TwoTierDictionary<Type, string, CreatedControlsCollectionElement> browsers =
+            new TwoTierDictionary<Type, string, CreatedControlsCollectionElement>();
+        private readonly TwoTierDictionary<Type, string, CreatedControlsCollectionElement> editors =
+            new TwoTierDictionary<Type, string, CreatedControlsCollectionElement>();
+
+        public TwoTierDictionary<Type, string, CreatedControlsCollectionElement> Browsers
+        {
+            get { return browsers; }
+        }
+
+        public TwoTierDictionary<Type, string, CreatedControlsCollectionElement> Editors
+        {
+            get { return editors; }
+        }
+    }
+}

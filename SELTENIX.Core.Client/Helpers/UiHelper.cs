@@ -1,0 +1,33 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace SELTENIX.Core.Client.Helpers
+{
+    /// <summary>
+    /// Skalowanie rozmiarów i obrazków do ustawienia DPI ekranu (96 DPI = 1).
+    /// </summary>
+    public static class UiHelper
+    {
+        private static float? scale;
+
+        public static float GetScale()
+        {
+            if (scale == null)
+                using (var g = Graphics.FromHwnd(IntPtr.Zero))
+                    scale = g.DpiX / 96f;
+            return scale.Value;
+        }
+
+        public static int ScaleSize(int size)
+        {
+            return (int)Math.Round(size * GetScale());
+        }
+
+        /// <summary>Rozmiar obrazka (ikony) po skalowaniu.</summary>
+        public static int ScaleImage(int size)
+        {
+            return ScaleSize(size);
+        }
+    }
+}

@@ -1,0 +1,428 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using SELTENIX.Core.Interfaces;
+
+namespace SELTENIX.Core.Client.Interfaces
+{
+    /// <summary>
+    /// Dostawca poleceń zakresu: rdzeń tworzy go dla każdego zakresu, a gdy
+    /// <see cref="FitsScope"/> się zgadza, rejestruje jego metody cmdXxx oznaczone [GinaCommand].
+    /// </summary>
+    public interface IRegisteredCommandsProvider : ICommandsProvider
+    {
+        bool FitsScope(Scope scope);
+    }
+
+    /// <summary>
+    /// Obiekt dający zakresowi polecenia.
+    /// </summary>
+    public interface ICommandsProvider
+    {
+        Scope Scope { get; set; }
+        ICollection<string> CommandNamesToRegister();
+        ICollection<Action<CommandExecutionContext>> CommandMethodsToRegister();
+        void AfterCommandsRegistered();
+        void Evaluate(CommandObject command);
+    }
+
+    /// <summary>
+    /// Podstawa dostawców poleceń.
+    /// </summary>
+    public abstract class RegisteredCommandsProvider : IRegisteredCommandsProvider
+    {
+        public Scope Scope { get; set; }
+
+        public virtual bool FitsScope(Scope scope)
+        {
+            return false;
+        }
+
+        public virtual ICollection<string> CommandNamesToRegister()
+        {
+            return null;
+        }
+
+        public virtual ICollection<Action<CommandExecutionContext>> CommandMethodsToRegister()
+        {
+            return null;
+        }
+
+        public virtual void AfterCommandsRegistered()
+        {
+        }
+
+        public virtual void Evaluate(CommandObject command)
+        {
+        }
+    }
+
+    /// <summary>
+    /// Polecenie zarejestrowane w zakresie.
+    /// </summary>
+    public class CommandObject
+    {
+        private readonly Dictionary<string, GinaCommandStatus> statuses = new Dictionary<string, GinaCommandStatus>();
+
+        public CommandObject()
+        {
+            ShowInUi = true;
+        }
+
+        public string Name { get; set; }
+
+        public GinaCommandAttribute Attribute { get; set; }
+
+        public Action<CommandExecutionContext> InvokedAction { get; set; }
+
+        public Scope Scope { get; set; }
+
+        /// <summary>Dostawca, który zarejestrował polecenie (ocenia jego stan).</summary>
+        public IRegisteredCommandsProvider Provider { get; set; }
+
+        public bool ShowInUi { get; set; }
+
+        /// <summary>Nazwa polecenia w interfejsie (klucz CmdNameKey, a gdy brak tłumaczenia - nazwa).</summary>
+        public string Text
+        {
+            get { return _text ?? Ops.Localizator.LocalizeString(LocalizationPurposeEnum.CmdNameKey.ToString(), null, Name); }
+            set { _text = value; }
+        }
+        private string _text;
+
+        /// <summary>
+        /// Ustawia stan polecenia z danej przyczyny; stan wynikowy to najsilniejszy ze stanów przyczyn.
+        /// </summary>
+        public void SetStatus(string cause, GinaCommandStatus status)
+        {
+            statuses[cause ?? ""] = status;
+        }
+
+        public GinaCommandStatus Status
+        {
+            get
+            {
+                if (statuses.Values.Any(IsHiddenStatus)) return GinaCommandStatus.Hidden;
+                var disabled = statuses.Values.Where(s => !IsEnabledStatus(s)).ToList();
+                return disabled.Count > 0 ? disabled[0] : GinaCommandStatus.Enabled;
+            }
+        }
+
+        public bool Visible
+        {
+            get { return ShowInUi && !IsHiddenStatus(Status); }
+        }
+
+        public bool CanExecute
+        {
+            get { return InvokedAction != null && IsEnabledStatus(Status); }
+        }
+
+        internal static bool IsHiddenStatus(GinaCommandStatus s)
+        {
+            switch (s)
+            {
+                case GinaCommandStatus.Hidden:
+                case GinaCommandStatus.HiddenLite:
+                case GinaCommandStatus.HiddenOrInactive:
+                case GinaCommandStatus.HiddenByDependencies:
+                case GinaCommandStatus.Hiddent:
+                case GinaCommandStatus.Hide:
+                case GinaCommandStatus.Invisible:
+                case GinaCommandStatus.Ukryty:
+                case GinaCommandStatus.IsCollapsed:
+                case GinaCommandStatus.Suppressed:
+                    return true;
+            }
+            return false;
+        }
+
+        internal static bool IsEnabledStatus(GinaCommandStatus s)
+        {
+            switch (s)
+            {
+                case GinaCommandStatus.Enabled:
+                case GinaCommandStatus.Ok:
+                case GinaCommandStatus.OK:
+                case GinaCommandStatus.Accessible:
+                case GinaCommandStatus.Active:
+                case GinaCommandStatus.Allow:
+                case GinaCommandStatus.Allowed:
+                case GinaCommandStatus.Available:
+                case GinaCommandStatus.Avaible:
+                case GinaCommandStatus.CommandVisibleAndEnabled:
+                case GinaCommandStatus.Default:
+                case GinaCommandStatus.EnableByDefault:
+                case GinaCommandStatus.Executable:
+                case GinaCommandStatus.IsFine:
+                case GinaCommandStatus.Normal:
+                case GinaCommandStatus.Ready:
+                case GinaCommandStatus.Visible:
+                case GinaCommandStatus.Widoczny:
+                case GinaCommandStatus.Wlaczony:
+                case GinaCommandStatus.ShowInUi:
+                case GinaCommandStatus.enmEnables:
+                case GinaCommandStatus.NotFiltered:
+                case GinaCommandStatus.Optional:
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>Pyta dostawcę polecenia o jego stan.</summary>
+        public void EvaluateStatus()
+        {
+            if (Provider != null) Provider.Evaluate(this);
+        }
+
+        public CommandExecutionContext MakeContext(AsyncHandler finished)
+        {
+            return new CommandExecutionContext(this, finished);
+        }
+
+        /// <summary>
+        /// Uruchamia polecenie; <paramref name="finished"/> dostaje wynik (błąd w Error).
+        /// Bez obsługi zakończenia błąd pokazuje interfejs.
+        /// </summary>
+        public void Execute(AsyncHandler finished)
+        {
+            MakeContext(finished).Execute();
+        }
+
+        public void Execute()
+        {
+            Execute(null);
+        }
+    }
+
+    /// <summary>
+    /// Przebieg jednego wykonania polecenia. Każda ścieżka polecenia kończy się jednym
+    /// wywołaniem <see cref="Finished()"/>.
+    /// </summary>
+    public class CommandExecutionContext
+    {
+        private readonly AsyncHandler finishedHandler;
+
+        public CommandExecutionContext(CommandObject command, AsyncHandler finished)
+        {
+            Command = command;
+            finishedHandler = finished;
+            ContextObjects = new ExtendedDictionary<string, object>();
+        }
+
+        public CommandObject Command { get; private set; }
+
+        public object Parameter { get; set; }
+
+        /// <summary>Polecenie przerwane przez użytkownika.</summary>
+        public bool CancelIt { get; set; }
+
+        public bool IsFinished { get; private set; }
+
+        public ExtendedDictionary<string, object> ContextObjects { get; private set; }
+
+        /// <summary>Zgłaszane, gdy polecenie kończy się błędem.</summary>
+        public event EventHandler<EventArgs<Exception>> OnException;
+
+        /// <summary>Obsługa zakończenia do przekazania operacjom asynchronicznym.</summary>
+        public AsyncHandler FinishedAsyncHandler
+        {
+            get { return (o, e) => Finished(e); }
+        }
+
+        /// <summary>Wywołuje metodę polecenia; wyjątek rzucony wprost kończy polecenie błędem.</summary>
+        public void Execute()
+        {
+            if (!Command.CanExecute)
+            {
+                Finished(new InvalidOperationException("Polecenie " + Command.Name + " jest niedostępne (" + Command.Status + ")."));
+                return;
+            }
+            try
+            {
+                Command.InvokedAction(this);
+            }
+            catch (Exception ex)
+            {
+                if (!IsFinished) Finished(ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex);
+                else throw;
+            }
+        }
+
+        /// <summary>Obsługa zakończenia z wynikiem, do przekazania operacjom asynchronicznym.</summary>
+        public AsyncHandler CompletedAsyncHandler
+        {
+            get { return (o, e) => Completed(e); }
+        }
+
+        /// <summary>Kończy polecenie z wynikiem operacji, którą uruchomiło.</summary>
+        public void Completed(AsyncArgs args)
+        {
+            Finished(args);
+        }
+
+        public void Finished()
+        {
+            Finished(AsyncArgs.Empty);
+        }
+
+        public void Finished(Exception error)
+        {
+            Finished(error == null ? AsyncArgs.Empty : AsyncArgs.MakeErrorArgs(error));
+        }
+
+        public void Finished(AsyncArgs args)
+        {
+            if (IsFinished) return;
+            IsFinished = true;
+            if (args == null) args = AsyncArgs.Empty;
+            if (args.Error != null && OnException != null)
+                OnException(this, new EventArgs<Exception> { Key = args.Error });
+            if (finishedHandler != null)
+                finishedHandler(this, args);
+            else if (args.Error != null)
+            {
+                var ui = GinaCoreService.Instance == null ? null : GinaCoreService.Instance.GetService<IUiService>();
+                if (ui != null) ui.MsgException(args.Error);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Polecenia zakresu, dostępne po nazwie albo po metodzie cmdXxx.
+    /// </summary>
+    public class CommandsCollection : IEnumerable<CommandObject>
+    {
+        private readonly List<CommandObject> commands = new List<CommandObject>();
+
+        public CommandObject this[string name]
+        {
+            get { return commands.FirstOrDefault(c => c.Name == name); }
+        }
+
+        public CommandObject this[Action method]
+        {
+            get { return this[CommandRegistrar.CommandName(method.Method)]; }
+        }
+
+        public CommandObject this[Action<CommandExecutionContext> method]
+        {
+            get { return this[CommandRegistrar.CommandName(method.Method)]; }
+        }
+
+        public int Count
+        {
+            get { return commands.Count; }
+        }
+
+        /// <summary>Dodaje polecenie; polecenie o tej samej nazwie zastępuje wcześniejsze.</summary>
+        public void Add(CommandObject command)
+        {
+            commands.RemoveAll(c => c.Name == command.Name);
+            commands.Add(command);
+        }
+
+        public IEnumerator<CommandObject> GetEnumerator()
+        {
+            return commands.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
+    }
+
+    /// <summary>
+    /// Rejestruje polecenia dostawców (metody cmdXxx z [GinaCommand]) w zakresie.
+    /// </summary>
+    public static class CommandRegistrar
+    {
+        /// <summary>Nazwa polecenia metody: cmdXxx -> Xxx.</summary>
+        public static string CommandName(MethodInfo method)
+        {
+            return method.Name.StartsWith("cmd") ? method.Name.Substring(3) : method.Name;
+        }
+
+        /// <summary>
+        /// Rejestruje w zakresie polecenia obiektu: publiczne metody z [GinaCommand] bez
+        /// parametrów albo z jednym <see cref="CommandExecutionContext"/>.
+        /// </summary>
+        public static void RegisterMethods(Scope scope, object target, IRegisteredCommandsProvider provider)
+        {
+            foreach (var method in target.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance))
+            {
+                var attr = (GinaCommandAttribute)System.Attribute.GetCustomAttribute(method, typeof(GinaCommandAttribute));
+                if (attr == null) continue;
+                var action = MakeAction(target, method);
+                if (action == null) continue;
+                Register(scope, CommandName(method), attr, action, provider);
+            }
+        }
+
+        private static Action<CommandExecutionContext> MakeAction(object target, MethodInfo method)
+        {
+            var pars = method.GetParameters();
+            if (pars.Length == 0)
+            {
+                var a = (Action)Delegate.CreateDelegate(typeof(Action), target, method);
+                return cec => { a(); cec.Finished(); };
+            }
+            if (pars.Length == 1 && pars[0].ParameterType == typeof(CommandExecutionContext))
+                return (Action<CommandExecutionContext>)Delegate.CreateDelegate(typeof(Action<CommandExecutionContext>), target, method);
+            return null;
+        }
+
+        public static CommandObject Register(Scope scope, string name, GinaCommandAttribute attr,
+            Action<CommandExecutionContext> action, IRegisteredCommandsProvider provider)
+        {
+            var command = new CommandObject
+            {
+                Name = name,
+                Attribute = attr ?? new GinaCommandAttribute(),
+                InvokedAction = action,
+                Scope = scope,
+                Provider = provider,
+                ShowInUi = attr == null || attr.InUi
+            };
+            if (command.Attribute.InitialStatus != GinaCommandStatus.Enabled)
+                command.SetStatus(command.Attribute.InitialStatusCause, command.Attribute.InitialStatus);
+            if (command.Attribute.IsDeveloper && GinaCoreService.Instance != null && !GinaCoreService.Instance.IsDeveloperMode)
+                command.SetStatus("IsDeveloper", GinaCommandStatus.Hidden);
+            scope.Commands.Add(command);
+            return command;
+        }
+
+        /// <summary>
+        /// Tworzy dostawców zarejestrowanych w rdzeniu i rejestruje polecenia tych, które
+        /// pasują do zakresu; potem każdy dostaje AfterCommandsRegistered.
+        /// </summary>
+        public static void RegisterProviders(Scope scope, IEnumerable<Type> providerTypes)
+        {
+            var fitting = new List<IRegisteredCommandsProvider>();
+            foreach (var type in providerTypes)
+            {
+                var provider = (IRegisteredCommandsProvider)Activator.CreateInstance(type, true);
+                provider.Scope = scope;
+                if (!provider.FitsScope(scope)) continue;
+                RegisterMethods(scope, provider, provider);
+                var methods = provider.CommandMethodsToRegister();
+                if (methods != null)
+                    foreach (var m in methods)
+                    {
+                        var attr = (GinaCommandAttribute)System.Attribute.GetCustomAttribute(m.Method, typeof(GinaCommandAttribute));
+                        Register(scope, CommandName(m.Method), attr, m, provider);
+                    }
+                var names = provider.CommandNamesToRegister();
+                if (names != null)
+                    foreach (var n in names)
+                        Register(scope, n, null, null, provider);
+                fitting.Add(provider);
+            }
+            foreach (var provider in fitting)
+                provider.AfterCommandsRegistered();
+        }
+    }
+}

@@ -1,0 +1,216 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using SELTENIX.Core.Client.UiTargets;
+using SELTENIX.Core.Interfaces;
+
+namespace SELTENIX.Core.Client.Interfaces
+{
+    /// <summary>
+    /// Zakres: miejsce pracy (okno główne, widok, lista) z jego poleceniami i elementami.
+    /// </summary>
+    public class Scope : IDisposable
+    {
+        private readonly Dictionary<string, List<EventHandler>> handlers = new Dictionary<string, List<EventHandler>>();
+
+        public Scope(Scope parentScope)
+        {
+            ParentScope = parentScope;
+            Commands = new CommandsCollection();
+            Elements = new ExtendedDictionary<string, object>();
+        }
+
+        public CommandsCollection Commands { get; private set; }
+
+        public Scope ParentScope { get; set; }
+
+        /// <summary>Zakres okna głównego aplikacji.</summary>
+        public bool IsMainScope { get; set; }
+
+        public string DistinctName { get; set; }
+
+        public string ModuleName { get; set; }
+
+        public ExtendedDictionary<string, object> Elements { get; private set; }
+
+        public bool IsDisposing { get; private set; }
+
+        /// <summary>Dane zakresu (bieżący obiekt).</summary>
+        public IDataSet DataSet { get; set; }
+
+        public ViewScope AsViewScope()
+        {
+            return this as ViewScope;
+        }
+
+        public FormScope AsFormScope()
+        {
+            return this as FormScope;
+        }
+
+        /// <summary>
+        /// Rejestruje polecenia wszystkich dostawców z modułów, które pasują do zakresu,
+        /// oraz polecenia otwierające widoki samodzielne (FormControl.StandaloneCommandName).
+        /// </summary>
+        public virtual void RegisterCommands()
+        {
+            var core = GinaCoreService.Instance;
+            CommandRegistrar.RegisterProviders(this, core.CommandsProviderTypes);
+            foreach (var form in core.Forms.Values.SelectMany(v => v.Values))
+            {
+                var fa = form.Attribute;
+                if (string.IsNullOrEmpty(fa.StandaloneCommandName)) continue;
+                if (fa.StandaloneCommandFit == ScopeFitEnum.FitsMainScope && !IsMainScope) continue;
+                string formName = fa.Name;
+                CommandRegistrar.Register(this, fa.StandaloneCommandName,
+                    new GinaCommandAttribute { RootKey = fa.StandaloneCommandRootKey },
+                    cec => new FormScope(this, formName) { UiTarget = ModalTarget.Main }.BeginRun(cec.FinishedAsyncHandler),
+                    null);
+            }
+        }
+
+        /// <summary>Dodaje obsługę zdarzenia zakresu o podanej nazwie (np. "Closed").</summary>
+        public void AddHandler(string eventName, EventHandler handler)
+        {
+            List<EventHandler> list;
+            if (!handlers.TryGetValue(eventName, out list))
+                handlers[eventName] = list = new List<EventHandler>();
+            list.Add(handler);
+        }
+
+        public void RemoveHandler(string eventName, EventHandler handler)
+        {
+            List<EventHandler> list;
+            if (handlers.TryGetValue(eventName, out list)) list.Remove(handler);
+        }
+
+        public void TriggerEvent(string eventName)
+        {
+            List<EventHandler> list;
+            if (handlers.TryGetValue(eventName, out list))
+                foreach (var h in list.ToList()) h(this, EventArgs.Empty);
+        }
+
+        public virtual void Dispose()
+        {
+            if (IsDisposing) return;
+            IsDisposing = true;
+            TriggerEvent("Closed");
+        }
+    }
+
+    /// <summary>Dane zakresu z bieżącym obiektem.</summary>
+    public interface IDataSet
+    {
+        object Current { get; }
+    }
+
+    /// <summary>Okno, w którym stoi widok zakresu.</summary>
+    public interface IViewForm
+    {
+        Form GetForm();
+    }
+
+    /// <summary>
+    /// Zakres widoku: kontrolka (widok) z prezenterem, umieszczona w interfejsie.
+    /// </summary>
+    public class ViewScope : Scope
+    {
+        public ViewScope(Scope parentScope) : base(parentScope)
+        {
+        }
+
+        public IView View { get; protected set; }
+
+        public IPresenter Presenter
+        {
+            get { return View == null ? null : View.IPresenter; }
+        }
+
+        /// <summary>Miejsce widoku (np. <see cref="ModalTarget"/>); brak - okno główne/samodzielne.</summary>
+        public object UiTarget { get; set; }
+
+        /// <summary>Okno, w którym stoi widok.</summary>
+        public IViewForm ViewForm { get; set; }
+
+        public event EventHandler AfterClose;
+
+        /// <summary>
+        /// Cykl widoku: prezenter dostaje zakres, Created, rejestracja poleceń (dostawców i
+        /// prezentera), BeforeShow, umieszczenie widoku, AfterShow. <paramref name="finished"/>
+        /// dostaje wynik, gdy widok się zamknie.
+        /// </summary>
+        protected void Run(IView view, AsyncHandler finished)
+        {
+            View = view;
+            var presenter = view.IPresenter;
+            presenter.Scope = this;
+            presenter.Created();
+            RegisterCommands();
+            CommandRegistrar.Register(this, "Close", null, CloseView, null);
+            CommandRegistrar.Register(this, "CloseNoQuery", null, CloseView, null);
+            CommandRegistrar.RegisterMethods(this, presenter, null);
+            presenter.BeforeShow();
+            AddHandler("Closed", delegate
+            {
+                if (AfterClose != null) AfterClose(this, EventArgs.Empty);
+                if (finished != null) finished(this, AsyncArgs.Empty);
+            });
+            GinaCoreService.Instance.GetService<IUiService>().PlaceView(this);
+            presenter.AfterShow();
+        }
+
+        /// <summary>Zamyka widok (jego okno albo sam zakres).</summary>
+        private void CloseView(CommandExecutionContext cec)
+        {
+            cec.Finished();
+            if (ViewForm != null) ViewForm.GetForm().Close();
+            else Dispose();
+        }
+
+        public override void Dispose()
+        {
+            if (IsDisposing) return;
+            base.Dispose();
+            if (Presenter != null) Presenter.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// Zakres widoku zarejestrowanego atrybutem [FormControl(Name = ...)].
+    /// </summary>
+    public class FormScope : ViewScope
+    {
+        public FormScope(Scope parentScope, string name) : base(parentScope)
+        {
+            Name = name;
+            DistinctName = name;
+        }
+
+        public string Name { get; private set; }
+
+        public string Key { get; set; }
+
+        /// <summary>
+        /// Tworzy widok o nazwie <see cref="Name"/> (widok tworzy swój prezenter) i uruchamia go.
+        /// </summary>
+        public void BeginRun(AsyncHandler finished)
+        {
+            IView view;
+            try
+            {
+                var element = GinaCoreService.Instance.Forms.Get(Name, Key ?? "");
+                if (element == null)
+                    throw new InvalidOperationException("Nie zarejestrowano widoku " + Name);
+                view = element.CreateView();
+            }
+            catch (Exception ex)
+            {
+                if (finished != null) finished(this, AsyncArgs.MakeErrorArgs(ex));
+                return;
+            }
+            Run(view, finished);
+        }
+    }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using SELTENIX.Core.Client.Services;
+using SELTENIX.Core.Client.Structures;
+using SELTENIX.Core.Interfaces;
+
+namespace SELTENIX.Core.Client.Interfaces
+{
+    /// <summary>Usługa interfejsu użytkownika: okno główne, komunikaty, umieszczanie widoków.</summary>
+    public interface IUiService
+    {
+        Form MainForm { get; }
+        void MsgRaw(string text, MsgBoxType boxType, string caption);
+        void MsgException(Exception exception);
+        /// <summary>Umieszcza widok zakresu w interfejsie (wg jego UiTarget).</summary>
+        void PlaceView(ViewScope scope);
+    }
+
+    /// <summary>Usługa tłumaczeń tekstów.</summary>
+    public interface ILocalizationService
+    {
+        string LocalizeString(string purpose, string key);
+        string LocalizeString(string purpose, string group, string key);
+        string LocalizeStringOrNull(string purpose, string group, string key);
+        void SetLocalizationValue(string purpose, string group, string key, string value);
+        bool IsEncodedLocalizationElement(string text);
+        string LocalizeEncoded(string text);
+    }
+
+    /// <summary>Dziennik aplikacji.</summary>
+    public interface ILogService
+    {
+        void Append(string text);
+        void Clear();
+        string Contents { get; }
+    }
+
+    /// <summary>Rejestr rdzenia: widoki modułów i pamięć podręczna.</summary>
+    public interface ICoreRegistryService
+    {
+        TwoTierDictionary<string, string, CreatedControlsCollectionElement> Forms { get; }
+        ExtendedDictionary<string, object> Cache { get; }
+    }
+
+    /// <summary>Uprawnienia użytkownika (wdraża je moduł uprawnień).</summary>
+    public interface IPermissionsService
+    {
+        AccessResult CanAccessContext(string contextName, string actionName);
+    }
+}
+
+namespace SELTENIX.Core.Client
+{
+    /// <summary>Flagi diagnostyczne klienta.</summary>
+    public interface IDebugService
+    {
+        bool IsSet(string flag);
+        SELTENIX.Core.Interfaces.ExtendedDictionary<string, bool> DebugFlags { get; }
+    }
+}

@@ -1,0 +1,161 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Client.Structures;
+using SELTENIX.Core.Interfaces;
+
+namespace SELTENIX.Core.Client.Services
+{
+    /// <summary>Tłumaczenia przez wspólny magazyn <see cref="Ops.Localizator"/>.</summary>
+    public class LocalizationService : ILocalizationService
+    {
+        public string LocalizeString(string purpose, string key)
+        {
+            return Ops.Localizator.LocalizeString(purpose, null, key);
+        }
+
+        public string LocalizeString(string purpose, string group, string key)
+        {
+            return Ops.Localizator.LocalizeString(purpose, group, key);
+        }
+
+        public string LocalizeStringOrNull(string purpose, string group, string key)
+        {
+            return Ops.Localizator.LocalizeStringOrNull(purpose, group, key);
+        }
+
+        public void SetLocalizationValue(string purpose, string group, string key, string value)
+        {
+            Ops.Localizator.SetLocalizationValue(purpose, group, key, value);
+        }
+
+        public bool IsEncodedLocalizationElement(string text)
+        {
+            return Ops.Localizator.IsEncoded(text);
+        }
+
+        public string LocalizeEncoded(string text)
+        {
+            return Ops.Localizator.LocalizeEncoded(text);
+        }
+    }
+
+    /// <summary>Dziennik w pamięci.</summary>
+    public class LogService : ILogService
+    {
+        private readonly StringBuilder contents = new StringBuilder();
+
+        public void Append(string text)
+        {
+            lock (contents) contents.AppendLine(text);
+        }
+
+        public void Clear()
+        {
+            lock (contents) contents.Clear();
+        }
+
+        public string Contents
+        {
+            get { lock (contents) return contents.ToString(); }
+        }
+    }
+
+    /// <summary>Rejestr rdzenia nad rejestrem widoków <see cref="GinaCoreService"/>.</summary>
+    public class CoreRegistryService : ICoreRegistryService
+    {
+        private readonly GinaCoreService core;
+        private readonly ExtendedDictionary<string, object> cache = new ExtendedDictionary<string, object>();
+
+        public CoreRegistryService(GinaCoreService core)
+        {
+            this.core = core;
+        }
+
+        public TwoTierDictionary<string, string, CreatedControlsCollectionElement> Forms
+        {
+            get { return core.Forms; }
+        }
+
+        public ExtendedDictionary<string, object> Cache
+        {
+            get { return cache; }
+        }
+    }
+
+    /// <summary>Flagi diagnostyczne ustawiane w pamięci.</summary>
+    public class DebugService : IDebugService
+    {
+        private readonly ExtendedDictionary<string, bool> flags = new ExtendedDictionary<string, bool>();
+
+        public bool IsSet(string flag)
+        {
+            return flags[flag];
+        }
+
+        public ExtendedDictionary<string, bool> DebugFlags
+        {
+            get { return flags; }
+        }
+    }
+
+    /// <summary>
+    /// Interfejs WinForms: widoki w oknach (zakres główny w oknie głównym), komunikaty w
+    /// <see cref="MsgBox"/>.
+    /// </summary>
+    public class UiService : IUiService
+    {
+        public Form MainForm { get; private set; }
+
+        public void MsgRaw(string text, MsgBoxType boxType, string caption)
+        {
+            new MsgBox { MessageText = text, BoxType = boxType, HeaderText = caption }.Show();
+        }
+
+        public void MsgException(Exception exception)
+        {
+            new MsgBox { MessageText = exception.Message, BoxType = MsgBoxType.Error, HeaderText = exception.GetType().Name }.Show();
+        }
+
+        public void PlaceView(ViewScope scope)
+        {
+            var place = GinaCoreService.Instance.Elements["MainEqualsPlace"] as GuiPlaces.EqualsPlace;
+            if (place != null && scope.UiTarget is UiTargets.EqualsTarget)
+            {
+                place.Add(scope);
+                return;
+            }
+            var control = (Control)scope.View;
+            var form = new ScopeForm(scope);
+            control.Dock = DockStyle.Fill;
+            form.Controls.Add(control);
+            form.Text = scope.DistinctName;
+            scope.ViewForm = form;
+            form.FormClosed += delegate { scope.Dispose(); };
+            if (scope.IsMainScope)
+                MainForm = form;
+            else
+                form.Show(MainForm);
+        }
+    }
+
+    /// <summary>Okno z widokiem zakresu.</summary>
+    public class ScopeForm : Form, IScopeForm, IViewForm
+    {
+        public ScopeForm(Scope scope)
+        {
+            Scope = scope;
+            Width = 900;
+            Height = 600;
+        }
+
+        public Scope Scope { get; private set; }
+
+        public Form GetForm()
+        {
+            return this;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace SELTENIX.Core.Interfaces
+{
+    /// <summary>Wynik sprawdzenia uprawnienia.</summary>
+    public class AccessResult
+    {
+        /// <summary>Dostęp przyznany.</summary>
+        public bool Can { get; set; }
+    }
+}

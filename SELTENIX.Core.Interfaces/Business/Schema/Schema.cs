@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+
+namespace SELTENIX.Core.Interfaces.Schema
+{
+    /// <summary>
+    /// A column of a data base view.
+    /// </summary>
+    public interface IColumn
+    {
+        string Name { get; }
+    }
+
+    /// <summary>
+    /// A data base view and the class that maps it.
+    /// </summary>
+    public interface ITable
+    {
+        IDictionary<string, IColumn> ColumnsDictionary { get; }
+    }
+
+    /// <summary>
+    /// A link between two data base views.
+    /// </summary>
+    public interface IRelationship
+    {
+    }
+
+    /// <summary>
+    /// A pair of related columns of a link between two views.
+    /// </summary>
+    public interface IRelationshipDetail
+    {
+    }
+
+    /// <summary>
+    /// A data base view (the modules' schemas build their tables from these).
+    /// </summary>
+    public class Table : ITable
+    {
+        public string Name { get; set; }
+        public Type ClassType { get; set; }
+        public IList<IColumn> Columns { get; set; }
+        public IDictionary<string, IColumn> ColumnsDictionary { get; set; }
+        public IList<IRelationship> Details { get; set; }
+        public IList<IRelationship> Masters { get; set; }
+    }
+
+    /// <summary>
+    /// A column of a data base view.
+    /// </summary>
+    public class Column : IColumn
+    {
+        public string Name { get; set; }
+        public Type ColumnType { get; set; }
+    }
+
+    /// <summary>
+    /// A link from a data base view to a related one.
+    /// </summary>
+    public class Relationship : IRelationship
+    {
+        public string Name { get; set; }
+        public string PropertyName { get; set; }
+        public ITable TableRelated { get; set; }
+        public IList<IRelationshipDetail> RelationshipDetails { get; set; }
+    }
+}

@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+
+namespace SELTENIX.Core.Interfaces
+{
+    /// <summary>
+    /// Słownik, którego odczyt brakującego klucza daje wartość domyślną.
+    /// </summary>
+    public class ExtendedDictionary<TKey, TValue> : Dictionary<TKey, TValue>
+    {
+        public new TValue this[TKey key]
+        {
+            get { return GetOrDefault(key); }
+            set { base[key] = value; }
+        }
+
+        public TValue GetOrDefault(TKey key)
+        {
+            TValue value;
+            return TryGetValue(key, out value) ? value : default(TValue);
+        }
+
+        /// <summary>Wartość klucza; brakującą tworzy i dodaje.</summary>
+        public TValue GetOrNew(TKey key)
+        {
+            TValue value;
+            if (!TryGetValue(key, out value))
+                base[key] = value = System.Activator.CreateInstance<TValue>();
+            return value;
+        }
+    }
+}

@@ -1,0 +1,85 @@
+// Stand-in for CSLA .NET 3.8: managed property metadata (Csla.PropertyInfo<T>, Csla.Core.IPropertyInfo) and the per-type registry.
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace Csla.Core
+{
+    /// <summary>Metadata of a managed property.</summary>
+    public interface IPropertyInfo
+    {
+        string Name { get; }
+        string FriendlyName { get; }
+        Type Type { get; }
+        object DefaultValue { get; }
+    }
+
+    /// <summary>Properties registered per business type (with the ones of its base types).</summary>
+    internal static class PropertyInfoManager
+    {
+        private static readonly Dictionary<Type, List<IPropertyInfo>> _registered = new Dictionary<Type, List<IPropertyInfo>>();
+
+        internal static void Register(Type objectType, IPropertyInfo info)
+        {
+            lock (_registered)
+            {
+                List<IPropertyInfo> list;
+                if (!_registered.TryGetValue(objectType, out list))
+                    _registered[objectType] = list = new List<IPropertyInfo>();
+                if (!list.Exists(p => p.Name == info.Name))
+                    list.Add(info);
+            }
+        }
+
+        /// <summary>All properties of the type and its bases; runs the static initialisers that register them first.</summary>
+        internal static List<IPropertyInfo> GetProperties(Type objectType)
+        {
+            var result = new List<IPropertyInfo>();
+            for (Type t = objectType; t != null && t != typeof(object); t = t.BaseType)
+            {
+                RuntimeHelpers.RunClassConstructor(t.TypeHandle);
+                lock (_registered)
+                {
+                    List<IPropertyInfo> list;
+                    if (_registered.TryGetValue(t, out list))
+                        result.AddRange(list);
+                }
+            }
+            return result;
+        }
+    }
+}
+
+namespace Csla
+{
+    /// <summary>Metadata of a managed property of type T. A string property defaults to an empty string.</summary>
+    [Serializable]
+    public class PropertyInfo<T> : Csla.Core.IPropertyInfo
+    {
+        private readonly string _name;
+        private readonly string _friendlyName;
+        private readonly T _defaultValue;
+
+        public PropertyInfo(string name) : this(name, null) { }
+
+        public PropertyInfo(string name, string friendlyName)
+            : this(name, friendlyName, typeof(T) == typeof(string) ? (T)(object)string.Empty : default(T)) { }
+
+        public PropertyInfo(string name, string friendlyName, T defaultValue)
+        {
+            _name = name;
+            _friendlyName = friendlyName;
+            _defaultValue = defaultValue;
+        }
+
+        public string Name { get { return _name; } }
+
+        public virtual string FriendlyName { get { return string.IsNullOrEmpty(_friendlyName) ? _name : _friendlyName; } }
+
+        public Type Type { get { return typeof(T); } }
+
+        public virtual T DefaultValue { get { return _defaultValue; } }
+
+        object Csla.Core.IPropertyInfo.DefaultValue { get { return DefaultValue; } }
+    }
+}

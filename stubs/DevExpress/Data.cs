@@ -1,0 +1,134 @@
+// Stands in for DevExpress (v14.1) DevExpress.Data: the data controllers a grid view reads its rows
+// and their errors through, and the data enums.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using DevExpress.XtraEditors.DXErrorProvider;
+
+namespace DevExpress.Data
+{
+    public enum ColumnSortOrder { None, Ascending, Descending }
+    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+
+    public interface IDisplayNameProvider
+    {
+        string GetDataSourceDisplayName();
+        string GetFieldDisplayName(string[] fieldAccessors);
+    }
+
+    public class DataColumnInfo
+    {
+        public DataColumnInfo(PropertyDescriptor descriptor) { PropertyDescriptor = descriptor; }
+        public PropertyDescriptor PropertyDescriptor { get; private set; }
+        public string Name { get { return PropertyDescriptor.Name; } }
+        public Type Type { get { return PropertyDescriptor.PropertyType; } }
+        public bool ReadOnly { get { return PropertyDescriptor.IsReadOnly; } }
+    }
+
+    public class DataColumnInfoCollection : List<DataColumnInfo>
+    {
+        public DataColumnInfo this[string name] { get { return Find(c => c.Name == name); } }
+        public int GetColumnIndex(string name) { return FindIndex(c => c.Name == name); }
+    }
+
+    /// <summary>Rows of a list source with their columns and errors; a view reads data through it.</summary>
+    public class BaseGridController : IDisposable
+    {
+        object dataSource;
+        string dataMember;
+        IList list;
+
+        public BaseGridController() { Columns = new DataColumnInfoCollection(); }
+        public DataColumnInfoCollection Columns { get; private set; }
+        public object CurrentClient { get; set; }
+        public object DataSource { get { return dataSource; } }
+        public string DataMember { get { return dataMember; } }
+        public IList ListSource { get { return list; } }
+
+        /// <summary>Binds to the list behind a source and member and reads its properties.</summary>
+        public virtual void SetDataSource(object source, string member)
+        {
+            dataSource = source; dataMember = member;
+            list = source == null ? null : System.Windows.Forms.ListBindingHelper.GetList(source, member) as IList;
+            Columns.Clear();
+            if (source != null)
+                foreach (PropertyDescriptor pd in System.Windows.Forms.ListBindingHelper.GetListItemProperties(source, member, null))
+                    Columns.Add(new DataColumnInfo(pd));
+        }
+
+        public int ListSourceRowCount { get { return list == null ? 0 : list.Count; } }
+        public int VisibleCount { get { return ListSourceRowCount; } }
+        public bool IsControllerRowValid(int controllerRow) { return controllerRow >= 0 && controllerRow < ListSourceRowCount; }
+        public int GetListSourceRowIndex(int controllerRow) { return IsControllerRowValid(controllerRow) ? controllerRow : int.MinValue; }
+        public int GetControllerRow(int listSourceRow) { return IsControllerRowValid(listSourceRow) ? listSourceRow : int.MinValue; }
+        public object GetRow(int controllerRow) { return IsControllerRowValid(controllerRow) ? list[controllerRow] : null; }
+        public object GetListSourceRow(int listSourceRow) { return GetRow(listSourceRow); }
+
+        public object GetRowValue(int controllerRow, int column)
+        {
+            object row = GetRow(controllerRow);
+            return row == null || column < 0 || column >= Columns.Count ? null : Columns[column].PropertyDescriptor.GetValue(row);
+        }
+        public void SetRowValue(int controllerRow, int column, object value)
+        {
+            object row = GetRow(controllerRow);
+            if (row != null && column >= 0 && column < Columns.Count) Columns[column].PropertyDescriptor.SetValue(row, value);
+        }
+
+        protected virtual IDXDataErrorInfo GetRowDXErrorInfo(int controllerRow) { return GetRow(controllerRow) as IDXDataErrorInfo; }
+
+        /// <summary>The row's error: IDXDataErrorInfo, else IDataErrorInfo.Error.</summary>
+        public virtual ErrorInfo GetErrorInfo(int controllerRow)
+        {
+            ErrorInfo info = new ErrorInfo();
+            IDXDataErrorInfo dx = GetRowDXErrorInfo(controllerRow);
+            if (dx != null) { dx.GetError(info); return info; }
+            IDataErrorInfo de = GetRow(controllerRow) as IDataErrorInfo;
+            if (de != null && !string.IsNullOrEmpty(de.Error)) { info.ErrorText = de.Error; info.ErrorType = ErrorType.Critical; }
+            return info;
+        }
+
+        public virtual ErrorInfo GetErrorInfo(int controllerRow, int column)
+        {
+            ErrorInfo info = new ErrorInfo();
+            if (column < 0 || column >= Columns.Count) return info;
+            string name = Columns[column].Name;
+            IDXDataErrorInfo dx = GetRowDXErrorInfo(controllerRow);
+            if (dx != null) { dx.GetPropertyError(name, info); return info; }
+            IDataErrorInfo de = GetRow(controllerRow) as IDataErrorInfo;
+            if (de != null)
+            {
+                string text = de[name];
+                if (!string.IsNullOrEmpty(text)) { info.ErrorText = text; info.ErrorType = ErrorType.Critical; }
+            }
+            return info;
+        }
+        public virtual string GetErrorText(int controllerRow) { return GetErrorInfo(controllerRow).ErrorText; }
+        public virtual string GetErrorText(int controllerRow, int column) { return GetErrorInfo(controllerRow, column).ErrorText; }
+        public virtual ErrorType GetErrorType(int controllerRow) { return GetErrorInfo(controllerRow).ErrorType; }
+        public virtual ErrorType GetErrorType(int controllerRow, int column) { return GetErrorInfo(controllerRow, column).ErrorType; }
+
+        public virtual void Dispose() { }
+    }
+
+    public class GridDataController : BaseGridController { }
+    public class CurrencyDataController : GridDataController { }
+    public class ServerModeDataController : BaseGridController { }
+    public class AsyncServerModeDataController : ServerModeDataController { }
+}
+
+namespace DevExpress.Data.Async { public class AsyncRowInfo { } }
+namespace DevExpress.Data.Filtering
+{
+    public class CriteriaOperator
+    {
+        readonly string text;
+        CriteriaOperator(string text) { this.text = text; }
+        public static CriteriaOperator Parse(string criteria, params object[] parameters) { return new CriteriaOperator(criteria); }
+        public static string ToString(CriteriaOperator criteria) { return criteria == null ? string.Empty : criteria.text; }
+        public override string ToString() { return text; }
+    }
+}
+namespace DevExpress.Data.Linq.Helpers { }

@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Client.Modules;
+using SELTENIX.Core.Interfaces;
+
+namespace CoreClient.Tests
+{
+    /// <summary>Module of this test assembly: records what the start has done when it is called.</summary>
+    public class ProbeModule : ModuleInitiatorBase
+    {
+        public static readonly List<string> Log = new List<string>();
+        public static Exception InitError;
+
+        public override string GetName() { return "CoreClient.Tests"; }
+
+        public override void BeginInit(AsyncHandler asyncHandler)
+        {
+            AutoRegisterTypes = true;
+            Log.Add("init, providers registered: " + ((GinaCoreService)CoreService).CommandsProviderTypes.Count);
+            asyncHandler(this, new AsyncArgs { Error = InitError });
+        }
+
+        public override void BeginRun(AsyncHandler asyncHandler)
+        {
+            var types = ((GinaCoreService)CoreService).CommandsProviderTypes;
+            Log.Add("run, probe registered: " + types.Contains(typeof(ProbeCommands))
+                + ", developer registered: " + types.Any(t => t.Name == "ServiceRootCommands"));
+            asyncHandler(this, AsyncArgs.Empty);
+        }
+    }
+
+    public class ProbeCommands : RegisteredCommandsProvider
+    {
+        public static int Runs;
+
+        [GinaCommand]
+        public void cmdProbe() { Runs++; }
+
+        public override bool FitsScope(Scope scope) { return scope.IsMainScope; }
+    }
+
+    [TestClass]
+    public class ClientStartTests
+    {
+        static AsyncArgs Start(params string[] modules)
+        {
+            ProbeModule.Log.Clear();
+            var core = SELTENIX.Client.Program.CreateCore(false);
+            AsyncArgs result = null;
+            new CoreInitiator(core, new InitialUi()).BeginLoadModules(modules, (o, e) => result = e);
+            return result;
+        }
+
+        static Scope MainScope()
+        {
+            var main = new Scope(null) { IsMainScope = true };
+            main.RegisterCommands();
+            return main;
+        }
+
+        [TestMethod]
+        public void Start_loads_the_developer_module_and_registers_its_main_scope_commands()
+        {
+            Assert.IsNull(Start("SELTENIX.Core.Developer").Error);
+            var main = MainScope();
+            Assert.IsNotNull(main.Commands["FlushDNS"]);
+        }
+
+        [TestMethod]
+        public void FlushDNS_runs_from_the_registry_and_ends_in_its_error_path_off_windows()
+        {
+            Start("SELTENIX.Core.Developer");
+            AsyncArgs finished = null;
+            MainScope().Commands["FlushDNS"].Execute((o, e) => finished = e);
+            Assert.IsNotNull(finished, "the command must end through CommandExecutionContext.Finished");
+            Assert.IsTrue(finished.Error is DllNotFoundException || finished.Error is EntryPointNotFoundException, "" + finished.Error);
+        }
+
+        [TestMethod]
+        public void Modules_run_every_BeginInit_then_register_types_then_every_BeginRun_and_a_failed_init_stops_the_start()
+        {
+            ProbeModule.InitError = null;
+            Assert.IsNull(Start("SELTENIX.Core.Developer", "CoreClient.Tests").Error);
+            CollectionAssert.AreEqual(new[] { "init, providers registered: 0", "run, probe registered: True, developer registered: True" }, ProbeModule.Log);
+
+            ProbeModule.InitError = new InvalidOperationException("init failed");
+            try
+            {
+                Assert.AreSame(ProbeModule.InitError, Start("CoreClient.Tests").Error);
+                Assert.AreEqual(1, ProbeModule.Log.Count, "BeginRun must not run after a failed BeginInit");
+            }
+            finally { ProbeModule.InitError = null; }
+        }
+
+        [TestMethod]
+        public void Commands_fit_only_their_scopes_and_a_disabled_command_does_not_run()
+        {
+            Start("CoreClient.Tests");
+            var other = new Scope(null);
+            other.RegisterCommands();
+            Assert.IsNull(other.Commands["Probe"]);
+            var probe = MainScope().Commands["Probe"];
+            ProbeCommands.Runs = 0;
+            AsyncArgs finished = null;
+            probe.Execute((o, e) => finished = e);
+            Assert.AreEqual(1, ProbeCommands.Runs);
+            Assert.IsNull(finished.Error);
+
+            probe.SetStatus("test", GinaCommandStatus.Disabled);
+            probe.Execute((o, e) => finished = e);
+            Assert.AreEqual(1, ProbeCommands.Runs);
+            Assert.IsInstanceOfType(finished.Error, typeof(InvalidOperationException));
+        }
+    }
+}
