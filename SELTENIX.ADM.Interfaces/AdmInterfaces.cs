@@ -46,6 +46,7 @@ namespace SELTENIX.ADM.Interfaces
     /// </summary>
     public interface IadmHistoriaArchiwizacjiDal
     {
+        long Id { get; }
         Guid IdPodmiotu { get; }
         DateTime? Data { get; }
     }

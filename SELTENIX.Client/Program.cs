@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.Business;
@@ -22,6 +23,8 @@ namespace SELTENIX.Client
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Sync.Context = SynchronizationContext.Current;
 
             var core = CreateCore(ConfigurationManager.AppSettings["DeveloperMode"] == "true");
             var modules = (ConfigurationManager.AppSettings["Modules"] ?? "")
@@ -45,17 +48,20 @@ namespace SELTENIX.Client
         public static GinaCoreService CreateCore(bool developerMode)
         {
             var core = new GinaCoreService { IsDeveloperMode = developerMode };
-            core.RegService<IUiService>(new UiService());
+            var ui = new UiService();
+            core.RegService<IUiService>(ui);
+            Ops.ErrorProcessor = ui.MsgException;
             core.RegService<ILocalizationService>(new LocalizationService());
             core.RegService<ILogService>(new LogService());
             core.RegService<ICoreRegistryService>(new CoreRegistryService(core));
             core.RegService<IDebugService>(new DebugService());
             core.RegService<IBusinessRegistryService>(new BusinessRegistryService());
-            core.RegisterAssemblyTypes(typeof(Program).Assembly);
+            core.RegService<IObjectsWatcher>(new ObjectsWatcher());
+            core.Forms.Set("Root", "", new CreatedControlsCollectionElement { ControlType = typeof(SELTENIX.Core.Client.DxGui.Forms.RootControl) });
             return core;
         }
 
-        /// <summary>Otwiera zakres główny z widokiem "Root" (okno główne).</summary>
+        /// <summary>Otwiera zakres główny z widokiem "Root" (RootControl, okno główne).</summary>
         static Exception OpenMainScope(GinaCoreService core)
         {
             Exception error = null;

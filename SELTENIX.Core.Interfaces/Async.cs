@@ -52,5 +52,12 @@ namespace SELTENIX.Core.Interfaces
     /// </summary>
     public class EventArgs<T> : AsyncArgs<T>
     {
+        public EventArgs()
+        {
+        }
+
+        public EventArgs(T key) : base(key)
+        {
+        }
     }
 }

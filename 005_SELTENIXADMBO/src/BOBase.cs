@@ -153,6 +153,14 @@ namespace SELTENIX.ADM.BO
 
         public Csla.CriteriaBase criteria;
 
+        /// <summary>
+        /// Copies the state of another instance (e.g. the copy a save returned) into this one.
+        /// </summary>
+        public virtual void Fetch(T item)
+        {
+            throw new NotImplementedException();
+        }
+
 
         protected void DataPortalExecute<R>(Action<EventHandler<SELTENIX.Core.Interfaces.EventArgs<R>>> method, EventHandler<SELTENIX.Core.Interfaces.EventArgs<R>> callback)
         {

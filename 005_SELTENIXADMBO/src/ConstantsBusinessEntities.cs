@@ -3,7 +3,7 @@ using System.Linq;
 using Csla.Data;
 using Csla; 
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using System.Transactions;
 using SELTENIX.ADM.BO;
 using SELTENIX.ADM.BO.DAL;
@@ -243,8 +243,8 @@ namespace SELTENIX.ADM.BO
                  id
                  );
 
-            ExecuteDataSetQuery query = new ExecuteDataSetQuery(commandText);
-            DataPortal.BeginExecute<ExecuteDataSetQuery>(query, (o, e) => handler(o, new AsyncArgs { Argument = e.Object, Error = e.Error, UserState = e.UserState }));
+            ExecuteSqlQuery query = new ExecuteSqlQuery(commandText);
+            DataPortal.BeginExecute<ExecuteSqlQuery>(query, (o, e) => handler(o, new AsyncArgs { Argument = e.Object, Error = e.Error, UserState = e.UserState }));
 
         }//BeginRemoveSemaforPodmiot()
         /// <summary>
@@ -260,8 +260,8 @@ namespace SELTENIX.ADM.BO
                  id
                  );
 
-            ExecuteDataSetQuery query = new ExecuteDataSetQuery(commandText);
-            DataPortal.BeginExecute<ExecuteDataSetQuery>(query, (o, e) => handler(o, new AsyncArgs { Argument = e.Object, Error = e.Error, UserState = e.UserState }));
+            ExecuteSqlQuery query = new ExecuteSqlQuery(commandText);
+            DataPortal.BeginExecute<ExecuteSqlQuery>(query, (o, e) => handler(o, new AsyncArgs { Argument = e.Object, Error = e.Error, UserState = e.UserState }));
 
         }//BeginRemoveSemaforPrzedmiot()
         /// <summary>
@@ -278,8 +278,8 @@ namespace SELTENIX.ADM.BO
                  id
                  );
 
-            ExecuteDataSetQuery query = new ExecuteDataSetQuery(commandText);
-            DataPortal.BeginExecute<ExecuteDataSetQuery>(query, (o, e) => handler(o, new AsyncArgs { Argument = e.Object, Error = e.Error, UserState = e.UserState }));
+            ExecuteSqlQuery query = new ExecuteSqlQuery(commandText);
+            DataPortal.BeginExecute<ExecuteSqlQuery>(query, (o, e) => handler(o, new AsyncArgs { Argument = e.Object, Error = e.Error, UserState = e.UserState }));
 
         }//BeginRemoveSemaforDokument()
         #endregion
@@ -319,8 +319,8 @@ namespace SELTENIX.ADM.BO
                  (Int64)il.Uid, dok.GUID.ToString(), session.SessionId.ToString(),semaforOpusc
                  );
 
-            ExecuteDataSetQuery query = new ExecuteDataSetQuery(commandText);
-            DataPortal.BeginExecute<ExecuteDataSetQuery>(query, (o, e) => handler(o, new AsyncArgs { Argument = e.Object, Error = e.Error, UserState = e.UserState }));
+            ExecuteSqlQuery query = new ExecuteSqlQuery(commandText);
+            DataPortal.BeginExecute<ExecuteSqlQuery>(query, (o, e) => handler(o, new AsyncArgs { Argument = e.Object, Error = e.Error, UserState = e.UserState }));
 
         }//BeginCancelDokument()
 

@@ -3,7 +3,6 @@ using Csla;
 using System.Collections;
 using System.Collections.Generic;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.CslaExtensions.DataPortalHook;
 
 
 namespace SELTENIX.ADM.BO

@@ -22,15 +22,15 @@ namespace SELTENIX.ADM.BO
             return uid;
         }
         public static Guid BeginExecuteDataSetQuery(string SqlQuery,
-                                                            EventHandler<EventArgs<ExecuteDataSetQuery>> callback)
+                                                            EventHandler<EventArgs<ExecuteSqlQuery>> callback)
         {
             Guid uid = System.Guid.NewGuid();
-            ADM.BO.Procedures.ExecuteDataSetQuery cmd = new ExecuteDataSetQuery(SqlQuery);
+            ADM.BO.Procedures.ExecuteSqlQuery cmd = new ExecuteSqlQuery(SqlQuery);
             cmd.Uid = uid;
-            DataPortal.BeginExecute<ExecuteDataSetQuery>(cmd, (o, e) =>
+            DataPortal.BeginExecute<ExecuteSqlQuery>(cmd, (o, e) =>
             {
                 if (callback != null)
-                    callback(o, new EventArgs<ExecuteDataSetQuery>(e.Object) { Error = e.Error, UserState = e.UserState });
+                    callback(o, new EventArgs<ExecuteSqlQuery>(e.Object) { Error = e.Error, UserState = e.UserState });
             });
 
             return uid;

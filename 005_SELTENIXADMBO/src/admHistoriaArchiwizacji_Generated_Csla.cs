@@ -302,7 +302,7 @@ namespace SELTENIX.ADM.BO
         private void DataPortal_Fetch_SqlQueryCriteria_Generated(SqlQueryCriteria value)
         {
             this.criteria = value;
-            using (SELTENIX.ADM.BO.DAL.DaLinqDataContext ctx = SELTENIX.ADM.BO.Schemas.ConstantsBusinessEntities.NewLinqDataContext())
+            using (SELTENIX.ADM.BO.DAL.DaLinqDataContext ctx = SELTENIX.ADM.BO.ConstantsBusinessEntities.NewLinqDataContext())
             {
                 var item = ctx.ExecuteQuery<SELTENIX.ADM.BO.DAL.admHistoriaArchiwizacji>("select * from [dbo].[admHistoriaArchiwizacji] where " + value.SqlQuery).FirstOrDefault();
                 if (item == null)

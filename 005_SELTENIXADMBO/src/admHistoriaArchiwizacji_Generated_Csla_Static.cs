@@ -1,7 +1,6 @@
 using Csla;
 using SELTENIX.ADM.BO;
 using SELTENIX.ADM.BO.DAL;
-using SELTENIX.ADM.DAL;
 using SELTENIX.ADM.BO.Schemas;
 using SELTENIX.Core;
 using SELTENIX.Core.Interfaces;

@@ -10,7 +10,6 @@ using Csla.Rules.CommonRules;
 using Csla.Validation;
 using Csla.Data;
 using Csla.Threading;
-using SELTENIX.ADM.BO.Resources;
 using SELTENIX.ADM.BO;   
    
 
@@ -140,7 +139,7 @@ namespace SELTENIX.ADM.BO
 
         public void CancelQuery(Guid guid)
         {
-            SELTENIX.ADM.BO.Procedures.ExecuteDataSetQuery query = new SELTENIX.ADM.BO.Procedures.ExecuteDataSetQuery();
+            SELTENIX.ADM.BO.Procedures.ExecuteSqlQuery query = new SELTENIX.ADM.BO.Procedures.ExecuteSqlQuery();
             query.Cancel = true;
             query.Uid = guid;
             DataPortal.BeginExecute(query, (o, e) =>

@@ -1,5 +1,4 @@
 using System;
-using Cops;
 using DevExpress.XtraCharts.Localization;
 
 namespace SELTENIX.Core.Controls

@@ -1,6 +1,5 @@
 using System;
 using DevExpress.XtraEditors.Controls;
-using Cops;
 
 namespace SELTENIX.Core.Controls
 {

@@ -1,6 +1,5 @@
 using System;
 using DevExpress.XtraNavBar;
-using Cops;
 
 namespace SELTENIX.Core.Controls
 {

@@ -7,7 +7,6 @@ using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.Localizers;
 using DevExpress.XtraPivotGrid;
 using System.Drawing;
-using Cops;
 
 namespace SELTENIX.Core.Controls
 {

@@ -1,5 +1,4 @@
 using System;
-using Cops;
 using DevExpress.XtraPivotGrid.Localization;
 
 namespace SELTENIX.Core.Controls

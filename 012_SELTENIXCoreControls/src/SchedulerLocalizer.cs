@@ -1,5 +1,4 @@
 using System;
-using Cops;
 using DevExpress.XtraScheduler.Localization;
 
 namespace SELTENIX.Core.Controls

@@ -976,7 +976,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				global::SELTENIX.ERP.Mag.Interfaces.ImagDokumentMagazynowyDal _this = this;
 				byte[] originalBytes = value;
 				global::System.Data.Linq.Binary convertedInstance = new global::System.Data.Linq.Binary(originalBytes);
-				_this.WersjaRekordu = convertedInstance;
+				this.WersjaRekordu = convertedInstance;
 			} 
 		}
 		

@@ -7,7 +7,6 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 	using System.ComponentModel;
 	using System;
 	using SELTENIX.ERP.Mag.Interfaces;
-	using SELTENIX.ERP.Mag.BO.DAL.Dao;
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="[dbo].[wspTypUrzedu]")]
 	public partial class wspTypUrzedu : INotifyPropertyChanging, INotifyPropertyChanged, IwspTypUrzeduDal

@@ -3,7 +3,6 @@ using System.Xml;
 using System.Xml.Linq;
 using SELTENIX.ERP.Mag.Interfaces;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core;
 
 namespace SELTENIX.ERP.Mag.BO.Simple
 {

@@ -4,8 +4,6 @@ using System.Globalization;
 using System.Xml;
 using System.Xml.Serialization;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Utilities;
-using SELTENIX.Core.Business_Objects.RelacyjnaBazaDanych;
 using System.Xml.Linq;
 using SELTENIX.ERP.Mag.Interfaces;
 

@@ -3,9 +3,7 @@ using SELTENIX.ERP.Mag.Interfaces;
 using SELTENIX.Core.Interfaces;
 using System.Xml;
 using System.Xml.Serialization;
-using SELTENIX.Globalization.ViewModel.PropertyDescriptors;
 using System.Linq.Expressions;
-using SELTENIX.ERP.Interfaces;
 using System.Globalization;
 
 using System.Xml.Linq;

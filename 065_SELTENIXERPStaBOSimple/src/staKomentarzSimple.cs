@@ -5,7 +5,6 @@ using SELTENIX.Core.Interfaces;
 using System.Xml.Linq;
 using System.Globalization;
 using System.Xml.XPath;
-using SELTENIX.Core.BO;
 
 namespace SELTENIX.ERP.Sta.BO.Simple
 {

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Xml;
 using SELTENIX.ERP.Uprawnienia.Interfaces;
 using System.Windows;
-using SELTENIX.Core.DataAccess;
 using System.Runtime.CompilerServices;
 using System.Xml.Linq;
 namespace SELTENIX.ERP.Uprawnienia.BO.Simple

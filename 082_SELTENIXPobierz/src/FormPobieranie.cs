@@ -10,6 +10,7 @@ using System.Xml;
 using System.Diagnostics;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Tools;
+using Sync = SELTENIX.Tools.Sync;
 
 namespace SELTENIX.Pobierz {
     public partial class FormPobieranie : Form {

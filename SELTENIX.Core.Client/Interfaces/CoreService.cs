@@ -107,7 +107,7 @@ namespace SELTENIX.Core.Client.Interfaces
         {
             foreach (var type in assembly.GetTypes())
             {
-                if (!type.IsClass || type.IsAbstract) continue;
+                if (!type.IsClass || type.IsAbstract || type.ContainsGenericParameters) continue;
                 if (typeof(IRegisteredCommandsProvider).IsAssignableFrom(type) && !commandsProviderTypes.Contains(type))
                     commandsProviderTypes.Add(type);
                 var fa = (FormControlAttribute)Attribute.GetCustomAttribute(type, typeof(FormControlAttribute));

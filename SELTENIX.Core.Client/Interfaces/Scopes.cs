@@ -60,7 +60,7 @@ namespace SELTENIX.Core.Client.Interfaces
             foreach (var form in core.Forms.Values.SelectMany(v => v.Values))
             {
                 var fa = form.Attribute;
-                if (string.IsNullOrEmpty(fa.StandaloneCommandName)) continue;
+                if (fa == null || string.IsNullOrEmpty(fa.StandaloneCommandName)) continue;
                 if (fa.StandaloneCommandFit == ScopeFitEnum.FitsMainScope && !IsMainScope) continue;
                 string formName = fa.Name;
                 CommandRegistrar.Register(this, fa.StandaloneCommandName,

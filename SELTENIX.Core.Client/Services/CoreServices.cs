@@ -127,10 +127,7 @@ namespace SELTENIX.Core.Client.Services
                 place.Add(scope);
                 return;
             }
-            var control = (Control)scope.View;
             var form = new ScopeForm(scope);
-            control.Dock = DockStyle.Fill;
-            form.Controls.Add(control);
             form.Text = scope.DistinctName;
             scope.ViewForm = form;
             form.FormClosed += delegate { scope.Dispose(); };
@@ -141,14 +138,43 @@ namespace SELTENIX.Core.Client.Services
         }
     }
 
-    /// <summary>Okno z widokiem zakresu.</summary>
+    /// <summary>
+    /// Okno zakresu: widok, a obok miejsce poleceń - widoczne polecenia zakresu w grupach
+    /// RootKey / CategoryKey; dwuklik albo Enter uruchamia polecenie.
+    /// </summary>
     public class ScopeForm : Form, IScopeForm, IViewForm
     {
-        public ScopeForm(Scope scope)
+        private readonly ListView commandsPlace = new ListView();
+
+        public ScopeForm(ViewScope scope)
         {
             Scope = scope;
-            Width = 900;
-            Height = 600;
+            Width = 1000;
+            Height = 650;
+            var view = (Control)scope.View;
+            view.Dock = DockStyle.Fill;
+            Controls.Add(view);
+            commandsPlace.Dock = DockStyle.Left;
+            commandsPlace.Width = 300;
+            commandsPlace.View = View.Details;
+            commandsPlace.FullRowSelect = true;
+            commandsPlace.HeaderStyle = ColumnHeaderStyle.None;
+            commandsPlace.Columns.Add("", 280);
+            commandsPlace.ItemActivate += delegate
+            {
+                if (commandsPlace.SelectedItems.Count > 0)
+                    ((CommandObject)commandsPlace.SelectedItems[0].Tag).Execute();
+            };
+            Controls.Add(commandsPlace);
+            foreach (var group in scope.Commands.Where(c => c.Visible)
+                .GroupBy(c => (c.Attribute.RootKey ?? "") + " / " + (c.Attribute.CategoryKey ?? ""))
+                .OrderBy(g => g.Key))
+            {
+                var lvGroup = new ListViewGroup(group.Key);
+                commandsPlace.Groups.Add(lvGroup);
+                foreach (var command in group.OrderBy(c => c.Text))
+                    commandsPlace.Items.Add(new ListViewItem(command.Text, lvGroup) { Tag = command, Name = command.Name });
+            }
         }
 
         public Scope Scope { get; private set; }

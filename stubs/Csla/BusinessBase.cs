@@ -233,9 +233,7 @@ namespace Csla.Core
         public virtual bool IsDirty { get { return IsSelfDirty || Children.Any(c => c.IsDirty); } }
         public virtual bool IsSelfValid { get { return ValidationRules.IsValid; } }
         public virtual bool IsValid { get { return IsSelfValid && Children.All(c => c.IsValid); } }
-        public virtual bool IsSelfBusy { get { return ValidationRules.IsValidating; } }
-        public virtual bool IsBusy { get { return IsSelfBusy || Children.Any(c => c.IsBusy); } }
-        public virtual bool IsSavable { get { return IsDirty && IsValid && !IsBusy; } }
+        public virtual bool IsBusy { get { return ValidationRules.IsValidating || Children.Any(c => c.IsBusy); } }
 
         private IEnumerable<ITrackStatus> Children
         {
@@ -255,7 +253,7 @@ namespace Csla.Core
             MarkClean();
         }
 
-        protected void MarkDeleted()
+        private void MarkDeleted()
         {
             _isDeleted = true;
             MarkDirty();
@@ -376,7 +374,7 @@ namespace Csla.Core
                 handler(this, new PropertyChangedEventArgs(propertyName));
         }
 
-        protected virtual void OnPropertyChanging(string propertyName)
+        private void OnPropertyChanging(string propertyName)
         {
             var handler = _propertyChanging;
             if (handler != null)
@@ -392,7 +390,7 @@ namespace Csla.Core
 
         #region Undo
 
-        protected int EditLevel { get { return _undo == null ? 0 : _undo.Count; } }
+        internal int EditLevel { get { return _undo == null ? 0 : _undo.Count; } }
 
         /// <summary>Takes a snapshot of the managed values and status, and of the children.</summary>
         public void BeginEdit()

@@ -42,11 +42,6 @@ namespace Csla
                 Add(item);
         }
 
-        public bool ContainsDeleted(C item)
-        {
-            return DeletedList.Contains(item);
-        }
-
         /// <summary>Only child objects may be added; the list becomes their parent.</summary>
         protected override void InsertItem(int index, C item)
         {
@@ -171,15 +166,12 @@ namespace Csla
         public virtual bool IsValid { get { return this.All(c => c.IsValid); } }
         public virtual bool IsSelfValid { get { return IsValid; } }
         public virtual bool IsBusy { get { return this.Any(c => c.IsBusy); } }
-        public bool IsNew { get { return false; } }
-        public bool IsDeleted { get { return false; } }
-        public virtual bool IsSavable { get { return IsDirty && IsValid && !IsBusy; } }
 
         #endregion
 
         #region Undo
 
-        protected int EditLevel { get; private set; }
+        private int EditLevel { get; set; }
 
         public void BeginEdit()
         {

@@ -14,9 +14,6 @@ namespace Csla.Core
         bool IsSelfValid { get; }
         bool IsDirty { get; }
         bool IsSelfDirty { get; }
-        bool IsDeleted { get; }
-        bool IsNew { get; }
-        bool IsSavable { get; }
         bool IsBusy { get; }
     }
 

@@ -19,7 +19,6 @@ namespace Csla
     [AttributeUsage(AttributeTargets.Method)]
     public sealed class TransactionalAttribute : Attribute
     {
-        public TransactionalAttribute() : this(TransactionalTypes.EnterpriseServices) { }
         public TransactionalAttribute(TransactionalTypes transactionType) { TransactionType = transactionType; }
         public TransactionalTypes TransactionType { get; private set; }
     }
@@ -47,16 +46,10 @@ namespace Csla
     [Serializable]
     public class DataPortalException : Exception
     {
-        public DataPortalException(string message, Exception ex, object businessObject) : base(message, ex)
-        {
-            BusinessObject = businessObject;
-        }
+        public DataPortalException(string message, Exception ex) : base(message, ex) { }
 
         protected DataPortalException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
             : base(info, context) { }
-
-        [NonSerialized] private object _businessObject;
-        public object BusinessObject { get { return _businessObject; } private set { _businessObject = value; } }
 
         public Exception BusinessException
         {
@@ -169,7 +162,7 @@ namespace Csla
             }
             catch (Exception ex)
             {
-                throw new DataPortalException("DataPortal." + operation + " failed (" + ex.Message + ")", ex, null);
+                throw new DataPortalException("DataPortal." + operation + " failed (" + ex.Message + ")", ex);
             }
         }
 

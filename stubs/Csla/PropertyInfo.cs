@@ -9,7 +9,6 @@ namespace Csla.Core
     public interface IPropertyInfo
     {
         string Name { get; }
-        string FriendlyName { get; }
         Type Type { get; }
         object DefaultValue { get; }
     }
@@ -57,24 +56,15 @@ namespace Csla
     public class PropertyInfo<T> : Csla.Core.IPropertyInfo
     {
         private readonly string _name;
-        private readonly string _friendlyName;
         private readonly T _defaultValue;
 
-        public PropertyInfo(string name) : this(name, null) { }
-
-        public PropertyInfo(string name, string friendlyName)
-            : this(name, friendlyName, typeof(T) == typeof(string) ? (T)(object)string.Empty : default(T)) { }
-
-        public PropertyInfo(string name, string friendlyName, T defaultValue)
+        public PropertyInfo(string name)
         {
             _name = name;
-            _friendlyName = friendlyName;
-            _defaultValue = defaultValue;
+            _defaultValue = typeof(T) == typeof(string) ? (T)(object)string.Empty : default(T);
         }
 
         public string Name { get { return _name; } }
-
-        public virtual string FriendlyName { get { return string.IsNullOrEmpty(_friendlyName) ? _name : _friendlyName; } }
 
         public Type Type { get { return typeof(T); } }
 

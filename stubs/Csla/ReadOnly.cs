@@ -11,7 +11,7 @@ namespace Csla
 {
     /// <summary>A read-only business object with managed properties.</summary>
     [Serializable]
-    public abstract class ReadOnlyBase<T> : IBusinessObject, ICloneable, IMobileObject where T : ReadOnlyBase<T>
+    public abstract class ReadOnlyBase<T> : IBusinessObject, IMobileObject where T : ReadOnlyBase<T>
     {
         private FieldDataManager _fieldManager;
 
@@ -47,9 +47,6 @@ namespace Csla
             return id == null ? base.ToString() : id.ToString();
         }
 
-        public virtual T Clone() { return (T)ObjectCloner.Clone(this); }
-        object ICloneable.Clone() { return Clone(); }
-
         protected virtual void DataPortal_Fetch(object criteria)
         {
             throw new NotSupportedException("DataPortal_Fetch is not implemented");
@@ -80,7 +77,7 @@ namespace Csla
 
     /// <summary>A read-only list: items can be added or removed only while IsReadOnly is false.</summary>
     [Serializable]
-    public abstract class ReadOnlyListBase<T, C> : BindingList<C>, IBusinessObject, ICloneable, IMobileObject
+    public abstract class ReadOnlyListBase<T, C> : BindingList<C>, IBusinessObject, IMobileObject
         where T : ReadOnlyListBase<T, C>
     {
         protected ReadOnlyListBase()
@@ -128,9 +125,6 @@ namespace Csla
             base.ClearItems();
         }
 
-        public virtual T Clone() { return (T)ObjectCloner.Clone(this); }
-        object ICloneable.Clone() { return Clone(); }
-
         protected virtual void DataPortal_Fetch(object criteria)
         {
             throw new NotSupportedException("DataPortal_Fetch is not implemented");
@@ -170,7 +164,7 @@ namespace Csla
 
     /// <summary>A command run on the server side of the data portal by DataPortal_Execute.</summary>
     [Serializable]
-    public abstract class CommandBase : IBusinessObject, ICloneable, IMobileObject
+    public abstract class CommandBase : IBusinessObject, IMobileObject
     {
         private FieldDataManager _fieldManager;
 
@@ -200,8 +194,6 @@ namespace Csla
         {
             throw new NotSupportedException("DataPortal_Execute is not implemented");
         }
-
-        object ICloneable.Clone() { return ObjectCloner.Clone(this); }
 
         void IMobileObject.GetState(SerializationInfo info)
         {

@@ -24,17 +24,11 @@ namespace Csla.Validation
             Severity = RuleSeverity.Error;
         }
 
-        public RuleArgs(IPropertyInfo propertyInfo) : this(propertyInfo.Name)
-        {
-            PropertyFriendlyName = propertyInfo.FriendlyName;
-        }
+        public RuleArgs(IPropertyInfo propertyInfo) : this(propertyInfo.Name) { }
 
         public string PropertyName { get; private set; }
-        public string PropertyFriendlyName { get; set; }
         public string Description { get; set; }
         public RuleSeverity Severity { get; set; }
-        /// <summary>Set by a failing rule to skip the property's remaining rules.</summary>
-        public bool StopProcessing { get; set; }
 
         public override string ToString()
         {
@@ -50,19 +44,17 @@ namespace Csla.Validation
             var all = new List<IPropertyInfo> { primaryProperty };
             all.AddRange(additionalProperties);
             Properties = all.ToArray();
-            Severity = RuleSeverity.Error;
         }
 
         public IPropertyInfo[] Properties { get; private set; }
-        public RuleSeverity Severity { get; set; }
     }
 
     /// <summary>Outcome an async rule fills in before it calls Complete.</summary>
     public class AsyncRuleResult
     {
-        public AsyncRuleResult(RuleSeverity severity)
+        internal AsyncRuleResult()
         {
-            Severity = severity;
+            Severity = RuleSeverity.Error;
             Result = true;
         }
 
@@ -77,10 +69,10 @@ namespace Csla.Validation
         private readonly Action<AsyncValidationRuleContext> _completed;
         private int _done;
 
-        internal AsyncValidationRuleContext(Dictionary<string, object> values, RuleSeverity severity, Action<AsyncValidationRuleContext> completed)
+        internal AsyncValidationRuleContext(Dictionary<string, object> values, Action<AsyncValidationRuleContext> completed)
         {
             PropertyValues = values;
-            OutArgs = new AsyncRuleResult(severity);
+            OutArgs = new AsyncRuleResult();
             _completed = completed;
         }
 
@@ -119,7 +111,6 @@ namespace Csla.Validation
         private readonly List<BrokenRule> _list = new List<BrokenRule>();
 
         public int Count { get { lock (_list) return _list.Count; } }
-        public BrokenRule this[int index] { get { lock (_list) return _list[index]; } }
         public int ErrorCount { get { return CountOf(RuleSeverity.Error); } }
         public int WarningCount { get { return CountOf(RuleSeverity.Warning); } }
         public int InformationCount { get { return CountOf(RuleSeverity.Information); } }
@@ -160,7 +151,7 @@ namespace Csla.Validation
             lock (_list) return Join(_list);
         }
 
-        public string ToString(RuleSeverity severity)
+        internal string ToString(RuleSeverity severity)
         {
             lock (_list) return Join(_list.Where(r => r.Severity == severity));
         }
@@ -207,7 +198,6 @@ namespace Csla.Validation
         internal RuleArgs Args;
         internal AsyncRuleHandler AsyncHandler;
         internal AsyncRuleArgs AsyncArgs;
-        internal int Priority;
         internal string RuleName;
         internal string PropertyName;
     }
@@ -286,70 +276,29 @@ namespace Csla.Validation
             Target.Rules.Add(rule);
         }
 
-        public void AddRule(RuleHandler handler, string propertyName)
-        {
-            AddRule(handler, new RuleArgs(propertyName), 0);
-        }
-
         public void AddRule(RuleHandler handler, IPropertyInfo propertyInfo)
         {
-            AddRule(handler, new RuleArgs(propertyInfo), 0);
-        }
-
-        public void AddRule(RuleHandler handler, string propertyName, int priority)
-        {
-            AddRule(handler, new RuleArgs(propertyName), priority);
-        }
-
-        public void AddRule(RuleHandler handler, IPropertyInfo propertyInfo, int priority)
-        {
-            AddRule(handler, new RuleArgs(propertyInfo), priority);
+            AddRule(handler, new RuleArgs(propertyInfo));
         }
 
         public void AddRule(RuleHandler handler, RuleArgs args)
-        {
-            AddRule(handler, args, 0);
-        }
-
-        public void AddRule(RuleHandler handler, RuleArgs args, int priority)
         {
             Add(new RuleMethod
             {
                 Handler = (t, a) => handler(t, a),
                 Args = args,
-                Priority = priority,
                 PropertyName = args.PropertyName,
                 RuleName = "rule://" + handler.Method.Name + "/" + args
             });
         }
 
-        public void AddRule<T>(RuleHandler<T, RuleArgs> handler, string propertyName)
-        {
-            AddRule<T, RuleArgs>(handler, new RuleArgs(propertyName), 0);
-        }
-
         public void AddRule<T>(RuleHandler<T, RuleArgs> handler, IPropertyInfo propertyInfo)
         {
-            AddRule<T, RuleArgs>(handler, new RuleArgs(propertyInfo), 0);
-        }
-
-        public void AddRule<T>(RuleHandler<T, RuleArgs> handler, IPropertyInfo propertyInfo, int priority)
-        {
-            AddRule<T, RuleArgs>(handler, new RuleArgs(propertyInfo), priority);
-        }
-
-        public void AddRule<T, R>(RuleHandler<T, R> handler, R args) where R : RuleArgs
-        {
-            AddRule<T, R>(handler, args, 0);
-        }
-
-        public void AddRule<T, R>(RuleHandler<T, R> handler, R args, int priority) where R : RuleArgs
-        {
+            var args = new RuleArgs(propertyInfo);
             Add(new RuleMethod
             {
-                Handler = (t, a) => handler((T)t, (R)a),
+                Handler = (t, a) => handler((T)t, a),
                 Args = args,
-                Priority = priority,
                 PropertyName = args.PropertyName,
                 RuleName = "rule://" + handler.Method.Name + "/" + args
             });
@@ -357,47 +306,31 @@ namespace Csla.Validation
 
         public void AddRule(AsyncRuleHandler handler, AsyncRuleArgs args)
         {
-            AddRule(handler, args, 0);
-        }
-
-        public void AddRule(AsyncRuleHandler handler, AsyncRuleArgs args, int priority)
-        {
             string property = args.Properties[0].Name;
             Add(new RuleMethod
             {
                 AsyncHandler = handler,
                 AsyncArgs = args,
-                Priority = priority,
                 PropertyName = property,
                 RuleName = "rule://" + handler.Method.Name + "/" + property
             });
         }
 
-        /// <summary>Checking propertyName also checks dependentPropertyName (and the reverse when bidirectional).</summary>
-        public void AddDependentProperty(string propertyName, string dependentPropertyName)
-        {
-            List<string> list;
-            if (!Target.Dependencies.TryGetValue(propertyName, out list))
-                Target.Dependencies[propertyName] = list = new List<string>();
-            if (!list.Contains(dependentPropertyName))
-                list.Add(dependentPropertyName);
-        }
-
-        public void AddDependentProperty(string propertyName, string dependentPropertyName, bool isBidirectional)
-        {
-            AddDependentProperty(propertyName, dependentPropertyName);
-            if (isBidirectional)
-                AddDependentProperty(dependentPropertyName, propertyName);
-        }
-
+        /// <summary>Checking the property also checks the dependent one (and the reverse when bidirectional).</summary>
         public void AddDependentProperty(IPropertyInfo propertyInfo, IPropertyInfo dependentPropertyInfo)
         {
-            AddDependentProperty(propertyInfo.Name, dependentPropertyInfo.Name);
+            List<string> list;
+            if (!Target.Dependencies.TryGetValue(propertyInfo.Name, out list))
+                Target.Dependencies[propertyInfo.Name] = list = new List<string>();
+            if (!list.Contains(dependentPropertyInfo.Name))
+                list.Add(dependentPropertyInfo.Name);
         }
 
         public void AddDependentProperty(IPropertyInfo propertyInfo, IPropertyInfo dependentPropertyInfo, bool isBidirectional)
         {
-            AddDependentProperty(propertyInfo.Name, dependentPropertyInfo.Name, isBidirectional);
+            AddDependentProperty(propertyInfo, dependentPropertyInfo);
+            if (isBidirectional)
+                AddDependentProperty(dependentPropertyInfo, propertyInfo);
         }
 
         private IEnumerable<TypeRules> AllRuleSets()
@@ -415,7 +348,7 @@ namespace Csla.Validation
         }
 
         /// <summary>Checks the property's rules and those of its dependent properties; returns the names checked.</summary>
-        public string[] CheckRules(string propertyName)
+        internal string[] CheckRules(string propertyName)
         {
             var names = new List<string> { propertyName };
             foreach (var set in AllRuleSets())
@@ -429,14 +362,9 @@ namespace Csla.Validation
             return names.ToArray();
         }
 
-        public string[] CheckRules(IPropertyInfo propertyInfo)
-        {
-            return CheckRules(propertyInfo.Name);
-        }
-
         private void CheckRulesFor(string propertyName)
         {
-            var rules = AllRuleSets().SelectMany(s => s.Rules).Where(r => r.PropertyName == propertyName).OrderBy(r => r.Priority).ToList();
+            var rules = AllRuleSets().SelectMany(s => s.Rules).Where(r => r.PropertyName == propertyName).ToList();
             foreach (var rule in rules)
             {
                 if (rule.AsyncHandler != null)
@@ -444,15 +372,10 @@ namespace Csla.Validation
                     RunAsync(rule);
                     continue;
                 }
-                rule.Args.StopProcessing = false;
                 if (rule.Handler(_target, rule.Args))
                     _brokenRules.Remove(rule.RuleName);
                 else
-                {
                     _brokenRules.Set(new BrokenRule(rule.RuleName, propertyName, rule.Args.Description, rule.Args.Severity));
-                    if (rule.Args.StopProcessing)
-                        break;
-                }
             }
         }
 
@@ -462,7 +385,7 @@ namespace Csla.Validation
             foreach (var p in rule.AsyncArgs.Properties)
                 values[p.Name] = Utilities.CallByName(_target, p.Name, CallType.Get);
             System.Threading.Interlocked.Increment(ref _validating);
-            rule.AsyncHandler(new AsyncValidationRuleContext(values, rule.AsyncArgs.Severity, context =>
+            rule.AsyncHandler(new AsyncValidationRuleContext(values, context =>
             {
                 if (context.OutArgs.Result)
                     _brokenRules.Remove(rule.RuleName);
@@ -476,12 +399,12 @@ namespace Csla.Validation
         }
 
         /// <summary>True while async rules are running.</summary>
-        public bool IsValidating { get { return _validating > 0; } }
+        internal bool IsValidating { get { return _validating > 0; } }
 
         /// <summary>True when no rule of Error severity is broken.</summary>
-        public bool IsValid { get { return _brokenRules.ErrorCount == 0; } }
+        internal bool IsValid { get { return _brokenRules.ErrorCount == 0; } }
 
-        public BrokenRulesCollection GetBrokenRules()
+        internal BrokenRulesCollection GetBrokenRules()
         {
             return _brokenRules;
         }

@@ -39,31 +39,60 @@ namespace DevExpress.Data
         object dataSource;
         string dataMember;
         IList list;
+        Func<IList> listProvider;
 
         public BaseGridController() { Columns = new DataColumnInfoCollection(); }
         public DataColumnInfoCollection Columns { get; private set; }
         public object CurrentClient { get; set; }
         public object DataSource { get { return dataSource; } }
         public string DataMember { get { return dataMember; } }
-        public IList ListSource { get { return list; } }
+        /// <summary>The rows: the bound currency manager's list when the view gives one, else the source's list.</summary>
+        public IList ListSource { get { IList l = listProvider == null ? null : listProvider(); return l ?? list; } }
 
-        /// <summary>Binds to the list behind a source and member and reads its properties.</summary>
+        /// <summary>Binds to the list behind a source and member and reads its item properties.</summary>
         public virtual void SetDataSource(object source, string member)
         {
             dataSource = source; dataMember = member;
             list = source == null ? null : System.Windows.Forms.ListBindingHelper.GetList(source, member) as IList;
             Columns.Clear();
             if (source != null)
-                foreach (PropertyDescriptor pd in System.Windows.Forms.ListBindingHelper.GetListItemProperties(source, member, null))
+                foreach (PropertyDescriptor pd in ItemProperties(source, member))
                     Columns.Add(new DataColumnInfo(pd));
         }
+        internal void SetListProvider(Func<IList> provider) { listProvider = provider; }
 
-        public int ListSourceRowCount { get { return list == null ? 0 : list.Count; } }
+        /// <summary>Item properties of source.member, from the types when the lists are empty.</summary>
+        static PropertyDescriptorCollection ItemProperties(object source, string member)
+        {
+            PropertyDescriptorCollection pds = System.Windows.Forms.ListBindingHelper.GetListItemProperties(System.Windows.Forms.ListBindingHelper.GetList(source));
+            if (string.IsNullOrEmpty(member)) return pds;
+            foreach (string part in member.Split('.'))
+            {
+                PropertyDescriptor pd = pds.Find(part, true);
+                if (pd == null) return new PropertyDescriptorCollection(null);
+                pds = TypeDescriptor.GetProperties(ItemType(pd.PropertyType));
+            }
+            return pds;
+        }
+        static Type ItemType(Type t)
+        {
+            if (t.IsArray) return t.GetElementType();
+            foreach (Type i in t.GetInterfaces())
+                if (i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>)) return i.GetGenericArguments()[0];
+            if (typeof(IList).IsAssignableFrom(t))
+            {
+                System.Reflection.PropertyInfo idx = t.GetProperty("Item", new[] { typeof(int) });
+                if (idx != null && idx.PropertyType != typeof(object)) return idx.PropertyType;
+            }
+            return t;
+        }
+
+        public int ListSourceRowCount { get { IList l = ListSource; return l == null ? 0 : l.Count; } }
         public int VisibleCount { get { return ListSourceRowCount; } }
         public bool IsControllerRowValid(int controllerRow) { return controllerRow >= 0 && controllerRow < ListSourceRowCount; }
         public int GetListSourceRowIndex(int controllerRow) { return IsControllerRowValid(controllerRow) ? controllerRow : int.MinValue; }
         public int GetControllerRow(int listSourceRow) { return IsControllerRowValid(listSourceRow) ? listSourceRow : int.MinValue; }
-        public object GetRow(int controllerRow) { return IsControllerRowValid(controllerRow) ? list[controllerRow] : null; }
+        public object GetRow(int controllerRow) { return IsControllerRowValid(controllerRow) ? ListSource[controllerRow] : null; }
         public object GetListSourceRow(int listSourceRow) { return GetRow(listSourceRow); }
 
         public object GetRowValue(int controllerRow, int column)
@@ -131,4 +160,3 @@ namespace DevExpress.Data.Filtering
         public override string ToString() { return text; }
     }
 }
-namespace DevExpress.Data.Linq.Helpers { }

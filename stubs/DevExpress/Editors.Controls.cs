@@ -52,7 +52,7 @@ namespace DevExpress.XtraEditors.Controls
         internal EditorButtonCollection Collection { get; set; }
 
         /// <summary>Text drawn on the button for its kind.</summary>
-        internal string GetText()
+        internal protected string GetText()
         {
             if (!string.IsNullOrEmpty(Caption) || Kind == ButtonPredefines.Glyph) return Caption ?? string.Empty;
             switch (Kind)

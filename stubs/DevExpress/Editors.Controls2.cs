@@ -168,6 +168,7 @@ namespace DevExpress.XtraEditors
     public class DropDownButton : SimpleButton
     {
         public object DropDownControl { get; set; }
+        public object MenuManager { get; set; }
         public bool ActAsDropDown { get; set; }
         public event EventHandler ArrowButtonClick;
         protected override void OnClick(EventArgs e)
@@ -391,9 +392,29 @@ namespace DevExpress.XtraEditors.Drawing
     public class ButtonEditPainter : TextEditPainter { }
     public class EditorButtonObjectInfoArgs : ObjectInfoArgs
     {
+        public EditorButtonObjectInfoArgs(GraphicsCache cache, Controls.EditorButton button, Utils.AppearanceObject backStyle) { Cache = cache; Button = button; }
         public Controls.EditorButton Button { get; set; }
     }
-    public class EditorButtonPainter : ObjectPainter { }
+
+    /// <summary>Draws an editor button: the push button with the button's glyph or text.</summary>
+    public class EditorButtonPainter : ObjectPainter
+    {
+        public override void DrawObject(ObjectInfoArgs e)
+        {
+            base.DrawObject(e);
+            EditorButtonObjectInfoArgs a = e as EditorButtonObjectInfoArgs;
+            if (a == null || a.Button == null) return;
+            if (a.Button.Image != null)
+                e.Graphics.DrawImage(a.Button.Image, e.Bounds.X + (e.Bounds.Width - a.Button.Image.Width) / 2, e.Bounds.Y + (e.Bounds.Height - a.Button.Image.Height) / 2);
+            else if (Enum.IsDefined(typeof(Controls.ButtonPredefines), a.Button.Kind))
+                TextRenderer.DrawText(e.Graphics, a.Button.GetText(), Control.DefaultFont, e.Bounds, (e.State & ObjectState.Disabled) != 0 ? SystemColors.GrayText : SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
+    }
+
+    public static class EditorButtonHelper
+    {
+        public static EditorButtonPainter GetPainter(Controls.BorderStyles style, LookAndFeel.UserLookAndFeel lookAndFeel) { return new EditorButtonPainter(); }
+    }
 }
 
 namespace DevExpress.XtraEditors.Popup

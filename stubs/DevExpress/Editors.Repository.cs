@@ -19,7 +19,8 @@ namespace DevExpress.XtraEditors.Repository
         static readonly object editValueChanged = new object(), editValueChanging = new object(), parseEditValue = new object(),
             formatEditValue = new object(), customDisplayText = new object(), click = new object(), doubleClick = new object(),
             keyDown = new object(), keyPress = new object(), keyUp = new object(), validating = new object(),
-            enter = new object(), leave = new object(), mouseUp = new object(), mouseDown = new object(), propertiesChanged = new object();
+            enter = new object(), leave = new object(), mouseUp = new object(), mouseDown = new object(), propertiesChanged = new object(),
+            mouseEnter = new object(), mouseLeave = new object();
         bool readOnly;
         int lockUpdate;
 
@@ -70,6 +71,10 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler Leave { add { Events.AddHandler(leave, value); } remove { Events.RemoveHandler(leave, value); } }
         public event MouseEventHandler MouseUp { add { Events.AddHandler(mouseUp, value); } remove { Events.RemoveHandler(mouseUp, value); } }
         public event MouseEventHandler MouseDown { add { Events.AddHandler(mouseDown, value); } remove { Events.RemoveHandler(mouseDown, value); } }
+        public event EventHandler MouseEnter { add { Events.AddHandler(mouseEnter, value); } remove { Events.RemoveHandler(mouseEnter, value); } }
+        public event EventHandler MouseLeave { add { Events.AddHandler(mouseLeave, value); } remove { Events.RemoveHandler(mouseLeave, value); } }
+        internal static object KeyMouseEnter { get { return mouseEnter; } }
+        internal static object KeyMouseLeave { get { return mouseLeave; } }
         public event EventHandler PropertiesChanged { add { Events.AddHandler(propertiesChanged, value); } remove { Events.RemoveHandler(propertiesChanged, value); } }
 
         internal EventHandlerList EventList { get { return Events; } }
@@ -314,6 +319,10 @@ namespace DevExpress.XtraEditors.Repository
         public Image PictureGrayed { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
         public bool FullFocusRect { get; set; }
+        public bool AutoWidth { get; set; }
+        public object Images { get; set; }
+        public int ImageIndexChecked { get; set; } = -1;
+        public int ImageIndexUnchecked { get; set; } = -1;
         public event EventHandler CheckedChanged;
         internal void RaiseCheckedChanged(object sender) { if (CheckedChanged != null) CheckedChanged(sender, EventArgs.Empty); }
         public override void Assign(RepositoryItem item)
@@ -497,6 +506,9 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName { get { return "PopupContainerEdit"; } }
         public PopupContainerControl PopupControl { get { return popupControl; } set { popupControl = value; OnPropertiesChanged(); } }
         public bool PopupSizeable { get; set; } = true;
+        public bool CloseOnLostFocus { get; set; } = true;
+        /// <summary>Index of the button that opens the popup (the others only raise ButtonClick).</summary>
+        public int ActionButtonIndex { get; set; }
         public bool ShowPopupCloseButton { get; set; } = true;
         public event QueryResultValueEventHandler QueryResultValue { add { Events.AddHandler(queryResultValue, value); } remove { Events.RemoveHandler(queryResultValue, value); } }
         public event QueryDisplayTextEventHandler QueryDisplayText { add { Events.AddHandler(queryDisplayText, value); } remove { Events.RemoveHandler(queryDisplayText, value); } }
@@ -543,6 +555,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowMenu { get; set; } = true;
         public bool ShowZoomSubMenu { get; set; }
         public int ZoomPercent { get; set; } = 100;
+        public int CustomHeight { get; set; }
         public object NullImage { get; set; }
         public override string GetDisplayText(FormatInfo format, object editValue) { return string.Empty; }
     }
@@ -586,6 +599,8 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName { get { return "RichTextEdit"; } }
         public DevExpress.XtraRichEdit.DocumentFormat DocumentFormat { get; set; }
         public int MaxLength { get; set; }
+        public int CustomHeight { get; set; }
+        public int VerticalIndent { get; set; }
     }
 
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit

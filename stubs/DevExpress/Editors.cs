@@ -71,6 +71,8 @@ namespace DevExpress.XtraEditors
                 inner.DoubleClick += delegate(object s, EventArgs e) { OnDoubleClick(e); };
                 inner.GotFocus += delegate(object s, EventArgs e) { OnGotFocus(e); };
                 inner.LostFocus += delegate(object s, EventArgs e) { OnLostFocus(e); };
+                inner.MouseEnter += delegate(object s, EventArgs e) { OnMouseEnter(e); };
+                inner.MouseLeave += delegate(object s, EventArgs e) { OnMouseLeave(e); };
             }
             Size = DefaultSize;
             Properties.SetOwnerEdit(this);
@@ -231,6 +233,8 @@ namespace DevExpress.XtraEditors
         protected override void OnKeyPress(KeyPressEventArgs e) { Properties.Raise(RepositoryItem.KeyKeyPress, this, e); if (!e.Handled) base.OnKeyPress(e); }
         protected override void OnMouseUp(MouseEventArgs e) { Properties.Raise(RepositoryItem.KeyMouseUp, this, e); base.OnMouseUp(e); }
         protected override void OnMouseDown(MouseEventArgs e) { Properties.Raise(RepositoryItem.KeyMouseDown, this, e); base.OnMouseDown(e); }
+        protected override void OnMouseEnter(EventArgs e) { Properties.Raise(RepositoryItem.KeyMouseEnter, this, e); base.OnMouseEnter(e); }
+        protected override void OnMouseLeave(EventArgs e) { Properties.Raise(RepositoryItem.KeyMouseLeave, this, e); base.OnMouseLeave(e); }
         protected override void OnValidating(CancelEventArgs e)
         {
             Properties.Raise(RepositoryItem.KeyValidating, this, e);
@@ -383,12 +387,7 @@ namespace DevExpress.XtraEditors
             {
                 if (!eb.Visible) continue;
                 EditorButton captured = eb;
-                Button b = new Button
-                {
-                    Text = eb.Image == null ? eb.GetText() : eb.Caption, Image = eb.Image, Enabled = eb.Enabled, Margin = Padding.Empty,
-                    Width = eb.Width > 0 ? eb.Width + 6 : 20, Height = 18, FlatStyle = FlatStyle.Flat, TabStop = false, Tag = eb
-                };
-                b.FlatAppearance.BorderSize = 0;
+                EditorButtonControl b = new EditorButtonControl(eb) { Enabled = eb.Enabled, Margin = Padding.Empty, Width = eb.Width > 0 ? eb.Width + 6 : 18, Height = Math.Max(18, Height) };
                 b.MouseDown += delegate(object s, MouseEventArgs e) { if (e.Button == MouseButtons.Left) PerformButtonPressed(captured); };
                 b.Click += delegate { PerformButtonClick(captured); };
                 buttonPanel.Controls.Add(b);
@@ -420,6 +419,12 @@ namespace DevExpress.XtraEditors
         {
             OnClickButton(new ButtonPressedEventArgs(button));
         }
+        protected void RaiseButtonPressed(ButtonPressedEventArgs e)
+        {
+            Properties.Raise(RepositoryItemButtonEdit.KeyButtonPressed, this, e);
+            ButtonPressedEventHandler h = ButtonPressed;
+            if (h != null) h(this, e);
+        }
         protected virtual void OnButtonPressed(ButtonPressedEventArgs e)
         {
             Properties.Raise(RepositoryItemButtonEdit.KeyButtonPressed, this, e);
@@ -434,6 +439,32 @@ namespace DevExpress.XtraEditors
         }
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
+    }
+
+    /// <summary>One editor button, drawn with ControlPaint (combo arrow, spin arrows, or its text / glyph).</summary>
+    class EditorButtonControl : Control
+    {
+        readonly EditorButton button;
+        bool pressed;
+        public EditorButtonControl(EditorButton button) { this.button = button; SetStyle(ControlStyles.Selectable, false); SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true); }
+        protected override void OnMouseDown(MouseEventArgs e) { pressed = true; Invalidate(); base.OnMouseDown(e); }
+        protected override void OnMouseUp(MouseEventArgs e) { pressed = false; Invalidate(); base.OnMouseUp(e); }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            Rectangle r = ClientRectangle;
+            ButtonState s = !Enabled ? ButtonState.Inactive : pressed ? ButtonState.Pushed : ButtonState.Normal;
+            switch (button.Kind)
+            {
+                case ButtonPredefines.Combo: case ButtonPredefines.DropDown: ControlPaint.DrawComboButton(e.Graphics, r, s); return;
+                case ButtonPredefines.SpinUp: case ButtonPredefines.Up: ControlPaint.DrawScrollButton(e.Graphics, r, ScrollButton.Up, s); return;
+                case ButtonPredefines.SpinDown: case ButtonPredefines.Down: ControlPaint.DrawScrollButton(e.Graphics, r, ScrollButton.Down, s); return;
+                case ButtonPredefines.SpinLeft: case ButtonPredefines.Left: ControlPaint.DrawScrollButton(e.Graphics, r, ScrollButton.Left, s); return;
+                case ButtonPredefines.SpinRight: case ButtonPredefines.Right: ControlPaint.DrawScrollButton(e.Graphics, r, ScrollButton.Right, s); return;
+            }
+            ControlPaint.DrawButton(e.Graphics, r, s);
+            if (button.Image != null) e.Graphics.DrawImage(button.Image, r.X + (r.Width - button.Image.Width) / 2, r.Y + (r.Height - button.Image.Height) / 2);
+            else TextRenderer.DrawText(e.Graphics, button.GetText(), Font, r, Enabled ? SystemColors.ControlText : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
     }
 
     /// <summary>A button editor that opens a drop-down window under itself.</summary>
@@ -638,6 +669,14 @@ namespace DevExpress.XtraEditors
             set { base.EditValue = value is DateTime && Equals(value, Properties.NullDate) ? null : value; }
         }
         public event EventHandler DateTimeChanged;
+        public event SpinEventHandler Spin;
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            SpinEventArgs se = new SpinEventArgs(e.Delta > 0);
+            if (Spin != null) Spin(this, se);
+            if (!se.Handled && !Properties.ReadOnly && EditValue is DateTime) EditValue = DateTime.AddDays(se.IsSpinUp ? 1 : -1);
+        }
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); if (DateTimeChanged != null) DateTimeChanged(this, EventArgs.Empty); }
         protected override Control CreatePopupContent()
         {
@@ -730,6 +769,14 @@ namespace DevExpress.XtraEditors
     /// <summary>A drop-down that shows Properties.PopupControl.</summary>
     public class PopupContainerEdit : PopupBaseEdit
     {
+        protected override void OnButtonPressed(ButtonPressedEventArgs e)
+        {
+            if (e.Button.Index == Properties.ActionButtonIndex && e.Button.Kind != ButtonPredefines.Combo && e.Button.Kind != ButtonPredefines.DropDown)
+            { RaiseButtonPressed(e); if (IsPopupOpen) ClosePopup(); else ShowPopup(); return; }
+            if (e.Button.Index != Properties.ActionButtonIndex && (e.Button.Kind == ButtonPredefines.Combo || e.Button.Kind == ButtonPredefines.DropDown))
+            { RaiseButtonPressed(e); return; }
+            base.OnButtonPressed(e);
+        }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupContainerEdit(); }
         public new RepositoryItemPopupContainerEdit Properties { get { return (RepositoryItemPopupContainerEdit)base.Properties; } }
         public override string EditorTypeName { get { return "PopupContainerEdit"; } }

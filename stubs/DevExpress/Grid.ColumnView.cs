@@ -123,8 +123,8 @@ namespace DevExpress.XtraGrid.Views.Base
             g.ColumnWidthChanged += delegate(object s, DataGridViewColumnEventArgs e)
             {
                 GridColumn c = e.Column.Tag as GridColumn;
-                if (c == null) return;
-                c.Width = e.Column.Width;
+                if (c == null || building) return;
+                c.SetWidthFromGrid(e.Column.Width);
                 if (ColumnWidthChanged != null) ColumnWidthChanged(this, new ColumnEventArgs(c));
             };
             g.ColumnDisplayIndexChanged += delegate(object s, DataGridViewColumnEventArgs e)
@@ -148,6 +148,8 @@ namespace DevExpress.XtraGrid.Views.Base
             g.LostFocus += delegate { RaiseLostFocus(); };
         }
 
+        internal override IList GetBoundList() { CurrencyManager cm = manager as CurrencyManager; return cm == null ? null : cm.List; }
+
         void OnRowCountChanged() { if (RowCountChanged != null) RowCountChanged(this, EventArgs.Empty); }
         void Manager_PositionChanged(object sender, EventArgs e) { CheckFocusedRow(); }
 
@@ -155,6 +157,7 @@ namespace DevExpress.XtraGrid.Views.Base
         void CheckFocusedRow()
         {
             int row = FocusedRowHandle;
+            if (row == GridControl.InvalidRowHandle && RowCount > 0) return;
             if (row != lastFocusedRow)
             {
                 int prev = lastFocusedRow;
@@ -477,6 +480,14 @@ namespace DevExpress.XtraGrid.Views.Base
         public void MovePrevPage() { MoveBy(-PageRows); }
         public void MoveTo(int rowHandle) { FocusedRowHandle = rowHandle; }
 
+        internal Rectangle GetCellBounds(int rowHandle, GridColumn column)
+        {
+            DataGridView g = Grid;
+            if (g == null || !IsValidRowHandle(rowHandle)) return Rectangle.Empty;
+            foreach (DataGridViewColumn c in g.Columns) if (c.Tag == column) return g.GetCellDisplayRectangle(c.Index, rowHandle, false);
+            return Rectangle.Empty;
+        }
+
         public void RefreshRow(int rowHandle) { if (Grid != null && IsValidRowHandle(rowHandle)) Grid.InvalidateRow(rowHandle); }
         public void RefreshRowCell(int rowHandle, GridColumn column) { RefreshRow(rowHandle); }
         public void InvalidateRow(int rowHandle) { RefreshRow(rowHandle); }
@@ -727,7 +738,7 @@ namespace DevExpress.XtraGrid.Views.Base
         #endregion
 
         #region editing
-        public BaseEdit ActiveEditor { get { return activeEditor; } }
+        public override BaseEdit ActiveEditor { get { return activeEditor; } }
         public bool IsEditing { get { return activeEditor != null; } }
         public object EditingValue
         {

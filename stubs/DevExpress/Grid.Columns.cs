@@ -24,7 +24,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowSort { get; set; } = true;
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
+        public DefaultBoolean AllowGroup { get; set; }
         public bool ShowCaption { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
         public bool AllowMoveToCustomizationForm { get; set; } = true;
@@ -85,6 +85,7 @@ namespace DevExpress.XtraGrid.Columns
             set { visibleIndex = value; visible = value >= 0; Changed(); }
         }
         [XtraSerializableProperty] public int Width { get { return width; } set { width = value; Changed(); } }
+        internal void SetWidthFromGrid(int value) { width = value; }
         public int MinWidth { get; set; }
         public int MaxWidth { get; set; }
         public int VisibleWidth { get { return width; } }
@@ -147,6 +148,9 @@ namespace DevExpress.XtraGrid.Columns
         }
         public PropertyDescriptor PropertyDescriptor { get { return View == null ? null : View.FindProperty(fieldName); } }
         public string GetCaption() { return string.IsNullOrEmpty(caption) ? fieldName : caption; }
+        /// <summary>Groups the view by this column (after the columns grouped already).</summary>
+        public void Group() { if (GroupIndex < 0 && View != null) { int n = 0; foreach (GridColumn c in View.Columns) if (c.GroupIndex >= 0) n++; GroupIndex = n; } }
+        public void UnGroup() { GroupIndex = -1; }
         public void BestFit() { if (View != null) View.BestFitColumn(this); }
         public override string ToString() { return GetCaption(); }
         void Changed() { if (View != null) View.OnColumnChanged(this); }

@@ -128,8 +128,10 @@ namespace DevExpress.XtraGrid
             set { if (dataMember == value) return; dataMember = value ?? string.Empty; OnDataSourceChanged(); }
         }
 
+        public event EventHandler DataSourceChanged;
         void OnDataSourceChanged()
         {
+            if (DataSourceChanged != null) DataSourceChanged(this, EventArgs.Empty);
             if (IsLoading) return;
             if (MainView != null) MainView.Attach();
         }

@@ -516,21 +516,20 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridView View { get; private set; }
         public GridViewRects ViewRects { get; private set; }
         public string GetNewItemRowText() { return View.GetNewItemRowText(); }
+
+        /// <summary>The cell's place on screen, or null when it is not shown.</summary>
+        public GridCellInfo GetGridCellInfo(int rowHandle, GridColumn column)
+        {
+            Rectangle r = View.GetCellBounds(rowHandle, column);
+            return r.IsEmpty ? null : new GridCellInfo(column, rowHandle, r);
+        }
+        public GridCellInfo GetGridCellInfo(GridHitInfo hitInfo) { return GetGridCellInfo(hitInfo.RowHandle, hitInfo.Column); }
     }
 }
 
 namespace DevExpress.XtraGrid.Views.Grid.Drawing
 {
     using DevExpress.XtraGrid.Drawing;
-    public class GridViewDrawArgs
-    {
-        public GridViewDrawArgs(GraphicsCache cache, GridViewInfo viewInfo, Rectangle bounds) { Cache = cache; ViewInfo = viewInfo; Bounds = bounds; }
-        public GraphicsCache Cache { get; private set; }
-        public Graphics Graphics { get { return Cache.Graphics; } }
-        public GridViewInfo ViewInfo { get; private set; }
-        public Rectangle Bounds { get; private set; }
-    }
-
     /// <summary>The drawing hooks of a grid view; the stand-in's DataGridView draws the rows itself.</summary>
     public class GridPainter : Views.Base.BaseViewPainter
     {
@@ -547,6 +546,16 @@ namespace DevExpress.XtraGrid.Views.Grid.Drawing
 
 namespace DevExpress.XtraGrid.Drawing
 {
+    using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+    public class GridViewDrawArgs
+    {
+        public GridViewDrawArgs(GraphicsCache cache, GridViewInfo viewInfo, Rectangle bounds) { Cache = cache; ViewInfo = viewInfo; Bounds = bounds; }
+        public GraphicsCache Cache { get; private set; }
+        public Graphics Graphics { get { return Cache.Graphics; } }
+        public GridViewInfo ViewInfo { get; private set; }
+        public Rectangle Bounds { get; private set; }
+    }
+
     public class GridColumnInfoArgs : ObjectInfoArgs
     {
         public GridColumn Column { get; set; }

@@ -127,10 +127,11 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             get
             {
-                if (dataController == null) { dataController = CreateDataController(); dataController.CurrentClient = this; }
+                if (dataController == null) { dataController = CreateDataController(); dataController.CurrentClient = this; dataController.SetListProvider(GetBoundList); }
                 return dataController;
             }
         }
+        internal virtual IList GetBoundList() { return null; }
         protected virtual BaseGridController CreateDataController() { return new CurrencyDataController(); }
         protected virtual void RecreateDataController()
         {
@@ -193,6 +194,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal virtual void Detach() { }
 
         public virtual void RefreshData() { }
+        public virtual XtraEditors.BaseEdit ActiveEditor { get { return null; } }
         public virtual void LayoutChanged() { }
         public virtual void Invalidate() { if (gridControl != null) gridControl.Grid.Invalidate(); }
         public virtual void Focus() { if (gridControl != null) gridControl.Grid.Focus(); }

@@ -24,6 +24,8 @@ namespace DevExpress.LookAndFeel
         { Style = style; UseWindowsXPTheme = useWindowsXPTheme; UseDefaultLookAndFeel = useDefaultLookAndFeel; OnStyleChanged(); }
         public void SetFlatStyle() { SetStyle(LookAndFeelStyle.Flat, false, false); }
         public void SetUltraFlatStyle() { SetStyle(LookAndFeelStyle.UltraFlat, false, false); }
+        public void SetOffice2003Style() { SetStyle(LookAndFeelStyle.Office2003, false, false); }
+        public void SetWindowsXPStyle() { SetStyle(LookAndFeelStyle.Flat, true, false); }
         public void SetStyle3D() { SetStyle(LookAndFeelStyle.Style3D, false, false); }
         public void SetDefaultStyle() { SetStyle(LookAndFeelStyle.Skin, false, true); }
         public void Assign(UserLookAndFeel source)

@@ -173,4 +173,3 @@ namespace DevExpress.XtraTab
 }
 
 namespace DevExpress.XtraTab.ViewInfo { public class BaseTabControlViewInfo { } public class BaseTabHitInfo { } }
-namespace DevExpress.XtraTab.Native { }

@@ -26,10 +26,10 @@ namespace DevExpress.Utils
     /// <summary>A tool tip made of title, text and separator items.</summary>
     public class SuperToolTip
     {
-        public SuperToolTip() { Items = new List<BaseToolTipItem>(); }
-        public List<BaseToolTipItem> Items { get; private set; }
+        public SuperToolTip() { Items = new ToolTipItemCollection(); }
+        public ToolTipItemCollection Items { get; private set; }
         public int MaxWidth { get; set; }
-        public bool AllowHtmlText { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
         public bool IsEmpty { get { return Items.Count == 0; } }
         public ToolTipTitleItem Title { get { return Items.Find(i => i is ToolTipTitleItem) as ToolTipTitleItem; } }
 
@@ -53,6 +53,12 @@ namespace DevExpress.Utils
             }
             return sb.ToString();
         }
+    }
+
+    public class ToolTipItemCollection : List<BaseToolTipItem>
+    {
+        public ToolTipItem Add(string text) { ToolTipItem i = new ToolTipItem { Text = text }; Add(i); return i; }
+        public ToolTipSeparatorItem AddSeparator() { ToolTipSeparatorItem i = new ToolTipSeparatorItem(); Add(i); return i; }
     }
 
     public class SuperToolTipSetupArgs

@@ -70,6 +70,7 @@ namespace DevExpress.Utils
         Color foreColor, backColor, backColor2, borderColor;
         public event EventHandler Changed;
         public AppearanceObject() { Options = new AppearanceOptions(); TextOptions = new TextOptions(); }
+        public static Font DefaultFont { get { return Control.DefaultFont; } set { } }
         public AppearanceOptions Options { get; private set; }
         public TextOptions TextOptions { get; private set; }
         public Font Font { get { return font ?? Control.DefaultFont; } set { font = value; Options.UseFont = value != null; OnChanged(); } }
@@ -228,10 +229,23 @@ namespace DevExpress.Utils.Drawing
         public Graphics Graphics { get { return Cache == null ? null : Cache.Graphics; } }
     }
 
+    /// <summary>Draws an element (a push button here) in the state of its info args.</summary>
     public class ObjectPainter
     {
-        public virtual void DrawObject(ObjectInfoArgs e) { }
+        public virtual void DrawObject(ObjectInfoArgs e)
+        {
+            System.Windows.Forms.VisualStyles.PushButtonState s =
+                (e.State & ObjectState.Disabled) != 0 ? System.Windows.Forms.VisualStyles.PushButtonState.Disabled
+                : (e.State & ObjectState.Pressed) != 0 ? System.Windows.Forms.VisualStyles.PushButtonState.Pressed
+                : (e.State & ObjectState.Hot) != 0 ? System.Windows.Forms.VisualStyles.PushButtonState.Hot
+                : (e.State & ObjectState.Selected) != 0 ? System.Windows.Forms.VisualStyles.PushButtonState.Default
+                : System.Windows.Forms.VisualStyles.PushButtonState.Normal;
+            ButtonRenderer.DrawButton(e.Graphics, e.Bounds, s);
+        }
     }
 
-    public class ButtonHelper { }
+    public static class ButtonHelper
+    {
+        public static ObjectPainter GetPainter(XtraEditors.Controls.BorderStyles style) { return new ObjectPainter(); }
+    }
 }

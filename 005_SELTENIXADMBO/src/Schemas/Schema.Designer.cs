@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using SELTENIX.Core.Interfaces.Schema;
 
 namespace SELTENIX.ADM.BO.Schemas
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Types;
 using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.Core.Client.DxGui.Forms

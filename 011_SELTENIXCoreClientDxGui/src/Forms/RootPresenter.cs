@@ -8,14 +8,9 @@ using SELTENIX.Core.Client.GuiPlaces;
 using SELTENIX.Core.Client;
 using System.Windows.Forms;
 using SELTENIX.Core.Controls;
-using SELTENIX.Core.Client.GuiControls;
-using SELTENIX.Core.Client.DxTemplates;
-using SELTENIX.Core.Client.Database;
 using SELTENIX.Core.Client.DxGui.Forms;
 using System.Resources;
 using SELTENIX.Core.Client.DxGui.UiImplementations;
-using SELTENIX.Core.Client.UiImplementations;
-using SELTENIX.Core.Client.Security;
 
 #endregion
 

@@ -15,7 +15,6 @@ using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraTreeList;
 using Csla;
 using Csla.Validation;
-using Cops;
 using SELTENIX.Core.Client.DxGui.UiImplementations;
 using SELTENIX.Core.Client.Helpers;
 using SELTENIX.Core.Client.Interfaces;

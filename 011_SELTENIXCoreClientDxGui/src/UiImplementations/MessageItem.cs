@@ -13,7 +13,6 @@ using DevExpress.XtraRichEdit;
 using DevExpress.XtraPrinting.Links;
 using Csla;
 using Csla.Validation;
-using Cops;
 using SELTENIX.Core.Client.DxGui.UiImplementations;
 using SELTENIX.Core.Client.Helpers;
 using SELTENIX.Core.Client.Interfaces;

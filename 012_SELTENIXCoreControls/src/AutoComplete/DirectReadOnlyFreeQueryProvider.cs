@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Cops;
 using System.Data;
 using System.Data.SqlClient;
 using SELTENIX.Core.Interfaces;

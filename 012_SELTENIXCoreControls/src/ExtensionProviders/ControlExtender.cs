@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using System.Drawing;
 
 namespace SELTENIX.Core.Controls.ExtensionProviders

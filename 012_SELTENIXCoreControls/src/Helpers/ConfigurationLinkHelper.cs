@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 using SELTENIX.Core.Client.Helpers;
 using SELTENIX.Core.Interfaces;
 using DevExpress.XtraGrid.Views.Grid;
-using Cops;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;

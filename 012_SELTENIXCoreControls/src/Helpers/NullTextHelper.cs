@@ -2,7 +2,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using SELTENIX.Core.Interfaces; using Cops.Localization;
 using System.Collections.Generic;
-using Cops;
 namespace SELTENIX.Core.Controls.Helpers
 {
     /// <summary>

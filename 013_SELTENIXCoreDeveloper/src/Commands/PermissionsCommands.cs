@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using System.Windows.Forms;
 using SELTENIX.Core;
 using SELTENIX.Core.Controls.Forms;

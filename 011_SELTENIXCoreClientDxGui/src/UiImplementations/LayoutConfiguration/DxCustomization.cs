@@ -19,7 +19,7 @@ using SELTENIX.Core.Controls;
 using SELTENIX.Core.Controls.Controls;
 using SELTENIX.Core.Controls.Xtra;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.Core.Interfaces.UiClientPart;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;

@@ -5,7 +5,6 @@ using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
 using SELTENIX.Core.Controls.Helpers;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Interfaces.Params;
-using Cops;
 using System.Windows.Forms;
 using Cops.Localization;
 

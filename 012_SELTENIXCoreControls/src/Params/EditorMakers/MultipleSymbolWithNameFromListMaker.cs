@@ -5,7 +5,6 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls.Helpers;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Interfaces.Params;
-using Cops;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;

@@ -1,0 +1,102 @@
+using System;
+using System.Configuration;
+
+namespace SELTENIX.Core.Interfaces
+{
+    /// <summary>Użytkownik sesji.</summary>
+    public interface IUser
+    {
+        string UserId { get; }
+        string UserLogin { get; }
+        string UserName { get; }
+    }
+
+    /// <summary>Sesja pracy użytkownika.</summary>
+    public interface ISession
+    {
+        Guid SessionId { get; }
+        IUser User { get; }
+        string UserId { get; }
+        int UserIdInt { get; }
+        string DeviceName { get; }
+        bool IsService { get; }
+    }
+
+    public class StandardUser : IUser
+    {
+        public string UserId { get; set; }
+        public string UserLogin { get; set; }
+        public string UserName { get; set; }
+    }
+
+    public class StandardSession : ISession
+    {
+        public Guid SessionId { get; set; }
+        public IUser User { get; set; }
+        public string DeviceName { get; set; }
+        public bool IsService { get; set; }
+        public DateTime LoginTime { get; set; }
+
+        public string UserId
+        {
+            get { return User == null ? null : User.UserId; }
+        }
+
+        public int UserIdInt
+        {
+            get { return int.Parse(UserId); }
+        }
+    }
+
+    /// <summary>Bieżąca sesja (ustawia ją logowanie).</summary>
+    public static class Sessions
+    {
+        public static ISession Current { get; set; }
+    }
+
+    public static partial class Ops
+    {
+        /// <summary>Bieżąca sesja.</summary>
+        public static ISession CurrentSession
+        {
+            get { return Sessions.Current; }
+        }
+
+        /// <summary>
+        /// Obsługa błędu, którego nie przejęło żadne wywołanie zwrotne (<see cref="Extenders.Process"/>);
+        /// ustawia ją program (klient pokazuje błąd).
+        /// </summary>
+        public static Action<Exception> ErrorProcessor { get; set; }
+
+        /// <summary>Łańcuchy połączeń z ustawień programu (connectionStrings, a gdy brak - appSettings).</summary>
+        public static class ConnectionsProvider
+        {
+            public static string GetConnectionString(string name)
+            {
+                var cs = ConfigurationManager.ConnectionStrings[name];
+                return cs != null ? cs.ConnectionString : ConfigurationManager.AppSettings[name];
+            }
+        }
+    }
+
+    public static partial class Extenders
+    {
+        /// <summary>
+        /// Przekazuje błąd wyniku (właściwość Error) do <see cref="Ops.ErrorProcessor"/>;
+        /// bez niej błąd jest rzucany.
+        /// </summary>
+        public static void Process(this EventArgs e)
+        {
+            var args = e as AsyncArgs;
+            Exception error = args != null ? args.Error : null;
+            if (args == null && e != null)
+            {
+                var property = e.GetType().GetProperty("Error");
+                if (property != null) error = property.GetValue(e, null) as Exception;
+            }
+            if (error == null) return;
+            if (Ops.ErrorProcessor != null) Ops.ErrorProcessor(error);
+            else throw error;
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using System.Threading;
+
+namespace SELTENIX.Core.Interfaces
+{
+    /// <summary>
+    /// Przejście do wątku interfejsu (<see cref="Context"/>) i praca w tle.
+    /// </summary>
+    public static class Sync
+    {
+        /// <summary>Kontekst wątku interfejsu; ustawia go program przy starcie (brak - wywołania wprost).</summary>
+        public static SynchronizationContext Context { get; set; }
+
+        /// <summary>Wykonuje akcję w wątku interfejsu i czeka na jej koniec.</summary>
+        public static void Synchronize(Action action)
+        {
+            var context = Context;
+            if (context == null || context == SynchronizationContext.Current) action();
+            else context.Send(_ => action(), null);
+        }
+
+        /// <summary>Wykonuje akcję w wątku interfejsu po <paramref name="delay"/> ms, nie czekając.</summary>
+        public static void SynchronizeDelayed(int delay, Action action)
+        {
+            var context = Context;
+            if (delay <= 0 && context != null)
+            {
+                context.Post(_ => action(), null);
+                return;
+            }
+            Timer timer = null;
+            timer = new Timer(_ =>
+            {
+                timer.Dispose();
+                if (context != null) context.Post(__ => action(), null);
+                else action();
+            }, null, Math.Max(delay, 0), Timeout.Infinite);
+        }
+
+        /// <summary>Przypisanie akcji odkłada ją do wątku interfejsu (po bieżącej obsłudze).</summary>
+        public static Action SyncDelayed
+        {
+            set { SynchronizeDelayed(0, value); }
+        }
+
+        /// <summary>Przypisanie akcji wykonuje ją w tle, poza wątkiem interfejsu.</summary>
+        public static Action ExecUnsafe
+        {
+            set { ThreadPool.QueueUserWorkItem(_ => value()); }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+
+namespace SELTENIX.ERP.CRM.Interfaces
+{
+	/// <summary>
+	/// A calendar as a business object, with its Google account, its users and its events.
+	/// </summary>
+	public interface IcrmKalendarz : IcrmKalendarzDal
+	{
+		IcrmKontoGoogle crmKontoGoogle { get; set; }
+		IList<IcrmKalendarzUzytkownika> crmKalendarzUzytkownikas { get; set; }
+		IList<IcrmWydarzenie> crmWydarzenies { get; set; }
+	}
+}

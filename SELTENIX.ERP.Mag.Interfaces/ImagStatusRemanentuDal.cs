@@ -1,0 +1,15 @@
+using System;
+using System.Data.Linq;
+
+namespace SELTENIX.ERP.Mag.Interfaces
+{
+	/// <summary>
+	/// Persisted columns of the [dbo].[magStatusRemanentu] row, as the data layer hands them to the business objects.
+	/// </summary>
+	public interface ImagStatusRemanentuDal
+	{
+		int IdStatusu { get; set; }
+		string Nazwa { get; set; }
+		string Opis { get; set; }
+	}
+}

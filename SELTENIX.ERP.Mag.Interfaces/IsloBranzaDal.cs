@@ -1,0 +1,15 @@
+using System;
+using System.Data.Linq;
+
+namespace SELTENIX.ERP.Mag.Interfaces
+{
+	/// <summary>
+	/// Persisted columns of the [dbo].[sloBranza] row, as the data layer hands them to the business objects.
+	/// </summary>
+	public interface IsloBranzaDal
+	{
+		int IdBranzy { get; }
+		string Nazwa { get; set; }
+		string Opis { get; set; }
+	}
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Data.Linq;
+
+namespace SELTENIX.ERP.Mag.Interfaces
+{
+	/// <summary>
+	/// Persisted columns of the [dbo].[wspSlownik] row, as the data layer hands them to the business objects.
+	/// </summary>
+	public interface IwspSlownikDal
+	{
+		long IdSlownika { get; }
+		int IdTabeli { get; set; }
+		long IdRekordu { get; set; }
+		System.Nullable<long> IdRekorduS { get; set; }
+		System.Nullable<long> IdRekorduT { get; set; }
+		System.Guid UID { get; set; }
+		System.Nullable<System.Guid> UIDSesjiZakladaSemafor { get; set; }
+		System.Nullable<System.DateTime> DataZakladaniaSemafor { get; set; }
+		System.Nullable<System.DateTime> DataWygasnieciaSemafor { get; set; }
+		System.Nullable<System.DateTime> DataUtworzenia { get; set; }
+		System.Nullable<System.DateTime> DataOstatniejModyfikacji { get; set; }
+		System.Nullable<int> KtoWprowadzil { get; set; }
+		System.Nullable<int> KtoZmodyfikowal { get; set; }
+		string IdS { get; set; }
+		System.Nullable<bool> CzyUsuniety { get; set; }
+	}
+}
