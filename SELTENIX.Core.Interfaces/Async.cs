@@ -8,6 +8,11 @@ namespace SELTENIX.Core.Interfaces
     public delegate void AsyncHandler(object sender, AsyncArgs args);
 
     /// <summary>
+    /// Zakończenie operacji asynchronicznej z wynikiem typu T (<see cref="AsyncArgs{T}.Key"/>).
+    /// </summary>
+    public delegate void AsyncHandler<T>(object sender, AsyncArgs<T> args);
+
+    /// <summary>
     /// Wynik operacji asynchronicznej.
     /// </summary>
     public class AsyncArgs : EventArgs

@@ -7,7 +7,6 @@ using Csla.Data;
 using System.Data.SqlClient;
 using SELTENIX.ERP.Konfiguracje.BO.Procedures;
 using SELTENIX.Core.Interfaces;
-using EventArgs = SELTENIX.Core.Interfaces.EventArgs;
 
 namespace SELTENIX.ERP.Konfiguracje.BO
 {

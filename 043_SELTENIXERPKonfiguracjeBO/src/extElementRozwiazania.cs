@@ -18,7 +18,7 @@ using SmartAssembly.Attributes;
 using SELTENIX.ERP.Konfiguracje.BO.Schemas;
 using System.ComponentModel;
 using SELTENIX.Core.Interfaces.Schema;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 
 namespace SELTENIX.ERP.Konfiguracje.BO 
 {
@@ -248,7 +248,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
         /// </summary>
         public void BeginSave(EventHandler<DataPortalResult<IBusinessElement>> handler)
         {
-            BeginSave((s, r) => handler(s, new DataPortalResult<IBusinessElement>((IBusinessElement)r.Object, r.Error, r.UserState)));
+            BeginSave((object s, DataPortalResult<extElementRozwiazania> r) => handler(s, new DataPortalResult<IBusinessElement>((IBusinessElement)r.Object, r.Error, r.UserState)));
         }
 
         /// <summary>
@@ -2030,7 +2030,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
         /// <summary>
         ///  Zwraca ITable - opis struktury
         /// </summary>
-        public static ITable SchemaTableDefinition()
+        public static SELTENIX.Core.Interfaces.Schema.ITable SchemaTableDefinition()
         {
             return Schema.Types[typeof(extElementRozwiazania)];
         }

@@ -14,7 +14,6 @@ namespace SELTENIX.ERP.Konfiguracje.BO
 	using Csla.Serialization;
 	using Csla.Data;
 	using SELTENIX.ERP.CslaExtensions.Validation;
-	using SELTENIX.ERP.CslaExtensions.Criteria;
 	using SELTENIX.Core.Interfaces;
 
 	#region Parent

@@ -9,7 +9,6 @@ using SELTENIX.ERP.Konfiguracje.BO.DAL;
 using SELTENIX.ERP.CslaExtensions.Validation;
 using System.ComponentModel;
 using SELTENIX.Core.Interfaces.Schema;
-using SELTENIX.ERP.Konfiguracje.Interfaces.Criteria;
 using Csla.Validation;
 namespace SELTENIX.ERP.Konfiguracje.BO
 {

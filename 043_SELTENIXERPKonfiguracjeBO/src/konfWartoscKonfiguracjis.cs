@@ -7,7 +7,6 @@ using SELTENIX.ERP.Konfiguracje.BO.DAL;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Konfiguracje.Interfaces;
 using SmartAssembly.Attributes;
-using CslaExtensions;
 using DaLinq = SELTENIX.ERP.Konfiguracje.BO.DAL;
 
 namespace SELTENIX.ERP.Konfiguracje.BO

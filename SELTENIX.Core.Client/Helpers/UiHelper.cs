@@ -24,6 +24,20 @@ namespace SELTENIX.Core.Client.Helpers
             return (int)Math.Round(size * GetScale());
         }
 
+        /// <summary>Łańcuch aktywnych kontrolek okna: od jego ActiveControl w głąb kontenerów.</summary>
+        public static System.Collections.Generic.List<Control> GetActiveControls(Form form)
+        {
+            var list = new System.Collections.Generic.List<Control>();
+            Control active = form.ActiveControl;
+            while (active != null)
+            {
+                list.Add(active);
+                var container = active as ContainerControl;
+                active = container == null ? null : container.ActiveControl;
+            }
+            return list;
+        }
+
         /// <summary>Rozmiar obrazka (ikony) po skalowaniu.</summary>
         public static int ScaleImage(int size)
         {

@@ -322,6 +322,15 @@ namespace SELTENIX.Core.Client.Interfaces
         {
             commands.RemoveAll(c => c.Name == command.Name);
             commands.Add(command);
+            if (Added != null) Added(this, new EventArgs<CommandObject>(command));
+        }
+
+        /// <summary>Zgłaszane po dodaniu polecenia.</summary>
+        public event EventHandler<EventArgs<CommandObject>> Added;
+
+        public IEnumerable<CommandObject> Values
+        {
+            get { return commands; }
         }
 
         public IEnumerator<CommandObject> GetEnumerator()

@@ -119,7 +119,7 @@ namespace SELTENIX.Core.Client.Interfaces
     }
 
     /// <summary>Pokazywanie dowolnej wartości użytkownikowi.</summary>
-    public static class ObjectExtensions
+    public static partial class ObjectExtensions
     {
         /// <summary>
         /// Pokazuje wartość: wyjątek jako błąd, klucz lokalizacyjny jako jego tekst, resztę jako tekst.

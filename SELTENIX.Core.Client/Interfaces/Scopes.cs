@@ -50,8 +50,9 @@ namespace SELTENIX.Core.Client.Interfaces
         }
 
         /// <summary>
-        /// Rejestruje polecenia wszystkich dostawców z modułów, które pasują do zakresu,
-        /// oraz polecenia otwierające widoki samodzielne (FormControl.StandaloneCommandName).
+        /// Rejestruje polecenia wszystkich dostawców z modułów, które pasują do zakresu, a w
+        /// zakresie głównym także polecenia otwierające widoki samodzielne
+        /// (FormControl.StandaloneCommandName).
         /// </summary>
         public virtual void RegisterCommands()
         {
@@ -61,7 +62,7 @@ namespace SELTENIX.Core.Client.Interfaces
             {
                 var fa = form.Attribute;
                 if (fa == null || string.IsNullOrEmpty(fa.StandaloneCommandName)) continue;
-                if (fa.StandaloneCommandFit == ScopeFitEnum.FitsMainScope && !IsMainScope) continue;
+                if (fa.StandaloneCommandFit == ScopeFitEnum.ApplyToParam || !IsMainScope) continue;
                 string formName = fa.Name;
                 CommandRegistrar.Register(this, fa.StandaloneCommandName,
                     new GinaCommandAttribute { RootKey = fa.StandaloneCommandRootKey },
@@ -110,6 +111,7 @@ namespace SELTENIX.Core.Client.Interfaces
     public interface IViewForm
     {
         Form GetForm();
+        SELTENIX.Core.Client.Windows.ViewFormDockState DockState { get; set; }
     }
 
     /// <summary>
@@ -135,6 +137,18 @@ namespace SELTENIX.Core.Client.Interfaces
         public IViewForm ViewForm { get; set; }
 
         public event EventHandler AfterClose;
+
+        /// <summary>Polecenia wejściowe widoku (przyciski pod widokiem).</summary>
+        public CommandsCollection InputCommands
+        {
+            get { return inputCommands; }
+        }
+        private readonly CommandsCollection inputCommands = new CommandsCollection();
+
+        public void AddInputCommand(string name, Action<CommandExecutionContext> action)
+        {
+            inputCommands.Add(new CommandObject { Name = name, InvokedAction = action, Scope = this, Attribute = new GinaCommandAttribute() });
+        }
 
         /// <summary>
         /// Cykl widoku: prezenter dostaje zakres, Created, rejestracja poleceń (dostawców i

@@ -119,6 +119,13 @@ namespace SELTENIX.Core.Client.Services
             new MsgBox { MessageText = exception.Message, BoxType = MsgBoxType.Error, HeaderText = exception.GetType().Name }.Show();
         }
 
+        public void ShowObjectInformations(object value)
+        {
+            var form = new Form { Text = value == null ? "null" : value.GetType().FullName, Width = 500, Height = 600 };
+            form.Controls.Add(new PropertyGrid { SelectedObject = value, Dock = DockStyle.Fill });
+            form.Show(MainForm);
+        }
+
         public void PlaceView(ViewScope scope)
         {
             var place = GinaCoreService.Instance.Elements["MainEqualsPlace"] as GuiPlaces.EqualsPlace;
@@ -166,15 +173,29 @@ namespace SELTENIX.Core.Client.Services
                     ((CommandObject)commandsPlace.SelectedItems[0].Tag).Execute();
             };
             Controls.Add(commandsPlace);
-            foreach (var group in scope.Commands.Where(c => c.Visible)
-                .GroupBy(c => (c.Attribute.RootKey ?? "") + " / " + (c.Attribute.CategoryKey ?? ""))
-                .OrderBy(g => g.Key))
+            foreach (var command in scope.Commands.OrderBy(c => c.Text))
+                AddCommand(command);
+            scope.Commands.Added += (o, e) => AddCommand(e.Key);
+
+            var inputPlace = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, FlowDirection = FlowDirection.RightToLeft };
+            Controls.Add(inputPlace);
+            EventHandler<EventArgs<CommandObject>> addInput = (o, e) =>
             {
-                var lvGroup = new ListViewGroup(group.Key);
-                commandsPlace.Groups.Add(lvGroup);
-                foreach (var command in group.OrderBy(c => c.Text))
-                    commandsPlace.Items.Add(new ListViewItem(command.Text, lvGroup) { Tag = command, Name = command.Name });
-            }
+                var button = new Button { Text = e.Key.Text, AutoSize = true };
+                button.Click += delegate { e.Key.Execute(); };
+                inputPlace.Controls.Add(button);
+            };
+            foreach (var command in scope.InputCommands) addInput(this, new EventArgs<CommandObject>(command));
+            scope.InputCommands.Added += addInput;
+        }
+
+        /// <summary>Dodaje widoczne polecenie do jego grupy (RootKey / CategoryKey).</summary>
+        private void AddCommand(CommandObject command)
+        {
+            if (!command.Visible) return;
+            string key = (command.Attribute.RootKey ?? "") + " / " + (command.Attribute.CategoryKey ?? "");
+            var group = commandsPlace.Groups[key] ?? commandsPlace.Groups.Add(key, key);
+            commandsPlace.Items.Add(new ListViewItem(command.Text, group) { Tag = command, Name = command.Name });
         }
 
         public Scope Scope { get; private set; }
@@ -182,6 +203,13 @@ namespace SELTENIX.Core.Client.Services
         public Form GetForm()
         {
             return this;
+        }
+
+        /// <summary>Okno jako dokument (zmaksymalizowane) albo zwykłe.</summary>
+        public Windows.ViewFormDockState DockState
+        {
+            get { return WindowState == FormWindowState.Maximized ? Windows.ViewFormDockState.Document : Windows.ViewFormDockState.Float; }
+            set { WindowState = value == Windows.ViewFormDockState.Document ? FormWindowState.Maximized : FormWindowState.Normal; }
         }
     }
 }

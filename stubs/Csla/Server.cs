@@ -1,6 +1,10 @@
-// Stand-in for CSLA .NET 3.8: Csla.Server types used by the suite (server-side call context and result, the WCF portal contract).
+// Stand-in for CSLA .NET 3.8: Csla.Server types used by the suite (server-side call context and result, the WCF portal contract
+// and its messages).
 using System;
+using System.Collections.Specialized;
+using System.IO;
 using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Security.Principal;
 using System.ServiceModel;
 
@@ -14,10 +18,14 @@ namespace Csla.Server
         {
             Principal = principal;
             IsRemotePortal = isRemotePortal;
+            ClientContext = ApplicationContext.ClientContext;
         }
 
         public IPrincipal Principal { get; private set; }
         public bool IsRemotePortal { get; private set; }
+
+        /// <summary>The caller's ApplicationContext.ClientContext, taken when the context is made.</summary>
+        public HybridDictionary ClientContext { get; private set; }
     }
 
     /// <summary>What the server side of the data portal returns.</summary>
@@ -54,45 +62,102 @@ namespace Csla.Server.Hosts
         WcfResponse Delete(DeleteRequest request);
     }
 
-    [DataContract]
-    public class CreateRequest
+    /// <summary>
+    /// The objects of a request or response travel as BinaryFormatter buffers, as CSLA's
+    /// NetDataContractSerializer would carry them: Mono's WCF ignores a serializer set in the operation behaviours.
+    /// </summary>
+    internal static class WcfBuffer
     {
-        [DataMember] public Type ObjectType { get; set; }
-        [DataMember] public object Criteria { get; set; }
-        [DataMember] public DataPortalContext Context { get; set; }
+        internal static byte[] Write(object value)
+        {
+            if (value == null)
+                return null;
+            using (var buffer = new MemoryStream())
+            {
+                new BinaryFormatter().Serialize(buffer, value);
+                return buffer.ToArray();
+            }
+        }
+
+        internal static object Read(byte[] data)
+        {
+            if (data == null)
+                return null;
+            using (var buffer = new MemoryStream(data))
+                return new BinaryFormatter().Deserialize(buffer);
+        }
+    }
+
+    /// <summary>A request naming the business object type and its criteria.</summary>
+    [DataContract]
+    public abstract class CriteriaRequest
+    {
+        [DataMember] private string _objectType;
+        [DataMember] private byte[] _criteria;
+        [DataMember] private byte[] _context;
+
+        public Type ObjectType
+        {
+            get { return Type.GetType(_objectType, true); }
+            set { _objectType = value.AssemblyQualifiedName; }
+        }
+
+        public object Criteria
+        {
+            get { return WcfBuffer.Read(_criteria); }
+            set { _criteria = WcfBuffer.Write(value); }
+        }
+
+        public DataPortalContext Context
+        {
+            get { return (DataPortalContext)WcfBuffer.Read(_context); }
+            set { _context = WcfBuffer.Write(value); }
+        }
     }
 
     [DataContract]
-    public class FetchRequest
-    {
-        [DataMember] public Type ObjectType { get; set; }
-        [DataMember] public object Criteria { get; set; }
-        [DataMember] public DataPortalContext Context { get; set; }
-    }
+    public class CreateRequest : CriteriaRequest { }
+
+    [DataContract]
+    public class FetchRequest : CriteriaRequest { }
+
+    [DataContract]
+    public class DeleteRequest : CriteriaRequest { }
 
     [DataContract]
     public class UpdateRequest
     {
-        [DataMember] public object Object { get; set; }
-        [DataMember] public DataPortalContext Context { get; set; }
+        [DataMember] private byte[] _object;
+        [DataMember] private byte[] _context;
+
+        public object Object
+        {
+            get { return WcfBuffer.Read(_object); }
+            set { _object = WcfBuffer.Write(value); }
+        }
+
+        public DataPortalContext Context
+        {
+            get { return (DataPortalContext)WcfBuffer.Read(_context); }
+            set { _context = WcfBuffer.Write(value); }
+        }
     }
 
-    [DataContract]
-    public class DeleteRequest
-    {
-        [DataMember] public Type ObjectType { get; set; }
-        [DataMember] public object Criteria { get; set; }
-        [DataMember] public DataPortalContext Context { get; set; }
-    }
-
+    /// <summary>The answer of the portal: a DataPortalResult, or the exception the server side threw.</summary>
     [DataContract]
     public class WcfResponse
     {
+        [DataMember] private byte[] _result;
+
         public WcfResponse(object result)
         {
             Result = result;
         }
 
-        [DataMember] public object Result { get; set; }
+        public object Result
+        {
+            get { return WcfBuffer.Read(_result); }
+            set { _result = WcfBuffer.Write(value); }
+        }
     }
 }

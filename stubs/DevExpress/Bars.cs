@@ -64,7 +64,6 @@ namespace DevExpress.XtraBars
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; private set; }
         public string PaintStyleName { get; set; }
         public BarManagerProperties PropertiesBar { get; } = new BarManagerProperties();
-        public BarAppearances AppearancesBar { get; } = new BarAppearances();
     }
     public class BarManagerProperties
     {
@@ -74,7 +73,6 @@ namespace DevExpress.XtraBars
     }
     public class BarAppearances
     {
-        public AppearanceObject ItemsFont { get; } = new AppearanceObject();
         public AppearanceObject Bar { get; } = new AppearanceObject();
         public AppearanceObject MainMenu { get; } = new AppearanceObject();
     }
@@ -117,7 +115,6 @@ namespace DevExpress.XtraBars
         public bool TransparentEditors { get; set; }
         public bool LargeIcons { get; set; }
         public bool UseF10KeyForMenu { get; set; } = true;
-        public bool UseAltKeyForMenu { get; set; } = true;
         public bool IsDesignMode { get { return DesignMode; } }
         public bool IsCustomizing { get; internal set; }
         public BarItemLink CustomizeSelectedLink { get; set; }
@@ -169,7 +166,6 @@ namespace DevExpress.XtraBars
         public void BeginInit() { BeginUpdate(); }
         public void EndInit() { EndUpdate(); }
         public void ForceInitialize() { Invalidate(); }
-        public void RefreshBars() { Invalidate(); }
         public void ShowCustomization()
         {
             CreateCustomizationFormEventArgs e = new CreateCustomizationFormEventArgs();
@@ -232,14 +228,11 @@ namespace DevExpress.XtraBars
         public bool AllowQuickCustomization { get; set; } = true;
         public bool AllowDelete { get; set; }
         public bool AllowCollapse { get; set; }
-        public bool AllowRename { get; set; }
         public bool DrawDragBorder { get; set; } = true;
         public bool DrawSizeGrip { get; set; }
         public bool MultiLine { get; set; }
         public bool RotateWhenVertical { get; set; } = true;
         public bool UseWholeRow { get; set; }
-        public bool DisableClose { get; set; }
-        public bool DisableCustomization { get; set; }
         public bool Hidden { get; set; }
     }
 
@@ -265,8 +258,6 @@ namespace DevExpress.XtraBars
         public int DockRow { get; set; }
         public int DockCol { get; set; }
         public int Offset { get; set; }
-        public Point FloatLocation { get; set; }
-        public Size FloatSize { get; set; }
         public int BarItemHorzIndent { get; set; }
         public int BarItemVertIndent { get; set; }
         public BarCanDockStyle CanDockStyle { get; set; } = BarCanDockStyle.All;
@@ -279,7 +270,6 @@ namespace DevExpress.XtraBars
 
         public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
         public void AddItems(BarItem[] items) { foreach (BarItem i in items) ItemLinks.Add(i); }
-        public void ApplyDockRowCol() { }
         public void Reset() { ItemLinks.Clear(); }
 
         /// <summary>Makes the ToolStrip again from the links and puts it where DockStyle says.</summary>
@@ -481,7 +471,6 @@ namespace DevExpress.XtraBars
         public string ShortcutKeyDisplayString { get; set; }
         public int Width { get; set; }
         public object Tag { get; set; }
-        public Guid CategoryGuid { get; set; }
         public AppearanceObject Appearance { get; private set; }
         public AppearanceObject AppearanceDisabled { get; private set; }
         public List<BarItemLink> Links { get; private set; }
@@ -561,7 +550,6 @@ namespace DevExpress.XtraBars
         public bool AllowAllUp { get; set; }
         public object DropDownControl { get; set; }
         public bool ActAsDropDown { get; set; }
-        public bool DropDownEnabled { get; set; } = true;
 
         internal override ToolStripItem CreateToolStripItem(BarItemLink link, bool inMenu)
         {
@@ -694,7 +682,6 @@ namespace DevExpress.XtraBars
         public BarEditItem(BarManager manager, RepositoryItem edit) : this() { Edit = edit; if (manager != null) manager.Items.Add(this); }
         public RepositoryItem Edit { get; set; }
         public int EditWidth { get; set; }
-        public int EditHeight { get; set; }
         public object EditValue
         {
             get { return editValue; }
@@ -753,7 +740,7 @@ namespace DevExpress.XtraBars
             strip.Show(screenPoint);
             if (Popup != null) Popup(this, EventArgs.Empty);
         }
-        public void HidePopup() { if (strip != null) { strip.Close(); strip.Dispose(); strip = null; } }
+        public void HidePopup() { if (strip != null) { strip.Close(); strip = null; } }
     }
 
     public class PopupMenu : PopupMenuBase
@@ -793,7 +780,6 @@ namespace DevExpress.XtraBars
         public void EndInit() { ResumeLayout(); }
         public PopupControlContainer() { Visible = false; BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; }
         public bool ShowCloseButton { get; set; }
-        public bool ShowSizeGrip { get; set; }
         public bool CloseOnOuterMouseClick { get; set; } = true;
     }
 

@@ -91,9 +91,7 @@ namespace DevExpress.Data
         public int VisibleCount { get { return ListSourceRowCount; } }
         public bool IsControllerRowValid(int controllerRow) { return controllerRow >= 0 && controllerRow < ListSourceRowCount; }
         public int GetListSourceRowIndex(int controllerRow) { return IsControllerRowValid(controllerRow) ? controllerRow : int.MinValue; }
-        public int GetControllerRow(int listSourceRow) { return IsControllerRowValid(listSourceRow) ? listSourceRow : int.MinValue; }
         public object GetRow(int controllerRow) { return IsControllerRowValid(controllerRow) ? ListSource[controllerRow] : null; }
-        public object GetListSourceRow(int listSourceRow) { return GetRow(listSourceRow); }
 
         public object GetRowValue(int controllerRow, int column)
         {

@@ -12,7 +12,7 @@ namespace DevExpress.XtraEditors.Controls
 {
     public enum ButtonPredefines { Glyph = 0, Close, Right, Left, Up, Down, Ok, Plus, Minus, Undo, Redo, Delete, Search, Clear, Separator, SpinUp, SpinDown, SpinRight, SpinLeft, Ellipsis, Combo, DropDown }
     public enum BorderStyles { Default, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003, NoBorder }
-    public enum CheckStyles { Standard, Radio, UserDefined, Style1, Style2, Style3, Style4, Style5, Style6, Style7, Style8, Style9, Style10, Style11, Style12, Style13, Style14, Style15, Style16 }
+    public enum CheckStyles { UnSpecified = -1, Default = -2, Standard, Radio, UserDefined, Style1, Style2, Style3, Style4, Style5, Style6, Style7, Style8, Style9, Style10, Style11, Style12, Style13, Style14, Style15, Style16 }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public enum EditValueChangedFiringMode { Default, Buffered }
     public enum ExceptionMode { Default, DisplayError, ThrowException, NoAction, Ignore }
@@ -40,13 +40,13 @@ namespace DevExpress.XtraEditors.Controls
         public bool Enabled { get; set; }
         public bool Visible { get; set; }
         public bool IsLeft { get; set; }
-        public bool IsDefaultButton { get; set; }
         public Image Image { get; set; }
         public ImageLocation ImageLocation { get; set; }
         public KeyShortcut Shortcut { get; set; }
         public string ToolTip { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public object Tag { get; set; }
+        public bool EnableImageTransparency { get; set; }
         public SerializableAppearanceObject Appearance { get; } = new SerializableAppearanceObject();
         public int Index { get { return Collection == null ? -1 : Collection.IndexOf(this); } }
         internal EditorButtonCollection Collection { get; set; }
@@ -255,6 +255,9 @@ namespace DevExpress.XtraEditors.Controls
         public LookUpColumnInfo(string fieldName, string caption) : this(fieldName) { Caption = caption; }
         public LookUpColumnInfo(string fieldName, int width) : this(fieldName) { Width = width; }
         public LookUpColumnInfo(string fieldName, string caption, int width) : this(fieldName, caption) { Width = width; }
+        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment)
+            : this(fieldName, caption, width) { FormatType = formatType; FormatString = formatString; Visible = visible; Alignment = alignment; }
+        public HorzAlignment Alignment { get; set; }
         public string FieldName { get; set; }
         public string Caption { get; set; }
         public int Width { get; set; }
@@ -306,9 +309,6 @@ namespace DevExpress.XtraEditors.Mask
         public string EditMask { get; set; }
         public bool UseMaskAsDisplayFormat { get; set; }
         public bool IgnoreMaskBlank { get; set; }
-        public bool SaveLiteral { get; set; }
-        public bool ShowPlaceHolders { get; set; }
-        public char PlaceHolder { get; set; }
         public AutoCompleteType AutoComplete { get; set; }
         public System.Globalization.CultureInfo Culture { get; set; }
         public void Assign(MaskProperties source)

@@ -17,8 +17,6 @@ namespace DevExpress.XtraEditors
         public XtraForm() { LookAndFeel = new UserLookAndFeel(this); Appearance = new AppearanceObject(); }
         public UserLookAndFeel LookAndFeel { get; private set; }
         public AppearanceObject Appearance { get; private set; }
-        public bool AllowFormSkin { get; set; }
-        public bool AllowFormGlass { get; set; }
     }
 
     public class XtraUserControl : UserControl
@@ -77,7 +75,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceCaption { get; private set; }
         public BorderStyles BorderStyle { get; set; }
         public bool ShowCaption { get; set; }
-        public Image CaptionImage { get; set; }
     }
 
     /// <summary>A label whose Appearance sets its font and colours.</summary>
@@ -93,15 +90,12 @@ namespace DevExpress.XtraEditors
         }
         public UserLookAndFeel LookAndFeel { get; private set; }
         public AppearanceObject Appearance { get; private set; }
-        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public bool AllowHtmlString { get; set; }
         public string ToolTip { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public new BorderStyles BorderStyle { get; set; }
-        public bool ShowLineShadow { get; set; }
-        public LabelLineOrientation LineOrientation { get; set; }
         public bool LineVisible { get; set; }
         public LabelAutoSizeMode AutoSizeMode
         {
@@ -146,7 +140,6 @@ namespace DevExpress.XtraEditors
         public SuperToolTip SuperTip { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public bool AllowHtmlDraw { get; set; }
-        public ImageList ImageList2 { get; set; }
         public ImageLocation ImageLocation
         {
             get { return imageLocation; }
@@ -189,7 +182,6 @@ namespace DevExpress.XtraEditors
         public bool HotTrackItems { get; set; }
         public HotTrackSelectMode HotTrackSelectMode { get; set; }
         public new BorderStyles BorderStyle { get; set; }
-        public bool HighlightedItemStyle { get; set; }
         public object GetItem(int index) { return Items[index]; }
         public string GetItemText(int index) { return GetItemText(Items[index]); }
         protected override void OnMouseMove(MouseEventArgs e)
@@ -212,7 +204,10 @@ namespace DevExpress.XtraEditors
         public bool HotTrackItems { get; set; }
         public HotTrackSelectMode HotTrackSelectMode { get; set; }
         public new BorderStyles BorderStyle { get; set; }
-        public void CheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, true); }
+        public int ItemCount { get { return Items.Count; } }
+        public object GetItemValue(int index) { object item = Items[index]; return string.IsNullOrEmpty(ValueMember) ? item : FilterItemOnProperty(item, ValueMember); }
+        public void UnSelectAll() { ClearSelected(); }
+        public event DevExpress.XtraEditors.Controls.GetItemEnabledEventHandler GetItemEnabled;
         public void UnCheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, false); }
     }
 
@@ -272,16 +267,13 @@ namespace DevExpress.XtraEditors
         }
         public bool IsSplitterFixed { get { return split.IsSplitterFixed; } set { split.IsSplitterFixed = value; } }
         public bool Collapsed { get; set; }
-        public SplitCollapsePanel CollapsePanel { get; set; }
         public event EventHandler SplitterPositionChanged;
-        public event EventHandler SplitGroupPanelCollapsed;
     }
     public enum SplitCollapsePanel { None, Panel1, Panel2 }
 
     /// <summary>A message box: the WinForms one.</summary>
     public static class XtraMessageBox
     {
-        public static bool AllowCustomLookAndFeel { get; set; }
         public static DialogResult Show(string text) { return MessageBox.Show(text); }
         public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
         public static DialogResult Show(IWin32Window owner, string text) { return MessageBox.Show(owner, text); }

@@ -43,9 +43,8 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     /// <summary>Checks the bound objects of the container's controls and marks the erroneous ones.</summary>
     public class DXErrorProvider : Component
     {
-        readonly ErrorProvider provider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
+        readonly Dictionary<ErrorType, ErrorProvider> providers = new Dictionary<ErrorType, ErrorProvider>();
         readonly Dictionary<Control, ErrorInfo> errors = new Dictionary<Control, ErrorInfo>();
-        readonly Dictionary<ErrorType, Icon> icons = new Dictionary<ErrorType, Icon>();
         ContainerControl containerControl;
         object dataSource;
 
@@ -58,11 +57,30 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public ContainerControl ContainerControl
         {
             get { return containerControl; }
-            set { containerControl = value; provider.ContainerControl = value; }
+            set { containerControl = value; foreach (ErrorProvider p in providers.Values) p.ContainerControl = value; }
         }
-        public object DataSource { get { return dataSource; } set { dataSource = value; RefreshControls(); } }
+
+        /// <summary>The bound data; its changes re-check the controls.</summary>
+        public object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                IBindingList old = dataSource as IBindingList;
+                if (old != null) old.ListChanged -= DataSource_ListChanged;
+                BindingSource oldBs = dataSource as BindingSource;
+                if (oldBs != null) oldBs.CurrentItemChanged -= DataSource_Changed;
+                dataSource = value;
+                IBindingList bl = value as IBindingList;
+                if (bl != null) bl.ListChanged += DataSource_ListChanged;
+                BindingSource bs = value as BindingSource;
+                if (bs != null) bs.CurrentItemChanged += DataSource_Changed;
+                RefreshControls();
+            }
+        }
+        void DataSource_ListChanged(object sender, ListChangedEventArgs e) { RefreshControls(); }
+        void DataSource_Changed(object sender, EventArgs e) { RefreshControls(); }
         public string DataMember { get; set; }
-        public bool HasErrors { get { foreach (ErrorInfo e in errors.Values) if (!string.IsNullOrEmpty(e.ErrorText)) return true; return false; } }
 
         /// <summary>Asks every bound control's object for its error.</summary>
         public void RefreshControls()
@@ -85,7 +103,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
                 if (!(c is BaseEdit)) RefreshControls(c);
             }
         }
-        public void UpdateBinding() { RefreshControls(); }
 
         /// <summary>The error of the bound property: IDXDataErrorInfo first, then IDataErrorInfo.</summary>
         protected virtual ErrorInfo GetErrorInfo(object obj, Binding bindToObject)
@@ -103,44 +120,49 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             return info;
         }
 
+        /// <summary>Shows the error with the icon of its type (one WinForms ErrorProvider per type).</summary>
         protected virtual void SetErrorInfo(Control control, string errorText, ErrorType errorType)
         {
             errors[control] = new ErrorInfo(errorText, errorType);
+            foreach (ErrorProvider p in providers.Values) p.SetError(control, string.Empty);
+            if (string.IsNullOrEmpty(errorText)) return;
+            ErrorProvider provider = GetProvider(errorType);
             provider.SetIconAlignment(control, ErrorIconAlignment.MiddleRight);
-            Icon icon = GetIcon(errorType);
-            if (icon != null) provider.Icon = icon;
-            provider.SetError(control, errorText ?? string.Empty);
+            provider.SetError(control, errorText);
         }
 
-        Icon GetIcon(ErrorType type)
+        ErrorProvider GetProvider(ErrorType type)
         {
-            Icon icon;
-            if (icons.TryGetValue(type, out icon)) return icon;
-            icon = null;
+            ErrorProvider p;
+            if (providers.TryGetValue(type, out p)) return p;
+            p = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink, ContainerControl = containerControl };
             if (GetErrorIcon != null)
             {
                 GetErrorIconEventArgs e = new GetErrorIconEventArgs(type);
                 GetErrorIcon(e);
                 Bitmap bmp = e.ErrorIcon as Bitmap ?? (e.ErrorIcon != null ? new Bitmap(e.ErrorIcon) : null);
-                if (bmp != null) icon = Icon.FromHandle(bmp.GetHicon());
+                if (bmp != null) p.Icon = Icon.FromHandle(bmp.GetHicon());
             }
-            icons[type] = icon;
-            return icon;
+            providers[type] = p;
+            return p;
         }
 
         public void SetError(Control control, string errorText) { SetError(control, errorText, ErrorType.Default); }
         public void SetError(Control control, string errorText, ErrorType errorType) { SetErrorInfo(control, errorText, errorType); }
         public string GetError(Control control) { ErrorInfo e; return errors.TryGetValue(control, out e) ? e.ErrorText : string.Empty; }
         public ErrorType GetErrorType(Control control) { ErrorInfo e; return errors.TryGetValue(control, out e) ? e.ErrorType : ErrorType.None; }
-        public void ClearErrors() { foreach (Control c in new List<Control>(errors.Keys)) SetErrorInfo(c, string.Empty, ErrorType.None); }
         public Control[] GetControlsWithError()
         {
             List<Control> res = new List<Control>();
             foreach (KeyValuePair<Control, ErrorInfo> kv in errors) if (!string.IsNullOrEmpty(kv.Value.ErrorText)) res.Add(kv.Key);
             return res.ToArray();
         }
-        public void SetIconAlignment(Control control, ErrorIconAlignment alignment) { provider.SetIconAlignment(control, alignment); }
+        public void SetIconAlignment(Control control, ErrorIconAlignment alignment) { foreach (ErrorProvider p in providers.Values) p.SetIconAlignment(control, alignment); }
 
-        protected override void Dispose(bool disposing) { if (disposing) provider.Dispose(); base.Dispose(disposing); }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) { DataSource = null; foreach (ErrorProvider p in providers.Values) p.Dispose(); }
+            base.Dispose(disposing);
+        }
     }
 }

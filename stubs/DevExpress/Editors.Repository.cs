@@ -51,9 +51,7 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo DisplayFormat { get; private set; }
         public FormatInfo EditFormat { get; private set; }
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
-        public int EditValueChangedDelay { get; set; }
         public bool AllowHtmlDraw { get; set; }
-        public DefaultBoolean AllowMouseWheel { get; set; }
         public virtual string EditorTypeName { get { return string.Empty; } }
 
         public event EventHandler EditValueChanged { add { Events.AddHandler(editValueChanged, value); } remove { Events.RemoveHandler(editValueChanged, value); } }
@@ -75,7 +73,6 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler MouseLeave { add { Events.AddHandler(mouseLeave, value); } remove { Events.RemoveHandler(mouseLeave, value); } }
         internal static object KeyMouseEnter { get { return mouseEnter; } }
         internal static object KeyMouseLeave { get { return mouseLeave; } }
-        public event EventHandler PropertiesChanged { add { Events.AddHandler(propertiesChanged, value); } remove { Events.RemoveHandler(propertiesChanged, value); } }
 
         internal EventHandlerList EventList { get { return Events; } }
         internal void Raise(object key, object sender, EventArgs e)
@@ -112,10 +109,19 @@ namespace DevExpress.XtraEditors.Repository
             Raise(propertiesChanged, this, EventArgs.Empty);
         }
 
-        /// <summary>Makes an editor of the registered type for these settings.</summary>
+        /// <summary>Makes an editor of the registered type for these settings (a user item registers itself first).</summary>
         public virtual BaseEdit CreateEditor()
         {
             EditorClassInfo info = EditorRegistrationInfo.Default.Editors[EditorTypeName];
+            if (info == null)
+            {
+                foreach (UserRepositoryItemAttribute a in GetType().GetCustomAttributes(typeof(UserRepositoryItemAttribute), true))
+                {
+                    System.Reflection.MethodInfo m = GetType().GetMethod(a.RegisterMethodName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+                    if (m != null) m.Invoke(null, null);
+                }
+                info = EditorRegistrationInfo.Default.Editors[EditorTypeName];
+            }
             if (info == null) return null;
             BaseEdit edit = (BaseEdit)Activator.CreateInstance(info.EditorType);
             edit.Properties.Assign(this);
@@ -180,9 +186,7 @@ namespace DevExpress.XtraEditors.Repository
         public string NullValuePrompt { get; set; }
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public bool HideSelection { get; set; }
-        public bool ValidateOnEnterKey { get; set; }
-        public bool AllowNullInput { get; set; }
-        public bool ShowNullValuePromptWhenFocused { get; set; }
+        public DefaultBoolean AllowNullInput { get; set; }
         public string EditMask { get { return Mask.EditMask; } set { Mask.EditMask = value; } }
         public HorzAlignment TextAlignment { get; set; }
         public override void Assign(RepositoryItem item)
@@ -212,7 +216,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool AcceptsReturn { get; set; }
         public bool AcceptsTab { get; set; }
         public ScrollBars ScrollBars { get; set; }
-        public int LinesCount { get; set; }
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -228,7 +231,6 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName { get { return "ButtonEdit"; } }
         public EditorButtonCollection Buttons { get; private set; }
         public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnPropertiesChanged(); } }
-        public BorderStyles ButtonsStyle { get; set; }
         public event ButtonPressedEventHandler ButtonClick { add { Events.AddHandler(buttonClick, value); } remove { Events.RemoveHandler(buttonClick, value); } }
         public event ButtonPressedEventHandler ButtonPressed { add { Events.AddHandler(buttonPressed, value); } remove { Events.RemoveHandler(buttonPressed, value); } }
         internal static object KeyButtonClick { get { return buttonClick; } }
@@ -251,12 +253,8 @@ namespace DevExpress.XtraEditors.Repository
         static readonly object queryPopUp = new object(), popup = new object(), closed = new object(), closeUp = new object(), queryCloseUp = new object();
         public RepositoryItemPopupBase() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo)); ShowDropDown = ShowDropDown.SingleClick; }
         public ShowDropDown ShowDropDown { get; set; }
-        public bool ShowPopupShadow { get; set; }
-        public PopupBorderStyles PopupBorderStyle { get; set; }
         public Size PopupFormSize { get; set; }
-        public Size PopupFormMinSize { get; set; }
         public bool CloseOnOuterMouseClick { get; set; }
-        public bool ImmediatePopup { get; set; }
         public event CancelEventHandler QueryPopUp { add { Events.AddHandler(queryPopUp, value); } remove { Events.RemoveHandler(queryPopUp, value); } }
         public event CancelEventHandler QueryCloseUp { add { Events.AddHandler(queryCloseUp, value); } remove { Events.RemoveHandler(queryCloseUp, value); } }
         public event EventHandler Popup { add { Events.AddHandler(popup, value); } remove { Events.RemoveHandler(popup, value); } }
@@ -276,8 +274,6 @@ namespace DevExpress.XtraEditors.Repository
         public ComboBoxItemCollection Items { get; private set; }
         public int DropDownRows { get; set; }
         public bool AutoComplete { get; set; }
-        public bool CaseSensitiveSearch { get; set; }
-        public HotTrackSelectMode HotTrackDropDownItems { get; set; }
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
@@ -315,14 +311,12 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueGrayed { get; set; }
         public bool AllowGrayed { get; set; }
         public Image PictureChecked { get; set; }
-        public Image PictureUnchecked { get; set; }
-        public Image PictureGrayed { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
-        public bool FullFocusRect { get; set; }
         public bool AutoWidth { get; set; }
         public object Images { get; set; }
         public int ImageIndexChecked { get; set; } = -1;
         public int ImageIndexUnchecked { get; set; } = -1;
+        public int ImageIndexGrayed { get; set; } = -1;
         public event EventHandler CheckedChanged;
         internal void RaiseCheckedChanged(object sender) { if (CheckedChanged != null) CheckedChanged(sender, EventArgs.Empty); }
         public override void Assign(RepositoryItem item)
@@ -364,7 +358,6 @@ namespace DevExpress.XtraEditors.Repository
         public decimal MaxValue { get; set; }
         public decimal Increment { get; set; }
         public bool IsFloatValue { get; set; } = true;
-        public bool AllowNullInput { get; set; }
         public event SpinEventHandler Spin { add { Events.AddHandler(spin, value); } remove { Events.RemoveHandler(spin, value); } }
         internal static object KeySpin { get { return spin; } }
         public override void Assign(RepositoryItem item)
@@ -386,13 +379,11 @@ namespace DevExpress.XtraEditors.Repository
     {
         public override string EditorTypeName { get { return "TimeEdit"; } }
         public string EditMask { get { return Mask.EditMask; } set { Mask.EditMask = value; } }
-        public bool IsMetric { get; set; }
     }
 
     public class RepositoryItemCalcEdit : RepositoryItemPopupBase
     {
         public override string EditorTypeName { get { return "CalcEdit"; } }
-        public int Precision { get; set; } = 6;
         public bool ShowCloseButton { get; set; }
     }
 
@@ -403,11 +394,9 @@ namespace DevExpress.XtraEditors.Repository
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
         public object NullDate { get; set; }
-        public DefaultBoolean ShowClear { get; set; }
         public bool ShowToday { get; set; }
-        public DefaultBoolean ShowWeekNumbers { get; set; }
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
-        public DefaultBoolean CalendarTimeEditing { get; set; }
+        public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit();
         public DevExpress.XtraEditors.Repository.VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
         public DefaultBoolean VistaDisplayMode { get; set; }
         public DefaultBoolean VistaEditTime { get; set; }
@@ -426,7 +415,6 @@ namespace DevExpress.XtraEditors.Repository
         public object DataSource { get { return dataSource; } set { dataSource = value; OnPropertiesChanged(); } }
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
-        public TextEditStyles TextEditStyleLookup { get; set; }
         public BestFitMode BestFitMode { get; set; }
         public SearchMode SearchMode { get; set; }
         public int DropDownRows { get; set; } = 7;
@@ -511,7 +499,6 @@ namespace DevExpress.XtraEditors.Repository
         public int ActionButtonIndex { get; set; }
         public bool ShowPopupCloseButton { get; set; } = true;
         public event QueryResultValueEventHandler QueryResultValue { add { Events.AddHandler(queryResultValue, value); } remove { Events.RemoveHandler(queryResultValue, value); } }
-        public event QueryDisplayTextEventHandler QueryDisplayText { add { Events.AddHandler(queryDisplayText, value); } remove { Events.RemoveHandler(queryDisplayText, value); } }
         internal static object KeyQueryResultValue { get { return queryResultValue; } }
         internal static object KeyQueryDisplayText { get { return queryDisplayText; } }
         public override void Assign(RepositoryItem item)
@@ -542,8 +529,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public override string EditorTypeName { get { return "ColorEdit"; } }
         public bool StoreColorAsInteger { get; set; }
-        public bool ShowSystemColors { get; set; } = true;
-        public bool ShowWebColors { get; set; } = true;
+        public HorzAlignment ColorAlignment { get; set; }
     }
 
     public class RepositoryItemPictureEdit : RepositoryItem
@@ -551,12 +537,11 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName { get { return "PictureEdit"; } }
         public PictureSizeMode SizeMode { get; set; }
         public PictureStoreMode PictureStoreMode { get; set; }
-        public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
         public bool ShowMenu { get; set; } = true;
-        public bool ShowZoomSubMenu { get; set; }
-        public int ZoomPercent { get; set; } = 100;
         public int CustomHeight { get; set; }
-        public object NullImage { get; set; }
+        public System.Drawing.Drawing2D.InterpolationMode PictureInterpolationMode { get; set; }
+        public event EventHandler ImageChanged;
+        internal void RaiseImageChanged(object sender) { if (ImageChanged != null) ImageChanged(sender, EventArgs.Empty); }
         public override string GetDisplayText(FormatInfo format, object editValue) { return string.Empty; }
     }
 
@@ -572,7 +557,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowTitle { get; set; }
         public bool PercentView { get; set; } = true;
         public ProgressViewStyle ProgressViewStyle { get; set; }
-        public Orientation ProgressKind { get; set; }
         public override string GetDisplayText(FormatInfo format, object editValue)
         {
             if (editValue == null || editValue is DBNull) return string.Empty;

@@ -28,6 +28,7 @@ namespace DevExpress.XtraEditors
         SuperToolTip superTip;
         public BaseControl() { LookAndFeel = new UserLookAndFeel(this); }
         public UserLookAndFeel LookAndFeel { get; private set; }
+        public object StyleController { get; set; }
         public string ToolTip { get { return toolTip; } set { toolTip = value; UpdateToolTip(); } }
         public string ToolTipTitle { get; set; }
         public ToolTipIconType ToolTipIconType { get; set; }
@@ -96,7 +97,6 @@ namespace DevExpress.XtraEditors
 
         public bool IsModified { get; set; }
         public bool InplaceType { get; set; }
-        public bool IsEditorActive { get { return ContainsFocus; } }
         public BorderStyles BorderStyle { get { return Properties.BorderStyle; } set { Properties.BorderStyle = value; } }
         public bool ReadOnly { get { return Properties.ReadOnly; } set { Properties.ReadOnly = value; } }
         public string ErrorText { get; set; }
@@ -107,6 +107,8 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler EditValueChanged { add { Events.AddHandler(editValueChangedKey, value); } remove { Events.RemoveHandler(editValueChangedKey, value); } }
         public event ChangingEventHandler EditValueChanging { add { Events.AddHandler(editValueChangingKey, value); } remove { Events.RemoveHandler(editValueChangingKey, value); } }
+        public event ConvertEditValueEventHandler ParseEditValue { add { Properties.ParseEditValue += value; } remove { Properties.ParseEditValue -= value; } }
+        public event ConvertEditValueEventHandler FormatEditValue { add { Properties.FormatEditValue += value; } remove { Properties.FormatEditValue -= value; } }
         public event InvalidValueExceptionEventHandler InvalidValue { add { Events.AddHandler(invalidValueKey, value); } remove { Events.RemoveHandler(invalidValueKey, value); } }
 
         [Bindable(true)]
@@ -190,7 +192,6 @@ namespace DevExpress.XtraEditors
         }
         protected virtual void ApplyReadOnly(bool readOnly) { }
 
-        public virtual string Text2 { get { return Text; } }
 
         public string GetDisplayText(object value) { return Properties.GetDisplayText(value); }
 
@@ -209,10 +210,7 @@ namespace DevExpress.XtraEditors
             if (!e.Cancel) OnValidating(e);
             return !e.Cancel;
         }
-        public virtual void SendKey(object message, KeyPressEventArgs e) { OnKeyPress(e); }
-        public virtual void SendMouse(MouseEventArgs e) { }
         public bool IsNeededKey(KeyEventArgs e) { return Properties.IsNeededKey(e.KeyData); }
-        public bool IsNeedFocus { get { return Properties.AllowFocused; } }
 
         protected override void OnGotFocus(EventArgs e)
         {
@@ -263,7 +261,8 @@ namespace DevExpress.XtraEditors
         {
             box = new TextBoxMaskBox { BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D };
             box.TextChanged += delegate { if (!IsUpdatingInner) OnInnerValueChanged(ParseText(box.Text)); };
-            box.Leave += delegate { if (!IsUpdatingInner && !box.Focused) RefreshInner(); };
+            box.Enter += delegate { if (!IsUpdatingInner) RefreshInner(); };
+            box.LostFocus += delegate { if (!IsUpdatingInner) RefreshInner(); };
             return box;
         }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTextEdit(); }
@@ -337,7 +336,6 @@ namespace DevExpress.XtraEditors
         public void Cut() { box.Cut(); }
         public bool CanUndo { get { return box.CanUndo; } }
         public void Undo() { box.Undo(); }
-        public Image BackgroundImage2 { get; set; }
     }
 
     /// <summary>A multi-line text editor.</summary>
@@ -537,10 +535,7 @@ namespace DevExpress.XtraEditors
             Properties.Raise(RepositoryItemPopupBase.KeyClosed, this, ce);
             if (Closed != null) Closed(this, ce);
             if (dd != null)
-            {
                 foreach (ToolStripItem it in dd.Items) { ToolStripControlHost h = it as ToolStripControlHost; if (h != null) DetachPopupContent(h.Control); }
-                BeginInvoke((MethodInvoker)dd.Dispose);
-            }
         }
         protected virtual void DetachPopupContent(Control content) { }
     }
@@ -603,7 +598,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemLookUpEdit(); }
         public new RepositoryItemLookUpEditBase Properties { get { return (RepositoryItemLookUpEditBase)base.Properties; } }
         public object GetSelectedDataRow() { return Properties.GetDataSourceRowByKeyValue(EditValue); }
-        public object GetColumnValue(string fieldName) { return RepositoryItemLookUpEditBase.GetRowValue(GetSelectedDataRow(), fieldName); }
         public int ItemIndex
         {
             get { int i = 0; object row = GetSelectedDataRow(); foreach (object r in Properties.GetRows()) { if (Equals(r, row)) return row == null ? -1 : i; i++; } return -1; }
@@ -741,7 +735,7 @@ namespace DevExpress.XtraEditors
         protected override object ParseText(string text)
         {
             decimal d;
-            if (text.Length == 0) return Properties.AllowNullInput ? null : (object)0m;
+            if (text.Length == 0) return Properties.AllowNullInput == DefaultBoolean.True ? null : (object)0m;
             return decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out d) ? (object)d : EditValue;
         }
     }
@@ -759,6 +753,8 @@ namespace DevExpress.XtraEditors
     /// <summary>A numeric editor whose drop-down is a calculator line.</summary>
     public class CalcEdit : PopupBaseEdit
     {
+        public event EventHandler ValueChanged;
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); if (ValueChanged != null) ValueChanged(this, EventArgs.Empty); }
         public CalcEdit() { Properties.Mask.MaskType = MaskType.Numeric; }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCalcEdit(); }
         public new RepositoryItemCalcEdit Properties { get { return (RepositoryItemCalcEdit)base.Properties; } }
@@ -924,6 +920,7 @@ namespace DevExpress.XtraEditors
             byte[] bytes = v as byte[];
             if (bytes != null && bytes.Length > 0) { using (System.IO.MemoryStream ms = new System.IO.MemoryStream(bytes)) box.Image = new Bitmap(ms); }
             else box.Image = v as Image;
+            Properties.RaiseImageChanged(this);
         }
         protected internal override void OnPropertiesChanged()
         {
@@ -988,7 +985,6 @@ namespace DevExpress.XtraEditors
         public override string EditorTypeName { get { return "ProgressBarControl"; } }
         public int Position { get { return EditValue == null ? 0 : Convert.ToInt32(EditValue); } set { EditValue = value; } }
         public void Increment(int value) { Position += value; }
-        public void PerformStep() { Position += Properties.Step; }
         protected override void UpdateInnerValue()
         {
             if (bar == null) return;

@@ -23,6 +23,7 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         readonly GridColumnCollection columns;
         readonly Dictionary<GridColumn, ErrorInfo> columnErrors = new Dictionary<GridColumn, ErrorInfo>();
+        readonly Dictionary<GridColumn, RepositoryItem> defaultEditors = new Dictionary<GridColumn, RepositoryItem>();
         DataGridView hooked;
         BindingManagerBase manager;
         int lastFocusedRow = GridControl.InvalidRowHandle;
@@ -87,6 +88,7 @@ namespace DevExpress.XtraGrid.Views.Base
             string member = GridControl.DataMember;
             if (manager != null) { manager.PositionChanged -= Manager_PositionChanged; }
             DataController.SetDataSource(src, member);
+            defaultEditors.Clear();
             if (columns.Count == 0 && OptionsBehavior.AutoPopulateColumns && src != null) PopulateColumns();
             g.DataSource = null;
             columnsDirty = true;
@@ -202,7 +204,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     dc.MinimumWidth = Math.Max(2, c.MinWidth);
                     dc.ReadOnly = true;
                     dc.Resizable = c.OptionsColumn.AllowSize ? DataGridViewTriState.True : DataGridViewTriState.False;
-                    dc.SortMode = c.OptionsColumn.AllowSort && dc.DataPropertyName.Length > 0 ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+                    dc.SortMode = c.OptionsColumn.AllowSort != DefaultBoolean.False && dc.DataPropertyName.Length > 0 ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
                     dc.ToolTipText = c.ToolTip;
                     dc.Tag = c;
                     g.Columns.Add(dc);
@@ -234,7 +236,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (g.MultiSelect != multi) g.MultiSelect = multi;
         }
 
-        internal void OnColumnsChanged() { columnsDirty = true; if (GridControl != null && !IsLoading && !IsLockUpdate && hooked != null) BuildGridColumns(); }
+        internal void OnColumnsChanged() { columnsDirty = true; defaultEditors.Clear(); if (GridControl != null && !IsLoading && !IsLockUpdate && hooked != null) BuildGridColumns(); }
         internal void OnColumnChanged(GridColumn column) { OnColumnsChanged(); if (ColumnChanged != null) ColumnChanged(column, EventArgs.Empty); }
         internal void OnColumnSortChanged(GridColumn column)
         {
@@ -293,6 +295,15 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>The editor for a column without ColumnEdit, chosen by its value type.</summary>
         internal RepositoryItem GetDefaultRepositoryItem(GridColumn column)
         {
+            RepositoryItem cached;
+            if (defaultEditors.TryGetValue(column, out cached)) return cached;
+            cached = CreateDefaultRepositoryItem(column);
+            defaultEditors[column] = cached;
+            return cached;
+        }
+
+        RepositoryItem CreateDefaultRepositoryItem(GridColumn column)
+        {
             Type t = Nullable.GetUnderlyingType(column.ColumnType) ?? column.ColumnType;
             RepositoryItem r;
             if (t == typeof(bool)) r = new RepositoryItemCheckEdit();
@@ -314,15 +325,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public int RowCount { get { return Grid == null ? 0 : Grid.Rows.Count; } }
         public int DataRowCount { get { return RowCount; } }
         public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
-        public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
         public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
         public bool IsGroupRow(int rowHandle) { return rowHandle < 0 && rowHandle != GridControl.InvalidRowHandle && rowHandle != GridControl.NewItemRowHandle && rowHandle != GridControl.AutoFilterRowHandle; }
-        public bool IsFirstRow { get { return FocusedRowHandle == 0; } }
         public bool IsLastRow { get { return FocusedRowHandle == RowCount - 1; } }
         public bool IsEmpty { get { return RowCount == 0; } }
         public int GetRowHandle(int listSourceRowIndex) { return IsValidRowHandle(listSourceRowIndex) ? listSourceRowIndex : GridControl.InvalidRowHandle; }
-        public int GetDataSourceRowIndex(int rowHandle) { return IsValidRowHandle(rowHandle) ? rowHandle : GridControl.InvalidRowHandle; }
-        public int GetVisibleIndex(int rowHandle) { return rowHandle; }
         public int GetVisibleRowHandle(int visibleIndex) { return IsValidRowHandle(visibleIndex) ? visibleIndex : GridControl.InvalidRowHandle; }
 
         public virtual object GetRow(int rowHandle)
@@ -332,7 +339,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
         public System.Data.DataRow GetDataRow(int rowHandle) { System.Data.DataRowView v = GetRow(rowHandle) as System.Data.DataRowView; return v == null ? null : v.Row; }
-        public System.Data.DataRow GetFocusedDataRow() { return GetDataRow(FocusedRowHandle); }
 
         public object GetRowCellValue(int rowHandle, string fieldName) { GridColumn c = columns.ColumnByFieldName(fieldName); return c != null ? GetRowCellValue(rowHandle, c) : GetValue(GetRow(rowHandle), fieldName); }
 
@@ -397,8 +403,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(FocusedRowHandle, fieldName); }
         public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(FocusedRowHandle, column, value); }
         public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(FocusedRowHandle, fieldName, value); }
-        public object GetFocusedValue() { return GetFocusedRowCellValue(FocusedColumn); }
-        public void SetFocusedValue(object value) { SetFocusedRowCellValue(FocusedColumn, value); }
 
         /// <summary>The text shown in a cell: the column editor's text, then CustomColumnDisplayText.</summary>
         public string GetRowCellDisplayText(int rowHandle, GridColumn column)
@@ -468,7 +472,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public GridColumnReadOnlyCollection VisibleColumns { get { return new GridColumnReadOnlyCollection(GetVisibleColumnList()); } }
-        public GridColumn GetVisibleColumn(int visibleIndex) { List<GridColumn> l = GetVisibleColumnList(); return visibleIndex >= 0 && visibleIndex < l.Count ? l[visibleIndex] : null; }
 
         public void MoveFirst() { FocusedRowHandle = 0; }
         public void MoveLast() { FocusedRowHandle = RowCount - 1; }
@@ -478,7 +481,6 @@ namespace DevExpress.XtraGrid.Views.Base
         int PageRows { get { return Grid == null ? 1 : Math.Max(1, Grid.DisplayedRowCount(false)); } }
         public void MoveNextPage() { MoveBy(PageRows); }
         public void MovePrevPage() { MoveBy(-PageRows); }
-        public void MoveTo(int rowHandle) { FocusedRowHandle = rowHandle; }
 
         internal Rectangle GetCellBounds(int rowHandle, GridColumn column)
         {
@@ -489,10 +491,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public void RefreshRow(int rowHandle) { if (Grid != null && IsValidRowHandle(rowHandle)) Grid.InvalidateRow(rowHandle); }
-        public void RefreshRowCell(int rowHandle, GridColumn column) { RefreshRow(rowHandle); }
         public void InvalidateRow(int rowHandle) { RefreshRow(rowHandle); }
-        public void InvalidateRowCell(int rowHandle, GridColumn column) { RefreshRow(rowHandle); }
-        public void InvalidateRows() { Invalidate(); }
 
         public void MakeRowVisible(int rowHandle) { MakeRowVisible(rowHandle, false); }
         public void MakeRowVisible(int rowHandle, bool invalidate)
@@ -536,7 +535,6 @@ namespace DevExpress.XtraGrid.Views.Base
             rowModified = false;
             return true;
         }
-        public void CancelUpdateCurrentRow() { if (manager != null) manager.CancelCurrentEdit(); rowModified = false; RefreshData(); }
 
         bool DoValidateRow(int rowHandle)
         {
@@ -574,11 +572,7 @@ namespace DevExpress.XtraGrid.Views.Base
             rows.Sort();
             return rows.ToArray();
         }
-        public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
         public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) Grid.Rows[rowHandle].Selected = true; }
-        public void UnselectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) Grid.Rows[rowHandle].Selected = false; }
-        public void SelectRange(int startRowHandle, int endRowHandle) { for (int i = Math.Min(startRowHandle, endRowHandle); i <= Math.Max(startRowHandle, endRowHandle); i++) SelectRow(i); }
-        public bool IsRowSelected(int rowHandle) { return IsValidRowHandle(rowHandle) && Grid.Rows[rowHandle].Selected; }
         public void ClearSelection() { if (Grid != null) Grid.ClearSelection(); }
         public void SelectAll() { if (Grid != null) Grid.SelectAll(); }
 
@@ -590,7 +584,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (d != null) Clipboard.SetDataObject(d);
         }
 
-        public void BestFitColumns() { if (Grid != null) Grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
         internal void BestFitColumn(GridColumn column)
         {
             if (Grid == null) return;
@@ -644,8 +637,6 @@ namespace DevExpress.XtraGrid.Views.Base
         static readonly GridColumn rowErrorKey = new GridColumn();
         public string GetColumnError(GridColumn column) { ErrorInfo e; return columnErrors.TryGetValue(column ?? rowErrorKey, out e) ? e.ErrorText : string.Empty; }
         public ErrorType GetColumnErrorType(GridColumn column) { ErrorInfo e; return columnErrors.TryGetValue(column ?? rowErrorKey, out e) ? e.ErrorType : ErrorType.None; }
-        public void ClearColumnErrors() { columnErrors.Clear(); OnErrorInfo_Changed(this, EventArgs.Empty); }
-        public bool HasColumnErrors { get { return columnErrors.Count > 0; } }
         protected virtual void OnErrorInfo_Changed(object sender, EventArgs e) { if (Grid != null) Grid.Invalidate(); }
 
         void Grid_CellErrorTextNeeded(object sender, DataGridViewCellErrorTextNeededEventArgs e)
@@ -745,7 +736,6 @@ namespace DevExpress.XtraGrid.Views.Base
             get { return activeEditor == null ? null : activeEditor.EditValue; }
             set { if (activeEditor != null) activeEditor.EditValue = value; }
         }
-        public bool EditingValueModified { get { return activeEditor != null && activeEditor.IsModified; } }
 
         protected virtual bool CanEditCell(int rowHandle, GridColumn column)
         {
@@ -874,7 +864,7 @@ namespace DevExpress.XtraGrid.Views.Base
             RaiseKeyDown(e);
             if (e.Handled) return;
             if (e.KeyCode == Keys.F2 || (e.KeyCode == Keys.Enter && e.Alt)) { ShowEditor(); e.Handled = true; }
-            else if (e.KeyCode == Keys.Delete && e.Control && OptionsBehavior.AllowDeleteRows && Editable) { DeleteSelectedRows(); e.Handled = true; }
+            else if (e.KeyCode == Keys.Delete && e.Control && OptionsBehavior.AllowDeleteRows != DefaultBoolean.False && Editable) { DeleteSelectedRows(); e.Handled = true; }
         }
 
         void Grid_KeyPress(object sender, KeyPressEventArgs e)

@@ -21,8 +21,9 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AllowFocus { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
+        public DefaultBoolean AllowSort { get; set; }
         public bool AllowMove { get; set; } = true;
+        public bool AllowShowHide { get; set; } = true;
         public bool AllowSize { get; set; } = true;
         public DefaultBoolean AllowGroup { get; set; }
         public bool ShowCaption { get; set; } = true;
@@ -30,16 +31,12 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowMoveToCustomizationForm { get; set; } = true;
         public bool FixedWidth { get; set; }
         public bool TabStop { get; set; } = true;
-        public bool AllowMerge { get; set; }
     }
 
     public class OptionsColumnFilter
     {
         public bool AllowFilter { get; set; } = true;
         public bool AllowAutoFilter { get; set; } = true;
-        public bool ShowEmptyDateFilter { get; set; }
-        public bool ImmediateUpdateAutoFilter { get; set; } = true;
-        public ColumnFilterMode FilterBySortField { get; set; }
     }
 
     /// <summary>A column: FieldName is the bound property, VisibleIndex its place, ColumnEdit its editor.</summary>
@@ -88,7 +85,6 @@ namespace DevExpress.XtraGrid.Columns
         internal void SetWidthFromGrid(int value) { width = value; }
         public int MinWidth { get; set; }
         public int MaxWidth { get; set; }
-        public int VisibleWidth { get { return width; } }
         [XtraSerializableProperty] public FixedStyle Fixed { get { return fixedStyle; } set { fixedStyle = value; Changed(); } }
         [XtraSerializableProperty]
         public ColumnSortOrder SortOrder
@@ -106,14 +102,12 @@ namespace DevExpress.XtraGrid.Columns
         public AppearanceObject AppearanceCell { get; private set; }
         public AppearanceObject AppearanceHeader { get; private set; }
         public UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
         public string ToolTip { get; set; }
         public object Tag { get; set; }
         public int ImageIndex { get; set; }
         public ShowButtonModeEnum ShowButtonMode { get; set; }
         public GridColumnSummaryItem SummaryItem { get; private set; }
         public List<GridColumnSummaryItem> Summary { get; private set; }
-        public string FilterString { get; set; }
         public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
         public ColumnView View { get; internal set; }
         public bool IsUnbound { get { return UnboundType != UnboundColumnType.Bound; } }
@@ -150,7 +144,6 @@ namespace DevExpress.XtraGrid.Columns
         public string GetCaption() { return string.IsNullOrEmpty(caption) ? fieldName : caption; }
         /// <summary>Groups the view by this column (after the columns grouped already).</summary>
         public void Group() { if (GroupIndex < 0 && View != null) { int n = 0; foreach (GridColumn c in View.Columns) if (c.GroupIndex >= 0) n++; GroupIndex = n; } }
-        public void UnGroup() { GroupIndex = -1; }
         public void BestFit() { if (View != null) View.BestFitColumn(this); }
         public override string ToString() { return GetCaption(); }
         void Changed() { if (View != null) View.OnColumnChanged(this); }

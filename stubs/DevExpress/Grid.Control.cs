@@ -64,15 +64,11 @@ namespace DevExpress.XtraGrid
         public UserLookAndFeel LookAndFeel { get; private set; }
         public ViewRepositoryCollection ViewCollection { get; private set; }
         public RepositoryItemCollection RepositoryItems { get; private set; }
-        public PersistentRepository ExternalRepository { get; set; }
         public GridLevelNode LevelTree { get; private set; }
         public ToolTipController ToolTipController { get; set; }
-        public bool UseEmbeddedNavigator { get; set; }
         public ControlNavigator EmbeddedNavigator { get; private set; }
         public bool ShowOnlyPredefinedDetails { get; set; }
-        public bool UseDisabledStatePainter { get; set; }
         public bool IsLoading { get { return initCount > 0; } }
-        public InfoCollection AvailableViews { get { return availableViews; } }
 
         protected virtual void RegisterAvailableViewsCore(InfoCollection collection)
         {
@@ -112,8 +108,6 @@ namespace DevExpress.XtraGrid
             }
         }
         public BaseView DefaultView { get { return MainView; } }
-        public BaseView FocusedView { get { return MainView; } set { } }
-        public BaseView KeyboardFocusView { get { return MainView; } }
         public List<BaseView> Views { get { return new List<BaseView>(ViewCollection.Items); } }
 
         [AttributeProvider(typeof(IListSource))]
@@ -190,15 +184,12 @@ namespace DevExpress.XtraGrid
     public class GridLevelNode
     {
         public GridLevelNode() { Nodes = new List<GridLevelNode>(); }
-        public string RelationName { get; set; }
-        public BaseView LevelTemplate { get; set; }
         public List<GridLevelNode> Nodes { get; private set; }
     }
 
     public class ControlNavigator
     {
         public NavigatorButtons Buttons { get; } = new NavigatorButtons();
-        public string TextStringFormat { get; set; }
         public XtraEditors.NavigatorButtonsTextLocation TextLocation { get; set; }
         public event XtraEditors.NavigatorButtonClickEventHandler ButtonClick;
     }
@@ -214,7 +205,6 @@ namespace DevExpress.XtraGrid
         public NavigatorButton Remove { get; } = new NavigatorButton();
         public NavigatorButton Edit { get; } = new NavigatorButton();
         public NavigatorButton EndEdit { get; } = new NavigatorButton();
-        public NavigatorButton CancelEdit { get; } = new NavigatorButton();
     }
 
     public class GridSummaryItem
@@ -225,11 +215,11 @@ namespace DevExpress.XtraGrid
         public string FieldName { get; set; }
         public string DisplayFormat { get; set; }
         public object Tag { get; set; }
-        public object SummaryValue { get; internal set; }
     }
     public class GridColumnSummaryItem : GridSummaryItem
     {
         public GridColumnSummaryItem() { }
+        public GridColumnSummaryItem(Data.SummaryItemType summaryType) { SummaryType = summaryType; }
         public GridColumnSummaryItem(Data.SummaryItemType summaryType, string fieldName, string displayFormat) : base(summaryType, fieldName, displayFormat) { }
     }
     public class GridGroupSummaryItem : GridSummaryItem

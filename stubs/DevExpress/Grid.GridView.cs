@@ -32,20 +32,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
         public AppearanceObject GroupPanel { get; } = new AppearanceObject();
         public AppearanceObject FooterPanel { get; } = new AppearanceObject();
-        public AppearanceObject GroupFooter { get; } = new AppearanceObject();
-        public AppearanceObject GroupRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedCell { get; } = new AppearanceObject();
         public AppearanceObject SelectedRow { get; } = new AppearanceObject();
-        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
         public AppearanceObject EvenRow { get; } = new AppearanceObject();
         public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
         public AppearanceObject Preview { get; } = new AppearanceObject();
-        public AppearanceObject TopNewRow { get; } = new AppearanceObject();
         public AppearanceObject ViewCaption { get; } = new AppearanceObject();
-        public AppearanceObject HorzLine { get; } = new AppearanceObject();
-        public AppearanceObject VertLine { get; } = new AppearanceObject();
         public AppearanceObject BandPanel { get; } = new AppearanceObject();
     }
 
@@ -59,7 +53,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowHorzLines { get; set; } = true;
         public bool ShowVertLines { get; set; } = true;
         public bool ShowFooter { get; set; }
-        public bool ShowGroupedColumns { get; set; }
         public bool ShowDetailButtons { get; set; } = true;
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowPreview { get; set; }
@@ -68,23 +61,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
         public bool AllowCellMerge { get; set; }
-        public bool AllowHtmlDrawHeaders { get; set; }
         public NewItemRowPosition NewItemRowPosition { get; set; }
         public GroupDrawMode GroupDrawMode { get; set; }
-        public bool ShowButtonMode2 { get; set; }
         public ShowButtonModeEnum ShowButtonMode { get; set; }
-        public bool ShowChildrenInGroupPanel { get; set; }
-        public bool ShowBands { get; set; } = true;
-        public bool HeaderFilterButtonShowMode { get; set; }
-        public bool ShowFilterPanel2 { get; set; }
-        public bool AutoCalcPreviewLineCount { get; set; }
     }
     public enum GroupDrawMode { Default, Standard, Office2003, Office }
 
     public class GridOptionsBehavior : ColumnViewOptionsBehavior
     {
-        public bool AllowAddRows2 { get; set; }
-        public bool AllowPixelScrolling2 { get; set; }
     }
 
     public class GridOptionsCustomization
@@ -95,11 +79,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowColumnMoving { get; set; } = true;
         public bool AllowColumnResizing { get; set; } = true;
         public bool AllowRowSizing { get; set; }
-        public bool AllowQuickHideColumns { get; set; } = true;
-        public bool AllowChangeColumnParent { get; set; }
-        public bool AllowBandMoving { get; set; } = true;
-        public bool AllowBandResizing { get; set; } = true;
-        public bool ShowBandsInCustomizationForm { get; set; } = true;
     }
 
     public class GridOptionsDetail
@@ -107,7 +86,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableMasterViewMode { get; set; } = true;
         public bool AllowZoomDetail { get; set; } = true;
         public bool ShowDetailTabs { get; set; } = true;
-        public bool AllowExpandEmptyDetails { get; set; }
         public bool SmartDetailExpand { get; set; } = true;
     }
 
@@ -116,42 +94,28 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsNavigation
     {
         public bool UseTabKey { get; set; } = true;
-        public bool AutoMoveRowFocus { get; set; } = true;
         public bool AutoFocusNewRow { get; set; }
-        public bool EnterMoveNextColumn { get; set; }
     }
 
     public class GridOptionsHint
     {
         public bool ShowCellHints { get; set; } = true;
-        public bool ShowColumnHeaderHints { get; set; } = true;
-        public bool ShowFooterHints { get; set; } = true;
     }
 
     public class GridOptionsMenu
     {
         public bool EnableColumnMenu { get; set; } = true;
-        public bool EnableFooterMenu { get; set; } = true;
-        public bool EnableGroupPanelMenu { get; set; } = true;
-        public bool ShowGroupSortSummaryItems { get; set; } = true;
-        public bool ShowAutoFilterRowItem { get; set; } = true;
     }
 
     public class GridOptionsPrint
     {
         public bool AutoWidth { get; set; } = true;
-        public bool PrintHeader { get; set; } = true;
-        public bool PrintFooter { get; set; } = true;
-        public bool UsePrintStyles { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
-        public bool PrintHorzLines { get; set; } = true;
-        public bool PrintVertLines { get; set; } = true;
+        public DefaultBoolean ShowPrintExportProgress { get; set; }
     }
 
     public class GridOptionsFind
     {
-        public bool AlwaysVisible { get; set; }
-        public bool AllowFindPanel { get; set; }
     }
 
     public class GridViewMenu : DXPopupMenu
@@ -191,7 +155,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowHandle { get; private set; }
         public AppearanceObject Appearance { get; private set; }
         public GridRowCellState State { get; private set; }
-        public bool HighPriority { get; set; }
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
@@ -246,6 +209,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public string DisplayText { get; set; }
         public int ImageIndex { get; set; }
+        public bool IsRowIndicator { get; set; } = true;
     }
 
     /// <summary>The standard table view.</summary>
@@ -280,16 +244,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         [XtraSerializableProperty] public GroupFooterShowMode GroupFooterShowMode { get; set; }
         public GridGroupSummaryItemCollection GroupSummary { get; private set; }
-        public int GroupCount { get { int n = 0; foreach (GridColumn c in Columns) if (c.GroupIndex >= 0) n++; return n; } }
-        public string GroupFormat { get; set; }
         public string NewItemRowText { get; set; }
-        public int LevelIndent { get; set; }
-        public int HorzScrollStep { get; set; }
-        public ScrollVisibility VertScrollVisibility { get; set; }
-        public ScrollVisibility HorzScrollVisibility { get; set; }
-        public int FixedLineWidth { get; set; }
-        public int PreviewFieldName2 { get; set; }
-        public string PreviewFieldName { get; set; }
+        public GridViewAppearances PaintAppearance { get { return Appearance; } }
+        public bool IsServerMode { get { return !(DataController is CurrencyDataController); } }
         public int TopRowIndex
         {
             get { return Grid == null ? 0 : Math.Max(0, Grid.FirstDisplayedScrollingRowIndex); }
@@ -300,7 +257,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { return rowHeight; }
             set { rowHeight = value; if (Grid != null && value > 0) Grid.RowTemplate.Height = value; Invalidate(); }
         }
-        public int IndicatorWidth { get { return indicatorWidth; } set { indicatorWidth = value; if (Grid != null && value > 0) Grid.RowHeadersWidth = value; } }
         protected override string ViewName { get { return "GridView"; } }
 
         public event RowCellStyleEventHandler RowCellStyle;
@@ -313,9 +269,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event CustomRowCellEditEventHandler CustomRowCellEdit;
         public event CustomRowCellEditEventHandler CustomRowCellEditForEditing;
         public event EventHandler EndGrouping;
-        public event EventHandler TopRowChanged;
-        public event RowEventHandler MasterRowExpanded;
-        public event ColumnEventHandler ColumnFilterChanged2;
 
         /// <summary>Applies the grid options to the DataGridView.</summary>
         protected override void ApplyOptions()
@@ -432,7 +385,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (pe.Allow && pe.Menu != null && pe.Menu.Items.Count > 0) pe.Menu.Show(Grid, e.Location);
         }
 
-        public bool IsRowVisible2(int rowHandle) { return IsRowVisible(rowHandle) != RowVisibleState.Hidden; }
         public RowVisibleState IsRowVisible(int rowHandle)
         {
             DataGridView g = Grid;
@@ -443,12 +395,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
         public void ClearGrouping() { foreach (GridColumn c in Columns) c.GroupIndex = -1; if (EndGrouping != null) EndGrouping(this, EventArgs.Empty); }
         public void ClearSorting() { foreach (GridColumn c in Columns) c.SortOrder = ColumnSortOrder.None; }
         public void ShowCustomization() { }
         public void HideCustomization() { }
-        public void FocusInvalidRow() { }
         public GridViewInfo GetViewInfo() { return new GridViewInfo(this); }
         public string GetNewItemRowText() { return NewItemRowText ?? string.Empty; }
     }
@@ -472,10 +422,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool InRow { get { return HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.Row || HitTest == GridHitTest.RowGroupButton; } }
         public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
         public bool InColumn { get { return HitTest == GridHitTest.Column; } }
-        public bool InColumnPanel { get { return HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel; } }
-        public bool InGroupPanel { get { return HitTest == GridHitTest.GroupPanel; } }
-        public bool InFooter { get { return HitTest == GridHitTest.Footer; } }
-        public bool InGroupColumn { get { return false; } }
         public bool IsValid { get { return HitTest != GridHitTest.None; } }
     }
 
@@ -487,7 +433,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public Rectangle Bounds { get; set; }
         public GridRowCellState State { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public GridDataRowInfo RowInfo { get; set; }
     }
 
     public class GridRowInfo
@@ -560,6 +505,7 @@ namespace DevExpress.XtraGrid.Drawing
     {
         public GridColumn Column { get; set; }
         public string Caption { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 }
 
@@ -632,7 +578,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     }
     public class GridBandCollection : List<GridBand>
     {
-        public GridBand AddBand(string caption) { GridBand b = new GridBand { Caption = caption }; Add(b); return b; }
     }
     public class BandedGridColumn : GridColumn
     {
@@ -643,8 +588,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             set { if (band != null) band.Columns.Remove(this); band = value; if (value != null && !value.Columns.Contains(this)) value.Columns.Add(this); }
         }
         public int RowIndex { get; set; }
-        public int ColVIndex { get; set; }
-        public bool AutoFillDown { get; set; }
     }
 
     /// <summary>A grid view whose columns sit in bands (the stand-in shows the columns in band order).</summary>
@@ -653,7 +596,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public BandedGridView() { Bands = new GridBandCollection(); }
         public BandedGridView(GridControl grid) : this() { GridControl = grid; }
         public GridBandCollection Bands { get; private set; }
-        public int BandPanelRowHeight { get; set; }
         protected override string ViewName { get { return "BandedGridView"; } }
         public new BandedGridHitInfo CalcHitInfo(Point pt)
         {
@@ -674,7 +616,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid.ViewInfo
     public class BandedGridHitInfo : Grid.ViewInfo.GridHitInfo
     {
         public GridBand Band { get; set; }
-        public bool InBandPanel { get { return false; } }
     }
 }
 

@@ -24,28 +24,18 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
-        public bool AllowDeleteRows { get; set; } = true;
-        public bool AllowAddRows { get; set; } = true;
+        public DefaultBoolean AllowDeleteRows { get; set; }
+        public DefaultBoolean AllowAddRows { get; set; }
         public bool AllowIncrementalSearch { get; set; }
         public bool EnableFiltering { get; set; } = true;
         public bool AutoFocusNewRow { get; set; }
         public bool AutoSelectAllInEditor { get; set; } = true;
         public bool ImmediateUpdateRowPosition { get; set; } = true;
-        public bool FocusLeaveOnTab { get; set; }
-        public bool KeepFocusedRowOnUpdate { get; set; } = true;
-        public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
-        public bool AllowPartialRedrawOnScrolling { get; set; }
         public XtraEditors.Controls.EditorShowMode EditorShowMode { get; set; }
-        public bool CacheValuesOnRowUpdating { get; set; }
-        public bool AutoExpandAllGroups { get; set; }
-        public bool AllowFixedGroups { get; set; }
-        public bool SmartVertScrollBar { get; set; } = true;
     }
 
     public class ColumnViewOptionsView
     {
-        public bool ShowViewCaption { get; set; }
-        public bool ShowFilterPanel { get; set; }
         public DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode ShowFilterPanelMode { get; set; }
     }
     public enum ShowFilterPanelMode { Default, ShowAlways, Never }
@@ -57,8 +47,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool EnableAppearanceHideSelection { get; set; } = true;
         public bool InvertSelection { get; set; }
-        public Grid.GridMultiSelectMode MultiSelectMode { get; set; }
-        public bool UseIndicatorForSelection { get; set; } = true;
     }
 
     public class ColumnViewOptionsFilter
@@ -67,9 +55,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AllowMRUFilterList { get; set; } = true;
         public bool AllowColumnMRUFilterList { get; set; } = true;
         public bool ShowAllValuesInFilterPopup { get; set; }
-        public bool AllowFilterIncrementalSearch { get; set; } = true;
-        public int MaxCheckedListItemCount { get; set; }
-        public DefaultBoolean ColumnFilterPopupMode { get; set; }
     }
 
     public class OptionsLayoutGrid : OptionsLayoutBase
@@ -99,16 +84,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Tag { get; set; }
         public OptionsLayoutGrid OptionsLayout { get; private set; }
         public Grid.GridViewAppearances Appearance { get; private set; }
-        public Grid.GridViewAppearances AppearancePrint { get; } = new Grid.GridViewAppearances();
         public bool IsLoading { get { return initCount > 0; } }
         public bool IsDisposing { get; private set; }
-        public bool IsDetailView { get { return false; } }
         public bool IsLockUpdate { get { return lockUpdate > 0; } }
         public virtual bool Editable { get { return true; } }
-        public BaseView ParentView { get { return null; } }
         public object DataSource { get { return DataController.ListSource; } }
         protected virtual string ViewName { get { return "BaseView"; } }
-        public string BaseInfoName { get { return ViewName; } }
 
         public GridControl GridControl
         {
@@ -198,7 +179,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void LayoutChanged() { }
         public virtual void Invalidate() { if (gridControl != null) gridControl.Grid.Invalidate(); }
         public virtual void Focus() { if (gridControl != null) gridControl.Grid.Focus(); }
-        public bool IsFocusedView { get { return gridControl != null && gridControl.ContainsFocus; } }
 
         public void SaveLayoutToXml(string xmlFile) { SaveLayoutToXml(xmlFile, OptionsLayout); }
         public void SaveLayoutToXml(string xmlFile, OptionsLayoutBase options) { SaveLayoutCore(new XmlXtraSerializer(), xmlFile, options); }
@@ -301,7 +281,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumn Column { get; private set; }
         public object Value { get; private set; }
         public string DisplayText { get; set; }
-        public bool IsForGroupRow { get { return false; } }
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
@@ -313,7 +292,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int ListSourceRowIndex { get; private set; }
         public object Value { get; set; }
         public bool IsGetData { get; private set; }
-        public bool IsSetData { get { return !IsGetData; } }
         public object Row { get; internal set; }
     }
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);

@@ -34,16 +34,12 @@ namespace DevExpress.XtraLayout
         public bool HighlightFocusedItem { get; set; }
         public bool UseParentAutoScaleFactor { get; set; }
         public bool AllowHotTrack { get; set; }
-        public bool EnableIndentsInGroupsWithoutBorders { get; set; }
-        public bool ShareLookAndFeelWithChildren { get; set; } = true;
     }
     public class OptionsFocus
     {
         public bool AllowFocusGroups { get; set; } = true;
         public bool AllowFocusTabbedGroups { get; set; } = true;
         public bool AllowFocusControlOnActivatedTabPage { get; set; }
-        public bool AllowFocusControlOnLabelClick { get; set; }
-        public bool EnableAutoTabOrder { get; set; } = true;
     }
     public class OptionsItemText
     {
@@ -59,13 +55,14 @@ namespace DevExpress.XtraLayout
         public bool RestoreLayoutItemText { get; set; } = true;
         public bool RestoreTextToControlDistance { get; set; } = true;
         public bool DiscardOldItems { get; set; }
+        public bool RestoreGroupPadding { get; set; } = true;
+        public bool RestoreRootGroupPadding { get; set; } = true;
+        public bool RestoreTabbedGroupPadding { get; set; } = true;
+        public bool RestoreTabbedGroupSpacing { get; set; } = true;
     }
     public class OptionsCustomizationForm
     {
         public bool ShowPropertyGrid { get; set; }
-        public bool ShowLayoutTreeView { get; set; } = true;
-        public bool ShowLoadButton { get; set; } = true;
-        public bool ShowSaveButton { get; set; } = true;
     }
     public class UndoManager { public bool Enabled { get; set; } = true; }
 
@@ -151,7 +148,6 @@ namespace DevExpress.XtraLayout
             TabbedGroup t = item as TabbedGroup;
             if (t != null) foreach (LayoutControlGroup p in t.TabPages) Collect(p, list);
         }
-        public List<BaseLayoutItem> HiddenItems { get { return Items.FindAll(i => !i.Visible); } }
 
         public void RegisterFixedItemType(Type type) { if (!fixedItemTypes.Contains(type)) fixedItemTypes.Add(type); }
         public void RegisterCustomPropertyGridWrapper(Type itemType, Type wrapperType) { wrappers[itemType] = wrapperType; }
@@ -345,7 +341,6 @@ namespace DevExpress.XtraLayout
             f.Show(FindForm());
             if (ShowCustomization != null) ShowCustomization(this, EventArgs.Empty);
         }
-        public void HideCustomizationForm() { if (CustomizationForm != null) CustomizationForm.Close(); }
 
         #region layout persistence
         public void SaveLayoutToStream(Stream stream) { SaveLayout(stream); }
@@ -403,6 +398,7 @@ namespace DevExpress.XtraLayout
                 foreach (XmlElement e in top.SelectNodes("Item"))
                 {
                     string name = e.GetAttribute("name");
+                    if (name.Length == 0) continue;
                     BaseLayoutItem item;
                     if (!byName.TryGetValue(name, out item))
                     {
@@ -438,11 +434,6 @@ namespace DevExpress.XtraLayout
     public class LayoutAppearanceCollection
     {
         public AppearanceObject Control { get; } = new AppearanceObject();
-        public AppearanceObject ControlFocused { get; } = new AppearanceObject();
-        public AppearanceObject ControlDisabled { get; } = new AppearanceObject();
-        public AppearanceObject ControlReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject DisabledLayoutItem { get; } = new AppearanceObject();
-        public AppearanceObject DisabledLayoutGroupCaption { get; } = new AppearanceObject();
     }
 
     /// <summary>Property-grid face of an item in the customization form.</summary>

@@ -87,7 +87,6 @@ namespace DevExpress.XtraLayout
         [global::DevExpress.Utils.Serializing.XtraSerializableProperty] public LayoutVisibility Visibility { get { return visibility; } set { visibility = value; Changed(); } }
         public bool Visible { get { return visibility == LayoutVisibility.Always || visibility == LayoutVisibility.OnlyInRuntime; } }
         public LayoutControlGroup Parent { get; internal set; }
-        public LayoutControlGroup ParentGroup { get { return Parent; } }
         public ILayoutControl Owner { get { return owner ?? (Parent != null ? Parent.Owner : null); } set { owner = value; } }
         public Size Size { get { return size; } set { size = value; Changed(); } }
         public Point Location { get { return location; } set { location = value; locationSet = true; Changed(); } }
@@ -109,7 +108,6 @@ namespace DevExpress.XtraLayout
         public object Tag { get; set; }
         public Image Image { get; set; }
         public bool AllowHide { get; set; }
-        public bool AllowHtmlStringInCaption { get; set; }
         public bool ShowInCustomizationForm { get; set; } = true;
         public bool IsDisposing { get; private set; }
         public virtual bool IsGroup { get { return false; } }
@@ -189,10 +187,8 @@ namespace DevExpress.XtraLayout
                 Changed();
             }
         }
-        public ContentAlignment ControlAlignment { get; set; }
         public ContentAlignment ImageAlignment { get; set; }
         public override bool Enabled { get { return base.Enabled; } set { base.Enabled = value; if (control != null) control.Enabled = value; } }
-        public int ImageToTextDistance { get; set; }
         public bool AllowHotTrack { get; set; }
         public bool FillControlToClientArea { get; set; } = true;
         internal override void SetOwner(ILayoutControl lc)
@@ -284,7 +280,6 @@ namespace DevExpress.XtraLayout
         public void Clear() { foreach (BaseLayoutItem i in items) i.Parent = null; items.Clear(); owner.OnItemsChanged(); }
         public int IndexOf(BaseLayoutItem item) { return items.IndexOf(item); }
         public bool Contains(BaseLayoutItem item) { return items.Contains(item); }
-        public BaseLayoutItem FindByName(string name) { return items.Find(i => i.Name == name); }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
         internal List<BaseLayoutItem> List { get { return items; } }
     }
@@ -295,13 +290,9 @@ namespace DevExpress.XtraLayout
         protected LayoutItemContainer() { TextVisible = true; GroupBordersVisible = true; Padding = new Padding(0); }
         public override bool IsGroup { get { return true; } }
         public bool GroupBordersVisible { get; set; }
-        public bool ExpandButtonVisible { get; set; }
         public bool Expanded { get; set; } = true;
-        public bool AllowDrawBackground { get; set; } = true;
-        public LayoutType LayoutMode { get; set; }
-        public TextAlignModeGroup TextAlignMode2 { get; set; }
+        public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public TabbedControlGroup ParentTabbedGroup { get; internal set; }
-        public Utils.LayoutType DefaultLayoutType { get; set; }
         internal int TextWidth { get; set; }
         public void BeginUpdate() { LayoutControl lc = LayoutControl; if (lc != null) lc.BeginUpdate(); }
         public void EndUpdate() { LayoutControl lc = LayoutControl; if (lc != null) lc.EndUpdate(); }
@@ -456,8 +447,8 @@ namespace DevExpress.XtraLayout
             base.Arrange(bounds, lc);
             Rectangle r = new Rectangle(bounds.X + Padding.Left, bounds.Y + Padding.Top, Math.Max(0, bounds.Width - Padding.Width), Math.Max(0, bounds.Height - Padding.Height));
             TabControl strip = lc.GetStrip(this);
-            strip.Bounds = r;
-            int header = strip.DisplayRectangle.Top > 0 ? strip.DisplayRectangle.Top : 24;
+            int header = lc.Font.Height + 10;
+            strip.Bounds = new Rectangle(r.X, r.Y, r.Width, header);
             Rectangle page = new Rectangle(r.X + 2, r.Y + header + 2, Math.Max(0, r.Width - 4), Math.Max(0, r.Height - header - 4));
             foreach (LayoutControlGroup p in TabPages) lc.SetVisibleControls(p, p == SelectedTabPage && Visible);
             LayoutControlGroup sel = SelectedTabPage as LayoutControlGroup;

@@ -16,17 +16,13 @@ namespace DevExpress.LookAndFeel
         public bool UseDefaultLookAndFeel { get; set; }
         public bool UseWindowsXPTheme { get; set; }
         public UserLookAndFeel ActiveLookAndFeel { get { return UseDefaultLookAndFeel && this != defaultLookAndFeel ? defaultLookAndFeel : this; } }
-        public string ActiveSkinName { get { return ActiveLookAndFeel.SkinName; } }
-        public LookAndFeelStyle ActiveStyle { get { return ActiveLookAndFeel.Style; } }
         public event EventHandler StyleChanged;
-        public void SetSkinStyle(string skinName) { SkinName = skinName; Style = LookAndFeelStyle.Skin; UseDefaultLookAndFeel = false; OnStyleChanged(); }
         public void SetStyle(LookAndFeelStyle style, bool useWindowsXPTheme, bool useDefaultLookAndFeel)
         { Style = style; UseWindowsXPTheme = useWindowsXPTheme; UseDefaultLookAndFeel = useDefaultLookAndFeel; OnStyleChanged(); }
         public void SetFlatStyle() { SetStyle(LookAndFeelStyle.Flat, false, false); }
         public void SetUltraFlatStyle() { SetStyle(LookAndFeelStyle.UltraFlat, false, false); }
         public void SetOffice2003Style() { SetStyle(LookAndFeelStyle.Office2003, false, false); }
         public void SetWindowsXPStyle() { SetStyle(LookAndFeelStyle.Flat, true, false); }
-        public void SetStyle3D() { SetStyle(LookAndFeelStyle.Style3D, false, false); }
         public void SetDefaultStyle() { SetStyle(LookAndFeelStyle.Skin, false, true); }
         public void Assign(UserLookAndFeel source)
         { Style = source.Style; SkinName = source.SkinName; UseDefaultLookAndFeel = source.UseDefaultLookAndFeel; UseWindowsXPTheme = source.UseWindowsXPTheme; }

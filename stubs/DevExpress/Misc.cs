@@ -58,7 +58,6 @@ namespace DevExpress.XtraVerticalGrid
         public VGridOptionsBehavior OptionsBehavior { get; private set; }
         public VGridOptionsView OptionsView { get; private set; }
         public LayoutViewStyle LayoutStyle { get; set; }
-        public int RecordWidth { get; set; }
         public new ContextMenuStrip ContextMenuStrip { get { return grid.ContextMenuStrip; } set { grid.ContextMenuStrip = value; } }
         public void BeginInit() { }
         public void EndInit() { RefreshRows(); }
@@ -110,8 +109,6 @@ namespace DevExpress.XtraVerticalGrid
     /// <summary>A property grid over SelectedObject.</summary>
     public class PropertyGridControl : PropertyGrid
     {
-        public bool AutoGenerateRows { get; set; } = true;
-        public void RetrieveFields() { Refresh(); }
     }
 }
 

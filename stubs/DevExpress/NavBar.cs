@@ -12,7 +12,7 @@ namespace DevExpress.XtraNavBar
 {
     public enum NavBarViewKind { Default, ExplorerBar, SideBar, NavigationPane }
     public enum NavBarGroupStyle { Default, SmallIconsText, LargeIconsText, SmallIconsList, LargeIconsList, ControlContainer }
-    public enum SkinExplorerBarViewScrollStyle { Default, Buttons, ScrollBar }
+    public enum SkinExplorerBarViewScrollStyle { Default, Buttons, SmallButtons, ScrollBar }
     public enum NavBarHitTest { None, Link, LinkCaption, LinkImage, GroupCaption, GroupBottom, GroupTop, Group }
     public enum LinkSelectionModeType { None, OneInGroup, OneInControl, OneInGroupAndAllowAutoSelect }
     [Flags] public enum NavBarDragDrop { None = 0, AllowDrag = 1, AllowDrop = 2, AllowOutsideDrop = 4, Default = 8 }
@@ -39,7 +39,6 @@ namespace DevExpress.XtraNavBar
         public Point HitPoint { get; internal set; }
         public bool InLink { get { return Link != null; } }
         public bool InGroupCaption { get { return HitTest == NavBarHitTest.GroupCaption; } }
-        public bool InGroup { get { return Group != null; } }
     }
 
     public class OptionsNavPane
@@ -48,8 +47,6 @@ namespace DevExpress.XtraNavBar
         public bool ShowExpandButton { get; set; } = true;
         public bool ShowSplitter { get; set; } = true;
         public bool ShowOverflowPanel { get; set; } = true;
-        public bool ShowOverflowButton { get; set; } = true;
-        public bool ShowGroupImageInHeader { get; set; }
         public NavPaneState NavPaneState { get; set; }
     }
     public enum NavPaneState { Expanded, Collapsed }
@@ -57,10 +54,6 @@ namespace DevExpress.XtraNavBar
     public class NavBarAppearances
     {
         public AppearanceObject Item { get; } = new AppearanceObject();
-        public AppearanceObject ItemHotTracked { get; } = new AppearanceObject();
-        public AppearanceObject ItemPressed { get; } = new AppearanceObject();
-        public AppearanceObject GroupHeader { get; } = new AppearanceObject();
-        public AppearanceObject GroupHeaderActive { get; } = new AppearanceObject();
         public AppearanceObject Background { get; } = new AppearanceObject();
     }
 
@@ -73,13 +66,11 @@ namespace DevExpress.XtraNavBar
         public bool Visible { get { return visible; } set { visible = value; Changed(); } }
         public Image SmallImage { get; set; }
         public Image LargeImage { get; set; }
-        public int SmallImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
         public string Hint { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public object Tag { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHotTracked { get; } = new AppearanceObject();
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public NavBarControl NavBar { get; internal set; }
         protected void Changed() { if (NavBar != null) NavBar.OnChanged(); }
@@ -105,6 +96,7 @@ namespace DevExpress.XtraNavBar
         public NavBarItem Item { get; private set; }
         public NavBarGroup Group { get; private set; }
         public string Caption { get { return Item.Caption; } }
+        public string ItemName { get; set; }
         bool visible = true;
         public bool Visible { get { return visible && Item.Visible; } set { visible = value; if (NavBar != null) NavBar.OnChanged(); } }
         public bool Enabled { get { return Item.Enabled; } }
@@ -138,6 +130,13 @@ namespace DevExpress.XtraNavBar
         public void RemoveAt(int index) { Remove(links[index]); }
         public void Clear() { foreach (NavBarItemLink l in links) l.Item.Links.Remove(l); links.Clear(); if (group.NavBar != null) group.NavBar.OnChanged(); }
         public int IndexOf(NavBarItemLink link) { return links.IndexOf(link); }
+        public void Move(int oldIndex, int newIndex)
+        {
+            NavBarItemLink l = links[oldIndex];
+            links.RemoveAt(oldIndex);
+            links.Insert(Math.Max(0, Math.Min(newIndex, links.Count)), l);
+            if (group.NavBar != null) group.NavBar.OnChanged();
+        }
         public IEnumerator GetEnumerator() { return links.GetEnumerator(); }
     }
 
@@ -154,11 +153,14 @@ namespace DevExpress.XtraNavBar
         }
         public int TopVisibleLinkIndex { get; set; }
         public int SelectedLinkIndex { get; set; }
-        public NavBarItemLink SelectedLink { get { return SelectedLinkIndex >= 0 && SelectedLinkIndex < ItemLinks.Count ? ItemLinks[SelectedLinkIndex] : null; } }
+        public NavBarItemLink SelectedLink
+        {
+            get { return SelectedLinkIndex >= 0 && SelectedLinkIndex < ItemLinks.Count ? ItemLinks[SelectedLinkIndex] : null; }
+            set { SelectedLinkIndex = ItemLinks.IndexOf(value); if (NavBar != null && value != null && NavBar.AllowSelectedLink) NavBar.SelectedLink = value; }
+        }
         public NavBarGroupStyle GroupStyle { get; set; }
         public int GroupClientHeight { get; set; }
         public NavBarGroupControlContainer ControlContainer { get; set; }
-        public bool UseSmallImage { get; set; } = true;
         public bool NavigationPaneVisible { get; set; } = true;
         public NavBarItemLink AddItem() { NavBarItem i = new NavBarItem(); return ItemLinks.Add(i); }
         internal Rectangle HeaderBounds { get; set; }
@@ -243,9 +245,7 @@ namespace DevExpress.XtraNavBar
         public NavBarDragDrop DragDropFlags { get; set; }
         public object SmallImages { get; set; }
         public object LargeImages { get; set; }
-        public bool ShowGroupHint { get; set; }
         public bool HideGroupCaptions { get; set; }
-        public bool ShowLinkHint { get; set; } = true;
         public ToolTipController ToolTipController { get; set; }
         public BorderStyle BorderStyle { get; set; }
         public NavBarItemLink HotTrackedLink { get { return hotLink; } }

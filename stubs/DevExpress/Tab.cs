@@ -34,8 +34,6 @@ namespace DevExpress.XtraTab
     public class PageAppearance
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
-        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
-        public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
     /// <summary>All pages of the control, shown or hidden; the visible ones sit in the WinForms TabPages.</summary>
@@ -101,10 +99,9 @@ namespace DevExpress.XtraTab
             get { return showTabHeader ? DefaultBoolean.True : DefaultBoolean.False; }
             set { showTabHeader = value != DefaultBoolean.False; if (!showTabHeader) { Appearance = TabAppearance.FlatButtons; ItemSize = new Size(0, 1); SizeMode = TabSizeMode.Fixed; } }
         }
-        public TabButtonShowMode ClosePageButtonShowMode { get; set; }
+        public DefaultBoolean ShowHeaderFocus { get; set; }
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
-        public event EventHandler CloseButtonClick;
 
         public XtraTabPage SelectedTabPage
         {

@@ -132,7 +132,6 @@ namespace DevExpress.XtraTreeList
         public bool AutoWidth { get; set; } = true;
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
-        public bool ShowSummaryFooter { get; set; }
         public bool ShowPreview { get; set; }
     }
     public class TreeListOptionsBehavior
@@ -144,11 +143,10 @@ namespace DevExpress.XtraTreeList
         public bool AutoPopulateColumns { get; set; } = true;
         public bool ImmediateEditor { get; set; } = true;
         public bool CloseEditorOnLostFocus { get; set; } = true;
-        public bool ExpandNodesOnIncrementalSearch { get; set; }
         public bool AllowIncrementalSearch { get; set; }
-        public bool ResizeNodes { get; set; } = true;
         public bool AutoSelectAllInEditor { get; set; } = true;
         public bool ShowToolTips { get; set; } = true;
+        public bool DragNodes { get; set; }
     }
     public class TreeListOptionsFilter
     {
@@ -244,12 +242,8 @@ namespace DevExpress.XtraTreeList
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; private set; }
         public ToolTipController ToolTipController { get; set; }
         public object SelectImageList { get; set; }
-        public object StateImageList { get; set; }
         public LineStyle TreeLineStyle { get; set; }
         public ShowButtonModeEnum ShowButtonMode { get; set; }
-        public string KeyFieldName { get; set; }
-        public string ParentFieldName { get; set; }
-        public object RootValue { get; set; }
         public string DataMember { get; set; }
         public int RowHeight { get { return grid.RowTemplate.Height; } set { if (value > 0) grid.RowTemplate.Height = value; } }
         public BaseEdit ActiveEditor { get { return activeEditor; } }
@@ -416,19 +410,19 @@ namespace DevExpress.XtraTreeList
             }
         }
 
+        public object GetDataRecordByNode(TreeListNode node) { return node == null ? null : node.Data; }
+        public void SetFocusedNode(TreeListNode node) { FocusedNode = node; }
         public void MoveFirst() { if (rows.Count > 0) FocusedNode = rows[0]; }
         public void MoveLast() { if (rows.Count > 0) FocusedNode = rows[rows.Count - 1]; }
         public void MoveNext() { int i = rows.IndexOf(focusedNode); if (i + 1 < rows.Count) FocusedNode = rows[i + 1]; }
         public void MovePrev() { int i = rows.IndexOf(focusedNode); if (i > 0) FocusedNode = rows[i - 1]; }
         public void ExpandAll() { foreach (TreeListNode n in Nodes) n.ExpandAllCore(true); RefreshRows(); }
-        public void CollapseAll() { foreach (TreeListNode n in Nodes) n.ExpandAllCore(false); RefreshRows(); }
         public void BeginUpdate() { lockUpdate++; }
         public void EndUpdate() { if (--lockUpdate <= 0) { lockUpdate = 0; RefreshRows(); } }
         public void BeginInit() { initCount++; }
         public void EndInit() { if (--initCount <= 0) { initCount = 0; RefreshDataSource(); } }
         public void InvalidateCell(TreeListNode node, TreeListColumn column) { int r = rows.IndexOf(node); if (r >= 0) grid.InvalidateRow(r); }
         public void InvalidateNode(TreeListNode node) { InvalidateCell(node, null); }
-        public void RefreshNode(TreeListNode node) { InvalidateCell(node, null); }
         public override void Refresh() { grid.Invalidate(); base.Refresh(); }
         public TreeListNode FindNodeByFieldValue(string fieldName, object value)
         {
@@ -438,7 +432,6 @@ namespace DevExpress.XtraTreeList
             return found;
         }
         void NodesIterate(TreeListNodes nodes, Action<TreeListNode> a) { foreach (TreeListNode n in nodes) { a(n); NodesIterate(n.Nodes, a); } }
-        public TreeListNode GetNodeAt(Point p) { return CalcHitInfo(p).Node; }
 
         public TreeListHitInfo CalcHitInfo(Point p)
         {

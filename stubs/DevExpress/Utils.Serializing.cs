@@ -199,7 +199,7 @@ namespace DevExpress.Utils.Serializing.Helpers
                     foreach (XtraPropertyInfo child in info.ChildProperties)
                     {
                         XtraPropertyInfo name = child.ChildProperties["Name"];
-                        if (name == null) continue;
+                        if (name == null || string.IsNullOrEmpty(Convert.ToString(name.Value))) continue;
                         foreach (object item in list)
                         {
                             PropertyInfo np = item.GetType().GetProperty("Name");

@@ -58,7 +58,6 @@ namespace DevExpress.Utils
     public class ToolTipItemCollection : List<BaseToolTipItem>
     {
         public ToolTipItem Add(string text) { ToolTipItem i = new ToolTipItem { Text = text }; Add(i); return i; }
-        public ToolTipSeparatorItem AddSeparator() { ToolTipSeparatorItem i = new ToolTipSeparatorItem(); Add(i); return i; }
     }
 
     public class SuperToolTipSetupArgs
@@ -80,8 +79,6 @@ namespace DevExpress.Utils
         public ToolTipLocation ToolTipLocation { get; set; }
         public ToolTipType ToolTipType { get; set; }
         public ToolTipIconType IconType { get; set; }
-        public bool ImmediateToolTip { get; set; }
-        public Point ToolTipPosition { get; set; }
     }
 
     public class ToolTipControllerShowEventArgs : EventArgs
@@ -113,7 +110,6 @@ namespace DevExpress.Utils
         public ToolTipIconType IconType { get; set; }
         public ToolTipIconSize IconSize { get; set; }
         public int ImageIndex { get; set; }
-        public bool AutoHide { get; set; } = true;
         public bool Show { get; set; } = true;
         public bool AllowHtmlText { get; set; }
         public int AutoPopDelay { get; set; }
@@ -160,10 +156,8 @@ namespace DevExpress.Utils
         public ToolTipIconType IconType { get; set; }
         public ToolTipIconSize IconSize { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
 
         public event ToolTipControllerBeforeShowEventHandler BeforeShow;
-        public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
 
         /// <summary>Lets a control show a plain text hint through this controller.</summary>
         public void SetToolTip(Control control, string text)
@@ -248,7 +242,6 @@ namespace DevExpress.Utils.Menu
         public object Tag { get; set; }
         public Keys Shortcut { get; set; }
         public event EventHandler Click;
-        public void GenerateClickEvent() { OnClick(); }
         protected virtual void OnClick() { if (Click != null) Click(this, EventArgs.Empty); }
 
         internal virtual ToolStripItem ToToolStripItem()
@@ -310,7 +303,6 @@ namespace DevExpress.Utils.Menu
         {
             ContextMenuStrip cms = new ContextMenuStrip();
             Fill(cms.Items, Items);
-            cms.Closed += delegate { control.BeginInvoke((MethodInvoker)cms.Dispose); };
             cms.Show(control, location);
         }
     }

@@ -58,7 +58,6 @@ namespace DevExpress.Utils
     public class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
-        public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
         public Trimming Trimming { get; set; }
     }
@@ -110,6 +109,10 @@ namespace DevExpress.Utils
             TextRenderer.DrawText(cache.Graphics, text, Font, bounds, GetForeColor(), flags);
         }
 
+        public SizeF CalcTextSize(Graphics g, string text, int width) { return g.MeasureString(text ?? string.Empty, Font, width); }
+        public SizeF CalcTextSize(Drawing.GraphicsCache cache, string text, int width) { return CalcTextSize(cache.Graphics, text, width); }
+        public Brush GetForeBrush(Drawing.GraphicsCache cache) { return cache.GetSolidBrush(GetForeColor()); }
+
         public void FillRectangle(Drawing.GraphicsCache cache, Rectangle bounds)
         {
             using (Brush b = new SolidBrush(backColor.IsEmpty ? SystemColors.Window : backColor))
@@ -128,7 +131,6 @@ namespace DevExpress.Utils
 
     public class OptionsLayoutBase
     {
-        public static OptionsLayoutBase FullLayout { get { return new OptionsLayoutBase(); } }
         public string LayoutVersion { get; set; }
     }
 
@@ -143,11 +145,8 @@ namespace DevExpress.Utils
 
     public class OptionsColumnLayout
     {
-        public bool AddNewColumns { get; set; } = true;
-        public bool RemoveOldColumns { get; set; } = true;
         public bool StoreAllOptions { get; set; }
         public bool StoreAppearance { get; set; }
-        public bool StoreLayout { get; set; } = true;
     }
 
     /// <summary>A keyboard shortcut shown on a command.</summary>
@@ -189,7 +188,6 @@ namespace DevExpress.Utils
         public List<Image> Images { get; private set; }
         public Size ImageSize { get; set; }
         public object ImageStream { get; set; }
-        public void AddImage(Image image) { Images.Add(image); }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -214,7 +212,6 @@ namespace DevExpress.Utils.Drawing
         public Graphics Graphics { get; private set; }
         public PaintEventArgs PaintArgs { get; private set; }
         public Brush GetSolidBrush(Color color) { return new SolidBrush(color); }
-        public Pen GetPen(Color color) { return new Pen(color); }
         public void FillRectangle(Brush brush, Rectangle r) { Graphics.FillRectangle(brush, r); }
         public void FillRectangle(Color color, Rectangle r) { using (Brush b = new SolidBrush(color)) Graphics.FillRectangle(b, r); }
         public void DrawRectangle(Pen pen, Rectangle r) { Graphics.DrawRectangle(pen, r); }

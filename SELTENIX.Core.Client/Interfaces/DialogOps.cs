@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+
+namespace SELTENIX.Core.Client.Interfaces
+{
+    /// <summary>Okna wyboru plików aplikacji.</summary>
+    public static class DialogOps
+    {
+        public static SaveFileDialog CreateSaveFileDialog()
+        {
+            return new SaveFileDialog { RestoreDirectory = true };
+        }
+
+        public static OpenFileDialog CreateOpenFileDialog()
+        {
+            return new OpenFileDialog { RestoreDirectory = true };
+        }
+    }
+}

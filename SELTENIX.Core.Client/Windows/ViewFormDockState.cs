@@ -1,0 +1,9 @@
+namespace SELTENIX.Core.Client.Windows
+{
+    /// <summary>Położenie okna widoku.</summary>
+    public enum ViewFormDockState
+    {
+        Float,
+        Document
+    }
+}

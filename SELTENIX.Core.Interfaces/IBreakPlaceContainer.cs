@@ -1,0 +1,8 @@
+namespace SELTENIX.Core.Interfaces
+{
+    /// <summary>Prezenter z miejscem na pułapkę debuggera (polecenie BreakInPresenter).</summary>
+    public interface IBreakPlaceContainer
+    {
+        void BreakPlace();
+    }
+}

@@ -1,0 +1,12 @@
+using Csla.Server.Hosts;
+
+namespace SELTENIX.ERP.Sys.BO.Server
+{
+  /// <summary>
+  /// Portal danych aplikacji udostępniany przez serwer aplikacji (WCF): wywołania klientów
+  /// wykonuje po stronie serwera portal CSLA.
+  /// </summary>
+  public class GinaWcfPortal : WcfPortal
+  {
+  }
+}

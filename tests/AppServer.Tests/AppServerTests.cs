@@ -1,0 +1,86 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.ServiceModel;
+using System.Threading;
+using Csla;
+using Csla.Server;
+using Csla.Server.Hosts;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Biznes.Wcf.Server.Service;
+using SELTENIX.ERP.Sys.BO.Server;
+using SELTENIX.ERP.Tag.BO;
+using SELTENIX.Konfiguracje.Serwisy;
+
+namespace AppServer.Tests
+{
+    /// <summary>
+    /// The application server (010) started as the service manager starts it, on the port its
+    /// configuration (077) gives, and called over WCF on 127.0.0.1 as a client calls it.
+    /// </summary>
+    [TestClass]
+    public class AppServerTests
+    {
+        static IWcfPortal portal;
+
+        /// <summary>Runs the service's OnStart as the service manager does.</summary>
+        class StartedService : SELTENIXBiznesService
+        {
+            public void Start() { OnStart(new string[0]); }
+        }
+
+        [ClassInitialize]
+        public static void StartServer(TestContext context)
+        {
+            string root = Path.Combine(Path.GetTempPath(), "AppServerTests." + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(root, "SELTENIX"));
+            Environment.SetEnvironmentVariable("SELTENIX_COMMONAPPDATA", root);
+
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            string port = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
+            listener.Stop();
+            var ports = new PortsConfig();
+            ports.Ports.Add(new VersionPort { Version = VersionInfo.Instance.ApplicationVersion, Port = port });
+            ConfigurationController.Instance.SavePorts(ports);
+
+            new StartedService().Start();
+            portal = new ChannelFactory<IWcfPortal>(ServiceCommon.BindingUtil.CreateBinding(),
+                new EndpointAddress("net.tcp://127.0.0.1:" + port + "/IBSvc")).CreateChannel();
+        }
+
+        static DataPortalContext Context()
+        {
+            return new DataPortalContext(Thread.CurrentPrincipal, true);
+        }
+
+        [TestMethod]
+        public void Create_OverWcf_RunsDataPortalCreateOnTheServer()
+        {
+            WcfResponse response = portal.Create(new CreateRequest { ObjectType = typeof(tagTag), Context = Context() });
+
+            var tag = (tagTag)((DataPortalResult)response.Result).ReturnObject;
+            Assert.IsTrue(tag.IsNew);
+            // DataPortal_Create checks the rules: a new tag has no name yet.
+            Assert.AreEqual(1, tag.BrokenRulesCollection.ErrorCount);
+        }
+
+        [TestMethod]
+        public void Fetch_FailingOnTheServer_ComesBackToTheClientAsDataPortalException()
+        {
+            WcfResponse response = portal.Fetch(new FetchRequest
+            {
+                ObjectType = typeof(tagTag),
+                Criteria = new SingleCriteria<tagTag, long>(1),
+                Context = Context()
+            });
+
+            var error = response.Result as DataPortalException;
+            Assert.IsNotNull(error, "" + response.Result);
+            StringAssert.StartsWith(error.Message, "DataPortal.Fetch failed");
+            // No connection string is configured here: the tag's DataContext refuses it on the server.
+            Assert.IsInstanceOfType(error.BusinessException, typeof(ArgumentNullException));
+        }
+    }
+}
