@@ -113,6 +113,11 @@ namespace SELTENIX.Core.Interfaces
             return null;
         }
 
+        public static string GetAttributeValue(this XmlNode node, string attributeName)
+        {
+            return GetAttributeValue(node, attributeName, false);
+        }
+
         /// <summary>
         /// With required false, a missing attribute gives null. An empty attribute gives "".
         /// </summary>
