@@ -4,7 +4,7 @@ using System.Transactions;
 using Csla;
 using Csla.Data;
 using SELTENIX.ERP.Report.BO.DAL;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.ERP.Report.BO

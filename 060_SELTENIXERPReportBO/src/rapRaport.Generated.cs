@@ -7,7 +7,7 @@ using System.ComponentModel;
 using Csla;
 using Csla.Reflection;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.CslaExtensions;
 using SELTENIX.ERP.Report.BO.DAL;
 using SELTENIX.ERP.Report.Interfaces;

@@ -402,6 +402,7 @@ namespace DevExpress.XtraEditors.Repository
         public DefaultBoolean VistaEditTime { get; set; }
         public override string GetDisplayText(FormatInfo format, object editValue)
         {
+            if (editValue is DateTime && Equals(editValue, NullDate)) return NullText ?? string.Empty;
             if (editValue is DateTime && string.IsNullOrEmpty(format.FormatString))
                 return ((DateTime)editValue).ToString(string.IsNullOrEmpty(Mask.EditMask) ? "d" : Mask.EditMask);
             return base.GetDisplayText(format, editValue);

@@ -386,7 +386,7 @@ namespace DevExpress.XtraEditors
                 if (!eb.Visible) continue;
                 EditorButton captured = eb;
                 EditorButtonControl b = new EditorButtonControl(eb) { Enabled = eb.Enabled, Margin = Padding.Empty, Width = eb.Width > 0 ? eb.Width + 6 : 18, Height = Math.Max(18, Height) };
-                b.MouseDown += delegate(object s, MouseEventArgs e) { if (e.Button == MouseButtons.Left) PerformButtonPressed(captured); };
+                b.MouseDown += delegate(object s, MouseEventArgs e) { if (e.Button != MouseButtons.Left) return; if (!ContainsFocus) Focus(); PerformButtonPressed(captured); };
                 b.Click += delegate { PerformButtonClick(captured); };
                 buttonPanel.Controls.Add(b);
             }
@@ -501,17 +501,41 @@ namespace DevExpress.XtraEditors
             if (ce.Cancel) return;
             Control content = CreatePopupContent();
             if (content == null) return;
-            dropDown = new ToolStripDropDown { AutoClose = true, Padding = Padding.Empty };
-            ToolStripControlHost host = new ToolStripControlHost(content) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
+            dropDown = new ToolStripDropDown { AutoClose = true, Padding = Padding.Empty, Font = Font };
+            ToolStripControlHost host = new ToolStripControlHost(content) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty, Font = Font };
             Size size = content.Size;
             if (!Properties.PopupFormSize.IsEmpty) size = Properties.PopupFormSize;
             if (size.Width < Width) size.Width = Width;
             host.Size = size;
             dropDown.Items.Add(host);
             dropDown.Closed += delegate(object s, ToolStripDropDownClosedEventArgs e) { OnPopupClosed(e.CloseReason == ToolStripDropDownCloseReason.ItemClicked || e.CloseReason == ToolStripDropDownCloseReason.CloseCalled); };
+            popupContent = content;
+            dropDown.KeyDown += delegate(object s, KeyEventArgs e) { OnKeyDown(e); };
             dropDown.Show(this, new Point(0, Height));
             Properties.Raise(RepositoryItemPopupBase.KeyPopup, this, EventArgs.Empty);
             if (Popup != null) Popup(this, EventArgs.Empty);
+        }
+
+        Control popupContent;
+
+        /// <summary>Alt+Down / F4 open the popup; while it is open Up/Down move in a list, Enter accepts, Esc cancels.</summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (!IsPopupOpen)
+            {
+                if ((e.KeyCode == Keys.Down && e.Alt) || e.KeyCode == Keys.F4) { ShowPopup(); e.Handled = true; return; }
+                base.OnKeyDown(e);
+                return;
+            }
+            ListBox list = popupContent as ListBox;
+            if (e.KeyCode == Keys.Escape) { CancelPopup(); e.Handled = true; }
+            else if (e.KeyCode == Keys.Enter) { ClosePopup(); e.Handled = true; }
+            else if (list != null && (e.KeyCode == Keys.Down || e.KeyCode == Keys.Up) && list.Items.Count > 0)
+            {
+                list.SelectedIndex = Math.Max(0, Math.Min(list.Items.Count - 1, list.SelectedIndex + (e.KeyCode == Keys.Down ? 1 : -1)));
+                e.Handled = true;
+            }
+            else base.OnKeyDown(e);
         }
 
         bool acceptOnClose;
@@ -563,7 +587,7 @@ namespace DevExpress.XtraEditors
         }
         protected override Control CreatePopupContent()
         {
-            list = new ListBox { IntegralHeight = false, BorderStyle = System.Windows.Forms.BorderStyle.None };
+            list = new ListBox { IntegralHeight = false, BorderStyle = System.Windows.Forms.BorderStyle.None, Font = Font };
             foreach (object o in Properties.Items) list.Items.Add(o);
             list.Height = Math.Min(Math.Max(1, list.Items.Count), Properties.DropDownRows > 0 ? Properties.DropDownRows : 7) * list.ItemHeight + 4;
             list.SelectedIndex = SelectedIndex;
@@ -605,7 +629,7 @@ namespace DevExpress.XtraEditors
         }
         protected override Control CreatePopupContent()
         {
-            list = new ListBox { IntegralHeight = false, BorderStyle = System.Windows.Forms.BorderStyle.None };
+            list = new ListBox { IntegralHeight = false, BorderStyle = System.Windows.Forms.BorderStyle.None, Font = Font };
             foreach (object r in Properties.GetRows()) list.Items.Add(new LookupRow(r, Convert.ToString(RepositoryItemLookUpEditBase.GetRowValue(r, Properties.DisplayMember))));
             list.Height = Math.Min(Math.Max(1, list.Items.Count), Properties.DropDownRows) * list.ItemHeight + 4;
             list.SelectedIndex = ItemIndex;
@@ -656,11 +680,6 @@ namespace DevExpress.XtraEditors
         {
             get { return EditValue is DateTime ? (DateTime)EditValue : DateTime.MinValue; }
             set { EditValue = value; }
-        }
-        public override object EditValue
-        {
-            get { return base.EditValue; }
-            set { base.EditValue = value is DateTime && Equals(value, Properties.NullDate) ? null : value; }
         }
         public event EventHandler DateTimeChanged;
         public event SpinEventHandler Spin;

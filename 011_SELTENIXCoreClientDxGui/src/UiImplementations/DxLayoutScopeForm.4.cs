@@ -26,7 +26,6 @@ using SELTENIX.Core.Client.Services;
 using SELTENIX.Core.Client.DxGui.UiImplementations.ControlOperations;
 using SELTENIX.Core.Controls.Helpers;
 using SELTENIX.Core.Client.DxGui.UiImplementations.SystemElementControlAdapters;
-using SELTENIX.Core.Interfaces.Common;
 using SELTENIX.Core.Interfaces.Localizing;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;

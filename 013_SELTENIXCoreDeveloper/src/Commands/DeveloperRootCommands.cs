@@ -17,7 +17,6 @@ using System.Reflection;
 using SELTENIX.Core.Client.Scopes;
 using System.Diagnostics;
 using System.Collections;
-using SELTENIX.Core.Developer.Debugging;
 using System.Windows.Forms;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Client.Structures;
@@ -25,11 +24,9 @@ using SELTENIX.Core.Client.Services.Helpers;
 using SELTENIX.Core.Interfaces.FreeQuery;
 using System.Text.RegularExpressions;
 using DevExpress.XtraEditors;
-using SELTENIX.Core.Interfaces.ConfigurationManager;
 using System.Xml;
 using SELTENIX.Core.Interfaces.Zip;
 using SELTENIX.Core.Client.Services;
-using SELTENIX.Core.Interfaces.Common; 
 
 
 namespace SELTENIX.Core.Developer.Commands
