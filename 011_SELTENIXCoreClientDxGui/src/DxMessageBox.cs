@@ -4,7 +4,6 @@ using System.Net;
 using System.Net.Mail;
 using System.Windows.Forms;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Client.UI;
 using SELTENIX.Core.Client.Services;
 using System.Linq;
 using SELTENIX.Core.Client.Interfaces;

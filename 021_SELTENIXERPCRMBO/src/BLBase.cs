@@ -4,7 +4,6 @@ using Csla;
 using System.ComponentModel;
 using SELTENIX.Core.Interfaces;
 using System.Data.Linq;
-using SELTENIX.Core.Interfaces.CustomAttributes;
 
 namespace SELTENIX.ERP.CRM.BO
 {

@@ -1,7 +1,7 @@
 using System;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.CRM.BO.DAL;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 
 namespace SELTENIX.ERP.CRM.BO
 {

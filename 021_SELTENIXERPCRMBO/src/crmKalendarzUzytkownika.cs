@@ -16,8 +16,7 @@ namespace SELTENIX.ERP.CRM.BO
 	using SELTENIX.ERP.CslaExtensions.Validation;
 	using SELTENIX.Core.Interfaces;
 	using SELTENIX.Core.Interfaces.Schema;
-  using SELTENIX.Core.Interfaces.Report;
-	using SELTENIX.Core.Interfaces.Ops;
+	using static SELTENIX.Core.Interfaces.Ops;
   using System.Data.Linq;
   using System.Data.Linq.Mapping;
 	using SELTENIX.ERP.CRM.Interfaces;

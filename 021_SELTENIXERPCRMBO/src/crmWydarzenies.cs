@@ -4,11 +4,9 @@ using System.Linq;
 using Csla;
 using Csla.Core;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.OfflineMode;
 using ReadOnlyAttribute = Csla.DataAnnotations.ReadOnlyAttribute;
 using KeyAttribute = Csla.DataAnnotations.KeyAttribute;
 using SELTENIX.ERP.CRM.BO.DAL;
-using SELTENIX.ERP.CRM.BO.Base;
 using SELTENIX.ERP.CRM.Interfaces;
 using SmartAssembly.Attributes;
 

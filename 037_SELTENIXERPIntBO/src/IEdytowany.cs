@@ -1,19 +1,9 @@
 using System.Collections.Generic;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Mag.Interfaces;
-using SELTENIX.Core.BaseElements;
-using SELTENIX.Core.Utilities.Extensions;
 using System.Collections;
-using SELTENIX.ERP.Int.DAL;
 using Csla;
 using Csla.Rules;
 using Csla.Rules.CommonRules;
-using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Par.BO;
-using SELTENIX.ERP.Sta.BO;
-using SELTENIX.ERP.Tag.BO;
-using SELTENIX.ERP.Biblioteka.BO;
-using SELTENIX.ERP.Sys.BO;
 using SELTENIX.ERP.Int.BO.Simple;
 
 namespace SELTENIX.ERP.Int.BO

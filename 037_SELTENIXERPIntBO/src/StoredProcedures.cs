@@ -4,10 +4,8 @@ namespace SELTENIX.ERP.Int.BO
 	using Csla;
 	using Csla.Data;
 	using System.Data.SqlClient;
-	using SELTENIX.Core.Interfaces.Utils;
 	using SELTENIX.ERP.Int.BO;
 	using SELTENIX.ERP.Int.BO.Procedures;
-	using SELTENIX.Core.Interfaces.Structs;
 	
 	public static class StoredProcedures
 	{

@@ -10,8 +10,7 @@ using Csla.Reflection;
 using SELTENIX.ERP.CslaExtensions;
 using SELTENIX.ERP.CslaExtensions.Validation;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
-using SELTENIX.ERP.CslaExtensions.Linq;
+using static SELTENIX.Core.Interfaces.Ops;
 using System.Data.SqlClient;
 using SELTENIX.Core.Interfaces.Schema;
 using SELTENIX.ERP.Int.Interfaces;
@@ -26,7 +25,7 @@ namespace SELTENIX.ERP.Int.BO
         {
         }
 
-        public FieldManager.FieldDataManager GetFields()
+        public Csla.Core.FieldManager.FieldDataManager GetFields()
         {
             return FieldManager;
         }

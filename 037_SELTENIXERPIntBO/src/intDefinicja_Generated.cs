@@ -11,13 +11,12 @@ using System.ComponentModel.DataAnnotations;
 using SELTENIX.ERP.CslaExtensions;
 using SELTENIX.ERP.CslaExtensions.Validation;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.Core.Interfaces.Schema;
 using SmartAssembly.Attributes;
 using SELTENIX.ERP.Int.BO.DAL;
 using SELTENIX.ERP.Int.Interfaces;
 using System.Data.Linq;
-using SELTENIX.Core.Interfaces.Schema.Attributes;
 using System.Data.Linq.Mapping;
 using System.Linq.Expressions;
 

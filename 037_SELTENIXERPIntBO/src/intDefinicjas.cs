@@ -11,9 +11,7 @@ using Csla.Validation;
 using Csla.Reflection;
 using Csla.Serialization;
 using Csla.Data;
-using CslaExtensions;
 using SELTENIX.ERP.CslaExtensions;
-using LinqExtensions;
 
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Int.BO.DAL;

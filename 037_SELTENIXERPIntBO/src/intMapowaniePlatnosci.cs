@@ -11,39 +11,20 @@ using Csla.Reflection;
 using SmartAssembly.Attributes;
 
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
-using SELTENIX.Core.Interfaces.ThreadSafe;
-using SELTENIX.Core.Interfaces.Csv;
+using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.Core.Interfaces.Schema;
 using SELTENIX.ERP.Int.Interfaces;
-using SELTENIX.ERP.Int.Interfaces.Brokers;
 
 using SELTENIX.ERP.Int.BO.Simple;
 
-using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Par.BO;
-using SELTENIX.ERP.Biblioteka.BO;
-using SELTENIX.ERP.Biblioteka.BO.DAL;
-using SELTENIX.ERP.Biblioteka.Interfaces;
-using SELTENIX.ERP.Biblioteka.Interfaces.Methods;
-using SELTENIX.ERP.Biblioteka.Interfaces.Methods.ImportsMethods;
 using SELTENIX.ERP.CslaExtensions;
 using SELTENIX.ERP.CslaExtensions.Validation;
 
 using System.Transactions;
 using SELTENIX.ERP.Int.BO.DAL;
-using SELTENIX.ERP.Int.Interfaces.ImportsFromFile;
-using SELTENIX.ERP.Int.Interfaces.DataAccessLayers;
-using SELTENIX.ERP.Int.Interfaces.Schemas;
-using SELTENIX.ERP.Int.Interfaces.Brokers.ShopWebSite;
-using SELTENIX.ERP.Int.Interfaces.Brokers.Menager;
-
-using SELTENIX.ERP.Tag.BO;
-using SELTENIX.ERP.Sys.BO;
-using SELTENIX.ERP.Sta.BO;
 
 
-using SELTENIX.ERP.Mag.Interfaces.Brokers.DeliverySource;
+
 
 
 namespace SELTENIX.ERP.Int.BO

@@ -9,7 +9,6 @@ namespace SELTENIX.ERP.Int.BO
 	using System.Data;
 	using System.Data.SqlClient;
 	
-	using SELTENIX.Core.Interfaces.Utils;
 	using SELTENIX.ERP.Int.BO;
 	using SELTENIX.ERP.Int.BO.Procedures;
 	using SELTENIX.ERP.Int.BO.Schemas;

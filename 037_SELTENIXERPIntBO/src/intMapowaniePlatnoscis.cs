@@ -5,7 +5,6 @@ using SELTENIX.ERP.Int.Interfaces;
 using SELTENIX.ERP.Int.BO.DAL;
 using Csla;
 using Csla.Core;
-using SELTENIX.ERP.Mag.Interfaces;
 using Csla.Serialization;
 using System.Data.SqlClient;
 using Csla.Serialization.Mobile;

@@ -4,7 +4,7 @@ using Csla;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Interfaces.Schema;
 using SELTENIX.ERP.Int.BO.Procedures;
-using SqlQueryCriteria = SELTENIX.ERP.Int.BO.Criteria.SqlQueryCriteria;
+using SqlQueryCriteria = SELTENIX.ERP.Int.BO.SqlQueryCriteria;
 
 namespace SELTENIX.ERP.Int.BO {
     public class intMapowanieStatusowFactory: IBusinessObjectFactory, IFieldsProvider, IFreeQueryProvider, IProcessingWrapperContainer, ICancelQueryProvider, IBusinessSynchronousObjectFactory {

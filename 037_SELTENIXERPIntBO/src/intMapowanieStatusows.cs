@@ -5,7 +5,6 @@ using Csla.Serialization;
 using SELTENIX.ERP.Int.BO.DAL;
 using SELTENIX.Core.Interfaces;
 using System.Data.Linq;
-using SELTENIX.ERP.Sys.BO;
 using Csla.Rules;
 using System.Linq;
 using System.Linq.Expressions;

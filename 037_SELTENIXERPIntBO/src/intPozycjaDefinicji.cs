@@ -3,7 +3,6 @@ using SELTENIX.ERP.Int.BO.DAL;
 using Csla;
 using System.Data.SqlClient;
 using Csla.Data;
-using SELTENIX.ERP.CslaExtensions.Validation.DeleteChild;
 using SELTENIX.ERP.CslaExtensions;
 using SELTENIX.ERP.Int.Interfaces;
 using System.Transactions;

@@ -44,4 +44,14 @@ namespace SELTENIX.Core.Client.Helpers
             return ScaleSize(size);
         }
     }
+
+    /// <summary>Kursor oczekiwania w całej aplikacji.</summary>
+    public static class WaitCursor
+    {
+        public static bool Enabled
+        {
+            get { return Application.UseWaitCursor; }
+            set { Application.UseWaitCursor = value; }
+        }
+    }
 }

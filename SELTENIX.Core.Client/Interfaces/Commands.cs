@@ -273,6 +273,11 @@ namespace SELTENIX.Core.Client.Interfaces
             Finished(error == null ? AsyncArgs.Empty : AsyncArgs.MakeErrorArgs(error));
         }
 
+        public void Finished(System.ComponentModel.AsyncCompletedEventArgs args)
+        {
+            Finished(args.Error);
+        }
+
         public void Finished(AsyncArgs args)
         {
             if (IsFinished) return;
@@ -371,7 +376,7 @@ namespace SELTENIX.Core.Client.Interfaces
             }
         }
 
-        private static Action<CommandExecutionContext> MakeAction(object target, MethodInfo method)
+        internal static Action<CommandExecutionContext> MakeAction(object target, MethodInfo method)
         {
             var pars = method.GetParameters();
             if (pars.Length == 0)

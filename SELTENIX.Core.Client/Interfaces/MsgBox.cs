@@ -66,7 +66,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// <summary>Własny przycisk komunikatu.</summary>
     public class ButtonCustomization
     {
-        public MsgBoxResult Button { get; set; }
+        public DialogResult Button { get; set; }
         public string Text { get; set; }
         public Keys? Shortcut { get; set; }
     }

@@ -150,6 +150,18 @@ namespace SELTENIX.Core.Client.Interfaces
             inputCommands.Add(new CommandObject { Name = name, InvokedAction = action, Scope = this, Attribute = new GinaCommandAttribute() });
         }
 
+        /// <summary>Dodaje jako polecenia wejściowe metody cmdXxx obiektu oznaczone [GinaCommand].</summary>
+        public void AddInputCommands(object target)
+        {
+            foreach (var method in target.GetType().GetMethods(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
+            {
+                var attr = (GinaCommandAttribute)System.Attribute.GetCustomAttribute(method, typeof(GinaCommandAttribute));
+                var action = attr == null ? null : CommandRegistrar.MakeAction(target, method);
+                if (action != null)
+                    inputCommands.Add(new CommandObject { Name = CommandRegistrar.CommandName(method), InvokedAction = action, Scope = this, Attribute = attr });
+            }
+        }
+
         /// <summary>
         /// Cykl widoku: prezenter dostaje zakres, Created, rejestracja poleceń (dostawców i
         /// prezentera), BeforeShow, umieszczenie widoku, AfterShow. <paramref name="finished"/>

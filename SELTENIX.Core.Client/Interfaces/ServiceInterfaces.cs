@@ -13,6 +13,8 @@ namespace SELTENIX.Core.Client.Interfaces
         Form MainForm { get; }
         void MsgRaw(string text, MsgBoxType boxType, string caption);
         void MsgException(Exception exception);
+        /// <summary>Obrazek o nazwie i rozmiarze (px) albo null, gdy go nie ma.</summary>
+        System.Drawing.Image GetSizedImage(string name, int size);
         /// <summary>Pokazuje właściwości obiektu.</summary>
         void ShowObjectInformations(object value);
         /// <summary>Umieszcza widok zakresu w interfejsie (wg jego UiTarget).</summary>

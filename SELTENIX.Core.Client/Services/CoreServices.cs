@@ -119,6 +119,17 @@ namespace SELTENIX.Core.Client.Services
             new MsgBox { MessageText = exception.Message, BoxType = MsgBoxType.Error, HeaderText = exception.GetType().Name }.Show();
         }
 
+        /// <summary>
+        /// Obrazek z katalogu Images programu (nazwa.png), przeskalowany do rozmiaru; null, gdy pliku nie ma.
+        /// </summary>
+        public System.Drawing.Image GetSizedImage(string name, int size)
+        {
+            var path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", name + ".png");
+            if (!System.IO.File.Exists(path)) return null;
+            using (var image = System.Drawing.Image.FromFile(path))
+                return new System.Drawing.Bitmap(image, size, size);
+        }
+
         public void ShowObjectInformations(object value)
         {
             var form = new Form { Text = value == null ? "null" : value.GetType().FullName, Width = 500, Height = 600 };

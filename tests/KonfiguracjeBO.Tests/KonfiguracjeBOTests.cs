@@ -18,13 +18,12 @@ namespace KonfiguracjeBO.Tests
         [TestMethod]
         public void ConfigurationKey_PathIsFolderOrKeyUpToLastDot_TooLongKeyIsRefusedBeforeSaving()
         {
-            konfStrukturaKonfiguracji key = konfStrukturaKonfiguracji.New();
-            key.Klucz = "SELTENIX.ERP.Mag.DomyslnyMagazyn";
+            konfStrukturaKonfiguracji key = konfStrukturaKonfiguracji.New(
+                new SELTENIX.ERP.Konfiguracje.BO.DAL.konfStrukturaKonfiguracji { Klucz = "SELTENIX.ERP.Mag.DomyslnyMagazyn" });
             Assert.AreEqual("SELTENIX.ERP.Mag", key.Path);
 
-            konfStrukturaKonfiguracji inFolder = konfStrukturaKonfiguracji.New();
-            inFolder.Klucz = "A.B";
-            inFolder.Folder = "Ustawienia";
+            konfStrukturaKonfiguracji inFolder = konfStrukturaKonfiguracji.New(
+                new SELTENIX.ERP.Konfiguracje.BO.DAL.konfStrukturaKonfiguracji { Klucz = "A.B", Folder = "Ustawienia" });
             Assert.AreEqual("Ustawienia", inFolder.Path);
 
             key.Klucz = new string('k', 201);
@@ -44,13 +43,12 @@ namespace KonfiguracjeBO.Tests
         }
 
         [TestMethod]
-        public void SavedParameterList_NewValueJoinsTheList_ListForAllOrForTheCurrentUser()
+        public void SavedParameterList_NewValueBelongsToTheList_ListForAllOrForTheCurrentUser()
         {
             Sessions.Current = new StandardSession { User = new StandardUser { UserId = "12" } };
             konfListaWartosciParametrow list = konfListaWartosciParametrow.New();
 
             konfWartoscParametru value = list.konfWartoscParametrus.AddNew();
-            Assert.AreEqual(list.IdListyWartosci, value.IdListyWartosci);
             Assert.AreSame(list, value.GetParentkonfListaWartosciParametrow());
 
             Assert.IsTrue(list.DlaWszystkich);

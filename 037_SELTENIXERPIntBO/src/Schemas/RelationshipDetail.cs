@@ -1,4 +1,3 @@
-using SELTENIX.ERP.Int.BO.SchemasDAL;
 using SELTENIX.Core.Interfaces.Schema;
 namespace SELTENIX.ERP.Int.BO.Schemas
 {

@@ -1,6 +1,5 @@
 using System;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.BaseElements;
 using SELTENIX.Core.Interfaces.Schema;
 using SELTENIX.ERP.Int.BO;
 

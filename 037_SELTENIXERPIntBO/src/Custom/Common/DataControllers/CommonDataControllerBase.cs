@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using SELTENIX.ERP.Int.BO;
-using SELTENIX.ERP.Int.DAL;
 
 namespace SELTENIX.ERP.Int.BO.Custom.Common.DataControllers
 {

@@ -1,0 +1,52 @@
+using System;
+using System.Windows.Forms;
+
+namespace SELTENIX.Core.Client.Services
+{
+    /// <summary>
+    /// Włącza i wyłącza zamykanie okna przez użytkownika (przycisk zamknięcia, Alt+F4).
+    /// </summary>
+    public class FormEnabled
+    {
+        private bool closeEnabled = true;
+        private Form hooked;
+
+        public void FormCloseEnabled(Form form, bool enabled)
+        {
+            closeEnabled = enabled;
+            if (hooked == form) return;
+            hooked = form;
+            form.FormClosing += (o, e) =>
+            {
+                if (!closeEnabled && e.CloseReason == CloseReason.UserClosing) e.Cancel = true;
+            };
+        }
+    }
+}
+
+namespace SELTENIX.Core.Client
+{
+    /// <summary>Operacje na oknach.</summary>
+    public static class WinHelpers
+    {
+        /// <summary>Wysuwa okno o podanym uchwycie na wierzch.</summary>
+        public static void BringWindow(IntPtr handle)
+        {
+            var form = Control.FromHandle(handle) as Form;
+            if (form == null) return;
+            form.BringToFront();
+            form.Activate();
+        }
+    }
+}
+
+namespace SELTENIX.Core.Client.Interfaces
+{
+    /// <summary>Układ przycisków komunikatu.</summary>
+    public enum ButtonsAlignment
+    {
+        Horizontal,
+        Vertical,
+        FullHorizontal
+    }
+}
