@@ -58,7 +58,6 @@ namespace SELTENIX.Client
             core.RegService<IBusinessRegistryService>(new BusinessRegistryService());
             core.RegService<IObjectsWatcher>(new ObjectsWatcher());
             core.RegService<ILocalConfigurationsService>(new LocalConfigurationsService());
-            MsgBox.BoxMaker = () => new SELTENIX.Core.Client.DxGui.DxMessageBox();
             core.Forms.Set("Root", "", new CreatedControlsCollectionElement { ControlType = typeof(SELTENIX.Core.Client.DxGui.Forms.RootControl) });
             return core;
         }

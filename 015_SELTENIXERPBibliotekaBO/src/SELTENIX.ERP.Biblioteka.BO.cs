@@ -10,7 +10,7 @@ using System.Data;
 using SmartAssembly.Attributes;
 using System.ComponentModel;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.Core.Interfaces.Schema;
 using Csla.Core;
 using SELTENIX.ERP.Biblioteka.BO.DAL;

@@ -11,18 +11,14 @@ using Csla.Core;
 using SELTENIX.Core.Interfaces;
 using Csla.Serialization.Mobile;
 using System.Data;
-using SELTENIX.ERP.BusinessRules;
 using System.Data.SqlClient;
 using SELTENIX.ERP.CslaExtensions;
 using System.Transactions;
 using SELTENIX.ERP.Biblioteka.BO.DAL;
 using System.Data.Linq;
-using SELTENIX.ERP.CslaExtensions.Linq;
 using SELTENIX.Core;
-using SELTENIX.Core.Helpers;
 using SELTENIX.ERP.CslaExtensions.Validation;
 using SELTENIX.Core.Interfaces.Schema;
-using UndoException = SELTENIX.ERP.BusinessRules.UndoException;
 using SELTENIX.ERP.Biblioteka.Interfaces;
 using SELTENIX.ERP.Biblioteka.BO.Schemas;
 using SmartAssembly.Attributes;
@@ -785,7 +781,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
 			}
 		}
 
-		public static ITable SchemaTableDefinition()
+		public static SELTENIX.Core.Interfaces.Schema.ITable SchemaTableDefinition()
 		{
 			return Schemas.Schema.Types[typeof(bibInterElementObiekt)];
 		}

@@ -347,7 +347,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
 		/// SELTENIX.Core.Interfaces.Schema.ITable
 		/// </summary>
 
-		public static ITable SchemaTableDefinition()
+		public static SELTENIX.Core.Interfaces.Schema.ITable SchemaTableDefinition()
 		{
 			return SS.Schema.Types[typeof(bibPlik)];
 		}

@@ -9,7 +9,6 @@ using Csla.Data;
 using Csla.Reflection;
 using SmartAssembly.Attributes;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Permissions;
 using SELTENIX.ERP.CslaExtensions.Validation;
 using System.Data.SqlClient;
 using SELTENIX.Core.Interfaces.Schema;
@@ -804,7 +803,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
             }
         }
 
-        public static ITable SchemaTableDefinition()
+        public static SELTENIX.Core.Interfaces.Schema.ITable SchemaTableDefinition()
         {
             return SELTENIX.ERP.Biblioteka.BO.Schemas.Schema.Types[typeof(bibTypElementu)];
         }

@@ -245,12 +245,12 @@ namespace SELTENIX.ERP.CRM.BO
                                 ", session.SessionId.ToString(), id);
             // The cleared-lock SQL runs through the data portal as a dataset query, so it may run
             // on another tier in its own context, not in any caller's transaction.
-            SELTENIX.ERP.CRM.BO.Procedures.ExecuteDataSetQuery query = new Procedures.ExecuteDataSetQuery(sql);
+            SELTENIX.ERP.CRM.BO.Procedures.ExecuteSqlQuery query = new Procedures.ExecuteSqlQuery(sql);
             // The method returns before the update runs; the outcome, including any error, reaches
             // the caller only through the handler.
             Csla.DataPortal.BeginExecute(
                 query,
-                delegate(object o, Csla.DataPortalResult<SELTENIX.ERP.CRM.BO.Procedures.ExecuteDataSetQuery> e)
+                delegate(object o, Csla.DataPortalResult<SELTENIX.ERP.CRM.BO.Procedures.ExecuteSqlQuery> e)
                 {
                     // The portal error is passed on in the arguments, not thrown, so the handler
                     // must check Error itself.
@@ -268,10 +268,10 @@ namespace SELTENIX.ERP.CRM.BO
             SELTENIX.Core.Interfaces.ISession session = SELTENIX.Core.Interfaces.Sessions.Current;
             string sql = string.Format(@"update wspPrzedmiot set UIdSesjiZakladaSemafor=null,DataZakladaniaSemafor=null,DataWygasnieciaSemafor=null where IdPrzedmiotu={1} --and UIdSesjiZakladaSemafor='{0}'
                                 ", session.SessionId.ToString(), id);
-            SELTENIX.ERP.CRM.BO.Procedures.ExecuteDataSetQuery query = new Procedures.ExecuteDataSetQuery(sql);
+            SELTENIX.ERP.CRM.BO.Procedures.ExecuteSqlQuery query = new Procedures.ExecuteSqlQuery(sql);
             Csla.DataPortal.BeginExecute(
                 query,
-                delegate(object o, Csla.DataPortalResult<SELTENIX.ERP.CRM.BO.Procedures.ExecuteDataSetQuery> e)
+                delegate(object o, Csla.DataPortalResult<SELTENIX.ERP.CRM.BO.Procedures.ExecuteSqlQuery> e)
                 {
                     handler.Invoke(o, new SELTENIX.Core.Interfaces.AsyncArgs() { Argument = e.Object, Error = e.Error, UserState = e.UserState });
                 }
@@ -287,10 +287,10 @@ namespace SELTENIX.ERP.CRM.BO
             SELTENIX.Core.Interfaces.ISession session = SELTENIX.Core.Interfaces.Sessions.Current;
             string sql = string.Format(@"update wspDokument set UIdSesjiZakladaSemafor=null,DataZakladaniaSemafor=null,DataWygasnieciaSemafor=null where IdDokumentu={1} --and UIdSesjiZakladaSemafor='{0}'
                                 ", session.SessionId.ToString(), id);
-            SELTENIX.ERP.CRM.BO.Procedures.ExecuteDataSetQuery query = new Procedures.ExecuteDataSetQuery(sql);
+            SELTENIX.ERP.CRM.BO.Procedures.ExecuteSqlQuery query = new Procedures.ExecuteSqlQuery(sql);
             Csla.DataPortal.BeginExecute(
                 query,
-                delegate(object o, Csla.DataPortalResult<SELTENIX.ERP.CRM.BO.Procedures.ExecuteDataSetQuery> e)
+                delegate(object o, Csla.DataPortalResult<SELTENIX.ERP.CRM.BO.Procedures.ExecuteSqlQuery> e)
                 {
                     handler.Invoke(o, new SELTENIX.Core.Interfaces.AsyncArgs() { Argument = e.Object, Error = e.Error, UserState = e.UserState });
                 }
@@ -320,13 +320,13 @@ namespace SELTENIX.ERP.CRM.BO
             // session id, then the release-lock flag.
             string sql = string.Format(@"exec dbo.[wspPrAnulujDokument] {0},'{1}','{2}',{3}
                                 ", be.Uid, dok.GUID.ToString(), session.SessionId.ToString(), opusc);
-            SELTENIX.ERP.CRM.BO.Procedures.ExecuteDataSetQuery query = new Procedures.ExecuteDataSetQuery(sql);
+            SELTENIX.ERP.CRM.BO.Procedures.ExecuteSqlQuery query = new Procedures.ExecuteSqlQuery(sql);
 
             // As with lock removal, completion and errors reach the caller only through the
             // handler.
             Csla.DataPortal.BeginExecute(
                 query,
-                delegate(object o, Csla.DataPortalResult<SELTENIX.ERP.CRM.BO.Procedures.ExecuteDataSetQuery> e)
+                delegate(object o, Csla.DataPortalResult<SELTENIX.ERP.CRM.BO.Procedures.ExecuteSqlQuery> e)
                 {
                     handler.Invoke(o, new SELTENIX.Core.Interfaces.AsyncArgs() { Argument = e.Object, Error = e.Error, UserState = e.UserState });
                 }

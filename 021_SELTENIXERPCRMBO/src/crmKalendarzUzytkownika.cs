@@ -1640,7 +1640,7 @@ WasNew = data.WasNew;
 
         #endregion
 
-    public static ITable SchemaTableDefinition()
+    public static SELTENIX.Core.Interfaces.Schema.ITable SchemaTableDefinition()
     {
 		return Schema.Types[typeof(crmKalendarzUzytkownika)];
     }

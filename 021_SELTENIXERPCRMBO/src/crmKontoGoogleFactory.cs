@@ -133,7 +133,7 @@ namespace SELTENIX.ERP.CRM.BO {
 			public void CancelQuery(Guid guid) {
 				// To cancel the query create a new ExecuteDataSet query specifying operation to 
 				// cancel and the same unique identifier as the query being cancelled.
-				ExecuteDataSetQuery cancelTask = new ExecuteDataSetQuery() {
+				ExecuteSqlQuery cancelTask = new ExecuteSqlQuery() {
 					Uid = guid,
 					Cancel = true
 				};
@@ -141,7 +141,7 @@ namespace SELTENIX.ERP.CRM.BO {
 				// The BeginExecute method raises an event when this operation is complete.
 				// In this simple example concern about the operation result is not necessary
 				// therefore an event handler doing nothing was created.
-				Csla.DataPortal.BeginExecute<SELTENIX.ERP.CRM.BO.Procedures.ExecuteDataSetQuery>(cancelTask, (o, e) => { });
+				Csla.DataPortal.BeginExecute<SELTENIX.ERP.CRM.BO.Procedures.ExecuteSqlQuery>(cancelTask, (o, e) => { });
 			}
 
 			#endregion

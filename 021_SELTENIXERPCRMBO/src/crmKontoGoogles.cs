@@ -1,7 +1,6 @@
 using System;
 using System.Data.Linq;
 using System.Linq;
-using System.Windows.Forms;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.CRM.BO.DAL;
 using SELTENIX.ERP.CRM.Interfaces;

@@ -183,8 +183,8 @@ namespace SELTENIX.ERP.CRM.BO
 
         public void CancelQuery(Guid guid)
         {
-            SELTENIX.ERP.CRM.BO.Procedures.ExecuteDataSetQuery cmd = new Procedures.ExecuteDataSetQuery() { Cancel = true, Uid = guid };
-            DataPortal.BeginExecute<SELTENIX.ERP.CRM.BO.Procedures.ExecuteDataSetQuery>(cmd,
+            SELTENIX.ERP.CRM.BO.Procedures.ExecuteSqlQuery cmd = new Procedures.ExecuteSqlQuery() { Cancel = true, Uid = guid };
+            DataPortal.BeginExecute<SELTENIX.ERP.CRM.BO.Procedures.ExecuteSqlQuery>(cmd,
                 (o, e) =>
                 {
                 });

@@ -244,7 +244,7 @@ namespace SELTENIX.ERP.CRM.BO
         /// <param name="guid"></param>
         public void CancelQuery(Guid guid)
         {
-            var s = new ExecuteDataSetQuery {Cancel = true, Uid = guid};
+            var s = new ExecuteSqlQuery {Cancel = true, Uid = guid};
             DataPortal.BeginExecute(s, (o, e) => { });
         }
 

@@ -11,23 +11,10 @@ namespace SELTENIX.ERP.Konfiguracje.BO
     /// List of konfLicznik (the module's list pattern of konfWartoscKonfiguracjis): all, or by a SQL filter.
     /// </summary>
     [Serializable()]
-    public class konfLiczniks : BLBase<konfLiczniks, konfLicznik>, IChildParentMember
+    public class konfLiczniks : BLBase<konfLiczniks, konfLicznik>
     {
-
         private konfLiczniks()
         {
-            AllowNew = true;
-        }
-
-        public static konfLiczniks Get(SqlQueryCriteria value)
-        {
-            if (Csla.ApplicationContext.LogicalExecutionLocation == Csla.ApplicationContext.LogicalExecutionLocations.Server)
-            {
-                var retVal = new konfLiczniks();
-                retVal.DataPortal_Fetch(value);
-                return retVal;
-            }
-            return Csla.DataPortal.Fetch<konfLiczniks>(value);
         }
 
         public static void BeginGet(EventHandler<DataPortalResult<konfLiczniks>> handlercompleted)
@@ -55,13 +42,6 @@ namespace SELTENIX.ERP.Konfiguracje.BO
             this.criteria = value;
             using (var ctx = ConstantsBusinessEntities.NewLinqDataContext())
                 Load(ctx.ExecuteQuery<DaLinq.konfLicznik>("select * from [dbo].[konfLicznik] where " + value.SqlQuery), ctx);
-        }
-
-        protected override object AddNewCore()
-        {
-            konfLicznik item = konfLicznik.New();
-            Add(item);
-            return item;
         }
 
         [Transactional(TransactionalTypes.TransactionScope)]

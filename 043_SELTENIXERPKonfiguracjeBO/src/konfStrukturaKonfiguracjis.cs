@@ -34,17 +34,6 @@ namespace SELTENIX.ERP.Konfiguracje.BO
             AllowNew = true;
         }
 
-        public static konfStrukturaKonfiguracjis Get(SqlQueryCriteria value)
-        {
-            if (Csla.ApplicationContext.LogicalExecutionLocation == Csla.ApplicationContext.LogicalExecutionLocations.Server)
-            {
-                var retVal = new konfStrukturaKonfiguracjis();
-                retVal.DataPortal_Fetch(value);
-                return retVal;
-            }
-            return Csla.DataPortal.Fetch<konfStrukturaKonfiguracjis>(value);
-        }
-
         public static void BeginGet(EventHandler<DataPortalResult<konfStrukturaKonfiguracjis>> handlercompleted)
         {
             Csla.DataPortal<konfStrukturaKonfiguracjis> dp = new Csla.DataPortal<konfStrukturaKonfiguracjis>();
@@ -70,13 +59,6 @@ namespace SELTENIX.ERP.Konfiguracje.BO
             this.criteria = value;
             using (var ctx = ConstantsBusinessEntities.NewLinqDataContext())
                 Load(ctx.ExecuteQuery<DaLinq.konfStrukturaKonfiguracji>("select * from [dbo].[konfStrukturaKonfiguracji] where " + value.SqlQuery), ctx);
-        }
-
-        public static konfStrukturaKonfiguracjis NewChild()
-        {
-            var retVal = new konfStrukturaKonfiguracjis();
-            retVal.MarkAsChild();
-            return retVal;
         }
 
         internal static konfStrukturaKonfiguracjis NewChild(CriteriaBase criteria, DaLinqDataContext ctx)

@@ -34,17 +34,6 @@ namespace SELTENIX.ERP.Konfiguracje.BO
             AllowNew = true;
         }
 
-        public static konfWartoscParametrus Get(SqlQueryCriteria value)
-        {
-            if (Csla.ApplicationContext.LogicalExecutionLocation == Csla.ApplicationContext.LogicalExecutionLocations.Server)
-            {
-                var retVal = new konfWartoscParametrus();
-                retVal.DataPortal_Fetch(value);
-                return retVal;
-            }
-            return Csla.DataPortal.Fetch<konfWartoscParametrus>(value);
-        }
-
         public static void BeginGet(EventHandler<DataPortalResult<konfWartoscParametrus>> handlercompleted)
         {
             Csla.DataPortal<konfWartoscParametrus> dp = new Csla.DataPortal<konfWartoscParametrus>();
@@ -70,13 +59,6 @@ namespace SELTENIX.ERP.Konfiguracje.BO
             this.criteria = value;
             using (var ctx = ConstantsBusinessEntities.NewLinqDataContext())
                 Load(ctx.ExecuteQuery<DaLinq.konfWartoscParametru>("select * from [dbo].[konfWartoscParametru] where " + value.SqlQuery), ctx);
-        }
-
-        public static konfWartoscParametrus NewChild()
-        {
-            var retVal = new konfWartoscParametrus();
-            retVal.MarkAsChild();
-            return retVal;
         }
 
         internal static konfWartoscParametrus NewChild(CriteriaBase criteria, DaLinqDataContext ctx)

@@ -3,7 +3,7 @@ using Csla;
 using SELTENIX.ERP.Uprawnienia.BO.DAL;
 using Csla.Data;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using SmartAssembly.Attributes;
 
 namespace SELTENIX.ERP.Uprawnienia.BO

@@ -16,7 +16,7 @@ using System.ComponentModel;
 using SmartAssembly.Attributes;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Interfaces.Schema;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.CslaExtensions.Validation;
 using SELTENIX.ERP.Uprawnienia.BO.Schemas;
 

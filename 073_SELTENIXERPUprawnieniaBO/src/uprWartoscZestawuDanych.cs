@@ -13,7 +13,7 @@ using Csla.Data;
 using SELTENIX.ERP.CslaExtensions.Validation;
 using SELTENIX.Core.Interfaces.QueryBuilder;
 using System.Transactions;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.Uprawnienia.Interfaces;
 using SELTENIX.ERP.Uprawnienia.BO.DAL;
 

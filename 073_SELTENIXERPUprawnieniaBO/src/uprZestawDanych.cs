@@ -10,7 +10,7 @@ using Csla.Reflection;
 using Csla.Validation;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Interfaces.Schema;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.CslaExtensions;
 using SELTENIX.ERP.Uprawnienia.BO.DAL;
 using SELTENIX.ERP.Uprawnienia.Interfaces;

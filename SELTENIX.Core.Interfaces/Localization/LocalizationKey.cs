@@ -175,6 +175,21 @@ namespace SELTENIX.Core.Interfaces
     }
 
     /// <summary>
+    /// Wzorzec lokalizacyjny z dwoma argumentami.
+    /// </summary>
+    public class LocalizationPattern2 : LocalizationPattern
+    {
+        public LocalizationPattern2(string moduleName) : base(moduleName)
+        {
+        }
+
+        public string Localize(object arg1, object arg2)
+        {
+            return base.Localize(arg1, arg2);
+        }
+    }
+
+    /// <summary>
     /// Wyjątek niosący klucz lokalizacyjny; treścią jest zlokalizowany tekst klucza.
     /// </summary>
     public class LocalizationKeyException : Exception

@@ -4,6 +4,7 @@ using Microsoft.VisualStudio.TestTools.UnitTesting;
 using SELTENIX.ERP.Fiskal.InnovaLib;
 using SELTENIX.ERP.Fiskal.Interfaces;
 using SELTENIX.ERP.Fiskal.Novitus;
+using SELTENIX.ERP.Fiskal.ThermalOcx;
 
 namespace Fiskal.Tests
 {
@@ -63,6 +64,27 @@ namespace Fiskal.Tests
 
             var ex = Assert.ThrowsException<FiscalPortInUseException>(() => service.PrintTrans(t));
             Assert.AreEqual("COM7", ex.PortName);
+        }
+    
+
+        [TestMethod]
+        public void Thermal_WithNoPrinterOnPort_ReportsDriverErrorCode()
+        {
+            var service = new ThermalOcxService
+            {
+                ProtocolName = "THERMAL",
+                Configuration = new FiscalProtocolStandardConfiguration { PortName = "COM7", BaudRate = 9600 },
+                ErrorMessages = new System.Collections.Generic.Dictionary<string, FiscalErrorMessage>()
+            };
+            // The hidden form hands its control over once it has been shown.
+            for (var i = 0; i < 50; i++)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+
+            var ex = Assert.ThrowsException<FiscalNonSupportetErrorException>(() => service.PrintCashState());
+            Assert.AreEqual("1", ex.ErrorCode);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.Schemas
 					return _Types;
 				var types = new Dictionary<Type, Table>();
 				foreach (Type bo in new[] { typeof(konfStrukturaKonfiguracji), typeof(konfWartoscKonfiguracji), typeof(konfListaWartosciParametrow),
-					typeof(konfWartoscParametru), typeof(extRozwiazanie), typeof(extElementRozwiazania) })
+					typeof(konfWartoscParametru), typeof(extRozwiazanie), typeof(extElementRozwiazania), typeof(konfLicznik) })
 				{
 					var table = new Table { Name = bo.Name, ClassType = bo, Columns = new List<IColumn>(), ColumnsDictionary = new Dictionary<string, IColumn>() };
 					Type dal = typeof(DAL.DaLinqDataContext).Assembly.GetType(typeof(DAL.DaLinqDataContext).Namespace + "." + bo.Name);

@@ -1,0 +1,286 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Text;
+using System.Transactions;
+using Csla;
+using SELTENIX.Core.Interfaces;
+using SELTENIX.ERP.Report.BO.DAL;
+using SELTENIX.ERP.Report.Interfaces;
+
+namespace SELTENIX.ERP.Report.BO
+{
+    /// <summary>
+    /// Group of reports (dbo.rapGrupaRaportow) as a business object, on the module pattern of rapModul: stored through the
+    /// data base's add/update/delete procedures with the user's id, with the reports that use it.
+    /// </summary>
+    [Serializable]
+    public class rapGrupaRaportow : BOBase<rapGrupaRaportow>, IBusinessElement, IUid, IFieldsProvider, IrapGrupaRaportow, IrapGrupaRaportowDal
+    {
+        public static BusinessPropertyInfo<long> IdGrupyRaportowProperty = RegisterBusinessProperty<long>(typeof(rapGrupaRaportow), new BusinessPropertyInfo<long>("IdGrupyRaportow"));
+        public static BusinessPropertyInfo<string> NazwaProperty = RegisterBusinessProperty<string>(typeof(rapGrupaRaportow), new BusinessPropertyInfo<string>("Nazwa"));
+
+        public static BusinessPropertyInfo<rapRaports> rapRaportsProperty = RegisterBusinessProperty<rapRaports>(typeof(rapGrupaRaportow), new BusinessPropertyInfo<rapRaports>("rapRaports"));
+
+        protected static BusinessPropertyInfo<P> RegisterBusinessProperty<P>(Type objectType, BusinessPropertyInfo<P> info)
+        {
+            return (BusinessPropertyInfo<P>)RegisterProperty<P>(objectType, info);
+        }
+
+        private rapGrupaRaportow()
+        {
+        }
+
+        public long IdGrupyRaportow
+        {
+            get { return GetProperty(IdGrupyRaportowProperty); }
+        }
+
+        public string Nazwa
+        {
+            get { return GetProperty(NazwaProperty); }
+            set { SetProperty(NazwaProperty, value); }
+        }
+
+        /// <summary>
+        /// The reports that use this entry; on the server read on first use.
+        /// </summary>
+        public rapRaports rapRaports
+        {
+            get
+            {
+                if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server && GetProperty(rapRaportsProperty) == null)
+                {
+                    if (!IsNew)
+                        LoadProperty(rapRaportsProperty, rapRaports.GetChild(new rapRaports.rapGrupaRaportowCriteria(IdGrupyRaportow), Ctx));
+                    else
+                        LoadProperty(rapRaportsProperty, rapRaports.NewChild((CriteriaBase)new rapRaports.rapGrupaRaportowCriteria(IdGrupyRaportow), Ctx));
+                }
+                return GetProperty(rapRaportsProperty);
+            }
+            set { SetProperty(rapRaportsProperty, value); }
+        }
+
+        IList<IrapRaport> IrapGrupaRaportow.rapRaports
+        {
+            get { return (IList<IrapRaport>)this.rapRaports; }
+            set { this.rapRaports = (rapRaports)value; }
+        }
+
+        public Csla.Core.FieldManager.FieldDataManager GetFields()
+        {
+            return FieldManager;
+        }
+
+        public object Uid
+        {
+            get { return GetIdValue(); }
+        }
+
+        public string LookupText
+        {
+            get { return Nazwa; }
+        }
+
+        public bool IsEntityDirty()
+        {
+            return IsDirty;
+        }
+
+        protected override object GetIdValue()
+        {
+            return ReadProperty(IdGrupyRaportowProperty);
+        }
+
+        #region factory methods
+
+        public static rapGrupaRaportow New()
+        {
+            var item = new rapGrupaRaportow();
+            item.DataPortal_Create();
+            item.MarkClean();
+            return item;
+        }
+
+        public static rapGrupaRaportow NewChild()
+        {
+            var item = New();
+            item.MarkAsChild();
+            return item;
+        }
+
+        internal static rapGrupaRaportow NewChild(CriteriaBase criteria)
+        {
+            var item = NewChild();
+            item.criteria = criteria;
+            return item;
+        }
+
+        public static void BeginNew(EventHandler<DataPortalResult<rapGrupaRaportow>> handlercompleted)
+        {
+            var dp = new DataPortal<rapGrupaRaportow>();
+            dp.CreateCompleted += handlercompleted;
+            dp.BeginCreate();
+        }
+
+        /// <summary>
+        /// Reads the entry in place on the server, through the data portal elsewhere, as a child.
+        /// </summary>
+        public static rapGrupaRaportow GetChild(long id)
+        {
+            rapGrupaRaportow item;
+            if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+            {
+                item = new rapGrupaRaportow();
+                item.DataPortal_Fetch(new SingleCriteria<rapGrupaRaportow, long>(id));
+            }
+            else
+                item = DataPortal.Fetch<rapGrupaRaportow>(new SingleCriteria<rapGrupaRaportow, long>(id));
+            item.MarkAsChild();
+            return item;
+        }
+
+        internal static rapGrupaRaportow GetChild(IrapGrupaRaportowDal data)
+        {
+            var item = new rapGrupaRaportow();
+            item.Load(data);
+            item.MarkAsChild();
+            item.MarkOld();
+            return item;
+        }
+
+        public static void BeginGet(long id, EventHandler<DataPortalResult<rapGrupaRaportow>> handlercompleted)
+        {
+            var dp = new DataPortal<rapGrupaRaportow>();
+            dp.FetchCompleted += handlercompleted;
+            dp.BeginFetch(new SingleCriteria<rapGrupaRaportow, long>(id));
+        }
+
+        public static void Delete(CriteriaBase criteria)
+        {
+            DataPortal.Delete<rapGrupaRaportow>(criteria);
+        }
+
+        public static void BeginDelete(long id, EventHandler<DataPortalResult<rapGrupaRaportow>> handlercompleted)
+        {
+            var dp = new DataPortal<rapGrupaRaportow>();
+            dp.DeleteCompleted += handlercompleted;
+            dp.BeginDelete(new SingleCriteria<rapGrupaRaportow, long>(id));
+        }
+
+        #endregion factory methods
+
+        #region data access
+
+        private void Load(IrapGrupaRaportowDal data)
+        {
+            LoadProperty(IdGrupyRaportowProperty, data.IdGrupyRaportow);
+            LoadProperty(NazwaProperty, data.Nazwa);
+        }
+
+        protected override void DataPortal_Create()
+        {
+            ValidationRules.CheckRules();
+        }
+
+        private void DataPortal_Fetch(SingleCriteria<rapGrupaRaportow, long> criteria)
+        {
+            this.criteria = criteria;
+            using (var ctx = ConstantsBusinessEntities.NewLinqDataContext())
+            {
+                DAL.rapGrupaRaportow data = ctx.rapGrupaRaportows.FirstOrDefault(p => p.IdGrupyRaportow == criteria.Value);
+                if (data == null)
+                    throw new GinaException(rapRaport.lkElementZostalWMiedzyczasieUsuniety.Localize());
+                Load(data);
+            }
+        }
+
+        private static int UserId
+        {
+            get { return int.Parse(Ops.CurrentSession.User.UserId); }
+        }
+
+        protected override void DataPortal_Insert()
+        {
+            Run(BoOperationEnum.Insert, ctx =>
+            {
+                long? id = null;
+                ctx.addrapGrupaRaportow(ref id, ReadProperty(NazwaProperty), UserId);
+                LoadProperty(IdGrupyRaportowProperty, id.Value);
+                if (ReadProperty(rapRaportsProperty) != null)
+                    ReadProperty(rapRaportsProperty).Save(ctx);
+                BoServerPermissions.CheckOne(this, BoServerPermissions.Create);
+            });
+            WasNew = true;
+        }
+
+        protected override void DataPortal_Update()
+        {
+            Run(BoOperationEnum.Update, ctx =>
+            {
+                if (ReadProperty(rapRaportsProperty) != null)
+                    ReadProperty(rapRaportsProperty).Save(ctx);
+                if (IsSelfDirty)
+                    ctx.updaterapGrupaRaportow(ReadProperty(IdGrupyRaportowProperty), ReadProperty(NazwaProperty), UserId);
+                BoServerPermissions.CheckOne(this, WasNew ? BoServerPermissions.Create : BoServerPermissions.Update);
+            });
+        }
+
+        protected override void DataPortal_DeleteSelf()
+        {
+            Run(BoOperationEnum.Delete, ctx =>
+            {
+                if (!IsEditable)
+                {
+                    var strb = new StringBuilder();
+                    foreach (IGinaMessage m in __messages)
+                        strb.AppendLine(m.Message);
+                    throw new BussinesException(strb.ToString());
+                }
+                DataPortal_SkasujPowiazaneZalaczniki(ctx, IdGrupyRaportow);
+                ctx.deleterapGrupaRaportow(ReadProperty(IdGrupyRaportowProperty));
+            });
+        }
+
+        private void DataPortal_Delete(SingleCriteria<rapGrupaRaportow, object> criteria)
+        {
+            Run(BoOperationEnum.Delete, ctx => ctx.deleterapGrupaRaportow((long)Convert.ChangeType(criteria.Value, typeof(long))));
+        }
+
+        private void DataPortal_Delete(SingleCriteria<rapGrupaRaportow, long> criteria)
+        {
+            Run(BoOperationEnum.Delete, ctx => ctx.deleterapGrupaRaportow(criteria.Value));
+        }
+
+        /// <summary>
+        /// Runs a change in the caller's data context, or in a new one within its own transaction.
+        /// </summary>
+        private void Run(BoOperationEnum operation, Action<DaLinqDataContext> change)
+        {
+            if (_Ctx != null)
+            {
+                change(_Ctx);
+                return;
+            }
+            using (TransactionScope tr = TransactionScopeNew(operation))
+            {
+                using (var ctx = ConstantsBusinessEntities.NewLinqDataContext())
+                {
+                    _Ctx = ctx;
+                    try
+                    {
+                        change(ctx);
+                    }
+                    finally
+                    {
+                        _Ctx = null;
+                    }
+                }
+                tr.Complete();
+            }
+        }
+
+        #endregion data access
+    }
+}
