@@ -8,7 +8,7 @@ namespace SELTENIX.ERP.CRM.Interfaces
 	public interface IcrmKalendarz : IcrmKalendarzDal
 	{
 		IcrmKontoGoogle crmKontoGoogle { get; set; }
-		IList<IcrmKalendarzUzytkownika> crmKalendarzUzytkownikas { get; set; }
-		IList<IcrmWydarzenie> crmWydarzenies { get; set; }
+		IEnumerable<IcrmKalendarzUzytkownika> crmKalendarzUzytkownikas { get; set; }
+		IEnumerable<IcrmWydarzenie> crmWydarzenies { get; set; }
 	}
 }

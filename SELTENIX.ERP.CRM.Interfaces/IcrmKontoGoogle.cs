@@ -7,6 +7,6 @@ namespace SELTENIX.ERP.CRM.Interfaces
 	/// </summary>
 	public interface IcrmKontoGoogle : IcrmKontoGoogleDal
 	{
-		IList<IcrmKalendarz> crmKalendarzs { get; set; }
+		IEnumerable<IcrmKalendarz> crmKalendarzs { get; set; }
 	}
 }

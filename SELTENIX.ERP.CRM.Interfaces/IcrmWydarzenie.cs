@@ -8,8 +8,8 @@ namespace SELTENIX.ERP.CRM.Interfaces
 	public interface IcrmWydarzenie : IcrmWydarzenieDal
 	{
 		IcrmKalendarz crmKalendarz { get; set; }
-		IList<IcrmObiektPowiazany> crmObiektPowiazanys { get; set; }
-		IList<IcrmPrzypomnienie> crmPrzypomnienies { get; set; }
-		IList<IcrmUczestnikWydarzenia> crmUczestnikWydarzenias { get; set; }
+		IEnumerable<IcrmObiektPowiazany> crmObiektPowiazanys { get; set; }
+		IEnumerable<IcrmPrzypomnienie> crmPrzypomnienies { get; set; }
+		IEnumerable<IcrmUczestnikWydarzenia> crmUczestnikWydarzenias { get; set; }
 	}
 }

@@ -170,7 +170,7 @@ namespace SELTENIX.Biznes.SchedulerIntegracji
 
                         // Records which connection key belongs to the current thread before this
                         // connection's jobs are added.
-                        _connectionsProvider.ConnectionThreadKeyDict[Thread.CurrentThread.ManagedThreadId] = conn.data.Key;
+                        _connectionsProvider.ConnectionThreadKeyDict[Thread.CurrentThread] = conn.data.Key;
 
                         // A connection on another product version is neither scheduled nor marked
                         // isWorking. It is checked again only if a later retry pass runs.

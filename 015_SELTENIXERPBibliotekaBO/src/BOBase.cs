@@ -71,11 +71,6 @@ namespace SELTENIX.ERP.Biblioteka.BO
 			base.LoadProperty(businessPropertyInfo, value);
 		}
 
-		public Csla.Core.IParent GetParent()
-		{
-			return base.Parent;
-		}
-
 		/// <summary>
 		/// Copies the state of another instance (e.g. the copy a save returned) into this one.
 		/// </summary>
@@ -96,14 +91,6 @@ namespace SELTENIX.ERP.Biblioteka.BO
 			int idtab = System.Linq.Enumerable.SingleOrDefault(ctx.ExecuteQuery<int>("select IdTabeli from dbo.sysTabela where Nazwa={0}", tn));
 			if (idtab != 0)
 				ctx.ExecuteCommand("delete bibInterElementObiekt where Id={0} and TableId={1}", idobiektu, idtab);
-		}
-
-		/// <summary>
-		/// Marks the object as stored, so its next save is an update.
-		/// </summary>
-		public void MakeOld()
-		{
-			base.MarkOld();
 		}
 
 		/// <summary>

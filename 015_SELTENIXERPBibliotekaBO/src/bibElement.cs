@@ -212,7 +212,7 @@ delete dbo.bibNotatka where IdNotatki={0}
 
         public void BeginSave(EventHandler<DataPortalResult<IBusinessElement>> handler)
         {
-            BeginSave((o, e) => 
+            BeginSave((object o, DataPortalResult<bibElement> e) => 
                 {
                     handler(o, new DataPortalResult<IBusinessElement>(e.Object, e.Error, e.UserState));
                 }

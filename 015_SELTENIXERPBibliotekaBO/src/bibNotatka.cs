@@ -1843,7 +1843,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
 
         public void BeginSave(EventHandler<DataPortalResult<IBusinessElement>> handler)
         {
-            this.BeginSave((o, r) => handler(o, new DataPortalResult<IBusinessElement>(r.Object, r.Error, r.UserState)));
+            this.BeginSave((object o, DataPortalResult<bibNotatka> r) => handler(o, new DataPortalResult<IBusinessElement>(r.Object, r.Error, r.UserState)));
         }
 
         public void BeginReFetchEntity(EventHandler<DataPortalResult<IBusinessElement>> handler)

@@ -38,6 +38,15 @@ namespace SELTENIX.ERP.CRM.BO
             criteria = value;
         }
 
+        /// <summary>
+        /// The form the lists' NewChild(criteria, ctx) call: the same as Child_Create.
+        /// </summary>
+        [RunLocal]
+        protected void DataPortal_Create(CriteriaBase value)
+        {
+            Child_Create(value);
+        }
+
         public Csla.Core.IParent GetParent()
         {
             return Parent;

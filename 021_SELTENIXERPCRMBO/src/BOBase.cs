@@ -153,6 +153,36 @@ namespace SELTENIX.ERP.CRM.BO
                 ctx.ExecuteCommand("delete bibInterElementObiekt where Id={0} and TableId={1}", idobiektu, idtab);
         }
 
+        /// <summary>
+        /// Runs the data access in the shared context (a parent's save) or in a new one within its own transaction.
+        /// </summary>
+        protected void RunInContext(BoOperationEnum operation, Action<DAL.DaLinqDataContext> action)
+        {
+            if (_Ctx != null)
+            {
+                action(_Ctx);
+                return;
+            }
+            using (var scope = TransactionScopeNew(operation))
+            {
+                using (var ctx = ConstantsBusinessEntities.NewLinqDataContext())
+                {
+                    _Ctx = ctx;
+                    try
+                    {
+                        action(ctx);
+                    }
+                    finally
+                    {
+                        _Ctx = null;
+                        if (ctx.Connection.State == System.Data.ConnectionState.Open)
+                            ctx.Connection.Close();
+                    }
+                }
+                scope.Complete();
+            }
+        }
+
         #region IEditableStatus Members
 
         public virtual bool IsEditable

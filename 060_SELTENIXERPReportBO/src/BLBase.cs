@@ -19,6 +19,11 @@ namespace SELTENIX.ERP.Report.BO
 			action();
 		}
 
+		/// <summary>
+		/// Guard the lists' data portal methods start with; never set, so they always run.
+		/// </summary>
+		protected static bool fake;
+
 		public CriteriaBase criteria = null;
 
 		[NonSerialized, NotUndoable]

@@ -26,6 +26,11 @@ namespace SELTENIX.ERP.Report.BO
 		public CriteriaBase criteria;
 
 		/// <summary>
+		/// Guard the objects' data portal methods start with; never set, so they always run.
+		/// </summary>
+		protected static bool WorkaroundSmartAssemblySilverlightFail;
+
+		/// <summary>
 		/// Not serialized nor undone: after crossing the data portal it is null until Save(ctx) sets it.
 		/// </summary>
 		[NonSerialized]

@@ -1,7 +1,5 @@
 using SELTENIX.Core.Interfaces;
 using System;
-using SELTENIX.Core.Interfaces.Permission;
-using SELTENIX.SerializationTypes.Interfaces;
 
 
 namespace SELTENIX.ERP.Report.BO

@@ -6,7 +6,6 @@ using Csla;
 using Csla.Reflection;
 using SELTENIX.ERP.Report.BO.DAL;
 using SELTENIX.ERP.Report.BO;
-using SELTENIX.ERP.Report.BO.Security;
 
 namespace SELTENIX.ERP.Report.BO
 {

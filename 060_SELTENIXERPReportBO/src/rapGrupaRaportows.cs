@@ -7,7 +7,6 @@ using Csla.Reflection;
 using System.Linq.Expressions;
 using Csla.Core;
 using SELTENIX.ERP.Report.Interfaces;
-using SELTENIX.ERP.Report.DAL;
 using System.Linq;
 using System.Data.Linq;
 using Csla.Data;

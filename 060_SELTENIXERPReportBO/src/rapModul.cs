@@ -1412,7 +1412,7 @@ namespace SELTENIX.ERP.Report.BO
         #region BeginSave IBusinessElement
         public void BeginSave(EventHandler<DataPortalResult<SELTENIX.Core.Interfaces.IBusinessElement>> handler)
         {
-             BeginSave((o, r) => handler(o, new DataPortalResult<IBusinessElement>(r.Object, r.Error, r.UserState)));
+             BeginSave((object o, DataPortalResult<rapModul> r) => handler(o, new DataPortalResult<IBusinessElement>(r.Object, r.Error, r.UserState)));
         }
         #endregion
         #region Delete IBusinessElement

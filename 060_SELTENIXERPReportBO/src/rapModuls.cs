@@ -8,7 +8,6 @@ using Csla.Data;
 using Csla.Reflection;
 using SELTENIX.SerializationTypes;
 using SELTENIX.Core.Interfaces.Schema;
-using SELTENIX.Core.Interfaces.Schema.DataTypes;
 using SELTENIX.ERP.Report.Interfaces;
 using SELTENIX.ERP.Report.BO;
 using SELTENIX.ERP.Report.BO.Schemas;

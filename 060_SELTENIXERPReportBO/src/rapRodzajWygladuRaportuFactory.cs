@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using Csla;
 using Csla.Serialization;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Report.DAL;
 using System.Xml.Serialization;
 
 #endregion

@@ -8,7 +8,6 @@ using SELTENIX.ERP.Report.BO.Schemas;
 using SELTENIX.ERP.Report.BO.Procedures;
 using System.Data;
 using System.Data.SqlClient;
-using SELTENIX.ERP.Report.BO.Interfaces;
 
 namespace SELTENIX.ERP.Report.BO
 {

@@ -16,7 +16,7 @@ namespace SELTENIX.ERP.Report.BO
     /// data base's add/update/delete procedures with the user's id, with the reports that use it.
     /// </summary>
     [Serializable]
-    public class rapWidokDanych : BOBase<rapWidokDanych>, IBusinessElement, IUid, IFieldsProvider, IrapWidokDanych, IrapWidokDanychDal
+    public class rapWidokDanych : BOBase<rapWidokDanych>, IBusinessElement, IUid, IFieldsProvider, IrapWidokDanych, IrapWidokDanychDal, IDataView
     {
         public static BusinessPropertyInfo<long> IdWidokuDanychProperty = RegisterBusinessProperty<long>(typeof(rapWidokDanych), new BusinessPropertyInfo<long>("IdWidokuDanych"));
         public static BusinessPropertyInfo<string> NazwaProperty = RegisterBusinessProperty<string>(typeof(rapWidokDanych), new BusinessPropertyInfo<string>("Nazwa"));
@@ -378,5 +378,41 @@ namespace SELTENIX.ERP.Report.BO
         }
 
         #endregion data access
+
+        #region IDataView
+
+        [NotUndoable, NonSerialized]
+        ExtendedDictionary<string, IParamOperator> paramOperators;
+
+        /// <summary>
+        /// The view's parameters, made from its Parametry (as rapRaport makes the report's): of two
+        /// parameters with one name the one fitting the running application wins.
+        /// </summary>
+        public ExtendedDictionary<string, IParamOperator> ParamOperators
+        {
+            get
+            {
+                if (paramOperators == null)
+                {
+                    paramOperators = new ExtendedDictionary<string, IParamOperator>();
+                    var xmlDoc = new System.Xml.XmlDocument();
+                    xmlDoc.XmlResolver = null;
+                    xmlDoc.LoadXml("<Pars>" + Parametry + "</Pars>");
+                    foreach (System.Xml.XmlNode paramNode in xmlDoc.GetElementsByTagName("Param"))
+                    {
+                        var specification = new SELTENIX.Core.Interfaces.Params.FilterSpec(paramNode);
+                        var filterOperator = (IParamOperator)Activator.CreateInstance(specification.OperatorType);
+                        SELTENIX.Core.Interfaces.Params.Helpers.InitFromSpecification(filterOperator, specification);
+                        if (!paramOperators.ContainsKey(filterOperator.Name))
+                            paramOperators.Add(filterOperator.Name, filterOperator);
+                        else if (AppVarsAttribute.CheckFits(filterOperator.AppVars))
+                            paramOperators[filterOperator.Name] = filterOperator;
+                    }
+                }
+                return paramOperators;
+            }
+        }
+
+        #endregion IDataView
     }
 }

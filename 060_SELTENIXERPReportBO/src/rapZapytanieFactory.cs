@@ -8,16 +8,11 @@ using System.Data;
 using SELTENIX.SerializationTypes;
 using SELTENIX.ERP.Report.BO;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Communication;
 using SELTENIX.ERP.Report.BO.Schemas;
 using SELTENIX.Core.Interfaces.Schema;
-using SELTENIX.ERP.Report.BO.Filters;
-using SELTENIX.ERP.Report.BO.Criterias;
-using SELTENIX.Core.Interfaces.DataAccess;
 using Csla.DataPortalClient;
 using SELTENIX.ERP.Report.Interfaces;
 using SELTENIX.ERP.Report.BO.Procedures;
-using SELTENIX.ERP.Report.BO.Schemas.Procedures;
 namespace SELTENIX.ERP.Report.BO
 {
     public class rapZapytanieFactory : IBusinessObjectFactory, IFieldsProvider, IFreeQueryProvider, IProcessingWrapperContainer, ICancelQueryProvider

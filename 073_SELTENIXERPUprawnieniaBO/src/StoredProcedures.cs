@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using Csla;
 using Csla.Core.FieldManager;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Uprawnienia.BO.DALLinqToSql;
 using SELTENIX.ERP.Uprawnienia.BO.Schemas;
 using SELTENIX.ERP.Uprawnienia.BO.Procedures;
 using SELTENIX.ERP.CslaExtensions;

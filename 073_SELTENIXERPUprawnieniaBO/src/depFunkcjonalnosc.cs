@@ -1682,7 +1682,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
         /// Returns information about back-end data storage
         /// </summary>
         /// <returns>ITable implementor that defines properties</returns>
-        public static ITable SchemaTableDefinition()
+        public static SELTENIX.Core.Interfaces.Schema.ITable SchemaTableDefinition()
         {
             return Schema.Types[typeof(depFunkcjonalnosc)];
         }

@@ -1157,7 +1157,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
 
 
 
-    public static ITable SchemaTableDefinition() { return Schema.Types[typeof(uprDostepRoli)]; }
+    public static SELTENIX.Core.Interfaces.Schema.ITable SchemaTableDefinition() { return Schema.Types[typeof(uprDostepRoli)]; }
 
 
 

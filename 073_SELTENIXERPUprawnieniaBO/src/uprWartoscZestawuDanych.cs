@@ -11,7 +11,6 @@ using Csla;
 using Csla.Core;
 using Csla.Data;
 using SELTENIX.ERP.CslaExtensions.Validation;
-using SELTENIX.Core.Interfaces.QueryBuilder;
 using System.Transactions;
 using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.Uprawnienia.Interfaces;

@@ -101,6 +101,19 @@ namespace SELTENIX.Core.Client.Interfaces
         }
     }
 
+    /// <summary>Nagłówek widoku liczony przy pokazaniu (<see cref="HeaderTextFunc"/>).</summary>
+    public class CustomScopeInfo
+    {
+        public CustomScopeInfo(Scope scope)
+        {
+            Scope = scope;
+        }
+
+        public Scope Scope { get; private set; }
+
+        public Func<string> HeaderTextFunc { get; set; }
+    }
+
     /// <summary>Dane zakresu z bieżącym obiektem.</summary>
     public interface IDataSet
     {
@@ -132,6 +145,9 @@ namespace SELTENIX.Core.Client.Interfaces
 
         /// <summary>Miejsce widoku (np. <see cref="ModalTarget"/>); brak - okno główne/samodzielne.</summary>
         public object UiTarget { get; set; }
+
+        /// <summary>Nagłówek widoku podany przez wywołującego.</summary>
+        public CustomScopeInfo CustomUiInfo { get; set; }
 
         /// <summary>Okno, w którym stoi widok.</summary>
         public IViewForm ViewForm { get; set; }

@@ -13,6 +13,14 @@ namespace SELTENIX.Core.Client.Interfaces
         Form MainForm { get; }
         void MsgRaw(string text, MsgBoxType boxType, string caption);
         void MsgException(Exception exception);
+        /// <summary>Pokazuje błąd wyniku operacji (właściwość Error), jeśli jest.</summary>
+        void ShowErrorIfErrorArgs(EventArgs args);
+        /// <summary>Blokuje okno główne na czas operacji, z opisem operacji.</summary>
+        void Freeze(LocalizationKey operation);
+        void FreezeRaw(string operation);
+        /// <summary>Zdejmuje jedną blokadę (blokady się zliczają).</summary>
+        void UnFreeze();
+        void UnFreeze(LocalizationKey operation);
         /// <summary>Obrazek o nazwie i rozmiarze (px) albo null, gdy go nie ma.</summary>
         System.Drawing.Image GetSizedImage(string name, int size);
         /// <summary>Pokazuje właściwości obiektu.</summary>

@@ -137,6 +137,50 @@ namespace SELTENIX.Core.Client.Services
             form.Show(MainForm);
         }
 
+        public void ShowErrorIfErrorArgs(EventArgs args)
+        {
+            var asyncArgs = args as AsyncArgs;
+            Exception error = asyncArgs != null ? asyncArgs.Error : null;
+            if (asyncArgs == null && args != null)
+            {
+                var property = args.GetType().GetProperty("Error");
+                if (property != null) error = property.GetValue(args, null) as Exception;
+            }
+            if (error != null) MsgException(error);
+        }
+
+        private int freezeCount;
+
+        /// <summary>Opis operacji, która blokuje okno główne (null bez blokady).</summary>
+        public string FreezeText { get; private set; }
+
+        public void Freeze(LocalizationKey operation)
+        {
+            FreezeRaw(operation.Localize());
+        }
+
+        public void FreezeRaw(string operation)
+        {
+            freezeCount++;
+            FreezeText = operation;
+            SELTENIX.Core.Client.Helpers.WaitCursor.Enabled = true;
+            if (MainForm != null) MainForm.Enabled = false;
+        }
+
+        public void UnFreeze()
+        {
+            if (freezeCount == 0) return;
+            if (--freezeCount > 0) return;
+            FreezeText = null;
+            SELTENIX.Core.Client.Helpers.WaitCursor.Enabled = false;
+            if (MainForm != null) MainForm.Enabled = true;
+        }
+
+        public void UnFreeze(LocalizationKey operation)
+        {
+            UnFreeze();
+        }
+
         public void PlaceView(ViewScope scope)
         {
             var place = GinaCoreService.Instance.Elements["MainEqualsPlace"] as GuiPlaces.EqualsPlace;
@@ -146,7 +190,8 @@ namespace SELTENIX.Core.Client.Services
                 return;
             }
             var form = new ScopeForm(scope);
-            form.Text = scope.DistinctName;
+            form.Text = scope.CustomUiInfo != null && scope.CustomUiInfo.HeaderTextFunc != null
+                ? scope.CustomUiInfo.HeaderTextFunc() : scope.DistinctName;
             scope.ViewForm = form;
             form.FormClosed += delegate { scope.Dispose(); };
             if (scope.IsMainScope)

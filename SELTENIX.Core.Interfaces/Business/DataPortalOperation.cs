@@ -1,7 +1,7 @@
 namespace SELTENIX.Core.Interfaces
 {
     /// <summary>
-    /// Marks a command object as a data operation run through the data portal (free SQL queries and the like).
+    /// A command the data portal runs for a business module (marks the module's query commands).
     /// </summary>
     public interface IDataPortalOperation
     {

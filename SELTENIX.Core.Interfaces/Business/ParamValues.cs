@@ -5,6 +5,11 @@ namespace SELTENIX.Core.Interfaces
     /// </summary>
     public interface IParamOperator
     {
+        /// <summary>The parameter's name (its key among a report's or view's parameters).</summary>
+        string Name { get; }
+
+        /// <summary>The applications and variants the parameter is meant for (AppVarsAttribute form).</summary>
+        string AppVars { get; }
     }
 
     /// <summary>

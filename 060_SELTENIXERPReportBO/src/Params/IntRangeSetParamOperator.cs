@@ -4,7 +4,6 @@ using System.Text;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Interfaces.Params;
 using SELTENIX.ERP.Report.BO;
-using SELTENIX.ERP.Report.DAL;
 
 
 namespace SELTENIX.ERP.Report.BO.Params

@@ -2,7 +2,6 @@ using SELTENIX.ERP.Report.Interfaces;
 using System.Collections.Generic;
 using SELTENIX.Core.Interfaces;
 using System.Xml;
-using SELTENIX.ERP.Report.DAL;
 using System.Xml.Linq;
 using System.Globalization;
 using SELTENIX.SerializationTypes.Reporting;

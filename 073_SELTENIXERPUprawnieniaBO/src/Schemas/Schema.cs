@@ -1,3 +1,5 @@
+using SELTENIX.Core.Interfaces.Schema;
+
 namespace SELTENIX.ERP.Uprawnienia.BO.Schemas
 {
     /// <summary>

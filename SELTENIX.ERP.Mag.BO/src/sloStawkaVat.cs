@@ -1,0 +1,272 @@
+//--------------------------------------------------------------------------
+// SELTENIX.ERP.Mag.BO.sloStawkaVat
+// sloStawkaVat
+//
+// Business object over the [dbo].[sloStawkaVat] row (the module's generated pattern: see Tag/EDI BO).
+//---------------------------------------------------------------------------
+using System;
+using System.ComponentModel;
+using System.Linq;
+using Csla;
+using Csla.Data;
+using SELTENIX.Core.Interfaces;
+
+namespace SELTENIX.ERP.Mag.BO
+{
+	[Serializable]
+	public partial class sloStawkaVat : BOBase<sloStawkaVat>, SELTENIX.ERP.Mag.Interfaces.IsloStawkaVatDal
+	{
+		#region Ctor
+
+		/// <summary>
+		/// Prywatny konstruktor - obiekty tworzone są przez metody fabrykujące.
+		/// </summary>
+		private sloStawkaVat()
+		{
+		}
+
+		#endregion
+
+		#region Factory Methods
+
+		/// <summary>
+		/// Tworzy nowy obiekt sloStawkaVat.
+		/// </summary>
+		public static sloStawkaVat New()
+		{
+			sloStawkaVat obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new sloStawkaVat();
+				obj.DataPortal_Create();
+			}
+			else
+				obj = DataPortal.Create<sloStawkaVat>();
+			obj.MarkClean();
+			return obj;
+		}
+
+		/// <summary>
+		/// Tworzy nowy obiekt jako dziecko.
+		/// </summary>
+		public static sloStawkaVat NewChild()
+		{
+			sloStawkaVat obj = New();
+			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
+		/// Pobiera obiekt sloStawkaVat.
+		/// </summary>
+		public static sloStawkaVat Get(int id)
+		{
+			sloStawkaVat obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new sloStawkaVat();
+				obj.DataPortal_Fetch(new SingleCriteria<sloStawkaVat, int>(id));
+			}
+			else
+				obj = DataPortal.Fetch<sloStawkaVat>(new SingleCriteria<sloStawkaVat, int>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
+		/// Pobiera obiekt sloStawkaVat jako dziecko.
+		/// </summary>
+		public static sloStawkaVat GetChild(int id)
+		{
+			sloStawkaVat obj = Get(id);
+			obj.MarkAsChild();
+			return obj;
+		}
+
+		internal static sloStawkaVat GetChild(DAL.sloStawkaVat data)
+		{
+			sloStawkaVat obj = new sloStawkaVat();
+			obj.DataPortal_Fetch(data);
+			obj.MarkAsChild();
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
+		/// Zapisuje aktualny obiekt sloStawkaVat; a child is saved by the data portal itself.
+		/// </summary>
+		public override sloStawkaVat Save()
+		{
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				if (IsDeleted) { if (!IsNew) DataPortal_DeleteSelf(); }
+				else if (IsNew) DataPortal_Insert(); else DataPortal_Update();
+				MarkOld();
+				return this;
+			}
+			if (!IsChild)
+				return base.Save();
+			return DataPortal.Update<sloStawkaVat>(this);
+		}
+
+		/// <summary>
+		/// Usuwa obiekt sloStawkaVat.
+		/// </summary>
+		public static void Delete(sloStawkaVat item)
+		{
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+				item.DataPortal_DeleteSelf();
+			else
+				DataPortal.Delete<sloStawkaVat>(item);
+		}
+
+		#endregion
+
+		#region Properties
+		public int IdStawkiVat
+		{
+			get { return GetProperty<int>(IdStawkiVatProperty); }
+		}
+		public static BusinessPropertyInfo<int> IdStawkiVatProperty = RegisterBusinessProperty<int>(typeof(sloStawkaVat), new BusinessPropertyInfo<int>("IdStawkiVat"));
+		public string Nazwa
+		{
+			get { return GetProperty<string>(NazwaProperty); }
+			set { SetProperty<string>(NazwaProperty, value); }
+		}
+		public static BusinessPropertyInfo<string> NazwaProperty = RegisterBusinessProperty<string>(typeof(sloStawkaVat), new BusinessPropertyInfo<string>("Nazwa"));
+		public System.Nullable<decimal> Wartosc
+		{
+			get { return GetProperty<System.Nullable<decimal>>(WartoscProperty); }
+			set { SetProperty<System.Nullable<decimal>>(WartoscProperty, value); }
+		}
+		public static BusinessPropertyInfo<System.Nullable<decimal>> WartoscProperty = RegisterBusinessProperty<System.Nullable<decimal>>(typeof(sloStawkaVat), new BusinessPropertyInfo<System.Nullable<decimal>>("Wartosc"));
+		/// <summary>
+		/// Rejestruje metadane pola obiektu biznesowego.
+		/// </summary>
+		protected static BusinessPropertyInfo<P> RegisterBusinessProperty<P>(Type objectType, BusinessPropertyInfo<P> info)
+		{
+			return (BusinessPropertyInfo<P>)Csla.Core.BusinessBase.RegisterProperty<P>(objectType, info);
+		}
+
+		#endregion
+
+		public override string ToString()
+		{
+			return this.IdStawkiVat.ToString();
+		}
+
+		protected override object GetIdValue()
+		{
+			return IdStawkiVat;
+		}
+
+		#region DataPortal_xyz
+
+		protected override void DataPortal_Create()
+		{
+			OnCreate();
+			ValidationRules.CheckRules();
+		}
+
+		partial void OnCreate();
+
+		private void DataPortal_Fetch(SingleCriteria<sloStawkaVat, int> criteria)
+		{
+			if (_Ctx == null)
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					DataPortal_Fetch(ctx.sloStawkaVats.Where(p => p.IdStawkiVat == criteria.Value).Single());
+			}
+			else
+				DataPortal_Fetch(_Ctx.sloStawkaVats.Where(p => p.IdStawkiVat == criteria.Value).Single());
+		}
+
+		private void DataPortal_Fetch(DAL.sloStawkaVat data)
+		{
+			LoadProperty<int>(IdStawkiVatProperty, data.IdStawkiVat);
+			LoadProperty<string>(NazwaProperty, data.Nazwa);
+			LoadProperty<System.Nullable<decimal>>(WartoscProperty, data.Wartosc);
+		}
+
+		protected override void DataPortal_Insert()
+		{
+			if (_Ctx == null)
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					Insert(ctx);
+			}
+			else
+				Insert(_Ctx);
+		}
+
+		private void Insert(DAL.DaLinqDataContext ctx)
+		{
+			System.Nullable<int> idstawkivat = null;
+			ctx.addsloStawkaVat(ref idstawkivat, ReadProperty<string>(NazwaProperty), ReadProperty<System.Nullable<decimal>>(WartoscProperty), Ops.CurrentSession.UserIdInt);
+			LoadProperty<int>(IdStawkiVatProperty, idstawkivat.Value);
+			OnInserted(ctx);
+		}
+
+		partial void OnInserted(DAL.DaLinqDataContext ctx);
+
+		protected override void DataPortal_Update()
+		{
+			if (_Ctx == null)
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					Update(ctx);
+			}
+			else
+				Update(_Ctx);
+		}
+
+		private void Update(DAL.DaLinqDataContext ctx)
+		{
+			if (IsSelfDirty)
+			{
+				ctx.updatesloStawkaVat(ReadProperty<int>(IdStawkiVatProperty), ReadProperty<string>(NazwaProperty), ReadProperty<System.Nullable<decimal>>(WartoscProperty), Ops.CurrentSession.UserIdInt);
+			}
+			OnUpdated(ctx);
+		}
+
+		partial void OnUpdated(DAL.DaLinqDataContext ctx);
+
+		protected override void DataPortal_DeleteSelf()
+		{
+			if (_Ctx == null)
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					DeleteSelf(ctx);
+			}
+			else
+				DeleteSelf(_Ctx);
+		}
+
+		private void DeleteSelf(DAL.DaLinqDataContext ctx)
+		{
+			ctx.deletesloStawkaVat(ReadProperty<int>(IdStawkiVatProperty));
+		}
+
+		private void DataPortal_Delete(sloStawkaVat item)
+		{
+			item.DataPortal_DeleteSelf();
+		}
+
+		private void Child_Insert()
+		{
+			DataPortal_Insert();
+		}
+
+		private void Child_Update()
+		{
+			DataPortal_Update();
+		}
+
+		private void Child_DeleteSelf()
+		{
+			DataPortal_DeleteSelf();
+		}
+
+		#endregion
+	}
+}
