@@ -76,6 +76,11 @@ namespace SELTENIX.Core.Interfaces
         /// A null value removes the attribute. A missing attribute with a null value leaves the
         /// node unchanged.
         /// </summary>
+        public static void SetAttributeValue(this XmlNode node, string attributeName, string value)
+        {
+            SetAttributeValue(node, attributeName, value, null);
+        }
+
         public static void SetAttributeValue(this XmlNode node, string attributeName, string value, string ns)
         {
             var attr = node.Attributes[attributeName];
@@ -137,6 +142,11 @@ namespace SELTENIX.Core.Interfaces
         /// <summary>
         /// node must be an XmlElement. The child is created in namespace xmlns and appended last.
         /// </summary>
+        public static XmlNode CreateChildNodeWithName(this XmlNode node, string nodeName)
+        {
+            return CreateChildNodeWithName(node, nodeName, null);
+        }
+
         public static XmlNode CreateChildNodeWithName(this XmlNode node, string nodeName, string xmlns)
         {
             XmlElement result = node.OwnerDocument.CreateElement(nodeName, xmlns);
