@@ -73,19 +73,6 @@ namespace SELTENIX.Core.Interfaces
                 string defaultText = parts.Length > 4 && parts[4].Length > 0 ? parts[4] : parts[3];
                 return LocalizeStringOrNull(parts[1], parts[2], parts[3]) ?? defaultText;
             }
-
-            /// <summary>Wszystkie tłumaczenia (przeznaczenie, grupa, klucz, tekst).</summary>
-            public static List<string[]> GetLocalizations()
-            {
-                var list = new List<string[]>();
-                lock (localizations)
-                    foreach (var pair in localizations)
-                    {
-                        var id = pair.Key.Split(Separator);
-                        list.Add(new[] { id[0], id[1], id[2], pair.Value });
-                    }
-                return list;
-            }
         }
     }
 }

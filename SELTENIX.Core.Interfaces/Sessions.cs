@@ -76,6 +76,12 @@ namespace SELTENIX.Core.Interfaces
                 var cs = ConfigurationManager.ConnectionStrings[name];
                 return cs != null ? cs.ConnectionString : ConfigurationManager.AppSettings[name];
             }
+
+            /// <summary>Łańcuch do danego celu (ustawienie "nazwa.cel"), a gdy go brak - łańcuch o nazwie.</summary>
+            public static string GetConnectionString(string name, string purpose)
+            {
+                return GetConnectionString(name + "." + purpose) ?? GetConnectionString(name);
+            }
         }
     }
 

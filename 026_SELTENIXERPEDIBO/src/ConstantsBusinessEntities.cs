@@ -1,6 +1,6 @@
 using Csla.Data;
 using SELTENIX.ERP.EDI.BO.DAL;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.CslaExtensions;
 using System;
 using System.Linq;
@@ -15,7 +15,6 @@ using SELTENIX.ERP.EDI.BO.Procedures;
 using SELTENIX.ERP.EDI.BO.Custom;
 using System.Xml.Serialization;
 using System.Data.Linq;
-using SELTENIX.Core.Localizer;
 
 
 namespace SELTENIX.ERP.EDI.BO

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using SELTENIX.ERP.EDI.BO.Custom;
 using Csla;
-using SELTENIX.ERP.EDI.BO.Custom.EcodHeader;
 using SmartAssembly.Attributes;
 
 

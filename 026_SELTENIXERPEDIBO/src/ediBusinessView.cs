@@ -9,7 +9,6 @@ using System.Reflection;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.EDI.BO.DAL;
 using SELTENIX.ERP.EDI.BO.Schemas;
-using SELTENIX.ERP.EDI.BO.Extensions;
 
 namespace SELTENIX.ERP.EDI.BO
 {

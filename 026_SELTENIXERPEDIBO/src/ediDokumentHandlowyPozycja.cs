@@ -22,7 +22,7 @@ using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.Interfaces;
 using SmartAssembly.Attributes;
 using System.Transactions;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.EDI.BO.DAL;
 using SELTENIX.ERP.EDI.BO;
 

@@ -19,14 +19,13 @@ namespace SELTENIX.ERP.EDI.BO
     using Csla.Reflection;
     using Csla.Core.FieldManager;
     using System.Data.SqlTypes;
-    using SELTENIX.ERP.CslaExtensions.Validation.GinaRules;
+    using SELTENIX.ERP.CslaExtensions.Validation;
     using SELTENIX.ERP.EDI.BO.Simple;
     using System.Collections.Generic;
-    using SELTENIX.Core.Interfaces.Tools;
     using System.Transactions;
     using Csla.Validation;
     using System.Data;
-    using SELTENIX.Core.Interfaces.Ops;
+    using static SELTENIX.Core.Interfaces.Ops;
 
     #region Localizations
     

@@ -19,7 +19,7 @@ using SELTENIX.ERP.CslaExtensions.Validation;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Sys.BO;
 using SELTENIX.ERP.EDI.BO.Simple;
-using SELTENIX.ERP.CslaExtensions.CslaSerialize;
+using SmartAssembly.Attributes;
 
 namespace SELTENIX.ERP.EDI.BO
 {

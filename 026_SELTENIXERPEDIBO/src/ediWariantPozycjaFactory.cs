@@ -113,7 +113,7 @@ namespace SELTENIX.ERP.EDI.BO
 		public Guid BeginExecuteSqlQuery(string sqlQuery, EventHandler<SELTENIX.Core.Interfaces.EventArgs<object>> callback)
 		{
 			var processingContext = Wrapper.ProcessingStarted(this, "ExecuteSqlQuery");
-			return BO.Procedures.StoredProcedures.BeginExecuteDataSetQuery(sqlQuery, (o, e) =>
+			return StoredProcedures.BeginExecuteDataSetQuery(sqlQuery, (o, e) =>
 				{
 					Wrapper.ProcessingEnded(processingContext, e);
 					if (e.Error == null)

@@ -11,7 +11,6 @@ using Csla.Serialization;
 using Csla.Serialization.Mobile;
 using Csla.Security;
 using Csla.Validation;
-using ERP_Business;
 using System.Data.Linq;
 using SELTENIX.ERP.EDI.BO.DAL;
 using SELTENIX.ERP.EDI.Interfaces;

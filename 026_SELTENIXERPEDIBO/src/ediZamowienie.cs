@@ -16,8 +16,6 @@ using Csla.Reflection;
 using SELTENIX.ERP.EDI.BO.DAL;
 using SELTENIX.ERP.EDI.Interfaces;
 using SELTENIX.ERP.EDI.BO.Schemas;
-using SELTENIX.ERP.CslaExtensions.DataPortalClient;
-using SELTENIX.ERP.CslaExtensions.Extensions;
 using SELTENIX.ERP.CslaExtensions.Validation;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Interfaces.Schema;
@@ -1902,7 +1900,7 @@ public void FetchAsNew_Generated(ediZamowienie data, string[] properties)
         SetProperty(SposobWyliczaniaDokumentuProperty, data.SposobWyliczaniaDokumentu);
 }
 
-public static ITable SchemaTableDefinition()
+public static SELTENIX.Core.Interfaces.Schema.ITable SchemaTableDefinition()
 {
     return Schema.Types[typeof(ediZamowienie)];
 }

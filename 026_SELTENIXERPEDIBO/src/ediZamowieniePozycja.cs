@@ -14,7 +14,7 @@ using Csla.Core;
 using Csla.Core.FieldManager;
 using Csla.Serialization;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.Core.Interfaces.Schema;
 using SELTENIX.ERP.CslaExtensions.Validation;
 using SELTENIX.ERP.EDI.BO.DAL;
@@ -1500,7 +1500,7 @@ namespace SELTENIX.ERP.EDI.BO
         #region BO Skeleton
 
         #region Schema
-        public static ITable SchemaTableDefinition()
+        public static SELTENIX.Core.Interfaces.Schema.ITable SchemaTableDefinition()
         {
             return Schema.Types[typeof(ediZamowieniePozycja)];
         }

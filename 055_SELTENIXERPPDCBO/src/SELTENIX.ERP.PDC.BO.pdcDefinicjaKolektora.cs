@@ -7,7 +7,6 @@ using Csla;
 using Csla.Data;
 using Csla.Validation;
 
-using SELTENIX.ERP.Biblioteka.Interfaces.Resources;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.PDC.Interfaces;
 using SELTENIX.ERP.CslaExtensions.Validation;
@@ -417,6 +416,7 @@ namespace SELTENIX.ERP.PDC.BO
 		#endregion
 
 		#region Pola
+		// The properties are registered in pdcDefinicjaKolektora.4.cs (these registrations stood twice).
         
 		/// <summary>
         /// Nazwa domyślna pól zawierających dostęp do właściwości 
@@ -425,7 +425,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkIdDefinicjiDefaultLabelKey = "pdcDefinicjaKolektora_IdDefinicji_DefaultValue";
 		
         #region IdDefinicji       
-		private static readonly BusinessPropertyInfo<int> IdDefinicjiProperty = RegisterBusinessProperty<int>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<int>(ControlInfo.Create(lkIdDefinicjiLabelKey.Localize,lkIdDefinicjiToolTipKey.Localize), o => o.IdDefinicji));
 
 		/// <summary>
 		/// The key has no setter. It is set only by loading, through LoadProperty or the fetch.
@@ -446,7 +445,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkNazwaDefaultLabelKey = "pdcDefinicjaKolektora_Nazwa_DefaultValue";
 		
         #region Nazwa       
-		private static readonly BusinessPropertyInfo<String> NazwaProperty = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkNazwaLabelKey.Localize, lkNazwaToolTipKey.Localize, false), o => o.Nazwa));
 
 		public String Nazwa
 		{
@@ -468,7 +466,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkKodDefaultLabelKey = "pdcDefinicjaKolektora_Kod_DefaultValue";
 		
         #region Kod       
-		private static readonly BusinessPropertyInfo<String> KodProperty = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkKodLabelKey.Localize, lkKodToolTipKey.Localize, false), o => o.Kod));
 
 		public String Kod
 		{
@@ -490,7 +487,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkFolderDefaultLabelKey = "pdcDefinicjaKolektora_Folder_DefaultValue";
 		
         #region Folder       
-		private static readonly BusinessPropertyInfo<String> FolderProperty = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkFolderLabelKey.Localize, lkFolderToolTipKey.Localize, false), o => o.Folder));
 
 		public String Folder
 		{
@@ -512,7 +508,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkDProgramDefaultLabelKey = "pdcDefinicjaKolektora_DProgram_DefaultValue";
 		
         #region DProgram       
-		private static readonly BusinessPropertyInfo<String> DProgramProperty = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkDProgramLabelKey.Localize, lkDProgramToolTipKey.Localize, false), o => o.DProgram));
 
 		public String DProgram
 		{
@@ -534,7 +529,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkDProgramArgsDefaultLabelKey = "pdcDefinicjaKolektora_DProgramArgs_DefaultValue";
 		
         #region DProgramArgs       
-		private static readonly BusinessPropertyInfo<String> DProgramArgsProperty = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkDProgramArgsLabelKey.Localize, lkDProgramArgsToolTipKey.Localize, false), o => o.DProgramArgs));
 
 		public String DProgramArgs
 		{
@@ -560,7 +554,6 @@ namespace SELTENIX.ERP.PDC.BO
 		/// The separator is stored as a nullable number, not as text, and no range rule is applied
 		/// to it. Null means it is not set.
 		/// </summary>
-		private static readonly BusinessPropertyInfo<Nullable<Int32>> DSeparatorProperty = RegisterBusinessProperty<Nullable<Int32>>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<Nullable<Int32>>(ControlInfo.CreateInt(lkDSeparatorLabelKey.Localize, lkDSeparatorToolTipKey.Localize, true), o => o.DSeparator));
 
 		public Nullable<Int32> DSeparator
 		{
@@ -582,7 +575,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkDPlikDefaultLabelKey = "pdcDefinicjaKolektora_DPlik_DefaultValue";
 		
         #region DPlik       
-		private static readonly BusinessPropertyInfo<String> DPlikProperty = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkDPlikLabelKey.Localize, lkDPlikToolTipKey.Localize, false), o => o.DPlik));
 
 		public String DPlik
 		{
@@ -608,7 +600,6 @@ namespace SELTENIX.ERP.PDC.BO
 		/// The code page is a nullable integer with no validation rule, so any int or null passes
 		/// the rules.
 		/// </summary>
-		private static readonly BusinessPropertyInfo<Nullable<Int32>> DStronaKodowaProperty = RegisterBusinessProperty<Nullable<Int32>>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<Nullable<Int32>>(ControlInfo.CreateInt(lkDStronaKodowaLabelKey.Localize, lkDStronaKodowaToolTipKey.Localize, true), o => o.DStronaKodowa));
 
 		public Nullable<Int32> DStronaKodowa
 		{
@@ -630,7 +621,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkDPole1DefaultLabelKey = "pdcDefinicjaKolektora_DPole1_DefaultValue";
 		
         #region DPole1       
-		private static readonly BusinessPropertyInfo<String> DPole1Property = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkDPole1LabelKey.Localize, lkDPole1ToolTipKey.Localize, false), o => o.DPole1));
 
 		public String DPole1
 		{
@@ -652,7 +642,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkDPole2DefaultLabelKey = "pdcDefinicjaKolektora_DPole2_DefaultValue";
 		
         #region DPole2       
-		private static readonly BusinessPropertyInfo<String> DPole2Property = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkDPole2LabelKey.Localize, lkDPole2ToolTipKey.Localize, false), o => o.DPole2));
 
 		public String DPole2
 		{
@@ -674,7 +663,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkDPole3DefaultLabelKey = "pdcDefinicjaKolektora_DPole3_DefaultValue";
 		
         #region DPole3       
-		private static readonly BusinessPropertyInfo<String> DPole3Property = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkDPole3LabelKey.Localize, lkDPole3ToolTipKey.Localize, false), o => o.DPole3));
 
 		public String DPole3
 		{
@@ -696,7 +684,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkDPole4DefaultLabelKey = "pdcDefinicjaKolektora_DPole4_DefaultValue";
 		
         #region DPole4       
-		private static readonly BusinessPropertyInfo<String> DPole4Property = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkDPole4LabelKey.Localize, lkDPole4ToolTipKey.Localize, false), o => o.DPole4));
 
 		public String DPole4
 		{
@@ -718,7 +705,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkDPole5DefaultLabelKey = "pdcDefinicjaKolektora_DPole5_DefaultValue";
 		
         #region DPole5       
-		private static readonly BusinessPropertyInfo<String> DPole5Property = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkDPole5LabelKey.Localize, lkDPole5ToolTipKey.Localize, false), o => o.DPole5));
 
 		public String DPole5
 		{
@@ -740,7 +726,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkDPole6DefaultLabelKey = "pdcDefinicjaKolektora_DPole6_DefaultValue";
 		
         #region DPole6       
-		private static readonly BusinessPropertyInfo<String> DPole6Property = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkDPole6LabelKey.Localize, lkDPole6ToolTipKey.Localize, false), o => o.DPole6));
 
 		public String DPole6
 		{
@@ -762,7 +747,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkDPole7DefaultLabelKey = "pdcDefinicjaKolektora_DPole7_DefaultValue";
 		
         #region DPole7       
-		private static readonly BusinessPropertyInfo<String> DPole7Property = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkDPole7LabelKey.Localize, lkDPole7ToolTipKey.Localize, false), o => o.DPole7));
 
 		public String DPole7
 		{
@@ -784,7 +768,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkDPole8DefaultLabelKey = "pdcDefinicjaKolektora_DPole8_DefaultValue";
 		
         #region DPole8       
-		private static readonly BusinessPropertyInfo<String> DPole8Property = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkDPole8LabelKey.Localize, lkDPole8ToolTipKey.Localize, false), o => o.DPole8));
 
 		public String DPole8
 		{
@@ -806,7 +789,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkDPole9DefaultLabelKey = "pdcDefinicjaKolektora_DPole9_DefaultValue";
 		
         #region DPole9       
-		private static readonly BusinessPropertyInfo<String> DPole9Property = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkDPole9LabelKey.Localize, lkDPole9ToolTipKey.Localize, false), o => o.DPole9));
 
 		public String DPole9
 		{
@@ -828,7 +810,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkDPole10DefaultLabelKey = "pdcDefinicjaKolektora_DPole10_DefaultValue";
 		
         #region DPole10       
-		private static readonly BusinessPropertyInfo<String> DPole10Property = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkDPole10LabelKey.Localize, lkDPole10ToolTipKey.Localize, false), o => o.DPole10));
 
 		public String DPole10
 		{
@@ -850,7 +831,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkUProgramDefaultLabelKey = "pdcDefinicjaKolektora_UProgram_DefaultValue";
 		
         #region UProgram       
-		private static readonly BusinessPropertyInfo<String> UProgramProperty = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkUProgramLabelKey.Localize, lkUProgramToolTipKey.Localize, false), o => o.UProgram));
 
 		public String UProgram
 		{
@@ -872,7 +852,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkUProgramArgsDefaultLabelKey = "pdcDefinicjaKolektora_UProgramArgs_DefaultValue";
 		
         #region UProgramArgs       
-		private static readonly BusinessPropertyInfo<String> UProgramArgsProperty = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkUProgramArgsLabelKey.Localize, lkUProgramArgsToolTipKey.Localize, false), o => o.UProgramArgs));
 
 		public String UProgramArgs
 		{
@@ -894,7 +873,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkUSeparatorDefaultLabelKey = "pdcDefinicjaKolektora_USeparator_DefaultValue";
 		
         #region USeparator       
-		private static readonly BusinessPropertyInfo<Nullable<Int32>> USeparatorProperty = RegisterBusinessProperty<Nullable<Int32>>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<Nullable<Int32>>(ControlInfo.CreateInt(lkUSeparatorLabelKey.Localize, lkUSeparatorToolTipKey.Localize, true), o => o.USeparator));
 
 		public Nullable<Int32> USeparator
 		{
@@ -916,7 +894,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkUPlikDefaultLabelKey = "pdcDefinicjaKolektora_UPlik_DefaultValue";
 		
         #region UPlik       
-		private static readonly BusinessPropertyInfo<String> UPlikProperty = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkUPlikLabelKey.Localize, lkUPlikToolTipKey.Localize, false), o => o.UPlik));
 
 		public String UPlik
 		{
@@ -938,7 +915,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkUStronaKodowaDefaultLabelKey = "pdcDefinicjaKolektora_UStronaKodowa_DefaultValue";
 		
         #region UStronaKodowa       
-		private static readonly BusinessPropertyInfo<Nullable<Int32>> UStronaKodowaProperty = RegisterBusinessProperty<Nullable<Int32>>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<Nullable<Int32>>(ControlInfo.CreateInt(lkUStronaKodowaLabelKey.Localize, lkUStronaKodowaToolTipKey.Localize, true), o => o.UStronaKodowa));
 
 		public Nullable<Int32> UStronaKodowa
 		{
@@ -960,7 +936,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkUPole1DefaultLabelKey = "pdcDefinicjaKolektora_UPole1_DefaultValue";
 		
         #region UPole1       
-		private static readonly BusinessPropertyInfo<String> UPole1Property = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkUPole1LabelKey.Localize, lkUPole1ToolTipKey.Localize, false), o => o.UPole1));
 
 		public String UPole1
 		{
@@ -982,7 +957,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkUPole2DefaultLabelKey = "pdcDefinicjaKolektora_UPole2_DefaultValue";
 		
         #region UPole2       
-		private static readonly BusinessPropertyInfo<String> UPole2Property = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkUPole2LabelKey.Localize, lkUPole2ToolTipKey.Localize, false), o => o.UPole2));
 
 		public String UPole2
 		{
@@ -1004,7 +978,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkUPole3DefaultLabelKey = "pdcDefinicjaKolektora_UPole3_DefaultValue";
 		
         #region UPole3       
-		private static readonly BusinessPropertyInfo<String> UPole3Property = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkUPole3LabelKey.Localize, lkUPole3ToolTipKey.Localize, false), o => o.UPole3));
 
 		public String UPole3
 		{
@@ -1026,7 +999,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkUPole4DefaultLabelKey = "pdcDefinicjaKolektora_UPole4_DefaultValue";
 		
         #region UPole4       
-		private static readonly BusinessPropertyInfo<String> UPole4Property = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkUPole4LabelKey.Localize, lkUPole4ToolTipKey.Localize, false), o => o.UPole4));
 
 		public String UPole4
 		{
@@ -1048,7 +1020,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkUPole5DefaultLabelKey = "pdcDefinicjaKolektora_UPole5_DefaultValue";
 		
         #region UPole5       
-		private static readonly BusinessPropertyInfo<String> UPole5Property = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkUPole5LabelKey.Localize, lkUPole5ToolTipKey.Localize, false), o => o.UPole5));
 
 		public String UPole5
 		{
@@ -1070,7 +1041,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkUPole6DefaultLabelKey = "pdcDefinicjaKolektora_UPole6_DefaultValue";
 		
         #region UPole6       
-		private static readonly BusinessPropertyInfo<String> UPole6Property = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkUPole6LabelKey.Localize, lkUPole6ToolTipKey.Localize, false), o => o.UPole6));
 
 		public String UPole6
 		{
@@ -1092,7 +1062,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkUPole7DefaultLabelKey = "pdcDefinicjaKolektora_UPole7_DefaultValue";
 		
         #region UPole7       
-		private static readonly BusinessPropertyInfo<String> UPole7Property = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkUPole7LabelKey.Localize, lkUPole7ToolTipKey.Localize, false), o => o.UPole7));
 
 		public String UPole7
 		{
@@ -1114,7 +1083,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkUPole8DefaultLabelKey = "pdcDefinicjaKolektora_UPole8_DefaultValue";
 		
         #region UPole8       
-		private static readonly BusinessPropertyInfo<String> UPole8Property = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkUPole8LabelKey.Localize, lkUPole8ToolTipKey.Localize, false), o => o.UPole8));
 
 		public String UPole8
 		{
@@ -1136,7 +1104,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkUPole9DefaultLabelKey = "pdcDefinicjaKolektora_UPole9_DefaultValue";
 		
         #region UPole9       
-		private static readonly BusinessPropertyInfo<String> UPole9Property = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkUPole9LabelKey.Localize, lkUPole9ToolTipKey.Localize, false), o => o.UPole9));
 
 		public String UPole9
 		{
@@ -1158,7 +1125,6 @@ namespace SELTENIX.ERP.PDC.BO
         public const string lkUPole10DefaultLabelKey = "pdcDefinicjaKolektora_UPole10_DefaultValue";
 		
         #region UPole10       
-		private static readonly BusinessPropertyInfo<String> UPole10Property = RegisterBusinessProperty<String>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<String>(ControlInfo.CreateString(lkUPole10LabelKey.Localize, lkUPole10ToolTipKey.Localize, false), o => o.UPole10));
 
 		public String UPole10
 		{
@@ -1192,7 +1158,6 @@ namespace SELTENIX.ERP.PDC.BO
         /// <remarks>
         /// Wykorzystywana do wyliczania informacji o wyświetlaniu kontrolki.
         /// </remarks>
-		private static readonly BusinessPropertyInfo<pdcKolektors> pdcKolektorsProperty = RegisterBusinessProperty<pdcKolektors>(typeof(pdcDefinicjaKolektora), new BusinessPropertyInfo<pdcKolektors>(ControlInfo.Create<pdcDefinicjaKolektora, pdcKolektors>(lkpdcKolektorsLabelKey.Localize, lkpdcKolektorsToolTipKey.Localize, (p)=> p.pdcKolektors), o => o.pdcKolektors));
 
 		public pdcKolektors pdcKolektors
 		{

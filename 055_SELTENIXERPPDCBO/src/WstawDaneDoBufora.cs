@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Csla;
 using SELTENIX.ERP.PDC.Interfaces.Custom;
 using SELTENIX.ERP.PDC.BO.DAL;
+using SELTENIX.Core.Interfaces;
 using SmartAssembly.Attributes;
 
 namespace SELTENIX.ERP.PDC.BO

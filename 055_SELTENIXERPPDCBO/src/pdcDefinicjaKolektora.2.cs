@@ -10,7 +10,6 @@ using SELTENIX.ERP.Biblioteka.Interfaces;
 using SELTENIX.ERP.PDC.Interfaces;
 using SELTENIX.Core.Interfaces;
 
-using SELTENIX.ERP.PDC.Simple;
 
 
 

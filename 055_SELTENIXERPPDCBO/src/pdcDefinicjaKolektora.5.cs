@@ -8,7 +8,6 @@ using SmartAssembly.Attributes;
 using SELTENIX.ERP.PDC.Interfaces;
 using SELTENIX.ERP.PDC.DAL;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.PDC.Simple;
 using SELTENIX.ERP.Biblioteka.Interfaces;
 using SELTENIX.ERP.PDC.BO.DAL;
 using SELTENIX.ERP.CslaExtensions;

@@ -47,7 +47,6 @@ using SELTENIX.ERP.PDC.Interfaces.Custom;
 
 namespace SELTENIX.ERP.PDC.BO
 {
-    [Serializable]
     public partial class pdcDefinicjaKolektora : BOBase<pdcDefinicjaKolektora>, ISimpleObjectProvider, IBusinessElement, IUid, IFieldsProvider, SELTENIX.ERP.PDC.Interfaces.IpdcDefinicjaKolektora, SELTENIX.ERP.PDC.Interfaces.IpdcDefinicjaKolektoraDal
     {
         internal void DataPortal_Update_Entity_Generated(DaLinqDataContext ctx)

@@ -9,15 +9,10 @@ using Csla;
 using Csla.Data;
 using Csla.Serialization;
 using SELTENIX.ERP.PDC.BO.DAL;
-using SELTENIX.Core.BaseDAL;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.CslaExtensions;
-using SELTENIX.ERP.CslaExtensions.Common;
 using SELTENIX.ERP.PDC.Interfaces;
-using System.Linq.Dynamic;
 using System.Data.SqlClient;
-using SELTENIX.Core.Interfaces.BaseConnection;
-using SELTENIX.Core.Linq2Sql;
 #endregion
 
 namespace SELTENIX.ERP.PDC.BO

@@ -12,7 +12,7 @@ using Csla.Core;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.PDC.BO.Schemas;
 using Csla.Data;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.CslaExtensions.Validation;
 using SmartAssembly.Attributes;
 using SELTENIX.ERP.PDC.BO;
@@ -1862,7 +1862,7 @@ namespace SELTENIX.ERP.PDC.BO
 
         public void BeginSave(EventHandler<DataPortalResult<IBusinessElement>> handler)
         {
-            BeginSave((o, r) => handler(o, new DataPortalResult<IBusinessElement>((IBusinessElement)r.Object, r.Error, r.UserState)));
+            BeginSave((object o, DataPortalResult<pdcKolektor> r) => handler(o, new DataPortalResult<IBusinessElement>((IBusinessElement)r.Object, r.Error, r.UserState)));
         }
 
         public void ReFetchEntity()

@@ -6,10 +6,8 @@ using System.Linq;
 using System.Transactions;
 using Csla;
 using Csla.Data;
-using SELTENIX.ERP.Sta.BO.BusinessEntities;
 using SELTENIX.ERP.Sta.BO.DAL;
 using SELTENIX.ERP.Sta.BO.Procedures;
-using SELTENIX.ERP.Sta.Interfaces.BusinessEntities;
 using SELTENIX.Core.Interfaces;
 
 

@@ -1,5 +1,4 @@
 using System;
-using SELTENIX.ERP.Sta.BO.Decorators;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Sta.BO.DAL;
 using SmartAssembly.Attributes;

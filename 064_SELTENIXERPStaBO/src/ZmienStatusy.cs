@@ -6,7 +6,6 @@ namespace SELTENIX.ERP.Sta.BO
     using Csla;
     using Csla.Serialization;
     using Csla.Properties;
-    using SELTENIX.ERP.Sta.DAL;
     using SELTENIX.ERP.Biblioteka.Interfaces;
     using SELTENIX.ERP.CslaExtensions;
 

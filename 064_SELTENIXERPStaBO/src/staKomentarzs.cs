@@ -6,12 +6,10 @@ using Csla;
 using Csla.Rules;
 using System.ComponentModel;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Enums;
 using SELTENIX.ERP.Sta.Interfaces;
 using SELTENIX.ERP.CslaExtensions;
 using System.Data.SqlClient;
 using System.Linq.Expressions;
-using SELTENIX.ERP.Interfaces;
 
 #region Code Info 
 

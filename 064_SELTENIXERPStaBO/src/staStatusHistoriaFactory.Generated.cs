@@ -16,7 +16,6 @@ using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Interfaces.Schema;
 using SELTENIX.ERP.Sta;
 using SELTENIX.ERP.Sta.BO;
-using SELTENIX.ERP.Sta.DAL;
 using SELTENIX.ERP.Sta.BO.Procedures;
 using SELTENIX.ERP.Sta.BO.Schemas;
 using AsyncArgs = SELTENIX.Core.Interfaces.AsyncArgs;

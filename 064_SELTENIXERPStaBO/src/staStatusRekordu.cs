@@ -4,8 +4,6 @@ using SELTENIX.Core.Interfaces;
 using System.Linq;
 using System.Transactions;
 using System.Data.SqlClient;
-using SELTENIX.Core.Interfaces.Permissions;
-using SELTENIX.Core.Interfaces.DataUserTypes.SqlTypes;
 using System.Collections.Generic;
 using SELTENIX.ERP.Sta.BO.Simple;
 using SELTENIX.Core.Interfaces.Schema;

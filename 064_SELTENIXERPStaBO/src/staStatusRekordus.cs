@@ -5,8 +5,6 @@ using Csla;
 using Csla.Core;
 using Csla.Reflection;
 using SmartAssembly.Attributes;
-using SELTENIX.Lib;
-using SELTENIX.Lib.BO;
 using SELTENIX.ERP.Sta.BO.DAL;
 using SELTENIX.ERP.Sta.Interfaces;
 using SELTENIX.Core.Interfaces;

@@ -1,8 +1,6 @@
-using SELTENIX.ERP.Sta.BO.interfaces;
 using System;
 using System.Linq;
 using Csla;
-using SELTENIX.ERP.BusinessRules;
 using SELTENIX.ERP.Sta.BO.DAL;
 using System.Data.SqlClient;
 using System.Data.Linq;

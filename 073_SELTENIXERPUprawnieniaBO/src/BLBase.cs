@@ -1,6 +1,7 @@
 using System;
 using Csla;
 using System.Collections.Generic;
+using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Uprawnienia.BO.DAL;
 
 namespace SELTENIX.ERP.Uprawnienia.BO

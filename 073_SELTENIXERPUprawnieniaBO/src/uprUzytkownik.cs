@@ -1891,7 +1891,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
 
 		public void BeginSave(EventHandler<DataPortalResult<IBusinessElement>> handler)
 		{
-			this.BeginSave((o,r) => handler(o,new DataPortalResult<IBusinessElement>(r.Object, r.Error,r.UserState)));
+			this.BeginSave((object o, DataPortalResult<uprUzytkownik> r) => handler(o,new DataPortalResult<IBusinessElement>(r.Object, r.Error,r.UserState)));
 		}
 
 		public void BeginReFetchEntity(EventHandler<DataPortalResult<IBusinessElement>> handler)

@@ -6,7 +6,9 @@ namespace SELTENIX.Core.Interfaces
     public enum ExecutionLocationEnum
     {
         Client,
-        Server
+        Server,
+        /// <summary>The application server, seen as remote from its clients (same value as Server).</summary>
+        Remote = Server
     }
 
     public static partial class Ops

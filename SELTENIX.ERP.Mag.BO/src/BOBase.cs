@@ -34,6 +34,35 @@ namespace SELTENIX.ERP.Mag.BO
             base.LoadProperty(businessPropertyInfo, value);
         }
 
+        /// <summary>
+        /// A child list read on the server the first time it is asked for: empty for a new object,
+        /// otherwise fetched with the save's data context or a new one.
+        /// </summary>
+        protected L ChildList<L>(PropertyInfo<L> property, Func<L> newList, Func<DAL.DaLinqDataContext, L> fetch)
+        {
+            if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server && ReadProperty(property) == null)
+            {
+                if (IsNew)
+                    LoadProperty(property, newList());
+                else if (_Ctx != null)
+                    LoadProperty(property, fetch(_Ctx));
+                else
+                    using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+                        LoadProperty(property, fetch(ctx));
+            }
+            return GetProperty(property);
+        }
+
+        /// <summary>
+        /// A related object named by a key of this one, read on the server the first time it is asked for.
+        /// </summary>
+        protected P Related<P>(PropertyInfo<P> property, object key, Func<P> get) where P : class
+        {
+            if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server && ReadProperty(property) == null && key != null)
+                LoadProperty(property, get());
+            return GetProperty(property);
+        }
+
         public Csla.Core.IParent GetParent()
         {
             return base.Parent;

@@ -99,14 +99,24 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
-				if (IsDeleted) { if (!IsNew) DataPortal_DeleteSelf(); }
-				else if (IsNew) DataPortal_Insert(); else DataPortal_Update();
+				if (IsNew) DataPortal_Insert(); else DataPortal_Update();
 				MarkOld();
 				return this;
 			}
 			if (!IsChild)
 				return base.Save();
 			return DataPortal.Update<finKasa>(this);
+		}
+
+		/// <summary>
+		/// Usuwa aktualny obiekt finKasa z bazy.
+		/// </summary>
+		public override void Delete()
+		{
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+				DataPortal_DeleteSelf();
+			else
+				DataPortal.Delete<finKasa>(this);
 		}
 
 		/// <summary>
@@ -250,6 +260,52 @@ namespace SELTENIX.ERP.Mag.BO
 			return IdKasy;
 		}
 
+		#region Exists
+
+		[Serializable]
+		public class ExistsCommand : CommandBase
+		{
+			public bool Exists;
+			public long Id;
+
+			public ExistsCommand(long id)
+			{
+				Id = id;
+			}
+
+			protected override void DataPortal_Execute()
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					Exists = ctx.finKasas.Any(c => c.IdKasy == Id);
+			}
+		}
+
+		/// <summary>
+		/// Czy obiekt finKasa o podanym identyfikatorze jest w bazie.
+		/// </summary>
+		public static bool Exists(long id)
+		{
+			return DataPortal.Execute<ExistsCommand>(new ExistsCommand(id)).Exists;
+		}
+
+		#endregion
+
+		#region BusinessRules
+
+		protected override void AddBusinessRules()
+		{
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(SymbolProperty, 10));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NazwaProperty, 100));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(OpisProperty, 500));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(SciezkaDrzewkaProperty, 900));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(MetodaPlatnosciProperty, 100));
+			OnAddBusinessRules();
+		}
+
+		partial void OnAddBusinessRules();
+
+		#endregion
+
 		#region DataPortal_xyz
 
 		protected override void DataPortal_Create()
@@ -306,6 +362,7 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Insert(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			System.Nullable<long> idkasy = null;
 			System.Data.Linq.Binary wersjaRekordu = null;
 			ctx.addfinKasa(ref idkasy, ReadProperty<System.Nullable<int>>(IdTypuKasyProperty), ReadProperty<string>(SymbolProperty), ReadProperty<string>(NazwaProperty), ReadProperty<string>(OpisProperty), ReadProperty<System.Nullable<long>>(IdRachunkuProperty), ReadProperty<System.Nullable<int>>(IdWalutyProperty), ReadProperty<System.Nullable<long>>(IdNadkasyProperty), ReadProperty<decimal>(WartoscProperty), ReadProperty<System.Nullable<decimal>>(KwotaBOProperty), ReadProperty<string>(SciezkaDrzewkaProperty), ReadProperty<System.Nullable<bool>>(CzyUtworzycRozrachunekDlaKontrahentaProperty), ReadProperty<System.Nullable<long>>(IdKontrahentaProperty), ref wersjaRekordu, ReadProperty<byte>(MetodaRozchoduWalutyProperty), ReadProperty<string>(MetodaPlatnosciProperty), ReadProperty<System.Nullable<int>>(TypPlatnosciProperty), ReadProperty<System.Nullable<long>>(IdLokalizacjiHandlowejProperty), Ops.CurrentSession.UserIdInt);
@@ -313,6 +370,8 @@ namespace SELTENIX.ERP.Mag.BO
 			LoadProperty<byte[]>(WersjaRekorduProperty, DalBinary.Bytes(wersjaRekordu));
 			OnInserted(ctx);
 		}
+
+		partial void OnSaving(DAL.DaLinqDataContext ctx);
 
 		partial void OnInserted(DAL.DaLinqDataContext ctx);
 
@@ -329,6 +388,7 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Update(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			if (IsSelfDirty)
 			{
 				System.Data.Linq.Binary newWersjaRekordu = null;

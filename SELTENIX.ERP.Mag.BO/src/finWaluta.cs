@@ -99,14 +99,24 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
-				if (IsDeleted) { if (!IsNew) DataPortal_DeleteSelf(); }
-				else if (IsNew) DataPortal_Insert(); else DataPortal_Update();
+				if (IsNew) DataPortal_Insert(); else DataPortal_Update();
 				MarkOld();
 				return this;
 			}
 			if (!IsChild)
 				return base.Save();
 			return DataPortal.Update<finWaluta>(this);
+		}
+
+		/// <summary>
+		/// Usuwa aktualny obiekt finWaluta z bazy.
+		/// </summary>
+		public override void Delete()
+		{
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+				DataPortal_DeleteSelf();
+			else
+				DataPortal.Delete<finWaluta>(this);
 		}
 
 		/// <summary>
@@ -184,6 +194,50 @@ namespace SELTENIX.ERP.Mag.BO
 			return IdWaluty;
 		}
 
+		#region Exists
+
+		[Serializable]
+		public class ExistsCommand : CommandBase
+		{
+			public bool Exists;
+			public int Id;
+
+			public ExistsCommand(int id)
+			{
+				Id = id;
+			}
+
+			protected override void DataPortal_Execute()
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					Exists = ctx.finWalutas.Any(c => c.IdWaluty == Id);
+			}
+		}
+
+		/// <summary>
+		/// Czy obiekt finWaluta o podanym identyfikatorze jest w bazie.
+		/// </summary>
+		public static bool Exists(int id)
+		{
+			return DataPortal.Execute<ExistsCommand>(new ExistsCommand(id)).Exists;
+		}
+
+		#endregion
+
+		#region BusinessRules
+
+		protected override void AddBusinessRules()
+		{
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(SymbolProperty, 3));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NazwaProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(KrajProperty, 100));
+			OnAddBusinessRules();
+		}
+
+		partial void OnAddBusinessRules();
+
+		#endregion
+
 		#region DataPortal_xyz
 
 		protected override void DataPortal_Create()
@@ -229,6 +283,7 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Insert(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			System.Nullable<int> idwaluty = null;
 			System.Data.Linq.Binary wersjaRekordu = null;
 			ctx.addfinWaluta(ref idwaluty, ReadProperty<string>(SymbolProperty), ReadProperty<string>(NazwaProperty), ReadProperty<string>(KrajProperty), ref wersjaRekordu, ReadProperty<System.Nullable<decimal>>(PrzelicznikProperty), ReadProperty<bool>(CzyWalutaBazowaProperty), Ops.CurrentSession.UserIdInt);
@@ -236,6 +291,8 @@ namespace SELTENIX.ERP.Mag.BO
 			LoadProperty<byte[]>(WersjaRekorduProperty, DalBinary.Bytes(wersjaRekordu));
 			OnInserted(ctx);
 		}
+
+		partial void OnSaving(DAL.DaLinqDataContext ctx);
 
 		partial void OnInserted(DAL.DaLinqDataContext ctx);
 
@@ -252,6 +309,7 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Update(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			if (IsSelfDirty)
 			{
 				System.Data.Linq.Binary newWersjaRekordu = null;

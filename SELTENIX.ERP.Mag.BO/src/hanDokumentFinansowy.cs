@@ -99,14 +99,24 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
-				if (IsDeleted) { if (!IsNew) DataPortal_DeleteSelf(); }
-				else if (IsNew) DataPortal_Insert(); else DataPortal_Update();
+				if (IsNew) DataPortal_Insert(); else DataPortal_Update();
 				MarkOld();
 				return this;
 			}
 			if (!IsChild)
 				return base.Save();
 			return DataPortal.Update<hanDokumentFinansowy>(this);
+		}
+
+		/// <summary>
+		/// Usuwa aktualny obiekt hanDokumentFinansowy z bazy.
+		/// </summary>
+		public override void Delete()
+		{
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+				DataPortal_DeleteSelf();
+			else
+				DataPortal.Delete<hanDokumentFinansowy>(this);
 		}
 
 		/// <summary>
@@ -322,6 +332,55 @@ namespace SELTENIX.ERP.Mag.BO
 			return IdDokumentu;
 		}
 
+		#region Exists
+
+		[Serializable]
+		public class ExistsCommand : CommandBase
+		{
+			public bool Exists;
+			public long Id;
+
+			public ExistsCommand(long id)
+			{
+				Id = id;
+			}
+
+			protected override void DataPortal_Execute()
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					Exists = ctx.hanDokumentFinansowys.Any(c => c.IdDokumentu == Id);
+			}
+		}
+
+		/// <summary>
+		/// Czy obiekt hanDokumentFinansowy o podanym identyfikatorze jest w bazie.
+		/// </summary>
+		public static bool Exists(long id)
+		{
+			return DataPortal.Execute<ExistsCommand>(new ExistsCommand(id)).Exists;
+		}
+
+		#endregion
+
+		#region BusinessRules
+
+		protected override void AddBusinessRules()
+		{
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NumerProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NumerKontaPlatnikaProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NazwaBankuPlatnikaProperty, 100));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NumerWyciaguProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NipPlatnikaProperty, 20));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(KodPocztowyPlatnikaProperty, 10));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(WystawilProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(PrzyjalProperty, 50));
+			OnAddBusinessRules();
+		}
+
+		partial void OnAddBusinessRules();
+
+		#endregion
+
 		#region DataPortal_xyz
 
 		protected override void DataPortal_Create()
@@ -390,8 +449,45 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Insert(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
+			ctx.ObjectTrackingEnabled = true;
+			DAL.hanDokumentFinansowy row = new DAL.hanDokumentFinansowy();
+			row.IdPodmiotu = ReadProperty<System.Nullable<long>>(IdPodmiotuProperty);
+			row.IdTypuDokumentu = ReadProperty<System.Nullable<int>>(IdTypuDokumentuProperty);
+			row.DataWystawienia = ReadProperty<System.Nullable<System.DateTime>>(DataWystawieniaProperty);
+			row.StatusPotwierdzenia = ReadProperty<int>(StatusPotwierdzeniaProperty);
+			row.Numer = ReadProperty<string>(NumerProperty);
+			row.Wartosc = ReadProperty<System.Nullable<decimal>>(WartoscProperty);
+			row.NumerKontaPlatnika = ReadProperty<string>(NumerKontaPlatnikaProperty);
+			row.NazwaBankuPlatnika = ReadProperty<string>(NazwaBankuPlatnikaProperty);
+			row.NazwaPlatnika = ReadProperty<string>(NazwaPlatnikaProperty);
+			row.NumerWyciagu = ReadProperty<string>(NumerWyciaguProperty);
+			row.NipPlatnika = ReadProperty<string>(NipPlatnikaProperty);
+			row.UlicaLokalPlatnika = ReadProperty<string>(UlicaLokalPlatnikaProperty);
+			row.MiejscowoscPlatnika = ReadProperty<string>(MiejscowoscPlatnikaProperty);
+			row.KodPocztowyPlatnika = ReadProperty<string>(KodPocztowyPlatnikaProperty);
+			row.IdKasy = ReadProperty<System.Nullable<long>>(IdKasyProperty);
+			row.IdWaluty = ReadProperty<System.Nullable<int>>(IdWalutyProperty);
+			row.IdLokalizacji = ReadProperty<System.Nullable<long>>(IdLokalizacjiProperty);
+			row.IdDokumentuHandlowego = ReadProperty<System.Nullable<long>>(IdDokumentuHandlowegoProperty);
+			row.DataTransakcji = ReadProperty<System.Nullable<System.DateTime>>(DataTransakcjiProperty);
+			row.Wystawil = ReadProperty<string>(WystawilProperty);
+			row.Przyjal = ReadProperty<string>(PrzyjalProperty);
+			row.Uwagi = ReadProperty<string>(UwagiProperty);
+			row.WersjaRekordu = DalBinary.Bin(ReadProperty<byte[]>(WersjaRekorduProperty));
+			row.IdZamowienia = ReadProperty<System.Nullable<long>>(IdZamowieniaProperty);
+			row.IdRodzajuOperacji = ReadProperty<System.Nullable<int>>(IdRodzajuOperacjiProperty);
+			row.TypIdentVATPlatnika = ReadProperty<int>(TypIdentVATPlatnikaProperty);
+			row.KursWaluty = ReadProperty<System.Nullable<decimal>>(KursWalutyProperty);
+			row.WartoscBazowa = ReadProperty<System.Nullable<decimal>>(WartoscBazowaProperty);
+			row.NieTworzRozrachunku = ReadProperty<bool>(NieTworzRozrachunkuProperty);
+			ctx.hanDokumentFinansowys.InsertOnSubmit(row);
+			ctx.SubmitChanges();
+			LoadProperty<long>(IdDokumentuProperty, row.IdDokumentu);
 			OnInserted(ctx);
 		}
+
+		partial void OnSaving(DAL.DaLinqDataContext ctx);
 
 		partial void OnInserted(DAL.DaLinqDataContext ctx);
 
@@ -408,6 +504,44 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Update(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
+			if (IsSelfDirty)
+			{
+				ctx.ObjectTrackingEnabled = true;
+				DAL.hanDokumentFinansowy row = new DAL.hanDokumentFinansowy();
+				row.IdDokumentu = ReadProperty<long>(IdDokumentuProperty);
+				row.IdPodmiotu = ReadProperty<System.Nullable<long>>(IdPodmiotuProperty);
+				row.IdTypuDokumentu = ReadProperty<System.Nullable<int>>(IdTypuDokumentuProperty);
+				row.DataWystawienia = ReadProperty<System.Nullable<System.DateTime>>(DataWystawieniaProperty);
+				row.StatusPotwierdzenia = ReadProperty<int>(StatusPotwierdzeniaProperty);
+				row.Numer = ReadProperty<string>(NumerProperty);
+				row.Wartosc = ReadProperty<System.Nullable<decimal>>(WartoscProperty);
+				row.NumerKontaPlatnika = ReadProperty<string>(NumerKontaPlatnikaProperty);
+				row.NazwaBankuPlatnika = ReadProperty<string>(NazwaBankuPlatnikaProperty);
+				row.NazwaPlatnika = ReadProperty<string>(NazwaPlatnikaProperty);
+				row.NumerWyciagu = ReadProperty<string>(NumerWyciaguProperty);
+				row.NipPlatnika = ReadProperty<string>(NipPlatnikaProperty);
+				row.UlicaLokalPlatnika = ReadProperty<string>(UlicaLokalPlatnikaProperty);
+				row.MiejscowoscPlatnika = ReadProperty<string>(MiejscowoscPlatnikaProperty);
+				row.KodPocztowyPlatnika = ReadProperty<string>(KodPocztowyPlatnikaProperty);
+				row.IdKasy = ReadProperty<System.Nullable<long>>(IdKasyProperty);
+				row.IdWaluty = ReadProperty<System.Nullable<int>>(IdWalutyProperty);
+				row.IdLokalizacji = ReadProperty<System.Nullable<long>>(IdLokalizacjiProperty);
+				row.IdDokumentuHandlowego = ReadProperty<System.Nullable<long>>(IdDokumentuHandlowegoProperty);
+				row.DataTransakcji = ReadProperty<System.Nullable<System.DateTime>>(DataTransakcjiProperty);
+				row.Wystawil = ReadProperty<string>(WystawilProperty);
+				row.Przyjal = ReadProperty<string>(PrzyjalProperty);
+				row.Uwagi = ReadProperty<string>(UwagiProperty);
+				row.WersjaRekordu = DalBinary.Bin(ReadProperty<byte[]>(WersjaRekorduProperty));
+				row.IdZamowienia = ReadProperty<System.Nullable<long>>(IdZamowieniaProperty);
+				row.IdRodzajuOperacji = ReadProperty<System.Nullable<int>>(IdRodzajuOperacjiProperty);
+				row.TypIdentVATPlatnika = ReadProperty<int>(TypIdentVATPlatnikaProperty);
+				row.KursWaluty = ReadProperty<System.Nullable<decimal>>(KursWalutyProperty);
+				row.WartoscBazowa = ReadProperty<System.Nullable<decimal>>(WartoscBazowaProperty);
+				row.NieTworzRozrachunku = ReadProperty<bool>(NieTworzRozrachunkuProperty);
+				ctx.hanDokumentFinansowys.Attach(row, true);
+				ctx.SubmitChanges();
+			}
 			OnUpdated(ctx);
 		}
 
@@ -426,6 +560,41 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void DeleteSelf(DAL.DaLinqDataContext ctx)
 		{
+			ctx.ObjectTrackingEnabled = true;
+			DAL.hanDokumentFinansowy row = new DAL.hanDokumentFinansowy();
+			row.IdDokumentu = ReadProperty<long>(IdDokumentuProperty);
+			row.IdPodmiotu = ReadProperty<System.Nullable<long>>(IdPodmiotuProperty);
+			row.IdTypuDokumentu = ReadProperty<System.Nullable<int>>(IdTypuDokumentuProperty);
+			row.DataWystawienia = ReadProperty<System.Nullable<System.DateTime>>(DataWystawieniaProperty);
+			row.StatusPotwierdzenia = ReadProperty<int>(StatusPotwierdzeniaProperty);
+			row.Numer = ReadProperty<string>(NumerProperty);
+			row.Wartosc = ReadProperty<System.Nullable<decimal>>(WartoscProperty);
+			row.NumerKontaPlatnika = ReadProperty<string>(NumerKontaPlatnikaProperty);
+			row.NazwaBankuPlatnika = ReadProperty<string>(NazwaBankuPlatnikaProperty);
+			row.NazwaPlatnika = ReadProperty<string>(NazwaPlatnikaProperty);
+			row.NumerWyciagu = ReadProperty<string>(NumerWyciaguProperty);
+			row.NipPlatnika = ReadProperty<string>(NipPlatnikaProperty);
+			row.UlicaLokalPlatnika = ReadProperty<string>(UlicaLokalPlatnikaProperty);
+			row.MiejscowoscPlatnika = ReadProperty<string>(MiejscowoscPlatnikaProperty);
+			row.KodPocztowyPlatnika = ReadProperty<string>(KodPocztowyPlatnikaProperty);
+			row.IdKasy = ReadProperty<System.Nullable<long>>(IdKasyProperty);
+			row.IdWaluty = ReadProperty<System.Nullable<int>>(IdWalutyProperty);
+			row.IdLokalizacji = ReadProperty<System.Nullable<long>>(IdLokalizacjiProperty);
+			row.IdDokumentuHandlowego = ReadProperty<System.Nullable<long>>(IdDokumentuHandlowegoProperty);
+			row.DataTransakcji = ReadProperty<System.Nullable<System.DateTime>>(DataTransakcjiProperty);
+			row.Wystawil = ReadProperty<string>(WystawilProperty);
+			row.Przyjal = ReadProperty<string>(PrzyjalProperty);
+			row.Uwagi = ReadProperty<string>(UwagiProperty);
+			row.WersjaRekordu = DalBinary.Bin(ReadProperty<byte[]>(WersjaRekorduProperty));
+			row.IdZamowienia = ReadProperty<System.Nullable<long>>(IdZamowieniaProperty);
+			row.IdRodzajuOperacji = ReadProperty<System.Nullable<int>>(IdRodzajuOperacjiProperty);
+			row.TypIdentVATPlatnika = ReadProperty<int>(TypIdentVATPlatnikaProperty);
+			row.KursWaluty = ReadProperty<System.Nullable<decimal>>(KursWalutyProperty);
+			row.WartoscBazowa = ReadProperty<System.Nullable<decimal>>(WartoscBazowaProperty);
+			row.NieTworzRozrachunku = ReadProperty<bool>(NieTworzRozrachunkuProperty);
+			ctx.hanDokumentFinansowys.Attach(row);
+			ctx.hanDokumentFinansowys.DeleteOnSubmit(row);
+			ctx.SubmitChanges();
 		}
 
 		private void DataPortal_Delete(hanDokumentFinansowy item)

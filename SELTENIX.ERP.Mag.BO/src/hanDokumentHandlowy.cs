@@ -99,14 +99,24 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
-				if (IsDeleted) { if (!IsNew) DataPortal_DeleteSelf(); }
-				else if (IsNew) DataPortal_Insert(); else DataPortal_Update();
+				if (IsNew) DataPortal_Insert(); else DataPortal_Update();
 				MarkOld();
 				return this;
 			}
 			if (!IsChild)
 				return base.Save();
 			return DataPortal.Update<hanDokumentHandlowy>(this);
+		}
+
+		/// <summary>
+		/// Usuwa aktualny obiekt hanDokumentHandlowy z bazy.
+		/// </summary>
+		public override void Delete()
+		{
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+				DataPortal_DeleteSelf();
+			else
+				DataPortal.Delete<hanDokumentHandlowy>(this);
 		}
 
 		/// <summary>
@@ -640,6 +650,64 @@ namespace SELTENIX.ERP.Mag.BO
 			return IdDokumentu;
 		}
 
+		#region Exists
+
+		[Serializable]
+		public class ExistsCommand : CommandBase
+		{
+			public bool Exists;
+			public long Id;
+
+			public ExistsCommand(long id)
+			{
+				Id = id;
+			}
+
+			protected override void DataPortal_Execute()
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					Exists = ctx.hanDokumentHandlowys.Any(c => c.IdDokumentu == Id);
+			}
+		}
+
+		/// <summary>
+		/// Czy obiekt hanDokumentHandlowy o podanym identyfikatorze jest w bazie.
+		/// </summary>
+		public static bool Exists(long id)
+		{
+			return DataPortal.Execute<ExistsCommand>(new ExistsCommand(id)).Exists;
+		}
+
+		#endregion
+
+		#region BusinessRules
+
+		protected override void AddBusinessRules()
+		{
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NumerProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NumerObcyProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NipKontrahentaProperty, 20));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(RegonKontrahentaProperty, 20));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(KodPocztowyKontrahentaProperty, 10));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NipPlatnikaProperty, 20));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(RegonPlatnikaProperty, 20));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(KodPocztowyPlatnikaProperty, 10));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(KodPocztowyOdbiorcyProperty, 10));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(InnyOpisProperty, 200));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(MiejsceWystawieniaProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(WystawilProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(DokumentTozsamosciPlatnikaProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(PanstwoPlatnikaProperty, 100));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(DokTozsamosciPlatnikaWydanyPrzezProperty, 100));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NipOdbiorcyProperty, 20));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(KodPromocjiProperty, 120));
+			OnAddBusinessRules();
+		}
+
+		partial void OnAddBusinessRules();
+
+		#endregion
+
 		#region DataPortal_xyz
 
 		protected override void DataPortal_Create()
@@ -761,8 +829,98 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Insert(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
+			ctx.ObjectTrackingEnabled = true;
+			DAL.hanDokumentHandlowy row = new DAL.hanDokumentHandlowy();
+			row.IdKontrahenta = ReadProperty<long>(IdKontrahentaProperty);
+			row.IdPlatnika = ReadProperty<long>(IdPlatnikaProperty);
+			row.IdOdbiorcy = ReadProperty<System.Nullable<long>>(IdOdbiorcyProperty);
+			row.IdTypuDokumentu = ReadProperty<System.Nullable<int>>(IdTypuDokumentuProperty);
+			row.SposobWyliczaniaDokumentu = ReadProperty<byte>(SposobWyliczaniaDokumentuProperty);
+			row.DataWystawienia = ReadProperty<System.Nullable<System.DateTime>>(DataWystawieniaProperty);
+			row.DataSprzedazy = ReadProperty<System.Nullable<System.DateTime>>(DataSprzedazyProperty);
+			row.Numer = ReadProperty<string>(NumerProperty);
+			row.NumerObcy = ReadProperty<string>(NumerObcyProperty);
+			row.WartoscNetto = ReadProperty<System.Nullable<decimal>>(WartoscNettoProperty);
+			row.WartoscBrutto = ReadProperty<System.Nullable<decimal>>(WartoscBruttoProperty);
+			row.Narzut = ReadProperty<System.Nullable<decimal>>(NarzutProperty);
+			row.Rabat = ReadProperty<System.Nullable<decimal>>(RabatProperty);
+			row.IdDokOryginalnego = ReadProperty<System.Nullable<long>>(IdDokOryginalnegoProperty);
+			row.IdDokKorygowanego = ReadProperty<System.Nullable<long>>(IdDokKorygowanegoProperty);
+			row.NazwaKontrahenta = ReadProperty<string>(NazwaKontrahentaProperty);
+			row.NipKontrahenta = ReadProperty<string>(NipKontrahentaProperty);
+			row.RegonKontrahenta = ReadProperty<string>(RegonKontrahentaProperty);
+			row.UlicaLokalKontrahenta = ReadProperty<string>(UlicaLokalKontrahentaProperty);
+			row.MiejscowoscKontrahenta = ReadProperty<string>(MiejscowoscKontrahentaProperty);
+			row.KodPocztowyKontrahenta = ReadProperty<string>(KodPocztowyKontrahentaProperty);
+			row.NazwaPlatnika = ReadProperty<string>(NazwaPlatnikaProperty);
+			row.NipPlatnika = ReadProperty<string>(NipPlatnikaProperty);
+			row.RegonPlatnika = ReadProperty<string>(RegonPlatnikaProperty);
+			row.UlicaLokalPlatnika = ReadProperty<string>(UlicaLokalPlatnikaProperty);
+			row.MiejscowoscPlatnika = ReadProperty<string>(MiejscowoscPlatnikaProperty);
+			row.KodPocztowyPlatnika = ReadProperty<string>(KodPocztowyPlatnikaProperty);
+			row.NazwaOdbiorcy = ReadProperty<string>(NazwaOdbiorcyProperty);
+			row.UlicaLokalOdbiorcy = ReadProperty<string>(UlicaLokalOdbiorcyProperty);
+			row.MiejscowoscOdbiorcy = ReadProperty<string>(MiejscowoscOdbiorcyProperty);
+			row.KodPocztowyOdbiorcy = ReadProperty<string>(KodPocztowyOdbiorcyProperty);
+			row.IdWaluty = ReadProperty<System.Nullable<int>>(IdWalutyProperty);
+			row.IdLokalizacjiSprzedazy = ReadProperty<System.Nullable<long>>(IdLokalizacjiSprzedazyProperty);
+			row.IdLokalizacjiMagazynu = ReadProperty<System.Nullable<long>>(IdLokalizacjiMagazynuProperty);
+			row.Gotowka = ReadProperty<System.Nullable<decimal>>(GotowkaProperty);
+			row.IdKasyGotowkowej = ReadProperty<System.Nullable<long>>(IdKasyGotowkowejProperty);
+			row.Karta = ReadProperty<System.Nullable<decimal>>(KartaProperty);
+			row.IdKasyKarty = ReadProperty<System.Nullable<long>>(IdKasyKartyProperty);
+			row.InnyOpis = ReadProperty<string>(InnyOpisProperty);
+			row.Inny = ReadProperty<System.Nullable<decimal>>(InnyProperty);
+			row.IdKasyInny = ReadProperty<System.Nullable<long>>(IdKasyInnyProperty);
+			row.Pozostalo = ReadProperty<System.Nullable<decimal>>(PozostaloProperty);
+			row.TerminPlatnosci = ReadProperty<System.Nullable<System.DateTime>>(TerminPlatnosciProperty);
+			row.MiejsceWystawienia = ReadProperty<string>(MiejsceWystawieniaProperty);
+			row.Wystawil = ReadProperty<string>(WystawilProperty);
+			row.DataTransakcji = ReadProperty<System.Nullable<System.DateTime>>(DataTransakcjiProperty);
+			row.Uwagi = ReadProperty<string>(UwagiProperty);
+			row.WersjaRekordu = DalBinary.Bin(ReadProperty<byte[]>(WersjaRekorduProperty));
+			row.DataOtrzymania = ReadProperty<System.Nullable<System.DateTime>>(DataOtrzymaniaProperty);
+			row.F = ReadProperty<bool>(FProperty);
+			row.IdFakturyDoParagonu = ReadProperty<System.Nullable<long>>(IdFakturyDoParagonuProperty);
+			row.IdZamowienia = ReadProperty<System.Nullable<long>>(IdZamowieniaProperty);
+			row.IdPrzyczynyKorekty = ReadProperty<System.Nullable<int>>(IdPrzyczynyKorektyProperty);
+			row.IdRachunkuBankowego = ReadProperty<System.Nullable<long>>(IdRachunkuBankowegoProperty);
+			row.TypIdentVATKontrahenta = ReadProperty<int>(TypIdentVATKontrahentaProperty);
+			row.TypIdentVATPlatnika = ReadProperty<int>(TypIdentVATPlatnikaProperty);
+			row.KursDoDochodowego = ReadProperty<System.Nullable<decimal>>(KursDoDochodowegoProperty);
+			row.KursDoVAT = ReadProperty<System.Nullable<decimal>>(KursDoVATProperty);
+			row.WartoscNettoBazowa = ReadProperty<System.Nullable<decimal>>(WartoscNettoBazowaProperty);
+			row.WartoscBruttoBazowa = ReadProperty<System.Nullable<decimal>>(WartoscBruttoBazowaProperty);
+			row.CzyTaxFree = ReadProperty<bool>(CzyTaxFreeProperty);
+			row.DokumentTozsamosciPlatnika = ReadProperty<string>(DokumentTozsamosciPlatnikaProperty);
+			row.PanstwoPlatnika = ReadProperty<string>(PanstwoPlatnikaProperty);
+			row.DoZaplaty = ReadProperty<System.Nullable<decimal>>(DoZaplatyProperty);
+			row.DoZaplatyBazowa = ReadProperty<System.Nullable<decimal>>(DoZaplatyBazowaProperty);
+			row.DokTozsamosciPlatnikaWydanyPrzez = ReadProperty<string>(DokTozsamosciPlatnikaWydanyPrzezProperty);
+			row.DokTozsamosciPlatnikaWydanyDnia = ReadProperty<System.Nullable<System.DateTime>>(DokTozsamosciPlatnikaWydanyDniaProperty);
+			row.NipOdbiorcy = ReadProperty<string>(NipOdbiorcyProperty);
+			row.IdKursu = ReadProperty<System.Nullable<long>>(IdKursuProperty);
+			row.IdKursuVAT = ReadProperty<System.Nullable<long>>(IdKursuVATProperty);
+			row.TypIdentVATOdbiorcy = ReadProperty<int>(TypIdentVATOdbiorcyProperty);
+			row.IdTypuMarza = ReadProperty<System.Nullable<int>>(IdTypuMarzaProperty);
+			row.WagaBrutto = ReadProperty<System.Nullable<decimal>>(WagaBruttoProperty);
+			row.CzyTrojstronnyUE = ReadProperty<bool>(CzyTrojstronnyUEProperty);
+			row.CzyPotwierdzonyUE = ReadProperty<bool>(CzyPotwierdzonyUEProperty);
+			row.CzyWplywaNaFinanse = ReadProperty<bool>(CzyWplywaNaFinanseProperty);
+			row.IdOpiekuna = ReadProperty<System.Nullable<long>>(IdOpiekunaProperty);
+			row.CzyBezDokumentuMagazynowego = ReadProperty<bool>(CzyBezDokumentuMagazynowegoProperty);
+			row.StatusFiskalizacji = ReadProperty<byte>(StatusFiskalizacjiProperty);
+			row.KodPromocji = ReadProperty<string>(KodPromocjiProperty);
+			row.OdbiorcaInnyNizKontrahent = ReadProperty<bool>(OdbiorcaInnyNizKontrahentProperty);
+			row.PlatnikInnyNizKontrahent = ReadProperty<bool>(PlatnikInnyNizKontrahentProperty);
+			ctx.hanDokumentHandlowys.InsertOnSubmit(row);
+			ctx.SubmitChanges();
+			LoadProperty<long>(IdDokumentuProperty, row.IdDokumentu);
 			OnInserted(ctx);
 		}
+
+		partial void OnSaving(DAL.DaLinqDataContext ctx);
 
 		partial void OnInserted(DAL.DaLinqDataContext ctx);
 
@@ -779,6 +937,97 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Update(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
+			if (IsSelfDirty)
+			{
+				ctx.ObjectTrackingEnabled = true;
+				DAL.hanDokumentHandlowy row = new DAL.hanDokumentHandlowy();
+				row.IdDokumentu = ReadProperty<long>(IdDokumentuProperty);
+				row.IdKontrahenta = ReadProperty<long>(IdKontrahentaProperty);
+				row.IdPlatnika = ReadProperty<long>(IdPlatnikaProperty);
+				row.IdOdbiorcy = ReadProperty<System.Nullable<long>>(IdOdbiorcyProperty);
+				row.IdTypuDokumentu = ReadProperty<System.Nullable<int>>(IdTypuDokumentuProperty);
+				row.SposobWyliczaniaDokumentu = ReadProperty<byte>(SposobWyliczaniaDokumentuProperty);
+				row.DataWystawienia = ReadProperty<System.Nullable<System.DateTime>>(DataWystawieniaProperty);
+				row.DataSprzedazy = ReadProperty<System.Nullable<System.DateTime>>(DataSprzedazyProperty);
+				row.Numer = ReadProperty<string>(NumerProperty);
+				row.NumerObcy = ReadProperty<string>(NumerObcyProperty);
+				row.WartoscNetto = ReadProperty<System.Nullable<decimal>>(WartoscNettoProperty);
+				row.WartoscBrutto = ReadProperty<System.Nullable<decimal>>(WartoscBruttoProperty);
+				row.Narzut = ReadProperty<System.Nullable<decimal>>(NarzutProperty);
+				row.Rabat = ReadProperty<System.Nullable<decimal>>(RabatProperty);
+				row.IdDokOryginalnego = ReadProperty<System.Nullable<long>>(IdDokOryginalnegoProperty);
+				row.IdDokKorygowanego = ReadProperty<System.Nullable<long>>(IdDokKorygowanegoProperty);
+				row.NazwaKontrahenta = ReadProperty<string>(NazwaKontrahentaProperty);
+				row.NipKontrahenta = ReadProperty<string>(NipKontrahentaProperty);
+				row.RegonKontrahenta = ReadProperty<string>(RegonKontrahentaProperty);
+				row.UlicaLokalKontrahenta = ReadProperty<string>(UlicaLokalKontrahentaProperty);
+				row.MiejscowoscKontrahenta = ReadProperty<string>(MiejscowoscKontrahentaProperty);
+				row.KodPocztowyKontrahenta = ReadProperty<string>(KodPocztowyKontrahentaProperty);
+				row.NazwaPlatnika = ReadProperty<string>(NazwaPlatnikaProperty);
+				row.NipPlatnika = ReadProperty<string>(NipPlatnikaProperty);
+				row.RegonPlatnika = ReadProperty<string>(RegonPlatnikaProperty);
+				row.UlicaLokalPlatnika = ReadProperty<string>(UlicaLokalPlatnikaProperty);
+				row.MiejscowoscPlatnika = ReadProperty<string>(MiejscowoscPlatnikaProperty);
+				row.KodPocztowyPlatnika = ReadProperty<string>(KodPocztowyPlatnikaProperty);
+				row.NazwaOdbiorcy = ReadProperty<string>(NazwaOdbiorcyProperty);
+				row.UlicaLokalOdbiorcy = ReadProperty<string>(UlicaLokalOdbiorcyProperty);
+				row.MiejscowoscOdbiorcy = ReadProperty<string>(MiejscowoscOdbiorcyProperty);
+				row.KodPocztowyOdbiorcy = ReadProperty<string>(KodPocztowyOdbiorcyProperty);
+				row.IdWaluty = ReadProperty<System.Nullable<int>>(IdWalutyProperty);
+				row.IdLokalizacjiSprzedazy = ReadProperty<System.Nullable<long>>(IdLokalizacjiSprzedazyProperty);
+				row.IdLokalizacjiMagazynu = ReadProperty<System.Nullable<long>>(IdLokalizacjiMagazynuProperty);
+				row.Gotowka = ReadProperty<System.Nullable<decimal>>(GotowkaProperty);
+				row.IdKasyGotowkowej = ReadProperty<System.Nullable<long>>(IdKasyGotowkowejProperty);
+				row.Karta = ReadProperty<System.Nullable<decimal>>(KartaProperty);
+				row.IdKasyKarty = ReadProperty<System.Nullable<long>>(IdKasyKartyProperty);
+				row.InnyOpis = ReadProperty<string>(InnyOpisProperty);
+				row.Inny = ReadProperty<System.Nullable<decimal>>(InnyProperty);
+				row.IdKasyInny = ReadProperty<System.Nullable<long>>(IdKasyInnyProperty);
+				row.Pozostalo = ReadProperty<System.Nullable<decimal>>(PozostaloProperty);
+				row.TerminPlatnosci = ReadProperty<System.Nullable<System.DateTime>>(TerminPlatnosciProperty);
+				row.MiejsceWystawienia = ReadProperty<string>(MiejsceWystawieniaProperty);
+				row.Wystawil = ReadProperty<string>(WystawilProperty);
+				row.DataTransakcji = ReadProperty<System.Nullable<System.DateTime>>(DataTransakcjiProperty);
+				row.Uwagi = ReadProperty<string>(UwagiProperty);
+				row.WersjaRekordu = DalBinary.Bin(ReadProperty<byte[]>(WersjaRekorduProperty));
+				row.DataOtrzymania = ReadProperty<System.Nullable<System.DateTime>>(DataOtrzymaniaProperty);
+				row.F = ReadProperty<bool>(FProperty);
+				row.IdFakturyDoParagonu = ReadProperty<System.Nullable<long>>(IdFakturyDoParagonuProperty);
+				row.IdZamowienia = ReadProperty<System.Nullable<long>>(IdZamowieniaProperty);
+				row.IdPrzyczynyKorekty = ReadProperty<System.Nullable<int>>(IdPrzyczynyKorektyProperty);
+				row.IdRachunkuBankowego = ReadProperty<System.Nullable<long>>(IdRachunkuBankowegoProperty);
+				row.TypIdentVATKontrahenta = ReadProperty<int>(TypIdentVATKontrahentaProperty);
+				row.TypIdentVATPlatnika = ReadProperty<int>(TypIdentVATPlatnikaProperty);
+				row.KursDoDochodowego = ReadProperty<System.Nullable<decimal>>(KursDoDochodowegoProperty);
+				row.KursDoVAT = ReadProperty<System.Nullable<decimal>>(KursDoVATProperty);
+				row.WartoscNettoBazowa = ReadProperty<System.Nullable<decimal>>(WartoscNettoBazowaProperty);
+				row.WartoscBruttoBazowa = ReadProperty<System.Nullable<decimal>>(WartoscBruttoBazowaProperty);
+				row.CzyTaxFree = ReadProperty<bool>(CzyTaxFreeProperty);
+				row.DokumentTozsamosciPlatnika = ReadProperty<string>(DokumentTozsamosciPlatnikaProperty);
+				row.PanstwoPlatnika = ReadProperty<string>(PanstwoPlatnikaProperty);
+				row.DoZaplaty = ReadProperty<System.Nullable<decimal>>(DoZaplatyProperty);
+				row.DoZaplatyBazowa = ReadProperty<System.Nullable<decimal>>(DoZaplatyBazowaProperty);
+				row.DokTozsamosciPlatnikaWydanyPrzez = ReadProperty<string>(DokTozsamosciPlatnikaWydanyPrzezProperty);
+				row.DokTozsamosciPlatnikaWydanyDnia = ReadProperty<System.Nullable<System.DateTime>>(DokTozsamosciPlatnikaWydanyDniaProperty);
+				row.NipOdbiorcy = ReadProperty<string>(NipOdbiorcyProperty);
+				row.IdKursu = ReadProperty<System.Nullable<long>>(IdKursuProperty);
+				row.IdKursuVAT = ReadProperty<System.Nullable<long>>(IdKursuVATProperty);
+				row.TypIdentVATOdbiorcy = ReadProperty<int>(TypIdentVATOdbiorcyProperty);
+				row.IdTypuMarza = ReadProperty<System.Nullable<int>>(IdTypuMarzaProperty);
+				row.WagaBrutto = ReadProperty<System.Nullable<decimal>>(WagaBruttoProperty);
+				row.CzyTrojstronnyUE = ReadProperty<bool>(CzyTrojstronnyUEProperty);
+				row.CzyPotwierdzonyUE = ReadProperty<bool>(CzyPotwierdzonyUEProperty);
+				row.CzyWplywaNaFinanse = ReadProperty<bool>(CzyWplywaNaFinanseProperty);
+				row.IdOpiekuna = ReadProperty<System.Nullable<long>>(IdOpiekunaProperty);
+				row.CzyBezDokumentuMagazynowego = ReadProperty<bool>(CzyBezDokumentuMagazynowegoProperty);
+				row.StatusFiskalizacji = ReadProperty<byte>(StatusFiskalizacjiProperty);
+				row.KodPromocji = ReadProperty<string>(KodPromocjiProperty);
+				row.OdbiorcaInnyNizKontrahent = ReadProperty<bool>(OdbiorcaInnyNizKontrahentProperty);
+				row.PlatnikInnyNizKontrahent = ReadProperty<bool>(PlatnikInnyNizKontrahentProperty);
+				ctx.hanDokumentHandlowys.Attach(row, true);
+				ctx.SubmitChanges();
+			}
 			OnUpdated(ctx);
 		}
 
@@ -797,6 +1046,94 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void DeleteSelf(DAL.DaLinqDataContext ctx)
 		{
+			ctx.ObjectTrackingEnabled = true;
+			DAL.hanDokumentHandlowy row = new DAL.hanDokumentHandlowy();
+			row.IdDokumentu = ReadProperty<long>(IdDokumentuProperty);
+			row.IdKontrahenta = ReadProperty<long>(IdKontrahentaProperty);
+			row.IdPlatnika = ReadProperty<long>(IdPlatnikaProperty);
+			row.IdOdbiorcy = ReadProperty<System.Nullable<long>>(IdOdbiorcyProperty);
+			row.IdTypuDokumentu = ReadProperty<System.Nullable<int>>(IdTypuDokumentuProperty);
+			row.SposobWyliczaniaDokumentu = ReadProperty<byte>(SposobWyliczaniaDokumentuProperty);
+			row.DataWystawienia = ReadProperty<System.Nullable<System.DateTime>>(DataWystawieniaProperty);
+			row.DataSprzedazy = ReadProperty<System.Nullable<System.DateTime>>(DataSprzedazyProperty);
+			row.Numer = ReadProperty<string>(NumerProperty);
+			row.NumerObcy = ReadProperty<string>(NumerObcyProperty);
+			row.WartoscNetto = ReadProperty<System.Nullable<decimal>>(WartoscNettoProperty);
+			row.WartoscBrutto = ReadProperty<System.Nullable<decimal>>(WartoscBruttoProperty);
+			row.Narzut = ReadProperty<System.Nullable<decimal>>(NarzutProperty);
+			row.Rabat = ReadProperty<System.Nullable<decimal>>(RabatProperty);
+			row.IdDokOryginalnego = ReadProperty<System.Nullable<long>>(IdDokOryginalnegoProperty);
+			row.IdDokKorygowanego = ReadProperty<System.Nullable<long>>(IdDokKorygowanegoProperty);
+			row.NazwaKontrahenta = ReadProperty<string>(NazwaKontrahentaProperty);
+			row.NipKontrahenta = ReadProperty<string>(NipKontrahentaProperty);
+			row.RegonKontrahenta = ReadProperty<string>(RegonKontrahentaProperty);
+			row.UlicaLokalKontrahenta = ReadProperty<string>(UlicaLokalKontrahentaProperty);
+			row.MiejscowoscKontrahenta = ReadProperty<string>(MiejscowoscKontrahentaProperty);
+			row.KodPocztowyKontrahenta = ReadProperty<string>(KodPocztowyKontrahentaProperty);
+			row.NazwaPlatnika = ReadProperty<string>(NazwaPlatnikaProperty);
+			row.NipPlatnika = ReadProperty<string>(NipPlatnikaProperty);
+			row.RegonPlatnika = ReadProperty<string>(RegonPlatnikaProperty);
+			row.UlicaLokalPlatnika = ReadProperty<string>(UlicaLokalPlatnikaProperty);
+			row.MiejscowoscPlatnika = ReadProperty<string>(MiejscowoscPlatnikaProperty);
+			row.KodPocztowyPlatnika = ReadProperty<string>(KodPocztowyPlatnikaProperty);
+			row.NazwaOdbiorcy = ReadProperty<string>(NazwaOdbiorcyProperty);
+			row.UlicaLokalOdbiorcy = ReadProperty<string>(UlicaLokalOdbiorcyProperty);
+			row.MiejscowoscOdbiorcy = ReadProperty<string>(MiejscowoscOdbiorcyProperty);
+			row.KodPocztowyOdbiorcy = ReadProperty<string>(KodPocztowyOdbiorcyProperty);
+			row.IdWaluty = ReadProperty<System.Nullable<int>>(IdWalutyProperty);
+			row.IdLokalizacjiSprzedazy = ReadProperty<System.Nullable<long>>(IdLokalizacjiSprzedazyProperty);
+			row.IdLokalizacjiMagazynu = ReadProperty<System.Nullable<long>>(IdLokalizacjiMagazynuProperty);
+			row.Gotowka = ReadProperty<System.Nullable<decimal>>(GotowkaProperty);
+			row.IdKasyGotowkowej = ReadProperty<System.Nullable<long>>(IdKasyGotowkowejProperty);
+			row.Karta = ReadProperty<System.Nullable<decimal>>(KartaProperty);
+			row.IdKasyKarty = ReadProperty<System.Nullable<long>>(IdKasyKartyProperty);
+			row.InnyOpis = ReadProperty<string>(InnyOpisProperty);
+			row.Inny = ReadProperty<System.Nullable<decimal>>(InnyProperty);
+			row.IdKasyInny = ReadProperty<System.Nullable<long>>(IdKasyInnyProperty);
+			row.Pozostalo = ReadProperty<System.Nullable<decimal>>(PozostaloProperty);
+			row.TerminPlatnosci = ReadProperty<System.Nullable<System.DateTime>>(TerminPlatnosciProperty);
+			row.MiejsceWystawienia = ReadProperty<string>(MiejsceWystawieniaProperty);
+			row.Wystawil = ReadProperty<string>(WystawilProperty);
+			row.DataTransakcji = ReadProperty<System.Nullable<System.DateTime>>(DataTransakcjiProperty);
+			row.Uwagi = ReadProperty<string>(UwagiProperty);
+			row.WersjaRekordu = DalBinary.Bin(ReadProperty<byte[]>(WersjaRekorduProperty));
+			row.DataOtrzymania = ReadProperty<System.Nullable<System.DateTime>>(DataOtrzymaniaProperty);
+			row.F = ReadProperty<bool>(FProperty);
+			row.IdFakturyDoParagonu = ReadProperty<System.Nullable<long>>(IdFakturyDoParagonuProperty);
+			row.IdZamowienia = ReadProperty<System.Nullable<long>>(IdZamowieniaProperty);
+			row.IdPrzyczynyKorekty = ReadProperty<System.Nullable<int>>(IdPrzyczynyKorektyProperty);
+			row.IdRachunkuBankowego = ReadProperty<System.Nullable<long>>(IdRachunkuBankowegoProperty);
+			row.TypIdentVATKontrahenta = ReadProperty<int>(TypIdentVATKontrahentaProperty);
+			row.TypIdentVATPlatnika = ReadProperty<int>(TypIdentVATPlatnikaProperty);
+			row.KursDoDochodowego = ReadProperty<System.Nullable<decimal>>(KursDoDochodowegoProperty);
+			row.KursDoVAT = ReadProperty<System.Nullable<decimal>>(KursDoVATProperty);
+			row.WartoscNettoBazowa = ReadProperty<System.Nullable<decimal>>(WartoscNettoBazowaProperty);
+			row.WartoscBruttoBazowa = ReadProperty<System.Nullable<decimal>>(WartoscBruttoBazowaProperty);
+			row.CzyTaxFree = ReadProperty<bool>(CzyTaxFreeProperty);
+			row.DokumentTozsamosciPlatnika = ReadProperty<string>(DokumentTozsamosciPlatnikaProperty);
+			row.PanstwoPlatnika = ReadProperty<string>(PanstwoPlatnikaProperty);
+			row.DoZaplaty = ReadProperty<System.Nullable<decimal>>(DoZaplatyProperty);
+			row.DoZaplatyBazowa = ReadProperty<System.Nullable<decimal>>(DoZaplatyBazowaProperty);
+			row.DokTozsamosciPlatnikaWydanyPrzez = ReadProperty<string>(DokTozsamosciPlatnikaWydanyPrzezProperty);
+			row.DokTozsamosciPlatnikaWydanyDnia = ReadProperty<System.Nullable<System.DateTime>>(DokTozsamosciPlatnikaWydanyDniaProperty);
+			row.NipOdbiorcy = ReadProperty<string>(NipOdbiorcyProperty);
+			row.IdKursu = ReadProperty<System.Nullable<long>>(IdKursuProperty);
+			row.IdKursuVAT = ReadProperty<System.Nullable<long>>(IdKursuVATProperty);
+			row.TypIdentVATOdbiorcy = ReadProperty<int>(TypIdentVATOdbiorcyProperty);
+			row.IdTypuMarza = ReadProperty<System.Nullable<int>>(IdTypuMarzaProperty);
+			row.WagaBrutto = ReadProperty<System.Nullable<decimal>>(WagaBruttoProperty);
+			row.CzyTrojstronnyUE = ReadProperty<bool>(CzyTrojstronnyUEProperty);
+			row.CzyPotwierdzonyUE = ReadProperty<bool>(CzyPotwierdzonyUEProperty);
+			row.CzyWplywaNaFinanse = ReadProperty<bool>(CzyWplywaNaFinanseProperty);
+			row.IdOpiekuna = ReadProperty<System.Nullable<long>>(IdOpiekunaProperty);
+			row.CzyBezDokumentuMagazynowego = ReadProperty<bool>(CzyBezDokumentuMagazynowegoProperty);
+			row.StatusFiskalizacji = ReadProperty<byte>(StatusFiskalizacjiProperty);
+			row.KodPromocji = ReadProperty<string>(KodPromocjiProperty);
+			row.OdbiorcaInnyNizKontrahent = ReadProperty<bool>(OdbiorcaInnyNizKontrahentProperty);
+			row.PlatnikInnyNizKontrahent = ReadProperty<bool>(PlatnikInnyNizKontrahentProperty);
+			ctx.hanDokumentHandlowys.Attach(row);
+			ctx.hanDokumentHandlowys.DeleteOnSubmit(row);
+			ctx.SubmitChanges();
 		}
 
 		private void DataPortal_Delete(hanDokumentHandlowy item)

@@ -99,14 +99,24 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
-				if (IsDeleted) { if (!IsNew) DataPortal_DeleteSelf(); }
-				else if (IsNew) DataPortal_Insert(); else DataPortal_Update();
+				if (IsNew) DataPortal_Insert(); else DataPortal_Update();
 				MarkOld();
 				return this;
 			}
 			if (!IsChild)
 				return base.Save();
 			return DataPortal.Update<hanPozycjaDokumentuHandlowego>(this);
+		}
+
+		/// <summary>
+		/// Usuwa aktualny obiekt hanPozycjaDokumentuHandlowego z bazy.
+		/// </summary>
+		public override void Delete()
+		{
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+				DataPortal_DeleteSelf();
+			else
+				DataPortal.Delete<hanPozycjaDokumentuHandlowego>(this);
 		}
 
 		/// <summary>
@@ -376,6 +386,52 @@ namespace SELTENIX.ERP.Mag.BO
 			return IdPozycji;
 		}
 
+		#region Exists
+
+		[Serializable]
+		public class ExistsCommand : CommandBase
+		{
+			public bool Exists;
+			public long Id;
+
+			public ExistsCommand(long id)
+			{
+				Id = id;
+			}
+
+			protected override void DataPortal_Execute()
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					Exists = ctx.hanPozycjaDokumentuHandlowegos.Any(c => c.IdPozycji == Id);
+			}
+		}
+
+		/// <summary>
+		/// Czy obiekt hanPozycjaDokumentuHandlowego o podanym identyfikatorze jest w bazie.
+		/// </summary>
+		public static bool Exists(long id)
+		{
+			return DataPortal.Execute<ExistsCommand>(new ExistsCommand(id)).Exists;
+		}
+
+		#endregion
+
+		#region BusinessRules
+
+		protected override void AddBusinessRules()
+		{
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NazwaProperty, 200));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(OpisProperty, 1000));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(IdSProperty, 40));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(IndeksProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(KodPromocjiProperty, 50));
+			OnAddBusinessRules();
+		}
+
+		partial void OnAddBusinessRules();
+
+		#endregion
+
 		#region DataPortal_xyz
 
 		protected override void DataPortal_Create()
@@ -453,11 +509,14 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Insert(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			System.Nullable<long> idpozycji = null;
 			ctx.addhanPozycjaDokumentuHandlowego(ref idpozycji, ReadProperty<long>(IdDokumentuProperty), ReadProperty<System.Nullable<long>>(IdTowaruProperty), ReadProperty<string>(NazwaProperty), ReadProperty<System.Nullable<byte>>(RodzajTowaruProperty), ReadProperty<string>(OpisProperty), ReadProperty<System.Nullable<decimal>>(CenaNettoProperty), ReadProperty<System.Nullable<decimal>>(CenaBruttoProperty), ReadProperty<System.Nullable<decimal>>(RabatProperty), ReadProperty<System.Nullable<decimal>>(RabatDokumentuProperty), ReadProperty<System.Nullable<decimal>>(CenaNettoPoRabacieProperty), ReadProperty<System.Nullable<decimal>>(CenaBruttoPoRabacieProperty), ReadProperty<System.Nullable<int>>(IdStawkiVatProperty), ReadProperty<System.Nullable<decimal>>(WartoscStawkiVatProperty), ReadProperty<System.Nullable<int>>(IdJednostkiMiaryProperty), ReadProperty<System.Nullable<decimal>>(IloscProperty), ReadProperty<System.Nullable<decimal>>(PrzelicznikProperty), ReadProperty<System.Nullable<decimal>>(IloscWJednostcePodstawowejProperty), ReadProperty<System.Nullable<long>>(IdPozOryginalnejProperty), ReadProperty<System.Nullable<long>>(IdPozKorygowanejProperty), ReadProperty<System.Nullable<long>>(IdPozOstatniejProperty), ReadProperty<System.Nullable<System.DateTime>>(DataProperty), ReadProperty<System.Nullable<int>>(LPProperty), ReadProperty<System.Nullable<long>>(IdLokalizacjiMagazynuProperty), ReadProperty<System.Nullable<long>>(IdPartiiProperty), ReadProperty<int>(IdMetodyWydawaniaTowaruProperty), ReadProperty<string>(IdSProperty), ReadProperty<System.Nullable<long>>(IdParagonuProperty), ReadProperty<System.Nullable<decimal>>(CenaBruttoZakupuProperty), ReadProperty<string>(IndeksProperty), ReadProperty<System.Nullable<decimal>>(WartoscNettoProperty), ReadProperty<System.Nullable<decimal>>(WartoscBruttoProperty), ReadProperty<System.Nullable<decimal>>(WartoscNettoBazowaProperty), ReadProperty<System.Nullable<decimal>>(WartoscBruttoBazowaProperty), ReadProperty<bool>(CzyPozycjaKosztowaProperty), ReadProperty<System.Nullable<int>>(IdFunduszuPromocjiProperty), ReadProperty<System.Nullable<decimal>>(WagaBruttoProperty), ReadProperty<System.Nullable<long>>(IdGrupyPozycjiProperty), ReadProperty<string>(KodPromocjiProperty), Ops.CurrentSession.UserIdInt);
 			LoadProperty<long>(IdPozycjiProperty, idpozycji.Value);
 			OnInserted(ctx);
 		}
+
+		partial void OnSaving(DAL.DaLinqDataContext ctx);
 
 		partial void OnInserted(DAL.DaLinqDataContext ctx);
 
@@ -474,6 +533,11 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Update(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
+			if (IsSelfDirty)
+			{
+				ctx.updatehanPozycjaDokumentuHandlowego(ReadProperty<long>(IdPozycjiProperty), ReadProperty<long>(IdDokumentuProperty), ReadProperty<System.Nullable<long>>(IdTowaruProperty), ReadProperty<string>(NazwaProperty), ReadProperty<System.Nullable<byte>>(RodzajTowaruProperty), ReadProperty<string>(OpisProperty), ReadProperty<System.Nullable<decimal>>(CenaNettoProperty), ReadProperty<System.Nullable<decimal>>(CenaBruttoProperty), ReadProperty<System.Nullable<decimal>>(RabatProperty), ReadProperty<System.Nullable<decimal>>(RabatDokumentuProperty), ReadProperty<System.Nullable<decimal>>(CenaNettoPoRabacieProperty), ReadProperty<System.Nullable<decimal>>(CenaBruttoPoRabacieProperty), ReadProperty<System.Nullable<int>>(IdStawkiVatProperty), ReadProperty<System.Nullable<decimal>>(WartoscStawkiVatProperty), ReadProperty<System.Nullable<int>>(IdJednostkiMiaryProperty), ReadProperty<System.Nullable<decimal>>(IloscProperty), ReadProperty<System.Nullable<decimal>>(PrzelicznikProperty), ReadProperty<System.Nullable<decimal>>(IloscWJednostcePodstawowejProperty), ReadProperty<System.Nullable<long>>(IdPozOryginalnejProperty), ReadProperty<System.Nullable<long>>(IdPozKorygowanejProperty), ReadProperty<System.Nullable<long>>(IdPozOstatniejProperty), ReadProperty<System.Nullable<System.DateTime>>(DataProperty), ReadProperty<System.Nullable<int>>(LPProperty), ReadProperty<System.Nullable<long>>(IdLokalizacjiMagazynuProperty), ReadProperty<System.Nullable<long>>(IdPartiiProperty), ReadProperty<int>(IdMetodyWydawaniaTowaruProperty), ReadProperty<string>(IdSProperty), ReadProperty<System.Nullable<long>>(IdParagonuProperty), ReadProperty<System.Nullable<decimal>>(CenaBruttoZakupuProperty), ReadProperty<string>(IndeksProperty), ReadProperty<System.Nullable<decimal>>(WartoscNettoProperty), ReadProperty<System.Nullable<decimal>>(WartoscBruttoProperty), ReadProperty<System.Nullable<decimal>>(WartoscNettoBazowaProperty), ReadProperty<System.Nullable<decimal>>(WartoscBruttoBazowaProperty), ReadProperty<bool>(CzyPozycjaKosztowaProperty), ReadProperty<System.Nullable<int>>(IdFunduszuPromocjiProperty), ReadProperty<System.Nullable<decimal>>(WagaBruttoProperty), ReadProperty<System.Nullable<long>>(IdGrupyPozycjiProperty), ReadProperty<string>(KodPromocjiProperty), Ops.CurrentSession.UserIdInt);
+			}
 			OnUpdated(ctx);
 		}
 

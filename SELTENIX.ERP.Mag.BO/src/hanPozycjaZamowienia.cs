@@ -99,14 +99,24 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
-				if (IsDeleted) { if (!IsNew) DataPortal_DeleteSelf(); }
-				else if (IsNew) DataPortal_Insert(); else DataPortal_Update();
+				if (IsNew) DataPortal_Insert(); else DataPortal_Update();
 				MarkOld();
 				return this;
 			}
 			if (!IsChild)
 				return base.Save();
 			return DataPortal.Update<hanPozycjaZamowienia>(this);
+		}
+
+		/// <summary>
+		/// Usuwa aktualny obiekt hanPozycjaZamowienia z bazy.
+		/// </summary>
+		public override void Delete()
+		{
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+				DataPortal_DeleteSelf();
+			else
+				DataPortal.Delete<hanPozycjaZamowienia>(this);
 		}
 
 		/// <summary>
@@ -316,6 +326,50 @@ namespace SELTENIX.ERP.Mag.BO
 			return IdPozycji;
 		}
 
+		#region Exists
+
+		[Serializable]
+		public class ExistsCommand : CommandBase
+		{
+			public bool Exists;
+			public long Id;
+
+			public ExistsCommand(long id)
+			{
+				Id = id;
+			}
+
+			protected override void DataPortal_Execute()
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					Exists = ctx.hanPozycjaZamowienias.Any(c => c.IdPozycji == Id);
+			}
+		}
+
+		/// <summary>
+		/// Czy obiekt hanPozycjaZamowienia o podanym identyfikatorze jest w bazie.
+		/// </summary>
+		public static bool Exists(long id)
+		{
+			return DataPortal.Execute<ExistsCommand>(new ExistsCommand(id)).Exists;
+		}
+
+		#endregion
+
+		#region BusinessRules
+
+		protected override void AddBusinessRules()
+		{
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NazwaProperty, 200));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(OpisProperty, 1000));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(IndeksProperty, 50));
+			OnAddBusinessRules();
+		}
+
+		partial void OnAddBusinessRules();
+
+		#endregion
+
 		#region DataPortal_xyz
 
 		protected override void DataPortal_Create()
@@ -383,8 +437,14 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Insert(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
+			System.Nullable<long> idpozycji = null;
+			ctx.addhanPozycjaZamowienia(ref idpozycji, ReadProperty<long>(IdZamowieniaProperty), ReadProperty<System.Nullable<int>>(LPProperty), ReadProperty<long>(IdTowaruProperty), ReadProperty<string>(NazwaProperty), ReadProperty<System.Nullable<byte>>(RodzajTowaruProperty), ReadProperty<string>(OpisProperty), ReadProperty<System.Nullable<decimal>>(CenaNettoProperty), ReadProperty<System.Nullable<decimal>>(CenaBruttoProperty), ReadProperty<System.Nullable<decimal>>(RabatProperty), ReadProperty<System.Nullable<decimal>>(CenaNettoPoRabacieProperty), ReadProperty<System.Nullable<decimal>>(CenaBruttoPoRabacieProperty), ReadProperty<System.Nullable<int>>(IdStawkiVatProperty), ReadProperty<System.Nullable<decimal>>(WartoscStawkiVatProperty), ReadProperty<System.Nullable<int>>(IdJednostkiMiaryProperty), ReadProperty<System.Nullable<decimal>>(IloscProperty), ReadProperty<System.Nullable<decimal>>(PrzelicznikProperty), ReadProperty<System.Nullable<decimal>>(IloscWJednostcePodstawowejProperty), ReadProperty<System.Nullable<decimal>>(IloscZrealizowanaProperty), ReadProperty<System.Nullable<decimal>>(IloscZarezerwowanaProperty), ReadProperty<int>(IdMetodyWydawaniaTowaruProperty), ReadProperty<System.Nullable<long>>(IdLokalizacjiMagazynuProperty), ReadProperty<System.Nullable<long>>(IdPartiiProperty), ReadProperty<System.Nullable<decimal>>(WartoscNettoProperty), ReadProperty<System.Nullable<decimal>>(WartoscBruttoProperty), ReadProperty<System.Nullable<decimal>>(WartoscNettoBazowaProperty), ReadProperty<System.Nullable<decimal>>(WartoscBruttoBazowaProperty), ReadProperty<string>(IndeksProperty), ReadProperty<System.Nullable<decimal>>(WagaBruttoProperty), Ops.CurrentSession.UserIdInt);
+			LoadProperty<long>(IdPozycjiProperty, idpozycji.Value);
 			OnInserted(ctx);
 		}
+
+		partial void OnSaving(DAL.DaLinqDataContext ctx);
 
 		partial void OnInserted(DAL.DaLinqDataContext ctx);
 
@@ -401,6 +461,11 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Update(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
+			if (IsSelfDirty)
+			{
+				ctx.updatehanPozycjaZamowienia(ReadProperty<long>(IdPozycjiProperty), ReadProperty<long>(IdZamowieniaProperty), ReadProperty<System.Nullable<int>>(LPProperty), ReadProperty<long>(IdTowaruProperty), ReadProperty<string>(NazwaProperty), ReadProperty<System.Nullable<byte>>(RodzajTowaruProperty), ReadProperty<string>(OpisProperty), ReadProperty<System.Nullable<decimal>>(CenaNettoProperty), ReadProperty<System.Nullable<decimal>>(CenaBruttoProperty), ReadProperty<System.Nullable<decimal>>(RabatProperty), ReadProperty<System.Nullable<decimal>>(CenaNettoPoRabacieProperty), ReadProperty<System.Nullable<decimal>>(CenaBruttoPoRabacieProperty), ReadProperty<System.Nullable<int>>(IdStawkiVatProperty), ReadProperty<System.Nullable<decimal>>(WartoscStawkiVatProperty), ReadProperty<System.Nullable<int>>(IdJednostkiMiaryProperty), ReadProperty<System.Nullable<decimal>>(IloscProperty), ReadProperty<System.Nullable<decimal>>(PrzelicznikProperty), ReadProperty<System.Nullable<decimal>>(IloscWJednostcePodstawowejProperty), ReadProperty<System.Nullable<decimal>>(IloscZrealizowanaProperty), ReadProperty<System.Nullable<decimal>>(IloscZarezerwowanaProperty), ReadProperty<int>(IdMetodyWydawaniaTowaruProperty), ReadProperty<System.Nullable<long>>(IdLokalizacjiMagazynuProperty), ReadProperty<System.Nullable<long>>(IdPartiiProperty), ReadProperty<System.Nullable<decimal>>(WartoscNettoProperty), ReadProperty<System.Nullable<decimal>>(WartoscBruttoProperty), ReadProperty<System.Nullable<decimal>>(WartoscNettoBazowaProperty), ReadProperty<System.Nullable<decimal>>(WartoscBruttoBazowaProperty), ReadProperty<string>(IndeksProperty), ReadProperty<System.Nullable<decimal>>(WagaBruttoProperty), Ops.CurrentSession.UserIdInt);
+			}
 			OnUpdated(ctx);
 		}
 
@@ -419,6 +484,7 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void DeleteSelf(DAL.DaLinqDataContext ctx)
 		{
+			ctx.deletehanPozycjaZamowienia(ReadProperty<long>(IdPozycjiProperty));
 		}
 
 		private void DataPortal_Delete(hanPozycjaZamowienia item)

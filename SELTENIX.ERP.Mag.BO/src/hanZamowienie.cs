@@ -99,14 +99,24 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
-				if (IsDeleted) { if (!IsNew) DataPortal_DeleteSelf(); }
-				else if (IsNew) DataPortal_Insert(); else DataPortal_Update();
+				if (IsNew) DataPortal_Insert(); else DataPortal_Update();
 				MarkOld();
 				return this;
 			}
 			if (!IsChild)
 				return base.Save();
 			return DataPortal.Update<hanZamowienie>(this);
+		}
+
+		/// <summary>
+		/// Usuwa aktualny obiekt hanZamowienie z bazy.
+		/// </summary>
+		public override void Delete()
+		{
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+				DataPortal_DeleteSelf();
+			else
+				DataPortal.Delete<hanZamowienie>(this);
 		}
 
 		/// <summary>
@@ -406,6 +416,57 @@ namespace SELTENIX.ERP.Mag.BO
 			return IdZamowienia;
 		}
 
+		#region Exists
+
+		[Serializable]
+		public class ExistsCommand : CommandBase
+		{
+			public bool Exists;
+			public long Id;
+
+			public ExistsCommand(long id)
+			{
+				Id = id;
+			}
+
+			protected override void DataPortal_Execute()
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					Exists = ctx.hanZamowienies.Any(c => c.IdZamowienia == Id);
+			}
+		}
+
+		/// <summary>
+		/// Czy obiekt hanZamowienie o podanym identyfikatorze jest w bazie.
+		/// </summary>
+		public static bool Exists(long id)
+		{
+			return DataPortal.Execute<ExistsCommand>(new ExistsCommand(id)).Exists;
+		}
+
+		#endregion
+
+		#region BusinessRules
+
+		protected override void AddBusinessRules()
+		{
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NumerProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NumerZamowieniaKlientaProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NipKontrahentaProperty, 20));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(KodPocztowyKontrahentaProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(OsobaZamawiajacaProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(WystawilProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(MiejsceWystawieniaProperty, 100));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(KontaktTelefonProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(KontaktEmailProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(DostawaKodPocztowyProperty, 10));
+			OnAddBusinessRules();
+		}
+
+		partial void OnAddBusinessRules();
+
+		#endregion
+
 		#region DataPortal_xyz
 
 		protected override void DataPortal_Create()
@@ -488,11 +549,14 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Insert(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			System.Nullable<long> idzamowienia = null;
 			ctx.addhanZamowienie(ref idzamowienia, ReadProperty<System.Nullable<int>>(IdTypuDokumentuProperty), ReadProperty<string>(NumerProperty), ReadProperty<System.Nullable<System.DateTime>>(DataWystawieniaProperty), ReadProperty<System.Nullable<long>>(IdKontrahentaProperty), ReadProperty<string>(NumerZamowieniaKlientaProperty), ReadProperty<System.Nullable<System.DateTime>>(TerminRealizacjiProperty), ReadProperty<System.Nullable<int>>(IdPriorytetuProperty), ReadProperty<string>(NazwaKontrahentaProperty), ReadProperty<string>(NipKontrahentaProperty), ReadProperty<string>(UlicaLokalKontrahentaProperty), ReadProperty<string>(MiejscowoscKontrahentaProperty), ReadProperty<string>(KodPocztowyKontrahentaProperty), ReadProperty<string>(OsobaZamawiajacaProperty), ReadProperty<string>(UwagiProperty), ReadProperty<byte>(SposobWyliczaniaDokumentuProperty), ReadProperty<System.Nullable<decimal>>(WartoscNettoProperty), ReadProperty<System.Nullable<decimal>>(WartoscBruttoProperty), ReadProperty<System.Nullable<int>>(IdStatusuRealizacjiProperty), ReadProperty<string>(WystawilProperty), ReadProperty<string>(MiejsceWystawieniaProperty), ReadProperty<System.Nullable<decimal>>(ZaliczkaProperty), ReadProperty<System.Nullable<int>>(IdTypuFakturyProperty), ReadProperty<int>(TypIdentVATKontrahentaProperty), ReadProperty<System.Nullable<int>>(IdMetodyPlatnosciProperty), ReadProperty<System.Nullable<int>>(IdSposobuDostawyProperty), ReadProperty<string>(KontaktOsobaProperty), ReadProperty<string>(KontaktTelefonProperty), ReadProperty<string>(KontaktEmailProperty), ReadProperty<string>(DostawaUlicaLokalProperty), ReadProperty<string>(DostawaMiejscowoscProperty), ReadProperty<string>(DostawaKodPocztowyProperty), ReadProperty<System.Nullable<decimal>>(WartoscNettoBazowaProperty), ReadProperty<System.Nullable<decimal>>(WartoscBruttoBazowaProperty), ReadProperty<System.Nullable<int>>(IdWalutyProperty), ReadProperty<System.Nullable<decimal>>(KursWalutyProperty), ReadProperty<System.Nullable<decimal>>(WagaBruttoProperty), ReadProperty<System.Nullable<long>>(IdOpiekunaProperty), ReadProperty<System.Nullable<long>>(IdLokalizacjiProperty), ReadProperty<System.Nullable<System.DateTime>>(DataZamowieniaKlientaProperty), ReadProperty<System.Nullable<int>>(IdDefinicjiSklepuProperty), ReadProperty<string>(DostawaAdresatFirmaProperty), ReadProperty<string>(DostawaAdresatOsobaProperty), ReadProperty<System.Nullable<long>>(IdRachunkuBankowegoProperty), Ops.CurrentSession.UserIdInt);
 			LoadProperty<long>(IdZamowieniaProperty, idzamowienia.Value);
 			OnInserted(ctx);
 		}
+
+		partial void OnSaving(DAL.DaLinqDataContext ctx);
 
 		partial void OnInserted(DAL.DaLinqDataContext ctx);
 
@@ -509,6 +573,7 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Update(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			if (IsSelfDirty)
 			{
 				ctx.updatehanZamowienie(ReadProperty<long>(IdZamowieniaProperty), ReadProperty<System.Nullable<int>>(IdTypuDokumentuProperty), ReadProperty<string>(NumerProperty), ReadProperty<System.Nullable<System.DateTime>>(DataWystawieniaProperty), ReadProperty<System.Nullable<long>>(IdKontrahentaProperty), ReadProperty<string>(NumerZamowieniaKlientaProperty), ReadProperty<System.Nullable<System.DateTime>>(TerminRealizacjiProperty), ReadProperty<System.Nullable<int>>(IdPriorytetuProperty), ReadProperty<string>(NazwaKontrahentaProperty), ReadProperty<string>(NipKontrahentaProperty), ReadProperty<string>(UlicaLokalKontrahentaProperty), ReadProperty<string>(MiejscowoscKontrahentaProperty), ReadProperty<string>(KodPocztowyKontrahentaProperty), ReadProperty<string>(OsobaZamawiajacaProperty), ReadProperty<string>(UwagiProperty), ReadProperty<byte>(SposobWyliczaniaDokumentuProperty), ReadProperty<System.Nullable<decimal>>(WartoscNettoProperty), ReadProperty<System.Nullable<decimal>>(WartoscBruttoProperty), ReadProperty<System.Nullable<int>>(IdStatusuRealizacjiProperty), ReadProperty<string>(WystawilProperty), ReadProperty<string>(MiejsceWystawieniaProperty), ReadProperty<System.Nullable<decimal>>(ZaliczkaProperty), ReadProperty<System.Nullable<int>>(IdTypuFakturyProperty), ReadProperty<int>(TypIdentVATKontrahentaProperty), ReadProperty<System.Nullable<int>>(IdMetodyPlatnosciProperty), ReadProperty<System.Nullable<int>>(IdSposobuDostawyProperty), ReadProperty<string>(KontaktOsobaProperty), ReadProperty<string>(KontaktTelefonProperty), ReadProperty<string>(KontaktEmailProperty), ReadProperty<string>(DostawaUlicaLokalProperty), ReadProperty<string>(DostawaMiejscowoscProperty), ReadProperty<string>(DostawaKodPocztowyProperty), ReadProperty<System.Nullable<decimal>>(WartoscNettoBazowaProperty), ReadProperty<System.Nullable<decimal>>(WartoscBruttoBazowaProperty), ReadProperty<System.Nullable<int>>(IdWalutyProperty), ReadProperty<System.Nullable<decimal>>(KursWalutyProperty), ReadProperty<System.Nullable<decimal>>(WagaBruttoProperty), ReadProperty<System.Nullable<long>>(IdOpiekunaProperty), ReadProperty<System.Nullable<long>>(IdLokalizacjiProperty), ReadProperty<System.Nullable<System.DateTime>>(DataZamowieniaKlientaProperty), ReadProperty<System.Nullable<int>>(IdDefinicjiSklepuProperty), ReadProperty<string>(DostawaAdresatFirmaProperty), ReadProperty<string>(DostawaAdresatOsobaProperty), ReadProperty<System.Nullable<long>>(IdRachunkuBankowegoProperty), Ops.CurrentSession.UserIdInt);

@@ -99,14 +99,24 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
-				if (IsDeleted) { if (!IsNew) DataPortal_DeleteSelf(); }
-				else if (IsNew) DataPortal_Insert(); else DataPortal_Update();
+				if (IsNew) DataPortal_Insert(); else DataPortal_Update();
 				MarkOld();
 				return this;
 			}
 			if (!IsChild)
 				return base.Save();
 			return DataPortal.Update<konKontrahent>(this);
+		}
+
+		/// <summary>
+		/// Usuwa aktualny obiekt konKontrahent z bazy.
+		/// </summary>
+		public override void Delete()
+		{
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+				DataPortal_DeleteSelf();
+			else
+				DataPortal.Delete<konKontrahent>(this);
 		}
 
 		/// <summary>
@@ -460,6 +470,47 @@ namespace SELTENIX.ERP.Mag.BO
 			return IdKontrahenta;
 		}
 
+		#region Exists
+
+		[Serializable]
+		public class ExistsCommand : CommandBase
+		{
+			public bool Exists;
+			public long Id;
+
+			public ExistsCommand(long id)
+			{
+				Id = id;
+			}
+
+			protected override void DataPortal_Execute()
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					Exists = ctx.konKontrahents.Any(c => c.IdKontrahenta == Id);
+			}
+		}
+
+		/// <summary>
+		/// Czy obiekt konKontrahent o podanym identyfikatorze jest w bazie.
+		/// </summary>
+		public static bool Exists(long id)
+		{
+			return DataPortal.Execute<ExistsCommand>(new ExistsCommand(id)).Exists;
+		}
+
+		#endregion
+
+		#region BusinessRules
+
+		protected override void AddBusinessRules()
+		{
+			OnAddBusinessRules();
+		}
+
+		partial void OnAddBusinessRules();
+
+		#endregion
+
 		#region DataPortal_xyz
 
 		protected override void DataPortal_Create()
@@ -551,11 +602,14 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Insert(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			System.Nullable<long> idkontrahenta = null;
 			ctx.addkonKontrahent(ref idkontrahenta, ReadProperty<string>(NazwaProperty), ReadProperty<string>(NazwaKrotkaProperty), ReadProperty<string>(NIPProperty), ReadProperty<string>(RegonProperty), ReadProperty<System.Nullable<long>>(IdAdresuProperty), ReadProperty<string>(KRSProperty), ReadProperty<System.Nullable<int>>(IdGrupyProperty), ReadProperty<bool>(CzyPodatnikUEProperty), ReadProperty<System.Nullable<long>>(IdAdresuKorespondencyjnegoProperty), ReadProperty<System.Nullable<long>>(IdAdresuWysylkiProperty), ReadProperty<System.Nullable<int>>(IdTypuCenyProperty), ReadProperty<System.Nullable<bool>>(CzyPlatnikVatProperty), ReadProperty<System.Nullable<long>>(IdOpiekunaProperty), ReadProperty<System.Nullable<int>>(IdBranzyProperty), ReadProperty<System.Nullable<int>>(IloscPracownikowProperty), ReadProperty<System.Nullable<decimal>>(DomyslnyRabatProperty), ReadProperty<System.Nullable<decimal>>(KredytKupieckiProperty), ReadProperty<System.Nullable<decimal>>(KredytDlaPrzeterminowanychProperty), ReadProperty<System.Nullable<byte>>(KredytBlokadaProperty), ReadProperty<System.Nullable<int>>(IdZrodlaPozyskaniaProperty), ReadProperty<System.Nullable<System.DateTime>>(DataPozyskaniaProperty), ReadProperty<System.Nullable<int>>(TerminNaleznosciProperty), ReadProperty<string>(UwagiProperty), ReadProperty<string>(KomunikatProperty), ReadProperty<System.Nullable<bool>>(KomunikatZawszeProperty), ReadProperty<System.Nullable<System.DateTime>>(KomunikatOdProperty), ReadProperty<System.Nullable<System.DateTime>>(KomunikatDoProperty), ReadProperty<System.Nullable<bool>>(KomunikatPokazProperty), ReadProperty<System.Nullable<long>>(IdRachunkuPodstawowegoProperty), ReadProperty<bool>(PlatnoscGotowkaProperty), ReadProperty<bool>(PlatnoscKartaProperty), ReadProperty<bool>(PlatnoscOdroczonaProperty), ReadProperty<System.Nullable<int>>(PlatnoscDomyslnaProperty), ReadProperty<System.Nullable<long>>(IdPlatnikaProperty), ReadProperty<System.Nullable<bool>>(CzyZgodaNaPrzetwarzanieMarketingoweProperty), ReadProperty<System.Nullable<bool>>(CzyZgodaNaOtrzymywaniePocztyProperty), ReadProperty<string>(IdSProperty), ReadProperty<string>(NumerGLNProperty), ReadProperty<System.Nullable<int>>(IdTabeliCenProperty), ReadProperty<string>(PESELProperty), ReadProperty<int>(RodzajProperty), ReadProperty<System.Nullable<int>>(IdPanstwaProperty), ReadProperty<string>(NazwaDokumentuTozsamosciProperty), ReadProperty<string>(NumerDokumentuTozsamosciProperty), ReadProperty<string>(DokumentWydanyPrzezProperty), ReadProperty<System.Nullable<System.DateTime>>(DokumentWydanyDniaProperty), ReadProperty<string>(NazwaDodatkowegoDokumentuTozsamosciProperty), ReadProperty<string>(NumerDodatkowegoDokumentuTozsamosciProperty), ReadProperty<string>(KodKreskowyProperty), ReadProperty<string>(AdresEmailProperty), ReadProperty<System.Nullable<long>>(AktywnyProperty), ReadProperty<System.Nullable<int>>(SposobPobieraniaCenProperty), Ops.CurrentSession.UserIdInt);
 			LoadProperty<long>(IdKontrahentaProperty, idkontrahenta.Value);
 			OnInserted(ctx);
 		}
+
+		partial void OnSaving(DAL.DaLinqDataContext ctx);
 
 		partial void OnInserted(DAL.DaLinqDataContext ctx);
 
@@ -572,6 +626,7 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Update(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			if (IsSelfDirty)
 			{
 				ctx.updatekonKontrahent(ReadProperty<long>(IdKontrahentaProperty), ReadProperty<string>(NazwaProperty), ReadProperty<string>(NazwaKrotkaProperty), ReadProperty<string>(NIPProperty), ReadProperty<string>(RegonProperty), ReadProperty<System.Nullable<long>>(IdAdresuProperty), ReadProperty<string>(KRSProperty), ReadProperty<System.Nullable<int>>(IdGrupyProperty), ReadProperty<bool>(CzyPodatnikUEProperty), ReadProperty<System.Nullable<long>>(IdAdresuKorespondencyjnegoProperty), ReadProperty<System.Nullable<long>>(IdAdresuWysylkiProperty), ReadProperty<System.Nullable<int>>(IdTypuCenyProperty), ReadProperty<System.Nullable<bool>>(CzyPlatnikVatProperty), ReadProperty<System.Nullable<long>>(IdOpiekunaProperty), ReadProperty<System.Nullable<int>>(IdBranzyProperty), ReadProperty<System.Nullable<int>>(IloscPracownikowProperty), ReadProperty<System.Nullable<decimal>>(DomyslnyRabatProperty), ReadProperty<System.Nullable<decimal>>(KredytKupieckiProperty), ReadProperty<System.Nullable<decimal>>(KredytDlaPrzeterminowanychProperty), ReadProperty<System.Nullable<byte>>(KredytBlokadaProperty), ReadProperty<System.Nullable<int>>(IdZrodlaPozyskaniaProperty), ReadProperty<System.Nullable<System.DateTime>>(DataPozyskaniaProperty), ReadProperty<System.Nullable<int>>(TerminNaleznosciProperty), ReadProperty<string>(UwagiProperty), ReadProperty<string>(KomunikatProperty), ReadProperty<System.Nullable<bool>>(KomunikatZawszeProperty), ReadProperty<System.Nullable<System.DateTime>>(KomunikatOdProperty), ReadProperty<System.Nullable<System.DateTime>>(KomunikatDoProperty), ReadProperty<System.Nullable<bool>>(KomunikatPokazProperty), ReadProperty<System.Nullable<long>>(IdRachunkuPodstawowegoProperty), ReadProperty<bool>(PlatnoscGotowkaProperty), ReadProperty<bool>(PlatnoscKartaProperty), ReadProperty<bool>(PlatnoscOdroczonaProperty), ReadProperty<System.Nullable<int>>(PlatnoscDomyslnaProperty), ReadProperty<System.Nullable<long>>(IdPlatnikaProperty), ReadProperty<System.Nullable<bool>>(CzyZgodaNaPrzetwarzanieMarketingoweProperty), ReadProperty<System.Nullable<bool>>(CzyZgodaNaOtrzymywaniePocztyProperty), ReadProperty<string>(IdSProperty), ReadProperty<string>(NumerGLNProperty), ReadProperty<System.Nullable<int>>(IdTabeliCenProperty), ReadProperty<string>(PESELProperty), ReadProperty<int>(RodzajProperty), ReadProperty<System.Nullable<int>>(IdPanstwaProperty), ReadProperty<string>(NazwaDokumentuTozsamosciProperty), ReadProperty<string>(NumerDokumentuTozsamosciProperty), ReadProperty<string>(DokumentWydanyPrzezProperty), ReadProperty<System.Nullable<System.DateTime>>(DokumentWydanyDniaProperty), ReadProperty<string>(NazwaDodatkowegoDokumentuTozsamosciProperty), ReadProperty<string>(NumerDodatkowegoDokumentuTozsamosciProperty), ReadProperty<string>(KodKreskowyProperty), ReadProperty<string>(AdresEmailProperty), ReadProperty<System.Nullable<long>>(AktywnyProperty), ReadProperty<System.Nullable<int>>(SposobPobieraniaCenProperty), Ops.CurrentSession.UserIdInt);

@@ -99,14 +99,24 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
-				if (IsDeleted) { if (!IsNew) DataPortal_DeleteSelf(); }
-				else if (IsNew) DataPortal_Insert(); else DataPortal_Update();
+				if (IsNew) DataPortal_Insert(); else DataPortal_Update();
 				MarkOld();
 				return this;
 			}
 			if (!IsChild)
 				return base.Save();
 			return DataPortal.Update<magDokumentMagazynowy>(this);
+		}
+
+		/// <summary>
+		/// Usuwa aktualny obiekt magDokumentMagazynowy z bazy.
+		/// </summary>
+		public override void Delete()
+		{
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+				DataPortal_DeleteSelf();
+			else
+				DataPortal.Delete<magDokumentMagazynowy>(this);
 		}
 
 		/// <summary>
@@ -400,6 +410,57 @@ namespace SELTENIX.ERP.Mag.BO
 			return IdDokumentu;
 		}
 
+		#region Exists
+
+		[Serializable]
+		public class ExistsCommand : CommandBase
+		{
+			public bool Exists;
+			public long Id;
+
+			public ExistsCommand(long id)
+			{
+				Id = id;
+			}
+
+			protected override void DataPortal_Execute()
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					Exists = ctx.magDokumentMagazynowys.Any(c => c.IdDokumentu == Id);
+			}
+		}
+
+		/// <summary>
+		/// Czy obiekt magDokumentMagazynowy o podanym identyfikatorze jest w bazie.
+		/// </summary>
+		public static bool Exists(long id)
+		{
+			return DataPortal.Execute<ExistsCommand>(new ExistsCommand(id)).Exists;
+		}
+
+		#endregion
+
+		#region BusinessRules
+
+		protected override void AddBusinessRules()
+		{
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NumerProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(MiejsceWystawieniaProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NipKontrahentaProperty, 20));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(KodPocztowyKontrahentaProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(KodKrajuKontrahentaProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(KodPocztowyDostawyProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(KodKrajuDostawyProperty, 10));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(WydalProperty, 100));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(OdebralProperty, 100));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(WystawilProperty, 50));
+			OnAddBusinessRules();
+		}
+
+		partial void OnAddBusinessRules();
+
+		#endregion
+
 		#region DataPortal_xyz
 
 		protected override void DataPortal_Create()
@@ -481,6 +542,7 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Insert(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			System.Nullable<long> iddokumentu = null;
 			System.Data.Linq.Binary wersjaRekordu = null;
 			ctx.addmagDokumentMagazynowy(ref iddokumentu, ReadProperty<string>(NumerProperty), ReadProperty<System.Nullable<System.DateTime>>(DataWystawieniaProperty), ReadProperty<string>(MiejsceWystawieniaProperty), ReadProperty<System.Nullable<int>>(IdTypuDokumentuProperty), ReadProperty<System.Nullable<long>>(IdKontrahentaProperty), ReadProperty<System.Nullable<long>>(IdDokumentuHandlowegoProperty), ReadProperty<byte>(SposobWyliczaniaDokumentuProperty), ReadProperty<decimal>(WartoscNettoProperty), ReadProperty<decimal>(WartoscBruttoProperty), ReadProperty<string>(NazwaKontrahentaProperty), ReadProperty<string>(NipKontrahentaProperty), ReadProperty<string>(UlicaLokalKontrahentaProperty), ReadProperty<string>(MiejscowoscKontrahentaProperty), ReadProperty<string>(KodPocztowyKontrahentaProperty), ReadProperty<string>(WojewodztwoKontrahentaProperty), ReadProperty<string>(KodKrajuKontrahentaProperty), ReadProperty<string>(UlicaLokalDostawyProperty), ReadProperty<string>(MiejscowoscDostawyProperty), ReadProperty<string>(KodPocztowyDostawyProperty), ReadProperty<string>(WojewodztwoDostawyProperty), ReadProperty<string>(KodKrajuDostawyProperty), ReadProperty<System.Nullable<long>>(IdLokalizacjiProperty), ReadProperty<System.Nullable<long>>(Z_IdLokalizacjiProperty), ReadProperty<System.Nullable<long>>(DoIdLokalizacjiProperty), ReadProperty<System.Nullable<long>>(Z_IdDokumentuProperty), ReadProperty<string>(WydalProperty), ReadProperty<string>(OdebralProperty), ReadProperty<System.Nullable<System.DateTime>>(DataTransakcjiProperty), ReadProperty<string>(WystawilProperty), ReadProperty<string>(UwagiProperty), ref wersjaRekordu, ReadProperty<System.Nullable<long>>(IdZamowieniaProperty), ReadProperty<int>(TypIdentVATKontrahentaProperty), ReadProperty<System.Nullable<long>>(IdZleceniaProperty), ReadProperty<System.Nullable<int>>(IdWalutyProperty), ReadProperty<System.Nullable<decimal>>(KursWalutyProperty), ReadProperty<System.Nullable<decimal>>(WartoscNettoBazowaProperty), ReadProperty<System.Nullable<decimal>>(WartoscBruttoBazowaProperty), ReadProperty<System.Nullable<decimal>>(WagaBruttoProperty), ReadProperty<System.Nullable<long>>(IdOpiekunaProperty), ReadProperty<System.Nullable<System.DateTime>>(DataDostawyProperty), ReadProperty<System.Nullable<decimal>>(KursDoVATProperty), Ops.CurrentSession.UserIdInt);
@@ -488,6 +550,8 @@ namespace SELTENIX.ERP.Mag.BO
 			LoadProperty<byte[]>(WersjaRekorduProperty, DalBinary.Bytes(wersjaRekordu));
 			OnInserted(ctx);
 		}
+
+		partial void OnSaving(DAL.DaLinqDataContext ctx);
 
 		partial void OnInserted(DAL.DaLinqDataContext ctx);
 
@@ -504,6 +568,7 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Update(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			if (IsSelfDirty)
 			{
 				System.Data.Linq.Binary newWersjaRekordu = null;

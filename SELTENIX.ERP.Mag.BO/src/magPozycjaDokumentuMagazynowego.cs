@@ -99,14 +99,24 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
-				if (IsDeleted) { if (!IsNew) DataPortal_DeleteSelf(); }
-				else if (IsNew) DataPortal_Insert(); else DataPortal_Update();
+				if (IsNew) DataPortal_Insert(); else DataPortal_Update();
 				MarkOld();
 				return this;
 			}
 			if (!IsChild)
 				return base.Save();
 			return DataPortal.Update<magPozycjaDokumentuMagazynowego>(this);
+		}
+
+		/// <summary>
+		/// Usuwa aktualny obiekt magPozycjaDokumentuMagazynowego z bazy.
+		/// </summary>
+		public override void Delete()
+		{
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+				DataPortal_DeleteSelf();
+			else
+				DataPortal.Delete<magPozycjaDokumentuMagazynowego>(this);
 		}
 
 		/// <summary>
@@ -340,6 +350,50 @@ namespace SELTENIX.ERP.Mag.BO
 			return IdPozycji;
 		}
 
+		#region Exists
+
+		[Serializable]
+		public class ExistsCommand : CommandBase
+		{
+			public bool Exists;
+			public long Id;
+
+			public ExistsCommand(long id)
+			{
+				Id = id;
+			}
+
+			protected override void DataPortal_Execute()
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					Exists = ctx.magPozycjaDokumentuMagazynowegos.Any(c => c.IdPozycji == Id);
+			}
+		}
+
+		/// <summary>
+		/// Czy obiekt magPozycjaDokumentuMagazynowego o podanym identyfikatorze jest w bazie.
+		/// </summary>
+		public static bool Exists(long id)
+		{
+			return DataPortal.Execute<ExistsCommand>(new ExistsCommand(id)).Exists;
+		}
+
+		#endregion
+
+		#region BusinessRules
+
+		protected override void AddBusinessRules()
+		{
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NazwaProperty, 200));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(OpisProperty, 1000));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(IndeksProperty, 50));
+			OnAddBusinessRules();
+		}
+
+		partial void OnAddBusinessRules();
+
+		#endregion
+
 		#region DataPortal_xyz
 
 		protected override void DataPortal_Create()
@@ -411,11 +465,14 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Insert(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			System.Nullable<long> idpozycji = null;
 			ctx.addmagPozycjaDokumentuMagazynowego(ref idpozycji, ReadProperty<long>(IdDokumentuMagazynowegoProperty), ReadProperty<long>(IdTowaruProperty), ReadProperty<string>(NazwaProperty), ReadProperty<System.Nullable<byte>>(RodzajTowaruProperty), ReadProperty<string>(OpisProperty), ReadProperty<System.Nullable<decimal>>(CenaNettoUzgodnionaProperty), ReadProperty<System.Nullable<decimal>>(CenaBruttoUzgodnionaProperty), ReadProperty<System.Nullable<decimal>>(RabatUzgodnionyProperty), ReadProperty<System.Nullable<decimal>>(RabatUzgodnionyDokumentuProperty), ReadProperty<System.Nullable<decimal>>(CenaNettoUzgodnionaPoRabacieProperty), ReadProperty<System.Nullable<decimal>>(CenaBruttoUzgodnionaPoRabacieProperty), ReadProperty<System.Nullable<int>>(IdStawkiVatProperty), ReadProperty<System.Nullable<decimal>>(WartoscStawkiVatProperty), ReadProperty<System.Nullable<int>>(IdJednostkiMiaryProperty), ReadProperty<System.Nullable<decimal>>(IloscProperty), ReadProperty<System.Nullable<decimal>>(PrzelicznikProperty), ReadProperty<System.Nullable<decimal>>(IloscWJednostcePodstawowejProperty), ReadProperty<System.Nullable<System.DateTime>>(DataProperty), ReadProperty<System.Nullable<int>>(LPProperty), ReadProperty<int>(IdMetodyWydawaniaTowaruProperty), ReadProperty<System.Nullable<long>>(IdPozycjiDoZwrotuProperty), ReadProperty<System.Nullable<long>>(IdPozycjiDokumentuHandlowegoProperty), ReadProperty<System.Nullable<long>>(IdPozycjiRemanentuProperty), ReadProperty<System.Nullable<long>>(IdPartiiProperty), ReadProperty<System.Nullable<long>>(IdPozycjiPrzesunieciaProperty), ReadProperty<string>(IndeksProperty), ReadProperty<System.Nullable<decimal>>(WartoscNettoProperty), ReadProperty<System.Nullable<decimal>>(WartoscBruttoProperty), ReadProperty<System.Nullable<decimal>>(WartoscNettoBazowaProperty), ReadProperty<System.Nullable<decimal>>(WartoscBruttoBazowaProperty), ReadProperty<System.Nullable<decimal>>(WagaBruttoProperty), ReadProperty<System.Nullable<long>>(IdPozycjiRozliczeniaOpakowanProperty), Ops.CurrentSession.UserIdInt);
 			LoadProperty<long>(IdPozycjiProperty, idpozycji.Value);
 			OnInserted(ctx);
 		}
+
+		partial void OnSaving(DAL.DaLinqDataContext ctx);
 
 		partial void OnInserted(DAL.DaLinqDataContext ctx);
 
@@ -432,6 +489,7 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Update(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			if (IsSelfDirty)
 			{
 				ctx.updatemagPozycjaDokumentuMagazynowego(ReadProperty<long>(IdPozycjiProperty), ReadProperty<long>(IdDokumentuMagazynowegoProperty), ReadProperty<long>(IdTowaruProperty), ReadProperty<string>(NazwaProperty), ReadProperty<System.Nullable<byte>>(RodzajTowaruProperty), ReadProperty<string>(OpisProperty), ReadProperty<System.Nullable<decimal>>(CenaNettoUzgodnionaProperty), ReadProperty<System.Nullable<decimal>>(CenaBruttoUzgodnionaProperty), ReadProperty<System.Nullable<decimal>>(RabatUzgodnionyProperty), ReadProperty<System.Nullable<decimal>>(RabatUzgodnionyDokumentuProperty), ReadProperty<System.Nullable<decimal>>(CenaNettoUzgodnionaPoRabacieProperty), ReadProperty<System.Nullable<decimal>>(CenaBruttoUzgodnionaPoRabacieProperty), ReadProperty<System.Nullable<int>>(IdStawkiVatProperty), ReadProperty<System.Nullable<decimal>>(WartoscStawkiVatProperty), ReadProperty<System.Nullable<int>>(IdJednostkiMiaryProperty), ReadProperty<System.Nullable<decimal>>(IloscProperty), ReadProperty<System.Nullable<decimal>>(PrzelicznikProperty), ReadProperty<System.Nullable<decimal>>(IloscWJednostcePodstawowejProperty), ReadProperty<System.Nullable<System.DateTime>>(DataProperty), ReadProperty<System.Nullable<int>>(LPProperty), ReadProperty<int>(IdMetodyWydawaniaTowaruProperty), ReadProperty<System.Nullable<long>>(IdPozycjiDoZwrotuProperty), ReadProperty<System.Nullable<long>>(IdPozycjiDokumentuHandlowegoProperty), ReadProperty<System.Nullable<long>>(IdPozycjiRemanentuProperty), ReadProperty<System.Nullable<long>>(IdPartiiProperty), ReadProperty<System.Nullable<long>>(IdPozycjiPrzesunieciaProperty), ReadProperty<string>(IndeksProperty), ReadProperty<System.Nullable<decimal>>(WartoscNettoProperty), ReadProperty<System.Nullable<decimal>>(WartoscBruttoProperty), ReadProperty<System.Nullable<decimal>>(WartoscNettoBazowaProperty), ReadProperty<System.Nullable<decimal>>(WartoscBruttoBazowaProperty), ReadProperty<System.Nullable<decimal>>(WagaBruttoProperty), ReadProperty<System.Nullable<long>>(IdPozycjiRozliczeniaOpakowanProperty), Ops.CurrentSession.UserIdInt);

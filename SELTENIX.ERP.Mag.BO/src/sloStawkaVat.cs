@@ -99,14 +99,24 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
-				if (IsDeleted) { if (!IsNew) DataPortal_DeleteSelf(); }
-				else if (IsNew) DataPortal_Insert(); else DataPortal_Update();
+				if (IsNew) DataPortal_Insert(); else DataPortal_Update();
 				MarkOld();
 				return this;
 			}
 			if (!IsChild)
 				return base.Save();
 			return DataPortal.Update<sloStawkaVat>(this);
+		}
+
+		/// <summary>
+		/// Usuwa aktualny obiekt sloStawkaVat z bazy.
+		/// </summary>
+		public override void Delete()
+		{
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+				DataPortal_DeleteSelf();
+			else
+				DataPortal.Delete<sloStawkaVat>(this);
 		}
 
 		/// <summary>
@@ -160,6 +170,48 @@ namespace SELTENIX.ERP.Mag.BO
 			return IdStawkiVat;
 		}
 
+		#region Exists
+
+		[Serializable]
+		public class ExistsCommand : CommandBase
+		{
+			public bool Exists;
+			public int Id;
+
+			public ExistsCommand(int id)
+			{
+				Id = id;
+			}
+
+			protected override void DataPortal_Execute()
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					Exists = ctx.sloStawkaVats.Any(c => c.IdStawkiVat == Id);
+			}
+		}
+
+		/// <summary>
+		/// Czy obiekt sloStawkaVat o podanym identyfikatorze jest w bazie.
+		/// </summary>
+		public static bool Exists(int id)
+		{
+			return DataPortal.Execute<ExistsCommand>(new ExistsCommand(id)).Exists;
+		}
+
+		#endregion
+
+		#region BusinessRules
+
+		protected override void AddBusinessRules()
+		{
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NazwaProperty, 5));
+			OnAddBusinessRules();
+		}
+
+		partial void OnAddBusinessRules();
+
+		#endregion
+
 		#region DataPortal_xyz
 
 		protected override void DataPortal_Create()
@@ -201,11 +253,14 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Insert(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			System.Nullable<int> idstawkivat = null;
 			ctx.addsloStawkaVat(ref idstawkivat, ReadProperty<string>(NazwaProperty), ReadProperty<System.Nullable<decimal>>(WartoscProperty), Ops.CurrentSession.UserIdInt);
 			LoadProperty<int>(IdStawkiVatProperty, idstawkivat.Value);
 			OnInserted(ctx);
 		}
+
+		partial void OnSaving(DAL.DaLinqDataContext ctx);
 
 		partial void OnInserted(DAL.DaLinqDataContext ctx);
 
@@ -222,6 +277,7 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Update(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			if (IsSelfDirty)
 			{
 				ctx.updatesloStawkaVat(ReadProperty<int>(IdStawkiVatProperty), ReadProperty<string>(NazwaProperty), ReadProperty<System.Nullable<decimal>>(WartoscProperty), Ops.CurrentSession.UserIdInt);

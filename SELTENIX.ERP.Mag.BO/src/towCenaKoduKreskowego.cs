@@ -99,14 +99,24 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
-				if (IsDeleted) { if (!IsNew) DataPortal_DeleteSelf(); }
-				else if (IsNew) DataPortal_Insert(); else DataPortal_Update();
+				if (IsNew) DataPortal_Insert(); else DataPortal_Update();
 				MarkOld();
 				return this;
 			}
 			if (!IsChild)
 				return base.Save();
 			return DataPortal.Update<towCenaKoduKreskowego>(this);
+		}
+
+		/// <summary>
+		/// Usuwa aktualny obiekt towCenaKoduKreskowego z bazy.
+		/// </summary>
+		public override void Delete()
+		{
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+				DataPortal_DeleteSelf();
+			else
+				DataPortal.Delete<towCenaKoduKreskowego>(this);
 		}
 
 		/// <summary>
@@ -190,6 +200,47 @@ namespace SELTENIX.ERP.Mag.BO
 			return IdCenyKodu;
 		}
 
+		#region Exists
+
+		[Serializable]
+		public class ExistsCommand : CommandBase
+		{
+			public bool Exists;
+			public long Id;
+
+			public ExistsCommand(long id)
+			{
+				Id = id;
+			}
+
+			protected override void DataPortal_Execute()
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					Exists = ctx.towCenaKoduKreskowegos.Any(c => c.IdCenyKodu == Id);
+			}
+		}
+
+		/// <summary>
+		/// Czy obiekt towCenaKoduKreskowego o podanym identyfikatorze jest w bazie.
+		/// </summary>
+		public static bool Exists(long id)
+		{
+			return DataPortal.Execute<ExistsCommand>(new ExistsCommand(id)).Exists;
+		}
+
+		#endregion
+
+		#region BusinessRules
+
+		protected override void AddBusinessRules()
+		{
+			OnAddBusinessRules();
+		}
+
+		partial void OnAddBusinessRules();
+
+		#endregion
+
 		#region DataPortal_xyz
 
 		protected override void DataPortal_Create()
@@ -236,11 +287,14 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Insert(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			System.Nullable<long> idcenykodu = null;
 			ctx.addtowCenaKoduKreskowego(ref idcenykodu, ReadProperty<long>(IdKoduProperty), ReadProperty<int>(IdTypuCenyProperty), ReadProperty<System.Nullable<decimal>>(CenaNettoProperty), ReadProperty<System.Nullable<decimal>>(CenaBruttoProperty), ReadProperty<System.Nullable<decimal>>(MarzaProperty), ReadProperty<System.Nullable<decimal>>(NarzutProperty), ReadProperty<System.Nullable<decimal>>(KursWalutyProperty), Ops.CurrentSession.UserIdInt);
 			LoadProperty<long>(IdCenyKoduProperty, idcenykodu.Value);
 			OnInserted(ctx);
 		}
+
+		partial void OnSaving(DAL.DaLinqDataContext ctx);
 
 		partial void OnInserted(DAL.DaLinqDataContext ctx);
 
@@ -257,6 +311,7 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Update(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			if (IsSelfDirty)
 			{
 				ctx.updatetowCenaKoduKreskowego(ReadProperty<long>(IdCenyKoduProperty), ReadProperty<long>(IdKoduProperty), ReadProperty<int>(IdTypuCenyProperty), ReadProperty<System.Nullable<decimal>>(CenaNettoProperty), ReadProperty<System.Nullable<decimal>>(CenaBruttoProperty), ReadProperty<System.Nullable<decimal>>(MarzaProperty), ReadProperty<System.Nullable<decimal>>(NarzutProperty), ReadProperty<System.Nullable<decimal>>(KursWalutyProperty), Ops.CurrentSession.UserIdInt);

@@ -99,14 +99,24 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
-				if (IsDeleted) { if (!IsNew) DataPortal_DeleteSelf(); }
-				else if (IsNew) DataPortal_Insert(); else DataPortal_Update();
+				if (IsNew) DataPortal_Insert(); else DataPortal_Update();
 				MarkOld();
 				return this;
 			}
 			if (!IsChild)
 				return base.Save();
 			return DataPortal.Update<towJednostkaMiary>(this);
+		}
+
+		/// <summary>
+		/// Usuwa aktualny obiekt towJednostkaMiary z bazy.
+		/// </summary>
+		public override void Delete()
+		{
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+				DataPortal_DeleteSelf();
+			else
+				DataPortal.Delete<towJednostkaMiary>(this);
 		}
 
 		/// <summary>
@@ -220,6 +230,49 @@ namespace SELTENIX.ERP.Mag.BO
 			return IdJednostkiMiary;
 		}
 
+		#region Exists
+
+		[Serializable]
+		public class ExistsCommand : CommandBase
+		{
+			public bool Exists;
+			public int Id;
+
+			public ExistsCommand(int id)
+			{
+				Id = id;
+			}
+
+			protected override void DataPortal_Execute()
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					Exists = ctx.towJednostkaMiarys.Any(c => c.IdJednostkiMiary == Id);
+			}
+		}
+
+		/// <summary>
+		/// Czy obiekt towJednostkaMiary o podanym identyfikatorze jest w bazie.
+		/// </summary>
+		public static bool Exists(int id)
+		{
+			return DataPortal.Execute<ExistsCommand>(new ExistsCommand(id)).Exists;
+		}
+
+		#endregion
+
+		#region BusinessRules
+
+		protected override void AddBusinessRules()
+		{
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(OpisProperty, 200));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(IdSProperty, 40));
+			OnAddBusinessRules();
+		}
+
+		partial void OnAddBusinessRules();
+
+		#endregion
+
 		#region DataPortal_xyz
 
 		protected override void DataPortal_Create()
@@ -271,11 +324,14 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Insert(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			System.Nullable<int> idjednostkimiary = null;
 			ctx.addtowJednostkaMiary(ref idjednostkimiary, ReadProperty<System.Nullable<long>>(IdTowaruProperty), ReadProperty<System.Nullable<int>>(IdJednostkiPodstawowejProperty), ReadProperty<bool>(CzyPodzielnaProperty), ReadProperty<decimal>(PrzelicznikProperty), ReadProperty<string>(OpisProperty), ReadProperty<string>(IdSProperty), ReadProperty<System.Nullable<decimal>>(WysokoscProperty), ReadProperty<System.Nullable<decimal>>(SzerokoscProperty), ReadProperty<System.Nullable<decimal>>(GlebokoscProperty), ReadProperty<System.Nullable<decimal>>(WagaNettoProperty), ReadProperty<System.Nullable<decimal>>(WagaBruttoProperty), ReadProperty<bool>(CzyMaOpakowanieProperty), Ops.CurrentSession.UserIdInt);
 			LoadProperty<int>(IdJednostkiMiaryProperty, idjednostkimiary.Value);
 			OnInserted(ctx);
 		}
+
+		partial void OnSaving(DAL.DaLinqDataContext ctx);
 
 		partial void OnInserted(DAL.DaLinqDataContext ctx);
 
@@ -292,6 +348,7 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Update(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			if (IsSelfDirty)
 			{
 				ctx.updatetowJednostkaMiary(ReadProperty<int>(IdJednostkiMiaryProperty), ReadProperty<System.Nullable<long>>(IdTowaruProperty), ReadProperty<System.Nullable<int>>(IdJednostkiPodstawowejProperty), ReadProperty<bool>(CzyPodzielnaProperty), ReadProperty<decimal>(PrzelicznikProperty), ReadProperty<string>(OpisProperty), ReadProperty<string>(IdSProperty), ReadProperty<System.Nullable<decimal>>(WysokoscProperty), ReadProperty<System.Nullable<decimal>>(SzerokoscProperty), ReadProperty<System.Nullable<decimal>>(GlebokoscProperty), ReadProperty<System.Nullable<decimal>>(WagaNettoProperty), ReadProperty<System.Nullable<decimal>>(WagaBruttoProperty), ReadProperty<bool>(CzyMaOpakowanieProperty), Ops.CurrentSession.UserIdInt);

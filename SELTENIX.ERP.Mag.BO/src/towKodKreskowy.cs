@@ -99,14 +99,24 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
-				if (IsDeleted) { if (!IsNew) DataPortal_DeleteSelf(); }
-				else if (IsNew) DataPortal_Insert(); else DataPortal_Update();
+				if (IsNew) DataPortal_Insert(); else DataPortal_Update();
 				MarkOld();
 				return this;
 			}
 			if (!IsChild)
 				return base.Save();
 			return DataPortal.Update<towKodKreskowy>(this);
+		}
+
+		/// <summary>
+		/// Usuwa aktualny obiekt towKodKreskowy z bazy.
+		/// </summary>
+		public override void Delete()
+		{
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+				DataPortal_DeleteSelf();
+			else
+				DataPortal.Delete<towKodKreskowy>(this);
 		}
 
 		/// <summary>
@@ -196,6 +206,50 @@ namespace SELTENIX.ERP.Mag.BO
 			return IdKodu;
 		}
 
+		#region Exists
+
+		[Serializable]
+		public class ExistsCommand : CommandBase
+		{
+			public bool Exists;
+			public long Id;
+
+			public ExistsCommand(long id)
+			{
+				Id = id;
+			}
+
+			protected override void DataPortal_Execute()
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					Exists = ctx.towKodKreskowys.Any(c => c.IdKodu == Id);
+			}
+		}
+
+		/// <summary>
+		/// Czy obiekt towKodKreskowy o podanym identyfikatorze jest w bazie.
+		/// </summary>
+		public static bool Exists(long id)
+		{
+			return DataPortal.Execute<ExistsCommand>(new ExistsCommand(id)).Exists;
+		}
+
+		#endregion
+
+		#region BusinessRules
+
+		protected override void AddBusinessRules()
+		{
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(KodKreskowyProperty, 20));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(KodWariantuProperty, 20));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NazwaProperty, 100));
+			OnAddBusinessRules();
+		}
+
+		partial void OnAddBusinessRules();
+
+		#endregion
+
 		#region DataPortal_xyz
 
 		protected override void DataPortal_Create()
@@ -243,11 +297,14 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Insert(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			System.Nullable<long> idkodu = null;
 			ctx.addtowKodKreskowy(ref idkodu, ReadProperty<string>(KodKreskowyProperty), ReadProperty<long>(IdTowaruProperty), ReadProperty<System.Nullable<int>>(IdJednostkiProperty), ReadProperty<decimal>(IloscProperty), ReadProperty<string>(KodWariantuProperty), ReadProperty<bool>(CzyCenaIndywidualnaProperty), ReadProperty<string>(NazwaProperty), ReadProperty<string>(OpisProperty), Ops.CurrentSession.UserIdInt);
 			LoadProperty<long>(IdKoduProperty, idkodu.Value);
 			OnInserted(ctx);
 		}
+
+		partial void OnSaving(DAL.DaLinqDataContext ctx);
 
 		partial void OnInserted(DAL.DaLinqDataContext ctx);
 
@@ -264,6 +321,7 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Update(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			if (IsSelfDirty)
 			{
 				ctx.updatetowKodKreskowy(ReadProperty<long>(IdKoduProperty), ReadProperty<string>(KodKreskowyProperty), ReadProperty<long>(IdTowaruProperty), ReadProperty<System.Nullable<int>>(IdJednostkiProperty), ReadProperty<decimal>(IloscProperty), ReadProperty<string>(KodWariantuProperty), ReadProperty<bool>(CzyCenaIndywidualnaProperty), ReadProperty<string>(NazwaProperty), ReadProperty<string>(OpisProperty), Ops.CurrentSession.UserIdInt);

@@ -99,14 +99,24 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
-				if (IsDeleted) { if (!IsNew) DataPortal_DeleteSelf(); }
-				else if (IsNew) DataPortal_Insert(); else DataPortal_Update();
+				if (IsNew) DataPortal_Insert(); else DataPortal_Update();
 				MarkOld();
 				return this;
 			}
 			if (!IsChild)
 				return base.Save();
 			return DataPortal.Update<towTowar>(this);
+		}
+
+		/// <summary>
+		/// Usuwa aktualny obiekt towTowar z bazy.
+		/// </summary>
+		public override void Delete()
+		{
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+				DataPortal_DeleteSelf();
+			else
+				DataPortal.Delete<towTowar>(this);
 		}
 
 		/// <summary>
@@ -346,6 +356,57 @@ namespace SELTENIX.ERP.Mag.BO
 			return IdTowaru;
 		}
 
+		#region Exists
+
+		[Serializable]
+		public class ExistsCommand : CommandBase
+		{
+			public bool Exists;
+			public long Id;
+
+			public ExistsCommand(long id)
+			{
+				Id = id;
+			}
+
+			protected override void DataPortal_Execute()
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					Exists = ctx.towTowars.Any(c => c.IdTowaru == Id);
+			}
+		}
+
+		/// <summary>
+		/// Czy obiekt towTowar o podanym identyfikatorze jest w bazie.
+		/// </summary>
+		public static bool Exists(long id)
+		{
+			return DataPortal.Execute<ExistsCommand>(new ExistsCommand(id)).Exists;
+		}
+
+		#endregion
+
+		#region BusinessRules
+
+		protected override void AddBusinessRules()
+		{
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(IndeksProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NazwaProperty, 200));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(OpisProperty, 1000));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(PKWiUProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(SWWProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(IndeksProducentaProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(WwwProducentaProperty, 2048));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(IndeksDostawcyProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(WwwDostawcyProperty, 2048));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(IdSProperty, 40));
+			OnAddBusinessRules();
+		}
+
+		partial void OnAddBusinessRules();
+
+		#endregion
+
 		#region DataPortal_xyz
 
 		protected override void DataPortal_Create()
@@ -418,11 +479,14 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Insert(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			System.Nullable<long> idtowaru = null;
 			ctx.addtowTowar(ref idtowaru, ReadProperty<string>(IndeksProperty), ReadProperty<string>(NazwaProperty), ReadProperty<System.Nullable<byte>>(RodzajProperty), ReadProperty<string>(OpisProperty), ReadProperty<System.Nullable<int>>(IdStawkiVatZakupuProperty), ReadProperty<System.Nullable<int>>(IdStawkiVatSprzedazyProperty), ReadProperty<string>(PKWiUProperty), ReadProperty<string>(SWWProperty), ReadProperty<System.Nullable<int>>(IdJednostkiPodstawowejProperty), ReadProperty<System.Nullable<int>>(IdJednostkiZakupuProperty), ReadProperty<System.Nullable<int>>(IdJednostkiSprzedazyProperty), ReadProperty<System.Nullable<int>>(IdGrupyProperty), ReadProperty<System.Nullable<decimal>>(StanMinimalnyProperty), ReadProperty<System.Nullable<decimal>>(StanMaksymalnyProperty), ReadProperty<System.Nullable<long>>(IdProducentaProperty), ReadProperty<string>(IndeksProducentaProperty), ReadProperty<string>(WwwProducentaProperty), ReadProperty<System.Nullable<decimal>>(CenaBazowaProperty), DalBinary.Bin(ReadProperty<byte[]>(ZdjecieProperty)), ReadProperty<System.Nullable<long>>(IdDostawcyProperty), ReadProperty<string>(IndeksDostawcyProperty), ReadProperty<string>(WwwDostawcyProperty), ReadProperty<System.Nullable<int>>(IdMetodyWydawaniaTowaruProperty), ReadProperty<string>(IdSProperty), ReadProperty<System.Nullable<long>>(IdKoduKreskowegoProperty), ReadProperty<bool>(CzyVATMarzaProperty), ReadProperty<int>(IdTypuTowaruProperty), ReadProperty<int>(CzasRealizacjiDostawyProperty), ReadProperty<System.Nullable<int>>(IdFunduszuPromocjiProperty), ReadProperty<System.Nullable<int>>(IdDomyslnejKalkulacjiProperty), ReadProperty<bool>(CzyPojedynczaPartiaProperty), ReadProperty<System.Nullable<long>>(AktywnyProperty), ReadProperty<System.Nullable<bool>>(CzyWariantWymaganyProperty), Ops.CurrentSession.UserIdInt);
 			LoadProperty<long>(IdTowaruProperty, idtowaru.Value);
 			OnInserted(ctx);
 		}
+
+		partial void OnSaving(DAL.DaLinqDataContext ctx);
 
 		partial void OnInserted(DAL.DaLinqDataContext ctx);
 
@@ -439,6 +503,7 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Update(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			if (IsSelfDirty)
 			{
 				ctx.updatetowTowar(ReadProperty<long>(IdTowaruProperty), ReadProperty<string>(IndeksProperty), ReadProperty<string>(NazwaProperty), ReadProperty<System.Nullable<byte>>(RodzajProperty), ReadProperty<string>(OpisProperty), ReadProperty<System.Nullable<int>>(IdStawkiVatZakupuProperty), ReadProperty<System.Nullable<int>>(IdStawkiVatSprzedazyProperty), ReadProperty<string>(PKWiUProperty), ReadProperty<string>(SWWProperty), ReadProperty<System.Nullable<int>>(IdJednostkiPodstawowejProperty), ReadProperty<System.Nullable<int>>(IdJednostkiZakupuProperty), ReadProperty<System.Nullable<int>>(IdJednostkiSprzedazyProperty), ReadProperty<System.Nullable<int>>(IdGrupyProperty), ReadProperty<System.Nullable<decimal>>(StanMinimalnyProperty), ReadProperty<System.Nullable<decimal>>(StanMaksymalnyProperty), ReadProperty<System.Nullable<long>>(IdProducentaProperty), ReadProperty<string>(IndeksProducentaProperty), ReadProperty<string>(WwwProducentaProperty), ReadProperty<System.Nullable<decimal>>(CenaBazowaProperty), DalBinary.Bin(ReadProperty<byte[]>(ZdjecieProperty)), ReadProperty<System.Nullable<long>>(IdDostawcyProperty), ReadProperty<string>(IndeksDostawcyProperty), ReadProperty<string>(WwwDostawcyProperty), ReadProperty<System.Nullable<int>>(IdMetodyWydawaniaTowaruProperty), ReadProperty<string>(IdSProperty), ReadProperty<System.Nullable<long>>(IdKoduKreskowegoProperty), ReadProperty<bool>(CzyVATMarzaProperty), ReadProperty<int>(IdTypuTowaruProperty), ReadProperty<int>(CzasRealizacjiDostawyProperty), ReadProperty<System.Nullable<int>>(IdFunduszuPromocjiProperty), ReadProperty<System.Nullable<int>>(IdDomyslnejKalkulacjiProperty), ReadProperty<bool>(CzyPojedynczaPartiaProperty), ReadProperty<System.Nullable<long>>(AktywnyProperty), ReadProperty<System.Nullable<bool>>(CzyWariantWymaganyProperty), Ops.CurrentSession.UserIdInt);

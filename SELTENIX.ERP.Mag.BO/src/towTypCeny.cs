@@ -99,14 +99,24 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
-				if (IsDeleted) { if (!IsNew) DataPortal_DeleteSelf(); }
-				else if (IsNew) DataPortal_Insert(); else DataPortal_Update();
+				if (IsNew) DataPortal_Insert(); else DataPortal_Update();
 				MarkOld();
 				return this;
 			}
 			if (!IsChild)
 				return base.Save();
 			return DataPortal.Update<towTypCeny>(this);
+		}
+
+		/// <summary>
+		/// Usuwa aktualny obiekt towTypCeny z bazy.
+		/// </summary>
+		public override void Delete()
+		{
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+				DataPortal_DeleteSelf();
+			else
+				DataPortal.Delete<towTypCeny>(this);
 		}
 
 		/// <summary>
@@ -202,6 +212,50 @@ namespace SELTENIX.ERP.Mag.BO
 			return IdTypuCeny;
 		}
 
+		#region Exists
+
+		[Serializable]
+		public class ExistsCommand : CommandBase
+		{
+			public bool Exists;
+			public int Id;
+
+			public ExistsCommand(int id)
+			{
+				Id = id;
+			}
+
+			protected override void DataPortal_Execute()
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					Exists = ctx.towTypCenys.Any(c => c.IdTypuCeny == Id);
+			}
+		}
+
+		/// <summary>
+		/// Czy obiekt towTypCeny o podanym identyfikatorze jest w bazie.
+		/// </summary>
+		public static bool Exists(int id)
+		{
+			return DataPortal.Execute<ExistsCommand>(new ExistsCommand(id)).Exists;
+		}
+
+		#endregion
+
+		#region BusinessRules
+
+		protected override void AddBusinessRules()
+		{
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(NazwaProperty, 50));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(OpisProperty, 500));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(IdSProperty, 40));
+			OnAddBusinessRules();
+		}
+
+		partial void OnAddBusinessRules();
+
+		#endregion
+
 		#region DataPortal_xyz
 
 		protected override void DataPortal_Create()
@@ -250,11 +304,14 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Insert(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			System.Nullable<int> idtypuceny = null;
 			ctx.addtowTypCeny(ref idtypuceny, ReadProperty<string>(NazwaProperty), ReadProperty<decimal>(DomyslnyNarzutProperty), ReadProperty<string>(OpisProperty), ReadProperty<string>(IdSProperty), ReadProperty<System.Nullable<int>>(IdWalutyProperty), ReadProperty<System.Nullable<long>>(IdTabeliKursowProperty), ReadProperty<System.Nullable<int>>(RodzajKursuProperty), ReadProperty<System.Nullable<long>>(IdBankuProperty), ReadProperty<bool>(CzyStalaCenaProperty), Ops.CurrentSession.UserIdInt);
 			LoadProperty<int>(IdTypuCenyProperty, idtypuceny.Value);
 			OnInserted(ctx);
 		}
+
+		partial void OnSaving(DAL.DaLinqDataContext ctx);
 
 		partial void OnInserted(DAL.DaLinqDataContext ctx);
 
@@ -271,6 +328,7 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Update(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			if (IsSelfDirty)
 			{
 				ctx.updatetowTypCeny(ReadProperty<int>(IdTypuCenyProperty), ReadProperty<string>(NazwaProperty), ReadProperty<decimal>(DomyslnyNarzutProperty), ReadProperty<string>(OpisProperty), ReadProperty<string>(IdSProperty), ReadProperty<System.Nullable<int>>(IdWalutyProperty), ReadProperty<System.Nullable<long>>(IdTabeliKursowProperty), ReadProperty<System.Nullable<int>>(RodzajKursuProperty), ReadProperty<System.Nullable<long>>(IdBankuProperty), ReadProperty<bool>(CzyStalaCenaProperty), Ops.CurrentSession.UserIdInt);

@@ -99,14 +99,24 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
-				if (IsDeleted) { if (!IsNew) DataPortal_DeleteSelf(); }
-				else if (IsNew) DataPortal_Insert(); else DataPortal_Update();
+				if (IsNew) DataPortal_Insert(); else DataPortal_Update();
 				MarkOld();
 				return this;
 			}
 			if (!IsChild)
 				return base.Save();
 			return DataPortal.Update<wspAdres>(this);
+		}
+
+		/// <summary>
+		/// Usuwa aktualny obiekt wspAdres z bazy.
+		/// </summary>
+		public override void Delete()
+		{
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+				DataPortal_DeleteSelf();
+			else
+				DataPortal.Delete<wspAdres>(this);
 		}
 
 		/// <summary>
@@ -202,6 +212,49 @@ namespace SELTENIX.ERP.Mag.BO
 			return IdAdresu;
 		}
 
+		#region Exists
+
+		[Serializable]
+		public class ExistsCommand : CommandBase
+		{
+			public bool Exists;
+			public long Id;
+
+			public ExistsCommand(long id)
+			{
+				Id = id;
+			}
+
+			protected override void DataPortal_Execute()
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					Exists = ctx.wspAdress.Any(c => c.IdAdresu == Id);
+			}
+		}
+
+		/// <summary>
+		/// Czy obiekt wspAdres o podanym identyfikatorze jest w bazie.
+		/// </summary>
+		public static bool Exists(long id)
+		{
+			return DataPortal.Execute<ExistsCommand>(new ExistsCommand(id)).Exists;
+		}
+
+		#endregion
+
+		#region BusinessRules
+
+		protected override void AddBusinessRules()
+		{
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(KodPocztowyProperty, 10));
+			ValidationRules.AddRule(SELTENIX.ERP.CslaExtensions.Validation.GinaRules.StringMaxLength, new SELTENIX.ERP.CslaExtensions.Validation.GinaRules.MaxLengthRuleArgs(KodKrajuProperty, 10));
+			OnAddBusinessRules();
+		}
+
+		partial void OnAddBusinessRules();
+
+		#endregion
+
 		#region DataPortal_xyz
 
 		protected override void DataPortal_Create()
@@ -250,11 +303,14 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Insert(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
 			System.Nullable<long> idadresu = null;
 			ctx.addwspAdres(ref idadresu, ReadProperty<string>(UlicaLokalProperty), ReadProperty<string>(UlicaProperty), ReadProperty<string>(NumerProperty), ReadProperty<string>(LokalProperty), ReadProperty<string>(KodPocztowyProperty), ReadProperty<string>(MiejscowoscProperty), ReadProperty<string>(WojewodztwoProperty), ReadProperty<string>(KodKrajuProperty), ReadProperty<System.Nullable<long>>(IdPodmiotuProperty), Ops.CurrentSession.UserIdInt);
 			LoadProperty<long>(IdAdresuProperty, idadresu.Value);
 			OnInserted(ctx);
 		}
+
+		partial void OnSaving(DAL.DaLinqDataContext ctx);
 
 		partial void OnInserted(DAL.DaLinqDataContext ctx);
 
@@ -271,6 +327,11 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void Update(DAL.DaLinqDataContext ctx)
 		{
+			OnSaving(ctx);
+			if (IsSelfDirty)
+			{
+				ctx.updatewspAdres(ReadProperty<long>(IdAdresuProperty), ReadProperty<string>(UlicaLokalProperty), ReadProperty<string>(UlicaProperty), ReadProperty<string>(NumerProperty), ReadProperty<string>(LokalProperty), ReadProperty<string>(KodPocztowyProperty), ReadProperty<string>(MiejscowoscProperty), ReadProperty<string>(WojewodztwoProperty), ReadProperty<string>(KodKrajuProperty), ReadProperty<System.Nullable<long>>(IdPodmiotuProperty), Ops.CurrentSession.UserIdInt);
+			}
 			OnUpdated(ctx);
 		}
 

@@ -7,9 +7,9 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
     [global::SmartAssembly.Attributes.DoNotPruneType]
     public static class Schema
     {
-        private static System.Collections.Generic.List<global::SELTENIX.ERP.EDI.BO.Schemas.Table> _Tables;
+        private static System.Collections.Generic.List<global::SELTENIX.Core.Interfaces.Schema.Table> _Tables;
 
-        public static System.Collections.Generic.List<global::SELTENIX.ERP.EDI.BO.Schemas.Table> Tables
+        public static System.Collections.Generic.List<global::SELTENIX.Core.Interfaces.Schema.Table> Tables
         {
             get
             {
@@ -19,18 +19,18 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 if (_Tables != null) return _Tables;
 
                 // Stworzenie definicji schematu
-                _Tables = new System.Collections.Generic.List<global::SELTENIX.ERP.EDI.BO.Schemas.Table>();
+                _Tables = new System.Collections.Generic.List<global::SELTENIX.Core.Interfaces.Schema.Table>();
                 
                 // _r and _c are scratch variables reused for every relationship and column. Each
                 // Column object is added to both Columns and ColumnsDictionary before _c is
                 // reassigned, so the list and the dictionary share the same instances.
-                global::SELTENIX.ERP.EDI.BO.Schemas.Relationship _r = null;
-                global::SELTENIX.ERP.EDI.BO.Schemas.Column _c = null;
+                global::SELTENIX.Core.Interfaces.Schema.Relationship _r = null;
+                global::SELTENIX.Core.Interfaces.Schema.Column _c = null;
                 
                 /******************************************************
                  * Table ediDokumentHandlowy
                  ******************************************************/
-                global::SELTENIX.ERP.EDI.BO.Schemas.Table _ediDokumentHandlowy = new global::SELTENIX.ERP.EDI.BO.Schemas.Table
+                global::SELTENIX.Core.Interfaces.Schema.Table _ediDokumentHandlowy = new global::SELTENIX.Core.Interfaces.Schema.Table
                 {
                     Name = "ediDokumentHandlowy",
                     ClassType = typeof(global::SELTENIX.ERP.EDI.BO.ediDokumentHandlowy)
@@ -40,7 +40,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns = new System.Collections.Generic.List<global::SELTENIX.Core.Interfaces.Schema.IColumn>();
                 _ediDokumentHandlowy.ColumnsDictionary = new System.Collections.Generic.Dictionary<string, global::SELTENIX.Core.Interfaces.Schema.IColumn>();
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "IdDokumentu",
                     ColumnType = typeof(System.Int64)
@@ -51,7 +51,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 // IdDokumentu does here.
                 _ediDokumentHandlowy.ColumnsDictionary.Add("IdDokumentu", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "Status",
                     ColumnType = typeof(System.Int32)
@@ -59,7 +59,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("Status", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "Numer",
                     ColumnType = typeof(System.String)
@@ -67,7 +67,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("Numer", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "DataDokumentu",
                     ColumnType = typeof(System.Nullable<System.DateTime>)
@@ -75,7 +75,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("DataDokumentu", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "DataSprzedazy",
                     ColumnType = typeof(System.Nullable<System.DateTime>)
@@ -83,7 +83,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("DataSprzedazy", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "DataPlatnosci",
                     ColumnType = typeof(System.Nullable<System.DateTime>)
@@ -91,7 +91,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("DataPlatnosci", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "Uwagi",
                     ColumnType = typeof(System.String)
@@ -99,7 +99,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("Uwagi", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "Waluta",
                     ColumnType = typeof(System.String)
@@ -107,7 +107,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("Waluta", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "KontrahentGLN",
                     ColumnType = typeof(System.String)
@@ -115,7 +115,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("KontrahentGLN", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "KontrahentNIP",
                     ColumnType = typeof(System.String)
@@ -123,7 +123,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("KontrahentNIP", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "KontrahentNazwa",
                     ColumnType = typeof(System.String)
@@ -131,7 +131,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("KontrahentNazwa", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "KontrahentUlicaLokal",
                     ColumnType = typeof(System.String)
@@ -139,7 +139,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("KontrahentUlicaLokal", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "KontrahentMiejscowosc",
                     ColumnType = typeof(System.String)
@@ -147,7 +147,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("KontrahentMiejscowosc", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "KontrahentKodPocztowy",
                     ColumnType = typeof(System.String)
@@ -155,7 +155,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("KontrahentKodPocztowy", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "KontrahentKraj",
                     ColumnType = typeof(System.String)
@@ -163,7 +163,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("KontrahentKraj", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "KontrahentKontoBankowe",
                     ColumnType = typeof(System.String)
@@ -171,7 +171,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("KontrahentKontoBankowe", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "SciezkaDoPliku",
                     ColumnType = typeof(System.String)
@@ -179,7 +179,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("SciezkaDoPliku", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     // Nullable, so a document can exist before it is matched to a contractor
                     // record.
@@ -189,7 +189,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("IdKontrahenta", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "IdUzytkownika",
                     ColumnType = typeof(System.Nullable<System.Int32>)
@@ -197,7 +197,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("IdUzytkownika", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     // Nullable Int32, matching the non-nullable Int32 key of ediWariant. A null
                     // value means the document has no variant, and the
@@ -208,7 +208,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("IdWariantu", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "Rabat",
                     ColumnType = typeof(System.Nullable<System.Decimal>)
@@ -216,7 +216,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("Rabat", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "FormaPlatnosci",
                     ColumnType = typeof(System.String)
@@ -224,7 +224,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("FormaPlatnosci", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "Zaplacono",
                     ColumnType = typeof(System.Nullable<System.Decimal>)
@@ -232,7 +232,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("Zaplacono", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "SposobWyliczaniaDokumentu",
                     ColumnType = typeof(System.Nullable<System.Byte>)
@@ -240,7 +240,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("SposobWyliczaniaDokumentu", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "WartoscNettoZrodlowa",
                     ColumnType = typeof(System.Nullable<System.Decimal>)
@@ -248,7 +248,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("WartoscNettoZrodlowa", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "WartoscBruttoZrodlowa",
                     ColumnType = typeof(System.Nullable<System.Decimal>)
@@ -256,7 +256,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowy.Columns.Add(_c);
                 _ediDokumentHandlowy.ColumnsDictionary.Add("WartoscBruttoZrodlowa", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "IdDokumentuZaimportowanego",
                     ColumnType = typeof(System.Nullable<System.Int64>)
@@ -271,7 +271,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 /******************************************************
                  * Table ediDokumentHandlowyPozycja
                  ******************************************************/
-                global::SELTENIX.ERP.EDI.BO.Schemas.Table _ediDokumentHandlowyPozycja = new global::SELTENIX.ERP.EDI.BO.Schemas.Table
+                global::SELTENIX.Core.Interfaces.Schema.Table _ediDokumentHandlowyPozycja = new global::SELTENIX.Core.Interfaces.Schema.Table
                 {
                     Name = "ediDokumentHandlowyPozycja",
                     ClassType = typeof(global::SELTENIX.ERP.EDI.BO.ediDokumentHandlowyPozycja)
@@ -279,7 +279,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowyPozycja.Columns = new System.Collections.Generic.List<global::SELTENIX.Core.Interfaces.Schema.IColumn>();
                 _ediDokumentHandlowyPozycja.ColumnsDictionary = new System.Collections.Generic.Dictionary<string, global::SELTENIX.Core.Interfaces.Schema.IColumn>();
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "IdPozycji",
                     ColumnType = typeof(System.Int64)
@@ -287,7 +287,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowyPozycja.Columns.Add(_c);
                 _ediDokumentHandlowyPozycja.ColumnsDictionary.Add("IdPozycji", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     // Key of the parent ediDokumentHandlowy row. Its type is Int64, the same as
                     // the parent's IdDokumentu, because the two are paired in
@@ -298,7 +298,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowyPozycja.Columns.Add(_c);
                 _ediDokumentHandlowyPozycja.ColumnsDictionary.Add("IdDokumentu", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "NrLinii",
                     ColumnType = typeof(System.Nullable<System.Int32>)
@@ -306,7 +306,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowyPozycja.Columns.Add(_c);
                 _ediDokumentHandlowyPozycja.ColumnsDictionary.Add("NrLinii", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "KodKreskowy",
                     ColumnType = typeof(System.String)
@@ -314,7 +314,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowyPozycja.Columns.Add(_c);
                 _ediDokumentHandlowyPozycja.ColumnsDictionary.Add("KodKreskowy", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "NazwaProduktu",
                     ColumnType = typeof(System.String)
@@ -322,7 +322,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowyPozycja.Columns.Add(_c);
                 _ediDokumentHandlowyPozycja.ColumnsDictionary.Add("NazwaProduktu", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "Ilosc",
                     ColumnType = typeof(System.Nullable<System.Decimal>)
@@ -330,7 +330,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowyPozycja.Columns.Add(_c);
                 _ediDokumentHandlowyPozycja.ColumnsDictionary.Add("Ilosc", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "JednostkaMiary",
                     ColumnType = typeof(System.String)
@@ -338,7 +338,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowyPozycja.Columns.Add(_c);
                 _ediDokumentHandlowyPozycja.ColumnsDictionary.Add("JednostkaMiary", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "StawkaVat",
                     ColumnType = typeof(System.Nullable<System.Decimal>)
@@ -346,7 +346,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowyPozycja.Columns.Add(_c);
                 _ediDokumentHandlowyPozycja.ColumnsDictionary.Add("StawkaVat", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "CenaNetto",
                     ColumnType = typeof(System.Nullable<System.Decimal>)
@@ -354,7 +354,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowyPozycja.Columns.Add(_c);
                 _ediDokumentHandlowyPozycja.ColumnsDictionary.Add("CenaNetto", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "CenaBrutto",
                     ColumnType = typeof(System.Nullable<System.Decimal>)
@@ -362,7 +362,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowyPozycja.Columns.Add(_c);
                 _ediDokumentHandlowyPozycja.ColumnsDictionary.Add("CenaBrutto", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "Uwagi",
                     ColumnType = typeof(System.String)
@@ -370,7 +370,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowyPozycja.Columns.Add(_c);
                 _ediDokumentHandlowyPozycja.ColumnsDictionary.Add("Uwagi", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "IdTowaru",
                     ColumnType = typeof(System.Nullable<System.Int64>)
@@ -378,7 +378,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowyPozycja.Columns.Add(_c);
                 _ediDokumentHandlowyPozycja.ColumnsDictionary.Add("IdTowaru", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "IdJednostki",
                     ColumnType = typeof(System.Nullable<System.Int64>)
@@ -386,7 +386,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowyPozycja.Columns.Add(_c);
                 _ediDokumentHandlowyPozycja.ColumnsDictionary.Add("IdJednostki", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "IndeksProduktu",
                     ColumnType = typeof(System.String)
@@ -394,7 +394,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowyPozycja.Columns.Add(_c);
                 _ediDokumentHandlowyPozycja.ColumnsDictionary.Add("IndeksProduktu", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "Rabat",
                     ColumnType = typeof(System.Nullable<System.Decimal>)
@@ -402,7 +402,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowyPozycja.Columns.Add(_c);
                 _ediDokumentHandlowyPozycja.ColumnsDictionary.Add("Rabat", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "RabatDokumentu",
                     ColumnType = typeof(System.Nullable<System.Decimal>)
@@ -410,7 +410,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowyPozycja.Columns.Add(_c);
                 _ediDokumentHandlowyPozycja.ColumnsDictionary.Add("RabatDokumentu", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "CenaNettoPoRabacie",
                     ColumnType = typeof(System.Nullable<System.Decimal>)
@@ -418,7 +418,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediDokumentHandlowyPozycja.Columns.Add(_c);
                 _ediDokumentHandlowyPozycja.ColumnsDictionary.Add("CenaNettoPoRabacie", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "CenaBruttoPoRabacie",
                     ColumnType = typeof(System.Nullable<System.Decimal>)
@@ -433,7 +433,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 /******************************************************
                  * Table ediZamowienie
                  ******************************************************/
-                global::SELTENIX.ERP.EDI.BO.Schemas.Table _ediZamowienie = new global::SELTENIX.ERP.EDI.BO.Schemas.Table
+                global::SELTENIX.Core.Interfaces.Schema.Table _ediZamowienie = new global::SELTENIX.Core.Interfaces.Schema.Table
                 {
                     Name = "ediZamowienie",
                     ClassType = typeof(global::SELTENIX.ERP.EDI.BO.ediZamowienie)
@@ -441,7 +441,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowienie.Columns = new System.Collections.Generic.List<global::SELTENIX.Core.Interfaces.Schema.IColumn>();
                 _ediZamowienie.ColumnsDictionary = new System.Collections.Generic.Dictionary<string, global::SELTENIX.Core.Interfaces.Schema.IColumn>();
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "IdDokumentu",
                     ColumnType = typeof(System.Int64)
@@ -449,7 +449,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowienie.Columns.Add(_c);
                 _ediZamowienie.ColumnsDictionary.Add("IdDokumentu", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "Status",
                     ColumnType = typeof(System.Int32)
@@ -457,7 +457,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowienie.Columns.Add(_c);
                 _ediZamowienie.ColumnsDictionary.Add("Status", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "Numer",
                     ColumnType = typeof(System.String)
@@ -465,7 +465,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowienie.Columns.Add(_c);
                 _ediZamowienie.ColumnsDictionary.Add("Numer", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "DataDokumentu",
                     ColumnType = typeof(System.Nullable<System.DateTime>)
@@ -473,7 +473,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowienie.Columns.Add(_c);
                 _ediZamowienie.ColumnsDictionary.Add("DataDokumentu", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "ZadanaDataDostawy",
                     ColumnType = typeof(System.Nullable<System.DateTime>)
@@ -481,7 +481,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowienie.Columns.Add(_c);
                 _ediZamowienie.ColumnsDictionary.Add("ZadanaDataDostawy", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "Uwagi",
                     ColumnType = typeof(System.String)
@@ -489,7 +489,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowienie.Columns.Add(_c);
                 _ediZamowienie.ColumnsDictionary.Add("Uwagi", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "Waluta",
                     ColumnType = typeof(System.String)
@@ -497,7 +497,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowienie.Columns.Add(_c);
                 _ediZamowienie.ColumnsDictionary.Add("Waluta", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "KontrahentGLN",
                     ColumnType = typeof(System.String)
@@ -505,7 +505,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowienie.Columns.Add(_c);
                 _ediZamowienie.ColumnsDictionary.Add("KontrahentGLN", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "KontrahentNIP",
                     ColumnType = typeof(System.String)
@@ -513,7 +513,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowienie.Columns.Add(_c);
                 _ediZamowienie.ColumnsDictionary.Add("KontrahentNIP", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "KontrahentNazwa",
                     ColumnType = typeof(System.String)
@@ -521,7 +521,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowienie.Columns.Add(_c);
                 _ediZamowienie.ColumnsDictionary.Add("KontrahentNazwa", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "KontrahentUlicaLokal",
                     ColumnType = typeof(System.String)
@@ -529,7 +529,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowienie.Columns.Add(_c);
                 _ediZamowienie.ColumnsDictionary.Add("KontrahentUlicaLokal", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "KontrahentMiejscowosc",
                     ColumnType = typeof(System.String)
@@ -537,7 +537,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowienie.Columns.Add(_c);
                 _ediZamowienie.ColumnsDictionary.Add("KontrahentMiejscowosc", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "KontrahentKodPocztowy",
                     ColumnType = typeof(System.String)
@@ -545,7 +545,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowienie.Columns.Add(_c);
                 _ediZamowienie.ColumnsDictionary.Add("KontrahentKodPocztowy", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "KontrahentKraj",
                     ColumnType = typeof(System.String)
@@ -553,7 +553,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowienie.Columns.Add(_c);
                 _ediZamowienie.ColumnsDictionary.Add("KontrahentKraj", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "KontrahentKontoBankowe",
                     ColumnType = typeof(System.String)
@@ -561,7 +561,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowienie.Columns.Add(_c);
                 _ediZamowienie.ColumnsDictionary.Add("KontrahentKontoBankowe", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "SciezkaDoPliku",
                     ColumnType = typeof(System.String)
@@ -569,7 +569,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowienie.Columns.Add(_c);
                 _ediZamowienie.ColumnsDictionary.Add("SciezkaDoPliku", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "IdKontrahenta",
                     ColumnType = typeof(System.Nullable<System.Int64>)
@@ -577,7 +577,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowienie.Columns.Add(_c);
                 _ediZamowienie.ColumnsDictionary.Add("IdKontrahenta", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "IdUzytkownika",
                     ColumnType = typeof(System.Nullable<System.Int32>)
@@ -585,7 +585,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowienie.Columns.Add(_c);
                 _ediZamowienie.ColumnsDictionary.Add("IdUzytkownika", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "IdWariantu",
                     ColumnType = typeof(System.Nullable<System.Int32>)
@@ -593,7 +593,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowienie.Columns.Add(_c);
                 _ediZamowienie.ColumnsDictionary.Add("IdWariantu", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "IdDokumentuZaimportowanego",
                     ColumnType = typeof(System.Nullable<System.Int64>)
@@ -604,7 +604,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 // position sees the two tables differently.
                 _ediZamowienie.ColumnsDictionary.Add("IdDokumentuZaimportowanego", _c);
 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "SposobWyliczaniaDokumentu",
                     ColumnType = typeof(System.Nullable<System.Byte>)
@@ -617,7 +617,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 /******************************************************
                  * Table ediZamowieniePozycja
                  ******************************************************/
-                global::SELTENIX.ERP.EDI.BO.Schemas.Table _ediZamowieniePozycja = new global::SELTENIX.ERP.EDI.BO.Schemas.Table
+                global::SELTENIX.Core.Interfaces.Schema.Table _ediZamowieniePozycja = new global::SELTENIX.Core.Interfaces.Schema.Table
                 {
                     Name = "ediZamowieniePozycja",
                     ClassType = typeof(global::SELTENIX.ERP.EDI.BO.ediZamowieniePozycja)
@@ -625,7 +625,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowieniePozycja.Columns = new System.Collections.Generic.List<global::SELTENIX.Core.Interfaces.Schema.IColumn>();
                 _ediZamowieniePozycja.ColumnsDictionary = new System.Collections.Generic.Dictionary<string, global::SELTENIX.Core.Interfaces.Schema.IColumn>();
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "IdPozycji",
                     ColumnType = typeof(System.Int64)
@@ -633,7 +633,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowieniePozycja.Columns.Add(_c);
                 _ediZamowieniePozycja.ColumnsDictionary.Add("IdPozycji", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     // Parent key, paired with ediZamowienie.IdDokumentu in
                     // FK_ediZamowieniePozycja_ediZamowienie.
@@ -643,7 +643,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowieniePozycja.Columns.Add(_c);
                 _ediZamowieniePozycja.ColumnsDictionary.Add("IdDokumentu", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "NrLinii",
                     ColumnType = typeof(System.Nullable<System.Int32>)
@@ -651,7 +651,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowieniePozycja.Columns.Add(_c);
                 _ediZamowieniePozycja.ColumnsDictionary.Add("NrLinii", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "KodKreskowy",
                     ColumnType = typeof(System.String)
@@ -659,7 +659,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowieniePozycja.Columns.Add(_c);
                 _ediZamowieniePozycja.ColumnsDictionary.Add("KodKreskowy", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "NazwaProduktu",
                     ColumnType = typeof(System.String)
@@ -667,7 +667,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowieniePozycja.Columns.Add(_c);
                 _ediZamowieniePozycja.ColumnsDictionary.Add("NazwaProduktu", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "IloscZamawiana",
                     ColumnType = typeof(System.Nullable<System.Decimal>)
@@ -675,7 +675,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowieniePozycja.Columns.Add(_c);
                 _ediZamowieniePozycja.ColumnsDictionary.Add("IloscZamawiana", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "JednostkaMiary",
                     ColumnType = typeof(System.String)
@@ -683,7 +683,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowieniePozycja.Columns.Add(_c);
                 _ediZamowieniePozycja.ColumnsDictionary.Add("JednostkaMiary", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "CenaNetto",
                     ColumnType = typeof(System.Nullable<System.Decimal>)
@@ -691,7 +691,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowieniePozycja.Columns.Add(_c);
                 _ediZamowieniePozycja.ColumnsDictionary.Add("CenaNetto", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "Uwagi",
                     ColumnType = typeof(System.String)
@@ -699,7 +699,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowieniePozycja.Columns.Add(_c);
                 _ediZamowieniePozycja.ColumnsDictionary.Add("Uwagi", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "IdTowaru",
                     ColumnType = typeof(System.Nullable<System.Int64>)
@@ -707,7 +707,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowieniePozycja.Columns.Add(_c);
                 _ediZamowieniePozycja.ColumnsDictionary.Add("IdTowaru", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "IdJednostki",
                     ColumnType = typeof(System.Nullable<System.Int64>)
@@ -715,7 +715,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowieniePozycja.Columns.Add(_c);
                 _ediZamowieniePozycja.ColumnsDictionary.Add("IdJednostki", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "IndeksProduktu",
                     ColumnType = typeof(System.String)
@@ -723,7 +723,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediZamowieniePozycja.Columns.Add(_c);
                 _ediZamowieniePozycja.ColumnsDictionary.Add("IndeksProduktu", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "CenaBrutto",
                     ColumnType = typeof(System.Nullable<System.Decimal>)
@@ -736,7 +736,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 /******************************************************
                  * Table ediWariant
                  ******************************************************/
-                global::SELTENIX.ERP.EDI.BO.Schemas.Table _ediWariant = new global::SELTENIX.ERP.EDI.BO.Schemas.Table
+                global::SELTENIX.Core.Interfaces.Schema.Table _ediWariant = new global::SELTENIX.Core.Interfaces.Schema.Table
                 {
                     Name = "ediWariant",
                     ClassType = typeof(global::SELTENIX.ERP.EDI.BO.ediWariant)
@@ -744,7 +744,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediWariant.Columns = new System.Collections.Generic.List<global::SELTENIX.Core.Interfaces.Schema.IColumn>();
                 _ediWariant.ColumnsDictionary = new System.Collections.Generic.Dictionary<string, global::SELTENIX.Core.Interfaces.Schema.IColumn>();
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     // Non-nullable Int32 primary key. Three relationships reference it from the
                     // nullable IdWariantu of documents and orders and from the non-nullable
@@ -755,7 +755,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediWariant.Columns.Add(_c);
                 _ediWariant.ColumnsDictionary.Add("IdWariantu", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "Nazwa",
                     ColumnType = typeof(System.String)
@@ -763,7 +763,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediWariant.Columns.Add(_c);
                 _ediWariant.ColumnsDictionary.Add("Nazwa", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "Opis",
                     ColumnType = typeof(System.String)
@@ -771,7 +771,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediWariant.Columns.Add(_c);
                 _ediWariant.ColumnsDictionary.Add("Opis", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "CzyDomyslny",
                     ColumnType = typeof(System.Nullable<System.Boolean>)
@@ -779,7 +779,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediWariant.Columns.Add(_c);
                 _ediWariant.ColumnsDictionary.Add("CzyDomyslny", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "Typ",
                     ColumnType = typeof(System.String)
@@ -792,7 +792,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 /******************************************************
                  * Table ediWariantPozycja
                  ******************************************************/
-                global::SELTENIX.ERP.EDI.BO.Schemas.Table _ediWariantPozycja = new global::SELTENIX.ERP.EDI.BO.Schemas.Table
+                global::SELTENIX.Core.Interfaces.Schema.Table _ediWariantPozycja = new global::SELTENIX.Core.Interfaces.Schema.Table
                 {
                     Name = "ediWariantPozycja",
                     ClassType = typeof(global::SELTENIX.ERP.EDI.BO.ediWariantPozycja)
@@ -800,7 +800,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediWariantPozycja.Columns = new System.Collections.Generic.List<global::SELTENIX.Core.Interfaces.Schema.IColumn>();
                 _ediWariantPozycja.ColumnsDictionary = new System.Collections.Generic.Dictionary<string, global::SELTENIX.Core.Interfaces.Schema.IColumn>();
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     // Int32, unlike the Int64 line-item keys of documents and orders.
                     Name = "IdPozycji",
@@ -809,7 +809,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediWariantPozycja.Columns.Add(_c);
                 _ediWariantPozycja.ColumnsDictionary.Add("IdPozycji", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     // Links each item to its variant through FK_ediWariantPozycja_ediWariant.
                     Name = "IdWariantu",
@@ -818,7 +818,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediWariantPozycja.Columns.Add(_c);
                 _ediWariantPozycja.ColumnsDictionary.Add("IdWariantu", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "Nazwa",
                     ColumnType = typeof(System.String)
@@ -826,7 +826,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediWariantPozycja.Columns.Add(_c);
                 _ediWariantPozycja.ColumnsDictionary.Add("Nazwa", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "Wartosc",
                     ColumnType = typeof(System.String)
@@ -839,7 +839,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 /******************************************************
                  * Table ediWariantKontrahenta
                  ******************************************************/
-                global::SELTENIX.ERP.EDI.BO.Schemas.Table _ediWariantKontrahenta = new global::SELTENIX.ERP.EDI.BO.Schemas.Table
+                global::SELTENIX.Core.Interfaces.Schema.Table _ediWariantKontrahenta = new global::SELTENIX.Core.Interfaces.Schema.Table
                 {
                     Name = "ediWariantKontrahenta",
                     ClassType = typeof(global::SELTENIX.ERP.EDI.BO.ediWariantKontrahenta)
@@ -847,7 +847,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediWariantKontrahenta.Columns = new System.Collections.Generic.List<global::SELTENIX.Core.Interfaces.Schema.IColumn>();
                 _ediWariantKontrahenta.ColumnsDictionary = new System.Collections.Generic.Dictionary<string, global::SELTENIX.Core.Interfaces.Schema.IColumn>();
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     // Int64 surrogate key. IdWariantu and IdKontrahenta are both non-nullable, so
                     // every row ties exactly one variant to one contractor.
@@ -857,7 +857,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediWariantKontrahenta.Columns.Add(_c);
                 _ediWariantKontrahenta.ColumnsDictionary.Add("Id", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "IdWariantu",
                     ColumnType = typeof(System.Int32)
@@ -865,7 +865,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediWariantKontrahenta.Columns.Add(_c);
                 _ediWariantKontrahenta.ColumnsDictionary.Add("IdWariantu", _c);
                 
-                _c = new global::SELTENIX.ERP.EDI.BO.Schemas.Column
+                _c = new global::SELTENIX.Core.Interfaces.Schema.Column
                 {
                     Name = "IdKontrahenta",
                     ColumnType = typeof(System.Int64)
@@ -879,10 +879,10 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _Tables.Add(_ediWariantKontrahenta);
 
                 // Słownik typów
-                _Types = new System.Collections.Generic.Dictionary<System.Type,SELTENIX.ERP.EDI.BO.Schemas.Table>();
+                _Types = new System.Collections.Generic.Dictionary<System.Type,SELTENIX.Core.Interfaces.Schema.Table>();
                 // One entry per mapped class. Dictionary.Add throws if two tables are given the
                 // same ClassType. A table whose ClassType is null would also make Add throw.
-                foreach (global::SELTENIX.ERP.EDI.BO.Schemas.Table table in _Tables)
+                foreach (global::SELTENIX.Core.Interfaces.Schema.Table table in _Tables)
 	            {
 		            _Types.Add(table.ClassType, table);
 	            }
@@ -891,7 +891,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 
                 _ediDokumentHandlowy.Masters = new System.Collections.Generic.List<global::SELTENIX.Core.Interfaces.Schema.IRelationship>();
                 
-                _r = new Relationship();
+                _r = new global::SELTENIX.Core.Interfaces.Schema.Relationship();
                 // This read of Types returns the dictionary filled just above. If _Types were
                 // still null here, the Types getter would read Tables, get back the partly built
                 // list, and return null, so the indexer would fail.
@@ -917,7 +917,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 // Masters and Details lists, so callers can enumerate them without null checks.
                 _ediDokumentHandlowy.Details = new System.Collections.Generic.List<global::SELTENIX.Core.Interfaces.Schema.IRelationship>();
                 
-                _r = new Relationship();
+                _r = new global::SELTENIX.Core.Interfaces.Schema.Relationship();
                 // Detail side of the link declared at line 884. The header's IdDokumentu is
                 // matched to each line item's IdDokumentu.
                 _r.TableRelated = Types[typeof(global::SELTENIX.ERP.EDI.BO.ediDokumentHandlowyPozycja)];
@@ -933,7 +933,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 
                 _ediDokumentHandlowyPozycja.Masters = new System.Collections.Generic.List<global::SELTENIX.Core.Interfaces.Schema.IRelationship>();
                 
-                _r = new Relationship();
+                _r = new global::SELTENIX.Core.Interfaces.Schema.Relationship();
                 // Master side of FK_ediDokumentHandlowyPozycja_ediDokumentHandlowy. It mirrors the
                 // Details entry on ediDokumentHandlowy, with Column and ColumnRelated swapped.
                 _r.TableRelated = Types[typeof(global::SELTENIX.ERP.EDI.BO.ediDokumentHandlowy)];
@@ -952,7 +952,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 
                 _ediZamowienie.Masters = new System.Collections.Generic.List<global::SELTENIX.Core.Interfaces.Schema.IRelationship>();
                 
-                _r = new Relationship();
+                _r = new global::SELTENIX.Core.Interfaces.Schema.Relationship();
                 // Orders reference variants the same way documents do, with nullable IdWariantu
                 // against ediWariant.IdWariantu.
                 _r.TableRelated = Types[typeof(global::SELTENIX.ERP.EDI.BO.ediWariant)];
@@ -965,7 +965,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 
                 _ediZamowienie.Details = new System.Collections.Generic.List<global::SELTENIX.Core.Interfaces.Schema.IRelationship>();
                 
-                _r = new Relationship();
+                _r = new global::SELTENIX.Core.Interfaces.Schema.Relationship();
                 // Detail side of FK_ediZamowieniePozycja_ediZamowienie, which is mirrored at line
                 // 925.
                 _r.TableRelated = Types[typeof(global::SELTENIX.ERP.EDI.BO.ediZamowieniePozycja)];
@@ -981,7 +981,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 
                 _ediZamowieniePozycja.Masters = new System.Collections.Generic.List<global::SELTENIX.Core.Interfaces.Schema.IRelationship>();
                 
-                _r = new Relationship();
+                _r = new global::SELTENIX.Core.Interfaces.Schema.Relationship();
                 _r.TableRelated = Types[typeof(global::SELTENIX.ERP.EDI.BO.ediZamowienie)];
                 _r.Name = "FK_ediZamowieniePozycja_ediZamowienie";
                 _r.PropertyName = "ediZamowienie";
@@ -1003,7 +1003,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediWariant.Details = new System.Collections.Generic.List<global::SELTENIX.Core.Interfaces.Schema.IRelationship>();
                 
                 // Mirrors the Masters entry at line 859 on ediDokumentHandlowy.
-                _r = new Relationship();
+                _r = new global::SELTENIX.Core.Interfaces.Schema.Relationship();
                 _r.TableRelated = Types[typeof(global::SELTENIX.ERP.EDI.BO.ediDokumentHandlowy)];
                 _r.PropertyName = "ediDokumentHandlowys";
                 _r.Name = "FK_ediDokumentHandlowy_ediWariant";
@@ -1013,7 +1013,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediWariant.Details.Add(_r);
                 
                 // Mirrors the Masters entry at line 975 on ediWariantPozycja.
-                _r = new Relationship();
+                _r = new global::SELTENIX.Core.Interfaces.Schema.Relationship();
                 _r.TableRelated = Types[typeof(global::SELTENIX.ERP.EDI.BO.ediWariantPozycja)];
                 _r.PropertyName = "ediWariantPozycjas";
                 _r.Name = "FK_ediWariantPozycja_ediWariant";
@@ -1023,7 +1023,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 _ediWariant.Details.Add(_r);
                 
                 // Mirrors the Masters entry at line 900 on ediZamowienie.
-                _r = new Relationship();
+                _r = new global::SELTENIX.Core.Interfaces.Schema.Relationship();
                 _r.TableRelated = Types[typeof(global::SELTENIX.ERP.EDI.BO.ediZamowienie)];
                 _r.PropertyName = "ediZamowienies";
                 _r.Name = "FK_ediZamowienie_ediWariant";
@@ -1037,7 +1037,7 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
                 
                 _ediWariantPozycja.Masters = new System.Collections.Generic.List<global::SELTENIX.Core.Interfaces.Schema.IRelationship>();
                 
-                _r = new Relationship();
+                _r = new global::SELTENIX.Core.Interfaces.Schema.Relationship();
                 _r.TableRelated = Types[typeof(global::SELTENIX.ERP.EDI.BO.ediWariant)];
                 _r.Name = "FK_ediWariantPozycja_ediWariant";
                 _r.PropertyName = "ediWariant";
@@ -1065,9 +1065,9 @@ namespace SELTENIX.ERP.EDI.BO.Schemas
             set { _Tables = value; }
         }
 
-        private static System.Collections.Generic.Dictionary<System.Type,SELTENIX.ERP.EDI.BO.Schemas.Table> _Types;
+        private static System.Collections.Generic.Dictionary<System.Type,SELTENIX.Core.Interfaces.Schema.Table> _Types;
 
-        public static System.Collections.Generic.Dictionary<System.Type, global::SELTENIX.ERP.EDI.BO.Schemas.Table> Types
+        public static System.Collections.Generic.Dictionary<System.Type, global::SELTENIX.Core.Interfaces.Schema.Table> Types
         {
             get
             {

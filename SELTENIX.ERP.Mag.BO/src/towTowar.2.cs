@@ -1,0 +1,164 @@
+using System.Linq;
+using SELTENIX.Core.Interfaces;
+
+namespace SELTENIX.ERP.Mag.BO
+{
+	/// <summary>
+	/// Related objects of a product: its bar codes, prices, units (the base, sales and purchase
+	/// units are among its units) and VAT rates.
+	/// </summary>
+	public partial class towTowar
+	{
+		public towKodKreskowys towKodKreskowys
+		{
+			get { return ChildList(towKodKreskowysProperty, towKodKreskowys.NewChild, ctx => towKodKreskowys.GetChild(ctx.towKodKreskowys.Where(k => k.IdTowaru == IdTowaru))); }
+		}
+		public static BusinessPropertyInfo<towKodKreskowys> towKodKreskowysProperty = RegisterBusinessProperty<towKodKreskowys>(typeof(towTowar), new BusinessPropertyInfo<towKodKreskowys>("towKodKreskowys"));
+
+		public towCenaTowarus towCenaTowarus
+		{
+			get { return ChildList(towCenaTowarusProperty, towCenaTowarus.NewChild, ctx => towCenaTowarus.GetChild(ctx.towCenaTowarus.Where(c => c.IdTowaru == IdTowaru))); }
+		}
+		public static BusinessPropertyInfo<towCenaTowarus> towCenaTowarusProperty = RegisterBusinessProperty<towCenaTowarus>(typeof(towTowar), new BusinessPropertyInfo<towCenaTowarus>("towCenaTowarus"));
+
+		/// <summary>
+		/// Wszystkie jednostki miary towaru.
+		/// </summary>
+		public towJednostkaMiarys towJednostkaMiaryDodatkowas
+		{
+			get { return ChildList(towJednostkaMiaryDodatkowasProperty, towJednostkaMiarys.NewChild, ctx => towJednostkaMiarys.GetChild(ctx.towJednostkaMiarys.Where(j => j.IdTowaru == IdTowaru))); }
+		}
+		public static BusinessPropertyInfo<towJednostkaMiarys> towJednostkaMiaryDodatkowasProperty = RegisterBusinessProperty<towJednostkaMiarys>(typeof(towTowar), new BusinessPropertyInfo<towJednostkaMiarys>("towJednostkaMiaryDodatkowas"));
+
+		/// <summary>
+		/// Jednostka podstawowa (IdJednostkiPodstawowej).
+		/// </summary>
+		public towJednostkaMiary towJednostkaMiary
+		{
+			get { return Related(towJednostkaMiaryProperty, IdJednostkiPodstawowej, () => Jednostka(IdJednostkiPodstawowej)); }
+			set { SetProperty(towJednostkaMiaryProperty, value); IdJednostkiPodstawowej = IdJednostki(value); }
+		}
+		public static BusinessPropertyInfo<towJednostkaMiary> towJednostkaMiaryProperty = RegisterBusinessProperty<towJednostkaMiary>(typeof(towTowar), new BusinessPropertyInfo<towJednostkaMiary>("towJednostkaMiary"));
+
+		/// <summary>
+		/// Jednostka sprzedaży (IdJednostkiSprzedazy).
+		/// </summary>
+		public towJednostkaMiary towJednostkaMiarySprzedazy
+		{
+			get { return Related(towJednostkaMiarySprzedazyProperty, IdJednostkiSprzedazy, () => Jednostka(IdJednostkiSprzedazy)); }
+			set { SetProperty(towJednostkaMiarySprzedazyProperty, value); IdJednostkiSprzedazy = IdJednostki(value); }
+		}
+		public static BusinessPropertyInfo<towJednostkaMiary> towJednostkaMiarySprzedazyProperty = RegisterBusinessProperty<towJednostkaMiary>(typeof(towTowar), new BusinessPropertyInfo<towJednostkaMiary>("towJednostkaMiarySprzedazy"));
+
+		/// <summary>
+		/// Jednostka zakupu (IdJednostkiZakupu).
+		/// </summary>
+		public towJednostkaMiary towJednostkaMiaryZakupu
+		{
+			get { return Related(towJednostkaMiaryZakupuProperty, IdJednostkiZakupu, () => Jednostka(IdJednostkiZakupu)); }
+			set { SetProperty(towJednostkaMiaryZakupuProperty, value); IdJednostkiZakupu = IdJednostki(value); }
+		}
+		public static BusinessPropertyInfo<towJednostkaMiary> towJednostkaMiaryZakupuProperty = RegisterBusinessProperty<towJednostkaMiary>(typeof(towTowar), new BusinessPropertyInfo<towJednostkaMiary>("towJednostkaMiaryZakupu"));
+
+		public sloStawkaVat sloStawkaVatSprzedazy
+		{
+			get { return Related(sloStawkaVatSprzedazyProperty, IdStawkiVatSprzedazy, () => sloStawkaVat.GetChild(IdStawkiVatSprzedazy.Value)); }
+			set { SetProperty(sloStawkaVatSprzedazyProperty, value); IdStawkiVatSprzedazy = value == null ? (int?)null : value.IdStawkiVat; }
+		}
+		public static BusinessPropertyInfo<sloStawkaVat> sloStawkaVatSprzedazyProperty = RegisterBusinessProperty<sloStawkaVat>(typeof(towTowar), new BusinessPropertyInfo<sloStawkaVat>("sloStawkaVatSprzedazy"));
+
+		public sloStawkaVat sloStawkaVatZakupu
+		{
+			get { return Related(sloStawkaVatZakupuProperty, IdStawkiVatZakupu, () => sloStawkaVat.GetChild(IdStawkiVatZakupu.Value)); }
+			set { SetProperty(sloStawkaVatZakupuProperty, value); IdStawkiVatZakupu = value == null ? (int?)null : value.IdStawkiVat; }
+		}
+		public static BusinessPropertyInfo<sloStawkaVat> sloStawkaVatZakupuProperty = RegisterBusinessProperty<sloStawkaVat>(typeof(towTowar), new BusinessPropertyInfo<sloStawkaVat>("sloStawkaVatZakupu"));
+
+		private towJednostkaMiary Jednostka(int? id)
+		{
+			return towJednostkaMiaryDodatkowas.FirstOrDefault(j => j.IdJednostkiMiary == id);
+		}
+
+		/// <summary>
+		/// A unit not stored yet has no id: the save names it once its row exists.
+		/// </summary>
+		private static int? IdJednostki(towJednostkaMiary jednostka)
+		{
+			return jednostka == null || jednostka.IsNew ? (int?)null : jednostka.IdJednostkiMiary;
+		}
+
+		/// <summary>
+		/// A new product comes with its lists and one unit (converter 1), which callers make its base unit.
+		/// </summary>
+		partial void OnCreate()
+		{
+			LoadProperty(towKodKreskowysProperty, towKodKreskowys.NewChild());
+			LoadProperty(towCenaTowarusProperty, towCenaTowarus.NewChild());
+			LoadProperty(towJednostkaMiaryDodatkowasProperty, towJednostkaMiarys.NewChild());
+			towJednostkaMiaryDodatkowas.AddNew().Przelicznik = 1;
+		}
+
+		/// <summary>
+		/// The units are stored first (a new unit has no product yet), so the product row can name its
+		/// base, sales and purchase units.
+		/// </summary>
+		partial void OnSaving(DAL.DaLinqDataContext ctx)
+		{
+			towJednostkaMiarys jednostki = ReadProperty(towJednostkaMiaryDodatkowasProperty);
+			if (jednostki == null)
+				return;
+			foreach (towJednostkaMiary j in jednostki)
+				if (!IsNew)
+					j.IdTowaru = IdTowaru;
+			jednostki.Save(ctx);
+			UstawJednostke(towJednostkaMiaryProperty, IdJednostkiPodstawowejProperty);
+			UstawJednostke(towJednostkaMiarySprzedazyProperty, IdJednostkiSprzedazyProperty);
+			UstawJednostke(towJednostkaMiaryZakupuProperty, IdJednostkiZakupuProperty);
+		}
+
+		private void UstawJednostke(BusinessPropertyInfo<towJednostkaMiary> jednostka, BusinessPropertyInfo<int?> id)
+		{
+			towJednostkaMiary j = ReadProperty(jednostka);
+			if (j != null)
+				LoadProperty(id, j.IdJednostkiMiary);
+		}
+
+		/// <summary>
+		/// Children take the product's id; units saved before the product row existed get it now.
+		/// </summary>
+		partial void OnInserted(DAL.DaLinqDataContext ctx)
+		{
+			ZapiszDzieci(ctx);
+		}
+
+		partial void OnUpdated(DAL.DaLinqDataContext ctx)
+		{
+			ZapiszDzieci(ctx);
+		}
+
+		private void ZapiszDzieci(DAL.DaLinqDataContext ctx)
+		{
+			towJednostkaMiarys jednostki = ReadProperty(towJednostkaMiaryDodatkowasProperty);
+			if (jednostki != null)
+			{
+				foreach (towJednostkaMiary j in jednostki)
+					j.IdTowaru = IdTowaru;
+				jednostki.Save(ctx);
+			}
+			towKodKreskowys kody = ReadProperty(towKodKreskowysProperty);
+			if (kody != null)
+			{
+				foreach (towKodKreskowy k in kody)
+					k.IdTowaru = IdTowaru;
+				kody.Save(ctx);
+			}
+			towCenaTowarus ceny = ReadProperty(towCenaTowarusProperty);
+			if (ceny != null)
+			{
+				foreach (towCenaTowaru c in ceny)
+					c.IdTowaru = IdTowaru;
+				ceny.Save(ctx);
+			}
+		}
+	}
+}
