@@ -16,7 +16,7 @@ namespace SELTENIX.ERP.CRM.BO
     /// validation before saving.
     /// </summary>
     [Serializable]
-    public abstract class BOBase<T> : BusinessBase<T>, IPropertyLoader, IEditableStatus, IMessagesProvider where T : BusinessBase<T>
+    public abstract class BOBase<T> : BusinessBase<T>, IPropertyLoader, IEditableStatus where T : BusinessBase<T>
     {
         public CriteriaBase criteria;
         protected bool _IsEditable = true;

@@ -32,6 +32,14 @@ namespace SELTENIX.ERP.Sta.BO
             this.criteria = value;
         }
 
+        /// <summary>
+        /// Calls a data portal method of this list by name (the overload that fits the arguments).
+        /// </summary>
+        internal object CallMethod(string method, object[] parameters)
+        {
+            return Csla.Reflection.MethodCaller.CallMethod(this, method, parameters);
+        }
+
         public Csla.Core.IParent GetParent()
         {
             return Parent;

@@ -31,6 +31,11 @@ namespace SELTENIX.ERP.Sta.BO {
             return ContextManager<DaLinqDataContext>.GetManager(DatabaseConfig);
         }
 
+        /// <summary>
+        /// When set, the status records' factories and saves do nothing.
+        /// </summary>
+        public static bool IgnoreBusinessRules;
+
         public static string ConnectionString
         {
             get

@@ -61,6 +61,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
         {
             var result = Make();
             result.DataPortal_Create();
+            result.MarkClean();
             return result;
         }
 
@@ -82,7 +83,12 @@ namespace SELTENIX.ERP.Uprawnienia.BO
         public static void BeginNew(EventHandler<DataPortalResult<T>> handlercompleted)
         {
             var dp = new DataPortal<T>();
-            dp.CreateCompleted += handlercompleted;
+            dp.CreateCompleted += (o, result) =>
+            {
+                if (result.Object != null)
+                    result.Object.MarkClean();
+                handlercompleted(o, result);
+            };
             dp.BeginCreate();
         }
 

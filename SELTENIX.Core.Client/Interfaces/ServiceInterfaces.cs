@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using System.Xml;
 using SELTENIX.Core.Client.Services;
 using SELTENIX.Core.Client.Structures;
 using SELTENIX.Core.Interfaces;
@@ -38,6 +39,19 @@ namespace SELTENIX.Core.Client.Interfaces
         void SetLocalizationValue(string purpose, string group, string key, string value);
         bool IsEncodedLocalizationElement(string text);
         string LocalizeEncoded(string text);
+        /// <summary>Zapisane języki (pliki Localization.&lt;Symbol&gt;.xml).</summary>
+        IEnumerable<Localization> GetLocalizations();
+        /// <summary>Dokument tłumaczeń języka; brak pliku - null w Key.</summary>
+        void BeginGetLocalizationXml(string symbol, EventHandler<EventArgs<XmlDocument>> handler);
+        void SetLocalizationXml(Localization localization, XmlDocument doc);
+    }
+
+    /// <summary>Język tłumaczeń.</summary>
+    public class Localization
+    {
+        public string Symbol { get; set; }
+        public string NativeName { get; set; }
+        public string EnglishName { get; set; }
     }
 
     /// <summary>Dziennik aplikacji.</summary>

@@ -29,7 +29,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// <summary>Okno zakresu.</summary>
     public interface IScopeForm
     {
-        Scope Scope { get; }
+        ViewScope Scope { get; }
     }
 
     /// <summary>Zakresy, w których pojawia się polecenie widoku samodzielnego.</summary>

@@ -28,16 +28,18 @@ namespace SELTENIX.Core.Client.Scopes
     }
 
     /// <summary>Widok danych: siatka dla list i tabel, siatka właściwości dla pojedynczego obiektu.</summary>
-    internal class DataView : UserControl, IView
+    internal class DataView : UserControl, IView, IDataSet
     {
         private readonly DataViewPresenter presenter;
+        private readonly object data;
 
         public DataView(object data)
         {
+            this.data = data;
             Control content;
             if (data is DataTable || (data is IEnumerable && !(data is string)))
             {
-                var grid = new DataGridView { ReadOnly = true, AllowUserToAddRows = false };
+                var grid = new DataGridView { AllowUserToAddRows = false };
                 grid.DataSource = data is DataTable ? data : ((IEnumerable)data).Cast<object>().ToList();
                 content = grid;
             }
@@ -52,13 +54,24 @@ namespace SELTENIX.Core.Client.Scopes
         {
             get { return presenter; }
         }
+
+        /// <summary>Bieżący wiersz siatki albo pokazany obiekt.</summary>
+        public object Current
+        {
+            get
+            {
+                var grid = Controls[0] as DataGridView;
+                if (grid == null) return data;
+                return grid.CurrentRow == null ? null : grid.CurrentRow.DataBoundItem;
+            }
+        }
     }
 
     internal class DataViewPresenter : IPresenter
     {
         public IView View { get; set; }
         public ViewScope Scope { get; set; }
-        public void Created() { }
+        public void Created() { Scope.DataSet = (IDataSet)View; }
         public void BeforeShow() { }
         public void AfterShow() { }
         public void Dispose() { }

@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using System.Xml;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Structures;
 using SELTENIX.Core.Interfaces;
@@ -39,6 +42,50 @@ namespace SELTENIX.Core.Client.Services
         public string LocalizeEncoded(string text)
         {
             return Ops.Localizator.LocalizeEncoded(text);
+        }
+
+        /// <summary>Katalog plików tłumaczeń Localization.&lt;Symbol&gt;.xml (obok programu).</summary>
+        private static string LocalizationsFolder
+        {
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Localizations"); }
+        }
+
+        private static string LocalizationFile(string symbol)
+        {
+            return Path.Combine(LocalizationsFolder, "Localization." + symbol + ".xml");
+        }
+
+        public IEnumerable<Localization> GetLocalizations()
+        {
+            if (!Directory.Exists(LocalizationsFolder)) yield break;
+            foreach (var file in Directory.GetFiles(LocalizationsFolder, "Localization.*.xml"))
+            {
+                var doc = new XmlDocument();
+                doc.Load(file);
+                yield return new Localization
+                {
+                    Symbol = XmlHelper.GetAttributeValue(doc.DocumentElement, "Symbol"),
+                    NativeName = XmlHelper.GetAttributeValue(doc.DocumentElement, "NativeName"),
+                    EnglishName = XmlHelper.GetAttributeValue(doc.DocumentElement, "EnglishName")
+                };
+            }
+        }
+
+        public void BeginGetLocalizationXml(string symbol, EventHandler<EventArgs<XmlDocument>> handler)
+        {
+            XmlDocument doc = null;
+            if (File.Exists(LocalizationFile(symbol)))
+            {
+                doc = new XmlDocument();
+                doc.Load(LocalizationFile(symbol));
+            }
+            handler(this, new EventArgs<XmlDocument>(doc));
+        }
+
+        public void SetLocalizationXml(Localization localization, XmlDocument doc)
+        {
+            Directory.CreateDirectory(LocalizationsFolder);
+            doc.Save(LocalizationFile(localization.Symbol));
         }
     }
 
@@ -254,7 +301,7 @@ namespace SELTENIX.Core.Client.Services
             commandsPlace.Items.Add(new ListViewItem(command.Text, group) { Tag = command, Name = command.Name });
         }
 
-        public Scope Scope { get; private set; }
+        public ViewScope Scope { get; private set; }
 
         public Form GetForm()
         {

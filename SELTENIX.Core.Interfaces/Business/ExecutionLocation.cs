@@ -8,7 +8,9 @@ namespace SELTENIX.Core.Interfaces
         Client,
         Server,
         /// <summary>The application server, seen as remote from its clients (same value as Server).</summary>
-        Remote = Server
+        Remote = Server,
+        /// <summary>The application server (same value as Server).</summary>
+        AppServer = Server
     }
 
     public static partial class Ops

@@ -10,5 +10,11 @@ namespace SELTENIX.ERP.Mag.BO
         /// Decimal places money amounts are rounded to (halves away from zero).
         /// </summary>
         public static int Zaokraglanie = 2;
+
+        /// <summary>
+        /// Bank (sloBank) whose rate tables give the official exchange rates (NBP); the client sets it
+        /// from the firm's configuration.
+        /// </summary>
+        public static long IdBankuNBP;
     }
 }

@@ -74,12 +74,41 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Pobiera obiekt finKasa kontekstem danych wywołującego (na serwerze).
+		/// </summary>
+		public static finKasa Get(long id, DAL.DaLinqDataContext ctx)
+		{
+			finKasa obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new finKasa();
+				obj.Ctx = ctx;
+				obj.DataPortal_Fetch(new SingleCriteria<finKasa, long>(id));
+			}
+			else
+				obj = DataPortal.Fetch<finKasa>(new SingleCriteria<finKasa, long>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
 		/// Pobiera obiekt finKasa jako dziecko.
 		/// </summary>
 		public static finKasa GetChild(long id)
 		{
 			finKasa obj = Get(id);
 			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
+		/// Obiekt finKasa z wiersza odczytanego wcześniej z bazy.
+		/// </summary>
+		public static finKasa Get(DAL.finKasa data)
+		{
+			finKasa obj = new finKasa();
+			obj.DataPortal_Fetch(data);
+			obj.MarkOld();
 			return obj;
 		}
 

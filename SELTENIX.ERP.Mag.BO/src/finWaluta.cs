@@ -74,12 +74,41 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Pobiera obiekt finWaluta kontekstem danych wywołującego (na serwerze).
+		/// </summary>
+		public static finWaluta Get(int id, DAL.DaLinqDataContext ctx)
+		{
+			finWaluta obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new finWaluta();
+				obj.Ctx = ctx;
+				obj.DataPortal_Fetch(new SingleCriteria<finWaluta, int>(id));
+			}
+			else
+				obj = DataPortal.Fetch<finWaluta>(new SingleCriteria<finWaluta, int>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
 		/// Pobiera obiekt finWaluta jako dziecko.
 		/// </summary>
 		public static finWaluta GetChild(int id)
 		{
 			finWaluta obj = Get(id);
 			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
+		/// Obiekt finWaluta z wiersza odczytanego wcześniej z bazy.
+		/// </summary>
+		public static finWaluta Get(DAL.finWaluta data)
+		{
+			finWaluta obj = new finWaluta();
+			obj.DataPortal_Fetch(data);
+			obj.MarkOld();
 			return obj;
 		}
 

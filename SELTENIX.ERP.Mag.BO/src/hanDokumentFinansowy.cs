@@ -74,12 +74,41 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Pobiera obiekt hanDokumentFinansowy kontekstem danych wywołującego (na serwerze).
+		/// </summary>
+		public static hanDokumentFinansowy Get(long id, DAL.DaLinqDataContext ctx)
+		{
+			hanDokumentFinansowy obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new hanDokumentFinansowy();
+				obj.Ctx = ctx;
+				obj.DataPortal_Fetch(new SingleCriteria<hanDokumentFinansowy, long>(id));
+			}
+			else
+				obj = DataPortal.Fetch<hanDokumentFinansowy>(new SingleCriteria<hanDokumentFinansowy, long>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
 		/// Pobiera obiekt hanDokumentFinansowy jako dziecko.
 		/// </summary>
 		public static hanDokumentFinansowy GetChild(long id)
 		{
 			hanDokumentFinansowy obj = Get(id);
 			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
+		/// Obiekt hanDokumentFinansowy z wiersza odczytanego wcześniej z bazy.
+		/// </summary>
+		public static hanDokumentFinansowy Get(DAL.hanDokumentFinansowy data)
+		{
+			hanDokumentFinansowy obj = new hanDokumentFinansowy();
+			obj.DataPortal_Fetch(data);
+			obj.MarkOld();
 			return obj;
 		}
 

@@ -74,12 +74,41 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Pobiera obiekt hanDokumentHandlowy kontekstem danych wywołującego (na serwerze).
+		/// </summary>
+		public static hanDokumentHandlowy Get(long id, DAL.DaLinqDataContext ctx)
+		{
+			hanDokumentHandlowy obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new hanDokumentHandlowy();
+				obj.Ctx = ctx;
+				obj.DataPortal_Fetch(new SingleCriteria<hanDokumentHandlowy, long>(id));
+			}
+			else
+				obj = DataPortal.Fetch<hanDokumentHandlowy>(new SingleCriteria<hanDokumentHandlowy, long>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
 		/// Pobiera obiekt hanDokumentHandlowy jako dziecko.
 		/// </summary>
 		public static hanDokumentHandlowy GetChild(long id)
 		{
 			hanDokumentHandlowy obj = Get(id);
 			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
+		/// Obiekt hanDokumentHandlowy z wiersza odczytanego wcześniej z bazy.
+		/// </summary>
+		public static hanDokumentHandlowy Get(DAL.hanDokumentHandlowy data)
+		{
+			hanDokumentHandlowy obj = new hanDokumentHandlowy();
+			obj.DataPortal_Fetch(data);
+			obj.MarkOld();
 			return obj;
 		}
 

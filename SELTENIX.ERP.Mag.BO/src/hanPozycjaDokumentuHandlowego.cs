@@ -74,12 +74,41 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Pobiera obiekt hanPozycjaDokumentuHandlowego kontekstem danych wywołującego (na serwerze).
+		/// </summary>
+		public static hanPozycjaDokumentuHandlowego Get(long id, DAL.DaLinqDataContext ctx)
+		{
+			hanPozycjaDokumentuHandlowego obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new hanPozycjaDokumentuHandlowego();
+				obj.Ctx = ctx;
+				obj.DataPortal_Fetch(new SingleCriteria<hanPozycjaDokumentuHandlowego, long>(id));
+			}
+			else
+				obj = DataPortal.Fetch<hanPozycjaDokumentuHandlowego>(new SingleCriteria<hanPozycjaDokumentuHandlowego, long>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
 		/// Pobiera obiekt hanPozycjaDokumentuHandlowego jako dziecko.
 		/// </summary>
 		public static hanPozycjaDokumentuHandlowego GetChild(long id)
 		{
 			hanPozycjaDokumentuHandlowego obj = Get(id);
 			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
+		/// Obiekt hanPozycjaDokumentuHandlowego z wiersza odczytanego wcześniej z bazy.
+		/// </summary>
+		public static hanPozycjaDokumentuHandlowego Get(DAL.hanPozycjaDokumentuHandlowego data)
+		{
+			hanPozycjaDokumentuHandlowego obj = new hanPozycjaDokumentuHandlowego();
+			obj.DataPortal_Fetch(data);
+			obj.MarkOld();
 			return obj;
 		}
 

@@ -43,12 +43,11 @@ namespace SELTENIX.ERP.Mag.BO
 			int z = Konfig.Zaokraglanie;
 			decimal vat = WartoscStawkiVat ?? 0;
 			decimal ilosc = Ilosc ?? 0;
-			decimal poRabacie = (100 - (Rabat ?? 0)) / 100;
 			if (odBrutto)
 			{
 				decimal cenaBrutto = CenaBrutto ?? 0;
 				CenaNetto = KalkulacjeCen.ObliczNetto(cenaBrutto, vat, z);
-				CenaBruttoPoRabacie = Zaokragl(cenaBrutto * poRabacie, z);
+				CenaBruttoPoRabacie = KalkulacjeCen.ObliczKwotePoRabacie(cenaBrutto, Rabat ?? 0, 0);
 				CenaNettoPoRabacie = KalkulacjeCen.ObliczNetto(CenaBruttoPoRabacie.Value, vat, z);
 				WartoscBrutto = Zaokragl(CenaBruttoPoRabacie.Value * ilosc, z);
 				WartoscNetto = KalkulacjeCen.ObliczNetto(WartoscBrutto.Value, vat, z);
@@ -57,7 +56,7 @@ namespace SELTENIX.ERP.Mag.BO
 			{
 				decimal cenaNetto = CenaNetto ?? 0;
 				CenaBrutto = KalkulacjeCen.ObliczBrutto(cenaNetto, vat, z);
-				CenaNettoPoRabacie = Zaokragl(cenaNetto * poRabacie, z);
+				CenaNettoPoRabacie = KalkulacjeCen.ObliczKwotePoRabacie(cenaNetto, Rabat ?? 0, 0);
 				CenaBruttoPoRabacie = KalkulacjeCen.ObliczBrutto(CenaNettoPoRabacie.Value, vat, z);
 				WartoscNetto = Zaokragl(CenaNettoPoRabacie.Value * ilosc, z);
 				WartoscBrutto = KalkulacjeCen.ObliczBrutto(WartoscNetto.Value, vat, z);

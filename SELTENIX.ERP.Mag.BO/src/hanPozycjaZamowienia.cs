@@ -74,12 +74,41 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Pobiera obiekt hanPozycjaZamowienia kontekstem danych wywołującego (na serwerze).
+		/// </summary>
+		public static hanPozycjaZamowienia Get(long id, DAL.DaLinqDataContext ctx)
+		{
+			hanPozycjaZamowienia obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new hanPozycjaZamowienia();
+				obj.Ctx = ctx;
+				obj.DataPortal_Fetch(new SingleCriteria<hanPozycjaZamowienia, long>(id));
+			}
+			else
+				obj = DataPortal.Fetch<hanPozycjaZamowienia>(new SingleCriteria<hanPozycjaZamowienia, long>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
 		/// Pobiera obiekt hanPozycjaZamowienia jako dziecko.
 		/// </summary>
 		public static hanPozycjaZamowienia GetChild(long id)
 		{
 			hanPozycjaZamowienia obj = Get(id);
 			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
+		/// Obiekt hanPozycjaZamowienia z wiersza odczytanego wcześniej z bazy.
+		/// </summary>
+		public static hanPozycjaZamowienia Get(DAL.hanPozycjaZamowienia data)
+		{
+			hanPozycjaZamowienia obj = new hanPozycjaZamowienia();
+			obj.DataPortal_Fetch(data);
+			obj.MarkOld();
 			return obj;
 		}
 

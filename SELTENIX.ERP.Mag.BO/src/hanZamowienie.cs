@@ -74,12 +74,41 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Pobiera obiekt hanZamowienie kontekstem danych wywołującego (na serwerze).
+		/// </summary>
+		public static hanZamowienie Get(long id, DAL.DaLinqDataContext ctx)
+		{
+			hanZamowienie obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new hanZamowienie();
+				obj.Ctx = ctx;
+				obj.DataPortal_Fetch(new SingleCriteria<hanZamowienie, long>(id));
+			}
+			else
+				obj = DataPortal.Fetch<hanZamowienie>(new SingleCriteria<hanZamowienie, long>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
 		/// Pobiera obiekt hanZamowienie jako dziecko.
 		/// </summary>
 		public static hanZamowienie GetChild(long id)
 		{
 			hanZamowienie obj = Get(id);
 			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
+		/// Obiekt hanZamowienie z wiersza odczytanego wcześniej z bazy.
+		/// </summary>
+		public static hanZamowienie Get(DAL.hanZamowienie data)
+		{
+			hanZamowienie obj = new hanZamowienie();
+			obj.DataPortal_Fetch(data);
+			obj.MarkOld();
 			return obj;
 		}
 

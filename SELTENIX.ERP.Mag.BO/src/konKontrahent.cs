@@ -74,12 +74,41 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Pobiera obiekt konKontrahent kontekstem danych wywołującego (na serwerze).
+		/// </summary>
+		public static konKontrahent Get(long id, DAL.DaLinqDataContext ctx)
+		{
+			konKontrahent obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new konKontrahent();
+				obj.Ctx = ctx;
+				obj.DataPortal_Fetch(new SingleCriteria<konKontrahent, long>(id));
+			}
+			else
+				obj = DataPortal.Fetch<konKontrahent>(new SingleCriteria<konKontrahent, long>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
 		/// Pobiera obiekt konKontrahent jako dziecko.
 		/// </summary>
 		public static konKontrahent GetChild(long id)
 		{
 			konKontrahent obj = Get(id);
 			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
+		/// Obiekt konKontrahent z wiersza odczytanego wcześniej z bazy.
+		/// </summary>
+		public static konKontrahent Get(DAL.getkonKontrahentResult data)
+		{
+			konKontrahent obj = new konKontrahent();
+			obj.DataPortal_Fetch(data);
+			obj.MarkOld();
 			return obj;
 		}
 

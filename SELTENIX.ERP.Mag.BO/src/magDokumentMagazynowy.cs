@@ -74,12 +74,41 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Pobiera obiekt magDokumentMagazynowy kontekstem danych wywołującego (na serwerze).
+		/// </summary>
+		public static magDokumentMagazynowy Get(long id, DAL.DaLinqDataContext ctx)
+		{
+			magDokumentMagazynowy obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new magDokumentMagazynowy();
+				obj.Ctx = ctx;
+				obj.DataPortal_Fetch(new SingleCriteria<magDokumentMagazynowy, long>(id));
+			}
+			else
+				obj = DataPortal.Fetch<magDokumentMagazynowy>(new SingleCriteria<magDokumentMagazynowy, long>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
 		/// Pobiera obiekt magDokumentMagazynowy jako dziecko.
 		/// </summary>
 		public static magDokumentMagazynowy GetChild(long id)
 		{
 			magDokumentMagazynowy obj = Get(id);
 			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
+		/// Obiekt magDokumentMagazynowy z wiersza odczytanego wcześniej z bazy.
+		/// </summary>
+		public static magDokumentMagazynowy Get(DAL.magDokumentMagazynowy data)
+		{
+			magDokumentMagazynowy obj = new magDokumentMagazynowy();
+			obj.DataPortal_Fetch(data);
+			obj.MarkOld();
 			return obj;
 		}
 

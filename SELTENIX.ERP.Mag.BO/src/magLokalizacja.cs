@@ -74,12 +74,41 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Pobiera obiekt magLokalizacja kontekstem danych wywołującego (na serwerze).
+		/// </summary>
+		public static magLokalizacja Get(long id, DAL.DaLinqDataContext ctx)
+		{
+			magLokalizacja obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new magLokalizacja();
+				obj.Ctx = ctx;
+				obj.DataPortal_Fetch(new SingleCriteria<magLokalizacja, long>(id));
+			}
+			else
+				obj = DataPortal.Fetch<magLokalizacja>(new SingleCriteria<magLokalizacja, long>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
 		/// Pobiera obiekt magLokalizacja jako dziecko.
 		/// </summary>
 		public static magLokalizacja GetChild(long id)
 		{
 			magLokalizacja obj = Get(id);
 			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
+		/// Obiekt magLokalizacja z wiersza odczytanego wcześniej z bazy.
+		/// </summary>
+		public static magLokalizacja Get(DAL.magLokalizacja data)
+		{
+			magLokalizacja obj = new magLokalizacja();
+			obj.DataPortal_Fetch(data);
+			obj.MarkOld();
 			return obj;
 		}
 

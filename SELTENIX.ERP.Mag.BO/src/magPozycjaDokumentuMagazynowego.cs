@@ -74,12 +74,41 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Pobiera obiekt magPozycjaDokumentuMagazynowego kontekstem danych wywołującego (na serwerze).
+		/// </summary>
+		public static magPozycjaDokumentuMagazynowego Get(long id, DAL.DaLinqDataContext ctx)
+		{
+			magPozycjaDokumentuMagazynowego obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new magPozycjaDokumentuMagazynowego();
+				obj.Ctx = ctx;
+				obj.DataPortal_Fetch(new SingleCriteria<magPozycjaDokumentuMagazynowego, long>(id));
+			}
+			else
+				obj = DataPortal.Fetch<magPozycjaDokumentuMagazynowego>(new SingleCriteria<magPozycjaDokumentuMagazynowego, long>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
 		/// Pobiera obiekt magPozycjaDokumentuMagazynowego jako dziecko.
 		/// </summary>
 		public static magPozycjaDokumentuMagazynowego GetChild(long id)
 		{
 			magPozycjaDokumentuMagazynowego obj = Get(id);
 			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
+		/// Obiekt magPozycjaDokumentuMagazynowego z wiersza odczytanego wcześniej z bazy.
+		/// </summary>
+		public static magPozycjaDokumentuMagazynowego Get(DAL.magPozycjaDokumentuMagazynowego data)
+		{
+			magPozycjaDokumentuMagazynowego obj = new magPozycjaDokumentuMagazynowego();
+			obj.DataPortal_Fetch(data);
+			obj.MarkOld();
 			return obj;
 		}
 

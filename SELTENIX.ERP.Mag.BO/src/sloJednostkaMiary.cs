@@ -74,12 +74,41 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Pobiera obiekt sloJednostkaMiary kontekstem danych wywołującego (na serwerze).
+		/// </summary>
+		public static sloJednostkaMiary Get(int id, DAL.DaLinqDataContext ctx)
+		{
+			sloJednostkaMiary obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new sloJednostkaMiary();
+				obj.Ctx = ctx;
+				obj.DataPortal_Fetch(new SingleCriteria<sloJednostkaMiary, int>(id));
+			}
+			else
+				obj = DataPortal.Fetch<sloJednostkaMiary>(new SingleCriteria<sloJednostkaMiary, int>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
 		/// Pobiera obiekt sloJednostkaMiary jako dziecko.
 		/// </summary>
 		public static sloJednostkaMiary GetChild(int id)
 		{
 			sloJednostkaMiary obj = Get(id);
 			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
+		/// Obiekt sloJednostkaMiary z wiersza odczytanego wcześniej z bazy.
+		/// </summary>
+		public static sloJednostkaMiary Get(DAL.sloJednostkaMiary data)
+		{
+			sloJednostkaMiary obj = new sloJednostkaMiary();
+			obj.DataPortal_Fetch(data);
+			obj.MarkOld();
 			return obj;
 		}
 

@@ -74,12 +74,41 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Pobiera obiekt sloStawkaVat kontekstem danych wywołującego (na serwerze).
+		/// </summary>
+		public static sloStawkaVat Get(int id, DAL.DaLinqDataContext ctx)
+		{
+			sloStawkaVat obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new sloStawkaVat();
+				obj.Ctx = ctx;
+				obj.DataPortal_Fetch(new SingleCriteria<sloStawkaVat, int>(id));
+			}
+			else
+				obj = DataPortal.Fetch<sloStawkaVat>(new SingleCriteria<sloStawkaVat, int>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
 		/// Pobiera obiekt sloStawkaVat jako dziecko.
 		/// </summary>
 		public static sloStawkaVat GetChild(int id)
 		{
 			sloStawkaVat obj = Get(id);
 			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
+		/// Obiekt sloStawkaVat z wiersza odczytanego wcześniej z bazy.
+		/// </summary>
+		public static sloStawkaVat Get(DAL.sloStawkaVat data)
+		{
+			sloStawkaVat obj = new sloStawkaVat();
+			obj.DataPortal_Fetch(data);
+			obj.MarkOld();
 			return obj;
 		}
 

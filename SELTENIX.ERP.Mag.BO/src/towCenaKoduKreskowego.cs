@@ -74,12 +74,41 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Pobiera obiekt towCenaKoduKreskowego kontekstem danych wywołującego (na serwerze).
+		/// </summary>
+		public static towCenaKoduKreskowego Get(long id, DAL.DaLinqDataContext ctx)
+		{
+			towCenaKoduKreskowego obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new towCenaKoduKreskowego();
+				obj.Ctx = ctx;
+				obj.DataPortal_Fetch(new SingleCriteria<towCenaKoduKreskowego, long>(id));
+			}
+			else
+				obj = DataPortal.Fetch<towCenaKoduKreskowego>(new SingleCriteria<towCenaKoduKreskowego, long>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
 		/// Pobiera obiekt towCenaKoduKreskowego jako dziecko.
 		/// </summary>
 		public static towCenaKoduKreskowego GetChild(long id)
 		{
 			towCenaKoduKreskowego obj = Get(id);
 			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
+		/// Obiekt towCenaKoduKreskowego z wiersza odczytanego wcześniej z bazy.
+		/// </summary>
+		public static towCenaKoduKreskowego Get(DAL.towCenaKoduKreskowego data)
+		{
+			towCenaKoduKreskowego obj = new towCenaKoduKreskowego();
+			obj.DataPortal_Fetch(data);
+			obj.MarkOld();
 			return obj;
 		}
 

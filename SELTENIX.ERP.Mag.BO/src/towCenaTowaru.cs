@@ -74,12 +74,41 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Pobiera obiekt towCenaTowaru kontekstem danych wywołującego (na serwerze).
+		/// </summary>
+		public static towCenaTowaru Get(long id, DAL.DaLinqDataContext ctx)
+		{
+			towCenaTowaru obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new towCenaTowaru();
+				obj.Ctx = ctx;
+				obj.DataPortal_Fetch(new SingleCriteria<towCenaTowaru, long>(id));
+			}
+			else
+				obj = DataPortal.Fetch<towCenaTowaru>(new SingleCriteria<towCenaTowaru, long>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
 		/// Pobiera obiekt towCenaTowaru jako dziecko.
 		/// </summary>
 		public static towCenaTowaru GetChild(long id)
 		{
 			towCenaTowaru obj = Get(id);
 			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
+		/// Obiekt towCenaTowaru z wiersza odczytanego wcześniej z bazy.
+		/// </summary>
+		public static towCenaTowaru Get(DAL.towCenaTowaru data)
+		{
+			towCenaTowaru obj = new towCenaTowaru();
+			obj.DataPortal_Fetch(data);
+			obj.MarkOld();
 			return obj;
 		}
 

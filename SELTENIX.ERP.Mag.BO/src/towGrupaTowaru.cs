@@ -74,12 +74,41 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Pobiera obiekt towGrupaTowaru kontekstem danych wywołującego (na serwerze).
+		/// </summary>
+		public static towGrupaTowaru Get(int id, DAL.DaLinqDataContext ctx)
+		{
+			towGrupaTowaru obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new towGrupaTowaru();
+				obj.Ctx = ctx;
+				obj.DataPortal_Fetch(new SingleCriteria<towGrupaTowaru, int>(id));
+			}
+			else
+				obj = DataPortal.Fetch<towGrupaTowaru>(new SingleCriteria<towGrupaTowaru, int>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
 		/// Pobiera obiekt towGrupaTowaru jako dziecko.
 		/// </summary>
 		public static towGrupaTowaru GetChild(int id)
 		{
 			towGrupaTowaru obj = Get(id);
 			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
+		/// Obiekt towGrupaTowaru z wiersza odczytanego wcześniej z bazy.
+		/// </summary>
+		public static towGrupaTowaru Get(DAL.towGrupaTowaru data)
+		{
+			towGrupaTowaru obj = new towGrupaTowaru();
+			obj.DataPortal_Fetch(data);
+			obj.MarkOld();
 			return obj;
 		}
 

@@ -74,12 +74,41 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Pobiera obiekt towJednostkaMiary kontekstem danych wywołującego (na serwerze).
+		/// </summary>
+		public static towJednostkaMiary Get(int id, DAL.DaLinqDataContext ctx)
+		{
+			towJednostkaMiary obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new towJednostkaMiary();
+				obj.Ctx = ctx;
+				obj.DataPortal_Fetch(new SingleCriteria<towJednostkaMiary, int>(id));
+			}
+			else
+				obj = DataPortal.Fetch<towJednostkaMiary>(new SingleCriteria<towJednostkaMiary, int>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
 		/// Pobiera obiekt towJednostkaMiary jako dziecko.
 		/// </summary>
 		public static towJednostkaMiary GetChild(int id)
 		{
 			towJednostkaMiary obj = Get(id);
 			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
+		/// Obiekt towJednostkaMiary z wiersza odczytanego wcześniej z bazy.
+		/// </summary>
+		public static towJednostkaMiary Get(DAL.towJednostkaMiary data)
+		{
+			towJednostkaMiary obj = new towJednostkaMiary();
+			obj.DataPortal_Fetch(data);
+			obj.MarkOld();
 			return obj;
 		}
 

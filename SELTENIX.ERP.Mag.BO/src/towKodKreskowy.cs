@@ -74,12 +74,41 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Pobiera obiekt towKodKreskowy kontekstem danych wywołującego (na serwerze).
+		/// </summary>
+		public static towKodKreskowy Get(long id, DAL.DaLinqDataContext ctx)
+		{
+			towKodKreskowy obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new towKodKreskowy();
+				obj.Ctx = ctx;
+				obj.DataPortal_Fetch(new SingleCriteria<towKodKreskowy, long>(id));
+			}
+			else
+				obj = DataPortal.Fetch<towKodKreskowy>(new SingleCriteria<towKodKreskowy, long>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
 		/// Pobiera obiekt towKodKreskowy jako dziecko.
 		/// </summary>
 		public static towKodKreskowy GetChild(long id)
 		{
 			towKodKreskowy obj = Get(id);
 			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
+		/// Obiekt towKodKreskowy z wiersza odczytanego wcześniej z bazy.
+		/// </summary>
+		public static towKodKreskowy Get(DAL.towKodKreskowy data)
+		{
+			towKodKreskowy obj = new towKodKreskowy();
+			obj.DataPortal_Fetch(data);
+			obj.MarkOld();
 			return obj;
 		}
 

@@ -74,12 +74,41 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Pobiera obiekt towTowar kontekstem danych wywołującego (na serwerze).
+		/// </summary>
+		public static towTowar Get(long id, DAL.DaLinqDataContext ctx)
+		{
+			towTowar obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new towTowar();
+				obj.Ctx = ctx;
+				obj.DataPortal_Fetch(new SingleCriteria<towTowar, long>(id));
+			}
+			else
+				obj = DataPortal.Fetch<towTowar>(new SingleCriteria<towTowar, long>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
 		/// Pobiera obiekt towTowar jako dziecko.
 		/// </summary>
 		public static towTowar GetChild(long id)
 		{
 			towTowar obj = Get(id);
 			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
+		/// Obiekt towTowar z wiersza odczytanego wcześniej z bazy.
+		/// </summary>
+		public static towTowar Get(DAL.towTowar data)
+		{
+			towTowar obj = new towTowar();
+			obj.DataPortal_Fetch(data);
+			obj.MarkOld();
 			return obj;
 		}
 

@@ -74,12 +74,41 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Pobiera obiekt towTypCeny kontekstem danych wywołującego (na serwerze).
+		/// </summary>
+		public static towTypCeny Get(int id, DAL.DaLinqDataContext ctx)
+		{
+			towTypCeny obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new towTypCeny();
+				obj.Ctx = ctx;
+				obj.DataPortal_Fetch(new SingleCriteria<towTypCeny, int>(id));
+			}
+			else
+				obj = DataPortal.Fetch<towTypCeny>(new SingleCriteria<towTypCeny, int>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
 		/// Pobiera obiekt towTypCeny jako dziecko.
 		/// </summary>
 		public static towTypCeny GetChild(int id)
 		{
 			towTypCeny obj = Get(id);
 			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
+		/// Obiekt towTypCeny z wiersza odczytanego wcześniej z bazy.
+		/// </summary>
+		public static towTypCeny Get(DAL.towTypCeny data)
+		{
+			towTypCeny obj = new towTypCeny();
+			obj.DataPortal_Fetch(data);
+			obj.MarkOld();
 			return obj;
 		}
 

@@ -74,12 +74,41 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Pobiera obiekt wspAdres kontekstem danych wywołującego (na serwerze).
+		/// </summary>
+		public static wspAdres Get(long id, DAL.DaLinqDataContext ctx)
+		{
+			wspAdres obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new wspAdres();
+				obj.Ctx = ctx;
+				obj.DataPortal_Fetch(new SingleCriteria<wspAdres, long>(id));
+			}
+			else
+				obj = DataPortal.Fetch<wspAdres>(new SingleCriteria<wspAdres, long>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
 		/// Pobiera obiekt wspAdres jako dziecko.
 		/// </summary>
 		public static wspAdres GetChild(long id)
 		{
 			wspAdres obj = Get(id);
 			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
+		/// Obiekt wspAdres z wiersza odczytanego wcześniej z bazy.
+		/// </summary>
+		public static wspAdres Get(DAL.wspAdres data)
+		{
+			wspAdres obj = new wspAdres();
+			obj.DataPortal_Fetch(data);
+			obj.MarkOld();
 			return obj;
 		}
 

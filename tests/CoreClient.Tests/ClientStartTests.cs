@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
+using System.Windows.Forms;
+using SELTENIX.Core.Client.Services;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Modules;
@@ -113,6 +116,60 @@ namespace CoreClient.Tests
             probe.Execute((o, e) => finished = e);
             Assert.AreEqual(1, ProbeCommands.Runs);
             Assert.IsInstanceOfType(finished.Error, typeof(InvalidOperationException));
+        }
+
+        [TestMethod]
+        public void Translation_editor_saves_the_edited_target_language_file()
+        {
+            Start("SELTENIX.Core.Developer");
+            var folder = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Localizations");
+            System.IO.Directory.CreateDirectory(folder);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "Localization.Pl.xml"),
+                "<Localization Symbol='Pl' NativeName='polski' EnglishName='Polish'><Purpose Name='Msg'><Translation Key='Menu\\Open' Value='Otwórz'/><Translation Key='Empty' Value=''/></Purpose></Localization>");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "Localization.En.xml"),
+                "<Localization Symbol='En' NativeName='English' EnglishName='English'/>");
+            AsyncArgs finished = null;
+            MainScope().Commands["DefiniujTlumaczenia"].Execute((o, e) => finished = e);
+            Assert.IsNull(finished.Error);
+
+            var grid = OpenGrid("Localizations");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Prop(r.DataBoundItem, "Symbol") == "En").Cells[0];
+            RunInput("Localizations", "Edytuj");
+
+            var keys = OpenGrid("LocalizeKeys");
+            Assert.AreEqual(1, keys.Rows.Count, "a source key without text gives no row");
+            var row = keys.Rows[0].DataBoundItem;
+            Assert.AreEqual("Menu|Open|Otwórz", Prop(row, "Group") + "|" + Prop(row, "Key") + "|" + Prop(row, "Value1"));
+            TypeDescriptor.GetProperties(row)["Value2"].SetValue(row, "Open");
+            RunInput("LocalizeKeys", "Save");
+
+            var saved = new System.Xml.XmlDocument();
+            saved.Load(System.IO.Path.Combine(folder, "Localization.En.xml"));
+            var translation = (System.Xml.XmlElement)saved.SelectSingleNode("/Localization[@Symbol='En']/Purpose[@Name='Msg']/Translation");
+            Assert.AreEqual("Menu\\Open=Open", translation.GetAttribute("Key") + "=" + translation.GetAttribute("Value"));
+            foreach (var form in Application.OpenForms.OfType<ScopeForm>().ToList()) form.Close();
+        }
+
+        static ScopeForm OpenForm(string name)
+        {
+            return Application.OpenForms.OfType<ScopeForm>().Last(f => f.Scope.DistinctName == name);
+        }
+
+        static DataGridView OpenGrid(string name)
+        {
+            return OpenForm(name).Scope.View is Control view ? view.Controls.OfType<DataGridView>().Single() : null;
+        }
+
+        static void RunInput(string name, string command)
+        {
+            AsyncArgs finished = null;
+            OpenForm(name).Scope.InputCommands.First(c => c.Name == command).Execute((o, e) => finished = e);
+            Assert.IsNull(finished.Error);
+        }
+
+        static string Prop(object item, string name)
+        {
+            return (string)TypeDescriptor.GetProperties(item)[name].GetValue(item);
         }
     }
 }

@@ -64,11 +64,11 @@ namespace PDCBO.Tests
 
             Assert.AreEqual("Magazyn", res.Name);
             Assert.AreEqual("dane.txt", res.FileNameToDownload);
-            var pola = res.DataStructureToDownload.FieldsConfiguration;
+            var pola = res.DataStructureToDownload.FieldsConfiguration.ToList();
             CollectionAssert.AreEqual(new[] { "Barcode", "Indeks" }, pola.Select(p => p.FieldName).ToArray());
             Assert.AreEqual(FieldAlignmentEnum.Right, pola[1].Alignment);
             Assert.AreEqual(10, pola[1].Size);
-            Assert.AreEqual(1, res.DataStructureToUpload.FieldsConfiguration.Count);
+            Assert.AreEqual(1, res.DataStructureToUpload.FieldsConfiguration.Count());
             Assert.AreEqual(44, res.DataStructureToDownload.FieldSeparatorCode);
         }
 

@@ -57,6 +57,15 @@ namespace SELTENIX.ERP.Mag.BO.Helpers
         }
 
         /// <summary>
+        /// An amount after the line's discount and then the document's discount (both in percent),
+        /// rounded to Konfig.Zaokraglanie places.
+        /// </summary>
+        public static decimal ObliczKwotePoRabacie(decimal kwota, decimal rabat, decimal rabatDokumentu)
+        {
+            return Zaokragl(kwota * (100 - rabat) / 100 * (100 - rabatDokumentu) / 100, Konfig.Zaokraglanie);
+        }
+
+        /// <summary>
         /// Markup in percent of the purchase price: (cenaSprzedazy - cenaZakupu) / cenaZakupu * 100.
         /// </summary>
         public static decimal ObliczProcentNarzutu(decimal cenaSprzedazy, decimal cenaZakupu)

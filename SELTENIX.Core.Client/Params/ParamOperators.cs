@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace SELTENIX.Core.Interfaces.Params
+{
+    /// <summary>
+    /// The common part of parameter operators: the value with its display text, the meta value it
+    /// may follow, and the change notification.
+    /// </summary>
+    public abstract class ParamOperatorBase : IParamOperator
+    {
+        protected object value;
+
+        public string Name { get; set; }
+        public virtual Type ValueType { get; set; }
+        public string ValueString { get; set; }
+        public string MetaValue { get; set; }
+        public bool UseValue { get; set; }
+        public bool IsRequired { get; set; }
+        public string ImageName { get; set; }
+        public string NameDisplayString { get; set; }
+        public string AppVars { get; set; }
+        public List<string> Flags { get; set; }
+        public bool IsDirty { get; set; }
+
+        public event EventHandler ValueChanged;
+
+        /// <summary>
+        /// With a meta value set, the value that meta name gives now; setting a value drops the
+        /// meta value and takes the servicer's display text as <see cref="ValueString"/>.
+        /// </summary>
+        public virtual object Value
+        {
+            get
+            {
+                if (MetaValue != null) return ParamsOps.MetaValues[MetaValue]();
+                return value;
+            }
+            set
+            {
+                MetaValue = null;
+                this.value = value;
+                ValueString = value == null ? null : MakeDisplayText(value);
+                IsDirty = true;
+                TriggerValueChanged();
+            }
+        }
+
+        /// <summary>The text the user reads for a value.</summary>
+        protected virtual string MakeDisplayText(object value)
+        {
+            return DefaultServicers.GetSerializator(ValueType).GetDisplayText(value);
+        }
+
+        protected void TriggerValueChanged()
+        {
+            if (ValueChanged != null) ValueChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>"meta:Name" for a meta value, else the servicer's text of the value (null for none).</summary>
+        public virtual string SerializeValue()
+        {
+            if (MetaValue != null) return ParamsOps.MetaPrefix + MetaValue;
+            if (value == null) return null;
+            return DefaultServicers.GetSerializator(ValueType).Serialize(value);
+        }
+
+        public virtual void DeserializeValue(string serializedValue)
+        {
+            if (serializedValue != null && serializedValue.StartsWith(ParamsOps.MetaPrefix))
+            {
+                Value = null;
+                MetaValue = serializedValue.Substring(ParamsOps.MetaPrefix.Length);
+                ValueString = DefaultServicers.GetSerializator(ValueType).GetDisplayText(Value);
+                return;
+            }
+            Value = string.IsNullOrEmpty(serializedValue) && ValueType != typeof(string)
+                ? null
+                : DefaultServicers.GetSerializator(ValueType).Deserialize(serializedValue);
+        }
+    }
+
+    /// <summary>
+    /// A parameter of a plain type (number, text, yes/no, date, range) edited by the default editors.
+    /// </summary>
+    public class DefaultParamOperator : ParamOperatorBase
+    {
+        public DefaultParamOperator()
+        {
+            OperatorParams = new Dictionary<string, string>();
+        }
+
+        /// <summary>Editor options by name (e.g. "MemoEditor", "IsPassword", "RequireClosedRange").</summary>
+        public Dictionary<string, string> OperatorParams { get; private set; }
+
+        /// <summary>Lower bound of a number, in the current culture's form; null for none.</summary>
+        public string MinValue { get; set; }
+
+        /// <summary>Upper bound of a number, in the current culture's form; null for none.</summary>
+        public string MaxValue { get; set; }
+    }
+
+    /// <summary>The records checked in a list, as a parameter.</summary>
+    public class CheckedRecordsParamOperator : DefaultParamOperator
+    {
+    }
+
+    /// <summary>A parameter whose editing the operator does itself (<see cref="EditValue"/>).</summary>
+    public abstract class CustomParamOperator : ParamOperatorBase
+    {
+        public abstract void EditValue();
+    }
+
+    /// <summary>A time span given in minutes, hours or days.</summary>
+    public class TimeSpanParamOperator : ParamOperatorBase
+    {
+        public static LocalizationKey lkMinut = new LocalizationKey("SELTENIX.Core.Client") { PurposeEnum = LocalizationPurposeEnum.Normal, Key = "Minut", PL = "minut" };
+        public static LocalizationKey lkGodzin = new LocalizationKey("SELTENIX.Core.Client") { PurposeEnum = LocalizationPurposeEnum.Normal, Key = "Godzin", PL = "godzin" };
+        public static LocalizationKey lkDni = new LocalizationKey("SELTENIX.Core.Client") { PurposeEnum = LocalizationPurposeEnum.Normal, Key = "Dni", PL = "dni" };
+
+        public TimeSpanParamOperator()
+        {
+            ValueType = typeof(TimeSpan);
+        }
+
+        /// <summary>The span in the largest whole unit, e.g. "3 dni", "36 godzin", "90 minut".</summary>
+        public static string GetStrForTimeSpan(TimeSpan ts)
+        {
+            if (Math.Floor(ts.TotalDays) == ts.TotalDays) return ts.TotalDays + " " + lkDni.Localize();
+            if (Math.Floor(ts.TotalHours) == ts.TotalHours) return ts.TotalHours + " " + lkGodzin.Localize();
+            return ts.TotalMinutes + " " + lkMinut.Localize();
+        }
+    }
+
+    /// <summary>Several keys chosen from a fixed list of ids with names; the value is a List&lt;int&gt;.</summary>
+    public class MultipleIdWithNameFromListParamOperator : ParamOperatorBase
+    {
+        public MultipleIdWithNameFromListParamOperator()
+        {
+            ValueType = typeof(List<int>);
+        }
+
+        public List<IdWithName> PotentialValues { get; set; }
+
+        /// <summary>The names of the chosen keys, in list order.</summary>
+        protected override string MakeDisplayText(object value)
+        {
+            var keys = (List<int>)value;
+            return string.Join(", ", PotentialValues.Where(p => keys.Contains(p.Key)).Select(p => p.Value));
+        }
+    }
+
+    /// <summary>Several symbols chosen from a fixed list; the value is a List&lt;string&gt;.</summary>
+    public class MultipleSymbolWithNameFromListParamOperator : ParamOperatorBase
+    {
+        public MultipleSymbolWithNameFromListParamOperator()
+        {
+            ValueType = typeof(List<string>);
+        }
+
+        public List<SymbolWithName> PotentialValues { get; set; }
+
+        /// <summary>The names of the chosen symbols, in list order.</summary>
+        protected override string MakeDisplayText(object value)
+        {
+            var keys = (List<string>)value;
+            return string.Join(", ", PotentialValues.Where(p => keys.Contains(p.Key)).Select(p => p.Value));
+        }
+    }
+}

@@ -1,0 +1,130 @@
+using Csla.Validation;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.ERP.Mag.BO;
+using SELTENIX.ERP.Mag.BO.Helpers;
+
+namespace MagBO.Tests
+{
+    /// <summary>
+    /// The warehouse business layer's rules that run with no database: price calculations, a new
+    /// order's totals, a new product's units and the save's validation.
+    /// </summary>
+    [TestClass]
+    public class MagBOTests
+    {
+        [TestMethod]
+        public void KalkulacjeCen_NetAndGrossAtARate_RoundedToTwoPlacesByDefault()
+        {
+            Assert.AreEqual(122.00M, KalkulacjeCen.ObliczBrutto(100.00M, 22.00M, -1));
+            Assert.AreEqual(100.00M, KalkulacjeCen.ObliczNetto(122.00M, 22.00M, -1));
+            Assert.AreEqual(0.8M, KalkulacjeCen.ObliczBrutto(0.65M, 23M, 1));
+        }
+
+        [TestMethod]
+        public void ObliczNettoBrutto_ChangedGross_OdNettoRecomputesIt_OdBruttoKeepsIt()
+        {
+            decimal netto = 0, brutto = 14.00M;
+            KalkulacjeCen.ObliczNettoBrutto(ref netto, ref brutto, 22M, "brutto", SposobLiczeniaCenEnum.OdNetto, -1);
+            Assert.AreEqual(11.48M, netto);
+            Assert.AreEqual(14.01M, brutto);
+
+            netto = 0; brutto = 14.00M;
+            KalkulacjeCen.ObliczNettoBrutto(ref netto, ref brutto, 22M, "brutto", SposobLiczeniaCenEnum.OdBrutto, -1);
+            Assert.AreEqual(11.48M, netto);
+            Assert.AreEqual(14.00M, brutto);
+        }
+
+        [TestMethod]
+        public void ObliczProcentNarzutu_IsMeasuredAgainstThePurchasePrice()
+        {
+            Assert.AreEqual(50M, KalkulacjeCen.ObliczProcentNarzutu(7500M, 5000M));
+        }
+
+        [TestMethod]
+        public void NewOrder_PrzeliczPodsumowania_SumsItsLinesFromNetPricesAfterDiscount()
+        {
+            hanZamowienie zamowienie = hanZamowienie.New();
+            zamowienie.SposobWyliczaniaDokumentu = (byte)TypWyliczaniaDokumentu.Netto;
+            hanPozycjaZamowienia a = zamowienie.hanPozycjaZamowienias.AddNew();
+            a.CenaNetto = 10M; a.Ilosc = 3M; a.WartoscStawkiVat = 23M; a.Rabat = 10M;
+            hanPozycjaZamowienia b = zamowienie.hanPozycjaZamowienias.AddNew();
+            b.CenaNetto = 2.5M; b.Ilosc = 2M; b.WartoscStawkiVat = 8M; b.Przelicznik = 6M;
+
+            zamowienie.PrzeliczPodsumowania();
+
+            Assert.AreEqual(9.00M, a.CenaNettoPoRabacie);
+            Assert.AreEqual(27.00M, a.WartoscNetto);
+            Assert.AreEqual(33.21M, a.WartoscBrutto);
+            Assert.AreEqual(12M, b.IloscWJednostcePodstawowej);
+            Assert.AreEqual(32.00M, zamowienie.WartoscNetto);
+            Assert.AreEqual(38.61M, zamowienie.WartoscBrutto);
+            Assert.AreEqual(38.61M, zamowienie.WartoscBruttoBazowa);
+        }
+
+        [TestMethod]
+        public void Order_PrzeliczPodsumowania_FromGrossPricesInAForeignCurrency()
+        {
+            hanZamowienie zamowienie = hanZamowienie.New();
+            zamowienie.SposobWyliczaniaDokumentu = (byte)TypWyliczaniaDokumentu.Brutto;
+            zamowienie.KursWaluty = 4.5M;
+            hanPozycjaZamowienia a = zamowienie.hanPozycjaZamowienias.AddNew();
+            a.CenaBrutto = 12.30M; a.Ilosc = 2M; a.WartoscStawkiVat = 23M;
+
+            zamowienie.PrzeliczPodsumowania();
+
+            Assert.AreEqual(10.00M, a.CenaNetto);
+            Assert.AreEqual(24.60M, zamowienie.WartoscBrutto);
+            Assert.AreEqual(20.00M, zamowienie.WartoscNetto);
+            Assert.AreEqual(110.70M, zamowienie.WartoscBruttoBazowa);
+        }
+
+        [TestMethod]
+        public void TradeDocument_PrzeliczPodsumowania_TaxesTheSumOfEachRateNotEachLine()
+        {
+            hanDokumentHandlowy dokument = hanDokumentHandlowy.New();
+            dokument.SposobWyliczaniaDokumentu = (byte)TypWyliczaniaDokumentu.Netto;
+            for (int i = 0; i < 3; i++)
+            {
+                hanPozycjaDokumentuHandlowego p = dokument.hanPozycjaDokumentuHandlowegos.AddNew();
+                p.IdStawkiVat = 2; p.WartoscStawkiVat = 23M; p.CenaNetto = 0.10M; p.Ilosc = 1M;
+            }
+            hanPozycjaDokumentuHandlowego z = dokument.hanPozycjaDokumentuHandlowegos.AddNew();
+            z.IdStawkiVat = 1; z.WartoscStawkiVat = 8M; z.CenaNetto = 50M; z.Ilosc = 2M; z.Rabat = 10M; z.RabatDokumentu = 10M;
+
+            dokument.PrzeliczPodsumowania();
+
+            Assert.AreEqual(2, dokument.hanPodsumowaniaVatDokumentuHandlowegos.Count);
+            hanPodsumowaniaVatDokumentuHandlowego vat23 = System.Linq.Enumerable.Single(dokument.hanPodsumowaniaVatDokumentuHandlowegos, p => p.IdStawkiVat == 2);
+            Assert.AreEqual(0.30M, vat23.WartoscNetto);
+            Assert.AreEqual(0.07M, vat23.WartoscVat);
+            Assert.AreEqual(40.50M, z.CenaNettoPoRabacie);
+            Assert.AreEqual(81.30M, dokument.WartoscNetto);
+            Assert.AreEqual(87.85M, dokument.WartoscBrutto);
+        }
+
+        [TestMethod]
+        public void NewProduct_ComesWithOneUnitOfConverterOne_WhichBecomesItsBaseUnit()
+        {
+            towTowar towar = towTowar.New();
+
+            Assert.AreEqual(1, towar.towJednostkaMiaryDodatkowas.Count);
+            Assert.AreEqual(1M, towar.towJednostkaMiaryDodatkowas[0].Przelicznik);
+            towar.towJednostkaMiary = towar.towJednostkaMiaryDodatkowas[0];
+            Assert.AreSame(towar.towJednostkaMiaryDodatkowas[0], towar.towJednostkaMiary);
+            Assert.IsNull(towar.IdJednostkiPodstawowej);
+            Assert.AreEqual(0, towar.towKodKreskowys.Count);
+        }
+
+        [TestMethod]
+        public void Save_RefusesAGroupWithATooLongName_BeforeAnyDatabaseCall()
+        {
+            towGrupaTowaru grupa = towGrupaTowaru.New();
+            grupa.Nazwa = new string('x', 501);
+
+            Assert.IsFalse(grupa.IsValid);
+            Assert.ThrowsException<ValidationException>(() => grupa.Save());
+            grupa.Nazwa = new string('x', 500);
+            Assert.IsTrue(grupa.IsValid);
+        }
+    }
+}

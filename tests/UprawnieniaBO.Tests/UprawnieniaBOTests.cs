@@ -1,0 +1,55 @@
+using System.Linq;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Interfaces;
+using SELTENIX.ERP.Uprawnienia.BO;
+
+namespace UprawnieniaBO.Tests
+{
+    /// <summary>
+    /// Roles and actions of the permissions module (073) as they are created and edited, with no database.
+    /// </summary>
+    [TestClass]
+    public class UprawnieniaBOTests
+    {
+        [TestMethod]
+        public void NewRole_IsNewWithEmptyListsAndNotValidWithoutAName()
+        {
+            uprRola rola = uprRola.New();
+
+            Assert.IsTrue(rola.IsNew);
+            Assert.AreEqual(0, rola.uprFunkcjonalnoscRolis.Count);
+            Assert.AreEqual(0, rola.DostepRolis.Count);
+            Assert.IsFalse(rola.IsValid);
+            Assert.AreEqual("Należy podać nazwę roli", rola.BrokenRulesCollection.GetFirstMessage("Nazwa").Description);
+        }
+
+        [TestMethod]
+        public void NewRole_FunctionalityAddedToItsList_IsANewChildAndMakesTheRoleDirty()
+        {
+            uprRola rola = uprRola.New();
+
+            uprFunkcjonalnoscRoli f = rola.uprFunkcjonalnoscRolis.AddNew();
+            f.IdFunkcjonalnosci = 7;
+
+            Assert.IsTrue(f.IsNew);
+            Assert.IsTrue(f.IsChild);
+            Assert.IsTrue(rola.uprFunkcjonalnoscRolis.IsDirty);
+            Assert.IsTrue(rola.IsDirty);
+        }
+
+        [TestMethod]
+        public void ActionFactory_New_GivesANewActionDescribedByTheSchema()
+        {
+            var factory = new uprAkcjaFactory();
+
+            IBusinessElement akcja = factory.New();
+
+            Assert.IsInstanceOfType(akcja, typeof(uprAkcja));
+            Assert.IsTrue(akcja.IsNew);
+            Assert.IsFalse(akcja.IsEntityDirty());
+            var table = (SELTENIX.Core.Interfaces.Schema.Table)factory.Schema;
+            CollectionAssert.AreEqual(new[] { "IdAkcji", "Nazwa" }, table.Columns.Select(c => c.Name).ToArray());
+            Assert.IsTrue(table.Details.Cast<SELTENIX.Core.Interfaces.Schema.Relationship>().Any(d => d.PropertyName == "InterKontekstAkcjas"));
+        }
+    }
+}
