@@ -25,6 +25,7 @@ namespace SELTENIX.Client
             Application.SetCompatibleTextRenderingDefault(false);
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Sync.Context = SynchronizationContext.Current;
+            MsgBox.BoxMaker = () => new SELTENIX.Core.Client.DxGui.DxMessageBox();
 
             var core = CreateCore(ConfigurationManager.AppSettings["DeveloperMode"] == "true");
             var modules = (ConfigurationManager.AppSettings["Modules"] ?? "")

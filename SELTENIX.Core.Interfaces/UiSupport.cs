@@ -11,6 +11,10 @@ namespace SELTENIX.Core.Interfaces
         public Image HeaderImage { get; set; }
         public string ContentText { get; set; }
         public Image ContentImage { get; set; }
+        public string ContentText2 { get; set; }
+        public Image ContentImage2 { get; set; }
+        public string ContentText3 { get; set; }
+        public Image ContentImage3 { get; set; }
         public string FooterText { get; set; }
         public bool AllowHtmlText { get; set; }
     }

@@ -11,7 +11,7 @@ using SmartAssembly.Attributes;
 namespace SELTENIX.ERP.Sta.BO
 {
 	[Serializable()]
-	public class staStatuss : BLBase<staStatuss, staStatus>, IChildParentMember, ISavableExtended
+	public partial class staStatuss : BLBase<staStatuss, staStatus>, IChildParentMember, ISavableExtended
 	{
 		private Nullable<long> idTabeli;
 

@@ -43,6 +43,12 @@ namespace SELTENIX.Core.Client.Helpers
         {
             return ScaleSize(size);
         }
+
+        /// <summary>Całkowita krotność obrazków (1 przy 96 DPI, 2 przy 192 DPI).</summary>
+        public static int GetImagesScaleFactor()
+        {
+            return Math.Max(1, (int)Math.Round(GetScale()));
+        }
     }
 
     /// <summary>Kursor oczekiwania w całej aplikacji.</summary>

@@ -92,6 +92,12 @@ namespace SELTENIX.Core.Client.Interfaces
         }
         private string _text;
 
+        /// <summary>Podpowiedź polecenia: nagłówek to jego nazwa, treść to tłumaczenie CmdToolTipKey (gdy jest).</summary>
+        public HintSettings HintSettings
+        {
+            get { return new HintSettings { HeaderText = Text, ContentText = Ops.Localizator.LocalizeStringOrNull(LocalizationPurposeEnum.CmdToolTipKey.ToString(), null, Name) }; }
+        }
+
         /// <summary>
         /// Ustawia stan polecenia z danej przyczyny; stan wynikowy to najsilniejszy ze stanów przyczyn.
         /// </summary>

@@ -57,51 +57,6 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
-		/// Pobiera obiekt towCenaTowaru.
-		/// </summary>
-		public static towCenaTowaru Get(long id)
-		{
-			towCenaTowaru obj = null;
-			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
-			{
-				obj = new towCenaTowaru();
-				obj.DataPortal_Fetch(new SingleCriteria<towCenaTowaru, long>(id));
-			}
-			else
-				obj = DataPortal.Fetch<towCenaTowaru>(new SingleCriteria<towCenaTowaru, long>(id));
-			obj.MarkOld();
-			return obj;
-		}
-
-		/// <summary>
-		/// Pobiera obiekt towCenaTowaru kontekstem danych wywołującego (na serwerze).
-		/// </summary>
-		public static towCenaTowaru Get(long id, DAL.DaLinqDataContext ctx)
-		{
-			towCenaTowaru obj = null;
-			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
-			{
-				obj = new towCenaTowaru();
-				obj.Ctx = ctx;
-				obj.DataPortal_Fetch(new SingleCriteria<towCenaTowaru, long>(id));
-			}
-			else
-				obj = DataPortal.Fetch<towCenaTowaru>(new SingleCriteria<towCenaTowaru, long>(id));
-			obj.MarkOld();
-			return obj;
-		}
-
-		/// <summary>
-		/// Pobiera obiekt towCenaTowaru jako dziecko.
-		/// </summary>
-		public static towCenaTowaru GetChild(long id)
-		{
-			towCenaTowaru obj = Get(id);
-			obj.MarkAsChild();
-			return obj;
-		}
-
-		/// <summary>
 		/// Obiekt towCenaTowaru z wiersza odczytanego wcześniej z bazy.
 		/// </summary>
 		public static towCenaTowaru Get(DAL.towCenaTowaru data)
@@ -224,36 +179,6 @@ namespace SELTENIX.ERP.Mag.BO
 			return IdTowaru;
 		}
 
-		#region Exists
-
-		[Serializable]
-		public class ExistsCommand : CommandBase
-		{
-			public bool Exists;
-			public long Id;
-
-			public ExistsCommand(long id)
-			{
-				Id = id;
-			}
-
-			protected override void DataPortal_Execute()
-			{
-				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
-					Exists = ctx.towCenaTowarus.Any(c => c.IdTowaru == Id);
-			}
-		}
-
-		/// <summary>
-		/// Czy obiekt towCenaTowaru o podanym identyfikatorze jest w bazie.
-		/// </summary>
-		public static bool Exists(long id)
-		{
-			return DataPortal.Execute<ExistsCommand>(new ExistsCommand(id)).Exists;
-		}
-
-		#endregion
-
 		#region BusinessRules
 
 		protected override void AddBusinessRules()
@@ -274,17 +199,6 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		partial void OnCreate();
-
-		private void DataPortal_Fetch(SingleCriteria<towCenaTowaru, long> criteria)
-		{
-			if (_Ctx == null)
-			{
-				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
-					DataPortal_Fetch(ctx.towCenaTowarus.Where(p => p.IdTowaru == criteria.Value).Single());
-			}
-			else
-				DataPortal_Fetch(_Ctx.towCenaTowarus.Where(p => p.IdTowaru == criteria.Value).Single());
-		}
 
 		private void DataPortal_Fetch(DAL.towCenaTowaru data)
 		{

@@ -34,7 +34,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A panel with a DevExpress border style and appearance.</summary>
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
         BorderStyles borderStyle;
         public PanelControl()
@@ -56,6 +56,9 @@ namespace DevExpress.XtraEditors
         public SuperToolTip SuperTip { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public Image ContentImage { get; set; }
+        /// <summary>Designer initialization: layout waits until <see cref="EndInit"/>.</summary>
+        public void BeginInit() { SuspendLayout(); }
+        public void EndInit() { ResumeLayout(); }
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

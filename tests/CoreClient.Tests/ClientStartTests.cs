@@ -122,6 +122,7 @@ namespace CoreClient.Tests
         public void Translation_editor_saves_the_edited_target_language_file()
         {
             Start("SELTENIX.Core.Developer");
+            GinaCoreService.Instance.IsDeveloperMode = true;
             var folder = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Localizations");
             System.IO.Directory.CreateDirectory(folder);
             System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "Localization.Pl.xml"),
@@ -130,7 +131,7 @@ namespace CoreClient.Tests
                 "<Localization Symbol='En' NativeName='English' EnglishName='English'/>");
             AsyncArgs finished = null;
             MainScope().Commands["DefiniujTlumaczenia"].Execute((o, e) => finished = e);
-            Assert.IsNull(finished.Error);
+            Assert.IsNull(finished.Error, "" + finished.Error);
 
             var grid = OpenGrid("Localizations");
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Prop(r.DataBoundItem, "Symbol") == "En").Cells[0];
@@ -164,7 +165,7 @@ namespace CoreClient.Tests
         {
             AsyncArgs finished = null;
             OpenForm(name).Scope.InputCommands.First(c => c.Name == command).Execute((o, e) => finished = e);
-            Assert.IsNull(finished.Error);
+            Assert.IsNull(finished.Error, "" + finished.Error);
         }
 
         static string Prop(object item, string name)

@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using SELTENIX.Core.Client.Editors;
 using DevExpress.XtraGrid.Columns;
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Interfaces;

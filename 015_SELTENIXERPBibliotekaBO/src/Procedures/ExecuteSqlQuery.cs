@@ -18,11 +18,6 @@ namespace SELTENIX.ERP.Biblioteka.BO.Procedures
 
 		public Guid Uid { get; set; }
 
-		public string SqlQuery
-		{
-			get { return _SqlQuery; }
-		}
-
 		public DataSet DataSet
 		{
 			get { return _DataSet; }

@@ -1,4 +1,3 @@
-using SELTENIX.Core.Client.Entities;
 using SELTENIX.Core.Client.Helpers;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces.Params;
