@@ -1,8 +1,18 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace SELTENIX.Core.Interfaces
 {
+    /// <summary>Tłumaczenie jednego klucza (cel, grupa, klucz).</summary>
+    public class LocalizationEntry
+    {
+        public string Purpose { get; set; }
+        public string Group { get; set; }
+        public string Key { get; set; }
+        public string Value { get; set; }
+    }
+
     /// <summary>
     /// Wspólne operacje i stan aplikacji dostępne dla wszystkich modułów.
     /// </summary>
@@ -17,6 +27,64 @@ namespace SELTENIX.Core.Interfaces
             private const string EncodedPrefix = "\u001ELK";
 
             private static readonly Dictionary<string, string> localizations = new Dictionary<string, string>();
+            /// <summary>Tłumaczenia własne (użytkownika) - mają pierwszeństwo przed systemowymi.</summary>
+            private static readonly Dictionary<string, string> customLocalizations = new Dictionary<string, string>();
+            /// <summary>Klucze, o które pytano, a których tłumaczenia brak.</summary>
+            private static readonly HashSet<string> missed = new HashSet<string>();
+
+            private static LocalizationEntry MakeEntry(string id, string value)
+            {
+                var parts = id.Split(Separator);
+                return new LocalizationEntry { Purpose = parts[0], Group = parts[1], Key = parts[2], Value = value };
+            }
+
+            /// <summary>Tłumaczenia systemowe.</summary>
+            public static List<LocalizationEntry> Entries
+            {
+                get { lock (localizations) return localizations.Select(p => MakeEntry(p.Key, p.Value)).ToList(); }
+            }
+
+            /// <summary>Tłumaczenia własne.</summary>
+            public static List<LocalizationEntry> CustomEntries
+            {
+                get { lock (localizations) return customLocalizations.Select(p => MakeEntry(p.Key, p.Value)).ToList(); }
+            }
+
+            /// <summary>Klucze bez tłumaczenia, o które pytano.</summary>
+            public static List<LocalizationEntry> MissedEntries
+            {
+                get { lock (localizations) return missed.Select(id => MakeEntry(id, null)).ToList(); }
+            }
+
+            /// <summary>Ustawia tłumaczenie własne klucza (null je usuwa).</summary>
+            public static void SetCustomValue(string purpose, string group, string key, string value)
+            {
+                lock (localizations)
+                {
+                    if (value == null) customLocalizations.Remove(MakeId(purpose, group, key));
+                    else customLocalizations[MakeId(purpose, group, key)] = value;
+                }
+            }
+
+            public static string GetCustomValue(string purpose, string group, string key)
+            {
+                string value;
+                lock (localizations)
+                    return customLocalizations.TryGetValue(MakeId(purpose, group, key), out value) ? value : null;
+            }
+
+            public static void ClearCustom()
+            {
+                lock (localizations) customLocalizations.Clear();
+            }
+
+            /// <summary>Tłumaczenie systemowe klucza (bez własnego) albo null.</summary>
+            public static string GetSystemValue(string purpose, string group, string key)
+            {
+                string value;
+                lock (localizations)
+                    return localizations.TryGetValue(MakeId(purpose, group, key), out value) ? value : null;
+            }
 
             private static string MakeId(string purpose, string group, string key)
             {
@@ -29,7 +97,11 @@ namespace SELTENIX.Core.Interfaces
                 lock (localizations)
                 {
                     if (value == null) localizations.Remove(MakeId(purpose, group, key));
-                    else localizations[MakeId(purpose, group, key)] = value;
+                    else
+                    {
+                        localizations[MakeId(purpose, group, key)] = value;
+                        missed.Remove(MakeId(purpose, group, key));
+                    }
                 }
             }
 
@@ -37,8 +109,14 @@ namespace SELTENIX.Core.Interfaces
             public static string LocalizeStringOrNull(string purpose, string group, string key)
             {
                 string value;
+                string id = MakeId(purpose, group, key);
                 lock (localizations)
-                    return localizations.TryGetValue(MakeId(purpose, group, key), out value) ? value : null;
+                {
+                    if (customLocalizations.TryGetValue(id, out value) || localizations.TryGetValue(id, out value))
+                        return value;
+                    missed.Add(id);
+                    return null;
+                }
             }
 
             /// <summary>Tłumaczenie klucza albo sam klucz, gdy tłumaczenia brak.</summary>

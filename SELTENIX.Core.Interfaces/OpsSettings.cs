@@ -21,7 +21,15 @@ namespace SELTENIX.Core.Interfaces
         public XmlSettings(string path)
         {
             document.Load(path);
+            Exists = true;
         }
+
+        internal XmlSettings()
+        {
+        }
+
+        /// <summary>Czy plik ustawień był (bez pliku każdy klucz daje null).</summary>
+        public bool Exists { get; private set; }
 
         /// <summary>Ustawienia z pliku albo null, gdy pliku nie ma.</summary>
         public static XmlSettings LoadOrNull(string path)
@@ -31,6 +39,7 @@ namespace SELTENIX.Core.Interfaces
 
         public XmlNode GetKeyNode(string section, string key)
         {
+            if (!Exists) return null;
             var sectionNode = document.DocumentElement[section];
             return sectionNode == null ? null : sectionNode[key];
         }
@@ -43,6 +52,7 @@ namespace SELTENIX.Core.Interfaces
 
         public string GetKeyValue(string key)
         {
+            if (!Exists) return null;
             var node = document.DocumentElement[key];
             return node == null ? null : node.InnerText;
         }
@@ -69,6 +79,22 @@ namespace SELTENIX.Core.Interfaces
                     _localSettingsRead = true;
                 }
                 return _localSettings;
+            }
+        }
+
+        private static XmlSettings _devSettings;
+
+        /// <summary>
+        /// Ustawienia programisty (DevSettings.xml w katalogu programu, np. &lt;Modul&gt;&lt;DatabasePath&gt;);
+        /// bez pliku <see cref="XmlSettings.Exists"/> jest false.
+        /// </summary>
+        public static XmlSettings DevSettings
+        {
+            get
+            {
+                if (_devSettings == null)
+                    _devSettings = XmlSettings.LoadOrNull(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "DevSettings.xml")) ?? new XmlSettings();
+                return _devSettings;
             }
         }
     }

@@ -43,6 +43,13 @@ namespace SELTENIX.Core.Interfaces
             set { SynchronizeDelayed(0, value); }
         }
 
+        /// <summary>Błąd niesiony przez wynik operacji (<see cref="AsyncArgs.Error"/>); null, gdy go nie ma.</summary>
+        public static Exception GetError(EventArgs args)
+        {
+            var aa = args as AsyncArgs;
+            return aa == null ? null : aa.Error;
+        }
+
         /// <summary>Przypisanie akcji wykonuje ją w tle, poza wątkiem interfejsu.</summary>
         public static Action ExecUnsafe
         {

@@ -149,6 +149,18 @@ namespace SELTENIX.ERP.Sta.BO
             return (T)this;
         }
 
+        /// <summary>
+        /// Deletes the stored row at once: on the server (a list's removed item) in the list's data
+        /// context, elsewhere through the data portal.
+        /// </summary>
+        public override void Delete()
+        {
+            if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+                DataPortal_DeleteSelf();
+            else
+                DataPortal.Delete<T>(this);
+        }
+
         protected override void DataPortal_Create()
         {
             ValidationRules.CheckRules();
@@ -169,6 +181,11 @@ namespace SELTENIX.ERP.Sta.BO
         {
             DataPortal_Fetch(criteria);
             DataPortal_DeleteSelf();
+        }
+
+        private void DataPortal_Delete(T item)
+        {
+            item.DataPortal_DeleteSelf();
         }
 
         protected override void DataPortal_Insert()
@@ -212,7 +229,8 @@ namespace SELTENIX.ERP.Sta.BO
             BoServerPermissions.CheckOne(this, operation);
             if (_Ctx != null)
             {
-                _Ctx.ObjectTrackingEnabled = true;
+                if (!_Ctx.ObjectTrackingEnabled)
+                    _Ctx.ObjectTrackingEnabled = true;
                 change(_Ctx, _Ctx.GetTable<D>());
                 return;
             }

@@ -15,6 +15,13 @@ namespace SELTENIX.ERP.Sta.BO
     {
         private staStatus() { }
 
+        /// <summary>Names of the status codes (KodStatusu: none, 1-4) shown when statuses are managed.</summary>
+        public static LocalizationKey lkNieSprecyzowana = new LocalizationKey("SELTENIX.ERP.Sta") { PurposeEnum = LocalizationPurposeEnum.UserInterface, Key = "staStatus.NieSprecyzowana", PL = "Nie sprecyzowana" };
+        public static LocalizationKey lkNieZrealizowane = new LocalizationKey("SELTENIX.ERP.Sta") { PurposeEnum = LocalizationPurposeEnum.UserInterface, Key = "staStatus.NieZrealizowane", PL = "Nie zrealizowane" };
+        public static LocalizationKey lkCzesciowoZrealizowane = new LocalizationKey("SELTENIX.ERP.Sta") { PurposeEnum = LocalizationPurposeEnum.UserInterface, Key = "staStatus.CzesciowoZrealizowane", PL = "Częściowo zrealizowane" };
+        public static LocalizationKey lkZrealizowane = new LocalizationKey("SELTENIX.ERP.Sta") { PurposeEnum = LocalizationPurposeEnum.UserInterface, Key = "staStatus.Zrealizowane", PL = "Zrealizowane" };
+        public static LocalizationKey lkAnulowane = new LocalizationKey("SELTENIX.ERP.Sta") { PurposeEnum = LocalizationPurposeEnum.UserInterface, Key = "staStatus.Anulowane", PL = "Anulowane" };
+
         private static BusinessPropertyInfo<P> RegisterBusinessProperty<P>(BusinessPropertyInfo<P> info)
         {
             return (BusinessPropertyInfo<P>)RegisterProperty<P>(typeof(staStatus), info);

@@ -24,7 +24,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
     }
 
     /// <summary>
-    /// Business object over one table row with an int key, for the module's tables whose generated
+    /// Business object over one table row with a numeric key, for the module's tables whose generated
     /// class is missing (uprAkcja, uprUprawnienie, uprWlasciwoscKontekstu, uprStrukturaKontekstu,
     /// uprInterKontekstAkcja, uprInterRolaUzytkownik, uprFunkcjonalnoscRoli, uprTypBo): the factory
     /// methods the callers use, and reading/writing the row through LINQ to SQL.
@@ -156,6 +156,18 @@ namespace SELTENIX.ERP.Uprawnienia.BO
             return (T)this;
         }
 
+        /// <summary>
+        /// Deletes the stored row at once: on the server (a list's removed item) in the list's data
+        /// context, elsewhere through the data portal.
+        /// </summary>
+        public override void Delete()
+        {
+            if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+                DataPortal_DeleteSelf();
+            else
+                DataPortal.Delete<T>(this);
+        }
+
         protected override void DataPortal_Create()
         {
             ValidationRules.CheckRules();
@@ -176,6 +188,11 @@ namespace SELTENIX.ERP.Uprawnienia.BO
         {
             DataPortal_Fetch(criteria);
             DataPortal_DeleteSelf();
+        }
+
+        private void DataPortal_Delete(T item)
+        {
+            item.DataPortal_DeleteSelf();
         }
 
         protected override void DataPortal_Insert()
@@ -221,7 +238,8 @@ namespace SELTENIX.ERP.Uprawnienia.BO
             BoServerPermissions.CheckOne(this, operation);
             if (_Ctx != null)
             {
-                _Ctx.ObjectTrackingEnabled = true;
+                if (!_Ctx.ObjectTrackingEnabled)
+                    _Ctx.ObjectTrackingEnabled = true;
                 change(_Ctx, _Ctx.GetTable<D>());
                 return;
             }

@@ -1,6 +1,8 @@
 using System;
 using SELTENIX.Core.Client.Services;
 using SELTENIX.Core.Client.Structures;
+using SELTENIX.Core.Interfaces;
+using SELTENIX.Core.Interfaces.FreeQuery;
 
 namespace SELTENIX.Core.Client.Business.Interfaces
 {
@@ -11,6 +13,21 @@ namespace SELTENIX.Core.Client.Business.Interfaces
     {
         TwoTierDictionary<Type, string, CreatedControlsCollectionElement> Browsers { get; }
         TwoTierDictionary<Type, string, CreatedControlsCollectionElement> Editors { get; }
+        /// <summary>Domyślne opisy list modułów.</summary>
+        BusinessDefaults Defaults { get; }
+    }
+
+    /// <summary>Opisy list zapytań swobodnych: według typu i nazwy oraz listy nazwane.</summary>
+    public class BusinessDefaults
+    {
+        public BusinessDefaults()
+        {
+            FreeQueryBrowserSpecifications = new DoubleIndexDictionary<Type, string, FreeQuerySpecification>();
+            NamedFreeQueryBrowserSpecifications = new ExtendedDictionary<string, FreeQuerySpecification>();
+        }
+
+        public DoubleIndexDictionary<Type, string, FreeQuerySpecification> FreeQueryBrowserSpecifications { get; private set; }
+        public ExtendedDictionary<string, FreeQuerySpecification> NamedFreeQueryBrowserSpecifications { get; private set; }
     }
 
     /// <summary>
@@ -44,6 +61,13 @@ namespace SELTENIX.Core.Client.Business
         public TwoTierDictionary<Type, string, CreatedControlsCollectionElement> Editors
         {
             get { return editors; }
+        }
+
+        private readonly BusinessDefaults defaults = new BusinessDefaults();
+
+        public BusinessDefaults Defaults
+        {
+            get { return defaults; }
         }
     }
 }

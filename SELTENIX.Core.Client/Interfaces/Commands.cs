@@ -71,6 +71,16 @@ namespace SELTENIX.Core.Client.Interfaces
             ShowInUi = true;
         }
 
+        public CommandObject(string name, Action<CommandExecutionContext> action) : this()
+        {
+            Name = name;
+            InvokedAction = action;
+            Attribute = new GinaCommandAttribute();
+        }
+
+        /// <summary>Stan zaznaczenia (dla poleceń z Attribute.UsesCheckedState).</summary>
+        public CheckedStateEnum CheckedState { get; set; }
+
         public string Name { get; set; }
 
         public GinaCommandAttribute Attribute { get; set; }
@@ -267,6 +277,12 @@ namespace SELTENIX.Core.Client.Interfaces
         public void Completed(AsyncArgs args)
         {
             Finished(args);
+        }
+
+        /// <summary>Kończy polecenie bez błędu.</summary>
+        public void Completed()
+        {
+            Finished();
         }
 
         public void Finished()

@@ -80,6 +80,29 @@ namespace SELTENIX.Core.Client.Interfaces
             list.Add(handler);
         }
 
+        public void AddHandler(ScopeEvent scopeEvent, EventHandler handler)
+        {
+            AddHandler(scopeEvent.ToString(), handler);
+        }
+
+        /// <summary>Dodaje obsługę polecenia <paramref name="commandName"/> na danym etapie jego wykonania.</summary>
+        public void AddCommandHandler(ExecutionStage stage, string commandName, EventHandler handler)
+        {
+            AddHandler(stage + "|" + commandName, handler);
+        }
+
+        /// <summary>Wywołuje obsługi dodane dla polecenia na danym etapie.</summary>
+        public void TriggerCommandHandlers(ExecutionStage stage, string commandName)
+        {
+            TriggerEvent(stage + "|" + commandName);
+        }
+
+        /// <summary>Nazwa modułu typu (nazwa jego zestawu).</summary>
+        public string GetModuleName(Type type)
+        {
+            return type.Assembly.GetName().Name;
+        }
+
         public void RemoveHandler(string eventName, EventHandler handler)
         {
             List<EventHandler> list;
@@ -161,9 +184,50 @@ namespace SELTENIX.Core.Client.Interfaces
         }
         private readonly CommandsCollection inputCommands = new CommandsCollection();
 
-        public void AddInputCommand(string name, Action<CommandExecutionContext> action)
+        public CommandObject AddInputCommand(string name, Action<CommandExecutionContext> action, GinaCommandAttribute attribute = null)
         {
-            inputCommands.Add(new CommandObject { Name = name, InvokedAction = action, Scope = this, Attribute = new GinaCommandAttribute() });
+            var command = new CommandObject { Name = name, InvokedAction = action, Scope = this, Attribute = attribute ?? new GinaCommandAttribute() };
+            inputCommands.Add(command);
+            return command;
+        }
+
+        /// <summary>Dodaje metodę cmdXxx jako polecenie wejściowe o nazwie Xxx.</summary>
+        public CommandObject AddInputCommand(Action<CommandExecutionContext> method)
+        {
+            return AddInputCommand(CommandRegistrar.CommandName(method.Method), method);
+        }
+
+        /// <summary>Miejsce widoku, gdy <see cref="UiTarget"/> nie podano.</summary>
+        public object DefaultUiTarget { get; set; }
+
+        /// <summary>
+        /// Nazwy poleceń kończących widok (np. "Ok", "Cancel"): każde staje jako polecenie wejściowe,
+        /// ustawia <see cref="Result"/>, woła obsługi etapu Completing tego polecenia i - gdy Result
+        /// nadal jest ustawiony - zdarzenie ScopeEvent.Completing, po czym zamyka widok.
+        /// </summary>
+        public ResultCommandNames ResultCommands
+        {
+            get { return resultCommands; }
+        }
+        private readonly ResultCommandNames resultCommands = new ResultCommandNames();
+
+        /// <summary>Nazwa polecenia, którym zamknięto widok; obsługa Completing może ją wyczyścić, by widok został.</summary>
+        public string Result { get; set; }
+
+        private void AddResultCommand(string name)
+        {
+            AddInputCommand(name, cec =>
+            {
+                Result = name;
+                TriggerCommandHandlers(ExecutionStage.Completing, name);
+                if (Result != null)
+                {
+                    TriggerEvent(ScopeEvent.Completing.ToString());
+                    CloseView(cec);
+                }
+                else
+                    cec.Finished();
+            });
         }
 
         /// <summary>Dodaje jako polecenia wejściowe metody cmdXxx obiektu oznaczone [GinaCommand].</summary>
@@ -193,6 +257,7 @@ namespace SELTENIX.Core.Client.Interfaces
             CommandRegistrar.Register(this, "Close", null, CloseView, null);
             CommandRegistrar.Register(this, "CloseNoQuery", null, CloseView, null);
             CommandRegistrar.RegisterMethods(this, presenter, null);
+            foreach (var name in ResultCommands) AddResultCommand(name);
             presenter.BeforeShow();
             AddHandler("Closed", delegate
             {
@@ -216,6 +281,15 @@ namespace SELTENIX.Core.Client.Interfaces
             if (IsDisposing) return;
             base.Dispose();
             if (Presenter != null) Presenter.Dispose();
+        }
+    }
+
+    /// <summary>Nazwy poleceń kończących widok.</summary>
+    public class ResultCommandNames : List<string>
+    {
+        public void AddRange(params string[] names)
+        {
+            base.AddRange(names);
         }
     }
 

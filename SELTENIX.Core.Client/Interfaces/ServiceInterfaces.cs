@@ -13,6 +13,10 @@ namespace SELTENIX.Core.Client.Interfaces
     {
         Form MainForm { get; }
         void MsgRaw(string text, MsgBoxType boxType, string caption);
+        /// <summary>Zwykły komunikat z tekstem.</summary>
+        void MsgRaw(string text);
+        /// <summary>Komunikat budowany krok po kroku: <c>MBox.MessageText("...").Show()</c>.</summary>
+        MsgBoxBuilder MBox { get; }
         void MsgException(Exception exception);
         /// <summary>Pokazuje błąd wyniku operacji (właściwość Error), jeśli jest.</summary>
         void ShowErrorIfErrorArgs(EventArgs args);
@@ -30,6 +34,23 @@ namespace SELTENIX.Core.Client.Interfaces
         void PlaceView(ViewScope scope);
     }
 
+    /// <summary>Buduje komunikat <see cref="MsgBox"/> i go pokazuje.</summary>
+    public class MsgBoxBuilder
+    {
+        private readonly MsgBox box = new MsgBox();
+
+        public MsgBoxBuilder MessageText(string text)
+        {
+            box.MessageText = text;
+            return this;
+        }
+
+        public MsgBoxResult Show()
+        {
+            return box.Show();
+        }
+    }
+
     /// <summary>Usługa tłumaczeń tekstów.</summary>
     public interface ILocalizationService
     {
@@ -37,6 +58,7 @@ namespace SELTENIX.Core.Client.Interfaces
         string LocalizeString(string purpose, string group, string key);
         string LocalizeStringOrNull(string purpose, string group, string key);
         void SetLocalizationValue(string purpose, string group, string key, string value);
+        void SetLocalizationValue(string purpose, string key, string value);
         bool IsEncodedLocalizationElement(string text);
         string LocalizeEncoded(string text);
         /// <summary>Zapisane języki (pliki Localization.&lt;Symbol&gt;.xml).</summary>
@@ -44,6 +66,45 @@ namespace SELTENIX.Core.Client.Interfaces
         /// <summary>Dokument tłumaczeń języka; brak pliku - null w Key.</summary>
         void BeginGetLocalizationXml(string symbol, EventHandler<EventArgs<XmlDocument>> handler);
         void SetLocalizationXml(Localization localization, XmlDocument doc);
+        /// <summary>Symbol języka interfejsu (np. "Pl").</summary>
+        string LangSymbol { get; }
+        /// <summary>Tłumaczenia systemowe do edycji.</summary>
+        List<IEditableLocalizationKey> GetEditableLocalizationKeys();
+        /// <summary>Klucze, o które pytano, a których tłumaczenia brak.</summary>
+        List<IEditableLocalizationKey> GetEditableMissedLocalizationKeys();
+        /// <summary>Klucze z tłumaczeniem systemowym i własnym do edycji tego drugiego.</summary>
+        List<IEditableCustomLocalizationKey> GetEditableCustomLocalizationKeys();
+        /// <summary>Tłumaczenia własne jako dokument (układ jak Localization.&lt;Symbol&gt;.xml).</summary>
+        XmlDocument GetCustomLocalizationXml();
+        /// <summary>Tłumaczenia systemowe w układzie tłumaczeń własnych.</summary>
+        XmlDocument GetSystemLocalizationsAsCustomLocalizationsXml();
+        /// <summary>
+        /// Wczytuje tłumaczenia własne: Merge dodaje brakujące, Replace nadpisuje podane, ReplaceAll
+        /// najpierw usuwa wszystkie (dokument null - tylko usuwa). Format "ArkuszKalkulacyjnyXml":
+        /// arkusz XML z parami (tekst polski, tłumaczenie) w wierszach.
+        /// </summary>
+        void ImportCusomLicalizationXml(XmlDocument doc, ImportTypeEnum importType, string format);
+        /// <summary>Przepisuje tłumaczenia własne do systemowych.</summary>
+        void WriteCustomLocalizationsToSystemLocalizations();
+    }
+
+    /// <summary>Klucz tłumaczenia do edycji w widoku.</summary>
+    public interface IEditableLocalizationKey
+    {
+        string Purpose { get; }
+        string Group { get; }
+        string Key { get; }
+        string Localized { get; set; }
+    }
+
+    /// <summary>Klucz z tłumaczeniem systemowym (Localized) i własnym (LocalizedCustom).</summary>
+    public interface IEditableCustomLocalizationKey : System.ComponentModel.INotifyPropertyChanged
+    {
+        string Purpose { get; }
+        string Group { get; }
+        string Key { get; }
+        string Localized { get; }
+        string LocalizedCustom { get; set; }
     }
 
     /// <summary>Język tłumaczeń.</summary>

@@ -161,6 +161,7 @@ namespace SELTENIX.Core.Client.Modules
                 {
                     var assembly = Assembly.Load(name);
                     Modules.Add(new ClientModuleInfo { Name = name, Directory = System.IO.Path.GetDirectoryName(assembly.Location) });
+                    Ops.BusinessModules[name] = new BusinessModule { Name = name, Assembly = assembly };
                     Loader.HookClientAssembly(assembly);
                 }
             }

@@ -19,6 +19,12 @@ namespace SELTENIX.Core.Interfaces
 
         public string Settings { get; set; }
 
+        /// <summary>Whether the running program fits <see cref="Settings"/>.</summary>
+        public bool Fits
+        {
+            get { return CheckFits(Settings); }
+        }
+
         /// <summary>
         /// True when the running program and its variant are among those the settings line names;
         /// a part the line does not name is not checked. Without a variant set no "vars:" line fits.

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -21,10 +22,31 @@ namespace SELTENIX.Core.Client.Scopes
 
         public object BoundObject { get; set; }
 
+        /// <summary>Obiekty pokazane w widoku po nazwie (gdy nie podano <see cref="BoundObject"/>).</summary>
+        public ExtendedDictionary<string, BoundItem> BoundItems
+        {
+            get { return boundItems; }
+        }
+        private readonly ExtendedDictionary<string, BoundItem> boundItems = new ExtendedDictionary<string, BoundItem>();
+
+        public void AddBoundItem(string name, object value)
+        {
+            BoundItems[name] = new BoundItem { Name = name, BoundObject = value };
+        }
+
         public void BeginRun(AsyncHandler finished)
         {
-            Run(new DataView(BoundObject), finished);
+            if (BoundObject == null && BoundItems.Count == 1)
+                BoundObject = BoundItems.Values.First().BoundObject;
+            Run(BoundObject == null && BoundItems.Count > 1 ? new DataView(BoundItems.Values) : new DataView(BoundObject), finished);
         }
+    }
+
+    /// <summary>Obiekt pokazany w widoku danych pod nazwą.</summary>
+    public class BoundItem
+    {
+        public string Name { get; set; }
+        public object BoundObject { get; set; }
     }
 
     /// <summary>Widok danych: siatka dla list i tabel, siatka właściwości dla pojedynczego obiektu.</summary>
@@ -36,6 +58,26 @@ namespace SELTENIX.Core.Client.Scopes
         public DataView(object data)
         {
             this.data = data;
+            Controls.Add(MakeContent(data));
+            presenter = new DataViewPresenter { View = this };
+        }
+
+        /// <summary>Kilka obiektów: każdy na swojej zakładce (nazwa obiektu).</summary>
+        public DataView(IEnumerable<BoundItem> items)
+        {
+            var tabs = new TabControl { Dock = DockStyle.Fill };
+            foreach (var item in items)
+            {
+                var page = new TabPage(item.Name);
+                page.Controls.Add(MakeContent(item.BoundObject));
+                tabs.TabPages.Add(page);
+            }
+            Controls.Add(tabs);
+            presenter = new DataViewPresenter { View = this };
+        }
+
+        private static Control MakeContent(object data)
+        {
             Control content;
             if (data is DataTable || (data is IEnumerable && !(data is string)))
             {
@@ -46,8 +88,7 @@ namespace SELTENIX.Core.Client.Scopes
             else
                 content = new PropertyGrid { SelectedObject = data, ToolbarVisible = false };
             content.Dock = DockStyle.Fill;
-            Controls.Add(content);
-            presenter = new DataViewPresenter { View = this };
+            return content;
         }
 
         public IPresenter IPresenter

@@ -12,7 +12,7 @@ using SELTENIX.Core.Interfaces;
 namespace SELTENIX.Core.Client.Services
 {
     /// <summary>Tłumaczenia przez wspólny magazyn <see cref="Ops.Localizator"/>.</summary>
-    public class LocalizationService : ILocalizationService
+    public partial class LocalizationService : ILocalizationService
     {
         public string LocalizeString(string purpose, string key)
         {
@@ -32,6 +32,11 @@ namespace SELTENIX.Core.Client.Services
         public void SetLocalizationValue(string purpose, string group, string key, string value)
         {
             Ops.Localizator.SetLocalizationValue(purpose, group, key, value);
+        }
+
+        public void SetLocalizationValue(string purpose, string key, string value)
+        {
+            Ops.Localizator.SetLocalizationValue(purpose, null, key, value);
         }
 
         public bool IsEncodedLocalizationElement(string text)
@@ -161,6 +166,16 @@ namespace SELTENIX.Core.Client.Services
             new MsgBox { MessageText = text, BoxType = boxType, HeaderText = caption }.Show();
         }
 
+        public void MsgRaw(string text)
+        {
+            MsgRaw(text, MsgBoxType.Msg, null);
+        }
+
+        public MsgBoxBuilder MBox
+        {
+            get { return new MsgBoxBuilder(); }
+        }
+
         public void MsgException(Exception exception)
         {
             new MsgBox { MessageText = exception.Message, BoxType = MsgBoxType.Error, HeaderText = exception.GetType().Name }.Show();
@@ -231,7 +246,7 @@ namespace SELTENIX.Core.Client.Services
         public void PlaceView(ViewScope scope)
         {
             var place = GinaCoreService.Instance.Elements["MainEqualsPlace"] as GuiPlaces.EqualsPlace;
-            if (place != null && scope.UiTarget is UiTargets.EqualsTarget)
+            if (place != null && (scope.UiTarget ?? scope.DefaultUiTarget) is UiTargets.EqualsTarget)
             {
                 place.Add(scope);
                 return;

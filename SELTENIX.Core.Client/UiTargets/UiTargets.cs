@@ -16,6 +16,12 @@ namespace SELTENIX.Core.Client.UiTargets
         InsideParentOnRight
     }
 
+    /// <summary>Miejsca widoku wspólne dla wszystkich interfejsów.</summary>
+    public enum StandardUiTargets
+    {
+        ModalWindow
+    }
+
     /// <summary>Miejsce widoku w interfejsie.</summary>
     public interface IUiTarget
     {

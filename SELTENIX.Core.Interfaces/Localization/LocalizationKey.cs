@@ -85,6 +85,15 @@ namespace SELTENIX.Core.Interfaces
         }
 
         /// <summary>
+        /// Lokalizuje wartość właściwości Text kontrolki wpasowanej jako ctrl. na podstawie wartośći klucza lokalizacyjnego
+        /// </summary>
+        /// <param name="ctrl">Kontrolka, dla której zostanie zlokalizwana wartośc właściwości Text</param>
+        public void SetToControl(System.Windows.Forms.Control ctrl)
+        {
+            ctrl.Text = Localize();
+        }
+
+        /// <summary>
         /// Postać zakodowana klucza, przekazywana w komunikatach i lokalizowana u odbiorcy.
         /// </summary>
         public string Encode()

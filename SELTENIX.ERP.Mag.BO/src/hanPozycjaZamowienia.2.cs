@@ -35,6 +35,19 @@ namespace SELTENIX.ERP.Mag.BO
 		public static BusinessPropertyInfo<towTowar> towTowarProperty = RegisterBusinessProperty<towTowar>(typeof(hanPozycjaZamowienia), new BusinessPropertyInfo<towTowar>("towTowar"));
 
 		/// <summary>
+		/// Liczy ceny i wartości pozycji wg sposobu wyliczania i kursu jej zamówienia.
+		/// </summary>
+		public void ObliczWartosciPozycji()
+		{
+			Csla.Core.IParent lista = GetParent();
+			hanZamowienie zamowienie = lista == null ? null : lista.Parent as hanZamowienie;
+			if (zamowienie == null)
+				Przelicz(false, null);
+			else
+				Przelicz(zamowienie.SposobWyliczaniaDokumentu == (byte)TypWyliczaniaDokumentu.Brutto, zamowienie.KursWaluty);
+		}
+
+		/// <summary>
 		/// Liczy ceny po rabacie i wartości pozycji: od ceny brutto (odBrutto) albo netto, w walucie
 		/// zamówienia i przeliczone kursem na walutę bazową.
 		/// </summary>

@@ -15,6 +15,16 @@ namespace SELTENIX.ERP.Mag.BO
 		public static BusinessPropertyInfo<wspAdres> wspAdresProperty = RegisterBusinessProperty<wspAdres>(typeof(konKontrahent), new BusinessPropertyInfo<wspAdres>("wspAdres"));
 
 		/// <summary>
+		/// Adres wysyłki kontrahenta (IdAdresuWysylki).
+		/// </summary>
+		public wspAdres wspAdresWysylkowy
+		{
+			get { return Related(wspAdresWysylkowyProperty, IdAdresuWysylki, () => wspAdres.GetChild(IdAdresuWysylki.Value)); }
+			set { SetProperty(wspAdresWysylkowyProperty, value); IdAdresuWysylki = value == null || value.IsNew ? (long?)null : value.IdAdresu; }
+		}
+		public static BusinessPropertyInfo<wspAdres> wspAdresWysylkowyProperty = RegisterBusinessProperty<wspAdres>(typeof(konKontrahent), new BusinessPropertyInfo<wspAdres>("wspAdresWysylkowy"));
+
+		/// <summary>
 		/// A new counterparty comes with a new address to fill in.
 		/// </summary>
 		partial void OnCreate()
@@ -23,15 +33,21 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
-		/// The address row is stored first, so the counterparty names it.
+		/// The address rows are stored first, so the counterparty names them.
 		/// </summary>
 		partial void OnSaving(DAL.DaLinqDataContext ctx)
 		{
-			wspAdres adres = ReadProperty(wspAdresProperty);
+			ZapiszAdres(ctx, wspAdresProperty, IdAdresuProperty);
+			ZapiszAdres(ctx, wspAdresWysylkowyProperty, IdAdresuWysylkiProperty);
+		}
+
+		private void ZapiszAdres(DAL.DaLinqDataContext ctx, BusinessPropertyInfo<wspAdres> adresProperty, BusinessPropertyInfo<long?> idProperty)
+		{
+			wspAdres adres = ReadProperty(adresProperty);
 			if (adres == null || !adres.IsDirty)
 				return;
 			adres.Save(ctx);
-			LoadProperty(IdAdresuProperty, adres.IdAdresu);
+			LoadProperty(idProperty, adres.IdAdresu);
 		}
 	}
 }

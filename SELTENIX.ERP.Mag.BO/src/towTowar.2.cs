@@ -1,4 +1,5 @@
 using System.Linq;
+using Csla;
 using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.ERP.Mag.BO
@@ -73,6 +74,57 @@ namespace SELTENIX.ERP.Mag.BO
 			set { SetProperty(sloStawkaVatZakupuProperty, value); IdStawkiVatZakupu = value == null ? (int?)null : value.IdStawkiVat; }
 		}
 		public static BusinessPropertyInfo<sloStawkaVat> sloStawkaVatZakupuProperty = RegisterBusinessProperty<sloStawkaVat>(typeof(towTowar), new BusinessPropertyInfo<sloStawkaVat>("sloStawkaVatZakupu"));
+
+		/// <summary>
+		/// Dane towaru dla sklepu internetowego (wiersz towTowarEc towaru; nowy, gdy go nie ma).
+		/// </summary>
+		private towTowarEc towTowarEc
+		{
+			get
+			{
+				if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server && ReadProperty(towTowarEcProperty) == null)
+				{
+					DAL.towTowarEc row = null;
+					if (!IsNew)
+						using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+							row = ctx.towTowarEcs.FirstOrDefault(e => e.IdTowaru == IdTowaru);
+					LoadProperty(towTowarEcProperty, row == null ? towTowarEc.NewChild() : towTowarEc.GetChild(row));
+				}
+				return ReadProperty(towTowarEcProperty);
+			}
+		}
+		private static PropertyInfo<towTowarEc> towTowarEcProperty = RegisterBusinessProperty<towTowarEc>(typeof(towTowar), new BusinessPropertyInfo<towTowarEc>("towTowarEc"));
+
+		public bool EcCzyDostepny
+		{
+			get { return towTowarEc.CzyDostepny; }
+			set { towTowarEc.CzyDostepny = value; }
+		}
+
+		public string EcNazwa
+		{
+			get { return towTowarEc.Nazwa; }
+			set { towTowarEc.Nazwa = value; }
+		}
+
+		public string EcOpis
+		{
+			get { return towTowarEc.Opis; }
+			set { towTowarEc.Opis = value; }
+		}
+
+		public string EcOpisKrotki
+		{
+			get { return towTowarEc.OpisKrotki; }
+			set { towTowarEc.OpisKrotki = value; }
+		}
+
+		public towTypTowaru towTypTowaru
+		{
+			get { return Related(towTypTowaruProperty, IdTypuTowaru == 0 ? (object)null : IdTypuTowaru, () => towTypTowaru.GetChild(IdTypuTowaru)); }
+			set { SetProperty(towTypTowaruProperty, value); if (value != null) IdTypuTowaru = value.IdTypu; }
+		}
+		public static BusinessPropertyInfo<towTypTowaru> towTypTowaruProperty = RegisterBusinessProperty<towTypTowaru>(typeof(towTowar), new BusinessPropertyInfo<towTypTowaru>("towTypTowaru"));
 
 		private towJednostkaMiary Jednostka(int? id)
 		{
@@ -151,6 +203,12 @@ namespace SELTENIX.ERP.Mag.BO
 				foreach (towKodKreskowy k in kody)
 					k.IdTowaru = IdTowaru;
 				kody.Save(ctx);
+			}
+			towTowarEc ec = ReadProperty(towTowarEcProperty);
+			if (ec != null && ec.IsDirty)
+			{
+				ec.IdTowaru = IdTowaru;
+				ec.Save(ctx);
 			}
 			towCenaTowarus ceny = ReadProperty(towCenaTowarusProperty);
 			if (ceny != null)

@@ -57,6 +57,51 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Pobiera obiekt towTypTowaru.
+		/// </summary>
+		public static towTypTowaru Get(int id)
+		{
+			towTypTowaru obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new towTypTowaru();
+				obj.DataPortal_Fetch(new SingleCriteria<towTypTowaru, int>(id));
+			}
+			else
+				obj = DataPortal.Fetch<towTypTowaru>(new SingleCriteria<towTypTowaru, int>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
+		/// Pobiera obiekt towTypTowaru kontekstem danych wywołującego (na serwerze).
+		/// </summary>
+		public static towTypTowaru Get(int id, DAL.DaLinqDataContext ctx)
+		{
+			towTypTowaru obj = null;
+			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
+			{
+				obj = new towTypTowaru();
+				obj.Ctx = ctx;
+				obj.DataPortal_Fetch(new SingleCriteria<towTypTowaru, int>(id));
+			}
+			else
+				obj = DataPortal.Fetch<towTypTowaru>(new SingleCriteria<towTypTowaru, int>(id));
+			obj.MarkOld();
+			return obj;
+		}
+
+		/// <summary>
+		/// Pobiera obiekt towTypTowaru jako dziecko.
+		/// </summary>
+		public static towTypTowaru GetChild(int id)
+		{
+			towTypTowaru obj = Get(id);
+			obj.MarkAsChild();
+			return obj;
+		}
+
+		/// <summary>
 		/// Obiekt towTypTowaru z wiersza odczytanego wcześniej z bazy.
 		/// </summary>
 		public static towTypTowaru Get(DAL.towTypTowaru data)
@@ -167,6 +212,36 @@ namespace SELTENIX.ERP.Mag.BO
 			return IdTypu;
 		}
 
+		#region Exists
+
+		[Serializable]
+		public class ExistsCommand : CommandBase
+		{
+			public bool Exists;
+			public int Id;
+
+			public ExistsCommand(int id)
+			{
+				Id = id;
+			}
+
+			protected override void DataPortal_Execute()
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					Exists = ctx.towTypTowarus.Any(c => c.IdTypu == Id);
+			}
+		}
+
+		/// <summary>
+		/// Czy obiekt towTypTowaru o podanym identyfikatorze jest w bazie.
+		/// </summary>
+		public static bool Exists(int id)
+		{
+			return DataPortal.Execute<ExistsCommand>(new ExistsCommand(id)).Exists;
+		}
+
+		#endregion
+
 		#region BusinessRules
 
 		protected override void AddBusinessRules()
@@ -188,6 +263,17 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		partial void OnCreate();
+
+		private void DataPortal_Fetch(SingleCriteria<towTypTowaru, int> criteria)
+		{
+			if (_Ctx == null)
+			{
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					DataPortal_Fetch(ctx.towTypTowarus.Where(p => p.IdTypu == criteria.Value).Single());
+			}
+			else
+				DataPortal_Fetch(_Ctx.towTypTowarus.Where(p => p.IdTypu == criteria.Value).Single());
+		}
 
 		private void DataPortal_Fetch(DAL.towTypTowaru data)
 		{

@@ -151,6 +151,83 @@ namespace CoreClient.Tests
             foreach (var form in Application.OpenForms.OfType<ScopeForm>().ToList()) form.Close();
         }
 
+        [TestMethod]
+        public void Command_texts_window_shows_and_saves_the_translations_of_a_command()
+        {
+            Start("SELTENIX.Core.Developer");
+            Ops.Localizator.SetLocalizationValue("CommandTip", null, "FlushDNS", "old tip");
+            var scope = new FormScope(null, "LocalizeCommand");
+            scope.Elements["CommandName"] = "FlushDNS";
+            AsyncArgs closed = null;
+            scope.BeginRun((o, e) => closed = e);
+            var data = scope.DataSet.Current;
+            Assert.AreEqual("old tip", Prop(data, "Tip"));
+            TypeDescriptor.GetProperties(data)["DisplayName"].SetValue(data, "Flush DNS cache");
+            AsyncArgs saved = null;
+            scope.Commands["Save"].Execute((o, e) => saved = e);
+            Assert.IsNull(saved.Error);
+            Assert.AreEqual("Flush DNS cache", Ops.Localizator.LocalizeStringOrNull("CommandDisplayName", "", "FlushDNS"));
+            ((Form)scope.ViewForm).Close();
+        }
+
+        /// <summary>Records the messages instead of showing them.</summary>
+        class RecordingBox : IMessageBox
+        {
+            public static readonly List<string> Shown = new List<string>();
+            string message, title;
+            public string Message { set { message = value; } }
+            public System.Drawing.Font Font { get; set; }
+            public string Title { set { title = value; } }
+            public int Buttons { set { } }
+            public int Result { get { return 0; } }
+            public MsgBoxType MessageType { get; set; }
+            public List<ButtonCustomization> CustomButtons { get; set; }
+            public CustomContentInfo CustomContentInfo { get; set; }
+            public void Show() { Shown.Add(title + ": " + message); }
+        }
+
+        [TestMethod]
+        public void Dynamic_form_result_command_runs_its_handlers_then_closes_the_view()
+        {
+            Start("SELTENIX.Core.Developer");
+            GinaCoreService.Instance.IsDeveloperMode = true;
+            var oldMaker = MsgBox.BoxMaker;
+            MsgBox.BoxMaker = () => new RecordingBox();
+            RecordingBox.Shown.Clear();
+            try
+            {
+                AsyncArgs finished = null;
+                MainScope().Commands["RunDynamicForm"].Execute((o, e) => finished = e);
+                Assert.IsNull(finished, "the command ends when its view closes");
+                var form = OpenForm("AskingForSomethingStupid");
+                RunInput("AskingForSomethingStupid", "Yes");
+                CollectionAssert.AreEqual(new[] { "Msg: Yes clicked", "dudu: Yes" }, RecordingBox.Shown);
+                Assert.IsTrue(form.IsDisposed);
+                Assert.IsNull(finished.Error);
+            }
+            finally { MsgBox.BoxMaker = oldMaker; }
+        }
+
+        [TestMethod]
+        public void Custom_translation_spreads_to_keys_with_the_same_text_until_switched_off()
+        {
+            Start("SELTENIX.Core.Developer");
+            Ops.Localizator.SetLocalizationValue("Msg", "", "A", "Zapisz");
+            Ops.Localizator.SetLocalizationValue("Msg", "", "B", "Zapisz");
+            Ops.Localizator.SetLocalizationValue("Msg", "", "C", "Inne");
+            MainScope().Commands["EditCustomLocalizationKeys"].Execute();
+            var rows = OpenGrid("CustomLocalizationKeysSpecialized").Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).ToList();
+            Func<string, object> row = k => rows.Single(r => Prop(r, "Purpose") == "Msg" && Prop(r, "Key") == k);
+            TypeDescriptor.GetProperties(row("A"))["LocalizedCustom"].SetValue(row("A"), "Save");
+            Assert.AreEqual("Save|Save|Inne", Ops.Localizator.LocalizeString("Msg", "", "A") + "|" + Ops.Localizator.LocalizeString("Msg", "", "B") + "|" + Ops.Localizator.LocalizeString("Msg", "", "C"));
+
+            RunInput("CustomLocalizationKeysSpecialized", "ChangeAllWithTheSameLocalization");
+            TypeDescriptor.GetProperties(row("A"))["LocalizedCustom"].SetValue(row("A"), "Store");
+            Assert.AreEqual("Store|Save", Ops.Localizator.LocalizeString("Msg", "", "A") + "|" + Ops.Localizator.LocalizeString("Msg", "", "B"));
+            Ops.Localizator.ClearCustom();
+            foreach (var form in Application.OpenForms.OfType<ScopeForm>().ToList()) form.Close();
+        }
+
         static ScopeForm OpenForm(string name)
         {
             return Application.OpenForms.OfType<ScopeForm>().Last(f => f.Scope.DistinctName == name);

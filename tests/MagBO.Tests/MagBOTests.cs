@@ -70,9 +70,12 @@ namespace MagBO.Tests
             hanPozycjaZamowienia a = zamowienie.hanPozycjaZamowienias.AddNew();
             a.CenaBrutto = 12.30M; a.Ilosc = 2M; a.WartoscStawkiVat = 23M;
 
+            a.ObliczWartosciPozycji();
+            Assert.AreEqual(10.00M, a.CenaNetto);
+            Assert.AreEqual(110.70M, a.WartoscBruttoBazowa);
+
             zamowienie.PrzeliczPodsumowania();
 
-            Assert.AreEqual(10.00M, a.CenaNetto);
             Assert.AreEqual(24.60M, zamowienie.WartoscBrutto);
             Assert.AreEqual(20.00M, zamowienie.WartoscNetto);
             Assert.AreEqual(110.70M, zamowienie.WartoscBruttoBazowa);
@@ -100,6 +103,22 @@ namespace MagBO.Tests
             Assert.AreEqual(40.50M, z.CenaNettoPoRabacie);
             Assert.AreEqual(81.30M, dokument.WartoscNetto);
             Assert.AreEqual(87.85M, dokument.WartoscBrutto);
+        }
+
+        [TestMethod]
+        public void WarehouseDocument_PrzeliczPodsumowania_FromAgreedGrossPricesAfterBothDiscounts()
+        {
+            magDokumentMagazynowy dokument = magDokumentMagazynowy.New();
+            dokument.SposobWyliczaniaDokumentu = (byte)TypWyliczaniaDokumentu.Brutto;
+            magPozycjaDokumentuMagazynowego p = dokument.magPozycjaDokumentuMagazynowegos.AddNew();
+            p.CenaBruttoUzgodniona = 100M; p.Ilosc = 3M; p.WartoscStawkiVat = 8M;
+            p.RabatUzgodniony = 10M; p.RabatUzgodnionyDokumentu = 5M;
+
+            dokument.PrzeliczPodsumowania();
+
+            Assert.AreEqual(85.50M, p.CenaBruttoUzgodnionaPoRabacie);
+            Assert.AreEqual(256.50M, dokument.WartoscBrutto);
+            Assert.AreEqual(237.50M, dokument.WartoscNetto);
         }
 
         [TestMethod]

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Alsing.Windows.Drawing;
 using Alsing.Windows.Forms;
 using Alsing.Windows.Forms.Document;
 using Alsing.Windows.Forms.SyntaxBox;

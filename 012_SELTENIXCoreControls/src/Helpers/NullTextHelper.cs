@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using SELTENIX.Core.Interfaces; using Cops.Localization;
+using SELTENIX.Core.Interfaces;
 using System.Collections.Generic;
 namespace SELTENIX.Core.Controls.Helpers
 {

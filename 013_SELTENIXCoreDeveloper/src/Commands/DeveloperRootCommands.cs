@@ -10,8 +10,6 @@ using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.Interfaces;
 
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Configuration;
-using Cops = SELTENIX.Core.Client.Interfaces.Cops;
 using System.Threading;
 using System.Reflection;
 using SELTENIX.Core.Client.Scopes;
@@ -1576,7 +1574,7 @@ namespace SELTENIX.Core.Developer.Commands
             var items = new List<LKItem>();
             var fkType = typeof(LocalizationKey);
             var ptType = typeof(LocalizationPattern);
-            var pbType = typeof(LocalizationPatternBase);
+            var pbType = typeof(LocalizationPattern);
 
             foreach (var cfg in Ops.BusinessModulesConfigurations)
             {
@@ -1757,7 +1755,7 @@ namespace SELTENIX.Core.Developer.Commands
                                     }
                                     else if (pbType.IsAssignableFrom(field.FieldType)) 
                                     {
-                                        var lp = field.GetValue(null) as LocalizationPatternBase;
+                                        var lp = field.GetValue(null) as LocalizationPattern;
                                         if (lp != null)
                                         {
                                             if (!lp.IsValid())

@@ -57,6 +57,14 @@ namespace SELTENIX.ERP.Mag.BO.Helpers
         }
 
         /// <summary>
+        /// A price or amount rounded to Konfig.Zaokraglanie places.
+        /// </summary>
+        public static decimal ZaokraglCene(decimal kwota)
+        {
+            return Zaokragl(kwota, Konfig.Zaokraglanie);
+        }
+
+        /// <summary>
         /// An amount after the line's discount and then the document's discount (both in percent),
         /// rounded to Konfig.Zaokraglanie places.
         /// </summary>
@@ -71,6 +79,28 @@ namespace SELTENIX.ERP.Mag.BO.Helpers
         public static decimal ObliczProcentNarzutu(decimal cenaSprzedazy, decimal cenaZakupu)
         {
             return (cenaSprzedazy - cenaZakupu) / cenaZakupu * 100;
+        }
+
+        /// <summary>
+        /// Margin in percent of the sales price: (cenaSprzedazy - cenaZakupu) / cenaSprzedazy * 100;
+        /// 0 for a price of 0 (the converters pass a missing price as 0).
+        /// </summary>
+        public static decimal ObliczProcentMarzy(decimal cenaSprzedazy, decimal cenaZakupu)
+        {
+            if (cenaSprzedazy == 0)
+                return 0;
+            return (cenaSprzedazy - cenaZakupu) / cenaSprzedazy * 100;
+        }
+
+        /// <summary>
+        /// The markup (in percent of the purchase price) that gives a margin (in percent of the sales
+        /// price): marza / (100 - marza) * 100; 0 for a margin of 100 (no purchase price).
+        /// </summary>
+        public static decimal ObliczNarzutNaPodstawieMarzy(decimal marza)
+        {
+            if (marza == 100)
+                return 0;
+            return marza / (100 - marza) * 100;
         }
     }
 }

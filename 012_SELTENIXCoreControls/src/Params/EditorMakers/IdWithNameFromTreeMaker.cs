@@ -6,7 +6,6 @@ using SELTENIX.Core.Controls.Helpers;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Interfaces.Params;
 using System.Windows.Forms;
-using Cops.Localization;
 
 namespace SELTENIX.Core.Controls.Params.EditorMakers
 {

@@ -1,4 +1,4 @@
-using SELTENIX.Tools;
+using SELTENIX.Core.Interfaces;
 
 namespace KonfiguratorSerweraAplikacji.InstallerLogic
 {

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using SELTENIX.Common.Controls;
 using SELTENIX.Tools;
+using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.Processing {
     public class ProcessingControl : UserControl, IProcessingNotifier {

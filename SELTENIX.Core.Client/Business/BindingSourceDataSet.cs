@@ -1,0 +1,30 @@
+using System;
+using System.Windows.Forms;
+using SELTENIX.Core.Client.Interfaces;
+
+namespace SELTENIX.Core.Client.Business.DataSets
+{
+    /// <summary>
+    /// Dane zakresu z BindingSource widoku: bieżący obiekt to bieżący element źródła.
+    /// </summary>
+    public class BindingSourceDataSet : IDataSet
+    {
+        public BindingSourceDataSet(Scope scope, BindingSource bindingSource)
+        {
+            Scope = scope;
+            BindingSource = bindingSource;
+        }
+
+        public Scope Scope { get; private set; }
+
+        public BindingSource BindingSource { get; private set; }
+
+        /// <summary>Typ obiektów źródła.</summary>
+        public Type DataType { get; set; }
+
+        public object Current
+        {
+            get { return BindingSource.Current; }
+        }
+    }
+}

@@ -1,0 +1,135 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using System.Xml;
+
+namespace SELTENIX.Core.Controls.AutoComplete
+{
+    /// <summary>A query engine that can hand out all the elements it searches (a tree lookup builds its tree from them).</summary>
+    public interface ISourceEnumerableProvider
+    {
+        IEnumerable SourceEnumerable { get; }
+    }
+}
+
+namespace SELTENIX.Core.Interfaces
+{
+    /// <summary>Collects the conditions of a SQL where clause.</summary>
+    public class SqlWhereBuilder
+    {
+        public SqlWhereBuilder()
+        {
+            Wheres = new List<string>();
+        }
+
+        public List<string> Wheres { get; private set; }
+
+        public void AddWhere(string where)
+        {
+            Wheres.Add(where);
+        }
+
+        /// <summary>The conditions joined by "and", each in brackets.</summary>
+        public string MakeAnds()
+        {
+            return string.Join(" and ", Wheres.Select(w => "(" + w + ")"));
+        }
+    }
+
+    /// <summary>Text typed by the user on its way into SQL.</summary>
+    public static class QueryHelper
+    {
+        /// <summary>
+        /// Drops what would end the statement or open a comment (";", "--", "/*", "*/"); quotes
+        /// are doubled where the text is put into a literal.
+        /// </summary>
+        public static string ProcessInjection(string text)
+        {
+            if (text == null) return null;
+            foreach (var s in new[] { ";", "--", "/*", "*/" })
+                text = text.Replace(s, "");
+            return text;
+        }
+    }
+
+    /// <summary>HTML text of lookup results.</summary>
+    public static class HtmlHelper
+    {
+        /// <summary>
+        /// The text HTML-encoded, with every occurrence of each space-separated part of the search
+        /// text (case-insensitive) in bold; no search text: just encoded.
+        /// </summary>
+        public static string TagFoundString(this string text, string search)
+        {
+            if (text == null) return null;
+            var parts = (search ?? "").Split(' ').Where(p => p.Length > 0).ToList();
+            var bold = new bool[text.Length];
+            foreach (var part in parts)
+            {
+                for (int i = text.IndexOf(part, StringComparison.CurrentCultureIgnoreCase); i >= 0 && part.Length > 0;
+                    i = text.IndexOf(part, i + part.Length, StringComparison.CurrentCultureIgnoreCase))
+                {
+                    for (int j = i; j < i + part.Length; j++) bold[j] = true;
+                    if (i + part.Length >= text.Length) break;
+                }
+            }
+            var sb = new StringBuilder();
+            for (int i = 0; i < text.Length; i++)
+            {
+                if (bold[i] && (i == 0 || !bold[i - 1])) sb.Append("<b>");
+                sb.Append(System.Net.WebUtility.HtmlEncode(text[i].ToString()));
+                if (bold[i] && (i == text.Length - 1 || !bold[i + 1])) sb.Append("</b>");
+            }
+            return sb.ToString();
+        }
+    }
+
+    public static class ActionExtensions
+    {
+        /// <summary>Runs the action on a new background thread.</summary>
+        public static void StartThread(Action action)
+        {
+            new Thread(() => action()) { IsBackground = true }.Start();
+        }
+    }
+
+    public static class XmlDocumentExtensions
+    {
+        /// <summary>Every element of the document, in document order.</summary>
+        public static IEnumerable<XmlElement> GetAllElements(this XmlDocument document)
+        {
+            return document.GetElementsByTagName("*").Cast<XmlElement>();
+        }
+    }
+
+    /// <summary>Reads an object's properties by name (a DataRowView's columns too).</summary>
+    public class PropertyAccessor
+    {
+        readonly object target;
+
+        public PropertyAccessor(object target)
+        {
+            this.target = target;
+            Properties = TypeDescriptor.GetProperties(target);
+        }
+
+        public PropertyDescriptorCollection Properties { get; private set; }
+
+        public object this[string name]
+        {
+            get { return Properties[name].GetValue(target); }
+        }
+    }
+
+    public static class PropertyAccessorExtensions
+    {
+        public static PropertyAccessor GetPropertyValueAccessor(this object target)
+        {
+            return new PropertyAccessor(target);
+        }
+    }
+}

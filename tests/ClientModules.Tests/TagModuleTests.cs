@@ -1,0 +1,31 @@
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Client.Modules;
+using SELTENIX.Core.Interfaces;
+using SELTENIX.ERP.Tag.BO;
+
+namespace ClientModules.Tests
+{
+    [TestClass]
+    public class TagModuleTests
+    {
+        static GinaCoreService Start(params string[] modules)
+        {
+            var core = SELTENIX.Client.Program.CreateCore(false);
+            AsyncArgs result = null;
+            new CoreInitiator(core, new InitialUi()).BeginLoadModules(modules, (o, e) => result = e);
+            Assert.IsNull(result.Error);
+            return core;
+        }
+
+        [TestMethod]
+        public void Start_loads_the_tag_module_with_its_service_and_business_factories()
+        {
+            var core = Start("SELTENIX.ERP.Tag");
+            Assert.IsNotNull(core.GetService<SELTENIX.ERP.Tag.Client.Services.TaggingService>());
+            var business = core.GetService<SELTENIX.Core.Client.Business.Interfaces.IBusinessRegistryService>();
+            Assert.IsInstanceOfType(business.GetBusinessObjectFactory(typeof(tagTag)), typeof(tagTagFactory));
+            Assert.IsInstanceOfType(business.GetBusinessObjectFactory(typeof(tagInterWertykalny)), typeof(tagInterWertykalnyFactory));
+        }
+    }
+}
