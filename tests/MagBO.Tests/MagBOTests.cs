@@ -35,9 +35,12 @@ namespace MagBO.Tests
         }
 
         [TestMethod]
-        public void ObliczProcentNarzutu_IsMeasuredAgainstThePurchasePrice()
+        public void MarkupAgainstThePurchasePrice_MarginAgainstTheSalesPrice_AndMarkupFromMargin()
         {
             Assert.AreEqual(50M, KalkulacjeCen.ObliczProcentNarzutu(7500M, 5000M));
+            decimal marza = KalkulacjeCen.ObliczProcentMarzy(7500M, 5000M);
+            Assert.AreEqual(33.33M, System.Math.Round(marza, 2));
+            Assert.AreEqual(50M, System.Math.Round(KalkulacjeCen.ObliczNarzutNaPodstawieMarzy(marza), 6));
         }
 
         [TestMethod]

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using SELTENIX.Common.Controls;
 using SELTENIX.Tools;
 using SELTENIX.Core.Interfaces;
 
@@ -22,7 +21,7 @@ namespace SELTENIX.Processing {
         System.ComponentModel.IContainer components = null;
         public System.Windows.Forms.ProgressBar progressBar;
         public System.Windows.Forms.Label InfoLabel;
-        private SELTENIX.Common.Controls.HorizontalProcessing pictureBox1;
+        private SELTENIX.Core.Controls.Controls.HorizontalProcessing pictureBox1;
         public System.Windows.Forms.Label captionLabel;
         Panel panel1;
         public LinkLabel linkInfoLabel;
@@ -31,7 +30,7 @@ namespace SELTENIX.Processing {
             this.InfoLabel = new System.Windows.Forms.Label();
             this.captionLabel = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.pictureBox1 = new SELTENIX.Common.Controls.HorizontalProcessing();
+            this.pictureBox1 = new SELTENIX.Core.Controls.Controls.HorizontalProcessing();
             this.linkInfoLabel = new System.Windows.Forms.LinkLabel();
             this.panel1.SuspendLayout();
             this.SuspendLayout();

@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using SELTENIX.Core.Client.Business.Interfaces;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Interfaces;
+using SELTENIX.Core.Interfaces.Params;
+
+namespace SELTENIX.Core.Client.Business.Scopes
+{
+    /// <summary>
+    /// Zakres listy obiektów typu <see cref="ScopedType"/>: widok listy zarejestrowany dla typu
+    /// (w rejestrze biznesowym, pod kluczem <see cref="Scope.DistinctName"/>, a gdy go brak - pod
+    /// kluczem pustym), z kontekstem danych (warunki zapytania listy) i filtrami startowymi.
+    /// </summary>
+    public class BrowserScope : ViewScope
+    {
+        public BrowserScope(Scope parentScope) : base(parentScope)
+        {
+            DataContext = new ExtendedDictionary<string, object>();
+            InputFilterValues = new List<SerializedParamValue>();
+        }
+
+        public Type ScopedType { get; set; }
+
+        /// <summary>Elementy kontekstu zapytania listy po nazwie (np. "EqualsParam").</summary>
+        public ExtendedDictionary<string, object> DataContext { get; private set; }
+
+        /// <summary>Wartości filtrów, z którymi lista startuje.</summary>
+        public List<SerializedParamValue> InputFilterValues { get; private set; }
+
+        /// <summary>Klucz konfiguracji z poleceniami uruchamianymi przy starcie listy.</summary>
+        public string StartupCommandsConfigurationKey { get; set; }
+
+        /// <summary>Nazwa polecenia zakresu nadrzędnego, które otworzyło listę.</summary>
+        public string ParentStartupCommandName { get; set; }
+
+        /// <summary>
+        /// Tworzy widok listy i uruchamia go; gdy dla typu nie zarejestrowano listy,
+        /// <paramref name="finished"/> dostaje błąd.
+        /// </summary>
+        public void BeginRun(AsyncHandler finished)
+        {
+            IView view;
+            try
+            {
+                var browsers = GinaCoreService.Instance.GetService<IBusinessRegistryService>().Browsers;
+                var element = browsers.Get(ScopedType, DistinctName ?? "") ?? browsers.Get(ScopedType, "");
+                if (element == null)
+                    throw new InvalidOperationException("Nie zarejestrowano listy dla typu " + (ScopedType == null ? "(brak)" : ScopedType.FullName));
+                view = element.CreateView();
+            }
+            catch (Exception ex)
+            {
+                if (finished != null) finished(this, AsyncArgs.MakeErrorArgs(ex));
+                return;
+            }
+            Run(view, finished);
+        }
+    }
+}
+
+namespace SELTENIX.Core.Client.Interfaces
+{
+    public static class BrowserScopeExtensions
+    {
+        /// <summary>Zakres jako zakres listy (null, gdy nim nie jest).</summary>
+        public static SELTENIX.Core.Client.Business.Scopes.BrowserScope AsBrowserScope(this Scope scope)
+        {
+            return scope as SELTENIX.Core.Client.Business.Scopes.BrowserScope;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace SELTENIX.Core.Client.Interfaces
+{
+    /// <summary>
+    /// Usługa elementów systemowych (konfigurowalnych elementów interfejsu), rejestrowana w rdzeniu.
+    /// </summary>
+    public interface ISysElementsService
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace SELTENIX.Core.Interfaces.Params
+{
+    /// <summary>A parameter's value in its stored text form, with whether it is used.</summary>
+    public class SerializedParamValue
+    {
+        public string Name { get; set; }
+        public string Value { get; set; }
+        public bool Use { get; set; }
+    }
+}
