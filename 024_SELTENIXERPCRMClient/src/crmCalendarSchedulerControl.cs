@@ -4,7 +4,6 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.CRM.BO;
 using SELTENIX.Core.Client.Business.Scopes;
-using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Localization;
 
 namespace SELTENIX.ERP.CRM.Client

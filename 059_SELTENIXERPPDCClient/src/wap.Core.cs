@@ -3,16 +3,11 @@
 
 #region Uses
 using System.Reflection;
-using static SELTENIX.Core.Client.Cops;
-using static SELTENIX.Core.Utils.CoreUtils;
+using static SELTENIX.ERP.PDC.Client.Cops;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Components;
 using SELTENIX.Core.Client.Modules;
-using SELTENIX.Core.Client.Index;
-using SELTENIX.Core.Client.Editors;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.Interfaces;
-using SELTENIX.Core.Utils;
 using SELTENIX.ERP.PDC.BO;
 using SELTENIX.ERP.PDC.Client;
 using SELTENIX.Core.Controls;
@@ -40,7 +35,7 @@ namespace SELTENIX.ERP.PDC.Client
 
 		public override void BeginRun(AsyncHandler finished)
 		{
-			Core = CoreService;
+			Cops.Core = CoreService;
 			
 			var registry = Registry;
 			// Types from this client assembly and from the assembly holding pdcBuforNaglowek are

@@ -13,7 +13,6 @@ using SELTENIX.ERP.Report.BO.Schemas;
 using SELTENIX.ERP.Report.BO.Custom;
 using SELTENIX.Core.Interfaces.Params;
 using System.Xml;
-using SELTENIX.Core.Interfaces.Params.Operators;
 using System.IO;
 using Csla.Reflection;
 using System.Xml.Serialization;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.Core.Interfaces.Tools;
 
 using DevExpress.XtraReports.UI;

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.Core.Client.Business.DataSets
 {
@@ -25,6 +26,11 @@ namespace SELTENIX.Core.Client.Business.DataSets
         public object Current
         {
             get { return BindingSource.Current; }
+        }
+
+        public object CurrentId
+        {
+            get { var uid = Current as IUid; return uid == null ? null : uid.Uid; }
         }
     }
 }

@@ -15,6 +15,8 @@ namespace SELTENIX.Core.Client.Business.Interfaces
         TwoTierDictionary<Type, string, CreatedControlsCollectionElement> Editors { get; }
         /// <summary>Domyślne opisy list modułów.</summary>
         BusinessDefaults Defaults { get; }
+        /// <summary>Fabryki obiektów biznesowych według typu (brak - null).</summary>
+        ExtendedDictionary<Type, IBusinessObjectFactory> Factories { get; }
     }
 
     /// <summary>Opisy list zapytań swobodnych: według typu i nazwy oraz listy nazwane.</summary>
@@ -68,6 +70,13 @@ namespace SELTENIX.Core.Client.Business
         public BusinessDefaults Defaults
         {
             get { return defaults; }
+        }
+
+        private readonly ExtendedDictionary<Type, IBusinessObjectFactory> factories = new ExtendedDictionary<Type, IBusinessObjectFactory>();
+
+        public ExtendedDictionary<Type, IBusinessObjectFactory> Factories
+        {
+            get { return factories; }
         }
     }
 }

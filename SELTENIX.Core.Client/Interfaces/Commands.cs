@@ -300,6 +300,13 @@ namespace SELTENIX.Core.Client.Interfaces
             Finished(args.Error);
         }
 
+        /// <summary>Kończy polecenie wynikiem innej operacji (np. portalu danych): błąd z jej właściwości Error.</summary>
+        public void Finished(EventArgs args)
+        {
+            var property = args == null ? null : args.GetType().GetProperty("Error");
+            Finished(property == null ? null : property.GetValue(args, null) as Exception);
+        }
+
         public void Finished(AsyncArgs args)
         {
             if (IsFinished) return;

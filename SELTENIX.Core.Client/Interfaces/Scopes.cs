@@ -98,7 +98,7 @@ namespace SELTENIX.Core.Client.Interfaces
         }
 
         /// <summary>Nazwa modułu typu (nazwa jego zestawu).</summary>
-        public string GetModuleName(Type type)
+        public static string GetModuleName(Type type)
         {
             return type.Assembly.GetName().Name;
         }
@@ -141,6 +141,8 @@ namespace SELTENIX.Core.Client.Interfaces
     public interface IDataSet
     {
         object Current { get; }
+        /// <summary>Identyfikator (Uid) bieżącego obiektu; null, gdy go brak.</summary>
+        object CurrentId { get; }
     }
 
     /// <summary>Okno, w którym stoi widok zakresu.</summary>

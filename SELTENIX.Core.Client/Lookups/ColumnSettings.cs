@@ -52,6 +52,9 @@ namespace SELTENIX.Core.Interfaces
         /// <summary>The text of the row object's cell.</summary>
         public Func<object, string> GetDisplayText { get; set; }
 
+        /// <summary>Commands of the scope whose availability underlines the column's cell in the focused row.</summary>
+        public string[] HotTrackCommands { get; set; }
+
         /// <summary>The hint for the row object's cell, or null.</summary>
         public Func<object, HintSettings> GetHint { get; set; }
     }

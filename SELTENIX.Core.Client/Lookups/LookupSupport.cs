@@ -114,14 +114,14 @@ namespace SELTENIX.Core.Interfaces
         public PropertyAccessor(object target)
         {
             this.target = target;
-            Properties = TypeDescriptor.GetProperties(target);
+            Properties = TypeDescriptor.GetProperties(target).Cast<PropertyDescriptor>().ToList();
         }
 
-        public PropertyDescriptorCollection Properties { get; private set; }
+        public List<PropertyDescriptor> Properties { get; private set; }
 
         public object this[string name]
         {
-            get { return Properties[name].GetValue(target); }
+            get { return Properties.First(p => p.Name == name).GetValue(target); }
         }
     }
 

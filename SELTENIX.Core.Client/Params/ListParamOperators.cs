@@ -27,7 +27,8 @@ namespace SELTENIX.Core.Interfaces.Params
 
         public List<IdWithName> PotentialValues { get; set; }
         public string PotentialValuesQueryString { get; set; }
-        public Type ScopedType { get; set; }
+        /// <summary>Name of the business type whose factory runs the query (a key of Ops.BoTypes).</summary>
+        public string ScopedType { get; set; }
         public string SearchColumnName { get; set; }
 
         /// <summary>The name of the id on the list (the id itself when the list lacks it).</summary>

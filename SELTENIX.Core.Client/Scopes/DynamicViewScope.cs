@@ -106,6 +106,11 @@ namespace SELTENIX.Core.Client.Scopes
                 return grid.CurrentRow == null ? null : grid.CurrentRow.DataBoundItem;
             }
         }
+
+        public object CurrentId
+        {
+            get { var uid = Current as IUid; return uid == null ? null : uid.Uid; }
+        }
     }
 
     internal class DataViewPresenter : IPresenter

@@ -27,5 +27,18 @@ namespace ClientModules.Tests
             Assert.IsInstanceOfType(business.GetBusinessObjectFactory(typeof(tagTag)), typeof(tagTagFactory));
             Assert.IsInstanceOfType(business.GetBusinessObjectFactory(typeof(tagInterWertykalny)), typeof(tagInterWertykalnyFactory));
         }
+
+        [TestMethod]
+        public void Browse_command_of_the_main_scope_runs_from_the_registry_to_its_end()
+        {
+            var core = Start("SELTENIX.ERP.Tag");
+            core.IsDeveloperMode = true;
+            var main = new Scope(null) { IsMainScope = true };
+            main.RegisterCommands();
+            AsyncArgs finished = null;
+            main.Commands["BrowsetagTags"].Execute((o, e) => finished = e);
+            // No list view is registered for tagTag: the browser ends with its error.
+            StringAssert.Contains(finished.Error.Message, typeof(tagTag).FullName);
+        }
     }
 }

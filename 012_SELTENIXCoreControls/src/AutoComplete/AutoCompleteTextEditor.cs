@@ -212,7 +212,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
         /// <summary>Typed text queries (from MinimumQueryTextLength characters on); the value stays until a result is accepted.</summary>
         protected override object ParseText(string text)
         {
-            if (!settingText && !IsUpdatingInner && Focused && !Properties.Disabled)
+            if (!settingText && !IsUpdatingInner && !Properties.Disabled)
             {
                 Accepted = false;
                 if (text.Length >= Properties.MinimumQueryTextLength) RunQuery(text, false);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using SELTENIX.Core.Client.Data;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 

@@ -1,6 +1,4 @@
 using System;
-using SELTENIX.Core.Client.Controls.Params;
-using SELTENIX.Core.Client.Query;
 using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.Core.Controls.Params

@@ -6,7 +6,6 @@ using SELTENIX.Core.Interfaces;
 using static SELTENIX.Core.Interfaces.Ops;
 using System.Windows.Forms;
 using SELTENIX.Core;
-using SELTENIX.Core.Controls.Forms;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls;
 using SELTENIX.Core.Client;

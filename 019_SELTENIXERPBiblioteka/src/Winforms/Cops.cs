@@ -6,11 +6,8 @@ using SELTENIX.Core.Client;
 namespace SELTENIX.ERP.Biblioteka.Winforms
 {
 	using Core.Client.Business;
-	using Core.Client.Controls;
-	using Core.Client.Dx;
 	using Core.Client.UiTargets;
 	using Core.Controls;
-	using Core.Interfaces.Nullables;
 
 	/// <summary>
 	/// Static access point to core client services; each service is fetched lazily from Core and

@@ -1,8 +1,6 @@
 using System;
 using SELTENIX.Core;
 using SELTENIX.Core.Client.Business;
-using SELTENIX.Core.Client.Business.ObjectManagement;
-using SELTENIX.Core.Client.Controls.Events;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.Business.Scopes;

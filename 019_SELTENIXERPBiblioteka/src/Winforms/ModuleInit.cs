@@ -1,10 +1,8 @@
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Modules;
 using SELTENIX.Core.Client;
-using SELTENIX.Core.Client.Win;
 using SELTENIX.ERP.Biblioteka.BO;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Data;
 using System.Reflection;
 using SELTENIX.ERP.Biblioteka.Client;
 using SELTENIX.ERP.Biblioteka.Winforms;

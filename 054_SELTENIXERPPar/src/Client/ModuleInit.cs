@@ -2,7 +2,6 @@ using System;
 using SELTENIX.Core.Client.Modules;
 using SELTENIX.Core.Client.Interfaces;
 using System.Reflection;
-using SELTENIX.ERP.Par.WinForms;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Par.BO;
 

@@ -1,10 +1,6 @@
 using System;
-using SELTENIX.Core.Client.Extensions;
-using SELTENIX.Core.Client.Forms;
 using SELTENIX.Core.Client.Modules;
-using SELTENIX.Core.Client.Events;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Commands;
 using SELTENIX.ERP.Sta.BO;
 
 

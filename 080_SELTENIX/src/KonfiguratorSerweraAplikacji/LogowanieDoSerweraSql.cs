@@ -1,4 +1,3 @@
-using SELTENIX.Common;
 using SELTENIX.Processing;
 using SELTENIX.Tools;
 using SELTENIX.WorkFramework;

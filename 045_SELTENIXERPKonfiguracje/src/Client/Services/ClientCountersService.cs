@@ -16,7 +16,7 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Services
         /// </summary>
         public void BeginGetValue(string keyName, EventHandler<EventArgs<int>> finished)
         {
-            var cmd = new CounterCommand(CounterCommandType.GetCounterValue, keyName);
+            var cmd = new CounterCommand(CounterCommandType.GetValue, keyName);
             var proxy = new DataPortal<CounterCommand>();
 
             // If the portal returns no object, as on a failed call, the callback gets 0 together
@@ -60,7 +60,7 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Services
 
         public void BeginCreateKey(string keyName, int initialValue, AsyncHandler finished)
         {
-            var cmd = new CounterCommand(CounterCommandType.CreateKey, keyName);
+            var cmd = new CounterCommand(CounterCommandType.CreateKey, keyName) { Value = initialValue };
             var proxy = new DataPortal<CounterCommand>();
 
             proxy.ExecuteCompleted += (o, e) => finished(o, new AsyncArgs { Error = e.Error });

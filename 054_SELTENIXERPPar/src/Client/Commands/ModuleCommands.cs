@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using SELTENIX.ERP.Par.Client;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.ERP.Par.WinForms;
 
 
 namespace SELTENIX.ERP.Par.Client.Commands

@@ -1,7 +1,5 @@
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Widgets;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Par.Client.Views;
 
 namespace SELTENIX.ERP.Par.Client.Commands
 {

@@ -1,0 +1,12 @@
+using System;
+
+namespace SELTENIX.Core.Client.Business.Interfaces
+{
+    /// <summary>
+    /// Zakres pracujący na obiektach jednego typu biznesowego (lista, widok rekordów).
+    /// </summary>
+    public interface IBusinessScope
+    {
+        Type ScopedType { get; }
+    }
+}
