@@ -106,6 +106,15 @@ namespace SELTENIX.Core.Interfaces
         }
     }
 
+    public static class FactoriesExtensions
+    {
+        /// <summary>The factory registered for T (null when none is).</summary>
+        public static IBusinessObjectFactory Get<T>(this ExtendedDictionary<Type, IBusinessObjectFactory> factories)
+        {
+            return factories[typeof(T)];
+        }
+    }
+
     /// <summary>Reads an object's properties by name (a DataRowView's columns too).</summary>
     public class PropertyAccessor
     {

@@ -8,39 +8,31 @@ namespace SELTENIX.Core.Client.Modules
 {
     /// <summary>
     /// Registration of the modules' business types and their factories in the business
-    /// registry (called from the modules' BeginRun); kept per registry.
+    /// registry (called from the modules' BeginRun). Factories go to the registry's Factories.
     /// </summary>
     public static class BusinessRegistration
     {
-        private class Registered
-        {
-            public readonly Dictionary<string, Type> Types = new Dictionary<string, Type>();
-            public readonly Dictionary<Type, IBusinessObjectFactory> Factories = new Dictionary<Type, IBusinessObjectFactory>();
-        }
-
-        private static readonly ConditionalWeakTable<IBusinessRegistryService, Registered> registered =
-            new ConditionalWeakTable<IBusinessRegistryService, Registered>();
+        private static readonly ConditionalWeakTable<IBusinessRegistryService, Dictionary<string, Type>> types =
+            new ConditionalWeakTable<IBusinessRegistryService, Dictionary<string, Type>>();
 
         /// <summary>Registers T as a business type, under its full name.</summary>
         public static void RegBusinessType<T>(this IBusinessRegistryService business)
         {
-            registered.GetOrCreateValue(business).Types[typeof(T).FullName] = typeof(T);
+            types.GetOrCreateValue(business)[typeof(T).FullName] = typeof(T);
         }
 
         /// <summary>Registers the factory that fetches and creates objects of a registered type.</summary>
         public static void RegBusinessObjectFactory(this IBusinessRegistryService business, Type type, IBusinessObjectFactory factory)
         {
-            var r = registered.GetOrCreateValue(business);
-            if (!r.Types.ContainsKey(type.FullName))
+            if (!types.GetOrCreateValue(business).ContainsKey(type.FullName))
                 throw new InvalidOperationException("Typ " + type.FullName + " nie jest zarejestrowany jako typ biznesowy.");
-            r.Factories[type] = factory;
+            business.Factories[type] = factory;
         }
 
         /// <summary>The factory registered for the type, or null.</summary>
         public static IBusinessObjectFactory GetBusinessObjectFactory(this IBusinessRegistryService business, Type type)
         {
-            IBusinessObjectFactory factory;
-            return registered.GetOrCreateValue(business).Factories.TryGetValue(type, out factory) ? factory : null;
+            return business.Factories[type];
         }
     }
 }

@@ -7,6 +7,21 @@ namespace SELTENIX.ERP.Mag.BO
 	public partial class hanPozycjaDokumentuHandlowego
 	{
 		/// <summary>
+		/// Stawka VAT pozycji; ustawienie przepisuje jej identyfikator i wartość na pozycję.
+		/// </summary>
+		public sloStawkaVat sloStawkaVat
+		{
+			get { return Related(sloStawkaVatProperty, IdStawkiVat, () => sloStawkaVat.GetChild(IdStawkiVat.Value)); }
+			set
+			{
+				SetProperty(sloStawkaVatProperty, value);
+				IdStawkiVat = value == null ? (int?)null : value.IdStawkiVat;
+				WartoscStawkiVat = value == null ? (decimal?)null : value.Wartosc;
+			}
+		}
+		public static BusinessPropertyInfo<sloStawkaVat> sloStawkaVatProperty = RegisterBusinessProperty<sloStawkaVat>(typeof(hanPozycjaDokumentuHandlowego), new BusinessPropertyInfo<sloStawkaVat>("sloStawkaVat"));
+
+		/// <summary>
 		/// Towar pozycji; ustawienie przepisuje jego identyfikator, nazwę, indeks, stawkę VAT sprzedaży
 		/// i jednostkę sprzedaży (lub podstawową) na pozycję.
 		/// </summary>

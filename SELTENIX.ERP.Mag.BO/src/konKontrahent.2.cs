@@ -25,6 +25,16 @@ namespace SELTENIX.ERP.Mag.BO
 		public static BusinessPropertyInfo<wspAdres> wspAdresWysylkowyProperty = RegisterBusinessProperty<wspAdres>(typeof(konKontrahent), new BusinessPropertyInfo<wspAdres>("wspAdresWysylkowy"));
 
 		/// <summary>
+		/// Adres korespondencyjny kontrahenta (IdAdresuKorespondencyjnego).
+		/// </summary>
+		public wspAdres wspAdresKorespondecyjny
+		{
+			get { return Related(wspAdresKorespondecyjnyProperty, IdAdresuKorespondencyjnego, () => wspAdres.GetChild(IdAdresuKorespondencyjnego.Value)); }
+			set { SetProperty(wspAdresKorespondecyjnyProperty, value); IdAdresuKorespondencyjnego = value == null || value.IsNew ? (long?)null : value.IdAdresu; }
+		}
+		public static BusinessPropertyInfo<wspAdres> wspAdresKorespondecyjnyProperty = RegisterBusinessProperty<wspAdres>(typeof(konKontrahent), new BusinessPropertyInfo<wspAdres>("wspAdresKorespondecyjny"));
+
+		/// <summary>
 		/// A new counterparty comes with a new address to fill in.
 		/// </summary>
 		partial void OnCreate()
@@ -39,6 +49,7 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			ZapiszAdres(ctx, wspAdresProperty, IdAdresuProperty);
 			ZapiszAdres(ctx, wspAdresWysylkowyProperty, IdAdresuWysylkiProperty);
+			ZapiszAdres(ctx, wspAdresKorespondecyjnyProperty, IdAdresuKorespondencyjnegoProperty);
 		}
 
 		private void ZapiszAdres(DAL.DaLinqDataContext ctx, BusinessPropertyInfo<wspAdres> adresProperty, BusinessPropertyInfo<long?> idProperty)

@@ -201,7 +201,10 @@ namespace SELTENIX.ERP.Mag.BO
 			if (kody != null)
 			{
 				foreach (towKodKreskowy k in kody)
+				{
 					k.IdTowaru = IdTowaru;
+					k.UstawIdJednostki();
+				}
 				kody.Save(ctx);
 			}
 			towTowarEc ec = ReadProperty(towTowarEcProperty);

@@ -6,8 +6,6 @@ using SELTENIX.ERP.API.ServiceContracts.Interfaces3;
 using SELTENIX.ERP.Mag.BO.DAL;
 using SELTENIX.ERP.API.Server.Entities3;
 using System.Linq;
-using SELTENIX.Biblioteka.BO;
-using SELTENIX.Biblioteka.BO.DAL;
 using SELTENIX.ERP.Par.BO.DAL;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;

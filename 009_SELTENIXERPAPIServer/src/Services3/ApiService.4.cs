@@ -3,12 +3,10 @@ using System.Linq;
 using System.ServiceModel;
 using SELTENIX.ERP.API.Server.Entities3;
 using SELTENIX.ERP.API.ServiceContracts.Interfaces3;
-using SELTENIX.ERP.API.ServiceContracts;
 using SELTENIX.ERP.Mag.BO;
 using System.Data.Linq;
 using SELTENIX.ERP.Mag.BO.DAL;
 using Csla;
-using SELTENIX.ERP.API.ServiceContracts.Entities;
 using SELTENIX.ERP.API.Server.Helpers;
 using SELTENIX.ERP.Par.BO;
 using SELTENIX.ERP.Sta.BO;
@@ -17,8 +15,19 @@ using SELTENIX.ERP.Biblioteka.BO;
 using System.Net.Mail;
 using SELTENIX.ERP.Report;
 using DevExpress.XtraReports.UI;
-using SeltenixSetting = SELTENIX.Core.Interfaces.UstawieniaSystemu.Ustawienie;
-using WebSiteUstawienia = SELTENIX.Konfiguracje.Serwisy.WebSiteUstawienia;
+using ConstantsBusinessEntities = SELTENIX.ERP.Mag.BO.ConstantsBusinessEntities;
+using hanZamowienie = SELTENIX.ERP.Mag.BO.hanZamowienie;
+using konGrupaKontrahenta = SELTENIX.ERP.Mag.BO.konGrupaKontrahenta;
+using konKontrahent = SELTENIX.ERP.Mag.BO.konKontrahent;
+using sloJednostkaMiary = SELTENIX.ERP.Mag.BO.sloJednostkaMiary;
+using sloMetodaPlatnosci = SELTENIX.ERP.Mag.BO.sloMetodaPlatnosci;
+using sloSposobDostawy = SELTENIX.ERP.Mag.BO.sloSposobDostawy;
+using sloStawkaVat = SELTENIX.ERP.Mag.BO.sloStawkaVat;
+using towCenaTowaru = SELTENIX.ERP.Mag.BO.towCenaTowaru;
+using towGrupaTowaru = SELTENIX.ERP.Mag.BO.towGrupaTowaru;
+using towJednostkaMiary = SELTENIX.ERP.Mag.BO.towJednostkaMiary;
+using towTowar = SELTENIX.ERP.Mag.BO.towTowar;
+using towTypTowaru = SELTENIX.ERP.Mag.BO.towTypTowaru;
 
 namespace SELTENIX.ERP.API.Server.Services3
 {

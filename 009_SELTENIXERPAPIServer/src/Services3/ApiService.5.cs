@@ -14,6 +14,12 @@ using SELTENIX.ERP.Tag.BO;
 using SELTENIX.ERP.Sta.BO;
 using SELTENIX.ERP.Sys.BO;
 using System.Data;
+using ConstantsBusinessEntities = SELTENIX.ERP.Mag.BO.ConstantsBusinessEntities;
+using hanZamowienie = SELTENIX.ERP.Mag.BO.hanZamowienie;
+using konKontrahent = SELTENIX.ERP.Mag.BO.konKontrahent;
+using sloMetodaPlatnosci = SELTENIX.ERP.Mag.BO.sloMetodaPlatnosci;
+using sloStawkaVat = SELTENIX.ERP.Mag.BO.sloStawkaVat;
+using towTowar = SELTENIX.ERP.Mag.BO.towTowar;
 
 namespace SELTENIX.ERP.API.Server.Services3
 {

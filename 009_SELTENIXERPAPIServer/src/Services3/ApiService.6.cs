@@ -17,6 +17,18 @@ using SELTENIX.ERP.API.Server.Entities3;
 using Csla;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Sys.BO;
+using ConstantsBusinessEntities = SELTENIX.ERP.Mag.BO.ConstantsBusinessEntities;
+using finWaluta = SELTENIX.ERP.Mag.BO.finWaluta;
+using hanPozycjaZamowienia = SELTENIX.ERP.Mag.BO.hanPozycjaZamowienia;
+using hanZamowienie = SELTENIX.ERP.Mag.BO.hanZamowienie;
+using konGrupaKontrahenta = SELTENIX.ERP.Mag.BO.konGrupaKontrahenta;
+using konKontrahent = SELTENIX.ERP.Mag.BO.konKontrahent;
+using magDokumentMagazynowy = SELTENIX.ERP.Mag.BO.magDokumentMagazynowy;
+using magPozycjaDokumentuMagazynowego = SELTENIX.ERP.Mag.BO.magPozycjaDokumentuMagazynowego;
+using sloStawkaVat = SELTENIX.ERP.Mag.BO.sloStawkaVat;
+using towGrupaTowaru = SELTENIX.ERP.Mag.BO.towGrupaTowaru;
+using towKodKreskowy = SELTENIX.ERP.Mag.BO.towKodKreskowy;
+using towTowar = SELTENIX.ERP.Mag.BO.towTowar;
 
 namespace SELTENIX.ERP.API.Server.Services3
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using SELTENIX.ERP.API.Server.Entities3;
 using System.ServiceModel;
 using SELTENIX.ERP.API.ServiceContracts.Interfaces3;
-using SELTENIX.ERP.Magazyny.ServiceHelpers.Aplikacja_nr_2;
 using SELTENIX.ERP.Mag.BO;
 
 namespace SELTENIX.ERP.API.Server.Services3

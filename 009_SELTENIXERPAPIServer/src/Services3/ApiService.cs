@@ -10,6 +10,12 @@ using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.DAL;
 using SELTENIX.ERP.Mag.BO.Procedures;
 using SELTENIX.ERP.Tag.BO;
+using ConstantsBusinessEntities = SELTENIX.ERP.Mag.BO.ConstantsBusinessEntities;
+using hanDokumentHandlowy = SELTENIX.ERP.Mag.BO.hanDokumentHandlowy;
+using konGrupaKontrahenta = SELTENIX.ERP.Mag.BO.konGrupaKontrahenta;
+using konKontrahent = SELTENIX.ERP.Mag.BO.konKontrahent;
+using sloJednostkaMiary = SELTENIX.ERP.Mag.BO.sloJednostkaMiary;
+using sloSposobDostawy = SELTENIX.ERP.Mag.BO.sloSposobDostawy;
 
 namespace SELTENIX.ERP.API.Server.Services3 {
     public partial class ApiService : IApiService {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SELTENIX.ERP.Biblioteka.Interfaces.BO;
 using SELTENIX.ERP.Biblioteka.BO;
 using SELTENIX.ERP.API.Server.Entities3;
 using SELTENIX.ERP.Biblioteka.Interfaces.Custom;

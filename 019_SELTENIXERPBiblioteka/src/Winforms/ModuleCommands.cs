@@ -5,15 +5,9 @@ using SELTENIX.ERP.Biblioteka.BO;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Dx;
-using SELTENIX.Core.Client.Win;
 using System.Windows.Forms;
 using SELTENIX.Core.Interfaces;
 
-using SELTENIX.ERP.Mag.PermissionsCustomized;
-using SELTENIX.ERP.Mag.Permissions;
-using SELTENIX.ERP.Mag.PermissionsCustomized.Library;
-using SELTENIX.ERP.Mag.Permissions.Library;
 
 namespace SELTENIX.ERP.Biblioteka.Winforms
 {
@@ -93,7 +87,7 @@ namespace SELTENIX.ERP.Biblioteka.Winforms
                         {
                             // Only file elements have thumbnails; notes and other types are
                             // skipped.
-                            if (el.IdTypuElementu == (int) zlcTypElementu.Plik)
+                            if (el.IdTypuElementu == (int) TypElementuEnum.PlikBinarny)
                             {
                                 sib.Add(el.IdElementu);
                                 elementy[el.IdElementu] = el;

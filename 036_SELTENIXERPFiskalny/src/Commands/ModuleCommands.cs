@@ -2,12 +2,6 @@ using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Fiskalny.BO;
-using SELTENIX.Core.ObjectReflection;
-using SELTENIX.Core.Gina_Orm;
-using SELTENIX.Core.Controls.AdvancedGrids;
-using SELTENIX.Core.Controls.AdvancedGrids.QueryResolvers;
-using SELTENIX.Core.Controls.AdvancedGrids.Models;
 using SELTENIX.ERP.Fiskalny.Client;
 
 namespace SELTENIX.ERP.Fiskalny.Commands

@@ -1,10 +1,5 @@
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.MenusToolbars;
-using SELTENIX.Core.Client.MyICommands;
-using SELTENIX.Core.EngineCustomizations;
-using SELTENIX.Core.ILObjectModel;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Fiskalny.BO;
 using SELTENIX.ERP.Fiskalny.Client;
 
 namespace SELTENIX.ERP.Fiskalny.EngineCustomizations

@@ -21,7 +21,7 @@ namespace SELTENIX.ERP.Int.Client.Commands
         {
             // CurrentId is the definition selected in the browser. It is formatted straight into
             // the SQL text, so it must stay an integer id.
-            var id = SELTENIX.Core.Client.Scope.DataSet.CurrentId;
+            var id = Scope.DataSet.CurrentId;
             // Deleting the row is enough to reset the date: only the row named
             // LastProductsSynchronizationDate for this definition goes. If no such row exists,
             // nothing is deleted.
@@ -38,7 +38,7 @@ namespace SELTENIX.ERP.Int.Client.Commands
         [CommandLocalization(DisplayName = "Wyczyść datę ostatniego importu towarów", LanguageSymbol = "Pl", Tip = "By zaimportować towary od nowa")]
         public void cmdWyczyscDateOstatniegoImportuTowarow(CommandExecutionContext cec)
         {
-            var id = SELTENIX.Core.Client.Scope.DataSet.CurrentId;
+            var id = Scope.DataSet.CurrentId;
             // Same pattern as the export reset, but for the import date row.
             var dq = BO.Procedures.ExecuteDataSetQuery.BeginExecute(string.Format(@"delete intPozycjaDefinicji where idDefinicji={0} and Nazwa ='LastProductsImportDate'", id), delegate(object o, Csla.DataPortalResult<BO.Procedures.ExecuteDataSetQuery> e)
             {
@@ -50,7 +50,7 @@ namespace SELTENIX.ERP.Int.Client.Commands
         [SELTENIX.Core.Interfaces.GinaCommand( RootKey = "Serwisowe", IsService = true, IsDsCurrent = true)]
         public void cmdWyczyscDateOstatniegoImportuZamowien(CommandExecutionContext cec)
         {
-            var id = SELTENIX.Core.Client.Scope.DataSet.CurrentId;
+            var id = Scope.DataSet.CurrentId;
             // Orders keep two markers: the last order id and the last synchronisation date. Both
             // are deleted so no stale marker limits the next import.
             var dq = BO.Procedures.ExecuteDataSetQuery.BeginExecute(string.Format(@"delete intPozycjaDefinicji where idDefinicji={0} and Nazwa in ('ShoperLastOrderId','LastOrdersSynchronizationDate')", id), delegate(object o, Csla.DataPortalResult<BO.Procedures.ExecuteDataSetQuery> e)

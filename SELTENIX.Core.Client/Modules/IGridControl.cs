@@ -1,0 +1,8 @@
+namespace SELTENIX.Core.Client.Business.Interfaces
+{
+    /// <summary>Widok z siatką danych (np. lista obiektów); siatka jako object, by nie wiązać interfejsu z biblioteką kontrolek.</summary>
+    public interface IGridControl
+    {
+        object GridControl { get; }
+    }
+}

@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+
+namespace SELTENIX.Core.Interfaces.Configuration
+{
+    /// <summary>
+    /// Repozytorium zasobów modułów (układy, definicje, pliki konfiguracji) po grupie zasobów, wdrażane
+    /// przez moduł konfiguracji.
+    /// </summary>
+    public interface IRepositoryService
+    {
+        /// <summary>
+        /// Zasoby grupy <paramref name="resourceGroup"/> modułów <paramref name="moduleNames"/> (null =
+        /// wszystkich modułów); <paramref name="finished"/> dostaje je albo błąd.
+        /// </summary>
+        void BeginGetResources(string resourceGroup, bool immediateUse, string[] moduleNames, RepositoryItemEventHandler finished);
+    }
+
+    public delegate void RepositoryItemEventHandler(object sender, RepositoryItemEventArgs e);
+
+    /// <summary>Wynik odczytu z repozytorium: zasoby albo <see cref="AsyncArgs.Error"/>.</summary>
+    public class RepositoryItemEventArgs : AsyncArgs
+    {
+        public List<RepositoryItemContainer> Resources { get; set; }
+    }
+
+    /// <summary>Zasób repozytorium (np. XmlDocument).</summary>
+    public class RepositoryItemContainer
+    {
+        public object Resource { get; set; }
+    }
+}

@@ -1,0 +1,86 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Threading;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client.Business.Interfaces;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Client.Modules;
+using SELTENIX.Core.Client.Services;
+using SELTENIX.Core.Interfaces;
+using SELTENIX.ERP.Biblioteka.BO;
+using SELTENIX.ERP.Sta.BO;
+
+namespace BibStaParModules.Tests
+{
+    [TestClass]
+    public class ModuleStartTests
+    {
+        /// <summary>Komunikaty pokazane przez moduły (zamiast okna).</summary>
+        class RecordingBox : IMessageBox
+        {
+            public static readonly List<string> Shown = new List<string>();
+            public string Message { set { lock (Shown) Shown.Add(value); } }
+            public Font Font { get; set; }
+            public string Title { set { } }
+            public int Buttons { set { } }
+            public int Result { get { return 0; } }
+            public MsgBoxType MessageType { get; set; }
+            public List<ButtonCustomization> CustomButtons { get; set; }
+            public CustomContentInfo CustomContentInfo { get; set; }
+            public void Show() { }
+        }
+
+        static GinaCoreService Start(string module)
+        {
+            MsgBox.BoxMaker = () => new RecordingBox();
+            var core = SELTENIX.Client.Program.CreateCore(false);
+            AsyncArgs result = null;
+            new CoreInitiator(core, new InitialUi()).BeginLoadModules(new[] { module }, (o, e) => result = e);
+            Assert.IsNull(result.Error);
+            return core;
+        }
+
+        static AsyncArgs RunMainCommand(string name)
+        {
+            var main = new Scope(null) { IsMainScope = true };
+            main.RegisterCommands();
+            var done = new ManualResetEvent(false);
+            AsyncArgs result = null;
+            main.Commands[name].Execute((o, e) => { result = e; done.Set(); });
+            Assert.IsTrue(done.WaitOne(10000), name + " did not finish");
+            return result;
+        }
+
+        [TestMethod]
+        public void Start_loads_the_status_module_with_its_business_factories()
+        {
+            var business = Start("SELTENIX.ERP.Sta").GetService<IBusinessRegistryService>();
+            Assert.IsInstanceOfType(business.GetBusinessObjectFactory(typeof(staStatus)), typeof(staStatusFactory));
+            Assert.IsInstanceOfType(business.GetBusinessObjectFactory(typeof(staStatusRekordu)), typeof(staStatusRekorduFactory));
+        }
+
+        [TestMethod]
+        public void Start_loads_the_parameters_module_whose_category_command_reaches_its_view()
+        {
+            Start("SELTENIX.ERP.Par");
+            // The category view is left out of the build: the form scope reports it is not registered.
+            StringAssert.Contains(RunMainCommand("ZarzadzajKategoriami").Error.Message, "ZarzadzajKategoriami");
+        }
+
+        [TestMethod]
+        public void Start_loads_the_library_module_its_list_settings_and_group_list_command()
+        {
+            lock (RecordingBox.Shown) RecordingBox.Shown.Clear();
+            var business = Start("SELTENIX.ERP.Biblioteka").GetService<IBusinessRegistryService>();
+            Assert.IsInstanceOfType(business.GetBusinessObjectFactory(typeof(bibNotatka)), typeof(bibNotatkaFactory));
+            var lists = business.Defaults.BrowserDefaults.GetOrNew(typeof(bibElement));
+            Assert.IsFalse(lists.AllowAdd);
+            Assert.IsTrue(lists.AllowDelete);
+            // No database here: loading the element and file types fails and the module shows why, once.
+            for (int i = 0; i < 100 && RecordingBox.Shown.Count == 0; i++) Thread.Sleep(100);
+            Assert.AreEqual(1, RecordingBox.Shown.Count);
+            // No list view is registered for bibGrupa (the lists are not written yet): the command ends with that error.
+            StringAssert.Contains(RunMainCommand("BrowsebibGrupa").Error.Message, "bibGrupa");
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client.Business.Interfaces;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Client.Modules;
+using SELTENIX.Core.Interfaces;
+using SELTENIX.ERP.Int.BO;
+
+namespace FiskIntModules.Tests
+{
+    [TestClass]
+    public class IntModuleTests
+    {
+        internal static GinaCoreService Start(params string[] modules)
+        {
+            var core = SELTENIX.Client.Program.CreateCore(false);
+            AsyncArgs result = null;
+            new CoreInitiator(core, new InitialUi()).BeginLoadModules(modules, (o, e) => result = e);
+            Assert.IsNull(result.Error);
+            return core;
+        }
+
+        [TestMethod]
+        public void Start_loads_the_int_module_with_its_definition_factories()
+        {
+            var core = Start("SELTENIX.ERP.Int.Client");
+            var business = core.GetService<IBusinessRegistryService>();
+            Assert.IsInstanceOfType(business.GetBusinessObjectFactory(typeof(intDefinicja)), typeof(intDefinicjaFactory));
+            Assert.IsInstanceOfType(business.GetBusinessObjectFactory(typeof(intPozycjaDefinicji)), typeof(intPozycjaDefinicjiFactory));
+        }
+
+        [TestMethod]
+        public void Browse_definitions_command_runs_from_the_main_scope_to_its_end()
+        {
+            Start("SELTENIX.ERP.Int.Client");
+            var main = new Scope(null) { IsMainScope = true };
+            main.RegisterCommands();
+            AsyncArgs finished = null;
+            main.Commands["BrowseintDefinicja"].Execute((o, e) => finished = e);
+            // No list view is registered for intDefinicja: the browser ends with its error.
+            StringAssert.Contains(finished.Error.Message, typeof(intDefinicja).FullName);
+        }
+    }
+}
