@@ -5,23 +5,24 @@ using System.Windows.Forms;
 namespace SELTENIX.Core.Client.Helpers
 {
     /// <summary>
-    /// Skalowanie rozmiarów i obrazków do ustawienia DPI ekranu (96 DPI = 1).
+    /// Skalowanie rozmiarów i obrazków do ustawienia DPI ekranu (96 DPI = 100%).
     /// </summary>
     public static class UiHelper
     {
-        private static float? scale;
+        private static int? scale;
 
-        public static float GetScale()
+        /// <summary>Skala ekranu w procentach (100 przy 96 DPI).</summary>
+        public static int GetScale()
         {
             if (scale == null)
                 using (var g = Graphics.FromHwnd(IntPtr.Zero))
-                    scale = g.DpiX / 96f;
+                    scale = (int)Math.Round(g.DpiX * 100 / 96f);
             return scale.Value;
         }
 
         public static int ScaleSize(int size)
         {
-            return (int)Math.Round(size * GetScale());
+            return (int)Math.Round(size * GetScale() / 100f);
         }
 
         /// <summary>Łańcuch aktywnych kontrolek okna: od jego ActiveControl w głąb kontenerów.</summary>
@@ -47,7 +48,7 @@ namespace SELTENIX.Core.Client.Helpers
         /// <summary>Całkowita krotność obrazków (1 przy 96 DPI, 2 przy 192 DPI).</summary>
         public static int GetImagesScaleFactor()
         {
-            return Math.Max(1, (int)Math.Round(GetScale()));
+            return Math.Max(1, (int)Math.Round(GetScale() / 100f));
         }
     }
 
