@@ -7,4 +7,13 @@ namespace SELTENIX.Core.Interfaces
     {
         object this[string key] { get; set; }
     }
+
+    public static partial class Extenders
+    {
+        /// <summary>Wartość ustawienia o podanym kluczu.</summary>
+        public static object GetValue(this IConfigurations configurations, string key)
+        {
+            return configurations[key];
+        }
+    }
 }

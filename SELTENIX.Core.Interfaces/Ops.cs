@@ -18,6 +18,9 @@ namespace SELTENIX.Core.Interfaces
     /// </summary>
     public static partial class Ops
     {
+        /// <summary>Zarejestrowane typy biznesowe po pełnej nazwie typu.</summary>
+        public static readonly ExtendedDictionary<string, Type> BoTypes = new ExtendedDictionary<string, Type>();
+
         /// <summary>
         /// Tłumaczenia tekstów: przeznaczenie / grupa / klucz -> tekst.
         /// </summary>

@@ -20,6 +20,14 @@ namespace SELTENIX.Core.Interfaces
         int UserIdInt { get; }
         string DeviceName { get; }
         bool IsService { get; }
+        ExtraClientProperties ExtraClientProperties { get; }
+    }
+
+    /// <summary>Dodatkowe uprawnienia klienta w sesji.</summary>
+    public class ExtraClientProperties
+    {
+        /// <summary>Klient może czytać dane wprost z bazy (bez serwera aplikacji).</summary>
+        public bool AllowDirectRead { get; set; }
     }
 
     public class StandardUser : IUser
@@ -36,6 +44,7 @@ namespace SELTENIX.Core.Interfaces
         public string DeviceName { get; set; }
         public bool IsService { get; set; }
         public DateTime LoginTime { get; set; }
+        public ExtraClientProperties ExtraClientProperties { get; set; } = new ExtraClientProperties();
 
         public string UserId
         {
@@ -103,6 +112,14 @@ namespace SELTENIX.Core.Interfaces
             if (error == null) return;
             if (Ops.ErrorProcessor != null) Ops.ErrorProcessor(error);
             else throw error;
+        }
+
+        /// <summary>Pokazuje błąd wyniku (<see cref="Process"/>), jeśli jest; true, gdy był błąd.</summary>
+        public static bool WhenErrorThenShow<T>(this Csla.DataPortalResult<T> e)
+        {
+            if (e.Error == null) return false;
+            e.Process();
+            return true;
         }
     }
 }

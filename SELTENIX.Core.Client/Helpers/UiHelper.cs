@@ -25,6 +25,12 @@ namespace SELTENIX.Core.Client.Helpers
             return (int)Math.Round(size * GetScale() / 100f);
         }
 
+        /// <summary>Rozmiar przy 96 DPI odpowiadający rozmiarowi na ekranie (odwrotność <see cref="ScaleSize"/>).</summary>
+        public static int ReverseScaleSize(int size)
+        {
+            return (int)Math.Round(size * 100f / GetScale());
+        }
+
         /// <summary>Łańcuch aktywnych kontrolek okna: od jego ActiveControl w głąb kontenerów.</summary>
         public static System.Collections.Generic.List<Control> GetActiveControls(Form form)
         {

@@ -102,6 +102,12 @@ namespace SELTENIX.Core.Client.Interfaces
         }
         private string _text;
 
+        /// <summary>Tekst podpowiedzi polecenia (tłumaczenie CmdToolTipKey), null gdy go brak.</summary>
+        public string Tip
+        {
+            get { return Ops.Localizator.LocalizeStringOrNull(LocalizationPurposeEnum.CmdToolTipKey.ToString(), null, Name); }
+        }
+
         /// <summary>Podpowiedź polecenia: nagłówek to jego nazwa, treść to tłumaczenie CmdToolTipKey (gdy jest).</summary>
         public HintSettings HintSettings
         {
@@ -349,6 +355,12 @@ namespace SELTENIX.Core.Client.Interfaces
         public int Count
         {
             get { return commands.Count; }
+        }
+
+        /// <summary>Polecenie o podanej nazwie albo null.</summary>
+        public CommandObject GetOrDefault(string name)
+        {
+            return this[name];
         }
 
         /// <summary>Dodaje polecenie; polecenie o tej samej nazwie zastępuje wcześniejsze.</summary>

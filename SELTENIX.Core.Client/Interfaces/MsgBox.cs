@@ -136,10 +136,12 @@ namespace SELTENIX.Core.Client.Interfaces
             new MsgBox { MessageText = lk != null ? lk.Localize() : Convert.ToString(value) }.Show();
         }
 
-        /// <summary>Pokazuje błąd wyniku, jeśli jest.</summary>
-        public static void WhenErrorThenShow(this AsyncArgs args)
+        /// <summary>Pokazuje błąd wyniku, jeśli jest; true, gdy był błąd.</summary>
+        public static bool WhenErrorThenShow(this AsyncArgs args)
         {
-            if (args.Error != null) args.Error.ShowIt();
+            if (args.Error == null) return false;
+            args.Error.ShowIt();
+            return true;
         }
     }
 }

@@ -30,6 +30,12 @@ namespace SELTENIX.Core.Client.Interfaces
 
         public string DistinctName { get; set; }
 
+        /// <summary>Nazwa, pod którą zakres zapisuje swoje ustawienia.</summary>
+        public string ConfigurationName
+        {
+            get { return DistinctName; }
+        }
+
         public string ModuleName { get; set; }
 
         public ExtendedDictionary<string, object> Elements { get; private set; }
@@ -309,6 +315,12 @@ namespace SELTENIX.Core.Client.Interfaces
         public string Name { get; private set; }
 
         public string Key { get; set; }
+
+        /// <summary>Uruchamia widok; błąd pokazuje użytkownikowi.</summary>
+        public void BeginRun()
+        {
+            BeginRun((o, e) => e.WhenErrorThenShow());
+        }
 
         /// <summary>
         /// Tworzy widok o nazwie <see cref="Name"/> (widok tworzy swój prezenter) i uruchamia go.

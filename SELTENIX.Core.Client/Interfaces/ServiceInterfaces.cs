@@ -134,6 +134,13 @@ namespace SELTENIX.Core.Client.Interfaces
     public interface IPermissionsService
     {
         AccessResult CanAccessContext(string contextName, string actionName);
+
+        /// <summary>
+        /// Warunek zapytania zawężający wiersze typu (kolumna uid) do tych, do których użytkownik
+        /// ma prawo akcji; null - bez zawężenia.
+        /// </summary>
+        IQueryItem GetPermissionsQueryItem(string typeName, string queryUidColumnName, string actionName,
+            string permissionContextPropertyName, bool MakeInClause, bool IncludeZdColumns);
     }
 }
 

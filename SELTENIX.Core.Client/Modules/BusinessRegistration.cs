@@ -19,6 +19,7 @@ namespace SELTENIX.Core.Client.Modules
         public static void RegBusinessType<T>(this IBusinessRegistryService business)
         {
             types.GetOrCreateValue(business)[typeof(T).FullName] = typeof(T);
+            Ops.BoTypes[typeof(T).FullName] = typeof(T);
         }
 
         /// <summary>Registers the factory that fetches and creates objects of a registered type.</summary>

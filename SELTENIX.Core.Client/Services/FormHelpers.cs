@@ -37,6 +37,15 @@ namespace SELTENIX.Core.Client
             form.BringToFront();
             form.Activate();
         }
+
+        /// <summary>Kontrolka z fokusem w aktywnym oknie aplikacji (null, gdy aktywne jest inne okno).</summary>
+        public static Control GetFocusedControl()
+        {
+            var form = Form.ActiveForm;
+            if (form == null) return null;
+            var active = SELTENIX.Core.Client.Helpers.UiHelper.GetActiveControls(form);
+            return active.Count == 0 ? form : active[active.Count - 1];
+        }
     }
 }
 

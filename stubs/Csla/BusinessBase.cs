@@ -602,6 +602,12 @@ namespace Csla
     {
         [NonSerialized] private EventHandler<Core.SavedEventArgs> _saved;
 
+        /// <summary>Registers a managed property of T.</summary>
+        protected static PropertyInfo<P> RegisterProperty<P>(PropertyInfo<P> info)
+        {
+            return RegisterProperty<P>(typeof(T), info);
+        }
+
         /// <summary>Saves a root object through the data portal (insert, update or delete, as its state asks) and returns the saved copy.</summary>
         public virtual T Save()
         {

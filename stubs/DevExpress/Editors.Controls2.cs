@@ -100,6 +100,22 @@ namespace DevExpress.XtraEditors
         public ToolTipController ToolTipController { get; set; }
         public new BorderStyles BorderStyle { get; set; }
         public bool LineVisible { get; set; }
+        ImageAlignToText imageAlignToText;
+        // the label's ImageAlign for each ImageAlignToText value, in the enum's order
+        static readonly ContentAlignment[] imageAligns =
+        {
+            ContentAlignment.MiddleCenter,
+            ContentAlignment.TopLeft, ContentAlignment.MiddleLeft, ContentAlignment.BottomLeft,
+            ContentAlignment.TopRight, ContentAlignment.MiddleRight, ContentAlignment.BottomRight,
+            ContentAlignment.TopLeft, ContentAlignment.TopCenter, ContentAlignment.TopRight,
+            ContentAlignment.BottomLeft, ContentAlignment.BottomCenter, ContentAlignment.BottomRight
+        };
+        /// <summary>Where the image stands beside the text (set on the label's ImageAlign).</summary>
+        public ImageAlignToText ImageAlignToText
+        {
+            get { return imageAlignToText; }
+            set { imageAlignToText = value; ImageAlign = imageAligns[(int)value]; }
+        }
         public LabelAutoSizeMode AutoSizeMode
         {
             get { return autoSizeMode; }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Developer.Forms.Classes;
 using SELTENIX.Core.Controls.Helpers;
-using Alsing.Windows.Forms.CoreLib;
 using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.Core.Developer.Forms {

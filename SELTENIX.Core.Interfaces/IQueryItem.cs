@@ -1,0 +1,8 @@
+namespace SELTENIX.Core.Interfaces
+{
+    /// <summary>Fragment zapytania (warunek where) do dołączenia do zapytania listy.</summary>
+    public interface IQueryItem
+    {
+        string Where { get; }
+    }
+}

@@ -1,0 +1,37 @@
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Controls.AutoComplete;
+using SELTENIX.Core.Interfaces;
+
+namespace CoreControls.Tests
+{
+    [TestClass]
+    public class LookupTests
+    {
+        /// <summary>
+        /// A lookup over a fixed id/name list (LookupConfigurator): every typed word must occur in
+        /// the name, in any order; a non-text query locates the entry by its id.
+        /// </summary>
+        [TestMethod]
+        public void ListLookupFindsByAllWordsAndLocatesById()
+        {
+            var item = new AutoCompleteRepositoryItem();
+            LookupConfigurator.MakeSelectFromIdsWithNames(item, new List<IdWithName>
+            {
+                new IdWithName { Key = 1, Value = "Kowalski Jan" },
+                new IdWithName { Key = 2, Value = "Nowak Jan" },
+                new IdWithName { Key = 3, Value = "Kowalska Anna" },
+            });
+
+            List<int> found = null;
+            item.QueryOperator.QueryEngine.BeginExecuteQuery("jan kow",
+                (o, e) => found = ((IEnumerable<IdWithName>)e.Results).Select(r => r.Key).ToList());
+            CollectionAssert.AreEqual(new[] { 1 }, found);
+
+            item.QueryOperator.LocateEntryStringEngine.BeginExecuteQuery(2,
+                (o, e) => found = ((IEnumerable<IdWithName>)e.Results).Select(r => r.Key).ToList());
+            CollectionAssert.AreEqual(new[] { 2 }, found);
+        }
+    }
+}
