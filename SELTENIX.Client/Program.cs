@@ -41,7 +41,9 @@ namespace SELTENIX.Client
                 core.GetService<IUiService>().MsgException(startError);
                 return 1;
             }
-            Application.Run(core.GetService<IUiService>().MainForm);
+            var mainForm = core.GetService<IUiService>().MainForm;
+            mainForm.Shown += (o, e) => core.OnAppShown();
+            Application.Run(mainForm);
             return 0;
         }
 

@@ -14,14 +14,25 @@ namespace SELTENIX.Core.Client
         public static bool IsResetting { get; private set; }
 
         /// <summary>Zgłaszane przed ponownym uruchomieniem.</summary>
-        public static event EventHandler SystemResetHandler;
+        public static event AsyncEventHandler SystemResetHandler;
 
         public static void BeginReset(EventHandler<AsyncArgs<bool>> finished)
         {
             IsResetting = true;
-            if (SystemResetHandler != null) SystemResetHandler(null, EventArgs.Empty);
-            Application.Restart();
-            finished(null, new AsyncArgs<bool>(true));
+            var handlers = SystemResetHandler == null ? new Delegate[0] : SystemResetHandler.GetInvocationList();
+            RunHandler(handlers, 0, finished);
+        }
+
+        /// <summary>Moduły czyszczą się po kolei: następny rusza, gdy poprzedni zgłosi koniec.</summary>
+        private static void RunHandler(Delegate[] handlers, int index, EventHandler<AsyncArgs<bool>> finished)
+        {
+            if (index == handlers.Length)
+            {
+                Application.Restart();
+                finished(null, new AsyncArgs<bool>(true));
+                return;
+            }
+            ((AsyncEventHandler)handlers[index])(null, AsyncArgs.Empty, (o, e) => RunHandler(handlers, index + 1, finished));
         }
     }
 

@@ -26,10 +26,17 @@ namespace SELTENIX.Core.Client.Business.Interfaces
         {
             FreeQueryBrowserSpecifications = new DoubleIndexDictionary<Type, string, FreeQuerySpecification>();
             NamedFreeQueryBrowserSpecifications = new ExtendedDictionary<string, FreeQuerySpecification>();
+            BrowserDefaults = new BrowserDefaultsCollection();
         }
+        public BrowserDefaultsCollection BrowserDefaults { get; private set; }
 
         public DoubleIndexDictionary<Type, string, FreeQuerySpecification> FreeQueryBrowserSpecifications { get; private set; }
         public ExtendedDictionary<string, FreeQuerySpecification> NamedFreeQueryBrowserSpecifications { get; private set; }
+    }
+    public class BrowserDefault { public bool AllowAdd { get; set; } public bool AllowEdit { get; set; } public bool AllowDelete { get; set; } }
+    public class BrowserDefaultsCollection : System.Collections.Generic.Dictionary<Type, BrowserDefault>
+    {
+        public BrowserDefault GetOrNew(Type type) { BrowserDefault d; if (!TryGetValue(type, out d)) this[type] = d = new BrowserDefault { AllowAdd = true, AllowEdit = true, AllowDelete = true }; return d; }
     }
 
     /// <summary>

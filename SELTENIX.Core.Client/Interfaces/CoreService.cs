@@ -21,6 +21,8 @@ namespace SELTENIX.Core.Client.Interfaces
         ExtendedDictionary<string, object> Elements { get; }
         event EventHandler DebugPoint;
         event EventHandler Disposed;
+        event Action AppShown;
+        event EventHandler ScopeInitiated;
         void BeginClose(EventHandler<EventArgs<bool>> finished);
     }
 
@@ -83,6 +85,20 @@ namespace SELTENIX.Core.Client.Interfaces
 
         public event EventHandler DebugPoint;
         public event EventHandler Disposed;
+        public event Action AppShown;
+        public event EventHandler ScopeInitiated;
+
+        /// <summary>Zgłasza zakres gotowy do pracy (jego polecenia są już zarejestrowane).</summary>
+        public void OnScopeInitiated(Scope scope)
+        {
+            if (ScopeInitiated != null) ScopeInitiated(scope, EventArgs.Empty);
+        }
+
+        /// <summary>Zgłasza pokazanie okna głównego.</summary>
+        public void OnAppShown()
+        {
+            if (AppShown != null) AppShown();
+        }
 
         /// <summary>
         /// Typy dostawców poleceń zarejestrowane przez moduły (w kolejności rejestracji).

@@ -75,6 +75,7 @@ namespace SELTENIX.Core.Client.Interfaces
                     cec => new FormScope(this, formName) { UiTarget = ModalTarget.Main }.BeginRun(cec.FinishedAsyncHandler),
                     null);
             }
+            core.OnScopeInitiated(this);
         }
 
         /// <summary>Dodaje obsługę zdarzenia zakresu o podanej nazwie (np. "Closed").</summary>

@@ -17,6 +17,8 @@ namespace SELTENIX.Core.Interfaces
             Settings = settings;
         }
 
+        public AppVarsAttribute() { }
+        public string SettingsLine { get { return Settings; } set { Settings = value; } }
         public string Settings { get; set; }
 
         /// <summary>Whether the running program fits <see cref="Settings"/>.</summary>
