@@ -14,7 +14,7 @@ using SELTENIX.Core.Interfaces;
 namespace SELTENIX.Client
 {
     /// <summary>
-    /// Start klienta: rdzeń z usługami, moduły z App.config, okno główne (zakres główny "Root").
+    /// Start klienta: rdzeń z usługami, moduły z App.config, okno główne (zakres główny "Main", jak go nazywają moduły).
     /// </summary>
     public static class Program
     {
@@ -61,15 +61,15 @@ namespace SELTENIX.Client
             core.RegService<IBusinessRegistryService>(new BusinessRegistryService());
             core.RegService<IObjectsWatcher>(new ObjectsWatcher());
             core.RegService<ILocalConfigurationsService>(new LocalConfigurationsService());
-            core.Forms.Set("Root", "", new CreatedControlsCollectionElement { ControlType = typeof(SELTENIX.Core.Client.DxGui.Forms.RootControl) });
+            core.Forms.Set("Main", "", new CreatedControlsCollectionElement { ControlType = typeof(SELTENIX.Core.Client.DxGui.Forms.RootControl) });
             return core;
         }
 
-        /// <summary>Otwiera zakres główny z widokiem "Root" (RootControl, okno główne).</summary>
+        /// <summary>Otwiera zakres główny z widokiem "Main" (RootControl, okno główne).</summary>
         static Exception OpenMainScope(GinaCoreService core)
         {
             Exception error = null;
-            var root = new FormScope(null, "Root") { IsMainScope = true };
+            var root = new FormScope(null, "Main") { IsMainScope = true };
             core.MainScope = root;
             root.BeginRun((o, e) => error = e.Error);
             return error;

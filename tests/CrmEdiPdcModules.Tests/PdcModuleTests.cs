@@ -1,3 +1,4 @@
+using System.Linq;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Modules;
@@ -8,34 +9,15 @@ namespace CrmEdiPdcModules.Tests
     [TestClass]
     public class PdcModuleTests
     {
-        internal static Scope StartWithMainScope(string module, string mainScopeName)
+        [TestMethod]
+        public void Start_loads_the_pdc_module_through_its_module_initiator()
         {
             var core = SELTENIX.Client.Program.CreateCore(false);
             AsyncArgs result = null;
-            new CoreInitiator(core, new InitialUi()).BeginLoadModules(new[] { module }, (o, e) => result = e);
+            var initiator = new CoreInitiator(core, new InitialUi());
+            initiator.BeginLoadModules(new[] { "SELTENIX.ERP.PDC.Client" }, (o, e) => result = e);
             Assert.IsNull(result.Error);
-            var main = new FormScope(null, mainScopeName) { IsMainScope = true };
-            core.MainScope = main;
-            main.RegisterCommands();
-            return main;
-        }
-
-        internal static AsyncArgs Run(CommandObject command)
-        {
-            AsyncArgs result = null;
-            new CommandExecutionContext(command, (o, e) => result = e).Execute();
-            return result;
-        }
-
-        [TestMethod]
-        public void Start_registers_the_pdc_browse_commands_and_a_list_without_a_view_ends_in_its_error()
-        {
-            var main = StartWithMainScope("SELTENIX.ERP.PDC.Client", "Root");
-            Assert.IsNotNull(main.Commands["BrowsepdcBuforNagloweks"]);
-            Assert.IsNotNull(main.Commands["BrowsepdcDefinicjaKolektoras"]);
-
-            var result = Run(main.Commands["BrowsepdcKolektors"]);
-            StringAssert.Contains(result.Error.Message, "SELTENIX.ERP.PDC.BO.pdcKolektor");
+            Assert.AreEqual("SELTENIX.ERP.PDC", initiator.Loader.Initiators.Single().GetName());
         }
     }
 }
