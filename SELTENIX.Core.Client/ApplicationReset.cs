@@ -7,7 +7,7 @@ namespace SELTENIX.Core.Client
     /// <summary>
     /// Ponowne uruchomienie aplikacji z parametrami dla nowego startu.
     /// </summary>
-    public static class ApplicationReset
+    public static partial class ApplicationReset
     {
         public static readonly ExtendedDictionary<string, object> Parameters = new ExtendedDictionary<string, object>();
 
@@ -37,7 +37,7 @@ namespace SELTENIX.Core.Client
     }
 
     /// <summary>Widok obsługujący gesty myszy.</summary>
-    public interface IAcceptGestures
+    public partial interface IAcceptGestures
     {
         void SetGestureEvents(MouseEventHandler mouseDown, MouseEventHandler mouseUp, MouseEventHandler mouseMove);
     }

@@ -4,7 +4,7 @@ using SELTENIX.Core.Client.Interfaces;
 namespace SELTENIX.Core.Client
 {
     /// <summary>Wartość liczona przy pierwszym odczycie i zapamiętywana.</summary>
-    public class StaticRef<T>
+    public partial class StaticRef<T>
     {
         private readonly Lazy<T> value;
 
@@ -23,7 +23,7 @@ namespace SELTENIX.Core.Client
 namespace SELTENIX.Core.Client.Interfaces
 {
     /// <summary>Kontrolka, która rozszerza zakres, w którym stoi (np. o polecenia).</summary>
-    public interface IScopeExtender
+    public partial interface IScopeExtender
     {
         void Extend(Scope scope);
     }

@@ -6,7 +6,7 @@ namespace SELTENIX.Core.Client
     /// Odwołanie do usługi rdzenia: przy każdym odczycie szuka usługi typu T w
     /// <see cref="GinaCoreService.Instance"/>.
     /// </summary>
-    public class StaticServiceRef<T> where T : class
+    public partial class StaticServiceRef<T> where T : class
     {
         public T Reference
         {

@@ -1,7 +1,7 @@
 namespace SELTENIX.Core.Interfaces
 {
     /// <summary>Wynik sprawdzenia uprawnienia.</summary>
-    public class AccessResult
+    public partial class AccessResult
     {
         /// <summary>Dostęp przyznany.</summary>
         public bool Can { get; set; }

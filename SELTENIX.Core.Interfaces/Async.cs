@@ -15,7 +15,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// Wynik operacji asynchronicznej.
     /// </summary>
-    public class AsyncArgs : EventArgs
+    public partial class AsyncArgs : EventArgs
     {
         /// <summary>Wynik bez błędu i bez wartości.</summary>
         public static new readonly AsyncArgs Empty = new AsyncArgs();
@@ -38,7 +38,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// Wynik operacji asynchronicznej z wartością <see cref="Key"/>.
     /// </summary>
-    public class AsyncArgs<T> : AsyncArgs
+    public partial class AsyncArgs<T> : AsyncArgs
     {
         public AsyncArgs()
         {
@@ -55,7 +55,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// Argumenty zdarzenia z wartością <see cref="AsyncArgs{T}.Key"/>.
     /// </summary>
-    public class EventArgs<T> : AsyncArgs<T>
+    public partial class EventArgs<T> : AsyncArgs<T>
     {
         public EventArgs()
         {

@@ -6,7 +6,7 @@ namespace SELTENIX.Core.Interfaces
     /// Właściwość pokazywana w widoku danych obiektu, z edytorem <see cref="PropertyEditor"/>.
     /// </summary>
     [AttributeUsage(AttributeTargets.Property)]
-    public class BindAttribute : Attribute
+    public partial class BindAttribute : Attribute
     {
         /// <summary>Rodzaj edytora właściwości.</summary>
         public enum Editor
@@ -42,7 +42,7 @@ namespace SELTENIX.Core.Interfaces
     /// Lista pokazywana w widoku danych obiektu (elementy typu <see cref="DataType"/>).
     /// </summary>
     [AttributeUsage(AttributeTargets.Property)]
-    public class BindListAttribute : Attribute
+    public partial class BindListAttribute : Attribute
     {
         public BindListAttribute()
         {

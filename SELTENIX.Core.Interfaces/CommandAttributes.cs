@@ -46,7 +46,7 @@ namespace SELTENIX.Core.Interfaces
     /// opcjonalnie tylko dla wartości <see cref="PropertyValue"/> właściwości <see cref="PropertyName"/>.
     /// </summary>
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
-    public class PermissionsAttribute : Attribute
+    public partial class PermissionsAttribute : Attribute
     {
         public string ModuleName { get; set; }
         public string Context { get; set; }
@@ -61,7 +61,7 @@ namespace SELTENIX.Core.Interfaces
     /// <see cref="BoType"/>, opcjonalnie tylko dla wartości <see cref="PropertyValue"/> właściwości <see cref="PropertyName"/>.
     /// </summary>
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
-    public class PermissionsBusinessAttribute : Attribute
+    public partial class PermissionsBusinessAttribute : Attribute
     {
         public Type BoType { get; set; }
         public PermissionBusinessActionEnum ActionEnum { get; set; }
@@ -73,7 +73,7 @@ namespace SELTENIX.Core.Interfaces
 
     /// <summary>Nazwa polecenia w języku <see cref="LanguageSymbol"/> (np. "Pl").</summary>
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
-    public class CommandLocalizationAttribute : Attribute
+    public partial class CommandLocalizationAttribute : Attribute
     {
         public string LanguageSymbol { get; set; }
         public string DisplayName { get; set; }
@@ -84,7 +84,7 @@ namespace SELTENIX.Core.Interfaces
 
     /// <summary>Polecenie diagnostyczne programisty (w menu RootKey / CategoryKey).</summary>
     [AttributeUsage(AttributeTargets.Method)]
-    public class DebugTimeCommandAttribute : Attribute
+    public partial class DebugTimeCommandAttribute : Attribute
     {
         public string RootKey { get; set; }
         public string CategoryKey { get; set; }

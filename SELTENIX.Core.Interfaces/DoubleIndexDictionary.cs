@@ -4,7 +4,7 @@ using System.Linq;
 namespace SELTENIX.Core.Interfaces
 {
     /// <summary>Wartości dostępne po dwóch kluczach (np. typie i nazwie).</summary>
-    public class DoubleIndexDictionary<T1, T2, TValue>
+    public partial class DoubleIndexDictionary<T1, T2, TValue>
     {
         private readonly Dictionary<T1, TValue> byIndex1 = new Dictionary<T1, TValue>();
         private readonly Dictionary<T2, TValue> byIndex2 = new Dictionary<T2, TValue>();

@@ -5,7 +5,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// Słownik, którego odczyt brakującego klucza daje wartość domyślną.
     /// </summary>
-    public class ExtendedDictionary<TKey, TValue> : Dictionary<TKey, TValue>
+    public partial class ExtendedDictionary<TKey, TValue> : Dictionary<TKey, TValue>
     {
         public new TValue this[TKey key]
         {

@@ -7,7 +7,7 @@ namespace SELTENIX.Core.Interfaces
     /// <c>CommandExecutionContext</c>). Klucze opisują miejsce polecenia w menu.
     /// </summary>
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = false)]
-    public class GinaCommandAttribute : Attribute
+    public partial class GinaCommandAttribute : Attribute
     {
         public GinaCommandAttribute()
         {

@@ -1,7 +1,7 @@
 namespace SELTENIX.Core.Interfaces
 {
     /// <summary>Prezenter z miejscem na pułapkę debuggera (polecenie BreakInPresenter).</summary>
-    public interface IBreakPlaceContainer
+    public partial interface IBreakPlaceContainer
     {
         void BreakPlace();
     }

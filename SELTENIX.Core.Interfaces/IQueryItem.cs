@@ -1,7 +1,7 @@
 namespace SELTENIX.Core.Interfaces
 {
     /// <summary>Fragment zapytania (warunek where) do dołączenia do zapytania listy.</summary>
-    public interface IQueryItem
+    public partial interface IQueryItem
     {
         string Where { get; }
     }

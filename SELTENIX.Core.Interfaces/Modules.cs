@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 namespace SELTENIX.Core.Interfaces
 {
     /// <summary>Moduł biznesowy wczytany przez klienta (jego zestaw).</summary>
-    public class BusinessModule
+    public partial class BusinessModule
     {
         public string Name { get; set; }
         public Assembly Assembly { get; set; }
@@ -23,7 +23,7 @@ namespace SELTENIX.Core.Interfaces
     }
 
     /// <summary>Konfiguracja modułu: czy ma część bazodanową (Database\&lt;Moduł&gt;.zip albo DevSettings DatabasePath).</summary>
-    public class BusinessModuleConfiguration
+    public partial class BusinessModuleConfiguration
     {
         public string ModuleName { get; set; }
         public bool Database { get; set; }
@@ -31,13 +31,13 @@ namespace SELTENIX.Core.Interfaces
 
     /// <summary>Oznacza wyliczenie odpowiadające tabeli słownikowej bazy.</summary>
     [AttributeUsage(AttributeTargets.Enum)]
-    public class BusinessEnumAttribute : Attribute
+    public partial class BusinessEnumAttribute : Attribute
     {
         public string DbTableName { get; set; }
     }
 
     /// <summary>Adres firmy.</summary>
-    public class Adres
+    public partial class Adres
     {
         public string UlicaLokal { get; set; }
         public string KodPocztowy { get; set; }
@@ -46,7 +46,7 @@ namespace SELTENIX.Core.Interfaces
     }
 
     /// <summary>Dane firmy użytkownika (odczytane przez moduł magazynowy).</summary>
-    public class DaneFirmy
+    public partial class DaneFirmy
     {
         public string Nazwa { get; set; }
         public string NazwaKrotka { get; set; }

@@ -5,7 +5,7 @@ using System.Linq;
 namespace SELTENIX.Core.Interfaces
 {
     /// <summary>Tłumaczenie jednego klucza (cel, grupa, klucz).</summary>
-    public class LocalizationEntry
+    public partial class LocalizationEntry
     {
         public string Purpose { get; set; }
         public string Group { get; set; }
@@ -24,7 +24,7 @@ namespace SELTENIX.Core.Interfaces
         /// <summary>
         /// Tłumaczenia tekstów: przeznaczenie / grupa / klucz -> tekst.
         /// </summary>
-        public static class Localizator
+        public static partial class Localizator
         {
             private const char Separator = '\u001F';
             private const string EncodedPrefix = "\u001ELK";

@@ -14,7 +14,7 @@ namespace SELTENIX.Core.Interfaces
     /// Ustawienia z pliku XML: &lt;Settings&gt;&lt;Sekcja&gt;&lt;Klucz&gt;wartość&lt;/Klucz&gt;...;
     /// klucz bez sekcji stoi wprost pod korzeniem.
     /// </summary>
-    public class XmlSettings
+    public partial class XmlSettings
     {
         private readonly XmlDocument document = new XmlDocument { XmlResolver = null };
 
@@ -103,7 +103,7 @@ namespace SELTENIX.Core.Interfaces
     /// Element dostępny tylko w wariantach aplikacji z <see cref="Settings"/> (np. "all:av").
     /// </summary>
     [System.AttributeUsage(System.AttributeTargets.All, AllowMultiple = true)]
-    public class DifferInAppVarsAttribute : System.Attribute
+    public partial class DifferInAppVarsAttribute : System.Attribute
     {
         public DifferInAppVarsAttribute()
         {

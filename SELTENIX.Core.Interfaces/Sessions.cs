@@ -4,7 +4,7 @@ using System.Configuration;
 namespace SELTENIX.Core.Interfaces
 {
     /// <summary>Użytkownik sesji.</summary>
-    public interface IUser
+    public partial interface IUser
     {
         string UserId { get; }
         string UserLogin { get; }
@@ -12,7 +12,7 @@ namespace SELTENIX.Core.Interfaces
     }
 
     /// <summary>Sesja pracy użytkownika.</summary>
-    public interface ISession
+    public partial interface ISession
     {
         Guid SessionId { get; }
         IUser User { get; }
@@ -24,20 +24,20 @@ namespace SELTENIX.Core.Interfaces
     }
 
     /// <summary>Dodatkowe uprawnienia klienta w sesji.</summary>
-    public class ExtraClientProperties
+    public partial class ExtraClientProperties
     {
         /// <summary>Klient może czytać dane wprost z bazy (bez serwera aplikacji).</summary>
         public bool AllowDirectRead { get; set; }
     }
 
-    public class StandardUser : IUser
+    public partial class StandardUser : IUser
     {
         public string UserId { get; set; }
         public string UserLogin { get; set; }
         public string UserName { get; set; }
     }
 
-    public class StandardSession : ISession
+    public partial class StandardSession : ISession
     {
         public Guid SessionId { get; set; }
         public IUser User { get; set; }
@@ -58,7 +58,7 @@ namespace SELTENIX.Core.Interfaces
     }
 
     /// <summary>Bieżąca sesja (ustawia ją logowanie).</summary>
-    public static class Sessions
+    public static partial class Sessions
     {
         public static ISession Current { get; set; }
     }
@@ -78,7 +78,7 @@ namespace SELTENIX.Core.Interfaces
         public static Action<Exception> ErrorProcessor { get; set; }
 
         /// <summary>Łańcuchy połączeń z ustawień programu (connectionStrings, a gdy brak - appSettings).</summary>
-        public static class ConnectionsProvider
+        public static partial class ConnectionsProvider
         {
             public static string GetConnectionString(string name)
             {

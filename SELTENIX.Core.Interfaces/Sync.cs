@@ -6,7 +6,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// Przejście do wątku interfejsu (<see cref="Context"/>) i praca w tle.
     /// </summary>
-    public static class Sync
+    public static partial class Sync
     {
         /// <summary>Kontekst wątku interfejsu; ustawia go program przy starcie (brak - wywołania wprost).</summary>
         public static SynchronizationContext Context { get; set; }

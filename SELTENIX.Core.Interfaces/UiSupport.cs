@@ -5,7 +5,7 @@ using System.Threading;
 namespace SELTENIX.Core.Interfaces
 {
     /// <summary>Treść podpowiedzi (nagłówek, treść, stopka, obrazki).</summary>
-    public class HintSettings
+    public partial class HintSettings
     {
         public string HeaderText { get; set; }
         public Image HeaderImage { get; set; }
@@ -23,7 +23,7 @@ namespace SELTENIX.Core.Interfaces
     /// Opóźnione wykonanie: <see cref="Schedule"/> (ponownie) odlicza <see cref="Latency"/> ms, po
     /// czym <see cref="ToExecute"/> biegnie w wątku interfejsu; wcześniejsze odliczanie przepada.
     /// </summary>
-    public class LatencyController : IDisposable
+    public partial class LatencyController : IDisposable
     {
         private Timer timer;
 

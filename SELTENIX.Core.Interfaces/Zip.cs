@@ -6,26 +6,26 @@ using System.Linq;
 namespace SELTENIX.Core.Interfaces.Zip
 {
     /// <summary>Plik repozytorium (ścieżka względna z '/', np. "StoredProcedures/x.sql").</summary>
-    public interface IFileStructureFileItem
+    public partial interface IFileStructureFileItem
     {
         string RepositoryPath { get; }
     }
 
     /// <summary>Repozytorium plików modułu (katalog albo archiwum zip).</summary>
-    public interface IFileStructure
+    public partial interface IFileStructure
     {
         /// <summary>Pliki folderu repozytorium (z podfolderami).</summary>
         IEnumerable<IFileStructureFileItem> GetFiles(string folder);
         Stream GetFileReadStream(string repositoryPath);
     }
 
-    internal class FileStructureFileItem : IFileStructureFileItem
+    internal partial class FileStructureFileItem : IFileStructureFileItem
     {
         public string RepositoryPath { get; set; }
     }
 
     /// <summary>Repozytorium w archiwum zip.</summary>
-    public class ZipRep : IFileStructure
+    public partial class ZipRep : IFileStructure
     {
         private readonly string zipPath;
 
@@ -58,7 +58,7 @@ namespace SELTENIX.Core.Interfaces.Zip
     }
 
     /// <summary>Repozytorium w katalogu <see cref="RootPath"/>.</summary>
-    public class FileRep : IFileStructure
+    public partial class FileRep : IFileStructure
     {
         public string RootPath { get; set; }
 

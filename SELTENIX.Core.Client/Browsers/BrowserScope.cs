@@ -12,7 +12,7 @@ namespace SELTENIX.Core.Client.Business.Scopes
     /// (w rejestrze biznesowym, pod kluczem <see cref="Scope.DistinctName"/>, a gdy go brak - pod
     /// kluczem pustym), z kontekstem danych (warunki zapytania listy) i filtrami startowymi.
     /// </summary>
-    public class BrowserScope : ViewScope
+    public partial class BrowserScope : ViewScope
     {
         public BrowserScope(Scope parentScope) : base(parentScope)
         {
@@ -61,7 +61,7 @@ namespace SELTENIX.Core.Client.Business.Scopes
 
 namespace SELTENIX.Core.Client.Interfaces
 {
-    public static class BrowserScopeExtensions
+    public static partial class BrowserScopeExtensions
     {
         /// <summary>Zakres jako zakres listy (null, gdy nim nie jest).</summary>
         public static SELTENIX.Core.Client.Business.Scopes.BrowserScope AsBrowserScope(this Scope scope)

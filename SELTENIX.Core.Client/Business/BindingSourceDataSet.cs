@@ -8,7 +8,7 @@ namespace SELTENIX.Core.Client.Business.DataSets
     /// <summary>
     /// Dane zakresu z BindingSource widoku: bieżący obiekt to bieżący element źródła.
     /// </summary>
-    public class BindingSourceDataSet : IDataSet
+    public partial class BindingSourceDataSet : IDataSet
     {
         public BindingSourceDataSet(Scope scope, BindingSource bindingSource)
         {

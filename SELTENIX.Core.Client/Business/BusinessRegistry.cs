@@ -9,7 +9,7 @@ namespace SELTENIX.Core.Client.Business.Interfaces
     /// <summary>
     /// Rejestr typów biznesowych: listy (browsers) i edytory zarejestrowane dla typów.
     /// </summary>
-    public interface IBusinessRegistryService
+    public partial interface IBusinessRegistryService
     {
         TwoTierDictionary<Type, string, CreatedControlsCollectionElement> Browsers { get; }
         TwoTierDictionary<Type, string, CreatedControlsCollectionElement> Editors { get; }
@@ -20,7 +20,7 @@ namespace SELTENIX.Core.Client.Business.Interfaces
     }
 
     /// <summary>Opisy list zapytań swobodnych: według typu i nazwy oraz listy nazwane.</summary>
-    public class BusinessDefaults
+    public partial class BusinessDefaults
     {
         public BusinessDefaults()
         {
@@ -33,8 +33,8 @@ namespace SELTENIX.Core.Client.Business.Interfaces
         public DoubleIndexDictionary<Type, string, FreeQuerySpecification> FreeQueryBrowserSpecifications { get; private set; }
         public ExtendedDictionary<string, FreeQuerySpecification> NamedFreeQueryBrowserSpecifications { get; private set; }
     }
-    public class BrowserDefault { public bool AllowAdd { get; set; } public bool AllowEdit { get; set; } public bool AllowDelete { get; set; } }
-    public class BrowserDefaultsCollection : System.Collections.Generic.Dictionary<Type, BrowserDefault>
+    public partial class BrowserDefault { public bool AllowAdd { get; set; } public bool AllowEdit { get; set; } public bool AllowDelete { get; set; } }
+    public partial class BrowserDefaultsCollection : System.Collections.Generic.Dictionary<Type, BrowserDefault>
     {
         public BrowserDefault GetOrNew(Type type) { BrowserDefault d; if (!TryGetValue(type, out d)) this[type] = d = new BrowserDefault { AllowAdd = true, AllowEdit = true, AllowDelete = true }; return d; }
     }
@@ -43,7 +43,7 @@ namespace SELTENIX.Core.Client.Business.Interfaces
     /// Rejestruje kontrolkę jako edytor obiektów typu <see cref="ScopedType"/>.
     /// </summary>
     [AttributeUsage(AttributeTargets.Class)]
-    public class EditorControlAttribute : Attribute
+    public partial class EditorControlAttribute : Attribute
     {
         public Type ScopedType { get; set; }
         public string Key { get; set; }
@@ -55,7 +55,7 @@ namespace SELTENIX.Core.Client.Business
     using SELTENIX.Core.Client.Business.Interfaces;
 
     /// <summary>Rejestr typów biznesowych w pamięci.</summary>
-    public class BusinessRegistryService : IBusinessRegistryService
+    public partial class BusinessRegistryService : IBusinessRegistryService
     {
         private readonly TwoTierDictionary<Type, string, CreatedControlsCollectionElement> browsers =
             new TwoTierDictionary<Type, string, CreatedControlsCollectionElement>();

@@ -7,7 +7,7 @@ namespace SELTENIX.Core.Client.Helpers
     /// <summary>
     /// Skalowanie rozmiarów i obrazków do ustawienia DPI ekranu (96 DPI = 100%).
     /// </summary>
-    public static class UiHelper
+    public static partial class UiHelper
     {
         private static int? scale;
 
@@ -59,7 +59,7 @@ namespace SELTENIX.Core.Client.Helpers
     }
 
     /// <summary>Kursor oczekiwania w całej aplikacji.</summary>
-    public static class WaitCursor
+    public static partial class WaitCursor
     {
         public static bool Enabled
         {

@@ -3,7 +3,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// <summary>
     /// Obiekt do pokazania w widoku danych; podklasy trzymają swoją wartość w <see cref="Value"/>.
     /// </summary>
-    public class Bindable
+    public partial class Bindable
     {
         public object Value { get; set; }
 

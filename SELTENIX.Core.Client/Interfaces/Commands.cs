@@ -11,7 +11,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// Dostawca poleceń zakresu: rdzeń tworzy go dla każdego zakresu, a gdy
     /// <see cref="FitsScope"/> się zgadza, rejestruje jego metody cmdXxx oznaczone [GinaCommand].
     /// </summary>
-    public interface IRegisteredCommandsProvider : ICommandsProvider
+    public partial interface IRegisteredCommandsProvider : ICommandsProvider
     {
         bool FitsScope(Scope scope);
     }
@@ -19,7 +19,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// <summary>
     /// Obiekt dający zakresowi polecenia.
     /// </summary>
-    public interface ICommandsProvider
+    public partial interface ICommandsProvider
     {
         Scope Scope { get; set; }
         ICollection<string> CommandNamesToRegister();
@@ -31,7 +31,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// <summary>
     /// Podstawa dostawców poleceń.
     /// </summary>
-    public abstract class RegisteredCommandsProvider : IRegisteredCommandsProvider
+    public abstract partial class RegisteredCommandsProvider : IRegisteredCommandsProvider
     {
         public Scope Scope { get; set; }
 
@@ -62,7 +62,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// <summary>
     /// Polecenie zarejestrowane w zakresie.
     /// </summary>
-    public class CommandObject
+    public partial class CommandObject
     {
         private readonly Dictionary<string, GinaCommandStatus> statuses = new Dictionary<string, GinaCommandStatus>();
 
@@ -223,7 +223,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// Przebieg jednego wykonania polecenia. Każda ścieżka polecenia kończy się jednym
     /// wywołaniem <see cref="Finished()"/>.
     /// </summary>
-    public class CommandExecutionContext
+    public partial class CommandExecutionContext
     {
         private readonly AsyncHandler finishedHandler;
 
@@ -333,7 +333,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// <summary>
     /// Polecenia zakresu, dostępne po nazwie albo po metodzie cmdXxx.
     /// </summary>
-    public class CommandsCollection : IEnumerable<CommandObject>
+    public partial class CommandsCollection : IEnumerable<CommandObject>
     {
         private readonly List<CommandObject> commands = new List<CommandObject>();
 
@@ -393,7 +393,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// <summary>
     /// Rejestruje polecenia dostawców (metody cmdXxx z [GinaCommand]) w zakresie.
     /// </summary>
-    public static class CommandRegistrar
+    public static partial class CommandRegistrar
     {
         /// <summary>Nazwa polecenia metody: cmdXxx -> Xxx.</summary>
         public static string CommandName(MethodInfo method)

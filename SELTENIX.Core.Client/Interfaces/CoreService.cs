@@ -10,7 +10,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// <summary>
     /// Rdzeń klienta: rejestr usług, zakres główny i aktywne zakresy.
     /// </summary>
-    public interface ICoreService
+    public partial interface ICoreService
     {
         T GetService<T>() where T : class;
         void RegService<T>(T service) where T : class;
@@ -29,7 +29,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// <summary>
     /// Jedyny rdzeń aplikacji (<see cref="Instance"/>); tworzy go program przy starcie.
     /// </summary>
-    public class GinaCoreService : ICoreService
+    public partial class GinaCoreService : ICoreService
     {
         private static GinaCoreService _instance;
 

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace SELTENIX.Core.Client.Interfaces
 {
     /// <summary>Okna wyboru plików aplikacji.</summary>
-    public static class DialogOps
+    public static partial class DialogOps
     {
         public static SaveFileDialog CreateSaveFileDialog()
         {

@@ -3,7 +3,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// <summary>
     /// Usługa elementów systemowych (konfigurowalnych elementów interfejsu), rejestrowana w rdzeniu.
     /// </summary>
-    public interface ISysElementsService
+    public partial interface ISysElementsService
     {
     }
 }

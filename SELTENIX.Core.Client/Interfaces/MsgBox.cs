@@ -64,7 +64,7 @@ namespace SELTENIX.Core.Client.Interfaces
     }
 
     /// <summary>Własny przycisk komunikatu.</summary>
-    public class ButtonCustomization
+    public partial class ButtonCustomization
     {
         public DialogResult Button { get; set; }
         public string Text { get; set; }
@@ -72,7 +72,7 @@ namespace SELTENIX.Core.Client.Interfaces
     }
 
     /// <summary>Dodatkowa kontrolka w oknie komunikatu.</summary>
-    public class CustomContentInfo
+    public partial class CustomContentInfo
     {
         public Control Control { get; set; }
         public bool HideMessageText { get; set; }
@@ -82,7 +82,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// Komunikat dla użytkownika; tekst z <see cref="MessageText"/> albo z <see cref="LocalizationKey"/>.
     /// Okno tworzy <see cref="BoxMaker"/> (program podstawia okno interfejsu).
     /// </summary>
-    public class MsgBox
+    public partial class MsgBox
     {
         /// <summary>Tworzy okno komunikatu.</summary>
         public static Func<IMessageBox> BoxMaker = () => new SimpleMessageBox();

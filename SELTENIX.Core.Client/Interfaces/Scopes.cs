@@ -10,7 +10,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// <summary>
     /// Zakres: miejsce pracy (okno główne, widok, lista) z jego poleceniami i elementami.
     /// </summary>
-    public class Scope : IDisposable
+    public partial class Scope : IDisposable
     {
         private readonly Dictionary<string, List<EventHandler>> handlers = new Dictionary<string, List<EventHandler>>();
 
@@ -132,7 +132,7 @@ namespace SELTENIX.Core.Client.Interfaces
     }
 
     /// <summary>Nagłówek widoku liczony przy pokazaniu (<see cref="HeaderTextFunc"/>).</summary>
-    public class CustomScopeInfo
+    public partial class CustomScopeInfo
     {
         public CustomScopeInfo(Scope scope)
         {
@@ -145,7 +145,7 @@ namespace SELTENIX.Core.Client.Interfaces
     }
 
     /// <summary>Dane zakresu z bieżącym obiektem.</summary>
-    public interface IDataSet
+    public partial interface IDataSet
     {
         object Current { get; }
         /// <summary>Identyfikator (Uid) bieżącego obiektu; null, gdy go brak.</summary>
@@ -153,7 +153,7 @@ namespace SELTENIX.Core.Client.Interfaces
     }
 
     /// <summary>Okno, w którym stoi widok zakresu.</summary>
-    public interface IViewForm
+    public partial interface IViewForm
     {
         Form GetForm();
         SELTENIX.Core.Client.Windows.ViewFormDockState DockState { get; set; }
@@ -162,7 +162,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// <summary>
     /// Zakres widoku: kontrolka (widok) z prezenterem, umieszczona w interfejsie.
     /// </summary>
-    public class ViewScope : Scope
+    public partial class ViewScope : Scope
     {
         public ViewScope(Scope parentScope) : base(parentScope)
         {
@@ -294,7 +294,7 @@ namespace SELTENIX.Core.Client.Interfaces
     }
 
     /// <summary>Nazwy poleceń kończących widok.</summary>
-    public class ResultCommandNames : List<string>
+    public partial class ResultCommandNames : List<string>
     {
         public void AddRange(params string[] names)
         {
@@ -305,7 +305,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// <summary>
     /// Zakres widoku zarejestrowanego atrybutem [FormControl(Name = ...)].
     /// </summary>
-    public class FormScope : ViewScope
+    public partial class FormScope : ViewScope
     {
         public FormScope(Scope parentScope, string name) : base(parentScope)
         {

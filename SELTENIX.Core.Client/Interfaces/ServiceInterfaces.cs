@@ -9,7 +9,7 @@ using SELTENIX.Core.Interfaces;
 namespace SELTENIX.Core.Client.Interfaces
 {
     /// <summary>Usługa interfejsu użytkownika: okno główne, komunikaty, umieszczanie widoków.</summary>
-    public interface IUiService
+    public partial interface IUiService
     {
         Form MainForm { get; }
         void MsgRaw(string text, MsgBoxType boxType, string caption);
@@ -35,7 +35,7 @@ namespace SELTENIX.Core.Client.Interfaces
     }
 
     /// <summary>Buduje komunikat <see cref="MsgBox"/> i go pokazuje.</summary>
-    public class MsgBoxBuilder
+    public partial class MsgBoxBuilder
     {
         private readonly MsgBox box = new MsgBox();
 
@@ -52,7 +52,7 @@ namespace SELTENIX.Core.Client.Interfaces
     }
 
     /// <summary>Usługa tłumaczeń tekstów.</summary>
-    public interface ILocalizationService
+    public partial interface ILocalizationService
     {
         string LocalizeString(string purpose, string key);
         string LocalizeString(string purpose, string group, string key);
@@ -89,7 +89,7 @@ namespace SELTENIX.Core.Client.Interfaces
     }
 
     /// <summary>Klucz tłumaczenia do edycji w widoku.</summary>
-    public interface IEditableLocalizationKey
+    public partial interface IEditableLocalizationKey
     {
         string Purpose { get; }
         string Group { get; }
@@ -98,7 +98,7 @@ namespace SELTENIX.Core.Client.Interfaces
     }
 
     /// <summary>Klucz z tłumaczeniem systemowym (Localized) i własnym (LocalizedCustom).</summary>
-    public interface IEditableCustomLocalizationKey : System.ComponentModel.INotifyPropertyChanged
+    public partial interface IEditableCustomLocalizationKey : System.ComponentModel.INotifyPropertyChanged
     {
         string Purpose { get; }
         string Group { get; }
@@ -108,7 +108,7 @@ namespace SELTENIX.Core.Client.Interfaces
     }
 
     /// <summary>Język tłumaczeń.</summary>
-    public class Localization
+    public partial class Localization
     {
         public string Symbol { get; set; }
         public string NativeName { get; set; }
@@ -116,7 +116,7 @@ namespace SELTENIX.Core.Client.Interfaces
     }
 
     /// <summary>Dziennik aplikacji.</summary>
-    public interface ILogService
+    public partial interface ILogService
     {
         void Append(string text);
         void Clear();
@@ -124,14 +124,14 @@ namespace SELTENIX.Core.Client.Interfaces
     }
 
     /// <summary>Rejestr rdzenia: widoki modułów i pamięć podręczna.</summary>
-    public interface ICoreRegistryService
+    public partial interface ICoreRegistryService
     {
         TwoTierDictionary<string, string, CreatedControlsCollectionElement> Forms { get; }
         ExtendedDictionary<string, object> Cache { get; }
     }
 
     /// <summary>Uprawnienia użytkownika (wdraża je moduł uprawnień).</summary>
-    public interface IPermissionsService
+    public partial interface IPermissionsService
     {
         AccessResult CanAccessContext(string contextName, string actionName);
 
@@ -147,7 +147,7 @@ namespace SELTENIX.Core.Client.Interfaces
 namespace SELTENIX.Core.Client
 {
     /// <summary>Flagi diagnostyczne klienta.</summary>
-    public interface IDebugService
+    public partial interface IDebugService
     {
         bool IsSet(string flag);
         SELTENIX.Core.Interfaces.ExtendedDictionary<string, bool> DebugFlags { get; }

@@ -7,7 +7,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// Odwołanie do klucza ustawień aplikacji (usługa <see cref="IConfigurations"/>), czytanego przy
     /// każdym odczycie <see cref="Value"/>; bez usługi albo klucza - wartość domyślna typu.
     /// </summary>
-    public class StaticConfigurationKeyRef<T>
+    public partial class StaticConfigurationKeyRef<T>
     {
         private readonly string key;
 

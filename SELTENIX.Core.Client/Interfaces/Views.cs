@@ -5,19 +5,19 @@ using System.Windows.Forms;
 namespace SELTENIX.Core.Client.Interfaces
 {
     /// <summary>Widok (kontrolka); tworzy swój prezenter.</summary>
-    public interface IView
+    public partial interface IView
     {
         IPresenter IPresenter { get; }
     }
 
     /// <summary>Widok, którego kontrolki można przenieść do innego miejsca.</summary>
-    public interface ITransferrableView : IView
+    public partial interface ITransferrableView : IView
     {
         IList<Control> TransferrableControls { get; }
     }
 
     /// <summary>Prezenter widoku; powłoka woła Created, BeforeShow i AfterShow.</summary>
-    public interface IPresenter : IDisposable
+    public partial interface IPresenter : IDisposable
     {
         IView View { get; set; }
         ViewScope Scope { get; set; }
@@ -27,7 +27,7 @@ namespace SELTENIX.Core.Client.Interfaces
     }
 
     /// <summary>Okno zakresu.</summary>
-    public interface IScopeForm
+    public partial interface IScopeForm
     {
         ViewScope Scope { get; }
     }
@@ -45,7 +45,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// <c>new FormScope(parent, Name).BeginRun(...)</c>.
     /// </summary>
     [AttributeUsage(AttributeTargets.Class)]
-    public class FormControlAttribute : Attribute
+    public partial class FormControlAttribute : Attribute
     {
         public string Name { get; set; }
         public string Key { get; set; }

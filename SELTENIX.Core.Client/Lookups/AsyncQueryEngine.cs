@@ -10,7 +10,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
     /// <summary>Called when a lookup query ends: its results (a collection or a DataTable), or Cancelled.</summary>
     public delegate void ProcessResultsHandler(object sender, ProcessResultsArgs e);
 
-    public class ProcessResultsArgs : AsyncArgs
+    public partial class ProcessResultsArgs : AsyncArgs
     {
         public object Results { get; set; }
         public bool Cancelled { get; set; }
@@ -20,7 +20,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
     /// A lookup's query engine: runs the query for the typed text (or a located id) and hands the
     /// results to the callback; a handler of <see cref="OnBeforeQueryStarted"/> may cancel it.
     /// </summary>
-    public interface IAsyncQueryEngine
+    public partial interface IAsyncQueryEngine
     {
         event CancelEventHandler OnBeforeQueryStarted;
 
@@ -34,7 +34,7 @@ namespace SELTENIX.Core.Client
     /// A query engine over a list in memory: the results are the elements the selector accepts
     /// for the query object, in list order; the callback runs before BeginExecuteQuery returns.
     /// </summary>
-    public class SimpleAsyncQueryEngine<T> : IAsyncQueryEngine, ISourceEnumerableProvider
+    public partial class SimpleAsyncQueryEngine<T> : IAsyncQueryEngine, ISourceEnumerableProvider
     {
         public ICollection<T> Collection { get; set; }
 
@@ -68,13 +68,13 @@ namespace SELTENIX.Core.Client
 namespace SELTENIX.Core.Interfaces
 {
     /// <summary>An object that describes its state for the developer's diagnostics.</summary>
-    public interface IDebugInfoProvider
+    public partial interface IDebugInfoProvider
     {
         string GetDebugInfo(string infoKind);
     }
 
     /// <summary>An entry of a fixed tree lookup: an id with name under its parent's id (null for a root).</summary>
-    public class IdWithNameForTree : IdWithName
+    public partial class IdWithNameForTree : IdWithName
     {
         public int? ParentKey { get; set; }
     }

@@ -6,7 +6,7 @@ namespace SELTENIX.Core.Interfaces
     /// A column of a lookup's results: the field it shows, its caption and width, how its text is
     /// made (FormatType "html", "image"; <see cref="GetDisplayText"/>; localized data) and its hint.
     /// </summary>
-    public class ColumnSettings
+    public partial class ColumnSettings
     {
         public ColumnSettings()
         {
@@ -63,7 +63,7 @@ namespace SELTENIX.Core.Interfaces
 namespace SELTENIX.Core.Controls.AutoComplete
 {
     /// <summary>A results column that shows the searched text marked: (row object, typed text) -> text.</summary>
-    public class SearchColumnSettings : SELTENIX.Core.Interfaces.ColumnSettings
+    public partial class SearchColumnSettings : SELTENIX.Core.Interfaces.ColumnSettings
     {
         public Func<object, string, string> GetDisplayTextTagged { get; set; }
     }

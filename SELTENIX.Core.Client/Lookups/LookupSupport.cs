@@ -10,7 +10,7 @@ using System.Xml;
 namespace SELTENIX.Core.Controls.AutoComplete
 {
     /// <summary>A query engine that can hand out all the elements it searches (a tree lookup builds its tree from them).</summary>
-    public interface ISourceEnumerableProvider
+    public partial interface ISourceEnumerableProvider
     {
         IEnumerable SourceEnumerable { get; }
     }
@@ -19,7 +19,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
 namespace SELTENIX.Core.Interfaces
 {
     /// <summary>Collects the conditions of a SQL where clause.</summary>
-    public class SqlWhereBuilder
+    public partial class SqlWhereBuilder
     {
         public SqlWhereBuilder()
         {
@@ -41,7 +41,7 @@ namespace SELTENIX.Core.Interfaces
     }
 
     /// <summary>Text typed by the user on its way into SQL.</summary>
-    public static class QueryHelper
+    public static partial class QueryHelper
     {
         /// <summary>
         /// Drops what would end the statement or open a comment (";", "--", "/*", "*/"); quotes
@@ -57,7 +57,7 @@ namespace SELTENIX.Core.Interfaces
     }
 
     /// <summary>HTML text of lookup results.</summary>
-    public static class HtmlHelper
+    public static partial class HtmlHelper
     {
         /// <summary>
         /// The text HTML-encoded, with every occurrence of each space-separated part of the search
@@ -88,7 +88,7 @@ namespace SELTENIX.Core.Interfaces
         }
     }
 
-    public static class ActionExtensions
+    public static partial class ActionExtensions
     {
         /// <summary>Runs the action on a new background thread.</summary>
         public static void StartThread(Action action)
@@ -97,7 +97,7 @@ namespace SELTENIX.Core.Interfaces
         }
     }
 
-    public static class XmlDocumentExtensions
+    public static partial class XmlDocumentExtensions
     {
         /// <summary>Every element of the document, in document order.</summary>
         public static IEnumerable<XmlElement> GetAllElements(this XmlDocument document)
@@ -106,7 +106,7 @@ namespace SELTENIX.Core.Interfaces
         }
     }
 
-    public static class FactoriesExtensions
+    public static partial class FactoriesExtensions
     {
         /// <summary>The factory registered for T (null when none is).</summary>
         public static IBusinessObjectFactory Get<T>(this ExtendedDictionary<Type, IBusinessObjectFactory> factories)
@@ -116,7 +116,7 @@ namespace SELTENIX.Core.Interfaces
     }
 
     /// <summary>Reads an object's properties by name (a DataRowView's columns too).</summary>
-    public class PropertyAccessor
+    public partial class PropertyAccessor
     {
         readonly object target;
 
@@ -134,7 +134,7 @@ namespace SELTENIX.Core.Interfaces
         }
     }
 
-    public static class PropertyAccessorExtensions
+    public static partial class PropertyAccessorExtensions
     {
         public static PropertyAccessor GetPropertyValueAccessor(this object target)
         {

@@ -7,7 +7,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// Counts the operations running in the background (AddProcessing / RemoveProcessing in pairs);
     /// while any runs, <see cref="ProcessingActive"/> is true (e.g. the grids show the busy cursor).
     /// </summary>
-    public class ProcessingController
+    public partial class ProcessingController
     {
         public static readonly ProcessingController Global = new ProcessingController();
 

@@ -7,7 +7,7 @@ namespace SELTENIX.Core.Interfaces
     /// A lookup's full-text query: the main select (id first, shown columns after), the columns
     /// searched, the fixed filter and what follows the where clause (e.g. an order by).
     /// </summary>
-    public class FullTextQuerySettings
+    public partial class FullTextQuerySettings
     {
         private List<SearchColumnDefinition> searchColumns;
 
@@ -58,7 +58,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// The query that reads one object's text by its id: {0} in <see cref="SelectString"/> stands for the id.
     /// </summary>
-    public class SelectByIdQuerySettings
+    public partial class SelectByIdQuerySettings
     {
         public SelectByIdQuerySettings()
         {
@@ -73,7 +73,7 @@ namespace SELTENIX.Core.Interfaces
     }
 
     /// <summary>A column a lookup searches in.</summary>
-    public class SearchColumnDefinition
+    public partial class SearchColumnDefinition
     {
         public string Name { get; set; }
 

@@ -13,7 +13,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// Rejestracja typów biznesowych całego zestawu modułu, ich fabryk i kontrolerów
     /// (wołana z BeginRun modułów).
     /// </summary>
-    public static class BusinessAssemblyRegistration
+    public static partial class BusinessAssemblyRegistration
     {
         private static readonly MethodInfo regBusinessType = typeof(BusinessRegistration).GetMethod("RegBusinessType");
 

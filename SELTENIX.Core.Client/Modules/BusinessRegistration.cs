@@ -10,7 +10,7 @@ namespace SELTENIX.Core.Client.Modules
     /// Registration of the modules' business types and their factories in the business
     /// registry (called from the modules' BeginRun). Factories go to the registry's Factories.
     /// </summary>
-    public static class BusinessRegistration
+    public static partial class BusinessRegistration
     {
         private static readonly ConditionalWeakTable<IBusinessRegistryService, Dictionary<string, Type>> types =
             new ConditionalWeakTable<IBusinessRegistryService, Dictionary<string, Type>>();

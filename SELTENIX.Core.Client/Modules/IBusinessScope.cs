@@ -5,7 +5,7 @@ namespace SELTENIX.Core.Client.Business.Interfaces
     /// <summary>
     /// Zakres pracujący na obiektach jednego typu biznesowego (lista, widok rekordów).
     /// </summary>
-    public interface IBusinessScope
+    public partial interface IBusinessScope
     {
         Type ScopedType { get; }
     }

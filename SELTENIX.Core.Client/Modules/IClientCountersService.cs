@@ -7,7 +7,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// Liczniki po stronie serwera (np. numeracja), dostępne klientowi asynchronicznie; usługę
     /// rejestruje moduł konfiguracji.
     /// </summary>
-    public interface IClientCountersService
+    public partial interface IClientCountersService
     {
         void BeginGetValue(string keyName, EventHandler<EventArgs<int>> finished);
 

@@ -3,7 +3,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// <summary>
     /// Usługa raportów klienta (wdraża ją moduł raportów), pobierana przez moduły jako Cops.Reports.
     /// </summary>
-    public interface IReportingService
+    public partial interface IReportingService
     {
     }
 }

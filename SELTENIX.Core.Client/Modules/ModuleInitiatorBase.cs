@@ -11,7 +11,7 @@ namespace SELTENIX.Core.Client.Modules
     /// <summary>
     /// Okno startowe, które moduły dostają podczas inicjalizacji.
     /// </summary>
-    public class InitialUi
+    public partial class InitialUi
     {
         public Form Form { get; set; }
     }
@@ -20,7 +20,7 @@ namespace SELTENIX.Core.Client.Modules
     /// Inicjator modułu: jedyna jego podklasa w zestawie modułu. Rdzeń woła BeginInit wszystkich
     /// modułów, potem BeginRun wszystkich; każdy kończy wywołaniem przekazanej obsługi.
     /// </summary>
-    public abstract class ModuleInitiatorBase
+    public abstract partial class ModuleInitiatorBase
     {
         public ICoreService CoreService { get; internal set; }
 
@@ -43,7 +43,7 @@ namespace SELTENIX.Core.Client.Modules
     }
 
     /// <summary>Moduł klienta wczytany z katalogu.</summary>
-    public class ClientModuleInfo
+    public partial class ClientModuleInfo
     {
         public string Name { get; set; }
         public string Directory { get; set; }
@@ -52,7 +52,7 @@ namespace SELTENIX.Core.Client.Modules
     /// <summary>
     /// Wczytuje zestawy modułów i prowadzi ich start.
     /// </summary>
-    public class ModuleLoader
+    public partial class ModuleLoader
     {
         private readonly GinaCoreService core;
         private readonly InitialUi initialUi;
@@ -127,7 +127,7 @@ namespace SELTENIX.Core.Client.Modules
     /// <summary>
     /// Start klienta: rdzeń, moduły i ich wczytywanie.
     /// </summary>
-    public class CoreInitiator
+    public partial class CoreInitiator
     {
         private static CoreInitiator _instance;
 

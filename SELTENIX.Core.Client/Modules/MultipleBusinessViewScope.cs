@@ -7,7 +7,7 @@ namespace SELTENIX.Core.Client.Business.Scopes
     /// <summary>
     /// Zakres widoku wielu obiektów typu <see cref="ScopedType"/> (bieżący obiekt w DataSet).
     /// </summary>
-    public class MultipleBusinessViewScope : ViewScope, IBusinessScope
+    public partial class MultipleBusinessViewScope : ViewScope, IBusinessScope
     {
         public MultipleBusinessViewScope(Scope parentScope) : base(parentScope)
         {

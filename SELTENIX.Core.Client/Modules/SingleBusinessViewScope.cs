@@ -7,7 +7,7 @@ namespace SELTENIX.Core.Client.Business.Scopes
     /// <summary>
     /// Zakres widoku jednego obiektu typu <see cref="ScopedType"/> (bieżący obiekt w DataSet).
     /// </summary>
-    public class SingleBusinessViewScope : ViewScope, IBusinessScope
+    public partial class SingleBusinessViewScope : ViewScope, IBusinessScope
     {
         public SingleBusinessViewScope(Scope parentScope) : base(parentScope)
         {

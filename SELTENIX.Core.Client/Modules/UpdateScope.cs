@@ -12,7 +12,7 @@ namespace SELTENIX.Core.Client.Business.Scopes
     /// <see cref="SingleBusinessViewScope.ScopedType"/> ([EditorControl], pod kluczem
     /// <see cref="Scope.DistinctName"/>, a gdy go brak - pod kluczem pustym).
     /// </summary>
-    public class UpdateScope : SingleBusinessViewScope
+    public partial class UpdateScope : SingleBusinessViewScope
     {
         public UpdateScope(Scope parentScope) : base(parentScope)
         {

@@ -10,7 +10,7 @@ namespace SELTENIX.Core.Interfaces
     /// "app:" names the program (the entry assembly), "vars:" the variants (appSettings "AppVariant").
     /// </summary>
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
-    public class AppVarsAttribute : Attribute
+    public partial class AppVarsAttribute : Attribute
     {
         public AppVarsAttribute(string settings)
         {

@@ -7,7 +7,7 @@ namespace SELTENIX.Core.Interfaces.Params
     /// <summary>
     /// A full-text search parameter: the text typed is searched in the configured columns.
     /// </summary>
-    public class FullTextParamOperator : ParamOperatorBase
+    public partial class FullTextParamOperator : ParamOperatorBase
     {
         public FullTextParamOperator()
         {
@@ -44,7 +44,7 @@ namespace SELTENIX.Core.Interfaces.Params
     }
 
     /// <summary>The text forms of parameter-related settings.</summary>
-    public static class ParamServicers
+    public static partial class ParamServicers
     {
         public static readonly SearchConfigSerializator SearchConfigSerialization = new SearchConfigSerializator();
     }
@@ -52,7 +52,7 @@ namespace SELTENIX.Core.Interfaces.Params
     /// <summary>
     /// A lookup's searched columns as text: "Name|1;Other|0" (name and whether it is searched from its start).
     /// </summary>
-    public class SearchConfigSerializator
+    public partial class SearchConfigSerializator
     {
         public string Serialize(List<SearchColumnDefinition> columns)
         {

@@ -5,7 +5,7 @@ using System.Linq;
 namespace SELTENIX.Core.Interfaces.Params
 {
     /// <summary>The common part of parameters chosen from a list with a lookup editor.</summary>
-    public abstract class FromListParamOperatorBase : ParamOperatorBase
+    public abstract partial class FromListParamOperatorBase : ParamOperatorBase
     {
         /// <summary>The editor looks like a link that opens the list.</summary>
         public bool ActLikePopupLink { get; set; }
@@ -18,7 +18,7 @@ namespace SELTENIX.Core.Interfaces.Params
     /// An id chosen from ids with names: a fixed list, or the rows of <see cref="PotentialValuesQueryString"/>
     /// (id first, name second) searched in <see cref="SearchColumnName"/>; the value is the id.
     /// </summary>
-    public class IdWithNameFromListParamOperator : FromListParamOperatorBase
+    public partial class IdWithNameFromListParamOperator : FromListParamOperatorBase
     {
         public IdWithNameFromListParamOperator()
         {
@@ -40,7 +40,7 @@ namespace SELTENIX.Core.Interfaces.Params
     }
 
     /// <summary>An id chosen from a tree of ids with names; the value is the id.</summary>
-    public class IdWithNameFromTreeParamOperator : ParamOperatorBase
+    public partial class IdWithNameFromTreeParamOperator : ParamOperatorBase
     {
         public IdWithNameFromTreeParamOperator()
         {
@@ -57,7 +57,7 @@ namespace SELTENIX.Core.Interfaces.Params
     }
 
     /// <summary>A symbol chosen from symbols with names; the value is the symbol.</summary>
-    public class SymbolWithNameFromListParamOperator : FromListParamOperatorBase
+    public partial class SymbolWithNameFromListParamOperator : FromListParamOperatorBase
     {
         public SymbolWithNameFromListParamOperator()
         {
@@ -74,7 +74,7 @@ namespace SELTENIX.Core.Interfaces.Params
     }
 
     /// <summary>A text chosen from a list; other text only when not <see cref="RestrictToPotentialValues"/>.</summary>
-    public class StringFromListParamOperator : FromListParamOperatorBase
+    public partial class StringFromListParamOperator : FromListParamOperatorBase
     {
         public StringFromListParamOperator()
         {

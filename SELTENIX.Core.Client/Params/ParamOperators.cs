@@ -8,7 +8,7 @@ namespace SELTENIX.Core.Interfaces.Params
     /// The common part of parameter operators: the value with its display text, the meta value it
     /// may follow, and the change notification.
     /// </summary>
-    public abstract class ParamOperatorBase : IParamOperator
+    public abstract partial class ParamOperatorBase : IParamOperator
     {
         protected object value;
 
@@ -84,7 +84,7 @@ namespace SELTENIX.Core.Interfaces.Params
     /// <summary>
     /// A parameter of a plain type (number, text, yes/no, date, range) edited by the default editors.
     /// </summary>
-    public class DefaultParamOperator : ParamOperatorBase
+    public partial class DefaultParamOperator : ParamOperatorBase
     {
         public DefaultParamOperator()
         {
@@ -102,18 +102,18 @@ namespace SELTENIX.Core.Interfaces.Params
     }
 
     /// <summary>The records checked in a list, as a parameter.</summary>
-    public class CheckedRecordsParamOperator : DefaultParamOperator
+    public partial class CheckedRecordsParamOperator : DefaultParamOperator
     {
     }
 
     /// <summary>A parameter whose editing the operator does itself (<see cref="EditValue"/>).</summary>
-    public abstract class CustomParamOperator : ParamOperatorBase
+    public abstract partial class CustomParamOperator : ParamOperatorBase
     {
         public abstract void EditValue();
     }
 
     /// <summary>A time span given in minutes, hours or days.</summary>
-    public class TimeSpanParamOperator : ParamOperatorBase
+    public partial class TimeSpanParamOperator : ParamOperatorBase
     {
         public static LocalizationKey lkMinut = new LocalizationKey("SELTENIX.Core.Client") { PurposeEnum = LocalizationPurposeEnum.Normal, Key = "Minut", PL = "minut" };
         public static LocalizationKey lkGodzin = new LocalizationKey("SELTENIX.Core.Client") { PurposeEnum = LocalizationPurposeEnum.Normal, Key = "Godzin", PL = "godzin" };
@@ -134,7 +134,7 @@ namespace SELTENIX.Core.Interfaces.Params
     }
 
     /// <summary>Several keys chosen from a fixed list of ids with names; the value is a List&lt;int&gt;.</summary>
-    public class MultipleIdWithNameFromListParamOperator : ParamOperatorBase
+    public partial class MultipleIdWithNameFromListParamOperator : ParamOperatorBase
     {
         public MultipleIdWithNameFromListParamOperator()
         {
@@ -152,7 +152,7 @@ namespace SELTENIX.Core.Interfaces.Params
     }
 
     /// <summary>Several symbols chosen from a fixed list; the value is a List&lt;string&gt;.</summary>
-    public class MultipleSymbolWithNameFromListParamOperator : ParamOperatorBase
+    public partial class MultipleSymbolWithNameFromListParamOperator : ParamOperatorBase
     {
         public MultipleSymbolWithNameFromListParamOperator()
         {

@@ -8,7 +8,7 @@ namespace SELTENIX.Core.Interfaces.Params
     /// Meta values: named values computed when read (date ranges relative to today, the system's
     /// current date range), which a parameter may follow instead of a fixed value.
     /// </summary>
-    public static class ParamsOps
+    public static partial class ParamsOps
     {
         internal const string MetaPrefix = "meta:";
 
@@ -54,7 +54,7 @@ namespace SELTENIX.Core.Interfaces.Params
     /// <summary>
     /// The stored text form and the display text of one value type.
     /// </summary>
-    public interface IParamValueSerializator
+    public partial interface IParamValueSerializator
     {
         string Serialize(object value);
         object Deserialize(string serializedValue);
@@ -67,7 +67,7 @@ namespace SELTENIX.Core.Interfaces.Params
     /// <summary>
     /// The serializators of the value types the default operators take; texts are culture-invariant.
     /// </summary>
-    public static class DefaultServicers
+    public static partial class DefaultServicers
     {
         static readonly CultureInfo inv = CultureInfo.InvariantCulture;
         const string DateFormat = "yyyy-MM-ddTHH:mm:ss";
@@ -125,7 +125,7 @@ namespace SELTENIX.Core.Interfaces.Params
             return (from.HasValue ? f(from.Value) : "...") + " - " + (to.HasValue ? f(to.Value) : "...");
         }
 
-        class Serializator<T> : IParamValueSerializator
+        partial class Serializator<T> : IParamValueSerializator
         {
             readonly Func<T, string> serialize;
             readonly Func<string, T> deserialize;

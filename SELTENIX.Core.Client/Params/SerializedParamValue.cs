@@ -1,7 +1,7 @@
 namespace SELTENIX.Core.Interfaces.Params
 {
     /// <summary>A parameter's value in its stored text form, with whether it is used.</summary>
-    public class SerializedParamValue
+    public partial class SerializedParamValue
     {
         public string Name { get; set; }
         public string Value { get; set; }

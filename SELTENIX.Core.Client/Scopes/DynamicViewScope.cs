@@ -14,7 +14,7 @@ namespace SELTENIX.Core.Client.Scopes
     /// Zakres widoku danych zbudowanego dla dowolnego obiektu (<see cref="BoundObject"/>):
     /// właściwości obiektu albo wiersze listy / tabeli.
     /// </summary>
-    public class DynamicViewScope : ViewScope
+    public partial class DynamicViewScope : ViewScope
     {
         public DynamicViewScope(Scope parentScope) : base(parentScope)
         {
@@ -43,14 +43,14 @@ namespace SELTENIX.Core.Client.Scopes
     }
 
     /// <summary>Obiekt pokazany w widoku danych pod nazwą.</summary>
-    public class BoundItem
+    public partial class BoundItem
     {
         public string Name { get; set; }
         public object BoundObject { get; set; }
     }
 
     /// <summary>Widok danych: siatka dla list i tabel, siatka właściwości dla pojedynczego obiektu.</summary>
-    internal class DataView : UserControl, IView, IDataSet
+    internal partial class DataView : UserControl, IView, IDataSet
     {
         private readonly DataViewPresenter presenter;
         private readonly object data;
@@ -113,7 +113,7 @@ namespace SELTENIX.Core.Client.Scopes
         }
     }
 
-    internal class DataViewPresenter : IPresenter
+    internal partial class DataViewPresenter : IPresenter
     {
         public IView View { get; set; }
         public ViewScope Scope { get; set; }

@@ -95,7 +95,7 @@ namespace SELTENIX.Core.Client.Services
     }
 
     /// <summary>Dziennik w pamięci.</summary>
-    public class LogService : ILogService
+    public partial class LogService : ILogService
     {
         private readonly StringBuilder contents = new StringBuilder();
 
@@ -116,7 +116,7 @@ namespace SELTENIX.Core.Client.Services
     }
 
     /// <summary>Rejestr rdzenia nad rejestrem widoków <see cref="GinaCoreService"/>.</summary>
-    public class CoreRegistryService : ICoreRegistryService
+    public partial class CoreRegistryService : ICoreRegistryService
     {
         private readonly GinaCoreService core;
         private readonly ExtendedDictionary<string, object> cache = new ExtendedDictionary<string, object>();
@@ -138,7 +138,7 @@ namespace SELTENIX.Core.Client.Services
     }
 
     /// <summary>Flagi diagnostyczne ustawiane w pamięci.</summary>
-    public class DebugService : IDebugService
+    public partial class DebugService : IDebugService
     {
         private readonly ExtendedDictionary<string, bool> flags = new ExtendedDictionary<string, bool>();
 
@@ -157,7 +157,7 @@ namespace SELTENIX.Core.Client.Services
     /// Interfejs WinForms: widoki w oknach (zakres główny w oknie głównym), komunikaty w
     /// <see cref="MsgBox"/>.
     /// </summary>
-    public class UiService : IUiService
+    public partial class UiService : IUiService
     {
         public Form MainForm { get; private set; }
 
@@ -267,7 +267,7 @@ namespace SELTENIX.Core.Client.Services
     /// Okno zakresu: widok, a obok miejsce poleceń - widoczne polecenia zakresu w grupach
     /// RootKey / CategoryKey; dwuklik albo Enter uruchamia polecenie.
     /// </summary>
-    public class ScopeForm : Form, IScopeForm, IViewForm
+    public partial class ScopeForm : Form, IScopeForm, IViewForm
     {
         private readonly ListView commandsPlace = new ListView();
 

@@ -6,7 +6,7 @@ namespace SELTENIX.Core.Client.Services
     /// <summary>
     /// Zarejestrowany typ kontrolki widoku z jego atrybutem.
     /// </summary>
-    public class CreatedControlsCollectionElement
+    public partial class CreatedControlsCollectionElement
     {
         public Type ControlType { get; set; }
 

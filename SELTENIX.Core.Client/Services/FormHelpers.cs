@@ -6,7 +6,7 @@ namespace SELTENIX.Core.Client.Services
     /// <summary>
     /// Włącza i wyłącza zamykanie okna przez użytkownika (przycisk zamknięcia, Alt+F4).
     /// </summary>
-    public class FormEnabled
+    public partial class FormEnabled
     {
         private bool closeEnabled = true;
         private Form hooked;
@@ -27,7 +27,7 @@ namespace SELTENIX.Core.Client.Services
 namespace SELTENIX.Core.Client
 {
     /// <summary>Operacje na oknach.</summary>
-    public static class WinHelpers
+    public static partial class WinHelpers
     {
         /// <summary>Wysuwa okno o podanym uchwycie na wierzch.</summary>
         public static void BringWindow(IntPtr handle)

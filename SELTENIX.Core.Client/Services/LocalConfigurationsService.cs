@@ -3,14 +3,14 @@ using SELTENIX.Core.Interfaces;
 namespace SELTENIX.Core.Client.Services
 {
     /// <summary>Ustawienia stanowiska (np. serwer poczty do zgłoszeń).</summary>
-    public interface ILocalConfigurationsService
+    public partial interface ILocalConfigurationsService
     {
         object GetValue(string key);
         void SetValue(string key, object value);
     }
 
     /// <summary>Ustawienia stanowiska trzymane przez czas pracy programu.</summary>
-    public class LocalConfigurationsService : ILocalConfigurationsService
+    public partial class LocalConfigurationsService : ILocalConfigurationsService
     {
         private readonly ExtendedDictionary<string, object> values = new ExtendedDictionary<string, object>();
 
@@ -26,7 +26,7 @@ namespace SELTENIX.Core.Client.Services
     }
 
     /// <summary>Serwer poczty i adresy do wysyłania zgłoszeń z okna komunikatu.</summary>
-    public class MailServerSettings
+    public partial class MailServerSettings
     {
         public string MailFrom { get; set; }
         public string MailTo { get; set; }

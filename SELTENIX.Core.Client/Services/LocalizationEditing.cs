@@ -129,7 +129,7 @@ namespace SELTENIX.Core.Client.Services
                 Ops.Localizator.SetLocalizationValue(e.Purpose, e.Group, e.Key, e.Value);
         }
 
-        private class EditableLocalizationKey : IEditableLocalizationKey
+        private partial class EditableLocalizationKey : IEditableLocalizationKey
         {
             public EditableLocalizationKey(LocalizationEntry entry)
             {
@@ -153,7 +153,7 @@ namespace SELTENIX.Core.Client.Services
             }
         }
 
-        private class EditableCustomLocalizationKey : IEditableCustomLocalizationKey
+        private partial class EditableCustomLocalizationKey : IEditableCustomLocalizationKey
         {
             public EditableCustomLocalizationKey(LocalizationEntry entry)
             {

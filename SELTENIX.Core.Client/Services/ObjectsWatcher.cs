@@ -6,7 +6,7 @@ namespace SELTENIX.Core.Client
     /// <summary>
     /// Obserwator obiektów interfejsu (słabe odwołania): pokazuje, które obiekty jeszcze żyją.
     /// </summary>
-    public interface IObjectsWatcher
+    public partial interface IObjectsWatcher
     {
         void Add(object o);
         IEnumerable<WeakReference> Objects { get; }
@@ -15,7 +15,7 @@ namespace SELTENIX.Core.Client
 
 namespace SELTENIX.Core.Client.Services
 {
-    public class ObjectsWatcher : IObjectsWatcher
+    public partial class ObjectsWatcher : IObjectsWatcher
     {
         private readonly List<WeakReference> objects = new List<WeakReference>();
 

@@ -8,7 +8,7 @@ namespace SELTENIX.Core.Client.Services
     /// <summary>
     /// Okno komunikatu rdzenia (gdy interfejs nie podstawił własnego).
     /// </summary>
-    public interface IMessageBox
+    public partial interface IMessageBox
     {
         string Message { set; }
         Font Font { get; set; }
@@ -24,7 +24,7 @@ namespace SELTENIX.Core.Client.Services
     /// <summary>
     /// Komunikat w oknie <see cref="MessageBox"/> systemu.
     /// </summary>
-    public class SimpleMessageBox : IMessageBox
+    public partial class SimpleMessageBox : IMessageBox
     {
         private string message, title;
         private int buttons, result;

@@ -5,7 +5,7 @@ namespace SELTENIX.Core.Client.Structures
     /// <summary>
     /// Słownik dwupoziomowy: klucz pierwszego poziomu -> (klucz drugiego poziomu -> wartość).
     /// </summary>
-    public class TwoTierDictionary<T1, T2, TValue> : Dictionary<T1, Dictionary<T2, TValue>>
+    public partial class TwoTierDictionary<T1, T2, TValue> : Dictionary<T1, Dictionary<T2, TValue>>
     {
         public Dictionary<T1, Dictionary<T2, TValue>> Tier1
         {

@@ -23,7 +23,7 @@ namespace SELTENIX.Core.Client.UiTargets
     }
 
     /// <summary>Miejsce widoku w interfejsie.</summary>
-    public interface IUiTarget
+    public partial interface IUiTarget
     {
     }
 }

@@ -6,7 +6,7 @@ namespace SELTENIX.Core.Interfaces
     /// Server-side check of the current user's right to an operation on a business object, run by the
     /// objects' data portal methods inside their transaction: a refusal throws and the change is rolled back.
     /// </summary>
-    public static class BoServerPermissions
+    public static partial class BoServerPermissions
     {
         public const string Create = "Create";
         public const string Update = "Update";

@@ -3,7 +3,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// Helpers the business objects use on their values.
     /// </summary>
-    public static class BusinessExtensions
+    public static partial class BusinessExtensions
     {
         /// <summary>
         /// A bit column's value: 1 for true, 0 for false.

@@ -4,7 +4,7 @@ namespace SELTENIX.Core.Interfaces
     /// Metadata of a business object's managed property.
     /// </summary>
     [System.Serializable]
-    public class BusinessPropertyInfo<T> : Csla.PropertyInfo<T>
+    public partial class BusinessPropertyInfo<T> : Csla.PropertyInfo<T>
     {
         public BusinessPropertyInfo(string name)
             : base(name)
@@ -23,7 +23,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// An object whose managed properties can be loaded from outside.
     /// </summary>
-    public interface IPropertyLoader
+    public partial interface IPropertyLoader
     {
         void LoadProperty<T>(BusinessPropertyInfo<T> businessPropertyInfo, T value);
     }
@@ -35,7 +35,7 @@ namespace SELTENIX.Core.Interfaces
     /// A property holding a looked-up object; LookupPropertyName names the key property it is looked up by.
     /// </summary>
     [System.Serializable]
-    public class LookupBusinessPropertyInfo<T> : BusinessPropertyInfo<T>
+    public partial class LookupBusinessPropertyInfo<T> : BusinessPropertyInfo<T>
     {
         public LookupBusinessPropertyInfo(string name)
             : base(name)

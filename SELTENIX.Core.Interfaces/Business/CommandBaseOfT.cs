@@ -8,7 +8,7 @@ namespace SELTENIX.Core.Interfaces
     /// in AsyncArgs (Key, or Error).
     /// </summary>
     [Serializable]
-    public abstract class CommandBase<T> : Csla.CommandBase where T : CommandBase<T>
+    public abstract partial class CommandBase<T> : Csla.CommandBase where T : CommandBase<T>
     {
         public void BeginExecute(AsyncHandler<T> handler)
         {

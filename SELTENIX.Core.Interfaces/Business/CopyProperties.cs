@@ -6,7 +6,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// Copying property values between business objects of one type.
     /// </summary>
-    public static class CopyPropertiesExtenders
+    public static partial class CopyPropertiesExtenders
     {
         /// <summary>
         /// Sets on target, through its setters (so rules run and the object turns dirty), the value of

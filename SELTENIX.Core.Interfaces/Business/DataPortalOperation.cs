@@ -3,7 +3,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// A command the data portal runs for a business module (marks the module's query commands).
     /// </summary>
-    public interface IDataPortalOperation
+    public partial interface IDataPortalOperation
     {
     }
 }

@@ -13,7 +13,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// A business object that can make a copy of itself as a new object.
     /// </summary>
-    public interface IDuplicateBusinessElement
+    public partial interface IDuplicateBusinessElement
     {
         void BeginDuplicate(System.EventHandler<Csla.DataPortalResult<IBusinessElement>> handler);
     }

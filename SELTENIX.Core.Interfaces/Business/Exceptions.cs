@@ -6,7 +6,7 @@ namespace SELTENIX.Core.Interfaces
     /// A business rule refused the operation; the message is for the user.
     /// </summary>
     [Serializable]
-    public class BussinesException : Exception
+    public partial class BussinesException : Exception
     {
         public BussinesException(string message) : base(message) { }
     }
@@ -15,7 +15,7 @@ namespace SELTENIX.Core.Interfaces
     /// An error of the program with its message (or message key) and the values it is about.
     /// </summary>
     [Serializable]
-    public class GinaException : Exception
+    public partial class GinaException : Exception
     {
         public GinaException(string message, params object[] args)
             : base(args.Length == 0 ? message : message + ": " + string.Join(", ", args)) { }

@@ -6,7 +6,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// Creates, fetches and deletes business objects of one type for the framework.
     /// </summary>
-    public interface IBusinessObjectFactory
+    public partial interface IBusinessObjectFactory
     {
         Type FactorizedType { get; }
         void BeginFetch(object uid, EventHandler<DataPortalResult<IBusinessElement>> handler);
@@ -16,7 +16,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// A factory that creates new objects asynchronously.
     /// </summary>
-    public interface IAsyncFactory
+    public partial interface IAsyncFactory
     {
         void BeginCreate(EventHandler<DataPortalResult<object>> handler);
     }
@@ -24,7 +24,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// A factory that runs free SQL queries on its objects' table.
     /// </summary>
-    public interface IFreeQueryProvider
+    public partial interface IFreeQueryProvider
     {
         string UidColumnName { get; }
         Guid BeginExecuteSqlQuery(string sqlQuery, EventHandler<EventArgs<object>> callback);
@@ -33,7 +33,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// A factory whose running query can be cancelled.
     /// </summary>
-    public interface ICancelQueryProvider
+    public partial interface ICancelQueryProvider
     {
         void CancelQuery(Guid guid);
     }
@@ -41,7 +41,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// A factory that reports the start and end of its operations through a wrapper the host hands in.
     /// </summary>
-    public interface IProcessingWrapperContainer
+    public partial interface IProcessingWrapperContainer
     {
         ProcessingNotificationWrapper Wrapper { get; set; }
     }
@@ -49,7 +49,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// Keeps track of the data operations that factories have started and not yet ended.
     /// </summary>
-    public class ProcessingNotificationWrapper
+    public partial class ProcessingNotificationWrapper
     {
         private readonly System.Collections.Generic.List<object> running = new System.Collections.Generic.List<object>();
 

@@ -5,7 +5,7 @@ namespace SELTENIX.Core.Interfaces
     /// in the user's language.
     /// </summary>
     [System.Serializable]
-    public class GinaMessage : IGinaMessage
+    public partial class GinaMessage : IGinaMessage
     {
         public string Name { get; set; }
 

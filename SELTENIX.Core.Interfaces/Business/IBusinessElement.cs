@@ -4,7 +4,7 @@ namespace SELTENIX.Core.Interfaces
     /// A business object as the framework sees it: its key, the text shown when it is looked up,
     /// and its edit status.
     /// </summary>
-    public interface IBusinessElement
+    public partial interface IBusinessElement
     {
         object Uid { get; }
         string LookupText { get; }
@@ -15,7 +15,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// An object identified by a key.
     /// </summary>
-    public interface IUid
+    public partial interface IUid
     {
         object Uid { get; }
     }
@@ -23,7 +23,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// Gives the managed fields of a business object.
     /// </summary>
-    public interface IFieldsProvider
+    public partial interface IFieldsProvider
     {
         Csla.Core.FieldManager.FieldDataManager GetFields();
     }
@@ -31,7 +31,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// A business object whose editing can be switched off.
     /// </summary>
-    public interface IEditableStatus
+    public partial interface IEditableStatus
     {
         bool IsEditable { get; set; }
     }
@@ -39,7 +39,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// A list that saves itself asynchronously (as a child of a parent object's save).
     /// </summary>
-    public interface ISavableExtended
+    public partial interface ISavableExtended
     {
         void BeginSave(System.EventHandler<Csla.Core.SavedEventArgs> saveCompleted);
     }
@@ -47,14 +47,14 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// A child list that belongs to a parent business object.
     /// </summary>
-    public interface IChildParentMember
+    public partial interface IChildParentMember
     {
     }
 
     /// <summary>
     /// A document that carries the identifier used when it is committed or cancelled.
     /// </summary>
-    public interface ISupportsCommitInfo
+    public partial interface ISupportsCommitInfo
     {
         System.Guid GUID { get; }
     }

@@ -7,7 +7,7 @@ namespace SELTENIX.Core.Interfaces
     /// Splits a list of ids into comma-separated chunks, each short enough for one SQL IN list (or
     /// one string handed to a split function).
     /// </summary>
-    public static class IdsSplitter
+    public static partial class IdsSplitter
     {
         /// <summary>
         /// Chunks of 1000 ids.

@@ -5,7 +5,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// A message a business object gives its user.
     /// </summary>
-    public interface IGinaMessage
+    public partial interface IGinaMessage
     {
         string Message { get; }
     }
@@ -13,21 +13,21 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// A business object that keeps messages for its user.
     /// </summary>
-    public interface IMessagesProvider
+    public partial interface IMessagesProvider
     {
     }
 
     /// <summary>
     /// Tells that a business object's messages changed.
     /// </summary>
-    public class MessagesModifiedArgs : EventArgs
+    public partial class MessagesModifiedArgs : EventArgs
     {
     }
 
     /// <summary>
     /// A business object whose editing the user interface follows.
     /// </summary>
-    public interface IBusinessUiController
+    public partial interface IBusinessUiController
     {
     }
 }

@@ -6,7 +6,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// One asynchronous step of an OperationsSequence.
     /// </summary>
-    public abstract class Operation
+    public abstract partial class Operation
     {
         internal abstract void Run(object argument, Action<object, Exception> finished);
     }
@@ -15,7 +15,7 @@ namespace SELTENIX.Core.Interfaces
     /// An asynchronous step: the action is given an argument and the handler it must call when done;
     /// an Error the handler's arguments carry stops the sequence.
     /// </summary>
-    public class Operation<T> : Operation where T : EventArgs
+    public partial class Operation<T> : Operation where T : EventArgs
     {
         private readonly Action<object, EventHandler<T>> action;
 
@@ -37,7 +37,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// Runs asynchronous operations one after another and reports the end, or the first error, by Completed.
     /// </summary>
-    public class OperationsSequence
+    public partial class OperationsSequence
     {
         private readonly List<Operation> operations = new List<Operation>();
 

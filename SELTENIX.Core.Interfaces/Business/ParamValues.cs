@@ -3,7 +3,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// The editor (operator) of one parameter value; a configuration entry keeps the one bound to it.
     /// </summary>
-    public interface IParamOperator : IParamElement
+    public partial interface IParamOperator : IParamElement
     {
         /// <summary>The parameter's name (its key among a report's or view's parameters).</summary>
         string Name { get; }
@@ -44,7 +44,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// An element of a parameters tree: an operator or a group of elements.
     /// </summary>
-    public interface IParamElement
+    public partial interface IParamElement
     {
         /// <summary>The applications and variants the element is meant for (AppVarsAttribute form).</summary>
         string AppVars { get; }
@@ -53,21 +53,21 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// Header of a saved set of parameter values (a business object the parameter editors list).
     /// </summary>
-    public interface IParamValueHeader
+    public partial interface IParamValueHeader
     {
     }
 
     /// <summary>
     /// A business object whose name the user may edit.
     /// </summary>
-    public interface IEditableName
+    public partial interface IEditableName
     {
     }
 
     /// <summary>
     /// A business object that belongs to a user.
     /// </summary>
-    public interface IUserIdInfo
+    public partial interface IUserIdInfo
     {
     }
 }

@@ -7,7 +7,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// A context the permissions are granted for: a module's key with the actions allowed on it.
     /// </summary>
-    public class PermissionContextKey
+    public partial class PermissionContextKey
     {
         public string ModuleName { get; set; }
         public string Key { get; set; }
@@ -18,7 +18,7 @@ namespace SELTENIX.Core.Interfaces
     /// The permission contexts a module declares (a static field the permissions editor collects):
     /// one per business object, keyed by the object's type name, with the data portal operations.
     /// </summary>
-    public class PermissionContextKeyContainer : IEnumerable<PermissionContextKey>
+    public partial class PermissionContextKeyContainer : IEnumerable<PermissionContextKey>
     {
         private static readonly string[] BoActions = { "Fetch", BoServerPermissions.Create, BoServerPermissions.Update, "Delete" };
 

@@ -3,7 +3,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// A report definition as the report engines read it.
     /// </summary>
-    public interface IReport
+    public partial interface IReport
     {
         object Definition { get; }
         string Description { get; }
@@ -18,7 +18,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// The data view a report reads, with its parameters.
     /// </summary>
-    public interface IDataView
+    public partial interface IDataView
     {
         ExtendedDictionary<string, IParamOperator> ParamOperators { get; }
     }

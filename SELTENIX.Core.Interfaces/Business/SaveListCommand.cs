@@ -8,10 +8,10 @@ namespace SELTENIX.Core.Interfaces
     /// as the copy its save returned, under the Guid it was sent with.
     /// </summary>
     [Serializable]
-    public class SaveListCommand<C> : Csla.CommandBase where C : Csla.Core.ISavable
+    public partial class SaveListCommand<C> : Csla.CommandBase where C : Csla.Core.ISavable
     {
         [Serializable]
-        public class ElementOfList
+        public partial class ElementOfList
         {
             public C Element;
             public Guid Guid;

@@ -5,7 +5,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// A business object that can give its lightweight copy (its "Simple" class).
     /// </summary>
-    public interface ISimpleObjectProvider
+    public partial interface ISimpleObjectProvider
     {
         IBusinessSimpleElement MakeSimpleObject();
     }
@@ -14,7 +14,7 @@ namespace SELTENIX.Core.Interfaces
     /// A factory that reads business objects of one type synchronously: one by key (or its text),
     /// all of them, or those a SQL condition selects.
     /// </summary>
-    public interface IBusinessSynchronousObjectFactory
+    public partial interface IBusinessSynchronousObjectFactory
     {
         IBusinessElement Fetch(object uniqueIdentifier);
         IBusinessElement Fetch(string uniqueIdentifier);

@@ -6,7 +6,7 @@ namespace SELTENIX.Core.Interfaces
     /// An SQL query text with {n} placeholders, kept with sample argument sets (TestArgsValues)
     /// that a query test can fill it with.
     /// </summary>
-    public class TestableFormattedQueryString
+    public partial class TestableFormattedQueryString
     {
         public string Format { get; set; }
 

@@ -8,7 +8,7 @@ namespace SELTENIX.Core.Interfaces
     /// Runs the checks of async validation rules on a worker thread, off the thread that changed the
     /// property.
     /// </summary>
-    public class ValidationScheduler
+    public partial class ValidationScheduler
     {
         /// <summary>
         /// Schedules check(context). A check that throws fails the rule with the exception's message.
@@ -38,7 +38,7 @@ namespace SELTENIX.Core.Interfaces.FullSearch
     /// <summary>
     /// One hit of the full-text search over the modules' objects.
     /// </summary>
-    public interface ISearchResult
+    public partial interface ISearchResult
     {
     }
 }

@@ -4,7 +4,7 @@ using System.Xml;
 namespace SELTENIX.Core.Interfaces.FreeQuery
 {
     /// <summary>Polecenie biznesowe listy zapytania swobodnego.</summary>
-    public class FreeQueryBusinessCommand
+    public partial class FreeQueryBusinessCommand
     {
         public string Name { get; set; }
         /// <summary>Klucz nazwy wyświetlanej w widoku (null - brak).</summary>
@@ -12,7 +12,7 @@ namespace SELTENIX.Core.Interfaces.FreeQuery
     }
 
     /// <summary>Opis listy opartej na zapytaniu swobodnym: znaczniki, filtry i polecenia.</summary>
-    public class FreeQuerySpecification
+    public partial class FreeQuerySpecification
     {
         public FreeQuerySpecification()
         {

@@ -6,7 +6,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// Element lokalizacyjny: tekst rozpoznawany po przeznaczeniu, grupie i nazwie klucza.
     /// </summary>
-    public interface ILocalizationElement
+    public partial interface ILocalizationElement
     {
         string Purpose { get; }
         string Group { get; }
@@ -17,7 +17,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// Element z domyślnym tekstem polskim.
     /// </summary>
-    public interface IDefaultPL
+    public partial interface IDefaultPL
     {
         string PL { get; }
     }
@@ -25,7 +25,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// Dostawca elementów lokalizacyjnych spoza pól statycznych (np. z tabel).
     /// </summary>
-    public interface ILocalizationElementsProvider
+    public partial interface ILocalizationElementsProvider
     {
         IEnumerable<ILocalizationElement> LocalizationElements { get; }
     }
@@ -34,7 +34,7 @@ namespace SELTENIX.Core.Interfaces
     /// Klucz lokalizacyjny modułu. Tekst szukany jest w tłumaczeniach (<see cref="Ops.Localizator"/>),
     /// a gdy go brak - używany jest tekst <see cref="PL"/>.
     /// </summary>
-    public class LocalizationKey : ILocalizationElement, IDefaultPL
+    public partial class LocalizationKey : ILocalizationElement, IDefaultPL
     {
         public LocalizationKey(string moduleName)
         {
@@ -119,7 +119,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// Wzorzec lokalizacyjny: nazwa klucza i tekst zawierają miejsca {0}, {1}... na argumenty.
     /// </summary>
-    public class LocalizationPattern : ILocalizationElement, IDefaultPL
+    public partial class LocalizationPattern : ILocalizationElement, IDefaultPL
     {
         public LocalizationPattern(string moduleName)
         {
@@ -171,7 +171,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// Wzorzec lokalizacyjny z jednym argumentem.
     /// </summary>
-    public class LocalizationPattern1 : LocalizationPattern
+    public partial class LocalizationPattern1 : LocalizationPattern
     {
         public LocalizationPattern1(string moduleName) : base(moduleName)
         {
@@ -186,7 +186,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// Wzorzec lokalizacyjny z dwoma argumentami.
     /// </summary>
-    public class LocalizationPattern2 : LocalizationPattern
+    public partial class LocalizationPattern2 : LocalizationPattern
     {
         public LocalizationPattern2(string moduleName) : base(moduleName)
         {
@@ -201,7 +201,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// Wyjątek niosący klucz lokalizacyjny; treścią jest zlokalizowany tekst klucza.
     /// </summary>
-    public class LocalizationKeyException : Exception
+    public partial class LocalizationKeyException : Exception
     {
         public LocalizationKeyException(LocalizationKey key) : base(key.Localize())
         {
@@ -214,7 +214,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// Klucze wspólne dla obiektów biznesowych.
     /// </summary>
-    public static class LocalizationKeys
+    public static partial class LocalizationKeys
     {
         public static LocalizationKey lkElementNotFound = new LocalizationKey("SELTENIX.Core")
         {

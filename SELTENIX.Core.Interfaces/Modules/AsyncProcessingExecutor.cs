@@ -8,7 +8,7 @@ namespace SELTENIX.Core.Interfaces
     /// asynchronicznych (<see cref="AssignResult"/>) ma nadejść, zanim ruszy następny krok. Po
     /// ostatnim kroku zgłasza <see cref="OnFinished"/> (w wątku interfejsu).
     /// </summary>
-    public class AsyncProcessingExecutor
+    public partial class AsyncProcessingExecutor
     {
         private readonly object locker = new object();
         private readonly List<EventArgs> results = new List<EventArgs>();

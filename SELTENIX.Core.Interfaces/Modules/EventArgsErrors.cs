@@ -6,7 +6,7 @@ namespace SELTENIX.Core.Interfaces
     /// Błąd niesiony przez wynik operacji: <see cref="AsyncArgs.Error"/> albo właściwość Error
     /// innych wyników (np. Csla.DataPortalResult).
     /// </summary>
-    public static class EventArgsErrors
+    public static partial class EventArgsErrors
     {
         /// <summary>Błąd wyniku; null, gdy go nie ma.</summary>
         public static Exception GetError(this EventArgs args)

@@ -6,7 +6,7 @@ namespace SELTENIX.Core.Interfaces.Configuration
     /// Repozytorium zasobów modułów (układy, definicje, pliki konfiguracji) po grupie zasobów, wdrażane
     /// przez moduł konfiguracji.
     /// </summary>
-    public interface IRepositoryService
+    public partial interface IRepositoryService
     {
         /// <summary>
         /// Zasoby grupy <paramref name="resourceGroup"/> modułów <paramref name="moduleNames"/> (null =
@@ -18,13 +18,13 @@ namespace SELTENIX.Core.Interfaces.Configuration
     public delegate void RepositoryItemEventHandler(object sender, RepositoryItemEventArgs e);
 
     /// <summary>Wynik odczytu z repozytorium: zasoby albo <see cref="AsyncArgs.Error"/>.</summary>
-    public class RepositoryItemEventArgs : AsyncArgs
+    public partial class RepositoryItemEventArgs : AsyncArgs
     {
         public List<RepositoryItemContainer> Resources { get; set; }
     }
 
     /// <summary>Zasób repozytorium (np. XmlDocument).</summary>
-    public class RepositoryItemContainer
+    public partial class RepositoryItemContainer
     {
         public object Resource { get; set; }
     }

@@ -7,7 +7,7 @@ namespace SELTENIX.Core.Interfaces
     /// Teksty wyjątków dla użytkownika: moduły rejestrują tłumacza dla typu wyjątku (np. błędy drukarki
     /// fiskalnej), reszta dostaje <see cref="Exception.Message"/>.
     /// </summary>
-    public static class MessageInterpreter
+    public static partial class MessageInterpreter
     {
         private static readonly Dictionary<Type, Func<Exception, string>> interpreters = new Dictionary<Type, Func<Exception, string>>();
 

@@ -7,7 +7,7 @@ namespace SELTENIX.Core.Interfaces
     }
 
     /// <summary>Informacje o uruchomionej wersji programu (<see cref="Ops.VersionInfo"/>).</summary>
-    public class ApplicationVersionInfo
+    public partial class ApplicationVersionInfo
     {
         /// <summary>Program pracuje bez serwera, na lokalnej kopii danych (tryb offline); moduły ukrywają wtedy swoje polecenia.</summary>
         public bool IsOffline { get; set; }

@@ -7,7 +7,7 @@ namespace SELTENIX.Core.Interfaces
     /// obiektem biznesowym (np. obiekt ustawień).
     /// </summary>
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
-    public class PermissionsCustomAttribute : Attribute
+    public partial class PermissionsCustomAttribute : Attribute
     {
         public PermissionsCustomAttribute(Type customType, string action)
         {

@@ -7,7 +7,7 @@ namespace SELTENIX.Core.Interfaces.Tools
     /// Kwota słownie (na dokumentach): złote słowami, grosze jako ułamek, np. 1234,56 →
     /// "jeden tysiąc dwieście trzydzieści cztery złote 56/100".
     /// </summary>
-    public static class Slownie
+    public static partial class Slownie
     {
         static readonly string[] jednosci = { "", "jeden", "dwa", "trzy", "cztery", "pięć", "sześć", "siedem", "osiem", "dziewięć",
             "dziesięć", "jedenaście", "dwanaście", "trzynaście", "czternaście", "piętnaście", "szesnaście", "siedemnaście", "osiemnaście", "dziewiętnaście" };

@@ -8,7 +8,7 @@ namespace SELTENIX.Core.Interfaces
     /// <summary>
     /// Zbiera wartości listy warunku SQL "in (...)": liczby wprost, teksty w apostrofach.
     /// </summary>
-    public class SqlInBuilder
+    public partial class SqlInBuilder
     {
         private readonly List<object> values = new List<object>();
 

@@ -6,7 +6,7 @@ namespace SELTENIX.Core.Interfaces
     /// Lightweight copy of a business object (its "Simple" class): plain columns that can be
     /// written out as XML.
     /// </summary>
-    public interface IBusinessSimpleElement
+    public partial interface IBusinessSimpleElement
     {
         /// <summary>
         /// One element named after the table, with a child element per column.

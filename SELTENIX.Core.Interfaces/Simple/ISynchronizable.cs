@@ -6,7 +6,7 @@ namespace SELTENIX.Core.Interfaces
     /// A record that is synchronised between databases: its synchronisation key and the time of
     /// its last change.
     /// </summary>
-    public interface ISynchronizable
+    public partial interface ISynchronizable
     {
         Guid? SUID { get; set; }
         DateTime? DataOstatniejModyfikacji { get; set; }

@@ -7,7 +7,7 @@ namespace SELTENIX.Tools
     /// <summary>
     /// Pomocnicze operacje rysowania.
     /// </summary>
-    public static class DrawingTools
+    public static partial class DrawingTools
     {
         /// <summary>
         /// Ścieżka prostokąta <paramref name="bounds"/> o narożnikach zaokrąglonych promieniem <paramref name="radius"/>.

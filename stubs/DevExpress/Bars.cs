@@ -18,7 +18,7 @@ namespace DevExpress.XtraBars
     public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
     [Flags] public enum BarCanDockStyle { None = 0, Floating = 1, Left = 2, Top = 4, Right = 8, Bottom = 16, Standalone = 32, All = 63 }
 
-    public class BarShortcut
+    public partial class BarShortcut
     {
         public static readonly BarShortcut Empty = new BarShortcut(Keys.None);
         public BarShortcut(Keys key) { Key = key; }
@@ -28,7 +28,7 @@ namespace DevExpress.XtraBars
         public override string ToString() { return IsExist ? new KeysConverter().ConvertToString(Key) : string.Empty; }
     }
 
-    public class ItemClickEventArgs : EventArgs
+    public partial class ItemClickEventArgs : EventArgs
     {
         public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
         public BarItem Item { get; private set; }
@@ -36,14 +36,14 @@ namespace DevExpress.XtraBars
     }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-    public class ShortcutItemClickEventArgs : ItemClickEventArgs
+    public partial class ShortcutItemClickEventArgs : ItemClickEventArgs
     {
         public ShortcutItemClickEventArgs(BarItem item, BarItemLink link) : base(item, link) { }
         public bool Cancel { get; set; }
     }
     public delegate void ShortcutItemClickEventHandler(object sender, ShortcutItemClickEventArgs e);
 
-    public class HighlightedLinkChangedEventArgs : EventArgs
+    public partial class HighlightedLinkChangedEventArgs : EventArgs
     {
         public HighlightedLinkChangedEventArgs(BarItemLink link, BarItemLink prevLink) { Link = link; PrevLink = prevLink; }
         public BarItemLink Link { get; private set; }
@@ -51,13 +51,13 @@ namespace DevExpress.XtraBars
     }
     public delegate void HighlightedLinkChangedEventHandler(object sender, HighlightedLinkChangedEventArgs e);
 
-    public class CreateCustomizationFormEventArgs : EventArgs
+    public partial class CreateCustomizationFormEventArgs : EventArgs
     {
         public Customization.CustomizationForm CustomizationForm { get; set; }
     }
     public delegate void CreateCustomizationFormEventHandler(object sender, CreateCustomizationFormEventArgs e);
 
-    public class BarAndDockingController : Component
+    public partial class BarAndDockingController : Component
     {
         public BarAndDockingController() { LookAndFeel = new LookAndFeel.UserLookAndFeel(this); }
         public BarAndDockingController(IContainer container) : this() { container.Add(this); }
@@ -65,20 +65,20 @@ namespace DevExpress.XtraBars
         public string PaintStyleName { get; set; }
         public BarManagerProperties PropertiesBar { get; } = new BarManagerProperties();
     }
-    public class BarManagerProperties
+    public partial class BarManagerProperties
     {
         public bool AllowLinkLighting { get; set; } = true;
         public bool LargeIcons { get; set; }
         public bool ScaleIcons { get; set; } = true;
     }
-    public class BarAppearances
+    public partial class BarAppearances
     {
         public AppearanceObject Bar { get; } = new AppearanceObject();
         public AppearanceObject MainMenu { get; } = new AppearanceObject();
     }
 
     /// <summary>Holds the bars and items of a form; each bar is a ToolStrip on Form (or in a standalone dock control).</summary>
-    public class BarManager : Component, ISupportInitialize
+    public partial class BarManager : Component, ISupportInitialize
     {
         Control form;
         Bar mainMenu, statusBar;
@@ -203,7 +203,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class Bars : List<Bar>
+    public partial class Bars : List<Bar>
     {
         readonly BarManager manager;
         internal Bars(BarManager manager) { this.manager = manager; }
@@ -212,7 +212,7 @@ namespace DevExpress.XtraBars
         public new void AddRange(IEnumerable<Bar> bars) { foreach (Bar b in bars) Add(b); }
     }
 
-    public class BarManagerItems : List<BarItem>
+    public partial class BarManagerItems : List<BarItem>
     {
         readonly BarManager manager;
         internal BarManagerItems(BarManager manager) { this.manager = manager; }
@@ -221,9 +221,9 @@ namespace DevExpress.XtraBars
         public new void AddRange(IEnumerable<BarItem> items) { foreach (BarItem i in items) Add(i); }
     }
 
-    public class BarDockControls : List<Control> { }
+    public partial class BarDockControls : List<Control> { }
 
-    public class OptionsBar
+    public partial class OptionsBar
     {
         public bool AllowQuickCustomization { get; set; } = true;
         public bool AllowDelete { get; set; }
@@ -237,7 +237,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A toolbar or menu bar: a ToolStrip docked on the manager's form.</summary>
-    public class Bar : IDisposable
+    public partial class Bar : IDisposable
     {
         BarDockStyle dockStyle = BarDockStyle.Top;
         StandaloneBarDockControl standalone;
@@ -315,17 +315,17 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class LinkPersistInfo
+    public partial class LinkPersistInfo
     {
         public LinkPersistInfo(BarItem item) { Item = item; }
         public LinkPersistInfo(BarItem item, bool beginGroup) : this(item) { BeginGroup = beginGroup; }
         public BarItem Item { get; private set; }
         public bool BeginGroup { get; set; }
     }
-    public class LinksInfo : List<LinkPersistInfo> { }
+    public partial class LinksInfo : List<LinkPersistInfo> { }
 
     /// <summary>The links of a bar, sub-item or popup menu.</summary>
-    public class BarItemLinkCollection : IEnumerable
+    public partial class BarItemLinkCollection : IEnumerable
     {
         readonly object owner;
         readonly List<BarItemLink> links = new List<BarItemLink>();
@@ -383,7 +383,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>One appearance of an item in a bar or menu.</summary>
-    public class BarItemLink
+    public partial class BarItemLink
     {
         internal BarItemLink(BarItem item, BarItemLinkCollection owner) { Item = item; Links = owner; Visible = true; }
         public BarItem Item { get; private set; }
@@ -441,7 +441,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A command: caption, glyph, shortcut, and the ItemClick event.</summary>
-    public class BarItem : Component
+    public partial class BarItem : Component
     {
         string caption = string.Empty;
         bool enabled = true;
@@ -538,7 +538,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarButtonItem : BarItem
+    public partial class BarButtonItem : BarItem
     {
         bool down;
         public BarButtonItem() { }
@@ -583,9 +583,9 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarLargeButtonItem : BarButtonItem { }
+    public partial class BarLargeButtonItem : BarButtonItem { }
 
-    public class BarCheckItem : BarItem
+    public partial class BarCheckItem : BarItem
     {
         bool isChecked;
         public BarCheckItem() { }
@@ -624,13 +624,13 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarStaticItem : BarItem
+    public partial class BarStaticItem : BarItem
     {
         internal override ToolStripItem CreateToolStripItem(BarItemLink link, bool inMenu) { return new ToolStripLabel(link.Caption, link.Glyph); }
     }
 
     /// <summary>A sub-menu: its links show in a drop-down.</summary>
-    public class BarCustomContainerItem : BarItem
+    public partial class BarCustomContainerItem : BarItem
     {
         public BarCustomContainerItem() { ItemLinks = new BarItemLinkCollection(this); }
         public BarItemLinkCollection ItemLinks { get; private set; }
@@ -661,13 +661,13 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarSubItem : BarCustomContainerItem
+    public partial class BarSubItem : BarCustomContainerItem
     {
         public BarSubItem() { }
         public BarSubItem(BarManager manager, string caption) : this() { Caption = caption; if (manager != null) manager.Items.Add(this); }
     }
 
-    public class BarButtonGroup : BarCustomContainerItem
+    public partial class BarButtonGroup : BarCustomContainerItem
     {
         public BarButtonGroup() { }
         public BarButtonGroup(BarManager manager) : this() { if (manager != null) manager.Items.Add(this); }
@@ -675,7 +675,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>An editor in a bar (a hosted BaseEdit made from Edit).</summary>
-    public class BarEditItem : BarItem
+    public partial class BarEditItem : BarItem
     {
         object editValue;
         public BarEditItem() { EditWidth = 100; }
@@ -705,7 +705,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A menu shown at a point; made of item links.</summary>
-    public class PopupMenuBase : Component
+    public partial class PopupMenuBase : Component
     {
         public PopupMenuBase() { ItemLinks = new BarItemLinkCollection(this); }
         public PopupMenuBase(BarManager manager) : this() { Manager = manager; }
@@ -743,7 +743,7 @@ namespace DevExpress.XtraBars
         public void HidePopup() { if (strip != null) { strip.Close(); strip = null; } }
     }
 
-    public class PopupMenu : PopupMenuBase
+    public partial class PopupMenu : PopupMenuBase
     {
         public PopupMenu() { }
         public PopupMenu(BarManager manager) : base(manager) { }
@@ -753,7 +753,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A panel shown as a drop-down at a point.</summary>
-    public class PopupControl : Panel
+    public partial class PopupControl : Panel
     {
         ToolStripDropDown dropDown;
         public BarManager Manager { get; set; }
@@ -773,7 +773,7 @@ namespace DevExpress.XtraBars
         }
         public void HidePopup() { if (dropDown != null) { dropDown.Close(); dropDown = null; } }
     }
-    public class PopupControlContainer : PopupControl, ISupportInitialize
+    public partial class PopupControlContainer : PopupControl, ISupportInitialize
     {
         public bool CloseOnLostFocus { get; set; } = true;
         public void BeginInit() { SuspendLayout(); }
@@ -784,7 +784,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A place on a form where a standalone bar docks.</summary>
-    public class StandaloneBarDockControl : Panel
+    public partial class StandaloneBarDockControl : Panel
     {
         public StandaloneBarDockControl() { Height = 26; }
         public bool AutoSizeInLayoutControl { get; set; }
@@ -794,7 +794,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>Bar customization (the customization form and item designer of the manager).</summary>
-    public class BarCustomizationManager
+    public partial class BarCustomizationManager
     {
         public BarCustomizationManager(BarManager manager) { Manager = manager; }
         public BarManager Manager { get; private set; }
@@ -807,7 +807,7 @@ namespace DevExpress.XtraBars
         public virtual void StartCustomization() { Manager.ShowCustomization(); }
         public virtual void StopCustomization() { Manager.IsCustomizing = false; }
     }
-    public class BarDesignTimeManager
+    public partial class BarDesignTimeManager
     {
         internal BarDesignTimeManager(BarManager designManager) { DesignManager = designManager; }
         public BarManager DesignManager { get; private set; }
@@ -818,7 +818,7 @@ namespace DevExpress.XtraBars.Controls { public class CustomLinksControl : Contr
 namespace DevExpress.XtraBars.Customization { public class CustomizationForm : Form { } }
 namespace DevExpress.XtraBars.Utils
 {
-    public class BarManagerHelpers
+    public partial class BarManagerHelpers
     {
         public BarManagerHelpers(BarManager manager) { Manager = manager; }
         public BarManager Manager { get; private set; }
@@ -829,7 +829,7 @@ namespace DevExpress.XtraBars.Docking { public class DockManager : Component { }
 namespace DevExpress.XtraBars.Ribbon
 {
     /// <summary>A ribbon: here its quick access toolbar, a bar on the control.</summary>
-    public class RibbonControl : Control
+    public partial class RibbonControl : Control
     {
         readonly BarManager manager;
         public RibbonControl()
@@ -847,7 +847,7 @@ namespace DevExpress.XtraBars.Ribbon
         public bool AutoSizeItems { get; set; }
         public int MaxItemId { get { return manager.MaxItemId; } set { manager.MaxItemId = value; } }
     }
-    public class RibbonQuickAccessToolbar : Bar
+    public partial class RibbonQuickAccessToolbar : Bar
     {
         public RibbonQuickAccessToolbar(BarManager manager) : base(manager, "QuickAccess") { }
     }
@@ -856,7 +856,7 @@ namespace DevExpress.XtraBars.Localization
 {
     public enum BarString { None, PopupMenuEditor, MenuAnimationSystem, MenuAnimationNone, MenuAnimationSlide, MenuAnimationFade, MenuAnimationUnfold, MenuAnimationRandom, ResetBar, ResetBarCaption, ResetButton, AddOrRemove, CustomizeButton, CustomizeWindowCaption, MenuCaption, ToolBarMenu, NewToolbarCaption, NewToolbarCustomNameFormat, RenameToolbarCaption, CustomizeCaption, ToolbarNameCaption, None2 }
     /// <summary>Texts of the bars; Active can be replaced by a translated localizer.</summary>
-    public class BarLocalizer
+    public partial class BarLocalizer
     {
         static BarLocalizer active = new BarLocalizer();
         public static BarLocalizer Active { get { return active; } set { active = value ?? new BarLocalizer(); } }

@@ -12,13 +12,13 @@ namespace DevExpress.Data
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
     public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
 
-    public interface IDisplayNameProvider
+    public partial interface IDisplayNameProvider
     {
         string GetDataSourceDisplayName();
         string GetFieldDisplayName(string[] fieldAccessors);
     }
 
-    public class DataColumnInfo
+    public partial class DataColumnInfo
     {
         public DataColumnInfo(PropertyDescriptor descriptor) { PropertyDescriptor = descriptor; }
         public PropertyDescriptor PropertyDescriptor { get; private set; }
@@ -27,14 +27,14 @@ namespace DevExpress.Data
         public bool ReadOnly { get { return PropertyDescriptor.IsReadOnly; } }
     }
 
-    public class DataColumnInfoCollection : List<DataColumnInfo>
+    public partial class DataColumnInfoCollection : List<DataColumnInfo>
     {
         public DataColumnInfo this[string name] { get { return Find(c => c.Name == name); } }
         public int GetColumnIndex(string name) { return FindIndex(c => c.Name == name); }
     }
 
     /// <summary>Rows of a list source with their columns and errors; a view reads data through it.</summary>
-    public class BaseGridController : IDisposable
+    public partial class BaseGridController : IDisposable
     {
         object dataSource;
         string dataMember;
@@ -140,16 +140,16 @@ namespace DevExpress.Data
         public virtual void Dispose() { }
     }
 
-    public class GridDataController : BaseGridController { }
-    public class CurrencyDataController : GridDataController { }
-    public class ServerModeDataController : BaseGridController { }
-    public class AsyncServerModeDataController : ServerModeDataController { }
+    public partial class GridDataController : BaseGridController { }
+    public partial class CurrencyDataController : GridDataController { }
+    public partial class ServerModeDataController : BaseGridController { }
+    public partial class AsyncServerModeDataController : ServerModeDataController { }
 }
 
 namespace DevExpress.Data.Async { public class AsyncRowInfo { } }
 namespace DevExpress.Data.Filtering
 {
-    public class CriteriaOperator
+    public partial class CriteriaOperator
     {
         readonly string text;
         CriteriaOperator(string text) { this.text = text; }

@@ -25,7 +25,7 @@ namespace DevExpress.XtraEditors.Controls
     public enum SearchMode { OnlyInPopup, AutoComplete, AutoFilter, ExactName, FullSearch }
 
     /// <summary>A button shown at the right side of a ButtonEdit.</summary>
-    public class EditorButton
+    public partial class EditorButton
     {
         public EditorButton() : this(ButtonPredefines.Ellipsis) { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; Enabled = true; Visible = true; Width = -1; }
@@ -71,7 +71,7 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
-    public class EditorButtonCollection : CollectionBase
+    public partial class EditorButtonCollection : CollectionBase
     {
         public event CollectionChangeEventHandler CollectionChanged;
         public EditorButton this[int index] { get { return (EditorButton)List[index]; } }
@@ -89,7 +89,7 @@ namespace DevExpress.XtraEditors.Controls
         void Changed() { if (CollectionChanged != null) CollectionChanged(this, new CollectionChangeEventArgs(CollectionChangeAction.Refresh, null)); }
     }
 
-    public class ChangingEventArgs : CancelEventArgs
+    public partial class ChangingEventArgs : CancelEventArgs
     {
         public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
         public ChangingEventArgs(object oldValue, object newValue, bool cancel) : this(oldValue, newValue) { Cancel = cancel; }
@@ -98,14 +98,14 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
 
-    public class ButtonPressedEventArgs : EventArgs
+    public partial class ButtonPressedEventArgs : EventArgs
     {
         public ButtonPressedEventArgs(EditorButton button) { Button = button; }
         public EditorButton Button { get; private set; }
     }
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 
-    public class ConvertEditValueEventArgs : EventArgs
+    public partial class ConvertEditValueEventArgs : EventArgs
     {
         public ConvertEditValueEventArgs(object value) { Value = value; }
         public object Value { get; set; }
@@ -113,7 +113,7 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void ConvertEditValueEventHandler(object sender, ConvertEditValueEventArgs e);
 
-    public class CustomDisplayTextEventArgs : EventArgs
+    public partial class CustomDisplayTextEventArgs : EventArgs
     {
         public CustomDisplayTextEventArgs(object value, string displayText) { Value = value; DisplayText = displayText; }
         public object Value { get; private set; }
@@ -121,7 +121,7 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void CustomDisplayTextEventHandler(object sender, CustomDisplayTextEventArgs e);
 
-    public class InvalidValueExceptionEventArgs : EventArgs
+    public partial class InvalidValueExceptionEventArgs : EventArgs
     {
         public InvalidValueExceptionEventArgs(string errorText, Exception exception, object value) { ErrorText = errorText; Exception = exception; Value = value; ExceptionMode = ExceptionMode.DisplayError; }
         public string ErrorText { get; set; }
@@ -133,14 +133,14 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void InvalidValueExceptionEventHandler(object sender, InvalidValueExceptionEventArgs e);
 
-    public class SpinEventArgs : HandledEventArgs
+    public partial class SpinEventArgs : HandledEventArgs
     {
         public SpinEventArgs(bool isSpinUp) { IsSpinUp = isSpinUp; }
         public bool IsSpinUp { get; set; }
     }
     public delegate void SpinEventHandler(object sender, SpinEventArgs e);
 
-    public class OpenLinkEventArgs : EventArgs
+    public partial class OpenLinkEventArgs : EventArgs
     {
         public OpenLinkEventArgs(object editValue) { EditValue = editValue; }
         public object EditValue { get; set; }
@@ -148,7 +148,7 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void OpenLinkEventHandler(object sender, OpenLinkEventArgs e);
 
-    public class ItemCheckEventArgs : EventArgs
+    public partial class ItemCheckEventArgs : EventArgs
     {
         public ItemCheckEventArgs(int index, CheckState state) { Index = index; State = state; }
         public int Index { get; private set; }
@@ -156,7 +156,7 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void ItemCheckEventHandler(object sender, ItemCheckEventArgs e);
 
-    public class GetItemEnabledEventArgs : EventArgs
+    public partial class GetItemEnabledEventArgs : EventArgs
     {
         public GetItemEnabledEventArgs(int index) { Index = index; Enabled = true; }
         public int Index { get; private set; }
@@ -164,7 +164,7 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void GetItemEnabledEventHandler(object sender, GetItemEnabledEventArgs e);
 
-    public class ClosedEventArgs : EventArgs
+    public partial class ClosedEventArgs : EventArgs
     {
         public ClosedEventArgs(PopupCloseMode closeMode) { CloseMode = closeMode; }
         public PopupCloseMode CloseMode { get; private set; }
@@ -172,7 +172,7 @@ namespace DevExpress.XtraEditors.Controls
     public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
     public enum PopupCloseMode { Normal, Cancel, Immediate, ButtonClick, CloseUpKey }
 
-    public class CloseUpEventArgs : EventArgs
+    public partial class CloseUpEventArgs : EventArgs
     {
         public CloseUpEventArgs(object value) { Value = value; AcceptValue = true; }
         public object Value { get; set; }
@@ -180,14 +180,14 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
 
-    public class QueryResultValueEventArgs : EventArgs
+    public partial class QueryResultValueEventArgs : EventArgs
     {
         public object Value { get; set; }
     }
     public delegate void QueryResultValueEventHandler(object sender, QueryResultValueEventArgs e);
 
     /// <summary>An entry of a RadioGroup.</summary>
-    public class RadioGroupItem
+    public partial class RadioGroupItem
     {
         public RadioGroupItem() { Enabled = true; }
         public RadioGroupItem(object value, string description) : this() { Value = value; Description = description; }
@@ -198,7 +198,7 @@ namespace DevExpress.XtraEditors.Controls
         public override string ToString() { return Description; }
     }
 
-    public class RadioGroupItemCollection : System.Collections.ObjectModel.Collection<RadioGroupItem>
+    public partial class RadioGroupItemCollection : System.Collections.ObjectModel.Collection<RadioGroupItem>
     {
         public event EventHandler CollectionChanged;
         public void AddRange(RadioGroupItem[] items) { foreach (RadioGroupItem i in items) Add(i); }
@@ -209,7 +209,7 @@ namespace DevExpress.XtraEditors.Controls
         void Changed() { if (CollectionChanged != null) CollectionChanged(this, EventArgs.Empty); }
     }
 
-    public class ImageComboBoxItem
+    public partial class ImageComboBoxItem
     {
         public ImageComboBoxItem() { ImageIndex = -1; }
         public ImageComboBoxItem(string description, object value) : this() { Description = description; Value = value; }
@@ -221,7 +221,7 @@ namespace DevExpress.XtraEditors.Controls
     }
 
     /// <summary>Items of a combo box editor; changes reach the editor's list.</summary>
-    public class ComboBoxItemCollection : CollectionBase
+    public partial class ComboBoxItemCollection : CollectionBase
     {
         public event CollectionChangeEventHandler CollectionChanged;
         public object this[int index] { get { return List[index]; } set { List[index] = value; } }
@@ -241,14 +241,14 @@ namespace DevExpress.XtraEditors.Controls
         void Changed() { if (CollectionChanged != null) CollectionChanged(this, new CollectionChangeEventArgs(CollectionChangeAction.Refresh, null)); }
     }
 
-    public class ImageComboBoxItemCollection : ComboBoxItemCollection
+    public partial class ImageComboBoxItemCollection : ComboBoxItemCollection
     {
         public new ImageComboBoxItem this[int index] { get { return (ImageComboBoxItem)base[index]; } }
         public ImageComboBoxItem GetItem(object value) { foreach (ImageComboBoxItem i in List) if (Equals(i.Value, value)) return i; return null; }
     }
 
     /// <summary>A column shown in the drop-down of a LookUpEdit.</summary>
-    public class LookUpColumnInfo
+    public partial class LookUpColumnInfo
     {
         public LookUpColumnInfo() { Visible = true; }
         public LookUpColumnInfo(string fieldName) : this() { FieldName = fieldName; }
@@ -266,7 +266,7 @@ namespace DevExpress.XtraEditors.Controls
         public string FormatString { get; set; }
     }
 
-    public class LookUpColumnInfoCollection : System.Collections.ObjectModel.Collection<LookUpColumnInfo>
+    public partial class LookUpColumnInfoCollection : System.Collections.ObjectModel.Collection<LookUpColumnInfo>
     {
         public void AddRange(LookUpColumnInfo[] columns) { foreach (LookUpColumnInfo c in columns) Add(c); }
         public LookUpColumnInfo this[string fieldName] { get { foreach (LookUpColumnInfo c in this) if (c.FieldName == fieldName) return c; return null; } }
@@ -274,7 +274,7 @@ namespace DevExpress.XtraEditors.Controls
     }
 
     /// <summary>Localizer of the editors' texts; a subclass replaces the strings.</summary>
-    public class Localizer
+    public partial class Localizer
     {
         static Localizer active = new Localizer();
         public static Localizer Active { get { return active; } set { active = value ?? new Localizer(); } }
@@ -303,7 +303,7 @@ namespace DevExpress.XtraEditors.Mask
     public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
     public enum AutoCompleteType { Default, None, Strong, Optimistic }
 
-    public class MaskProperties
+    public partial class MaskProperties
     {
         public MaskType MaskType { get; set; }
         public string EditMask { get; set; }

@@ -12,21 +12,21 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
 {
-    public class XtraForm : Form
+    public partial class XtraForm : Form
     {
         public XtraForm() { LookAndFeel = new UserLookAndFeel(this); Appearance = new AppearanceObject(); }
         public UserLookAndFeel LookAndFeel { get; private set; }
         public AppearanceObject Appearance { get; private set; }
     }
 
-    public class XtraUserControl : UserControl
+    public partial class XtraUserControl : UserControl
     {
         public XtraUserControl() { LookAndFeel = new UserLookAndFeel(this); Appearance = new AppearanceObject(); }
         public UserLookAndFeel LookAndFeel { get; private set; }
         public AppearanceObject Appearance { get; private set; }
     }
 
-    public class XtraScrollableControl : ScrollableControl
+    public partial class XtraScrollableControl : ScrollableControl
     {
         public XtraScrollableControl() { LookAndFeel = new UserLookAndFeel(this); Appearance = new AppearanceObject(); }
         public UserLookAndFeel LookAndFeel { get; private set; }
@@ -34,7 +34,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A panel with a DevExpress border style and appearance.</summary>
-    public class PanelControl : Panel, ISupportInitialize
+    public partial class PanelControl : Panel, ISupportInitialize
     {
         BorderStyles borderStyle;
         public PanelControl()
@@ -67,10 +67,10 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class XtraPanel : Panel { }
+    public partial class XtraPanel : Panel { }
 
     /// <summary>A panel with a caption.</summary>
-    public class GroupControl : GroupBox
+    public partial class GroupControl : GroupBox
     {
         public GroupControl() { LookAndFeel = new UserLookAndFeel(this); Appearance = new AppearanceObject(); AppearanceCaption = new AppearanceObject(); ShowCaption = true; }
         public UserLookAndFeel LookAndFeel { get; private set; }
@@ -81,7 +81,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A label whose Appearance sets its font and colours.</summary>
-    public class LabelControl : Label
+    public partial class LabelControl : Label
     {
         LabelAutoSizeMode autoSizeMode;
         public LabelControl()
@@ -136,7 +136,7 @@ namespace DevExpress.XtraEditors
     public enum LabelLineOrientation { Default, Horizontal, Vertical }
 
     /// <summary>A push button with an image and DevExpress appearance.</summary>
-    public class SimpleButton : Button
+    public partial class SimpleButton : Button
     {
         ImageLocation imageLocation;
         public SimpleButton()
@@ -177,7 +177,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class DropDownButton : SimpleButton
+    public partial class DropDownButton : SimpleButton
     {
         public object DropDownControl { get; set; }
         public object MenuManager { get; set; }
@@ -193,7 +193,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A list box with the DevExpress names for hot tracking.</summary>
-    public class ListBoxControl : ListBox
+    public partial class ListBoxControl : ListBox
     {
         public ListBoxControl() { LookAndFeel = new UserLookAndFeel(this); Appearance = new AppearanceObject(); IntegralHeight = false; }
         public UserLookAndFeel LookAndFeel { get; private set; }
@@ -215,7 +215,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A checked list box; SetItemChecked also works on a bound list.</summary>
-    public class CheckedListBoxControl : CheckedListBox
+    public partial class CheckedListBoxControl : CheckedListBox
     {
         public CheckedListBoxControl() { LookAndFeel = new UserLookAndFeel(this); Appearance = new AppearanceObject(); IntegralHeight = false; CheckOnClick = true; }
         public UserLookAndFeel LookAndFeel { get; private set; }
@@ -230,7 +230,7 @@ namespace DevExpress.XtraEditors
         public void UnCheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, false); }
     }
 
-    public class SplitterControl : Splitter
+    public partial class SplitterControl : Splitter
     {
         public SplitterControl() { LookAndFeel = new UserLookAndFeel(this); }
         public UserLookAndFeel LookAndFeel { get; private set; }
@@ -239,14 +239,14 @@ namespace DevExpress.XtraEditors
     public enum SplitFixedPanel { None, Panel1, Panel2 }
     public enum SplitPanelVisibility { Both, Panel1, Panel2 }
 
-    public class SplitGroupPanel : Panel
+    public partial class SplitGroupPanel : Panel
     {
         public bool ShowCaption { get; set; }
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
     }
 
     /// <summary>Two panels split by a bar; Horizontal puts them side by side.</summary>
-    public class SplitContainerControl : Control
+    public partial class SplitContainerControl : Control
     {
         readonly SplitContainer split = new SplitContainer { Dock = DockStyle.Fill };
         readonly SplitGroupPanel panel1 = new SplitGroupPanel { Dock = DockStyle.Fill };
@@ -291,7 +291,7 @@ namespace DevExpress.XtraEditors
     public enum SplitCollapsePanel { None, Panel1, Panel2 }
 
     /// <summary>A message box: the WinForms one.</summary>
-    public static class XtraMessageBox
+    public static partial class XtraMessageBox
     {
         public static DialogResult Show(string text) { return MessageBox.Show(text); }
         public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
@@ -310,7 +310,7 @@ namespace DevExpress.XtraEditors.Registrator
 {
     using DevExpress.XtraEditors.Repository;
 
-    public class EditorClassInfo
+    public partial class EditorClassInfo
     {
         public EditorClassInfo(string name, Type editorType, Type propertiesType, Type viewInfoType, object painter, bool designTimeVisible)
         { Name = name; EditorType = editorType; PropertiesType = propertiesType; ViewInfoType = viewInfoType; Painter = painter; DesignTimeVisible = designTimeVisible; }
@@ -326,7 +326,7 @@ namespace DevExpress.XtraEditors.Registrator
         public Type AccessibleType { get; private set; }
     }
 
-    public class EditorClassInfoCollection : CollectionBase
+    public partial class EditorClassInfoCollection : CollectionBase
     {
         public EditorClassInfo this[int index] { get { return (EditorClassInfo)List[index]; } }
         public EditorClassInfo this[string name] { get { foreach (EditorClassInfo e in List) if (e.Name == name) return e; return null; } }
@@ -340,7 +340,7 @@ namespace DevExpress.XtraEditors.Registrator
     }
 
     /// <summary>The editors known by name; RepositoryItem.CreateEditor looks them up here.</summary>
-    public class EditorRegistrationInfo
+    public partial class EditorRegistrationInfo
     {
         static EditorRegistrationInfo defaultInfo;
         public static EditorRegistrationInfo Default
@@ -380,7 +380,7 @@ namespace DevExpress.XtraEditors.Registrator
     }
 
     [AttributeUsage(AttributeTargets.Class)]
-    public class UserRepositoryItemAttribute : Attribute
+    public partial class UserRepositoryItemAttribute : Attribute
     {
         public UserRepositoryItemAttribute(string registerMethodName) { RegisterMethodName = registerMethodName; }
         public string RegisterMethodName { get; private set; }
@@ -389,26 +389,26 @@ namespace DevExpress.XtraEditors.Registrator
 
 namespace DevExpress.XtraEditors.ViewInfo
 {
-    public class BaseEditViewInfo { }
-    public class TextEditViewInfo : BaseEditViewInfo { }
-    public class ButtonEditViewInfo : TextEditViewInfo { }
-    public class PopupBaseEditViewInfo : ButtonEditViewInfo { }
+    public partial class BaseEditViewInfo { }
+    public partial class TextEditViewInfo : BaseEditViewInfo { }
+    public partial class ButtonEditViewInfo : TextEditViewInfo { }
+    public partial class PopupBaseEditViewInfo : ButtonEditViewInfo { }
 }
 
 namespace DevExpress.XtraEditors.Drawing
 {
     using DevExpress.Utils.Drawing;
-    public class BaseEditPainter { }
-    public class TextEditPainter : BaseEditPainter { }
-    public class ButtonEditPainter : TextEditPainter { }
-    public class EditorButtonObjectInfoArgs : ObjectInfoArgs
+    public partial class BaseEditPainter { }
+    public partial class TextEditPainter : BaseEditPainter { }
+    public partial class ButtonEditPainter : TextEditPainter { }
+    public partial class EditorButtonObjectInfoArgs : ObjectInfoArgs
     {
         public EditorButtonObjectInfoArgs(GraphicsCache cache, Controls.EditorButton button, Utils.AppearanceObject backStyle) { Cache = cache; Button = button; }
         public Controls.EditorButton Button { get; set; }
     }
 
     /// <summary>Draws an editor button: the push button with the button's glyph or text.</summary>
-    public class EditorButtonPainter : ObjectPainter
+    public partial class EditorButtonPainter : ObjectPainter
     {
         public override void DrawObject(ObjectInfoArgs e)
         {
@@ -422,7 +422,7 @@ namespace DevExpress.XtraEditors.Drawing
         }
     }
 
-    public static class EditorButtonHelper
+    public static partial class EditorButtonHelper
     {
         public static EditorButtonPainter GetPainter(Controls.BorderStyles style, LookAndFeel.UserLookAndFeel lookAndFeel) { return new EditorButtonPainter(); }
     }
@@ -430,11 +430,11 @@ namespace DevExpress.XtraEditors.Drawing
 
 namespace DevExpress.XtraEditors.Popup
 {
-    public class PopupBaseForm : Form { }
+    public partial class PopupBaseForm : Form { }
 }
 
 namespace DevExpress.Accessibility
 {
-    public class BaseAccessible { }
-    public class ButtonEditAccessible : BaseAccessible { }
+    public partial class BaseAccessible { }
+    public partial class ButtonEditAccessible : BaseAccessible { }
 }

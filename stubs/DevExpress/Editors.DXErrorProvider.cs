@@ -10,7 +10,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 {
     public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
 
-    public class ErrorInfo
+    public partial class ErrorInfo
     {
         public ErrorInfo() { ErrorText = string.Empty; }
         public ErrorInfo(string errorText, ErrorType errorType) { ErrorText = errorText ?? string.Empty; ErrorType = errorType; }
@@ -18,13 +18,13 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public ErrorType ErrorType { get; set; }
     }
 
-    public interface IDXDataErrorInfo
+    public partial interface IDXDataErrorInfo
     {
         void GetPropertyError(string propertyName, ErrorInfo info);
         void GetError(ErrorInfo info);
     }
 
-    public class GetErrorIconEventArgs : EventArgs
+    public partial class GetErrorIconEventArgs : EventArgs
     {
         public GetErrorIconEventArgs(ErrorType errorType) { ErrorType = errorType; }
         public ErrorType ErrorType { get; private set; }
@@ -32,7 +32,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     }
     public delegate void GetErrorIconEventHandler(GetErrorIconEventArgs e);
 
-    public class ControlErrorInfo
+    public partial class ControlErrorInfo
     {
         public ControlErrorInfo(Control control, string errorText, ErrorType errorType) { Control = control; ErrorText = errorText; ErrorType = errorType; }
         public Control Control { get; private set; }
@@ -41,7 +41,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     }
 
     /// <summary>Checks the bound objects of the container's controls and marks the erroneous ones.</summary>
-    public class DXErrorProvider : Component
+    public partial class DXErrorProvider : Component
     {
         readonly Dictionary<ErrorType, ErrorProvider> providers = new Dictionary<ErrorType, ErrorProvider>();
         readonly Dictionary<Control, ErrorInfo> errors = new Dictionary<Control, ErrorInfo>();

@@ -14,7 +14,7 @@ using DevExpress.XtraEditors.Registrator;
 namespace DevExpress.XtraEditors.Repository
 {
     /// <summary>Editor settings; holds the editor events so an editor made from it raises them too.</summary>
-    public class RepositoryItem : Component, ISupportInitialize
+    public partial class RepositoryItem : Component, ISupportInitialize
     {
         static readonly object editValueChanged = new object(), editValueChanging = new object(), parseEditValue = new object(),
             formatEditValue = new object(), customDisplayText = new object(), click = new object(), doubleClick = new object(),
@@ -172,7 +172,7 @@ namespace DevExpress.XtraEditors.Repository
         public virtual bool IsNeededKey(Keys keyData) { return false; }
     }
 
-    public class RepositoryItemTextEdit : RepositoryItem
+    public partial class RepositoryItemTextEdit : RepositoryItem
     {
         int maxLength;
         char passwordChar;
@@ -208,7 +208,7 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
+    public partial class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
         public RepositoryItemMemoEdit() { WordWrap = true; AcceptsReturn = true; }
         public override string EditorTypeName { get { return "MemoEdit"; } }
@@ -218,7 +218,7 @@ namespace DevExpress.XtraEditors.Repository
         public ScrollBars ScrollBars { get; set; }
     }
 
-    public class RepositoryItemButtonEdit : RepositoryItemTextEdit
+    public partial class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         static readonly object buttonClick = new object(), buttonPressed = new object();
         TextEditStyles textEditStyle;
@@ -248,7 +248,7 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemPopupBase : RepositoryItemButtonEdit
+    public partial class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         static readonly object queryPopUp = new object(), popup = new object(), closed = new object(), closeUp = new object(), queryCloseUp = new object();
         public RepositoryItemPopupBase() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo)); ShowDropDown = ShowDropDown.SingleClick; }
@@ -267,7 +267,7 @@ namespace DevExpress.XtraEditors.Repository
         internal static object KeyCloseUp { get { return closeUp; } }
     }
 
-    public class RepositoryItemComboBox : RepositoryItemPopupBase
+    public partial class RepositoryItemComboBox : RepositoryItemPopupBase
     {
         public RepositoryItemComboBox() { Items = new ComboBoxItemCollection(); Items.CollectionChanged += delegate { OnPropertiesChanged(); }; }
         public override string EditorTypeName { get { return "ComboBoxEdit"; } }
@@ -282,7 +282,7 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemImageComboBox : RepositoryItemComboBox
+    public partial class RepositoryItemImageComboBox : RepositoryItemComboBox
     {
         public RepositoryItemImageComboBox() { }
         public override string EditorTypeName { get { return "ImageComboBoxEdit"; } }
@@ -296,9 +296,9 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemMRUEdit : RepositoryItemComboBox { }
+    public partial class RepositoryItemMRUEdit : RepositoryItemComboBox { }
 
-    public class RepositoryItemCheckEdit : RepositoryItem
+    public partial class RepositoryItemCheckEdit : RepositoryItem
     {
         string caption;
         public RepositoryItemCheckEdit() { ValueChecked = true; ValueUnchecked = false; caption = "Check"; }
@@ -345,7 +345,7 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
+    public partial class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
         static readonly object spin = new object();
         public RepositoryItemSpinEdit()
@@ -375,19 +375,19 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
+    public partial class RepositoryItemTimeEdit : RepositoryItemButtonEdit
     {
         public override string EditorTypeName { get { return "TimeEdit"; } }
         public string EditMask { get { return Mask.EditMask; } set { Mask.EditMask = value; } }
     }
 
-    public class RepositoryItemCalcEdit : RepositoryItemPopupBase
+    public partial class RepositoryItemCalcEdit : RepositoryItemPopupBase
     {
         public override string EditorTypeName { get { return "CalcEdit"; } }
         public bool ShowCloseButton { get; set; }
     }
 
-    public class RepositoryItemDateEdit : RepositoryItemPopupBase
+    public partial class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
         public RepositoryItemDateEdit() { MinValue = DateTime.MinValue; MaxValue = DateTime.MaxValue; NullDate = DateTime.MinValue; }
         public override string EditorTypeName { get { return "DateEdit"; } }
@@ -410,7 +410,7 @@ namespace DevExpress.XtraEditors.Repository
     }
     [Flags] public enum VistaCalendarViewStyle { Default = 0, MonthView = 1, YearView = 2, YearsGroupView = 4, CenturyView = 8 }
 
-    public class RepositoryItemLookUpEditBase : RepositoryItemPopupBase
+    public partial class RepositoryItemLookUpEditBase : RepositoryItemPopupBase
     {
         object dataSource;
         public object DataSource { get { return dataSource; } set { dataSource = value; OnPropertiesChanged(); } }
@@ -466,7 +466,7 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
+    public partial class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
     {
         public override string EditorTypeName { get { return "LookUpEdit"; } }
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
@@ -483,12 +483,12 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEditBase
+    public partial class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEditBase
     {
         public override string EditorTypeName { get { return "GridLookUpEdit"; } }
     }
 
-    public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
+    public partial class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
     {
         PopupContainerControl popupControl;
         static readonly object queryResultValue = new object(), queryDisplayText = new object();
@@ -510,7 +510,7 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class QueryDisplayTextEventArgs : EventArgs
+    public partial class QueryDisplayTextEventArgs : EventArgs
     {
         public QueryDisplayTextEventArgs(object editValue, string displayText) { EditValue = editValue; DisplayText = displayText; }
         public object EditValue { get; private set; }
@@ -518,7 +518,7 @@ namespace DevExpress.XtraEditors.Repository
     }
     public delegate void QueryDisplayTextEventHandler(object sender, QueryDisplayTextEventArgs e);
 
-    public class RepositoryItemMemoExEdit : RepositoryItemPopupBase
+    public partial class RepositoryItemMemoExEdit : RepositoryItemPopupBase
     {
         public override string EditorTypeName { get { return "MemoExEdit"; } }
         public bool ShowIcon { get; set; }
@@ -526,14 +526,14 @@ namespace DevExpress.XtraEditors.Repository
         public ScrollBars ScrollBars { get; set; }
     }
 
-    public class RepositoryItemColorEdit : RepositoryItemPopupBase
+    public partial class RepositoryItemColorEdit : RepositoryItemPopupBase
     {
         public override string EditorTypeName { get { return "ColorEdit"; } }
         public bool StoreColorAsInteger { get; set; }
         public HorzAlignment ColorAlignment { get; set; }
     }
 
-    public class RepositoryItemPictureEdit : RepositoryItem
+    public partial class RepositoryItemPictureEdit : RepositoryItem
     {
         public override string EditorTypeName { get { return "PictureEdit"; } }
         public PictureSizeMode SizeMode { get; set; }
@@ -546,7 +546,7 @@ namespace DevExpress.XtraEditors.Repository
         public override string GetDisplayText(FormatInfo format, object editValue) { return string.Empty; }
     }
 
-    public class RepositoryItemProgressBar : RepositoryItem
+    public partial class RepositoryItemProgressBar : RepositoryItem
     {
         public RepositoryItemProgressBar() { Maximum = 100; Step = 10; }
         public override string EditorTypeName { get { return "ProgressBarControl"; } }
@@ -566,7 +566,7 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemRadioGroup : RepositoryItem
+    public partial class RepositoryItemRadioGroup : RepositoryItem
     {
         public RepositoryItemRadioGroup() { Items = new RadioGroupItemCollection(); Items.CollectionChanged += delegate { OnPropertiesChanged(); }; }
         public override string EditorTypeName { get { return "RadioGroup"; } }
@@ -579,7 +579,7 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemRichTextEdit : RepositoryItem
+    public partial class RepositoryItemRichTextEdit : RepositoryItem
     {
         public override string EditorTypeName { get { return "RichTextEdit"; } }
         public DevExpress.XtraRichEdit.DocumentFormat DocumentFormat { get; set; }
@@ -588,7 +588,7 @@ namespace DevExpress.XtraEditors.Repository
         public int VerticalIndent { get; set; }
     }
 
-    public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
+    public partial class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
     {
         public override string EditorTypeName { get { return "HyperLinkEdit"; } }
         public string Caption { get; set; }
@@ -596,7 +596,7 @@ namespace DevExpress.XtraEditors.Repository
     }
 
     /// <summary>The repository items a grid or tree list holds for its columns.</summary>
-    public class RepositoryItemCollection : CollectionBase
+    public partial class RepositoryItemCollection : CollectionBase
     {
         public RepositoryItem this[int index] { get { return (RepositoryItem)List[index]; } }
         public RepositoryItem this[string name] { get { foreach (RepositoryItem r in List) if (r.Name == name) return r; return null; } }
@@ -614,7 +614,7 @@ namespace DevExpress.XtraEditors.Repository
         public int IndexOf(RepositoryItem item) { return List.IndexOf(item); }
     }
 
-    public class PersistentRepository : Component
+    public partial class PersistentRepository : Component
     {
         public PersistentRepository() { Items = new RepositoryItemCollection(); }
         public PersistentRepository(IContainer container) : this() { container.Add(this); }

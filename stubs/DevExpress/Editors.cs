@@ -21,7 +21,7 @@ namespace DevExpress.XtraEditors
     public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
 
     /// <summary>Base of the DevExpress-style controls: tool tips and look and feel.</summary>
-    public class BaseControl : Control
+    public partial class BaseControl : Control
     {
         ToolTipController toolTipController;
         string toolTip;
@@ -47,7 +47,7 @@ namespace DevExpress.XtraEditors
     /// An editor: a native control inside, EditValue outside. The native control's changes set
     /// EditValue through OnInnerValueChanged; EditValue changes refresh the native control.
     /// </summary>
-    public class BaseEdit : BaseControl
+    public partial class BaseEdit : BaseControl
     {
         static readonly object editValueChangedKey = new object(), editValueChangingKey = new object(), invalidValueKey = new object();
         RepositoryItem properties;
@@ -247,13 +247,13 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class TextBoxMaskBox : TextBox
+    public partial class TextBoxMaskBox : TextBox
     {
         public object EditValue { get { return Text; } set { Text = Convert.ToString(value); } }
     }
 
     /// <summary>A text box editor; a numeric or date mask makes EditValue a number or a date.</summary>
-    public class TextEdit : BaseEdit
+    public partial class TextEdit : BaseEdit
     {
         TextBoxMaskBox box;
         public TextEdit() { }
@@ -339,7 +339,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A multi-line text editor.</summary>
-    public class MemoEdit : TextEdit
+    public partial class MemoEdit : TextEdit
     {
         public MemoEdit() { MaskBox.Multiline = true; MaskBox.AcceptsReturn = true; MaskBox.ScrollBars = ScrollBars.Vertical; }
         protected override Size DefaultSize { get { return new Size(100, 96); } }
@@ -362,7 +362,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A text editor with buttons at its side (Properties.Buttons).</summary>
-    public class ButtonEdit : TextEdit
+    public partial class ButtonEdit : TextEdit
     {
         readonly FlowLayoutPanel buttonPanel;
         public ButtonEdit()
@@ -440,7 +440,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>One editor button, drawn with ControlPaint (combo arrow, spin arrows, or its text / glyph).</summary>
-    class EditorButtonControl : Control
+    partial class EditorButtonControl : Control
     {
         readonly EditorButton button;
         bool pressed;
@@ -466,7 +466,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A button editor that opens a drop-down window under itself.</summary>
-    public class PopupBaseEdit : ButtonEdit
+    public partial class PopupBaseEdit : ButtonEdit
     {
         ToolStripDropDown dropDown;
         public PopupBaseEdit() { }
@@ -565,7 +565,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A drop-down list of Properties.Items; the chosen item is the EditValue.</summary>
-    public class ComboBoxEdit : PopupBaseEdit
+    public partial class ComboBoxEdit : PopupBaseEdit
     {
         ListBox list;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemComboBox(); }
@@ -603,7 +603,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class ImageComboBoxEdit : ComboBoxEdit
+    public partial class ImageComboBoxEdit : ComboBoxEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemImageComboBox(); }
         public new RepositoryItemImageComboBox Properties { get { return (RepositoryItemImageComboBox)base.Properties; } }
@@ -616,7 +616,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Chooses a row of Properties.DataSource; EditValue is its ValueMember.</summary>
-    public class LookUpEditBase : PopupBaseEdit
+    public partial class LookUpEditBase : PopupBaseEdit
     {
         ListBox list;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemLookUpEdit(); }
@@ -647,7 +647,7 @@ namespace DevExpress.XtraEditors
             object key = Properties.GetKeyValueByDisplayText(text);
             return key ?? (text.Length == 0 ? null : EditValue);
         }
-        class LookupRow
+        partial class LookupRow
         {
             public LookupRow(object row, string text) { Row = row; Text = text; }
             public object Row; public string Text;
@@ -655,13 +655,13 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class LookUpEdit : LookUpEditBase
+    public partial class LookUpEdit : LookUpEditBase
     {
         public new RepositoryItemLookUpEdit Properties { get { return (RepositoryItemLookUpEdit)base.Properties; } }
         public override string EditorTypeName { get { return "LookUpEdit"; } }
     }
 
-    public class GridLookUpEdit : LookUpEditBase
+    public partial class GridLookUpEdit : LookUpEditBase
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemGridLookUpEdit(); }
         public new RepositoryItemGridLookUpEdit Properties { get { return (RepositoryItemGridLookUpEdit)base.Properties; } }
@@ -669,7 +669,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A date editor; the drop-down is a month calendar.</summary>
-    public class DateEdit : PopupBaseEdit
+    public partial class DateEdit : PopupBaseEdit
     {
         MonthCalendar calendar;
         public DateEdit() { Properties.Mask.MaskType = MaskType.DateTime; }
@@ -708,12 +708,12 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A numeric editor with spin buttons; EditValue is a decimal.</summary>
-    public class BaseSpinEdit : ButtonEdit
+    public partial class BaseSpinEdit : ButtonEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemSpinEdit(); }
     }
 
-    public class SpinEdit : BaseSpinEdit
+    public partial class SpinEdit : BaseSpinEdit
     {
         public SpinEdit() { Properties.Mask.MaskType = MaskType.Numeric; base.EditValue = 0m; RefreshInner(); }
         public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
@@ -760,7 +760,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A time editor; EditValue is a DateTime whose time part is edited.</summary>
-    public class TimeEdit : BaseSpinEdit
+    public partial class TimeEdit : BaseSpinEdit
     {
         public TimeEdit() { Properties.Mask.MaskType = MaskType.DateTime; Properties.Mask.EditMask = "T"; }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTimeEdit(); }
@@ -770,7 +770,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A numeric editor whose drop-down is a calculator line.</summary>
-    public class CalcEdit : PopupBaseEdit
+    public partial class CalcEdit : PopupBaseEdit
     {
         public event EventHandler ValueChanged;
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); if (ValueChanged != null) ValueChanged(this, EventArgs.Empty); }
@@ -782,7 +782,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A drop-down that shows Properties.PopupControl.</summary>
-    public class PopupContainerEdit : PopupBaseEdit
+    public partial class PopupContainerEdit : PopupBaseEdit
     {
         protected override void OnButtonPressed(ButtonPressedEventArgs e)
         {
@@ -821,20 +821,20 @@ namespace DevExpress.XtraEditors
         protected override object ParseText(string text) { return EditValue; }
     }
 
-    public class PopupContainerControl : PanelControl
+    public partial class PopupContainerControl : PanelControl
     {
         public PopupContainerEdit OwnerEdit { get; internal set; }
         public PopupContainerControl() { Visible = false; }
     }
 
-    public class MemoExEdit : PopupBaseEdit
+    public partial class MemoExEdit : PopupBaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMemoExEdit(); }
         public override string EditorTypeName { get { return "MemoExEdit"; } }
     }
 
     /// <summary>A colour editor; the button opens the colour dialog.</summary>
-    public class ColorEdit : PopupBaseEdit
+    public partial class ColorEdit : PopupBaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemColorEdit(); }
         public new RepositoryItemColorEdit Properties { get { return (RepositoryItemColorEdit)base.Properties; } }
@@ -854,7 +854,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A check box editor; EditValue is ValueChecked or ValueUnchecked.</summary>
-    public class CheckEdit : BaseEdit
+    public partial class CheckEdit : BaseEdit
     {
         CheckBox box;
         public CheckEdit() { base.EditValue = Properties.ValueUnchecked; RefreshInner(); }
@@ -917,7 +917,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Shows an image; EditValue is the Image or its bytes.</summary>
-    public class PictureEdit : BaseEdit
+    public partial class PictureEdit : BaseEdit
     {
         PictureBox box;
         protected override Control CreateInnerControl() { box = new PictureBox { SizeMode = PictureBoxSizeMode.Zoom }; return box; }
@@ -955,7 +955,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Option buttons of Properties.Items; EditValue is the chosen item's Value.</summary>
-    public class RadioGroup : BaseEdit
+    public partial class RadioGroup : BaseEdit
     {
         TableLayoutPanel panel;
         protected override Control CreateInnerControl() { panel = new TableLayoutPanel(); return panel; }
@@ -995,7 +995,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A progress bar; EditValue / Position is the progress.</summary>
-    public class ProgressBarControl : BaseEdit
+    public partial class ProgressBarControl : BaseEdit
     {
         ProgressBar bar;
         protected override Control CreateInnerControl() { bar = new ProgressBar(); return bar; }
@@ -1013,10 +1013,10 @@ namespace DevExpress.XtraEditors
         protected override Size DefaultSize { get { return new Size(100, 18); } }
     }
 
-    public class MarqueeProgressBarControl : ProgressBarControl { }
+    public partial class MarqueeProgressBarControl : ProgressBarControl { }
 
     /// <summary>A rich text editor (RTF kept, HTML shown as text).</summary>
-    public class RichTextEdit : BaseEdit
+    public partial class RichTextEdit : BaseEdit
     {
         RichTextBox box;
         protected override Control CreateInnerControl()
@@ -1036,7 +1036,7 @@ namespace DevExpress.XtraEditors
         protected override void ApplyReadOnly(bool readOnly) { if (box != null) box.ReadOnly = readOnly; }
     }
 
-    public class HyperLinkEdit : ButtonEdit
+    public partial class HyperLinkEdit : ButtonEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemHyperLinkEdit(); }
         public override string EditorTypeName { get { return "HyperLinkEdit"; } }

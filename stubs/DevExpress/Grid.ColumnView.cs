@@ -19,7 +19,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public class ColumnView : BaseView
+    public partial class ColumnView : BaseView
     {
         readonly GridColumnCollection columns;
         readonly Dictionary<GridColumn, ErrorInfo> columnErrors = new Dictionary<GridColumn, ErrorInfo>();
@@ -885,14 +885,14 @@ namespace DevExpress.XtraGrid.Views.Base
         #endregion
     }
 
-    public class GridColumnSortInfo
+    public partial class GridColumnSortInfo
     {
         public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder) { Column = column; SortOrder = sortOrder; }
         public GridColumn Column { get; private set; }
         public ColumnSortOrder SortOrder { get; private set; }
     }
 
-    public class GridColumnSortInfoCollection : CollectionBase
+    public partial class GridColumnSortInfoCollection : CollectionBase
     {
         readonly ColumnView view;
         internal GridColumnSortInfoCollection(ColumnView view) { this.view = view; }

@@ -16,7 +16,7 @@ namespace DevExpress.XtraGrid.Columns
     public enum ColumnFilterMode { Value, DisplayText }
     public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedCell, ShowForFocusedRow, ShowOnlyInEditor }
 
-    public class OptionsColumn
+    public partial class OptionsColumn
     {
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
@@ -33,14 +33,14 @@ namespace DevExpress.XtraGrid.Columns
         public bool TabStop { get; set; } = true;
     }
 
-    public class OptionsColumnFilter
+    public partial class OptionsColumnFilter
     {
         public bool AllowFilter { get; set; } = true;
         public bool AllowAutoFilter { get; set; } = true;
     }
 
     /// <summary>A column: FieldName is the bound property, VisibleIndex its place, ColumnEdit its editor.</summary>
-    public class GridColumn : Component
+    public partial class GridColumn : Component
     {
         bool visible;
         int visibleIndex = -1, width = 75;
@@ -152,7 +152,7 @@ namespace DevExpress.XtraGrid.Columns
     public enum ColumnSortMode { Default, Value, DisplayText, Custom }
 
     /// <summary>The columns of a view.</summary>
-    public class GridColumnCollection : CollectionBase
+    public partial class GridColumnCollection : CollectionBase
     {
         readonly ColumnView view;
         public GridColumnCollection(ColumnView view) { this.view = view; }
@@ -183,7 +183,7 @@ namespace DevExpress.XtraGrid.Columns
         protected override void OnClearComplete() { view.OnColumnsChanged(); }
     }
 
-    public class GridColumnReadOnlyCollection : IEnumerable
+    public partial class GridColumnReadOnlyCollection : IEnumerable
     {
         readonly List<GridColumn> items;
         internal GridColumnReadOnlyCollection(List<GridColumn> items) { this.items = items; }

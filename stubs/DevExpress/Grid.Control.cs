@@ -15,7 +15,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid
 {
-    public class GridControl : UserControl, ISupportInitialize
+    public partial class GridControl : UserControl, ISupportInitialize
     {
         public const int InvalidRowHandle = int.MinValue;
         public const int NewItemRowHandle = int.MinValue + 1;
@@ -166,7 +166,7 @@ namespace DevExpress.XtraGrid
         }
     }
 
-    public class ViewRepositoryCollection
+    public partial class ViewRepositoryCollection
     {
         readonly GridControl owner;
         readonly List<BaseView> items = new List<BaseView>();
@@ -181,25 +181,25 @@ namespace DevExpress.XtraGrid
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 
-    public class GridLevelNode
+    public partial class GridLevelNode
     {
         public GridLevelNode() { Nodes = new List<GridLevelNode>(); }
         public List<GridLevelNode> Nodes { get; private set; }
     }
 
-    public class ControlNavigator
+    public partial class ControlNavigator
     {
         public NavigatorButtons Buttons { get; } = new NavigatorButtons();
         public XtraEditors.NavigatorButtonsTextLocation TextLocation { get; set; }
         public event XtraEditors.NavigatorButtonClickEventHandler ButtonClick;
     }
-    public class NavigatorButton
+    public partial class NavigatorButton
     {
         public bool Visible { get; set; } = true;
         public bool Enabled { get; set; } = true;
         public string Hint { get; set; }
     }
-    public class NavigatorButtons
+    public partial class NavigatorButtons
     {
         public NavigatorButton Append { get; } = new NavigatorButton();
         public NavigatorButton Remove { get; } = new NavigatorButton();
@@ -207,7 +207,7 @@ namespace DevExpress.XtraGrid
         public NavigatorButton EndEdit { get; } = new NavigatorButton();
     }
 
-    public class GridSummaryItem
+    public partial class GridSummaryItem
     {
         public GridSummaryItem() { }
         public GridSummaryItem(Data.SummaryItemType summaryType, string fieldName, string displayFormat) { SummaryType = summaryType; FieldName = fieldName; DisplayFormat = displayFormat; }
@@ -216,18 +216,18 @@ namespace DevExpress.XtraGrid
         public string DisplayFormat { get; set; }
         public object Tag { get; set; }
     }
-    public class GridColumnSummaryItem : GridSummaryItem
+    public partial class GridColumnSummaryItem : GridSummaryItem
     {
         public GridColumnSummaryItem() { }
         public GridColumnSummaryItem(Data.SummaryItemType summaryType) { SummaryType = summaryType; }
         public GridColumnSummaryItem(Data.SummaryItemType summaryType, string fieldName, string displayFormat) : base(summaryType, fieldName, displayFormat) { }
     }
-    public class GridGroupSummaryItem : GridSummaryItem
+    public partial class GridGroupSummaryItem : GridSummaryItem
     {
         public Columns.GridColumn ShowInGroupColumnFooter { get; set; }
         public string ShowInGroupColumnFooterName { get { return ShowInGroupColumnFooter == null ? string.Empty : ShowInGroupColumnFooter.Name; } }
     }
-    public class GridGroupSummaryItemCollection : List<GridGroupSummaryItem>
+    public partial class GridGroupSummaryItemCollection : List<GridGroupSummaryItem>
     {
         public GridGroupSummaryItem Add(Data.SummaryItemType summaryType, string fieldName, Columns.GridColumn showInColumn, string displayFormat)
         {
@@ -241,6 +241,6 @@ namespace DevExpress.XtraGrid
 
 namespace DevExpress.XtraEditors
 {
-    public class NavigatorButtonClickEventArgs : HandledEventArgs { }
+    public partial class NavigatorButtonClickEventArgs : HandledEventArgs { }
     public delegate void NavigatorButtonClickEventHandler(object sender, NavigatorButtonClickEventArgs e);
 }

@@ -26,7 +26,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
     public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedCell, ShowForFocusedRow, ShowOnlyInEditor }
 
-    public class GridViewAppearances
+    public partial class GridViewAppearances
     {
         public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
@@ -43,7 +43,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject BandPanel { get; } = new AppearanceObject();
     }
 
-    public class GridOptionsView : ColumnViewOptionsView
+    public partial class GridOptionsView : ColumnViewOptionsView
     {
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
@@ -67,11 +67,11 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public enum GroupDrawMode { Default, Standard, Office2003, Office }
 
-    public class GridOptionsBehavior : ColumnViewOptionsBehavior
+    public partial class GridOptionsBehavior : ColumnViewOptionsBehavior
     {
     }
 
-    public class GridOptionsCustomization
+    public partial class GridOptionsCustomization
     {
         public bool AllowFilter { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
@@ -81,7 +81,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowRowSizing { get; set; }
     }
 
-    public class GridOptionsDetail
+    public partial class GridOptionsDetail
     {
         public bool EnableMasterViewMode { get; set; } = true;
         public bool AllowZoomDetail { get; set; } = true;
@@ -89,43 +89,43 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool SmartDetailExpand { get; set; } = true;
     }
 
-    public class GridOptionsSelection : ColumnViewOptionsSelection { }
+    public partial class GridOptionsSelection : ColumnViewOptionsSelection { }
 
-    public class GridOptionsNavigation
+    public partial class GridOptionsNavigation
     {
         public bool UseTabKey { get; set; } = true;
         public bool AutoFocusNewRow { get; set; }
     }
 
-    public class GridOptionsHint
+    public partial class GridOptionsHint
     {
         public bool ShowCellHints { get; set; } = true;
     }
 
-    public class GridOptionsMenu
+    public partial class GridOptionsMenu
     {
         public bool EnableColumnMenu { get; set; } = true;
     }
 
-    public class GridOptionsPrint
+    public partial class GridOptionsPrint
     {
         public bool AutoWidth { get; set; } = true;
         public bool EnableAppearanceEvenRow { get; set; }
         public DefaultBoolean ShowPrintExportProgress { get; set; }
     }
 
-    public class GridOptionsFind
+    public partial class GridOptionsFind
     {
     }
 
-    public class GridViewMenu : DXPopupMenu
+    public partial class GridViewMenu : DXPopupMenu
     {
         public GridViewMenu(GridView view) { View = view; }
         public GridView View { get; private set; }
         public GridMenuType MenuType { get; internal set; }
     }
 
-    public class PopupMenuShowingEventArgs : EventArgs
+    public partial class PopupMenuShowingEventArgs : EventArgs
     {
         public PopupMenuShowingEventArgs(GridMenuType menuType, GridViewMenu menu, GridHitInfo hitInfo, bool allow)
         { MenuType = menuType; Menu = menu; HitInfo = hitInfo; Allow = allow; }
@@ -137,7 +137,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
 
-    public class RowCellStyleEventArgs : EventArgs
+    public partial class RowCellStyleEventArgs : EventArgs
     {
         public RowCellStyleEventArgs(int rowHandle, GridColumn column, GridRowCellState state, AppearanceObject appearance)
         { RowHandle = rowHandle; Column = column; State = state; Appearance = appearance; }
@@ -149,7 +149,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
 
-    public class RowStyleEventArgs : EventArgs
+    public partial class RowStyleEventArgs : EventArgs
     {
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance, GridRowCellState state) { RowHandle = rowHandle; Appearance = appearance; State = state; }
         public int RowHandle { get; private set; }
@@ -158,7 +158,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
-    public class RowCellClickEventArgs : MouseEventArgs
+    public partial class RowCellClickEventArgs : MouseEventArgs
     {
         public RowCellClickEventArgs(MouseEventArgs e, int rowHandle, GridColumn column, object cellValue)
             : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; Column = column; CellValue = cellValue; }
@@ -169,7 +169,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
 
-    public class RowClickEventArgs : MouseEventArgs
+    public partial class RowClickEventArgs : MouseEventArgs
     {
         public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
         public int RowHandle { get; private set; }
@@ -177,14 +177,14 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
 
-    public class InitNewRowEventArgs : EventArgs
+    public partial class InitNewRowEventArgs : EventArgs
     {
         public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
         public int RowHandle { get; private set; }
     }
     public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
 
-    public class CustomRowCellEditEventArgs : EventArgs
+    public partial class CustomRowCellEditEventArgs : EventArgs
     {
         public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem repositoryItem) { RowHandle = rowHandle; Column = column; RepositoryItem = repositoryItem; }
         public int RowHandle { get; private set; }
@@ -193,7 +193,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
 
-    public class RowIndicatorCustomDrawEventArgs : EventArgs
+    public partial class RowIndicatorCustomDrawEventArgs : EventArgs
     {
         public RowIndicatorCustomDrawEventArgs(GraphicsCache cache, Rectangle bounds, int rowHandle) { Cache = cache; Bounds = bounds; RowHandle = rowHandle; Info = new IndicatorObjectInfoArgs { Bounds = bounds, Cache = cache }; Appearance = new AppearanceObject(); }
         public GraphicsCache Cache { get; private set; }
@@ -205,7 +205,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool Handled { get; set; }
     }
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
-    public class IndicatorObjectInfoArgs : ObjectInfoArgs
+    public partial class IndicatorObjectInfoArgs : ObjectInfoArgs
     {
         public string DisplayText { get; set; }
         public int ImageIndex { get; set; }
@@ -213,7 +213,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
 
     /// <summary>The standard table view.</summary>
-    public class GridView : ColumnView
+    public partial class GridView : ColumnView
     {
         int rowHeight = -1;
         int indicatorWidth = -1;
@@ -411,7 +411,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     [Flags] public enum GridRowCellState { Default = 0, Focused = 1, Selected = 2, FocusedCell = 4, Hot = 8, Even = 16, Odd = 32, GridFocused = 64, Dirty = 128, FocusedAndGridFocused = 65 }
     public enum GridHitTest { None, Column, ColumnEdge, ColumnFilterButton, ColumnPanel, ColumnButton, RowCell, RowIndicator, RowGroupButton, Row, RowPreview, RowDetail, RowDetailIndicator, EmptyRow, GroupPanel, GroupPanelColumn, Footer, CellButton, VScrollBar, HScrollBar, FilterPanel, MasterTabPageHeader, FixedLeftDiv, FixedRightDiv, ViewCaption, RowFooter, RowEdge, Band, BandEdge, BandPanel, CustomizationForm }
 
-    public class GridHitInfo
+    public partial class GridHitInfo
     {
         public GridHitInfo() { RowHandle = GridControl.InvalidRowHandle; }
         public GridHitTest HitTest { get; set; }
@@ -425,7 +425,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool IsValid { get { return HitTest != GridHitTest.None; } }
     }
 
-    public class GridCellInfo
+    public partial class GridCellInfo
     {
         public GridCellInfo(GridColumn column, int rowHandle, Rectangle bounds) { Column = column; RowHandle = rowHandle; Bounds = bounds; }
         public GridColumn Column { get; private set; }
@@ -435,7 +435,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
-    public class GridRowInfo
+    public partial class GridRowInfo
     {
         public int RowHandle { get; set; }
         public Rectangle Bounds { get; set; }
@@ -443,19 +443,19 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridRowCellState RowState { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
-    public class GridDataRowInfo : GridRowInfo
+    public partial class GridDataRowInfo : GridRowInfo
     {
         public List<GridCellInfo> Cells { get; } = new List<GridCellInfo>();
     }
 
-    public class GridViewRects
+    public partial class GridViewRects
     {
         public Rectangle Rows { get; set; }
         public Rectangle Client { get; set; }
         public int ColumnPanelLeft { get; set; }
     }
 
-    public class GridViewInfo : Views.Base.ColumnViewInfo
+    public partial class GridViewInfo : Views.Base.ColumnViewInfo
     {
         public GridViewInfo(GridView view) { View = view; ViewRects = new GridViewRects(); }
         public GridView View { get; private set; }
@@ -476,7 +476,7 @@ namespace DevExpress.XtraGrid.Views.Grid.Drawing
 {
     using DevExpress.XtraGrid.Drawing;
     /// <summary>The drawing hooks of a grid view; the stand-in's DataGridView draws the rows itself.</summary>
-    public class GridPainter : Views.Base.BaseViewPainter
+    public partial class GridPainter : Views.Base.BaseViewPainter
     {
         public GridPainter(GridView view) : base(view) { }
         public new GridView View { get { return (GridView)base.View; } }
@@ -492,7 +492,7 @@ namespace DevExpress.XtraGrid.Views.Grid.Drawing
 namespace DevExpress.XtraGrid.Drawing
 {
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-    public class GridViewDrawArgs
+    public partial class GridViewDrawArgs
     {
         public GridViewDrawArgs(GraphicsCache cache, GridViewInfo viewInfo, Rectangle bounds) { Cache = cache; ViewInfo = viewInfo; Bounds = bounds; }
         public GraphicsCache Cache { get; private set; }
@@ -501,7 +501,7 @@ namespace DevExpress.XtraGrid.Drawing
         public Rectangle Bounds { get; private set; }
     }
 
-    public class GridColumnInfoArgs : ObjectInfoArgs
+    public partial class GridColumnInfoArgs : ObjectInfoArgs
     {
         public GridColumn Column { get; set; }
         public string Caption { get; set; }
@@ -516,29 +516,29 @@ namespace DevExpress.XtraGrid.Registrator
     using DevExpress.XtraGrid.Views.Grid.Drawing;
 
     /// <summary>Makes the views of one kind by name.</summary>
-    public abstract class BaseInfoRegistrator
+    public abstract partial class BaseInfoRegistrator
     {
         public abstract string ViewName { get; }
         public abstract BaseView CreateView(GridControl grid);
         public virtual BaseViewPainter CreatePainter(BaseView view) { return null; }
     }
-    public class GridInfoRegistrator : BaseInfoRegistrator
+    public partial class GridInfoRegistrator : BaseInfoRegistrator
     {
         public override string ViewName { get { return "GridView"; } }
         public override BaseView CreateView(GridControl grid) { return new GridView(grid); }
         public override BaseViewPainter CreatePainter(BaseView view) { return new GridPainter((GridView)view); }
     }
-    public class BandedGridInfoRegistrator : GridInfoRegistrator
+    public partial class BandedGridInfoRegistrator : GridInfoRegistrator
     {
         public override string ViewName { get { return "BandedGridView"; } }
         public override BaseView CreateView(GridControl grid) { return new BandedGridView(grid); }
     }
-    public class AdvBandedGridInfoRegistrator : BandedGridInfoRegistrator
+    public partial class AdvBandedGridInfoRegistrator : BandedGridInfoRegistrator
     {
         public override string ViewName { get { return "AdvBandedGridView"; } }
         public override BaseView CreateView(GridControl grid) { return new AdvBandedGridView(grid); }
     }
-    public class InfoCollection : System.Collections.CollectionBase
+    public partial class InfoCollection : System.Collections.CollectionBase
     {
         public BaseInfoRegistrator this[int index] { get { return (BaseInfoRegistrator)List[index]; } }
         public BaseInfoRegistrator this[string viewName] { get { foreach (BaseInfoRegistrator r in List) if (r.ViewName == viewName) return r; return null; } }
@@ -556,7 +556,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-    public class GridBand
+    public partial class GridBand
     {
         public GridBand() { Columns = new List<BandedGridColumn>(); Children = new GridBandCollection(); Visible = true; }
         public string Caption { get; set; }
@@ -570,16 +570,16 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public OptionsBand OptionsBand { get; } = new OptionsBand();
     }
-    public class OptionsBand
+    public partial class OptionsBand
     {
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
         public bool ShowCaption { get; set; } = true;
     }
-    public class GridBandCollection : List<GridBand>
+    public partial class GridBandCollection : List<GridBand>
     {
     }
-    public class BandedGridColumn : GridColumn
+    public partial class BandedGridColumn : GridColumn
     {
         GridBand band;
         public GridBand OwnerBand
@@ -591,7 +591,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     }
 
     /// <summary>A grid view whose columns sit in bands (the stand-in shows the columns in band order).</summary>
-    public class BandedGridView : GridView
+    public partial class BandedGridView : GridView
     {
         public BandedGridView() { Bands = new GridBandCollection(); }
         public BandedGridView(GridControl grid) : this() { GridControl = grid; }
@@ -603,7 +603,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             return new BandedGridHitInfo { HitTest = h.HitTest, RowHandle = h.RowHandle, Column = h.Column, HitPoint = h.HitPoint, View = this };
         }
     }
-    public class AdvBandedGridView : BandedGridView
+    public partial class AdvBandedGridView : BandedGridView
     {
         public AdvBandedGridView() { }
         public AdvBandedGridView(GridControl grid) : base(grid) { }
@@ -613,7 +613,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 
 namespace DevExpress.XtraGrid.Views.BandedGrid.ViewInfo
 {
-    public class BandedGridHitInfo : Grid.ViewInfo.GridHitInfo
+    public partial class BandedGridHitInfo : Grid.ViewInfo.GridHitInfo
     {
         public GridBand Band { get; set; }
     }
@@ -621,7 +621,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid.ViewInfo
 
 namespace DevExpress.XtraGrid.Views.Layout
 {
-    public class LayoutView : ColumnView { }
+    public partial class LayoutView : ColumnView { }
 }
 
 namespace DevExpress.XtraGrid.Localization
@@ -629,7 +629,7 @@ namespace DevExpress.XtraGrid.Localization
     public enum GridStringId { FindControlFindButton, FindControlClearButton, FilterPanelCustomizeButton, MenuColumnSortAscending, MenuColumnSortDescending, MenuColumnClearSorting, MenuColumnGroup, MenuColumnUnGroup, MenuColumnColumnCustomization, MenuColumnBestFit, MenuColumnFilter, MenuColumnFilterEditor, MenuColumnClearFilter, MenuColumnBestFitAllColumns, MenuGroupPanelShow, MenuGroupPanelHide, MenuGroupPanelFullExpand, MenuGroupPanelFullCollapse, MenuGroupPanelClearGrouping, MenuFooterSum, MenuFooterMin, MenuFooterMax, MenuFooterCount, MenuFooterAverage, MenuFooterNone, GridGroupPanelText, GridNewRowText, GridOutlookIntervals, PopupFilterAll, PopupFilterCustom, PopupFilterBlanks, PopupFilterNonBlanks, CustomizationCaption, CustomizationColumns, CustomizationBands, FilterBuilderCaption, FilterBuilderOkButton, FilterBuilderCancelButton, FilterBuilderApplyButton, MenuColumnShowColumn, MenuColumnRemoveColumn, MenuColumnAutoFilterRowShow, MenuColumnAutoFilterRowHide, MenuColumnFindFilterShow, MenuColumnFindFilterHide, ColumnViewExceptionMessage, CheckboxSelectorColumnCaption }
 
     /// <summary>Texts of the grid; Active can be replaced by a translated localizer.</summary>
-    public class GridLocalizer
+    public partial class GridLocalizer
     {
         static GridLocalizer active = new GridLocalizer();
         public static GridLocalizer Active { get { return active; } set { active = value ?? new GridLocalizer(); } }

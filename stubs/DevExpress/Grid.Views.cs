@@ -19,7 +19,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public class ColumnViewOptionsBehavior
+    public partial class ColumnViewOptionsBehavior
     {
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
@@ -34,13 +34,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public XtraEditors.Controls.EditorShowMode EditorShowMode { get; set; }
     }
 
-    public class ColumnViewOptionsView
+    public partial class ColumnViewOptionsView
     {
         public DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode ShowFilterPanelMode { get; set; }
     }
     public enum ShowFilterPanelMode { Default, ShowAlways, Never }
 
-    public class ColumnViewOptionsSelection
+    public partial class ColumnViewOptionsSelection
     {
         public bool MultiSelect { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
@@ -49,7 +49,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool InvertSelection { get; set; }
     }
 
-    public class ColumnViewOptionsFilter
+    public partial class ColumnViewOptionsFilter
     {
         public bool AllowFilterEditor { get; set; } = true;
         public bool AllowMRUFilterList { get; set; } = true;
@@ -57,7 +57,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ShowAllValuesInFilterPopup { get; set; }
     }
 
-    public class OptionsLayoutGrid : OptionsLayoutBase
+    public partial class OptionsLayoutGrid : OptionsLayoutBase
     {
         public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout();
         public bool StoreAllOptions { get; set; }
@@ -67,7 +67,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     /// <summary>A view of a grid: options, appearance and layout; ColumnView does the rows.</summary>
-    public abstract class BaseView : Component, ISupportInitialize
+    public abstract partial class BaseView : Component, ISupportInitialize
     {
         public enum DataControllerType { Regular, RegularNoCurrencyManager, ServerMode, AsyncServerMode, AsyncServerModeEx }
 
@@ -215,7 +215,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
     }
 
-    public class RowObjectEventArgs : EventArgs
+    public partial class RowObjectEventArgs : EventArgs
     {
         public RowObjectEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
         public int RowHandle { get; private set; }
@@ -223,14 +223,14 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
 
-    public class RowEventArgs : EventArgs
+    public partial class RowEventArgs : EventArgs
     {
         public RowEventArgs(int rowHandle) { RowHandle = rowHandle; }
         public int RowHandle { get; private set; }
     }
     public delegate void RowEventHandler(object sender, RowEventArgs e);
 
-    public class ValidateRowEventArgs : RowObjectEventArgs
+    public partial class ValidateRowEventArgs : RowObjectEventArgs
     {
         public ValidateRowEventArgs(int rowHandle, object row) : base(rowHandle, row) { Valid = true; }
         public bool Valid { get; set; }
@@ -238,7 +238,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
 
-    public class InvalidRowExceptionEventArgs : RowObjectEventArgs
+    public partial class InvalidRowExceptionEventArgs : RowObjectEventArgs
     {
         public InvalidRowExceptionEventArgs(int rowHandle, object row, string errorText, Exception exception) : base(rowHandle, row) { ErrorText = errorText; Exception = exception; ExceptionMode = XtraEditors.Controls.ExceptionMode.DisplayError; }
         public string ErrorText { get; set; }
@@ -248,7 +248,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
 
-    public class FocusedRowChangedEventArgs : EventArgs
+    public partial class FocusedRowChangedEventArgs : EventArgs
     {
         public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
         public int PrevFocusedRowHandle { get; private set; }
@@ -256,7 +256,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 
-    public class FocusedColumnChangedEventArgs : EventArgs
+    public partial class FocusedColumnChangedEventArgs : EventArgs
     {
         public FocusedColumnChangedEventArgs(GridColumn prevFocusedColumn, GridColumn focusedColumn) { PrevFocusedColumn = prevFocusedColumn; FocusedColumn = focusedColumn; }
         public GridColumn PrevFocusedColumn { get; private set; }
@@ -264,7 +264,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
 
-    public class CellValueChangedEventArgs : EventArgs
+    public partial class CellValueChangedEventArgs : EventArgs
     {
         public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
         public int RowHandle { get; private set; }
@@ -273,7 +273,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 
-    public class CustomColumnDisplayTextEventArgs : EventArgs
+    public partial class CustomColumnDisplayTextEventArgs : EventArgs
     {
         public CustomColumnDisplayTextEventArgs(int listSourceRowIndex, GridColumn column, object value, string displayText)
         { ListSourceRowIndex = listSourceRowIndex; Column = column; Value = value; DisplayText = displayText; }
@@ -284,7 +284,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
-    public class CustomColumnDataEventArgs : EventArgs
+    public partial class CustomColumnDataEventArgs : EventArgs
     {
         public CustomColumnDataEventArgs(GridColumn column, int listSourceRowIndex, object value, bool isGetData)
         { Column = column; ListSourceRowIndex = listSourceRowIndex; Value = value; IsGetData = isGetData; }
@@ -296,7 +296,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
 
-    public class RowCellCustomDrawEventArgs : EventArgs
+    public partial class RowCellCustomDrawEventArgs : EventArgs
     {
         public RowCellCustomDrawEventArgs(Utils.Drawing.GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, int rowHandle, GridColumn column, object cellValue, string displayText)
         { Cache = cache; Bounds = bounds; Appearance = appearance; RowHandle = rowHandle; Column = column; CellValue = cellValue; DisplayText = displayText; }
@@ -313,14 +313,14 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
 
-    public class RowAllowEventArgs : RowEventArgs
+    public partial class RowAllowEventArgs : RowEventArgs
     {
         public RowAllowEventArgs(int rowHandle, bool allow) : base(rowHandle) { Allow = allow; }
         public bool Allow { get; set; }
     }
     public delegate void RowAllowEventHandler(object sender, RowAllowEventArgs e);
 
-    public class DragObjectOverEventArgs : EventArgs
+    public partial class DragObjectOverEventArgs : EventArgs
     {
         public DragObjectOverEventArgs(object dragObject, object dropInfo) { DragObject = dragObject; DropInfo = dropInfo; CanDrop = true; }
         public object DragObject { get; private set; }
@@ -329,7 +329,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void DragObjectOverEventHandler(object sender, DragObjectOverEventArgs e);
 
-    public class BaseContainerValidateEditorEventArgs : CancelEventArgs
+    public partial class BaseContainerValidateEditorEventArgs : CancelEventArgs
     {
         public BaseContainerValidateEditorEventArgs(object value) { Value = value; Valid = true; }
         public object Value { get; set; }
@@ -338,14 +338,14 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);
 
-    public class ColumnEventArgs : EventArgs
+    public partial class ColumnEventArgs : EventArgs
     {
         public ColumnEventArgs(GridColumn column) { Column = column; }
         public GridColumn Column { get; private set; }
     }
     public delegate void ColumnEventHandler(object sender, ColumnEventArgs e);
 
-    public class SelectionChangedEventArgs : EventArgs
+    public partial class SelectionChangedEventArgs : EventArgs
     {
         public SelectionChangedEventArgs(CollectionChangeAction action, int controllerRow) { Action = action; ControllerRow = controllerRow; }
         public CollectionChangeAction Action { get; private set; }
@@ -353,13 +353,13 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
 
-    public abstract class BaseViewPainter
+    public abstract partial class BaseViewPainter
     {
         protected BaseViewPainter(BaseView view) { View = view; }
         public BaseView View { get; private set; }
     }
-    public class BaseViewInfo { }
-    public class ColumnViewInfo : BaseViewInfo { }
+    public partial class BaseViewInfo { }
+    public partial class ColumnViewInfo : BaseViewInfo { }
 }
 
 namespace DevExpress.XtraEditors.Controls

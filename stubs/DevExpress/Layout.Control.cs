@@ -15,7 +15,7 @@ using DevExpress.XtraLayout.Utils;
 namespace DevExpress.XtraLayout.HitInfo
 {
     public enum LayoutItemHitTest { None, Item, TextArea, ControlsArea, HSizing, VSizing }
-    public class BaseLayoutItemHitInfo
+    public partial class BaseLayoutItemHitInfo
     {
         public BaseLayoutItem Item { get; internal set; }
         public LayoutItemHitTest HitType { get; internal set; }
@@ -28,25 +28,25 @@ namespace DevExpress.XtraLayout.HitInfo
 
 namespace DevExpress.XtraLayout
 {
-    public class OptionsView
+    public partial class OptionsView
     {
         public bool DrawItemBorders { get; set; }
         public bool HighlightFocusedItem { get; set; }
         public bool UseParentAutoScaleFactor { get; set; }
         public bool AllowHotTrack { get; set; }
     }
-    public class OptionsFocus
+    public partial class OptionsFocus
     {
         public bool AllowFocusGroups { get; set; } = true;
         public bool AllowFocusTabbedGroups { get; set; } = true;
         public bool AllowFocusControlOnActivatedTabPage { get; set; }
     }
-    public class OptionsItemText
+    public partial class OptionsItemText
     {
         public TextAlignMode TextAlignMode { get; set; }
         public int TextToControlDistance { get; set; } = 5;
     }
-    public class OptionsSerialization
+    public partial class OptionsSerialization
     {
         public bool RestoreLayoutItemSpacing { get; set; }
         public bool RestoreLayoutItemPadding { get; set; } = true;
@@ -60,13 +60,13 @@ namespace DevExpress.XtraLayout
         public bool RestoreTabbedGroupPadding { get; set; } = true;
         public bool RestoreTabbedGroupSpacing { get; set; } = true;
     }
-    public class OptionsCustomizationForm
+    public partial class OptionsCustomizationForm
     {
         public bool ShowPropertyGrid { get; set; }
     }
-    public class UndoManager { public bool Enabled { get; set; } = true; }
+    public partial class UndoManager { public bool Enabled { get; set; } = true; }
 
-    public class PopupMenuShowingEventArgs : EventArgs
+    public partial class PopupMenuShowingEventArgs : EventArgs
     {
         public PopupMenuShowingEventArgs(BaseLayoutItemHitInfo hitInfo, global::DevExpress.Utils.Menu.DXPopupMenu menu) { HitInfo = hitInfo; Menu = menu; Allow = true; }
         public BaseLayoutItemHitInfo HitInfo { get; private set; }
@@ -76,8 +76,8 @@ namespace DevExpress.XtraLayout
     }
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
 
-    public class LayoutControlDesignerSurface { public object DesignerHost { get; internal set; } }
-    public class LayoutControlDesigner
+    public partial class LayoutControlDesignerSurface { public object DesignerHost { get; internal set; } }
+    public partial class LayoutControlDesigner
     {
         readonly LayoutControl owner;
         internal LayoutControlDesigner(LayoutControl owner) { this.owner = owner; Surface = new LayoutControlDesignerSurface(); }
@@ -86,7 +86,7 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>Places its controls by the item tree under Root.</summary>
-    public class LayoutControl : ContainerControl, ILayoutControl, ISupportInitialize
+    public partial class LayoutControl : ContainerControl, ILayoutControl, ISupportInitialize
     {
         readonly LayoutControlGroup root;
         readonly Dictionary<TabbedGroup, TabControl> strips = new Dictionary<TabbedGroup, TabControl>();
@@ -431,13 +431,13 @@ namespace DevExpress.XtraLayout
         #endregion
     }
 
-    public class LayoutAppearanceCollection
+    public partial class LayoutAppearanceCollection
     {
         public AppearanceObject Control { get; } = new AppearanceObject();
     }
 
     /// <summary>Property-grid face of an item in the customization form.</summary>
-    public class LayoutControlItemWrapper : XtraVerticalGrid.BasePropertyGridObjectWrapper
+    public partial class LayoutControlItemWrapper : XtraVerticalGrid.BasePropertyGridObjectWrapper
     {
         public BaseLayoutItem Item { get { return WrappedObject as BaseLayoutItem; } }
         public string Text { get { return Item.Text; } set { Item.Text = value; } }
@@ -448,7 +448,7 @@ namespace DevExpress.XtraLayout
 namespace DevExpress.XtraLayout.Helpers
 {
     /// <summary>Moves the focus through the controls of a layout in layout order.</summary>
-    public class FocusHelperBase
+    public partial class FocusHelperBase
     {
         readonly ILayoutControl owner;
         public FocusHelperBase(ILayoutControl owner) { this.owner = owner; }
@@ -505,7 +505,7 @@ namespace DevExpress.XtraLayout.Customization { public class CustomizationForm :
 namespace DevExpress.XtraVerticalGrid
 {
     /// <summary>Wraps an object for a property grid.</summary>
-    public class BasePropertyGridObjectWrapper
+    public partial class BasePropertyGridObjectWrapper
     {
         public object WrappedObject { get; set; }
         public virtual BasePropertyGridObjectWrapper Clone() { return new BasePropertyGridObjectWrapper(); }

@@ -21,7 +21,7 @@ namespace DevExpress.XtraLayout.Utils
     public enum LayoutType { Vertical, Horizontal }
     public enum Locations { Default, Top, Bottom, Left, Right }
 
-    public struct Padding
+    public partial struct Padding
     {
         public Padding(int all) : this(all, all, all, all) { }
         public Padding(int left, int right, int top, int bottom) : this() { Left = left; Right = right; Top = top; Bottom = bottom; }
@@ -45,14 +45,14 @@ namespace DevExpress.XtraLayout
     public enum MoveType { Inside, Outside }
     public enum InsertType { Left, Right, Top, Bottom }
 
-    public interface ILayoutControl
+    public partial interface ILayoutControl
     {
         LayoutControlGroup Root { get; }
         Control Control { get; }
         bool EnableCustomizationMode { get; }
     }
 
-    public class OptionsToolTip
+    public partial class OptionsToolTip
     {
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }
@@ -60,7 +60,7 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>An element of the layout tree.</summary>
-    public abstract class BaseLayoutItem : Component, ISupportInitialize
+    public abstract partial class BaseLayoutItem : Component, ISupportInitialize
     {
         string text = string.Empty;
         bool textVisible = true;
@@ -162,7 +162,7 @@ namespace DevExpress.XtraLayout
         public override string ToString() { return string.IsNullOrEmpty(Text) ? Name : Text; }
     }
 
-    public class LayoutItemViewInfo
+    public partial class LayoutItemViewInfo
     {
         readonly BaseLayoutItem item;
         internal LayoutItemViewInfo(BaseLayoutItem item) { this.item = item; }
@@ -170,7 +170,7 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>An item holding one control with its caption.</summary>
-    public class LayoutControlItem : BaseLayoutItem
+    public partial class LayoutControlItem : BaseLayoutItem
     {
         Control control;
         public LayoutControlItem() { }
@@ -246,19 +246,19 @@ namespace DevExpress.XtraLayout
         internal override bool Stretches { get { return control != null && !IsFixedHeight(control) && !(SizeConstraintsType == SizeConstraintsType.Custom && MaxSize.Height > 0); } }
     }
 
-    public class EmptySpaceItem : BaseLayoutItem
+    public partial class EmptySpaceItem : BaseLayoutItem
     {
         public EmptySpaceItem() { TextVisible = false; }
         public EmptySpaceItem(LayoutControlGroup parent) : this() { parent.Items.Add(this); }
         internal override int PreferredHeight(int textHeight) { return Math.Max(MinSize.Height, 0); }
         internal override bool Stretches { get { return true; } }
     }
-    public class SimpleLabelItem : BaseLayoutItem { internal override int PreferredHeight(int textHeight) { return textHeight + Padding.Height; } }
-    public class SimpleSeparator : BaseLayoutItem { internal override int PreferredHeight(int textHeight) { return 2; } }
-    public class SplitterItem : BaseLayoutItem { internal override int PreferredHeight(int textHeight) { return 5; } }
+    public partial class SimpleLabelItem : BaseLayoutItem { internal override int PreferredHeight(int textHeight) { return textHeight + Padding.Height; } }
+    public partial class SimpleSeparator : BaseLayoutItem { internal override int PreferredHeight(int textHeight) { return 2; } }
+    public partial class SplitterItem : BaseLayoutItem { internal override int PreferredHeight(int textHeight) { return 5; } }
 
     /// <summary>The items of a group, in layout order.</summary>
-    public class LayoutGroupItemCollection : IEnumerable
+    public partial class LayoutGroupItemCollection : IEnumerable
     {
         readonly LayoutGroup owner;
         readonly List<BaseLayoutItem> items = new List<BaseLayoutItem>();
@@ -285,7 +285,7 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>Base of groups and tabbed groups.</summary>
-    public class LayoutItemContainer : BaseLayoutItem
+    public partial class LayoutItemContainer : BaseLayoutItem
     {
         protected LayoutItemContainer() { TextVisible = true; GroupBordersVisible = true; Padding = new Padding(0); }
         public override bool IsGroup { get { return true; } }
@@ -299,7 +299,7 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>A group: its items stacked top to bottom, or where the designer placed them.</summary>
-    public class LayoutGroup : LayoutItemContainer
+    public partial class LayoutGroup : LayoutItemContainer
     {
         protected LayoutGroup() { Items = new LayoutGroupItemCollection(this); }
         public LayoutGroupItemCollection Items { get; private set; }
@@ -410,13 +410,13 @@ namespace DevExpress.XtraLayout
         internal override bool Stretches { get { foreach (BaseLayoutItem i in Items.List) if (i.Visible && i.Stretches) return true; return false; } }
     }
 
-    public class LayoutControlGroup : LayoutGroup
+    public partial class LayoutControlGroup : LayoutGroup
     {
         public LayoutControlGroup() { }
         public LayoutControlGroup(LayoutControl owner) : this() { Owner = owner; }
     }
 
-    public class TabbedGroup : LayoutItemContainer
+    public partial class TabbedGroup : LayoutItemContainer
     {
         public TabbedGroup() { TabPages = new TabbedGroupPageCollection(this); GroupBordersVisible = false; }
         public TabbedGroupPageCollection TabPages { get; private set; }
@@ -469,13 +469,13 @@ namespace DevExpress.XtraLayout
         internal override bool Stretches { get { foreach (LayoutControlGroup p in TabPages) if (p.Stretches) return true; return false; } }
     }
 
-    public class TabbedControlGroup : TabbedGroup
+    public partial class TabbedControlGroup : TabbedGroup
     {
         public TabbedControlGroup() { }
         public TabbedControlGroup(LayoutControlGroup parent) : this() { parent.Items.Add(this); }
     }
 
-    public class TabbedGroupPageCollection : IEnumerable
+    public partial class TabbedGroupPageCollection : IEnumerable
     {
         readonly TabbedGroup owner;
         readonly List<LayoutControlGroup> pages = new List<LayoutControlGroup>();
@@ -498,7 +498,7 @@ namespace DevExpress.XtraLayout
         public IEnumerator GetEnumerator() { return pages.GetEnumerator(); }
     }
 
-    public class LayoutTabPageChangedEventArgs : EventArgs
+    public partial class LayoutTabPageChangedEventArgs : EventArgs
     {
         public LayoutTabPageChangedEventArgs(LayoutGroup prevPage, LayoutGroup page) { PrevPage = prevPage; Page = page; }
         public LayoutGroup PrevPage { get; private set; }
@@ -506,7 +506,7 @@ namespace DevExpress.XtraLayout
     }
     public delegate void LayoutTabPageChangedEventHandler(object sender, LayoutTabPageChangedEventArgs e);
 
-    public interface IFixedLayoutControlItem
+    public partial interface IFixedLayoutControlItem
     {
         void OnInitialize();
         Control OnCreateControl();

@@ -6,7 +6,7 @@ namespace DevExpress.LookAndFeel
 {
     public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
 
-    public class UserLookAndFeel
+    public partial class UserLookAndFeel
     {
         static readonly UserLookAndFeel defaultLookAndFeel = new UserLookAndFeel(null);
         public UserLookAndFeel(object owner) { Style = LookAndFeelStyle.Skin; SkinName = "DevExpress Style"; UseDefaultLookAndFeel = true; }
@@ -29,7 +29,7 @@ namespace DevExpress.LookAndFeel
         void OnStyleChanged() { if (StyleChanged != null) StyleChanged(this, EventArgs.Empty); }
     }
 
-    public class DefaultLookAndFeel : System.ComponentModel.Component
+    public partial class DefaultLookAndFeel : System.ComponentModel.Component
     {
         public UserLookAndFeel LookAndFeel { get { return UserLookAndFeel.Default; } }
     }

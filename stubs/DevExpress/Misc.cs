@@ -14,13 +14,13 @@ using DevExpress.XtraVerticalGrid.Rows;
 namespace DevExpress.XtraVerticalGrid
 {
     public enum LayoutViewStyle { SingleRecordView, MultiRecordView, BandsView }
-    public class VGridOptionsBehavior
+    public partial class VGridOptionsBehavior
     {
         public bool Editable { get; set; } = true;
         public bool ResizeRowHeaders { get; set; } = true;
         public bool ResizeRowValues { get; set; } = true;
     }
-    public class VGridOptionsView
+    public partial class VGridOptionsView
     {
         public bool ShowFocusedFrame { get; set; } = true;
         public bool ShowHorzLines { get; set; } = true;
@@ -28,7 +28,7 @@ namespace DevExpress.XtraVerticalGrid
     }
 
     /// <summary>Rows of caption / value pairs (categories as bold rows), shown on a DataGridView.</summary>
-    public class VGridControl : Control, ISupportInitialize
+    public partial class VGridControl : Control, ISupportInitialize
     {
         readonly DataGridView grid;
         readonly List<BaseRow> visibleRows = new List<BaseRow>();
@@ -87,7 +87,7 @@ namespace DevExpress.XtraVerticalGrid
         public override void Refresh() { RefreshRows(); base.Refresh(); }
     }
 
-    public class VGridRows : IEnumerable
+    public partial class VGridRows : IEnumerable
     {
         readonly VGridControl grid;
         readonly BaseRow parent;
@@ -107,14 +107,14 @@ namespace DevExpress.XtraVerticalGrid
     }
 
     /// <summary>A property grid over SelectedObject.</summary>
-    public class PropertyGridControl : PropertyGrid
+    public partial class PropertyGridControl : PropertyGrid
     {
     }
 }
 
 namespace DevExpress.XtraVerticalGrid.Rows
 {
-    public class RowProperties
+    public partial class RowProperties
     {
         public RowProperties() { Format = new FormatInfo(); }
         public string Caption { get; set; }
@@ -125,13 +125,13 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public FormatInfo Format { get; private set; }
         public Data.UnboundColumnType UnboundType { get; set; }
     }
-    public class VGridOptionsRow
+    public partial class VGridOptionsRow
     {
         public bool AllowSize { get; set; }
         public bool AllowFocus { get; set; } = true;
         public bool AllowMove { get; set; } = true;
     }
-    public class BaseRow
+    public partial class BaseRow
     {
         protected BaseRow() { Properties = new RowProperties(); ChildRows = new VGridRows(this); OptionsRow = new VGridOptionsRow(); Visible = true; Expanded = true; }
         public string Name { get; set; }
@@ -146,8 +146,8 @@ namespace DevExpress.XtraVerticalGrid.Rows
         internal VGridControl Grid { get; set; }
         internal int Level { get { int l = 0; for (BaseRow p = ParentRow; p != null; p = p.ParentRow) l++; return l; } }
     }
-    public class EditorRow : BaseRow { public EditorRow() { } public EditorRow(string fieldName) { Properties.FieldName = fieldName; } }
-    public class CategoryRow : BaseRow { public CategoryRow() { } public CategoryRow(string caption) { Properties.Caption = caption; } }
+    public partial class EditorRow : BaseRow { public EditorRow() { } public EditorRow(string fieldName) { Properties.FieldName = fieldName; } }
+    public partial class CategoryRow : BaseRow { public CategoryRow() { } public CategoryRow(string caption) { Properties.Caption = caption; } }
 }
 
 namespace DevExpress.XtraVerticalGrid.Views.Layout { public class VGridLayoutView { } }
@@ -159,19 +159,19 @@ namespace DevExpress.XtraPrinting
     [Flags] public enum BorderSide { None = 0, Left = 1, Top = 2, Right = 4, Bottom = 8, All = 15 }
 
     /// <summary>The documents of links; the preview and printing go through a PrintDocument.</summary>
-    public class PrintingSystem : Component
+    public partial class PrintingSystem : Component
     {
         public PrintingSystem() { Links = new LinkCollection(this); }
         public LinkCollection Links { get; private set; }
         public PageSettings PageSettings { get; } = new PageSettings();
     }
-    public class LinkCollection : List<LinkBase>
+    public partial class LinkCollection : List<LinkBase>
     {
         readonly PrintingSystem ps;
         internal LinkCollection(PrintingSystem ps) { this.ps = ps; }
         public new void Add(LinkBase link) { base.Add(link); link.PrintingSystem = ps; }
     }
-    public class LinkBase : Component
+    public partial class LinkBase : Component
     {
         public PrintingSystem PrintingSystem { get; set; }
         public bool Landscape { get; set; }
@@ -183,7 +183,7 @@ namespace DevExpress.XtraPrinting
     }
 
     /// <summary>Prints a control as it looks on screen (a snapshot of it, one page).</summary>
-    public class PrintableComponentLink : LinkBase
+    public partial class PrintableComponentLink : LinkBase
     {
         public PrintableComponentLink() { }
         public PrintableComponentLink(PrintingSystem ps) { ps.Links.Add(this); }
@@ -224,13 +224,13 @@ namespace DevExpress.XtraPivotGrid.Localization
 {
     public enum PivotGridStringId { GrandTotal, FilterShowAll, FilterOk, FilterCancel, PopupMenuRefreshData, PopupMenuHideField, PopupMenuShowFieldList, DataArea, ColumnArea, RowArea, FilterArea }
     /// <summary>Texts of the pivot grid; Active can be replaced by a translated localizer.</summary>
-    public class PivotGridLocalizer
+    public partial class PivotGridLocalizer
     {
         static PivotGridLocalizer active = new PivotGridLocalizer();
         public static PivotGridLocalizer Active { get { return active; } set { active = value ?? new PivotGridLocalizer(); } }
         public virtual string GetLocalizedString(PivotGridStringId id) { return id.ToString(); }
     }
-    public class PivotGridResLocalizer : PivotGridLocalizer { }
+    public partial class PivotGridResLocalizer : PivotGridLocalizer { }
 }
 namespace DevExpress.XtraPivotGrid { public enum PivotArea { RowArea, ColumnArea, FilterArea, DataArea } }
 
@@ -238,20 +238,20 @@ namespace DevExpress.XtraCharts.Localization
 {
     public enum ChartStringId { WizPageSeries, WizPageData, WizPageLabels, WizPageAppearance, WizPageChart, WizPageDiagram, WizPageLegend, WizPageTitles, DefaultSeriesName, MsgEmptyChart }
     /// <summary>Texts of the charts; Active can be replaced by a translated localizer.</summary>
-    public class ChartLocalizer
+    public partial class ChartLocalizer
     {
         static ChartLocalizer active = new ChartLocalizer();
         public static ChartLocalizer Active { get { return active; } set { active = value ?? new ChartLocalizer(); } }
         public virtual string GetLocalizedString(ChartStringId id) { return id.ToString(); }
     }
-    public class ChartResLocalizer : ChartLocalizer { }
+    public partial class ChartResLocalizer : ChartLocalizer { }
 }
 
 namespace DevExpress.XtraScheduler.Localization
 {
     public enum SchedulerStringId { Caption_Appointment, Caption_Event, Caption_Reminder, Caption_AllDay, Msg_InvalidDate, DD_Today, MenuCmd_NewAppointment }
     /// <summary>Texts of the scheduler; Active can be replaced by a translated localizer.</summary>
-    public class SchedulerLocalizer
+    public partial class SchedulerLocalizer
     {
         static SchedulerLocalizer active = new SchedulerLocalizer();
         public static SchedulerLocalizer Active { get { return active; } set { active = value ?? new SchedulerLocalizer(); } }

@@ -17,21 +17,21 @@ namespace DevExpress.XtraNavBar
     public enum LinkSelectionModeType { None, OneInGroup, OneInControl, OneInGroupAndAllowAutoSelect }
     [Flags] public enum NavBarDragDrop { None = 0, AllowDrag = 1, AllowDrop = 2, AllowOutsideDrop = 4, Default = 8 }
 
-    public class NavBarLinkEventArgs : EventArgs
+    public partial class NavBarLinkEventArgs : EventArgs
     {
         public NavBarLinkEventArgs(NavBarItemLink link) { Link = link; }
         public NavBarItemLink Link { get; private set; }
     }
     public delegate void NavBarLinkEventHandler(object sender, NavBarLinkEventArgs e);
 
-    public class NavBarGroupEventArgs : EventArgs
+    public partial class NavBarGroupEventArgs : EventArgs
     {
         public NavBarGroupEventArgs(NavBarGroup group) { Group = group; }
         public NavBarGroup Group { get; private set; }
     }
     public delegate void NavBarGroupEventHandler(object sender, NavBarGroupEventArgs e);
 
-    public class NavBarHitInfo
+    public partial class NavBarHitInfo
     {
         public NavBarHitTest HitTest { get; internal set; }
         public NavBarItemLink Link { get; internal set; }
@@ -41,7 +41,7 @@ namespace DevExpress.XtraNavBar
         public bool InGroupCaption { get { return HitTest == NavBarHitTest.GroupCaption; } }
     }
 
-    public class OptionsNavPane
+    public partial class OptionsNavPane
     {
         public int ExpandedWidth { get; set; }
         public bool ShowExpandButton { get; set; } = true;
@@ -51,13 +51,13 @@ namespace DevExpress.XtraNavBar
     }
     public enum NavPaneState { Expanded, Collapsed }
 
-    public class NavBarAppearances
+    public partial class NavBarAppearances
     {
         public AppearanceObject Item { get; } = new AppearanceObject();
         public AppearanceObject Background { get; } = new AppearanceObject();
     }
 
-    public abstract class NavElement : Component
+    public abstract partial class NavElement : Component
     {
         string caption = string.Empty;
         bool visible = true;
@@ -77,7 +77,7 @@ namespace DevExpress.XtraNavBar
         public override string ToString() { return caption; }
     }
 
-    public class NavBarItem : NavElement
+    public partial class NavBarItem : NavElement
     {
         bool enabled = true;
         public NavBarItem() { Links = new List<NavBarItemLink>(); }
@@ -90,7 +90,7 @@ namespace DevExpress.XtraNavBar
         internal void RaisePressed(NavBarItemLink link) { if (LinkPressed != null) LinkPressed(this, new NavBarLinkEventArgs(link)); }
     }
 
-    public class NavBarItemLink
+    public partial class NavBarItemLink
     {
         internal NavBarItemLink(NavBarItem item, NavBarGroup group) { Item = item; Group = group; }
         public NavBarItem Item { get; private set; }
@@ -106,7 +106,7 @@ namespace DevExpress.XtraNavBar
         public void PerformClick() { if (NavBar != null) NavBar.ClickLink(this); else Item.RaiseClicked(this); }
     }
 
-    public class NavBarItemLinkCollection : IEnumerable
+    public partial class NavBarItemLinkCollection : IEnumerable
     {
         readonly NavBarGroup group;
         readonly List<NavBarItemLink> links = new List<NavBarItemLink>();
@@ -140,7 +140,7 @@ namespace DevExpress.XtraNavBar
         public IEnumerator GetEnumerator() { return links.GetEnumerator(); }
     }
 
-    public class NavBarGroup : NavElement
+    public partial class NavBarGroup : NavElement
     {
         bool expanded;
         public NavBarGroup() { ItemLinks = new NavBarItemLinkCollection(this); SelectedLinkIndex = -1; }
@@ -166,9 +166,9 @@ namespace DevExpress.XtraNavBar
         internal Rectangle HeaderBounds { get; set; }
     }
 
-    public class NavBarGroupControlContainer : Panel { }
+    public partial class NavBarGroupControlContainer : Panel { }
 
-    public class NavBarGroupCollection : IEnumerable
+    public partial class NavBarGroupCollection : IEnumerable
     {
         readonly NavBarControl owner;
         readonly List<NavBarGroup> groups = new List<NavBarGroup>();
@@ -194,7 +194,7 @@ namespace DevExpress.XtraNavBar
         public IEnumerator GetEnumerator() { return groups.GetEnumerator(); }
     }
 
-    public class NavBarItemCollection : IEnumerable
+    public partial class NavBarItemCollection : IEnumerable
     {
         readonly NavBarControl owner;
         readonly List<NavBarItem> items = new List<NavBarItem>();
@@ -211,7 +211,7 @@ namespace DevExpress.XtraNavBar
     }
 
     /// <summary>Groups as header bars, the links of the open group(s) as rows below them.</summary>
-    public class NavBarControl : Control, ISupportInitialize
+    public partial class NavBarControl : Control, ISupportInitialize
     {
         NavBarGroup activeGroup;
         NavBarItemLink selectedLink, hotLink;
@@ -445,16 +445,16 @@ namespace DevExpress.XtraNavBar
 
 namespace DevExpress.XtraNavBar.ViewInfo
 {
-    public class BaseViewInfoRegistrator { }
-    public class SkinNavigationPaneViewInfoRegistrator : BaseViewInfoRegistrator { public SkinNavigationPaneViewInfoRegistrator() { } public SkinNavigationPaneViewInfoRegistrator(string skinName) { } }
-    public class SkinExplorerBarViewInfoRegistrator : BaseViewInfoRegistrator { }
+    public partial class BaseViewInfoRegistrator { }
+    public partial class SkinNavigationPaneViewInfoRegistrator : BaseViewInfoRegistrator { public SkinNavigationPaneViewInfoRegistrator() { } public SkinNavigationPaneViewInfoRegistrator(string skinName) { } }
+    public partial class SkinExplorerBarViewInfoRegistrator : BaseViewInfoRegistrator { }
 }
 
 namespace DevExpress.XtraNavBar
 {
     public enum NavBarStringId { NavPaneMenuShowMoreButtons, NavPaneMenuShowFewerButtons, NavPaneMenuAddRemoveButtons, NavPaneChevronHint, NavPaneExpandButtonHint, NavPaneCollapseButtonHint, NavPaneOverflowPanelHint }
     /// <summary>Texts of the navigation bar; Active can be replaced by a translated localizer.</summary>
-    public class NavBarLocalizer
+    public partial class NavBarLocalizer
     {
         static NavBarLocalizer active = new NavBarLocalizer();
         public static NavBarLocalizer Active { get { return active; } set { active = value ?? new NavBarLocalizer(); } }

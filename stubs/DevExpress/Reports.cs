@@ -6,7 +6,7 @@ using DevExpress.XtraPrinting;
 namespace DevExpress.XtraReports.UI
 {
     /// <summary>A report control: name, text, width and borders.</summary>
-    public class XRControl
+    public partial class XRControl
     {
         public XRControl()
         {
@@ -22,13 +22,13 @@ namespace DevExpress.XtraReports.UI
     }
 
     /// <summary>A named rule changing how a control is shown.</summary>
-    public class FormattingRule
+    public partial class FormattingRule
     {
         public string Name { get; set; }
     }
 
     /// <summary>Binds a control property to a data member.</summary>
-    public class XRBinding
+    public partial class XRBinding
     {
         public XRBinding(string propertyName, object dataSource, string dataMember)
         {
@@ -42,7 +42,7 @@ namespace DevExpress.XtraReports.UI
     }
 
     /// <summary>A table: its width is the width of each of its rows.</summary>
-    public class XRTable : XRControl
+    public partial class XRTable : XRControl
     {
         public XRTable() { Rows = new XRTableRowCollection(this); }
         public XRTableRowCollection Rows { get; private set; }
@@ -51,7 +51,7 @@ namespace DevExpress.XtraReports.UI
         public void EndInit() { }
     }
 
-    public class XRTableRow : XRControl
+    public partial class XRTableRow : XRControl
     {
         public XRTableRow() { Cells = new XRTableCellCollection(); }
         public XRTable Table { get; internal set; }
@@ -63,16 +63,16 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    public class XRTableCell : XRControl { }
+    public partial class XRTableCell : XRControl { }
 
-    public class XRTableRowCollection : List<XRTableRow>
+    public partial class XRTableRowCollection : List<XRTableRow>
     {
         readonly XRTable table;
         internal XRTableRowCollection(XRTable table) { this.table = table; }
         public new void Add(XRTableRow row) { base.Add(row); row.Table = table; }
     }
 
-    public class XRTableCellCollection : List<XRTableCell>
+    public partial class XRTableCellCollection : List<XRTableCell>
     {
         /// <summary>The cell named so, or null.</summary>
         public XRTableCell this[string name] { get { return Find(c => c.Name == name); } }

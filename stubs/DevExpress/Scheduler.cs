@@ -4,7 +4,7 @@ namespace DevExpress.XtraScheduler.Localization
 {
     public enum SchedulerExtensionsStringId { Caption_AppointmentForm, Caption_RecurrenceForm }
 
-    public class SchedulerExtensionsLocalizer
+    public partial class SchedulerExtensionsLocalizer
     {
         static SchedulerExtensionsLocalizer active = new SchedulerExtensionsLocalizer();
         public static SchedulerExtensionsLocalizer Active { get { return active; } set { active = value ?? new SchedulerExtensionsLocalizer(); } }

@@ -13,7 +13,7 @@ namespace DevExpress.XtraTab
     public enum TabHeaderLocation { Top, Bottom, Left, Right }
     public enum TabButtonShowMode { Default, Always, WhenNeeded, Never }
 
-    public class XtraTabPage : TabPage
+    public partial class XtraTabPage : TabPage
     {
         bool pageVisible = true;
         public XtraTabPage() { Appearance = new PageAppearance(); PageEnabled = true; }
@@ -31,13 +31,13 @@ namespace DevExpress.XtraTab
         }
     }
 
-    public class PageAppearance
+    public partial class PageAppearance
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
     }
 
     /// <summary>All pages of the control, shown or hidden; the visible ones sit in the WinForms TabPages.</summary>
-    public class XtraTabPageCollection : IEnumerable
+    public partial class XtraTabPageCollection : IEnumerable
     {
         readonly XtraTabControl owner;
         readonly List<XtraTabPage> pages = new List<XtraTabPage>();
@@ -58,7 +58,7 @@ namespace DevExpress.XtraTab
         public IEnumerator GetEnumerator() { return pages.GetEnumerator(); }
     }
 
-    public class TabPageChangedEventArgs : EventArgs
+    public partial class TabPageChangedEventArgs : EventArgs
     {
         public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
         public XtraTabPage PrevPage { get; private set; }
@@ -66,14 +66,14 @@ namespace DevExpress.XtraTab
     }
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
 
-    public class TabPageChangingEventArgs : TabPageChangedEventArgs
+    public partial class TabPageChangingEventArgs : TabPageChangedEventArgs
     {
         public TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page) : base(prevPage, page) { }
         public bool Cancel { get; set; }
     }
     public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
 
-    public class XtraTabControl : TabControl
+    public partial class XtraTabControl : TabControl
     {
         readonly XtraTabPageCollection pages;
         XtraTabPage lastSelected;

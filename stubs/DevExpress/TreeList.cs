@@ -20,20 +20,20 @@ namespace DevExpress.XtraTreeList
     public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
     public enum HitInfoType { None, Cell, Column, Button, StateImage, SelectImage, RowIndicator, Empty }
 
-    public class VirtualTreeGetCellValueInfo
+    public partial class VirtualTreeGetCellValueInfo
     {
         public VirtualTreeGetCellValueInfo(object node, TreeListColumn column) { Node = node; Column = column; }
         public object Node { get; private set; }
         public TreeListColumn Column { get; private set; }
         public object CellData { get; set; }
     }
-    public class VirtualTreeGetChildNodesInfo
+    public partial class VirtualTreeGetChildNodesInfo
     {
         public VirtualTreeGetChildNodesInfo(object node) { Node = node; }
         public object Node { get; private set; }
         public IList Children { get; set; }
     }
-    public class VirtualTreeSetCellValueInfo
+    public partial class VirtualTreeSetCellValueInfo
     {
         public VirtualTreeSetCellValueInfo(object oldCellData, object newCellData, object node, TreeListColumn column) { OldCellData = oldCellData; NewCellData = newCellData; Node = node; Column = column; }
         public object OldCellData { get; private set; }
@@ -43,14 +43,14 @@ namespace DevExpress.XtraTreeList
         public bool Cancel { get; set; }
     }
 
-    public class NodeEventArgs : EventArgs { public NodeEventArgs(TreeListNode node) { Node = node; } public TreeListNode Node { get; private set; } }
-    public class FocusedNodeChangedEventArgs : NodeEventArgs
+    public partial class NodeEventArgs : EventArgs { public NodeEventArgs(TreeListNode node) { Node = node; } public TreeListNode Node { get; private set; } }
+    public partial class FocusedNodeChangedEventArgs : NodeEventArgs
     {
         public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) : base(node) { OldNode = oldNode; }
         public TreeListNode OldNode { get; private set; }
     }
     public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
-    public class GetCustomNodeCellEditEventArgs : EventArgs
+    public partial class GetCustomNodeCellEditEventArgs : EventArgs
     {
         public GetCustomNodeCellEditEventArgs(TreeListColumn column, TreeListNode node, RepositoryItem item) { Column = column; Node = node; RepositoryItem = item; }
         public TreeListColumn Column { get; private set; }
@@ -58,7 +58,7 @@ namespace DevExpress.XtraTreeList
         public RepositoryItem RepositoryItem { get; set; }
     }
     public delegate void GetCustomNodeCellEditEventHandler(object sender, GetCustomNodeCellEditEventArgs e);
-    public class GetNodeDisplayValueEventArgs : EventArgs
+    public partial class GetNodeDisplayValueEventArgs : EventArgs
     {
         public GetNodeDisplayValueEventArgs(TreeListColumn column, TreeListNode node, object value) { Column = column; Node = node; Value = value; }
         public TreeListColumn Column { get; private set; }
@@ -66,14 +66,14 @@ namespace DevExpress.XtraTreeList
         public object Value { get; set; }
     }
     public delegate void GetNodeDisplayValueEventHandler(object sender, GetNodeDisplayValueEventArgs e);
-    public class FilterNodeEventArgs : NodeEventArgs
+    public partial class FilterNodeEventArgs : NodeEventArgs
     {
         public FilterNodeEventArgs(TreeListNode node) : base(node) { Visible = true; }
         public bool Handled { get; set; }
         public bool Visible { get; set; }
     }
     public delegate void FilterNodeEventHandler(object sender, FilterNodeEventArgs e);
-    public class CustomDrawEventArgs : EventArgs
+    public partial class CustomDrawEventArgs : EventArgs
     {
         public CustomDrawEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance) { Cache = cache; Bounds = bounds; Appearance = appearance; ObjectArgs = new ObjectInfoArgs { Bounds = bounds, Cache = cache }; }
         public GraphicsCache Cache { get; private set; }
@@ -83,7 +83,7 @@ namespace DevExpress.XtraTreeList
         public ObjectInfoArgs ObjectArgs { get; private set; }
         public bool Handled { get; set; }
     }
-    public class CustomDrawNodeCellEventArgs : CustomDrawEventArgs
+    public partial class CustomDrawNodeCellEventArgs : CustomDrawEventArgs
     {
         public CustomDrawNodeCellEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, TreeListNode node, TreeListColumn column, object cellValue, string cellText, bool focused)
             : base(cache, bounds, appearance) { Node = node; Column = column; CellValue = cellValue; CellText = cellText; Focused = focused; }
@@ -94,7 +94,7 @@ namespace DevExpress.XtraTreeList
         public bool Focused { get; private set; }
     }
     public delegate void CustomDrawNodeCellEventHandler(object sender, CustomDrawNodeCellEventArgs e);
-    public class CustomDrawNodeImagesEventArgs : CustomDrawEventArgs
+    public partial class CustomDrawNodeImagesEventArgs : CustomDrawEventArgs
     {
         public CustomDrawNodeImagesEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, TreeListNode node) : base(cache, bounds, appearance) { Node = node; SelectImageIndex = node.SelectImageIndex; StateImageIndex = node.StateImageIndex; }
         public TreeListNode Node { get; private set; }
@@ -102,7 +102,7 @@ namespace DevExpress.XtraTreeList
         public int StateImageIndex { get; set; }
     }
     public delegate void CustomDrawNodeImagesEventHandler(object sender, CustomDrawNodeImagesEventArgs e);
-    public class CalcNodeDragImageIndexEventArgs : NodeEventArgs
+    public partial class CalcNodeDragImageIndexEventArgs : NodeEventArgs
     {
         public CalcNodeDragImageIndexEventArgs(TreeListNode node, Point pt) : base(node) { PtClient = pt; }
         public Point PtClient { get; private set; }
@@ -110,7 +110,7 @@ namespace DevExpress.XtraTreeList
     }
     public delegate void CalcNodeDragImageIndexEventHandler(object sender, CalcNodeDragImageIndexEventArgs e);
 
-    public class TreeListHitInfo
+    public partial class TreeListHitInfo
     {
         public HitInfoType HitInfoType { get; internal set; }
         public TreeListNode Node { get; internal set; }
@@ -119,7 +119,7 @@ namespace DevExpress.XtraTreeList
         public Rectangle Bounds { get; internal set; }
     }
 
-    public class TreeListOptionsView
+    public partial class TreeListOptionsView
     {
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowColumns { get; set; } = true;
@@ -134,7 +134,7 @@ namespace DevExpress.XtraTreeList
         public bool EnableAppearanceOddRow { get; set; }
         public bool ShowPreview { get; set; }
     }
-    public class TreeListOptionsBehavior
+    public partial class TreeListOptionsBehavior
     {
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
@@ -148,7 +148,7 @@ namespace DevExpress.XtraTreeList
         public bool ShowToolTips { get; set; } = true;
         public bool DragNodes { get; set; }
     }
-    public class TreeListOptionsFilter
+    public partial class TreeListOptionsFilter
     {
         public bool AllowColumnMRUFilterList { get; set; } = true;
         public bool AllowFilterEditor { get; set; } = true;
@@ -157,14 +157,14 @@ namespace DevExpress.XtraTreeList
         public FilterMode FilterMode { get; set; }
     }
     public enum FilterMode { Default, Standard, Smart, Extended }
-    public class TreeListOptionsSelection
+    public partial class TreeListOptionsSelection
     {
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool MultiSelect { get; set; }
         public bool InvertSelection { get; set; }
     }
-    public class TreeListAppearanceCollection
+    public partial class TreeListAppearanceCollection
     {
         public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
@@ -177,10 +177,10 @@ namespace DevExpress.XtraTreeList
     }
 
     /// <summary>A tree with columns; the visible nodes are the rows of an inner DataGridView.</summary>
-    public class TreeList : Control, ISupportInitialize
+    public partial class TreeList : Control, ISupportInitialize
     {
         /// <summary>Implemented by a data source that gives its nodes' children and cell values itself.</summary>
-        public interface IVirtualTreeListData
+        public partial interface IVirtualTreeListData
         {
             void VirtualTreeGetCellValue(VirtualTreeGetCellValueInfo info);
             void VirtualTreeGetChildNodes(VirtualTreeGetChildNodesInfo info);
@@ -630,7 +630,7 @@ namespace DevExpress.XtraTreeList
     }
 
     public delegate void NodeEventHandler(object sender, NodeEventArgs e);
-    public class CellValueChangedEventArgs : EventArgs
+    public partial class CellValueChangedEventArgs : EventArgs
     {
         public CellValueChangedEventArgs(TreeListColumn column, TreeListNode node, object value) { Column = column; Node = node; Value = value; }
         public TreeListColumn Column { get; private set; }
@@ -643,7 +643,7 @@ namespace DevExpress.XtraTreeList
 namespace DevExpress.XtraTreeList.Nodes
 {
     /// <summary>A node: its data object, children (made when first asked for) and state.</summary>
-    public class TreeListNode
+    public partial class TreeListNode
     {
         readonly TreeList tree;
         TreeListNodes nodes;
@@ -710,7 +710,7 @@ namespace DevExpress.XtraTreeList.Nodes
         internal void ExpandAllCore(bool expand) { expanded = expand && HasChildren; foreach (TreeListNode n in Nodes) n.ExpandAllCore(expand); }
     }
 
-    public class TreeListNodes : IEnumerable
+    public partial class TreeListNodes : IEnumerable
     {
         readonly TreeList tree;
         readonly TreeListNode parent;
@@ -741,7 +741,7 @@ namespace DevExpress.XtraTreeList.Nodes
 
 namespace DevExpress.XtraTreeList.Columns
 {
-    public class TreeListOptionsColumn
+    public partial class TreeListOptionsColumn
     {
         public bool AllowEdit { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
@@ -754,7 +754,7 @@ namespace DevExpress.XtraTreeList.Columns
         public bool FixedWidth { get; set; }
     }
 
-    public class TreeListColumn
+    public partial class TreeListColumn
     {
         bool visible;
         int visibleIndex = -1;
@@ -779,7 +779,7 @@ namespace DevExpress.XtraTreeList.Columns
         void Changed() { if (TreeList != null) TreeList.RefreshRows(); }
     }
 
-    public class TreeListColumnCollection : IEnumerable
+    public partial class TreeListColumnCollection : IEnumerable
     {
         readonly TreeList tree;
         readonly List<TreeListColumn> list = new List<TreeListColumn>();
@@ -804,7 +804,7 @@ namespace DevExpress.XtraTreeList.Localization
 {
     public enum TreeListStringId { MenuFooterSum, MenuFooterMin, MenuFooterMax, MenuFooterCount, MenuFooterAverage, MenuFooterNone, MenuColumnSortAscending, MenuColumnSortDescending, MenuColumnColumnCustomization, MenuColumnBestFit, MenuColumnBestFitAllColumns, ColumnCustomizationText, ColumnNamePrefix, PrintDesignerHeader, InvalidNodeExceptionText, MultiSelectMethodNotSupported, FilterPanelCustomizeButton, MenuColumnFilterEditor, MenuColumnClearSorting, MenuColumnAutoFilterRowShow, MenuColumnAutoFilterRowHide }
     /// <summary>Texts of the tree list; Active can be replaced by a translated localizer.</summary>
-    public class TreeListLocalizer
+    public partial class TreeListLocalizer
     {
         static TreeListLocalizer active = new TreeListLocalizer();
         public static TreeListLocalizer Active { get { return active; } set { active = value ?? new TreeListLocalizer(); } }

@@ -15,7 +15,7 @@ namespace DevExpress.Utils.Serializing
     public enum XtraSerializationFlags { None = 0, DefaultValue = 1, AutoScaleX = 2, AutoScaleY = 4 }
 
     [AttributeUsage(AttributeTargets.Property)]
-    public class XtraSerializablePropertyAttribute : Attribute
+    public partial class XtraSerializablePropertyAttribute : Attribute
     {
         public XtraSerializablePropertyAttribute() : this(XtraSerializationVisibility.Visible) { }
         public XtraSerializablePropertyAttribute(XtraSerializationVisibility visibility) { Visibility = visibility; }
@@ -25,7 +25,7 @@ namespace DevExpress.Utils.Serializing
         public XtraSerializationVisibility Visibility { get; private set; }
     }
 
-    public interface IXtraPropertyCollection : ICollection
+    public partial interface IXtraPropertyCollection : ICollection
     {
         XtraPropertyInfo this[string name] { get; }
         XtraPropertyInfo this[int index] { get; }
@@ -33,7 +33,7 @@ namespace DevExpress.Utils.Serializing
     }
 
     /// <summary>Reads the properties of an object into XtraPropertyInfo trees and writes them back.</summary>
-    public abstract class XtraSerializer
+    public abstract partial class XtraSerializer
     {
         public virtual bool SerializeObject(object obj, Stream stream, string appName, OptionsLayoutBase options)
         {
@@ -66,7 +66,7 @@ namespace DevExpress.Utils.Serializing
     }
 
     /// <summary>Writes the property tree as nested &lt;property name=".."&gt; elements.</summary>
-    public class XmlXtraSerializer : XtraSerializer
+    public partial class XmlXtraSerializer : XtraSerializer
     {
         protected override bool SerializeToStream(Stream stream, IXtraPropertyCollection props, string appName)
         {
@@ -122,7 +122,7 @@ namespace DevExpress.Utils.Serializing
 
 namespace DevExpress.Utils.Serializing.Helpers
 {
-    public class XtraPropertyInfo
+    public partial class XtraPropertyInfo
     {
         XtraPropertyCollection children;
         public XtraPropertyInfo() { }
@@ -136,7 +136,7 @@ namespace DevExpress.Utils.Serializing.Helpers
         public bool HasChildren { get { return children != null && children.Count > 0; } }
     }
 
-    public class XtraPropertyCollection : CollectionBase, IXtraPropertyCollection
+    public partial class XtraPropertyCollection : CollectionBase, IXtraPropertyCollection
     {
         public XtraPropertyInfo this[string name]
         {

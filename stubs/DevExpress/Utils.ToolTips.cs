@@ -9,22 +9,22 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public class BaseToolTipItem
+    public partial class BaseToolTipItem
     {
         public virtual string Text { get; set; }
         public Image Image { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
-    public class ToolTipItem : BaseToolTipItem
+    public partial class ToolTipItem : BaseToolTipItem
     {
         public int LeftIndent { get; set; }
         public bool AllowHtmlText { get; set; }
     }
-    public class ToolTipTitleItem : ToolTipItem { }
-    public class ToolTipSeparatorItem : BaseToolTipItem { }
+    public partial class ToolTipTitleItem : ToolTipItem { }
+    public partial class ToolTipSeparatorItem : BaseToolTipItem { }
 
     /// <summary>A tool tip made of title, text and separator items.</summary>
-    public class SuperToolTip
+    public partial class SuperToolTip
     {
         public SuperToolTip() { Items = new ToolTipItemCollection(); }
         public ToolTipItemCollection Items { get; private set; }
@@ -55,19 +55,19 @@ namespace DevExpress.Utils
         }
     }
 
-    public class ToolTipItemCollection : List<BaseToolTipItem>
+    public partial class ToolTipItemCollection : List<BaseToolTipItem>
     {
         public ToolTipItem Add(string text) { ToolTipItem i = new ToolTipItem { Text = text }; Add(i); return i; }
     }
 
-    public class SuperToolTipSetupArgs
+    public partial class SuperToolTipSetupArgs
     {
         public BaseToolTipItem Title { get; } = new ToolTipTitleItem();
         public BaseToolTipItem Contents { get; } = new ToolTipItem();
         public BaseToolTipItem Footer { get; } = new ToolTipTitleItem();
     }
 
-    public class ToolTipControlInfo
+    public partial class ToolTipControlInfo
     {
         public ToolTipControlInfo() { }
         public ToolTipControlInfo(object obj, string text) { Object = obj; Text = text; }
@@ -81,7 +81,7 @@ namespace DevExpress.Utils
         public ToolTipIconType IconType { get; set; }
     }
 
-    public class ToolTipControllerShowEventArgs : EventArgs
+    public partial class ToolTipControllerShowEventArgs : EventArgs
     {
         public ToolTipControllerShowEventArgs() { }
         public ToolTipControllerShowEventArgs(Control control, object obj, string toolTip, string title, ToolTipLocation location,
@@ -122,7 +122,7 @@ namespace DevExpress.Utils
     }
     public delegate void ToolTipControllerBeforeShowEventHandler(object sender, ToolTipControllerShowEventArgs e);
 
-    public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
+    public partial class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
     {
         public ToolTipControllerGetActiveObjectInfoEventArgs(Control control, object selectedObject, ToolTipControlInfo info, Point controlMousePosition)
         { SelectedControl = control; SelectedObject = selectedObject; Info = info; ControlMousePosition = controlMousePosition; }
@@ -134,7 +134,7 @@ namespace DevExpress.Utils
     public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
 
     /// <summary>Shows hints for the controls that name it; the hint is a WinForms ToolTip.</summary>
-    public class ToolTipController : Component
+    public partial class ToolTipController : Component
     {
         static ToolTipController defaultController;
         readonly ToolTip tip = new ToolTip();
@@ -228,7 +228,7 @@ namespace DevExpress.Utils
 namespace DevExpress.Utils.Menu
 {
     /// <summary>A menu entry; DXPopupMenu turns entries into ToolStripMenuItems.</summary>
-    public class DXMenuItem
+    public partial class DXMenuItem
     {
         public DXMenuItem() { Enabled = true; Visible = true; }
         public DXMenuItem(string caption) : this() { Caption = caption; }
@@ -252,7 +252,7 @@ namespace DevExpress.Utils.Menu
         }
     }
 
-    public class DXMenuCheckItem : DXMenuItem
+    public partial class DXMenuCheckItem : DXMenuItem
     {
         public DXMenuCheckItem() { }
         public DXMenuCheckItem(string caption) : base(caption) { }
@@ -273,9 +273,9 @@ namespace DevExpress.Utils.Menu
         }
     }
 
-    public class DXMenuItemCollection : System.Collections.ObjectModel.Collection<DXMenuItem> { }
+    public partial class DXMenuItemCollection : System.Collections.ObjectModel.Collection<DXMenuItem> { }
 
-    public class DXSubMenuItem : DXMenuItem
+    public partial class DXSubMenuItem : DXMenuItem
     {
         public DXSubMenuItem() { Items = new DXMenuItemCollection(); }
         public DXSubMenuItem(string caption) : base(caption) { Items = new DXMenuItemCollection(); }
@@ -296,7 +296,7 @@ namespace DevExpress.Utils.Menu
         }
     }
 
-    public class DXPopupMenu : DXSubMenuItem
+    public partial class DXPopupMenu : DXSubMenuItem
     {
         /// <summary>Shows the menu as a context menu of the control.</summary>
         public void Show(Control control, Point location)

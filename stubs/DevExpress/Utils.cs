@@ -20,7 +20,7 @@ namespace DevExpress.Utils
     public enum ToolTipType { Default, Standard, SuperTip }
 
     /// <summary>Format of a displayed value: a format string applied through IFormattable.</summary>
-    public class FormatInfo
+    public partial class FormatInfo
     {
         public FormatType FormatType { get; set; }
         public string FormatString { get; set; }
@@ -45,7 +45,7 @@ namespace DevExpress.Utils
         }
     }
 
-    public class AppearanceOptions
+    public partial class AppearanceOptions
     {
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
@@ -55,7 +55,7 @@ namespace DevExpress.Utils
         public bool UseImage { get; set; }
     }
 
-    public class TextOptions
+    public partial class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
@@ -63,7 +63,7 @@ namespace DevExpress.Utils
     }
 
     /// <summary>Colours, font and text options of a painted element.</summary>
-    public class AppearanceObject
+    public partial class AppearanceObject
     {
         Font font;
         Color foreColor, backColor, backColor2, borderColor;
@@ -120,21 +120,21 @@ namespace DevExpress.Utils
         }
     }
 
-    public class SerializableAppearanceObject : AppearanceObject { }
+    public partial class SerializableAppearanceObject : AppearanceObject { }
 
-    public class AppearanceDefault
+    public partial class AppearanceDefault
     {
         public AppearanceDefault(Color foreColor, Color backColor) { ForeColor = foreColor; BackColor = backColor; }
         public Color ForeColor { get; set; }
         public Color BackColor { get; set; }
     }
 
-    public class OptionsLayoutBase
+    public partial class OptionsLayoutBase
     {
         public string LayoutVersion { get; set; }
     }
 
-    public class OptionsLayoutGrid : OptionsLayoutBase
+    public partial class OptionsLayoutGrid : OptionsLayoutBase
     {
         public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout();
         public bool StoreAllOptions { get; set; }
@@ -143,14 +143,14 @@ namespace DevExpress.Utils
         public bool StoreVisualOptions { get; set; }
     }
 
-    public class OptionsColumnLayout
+    public partial class OptionsColumnLayout
     {
         public bool StoreAllOptions { get; set; }
         public bool StoreAppearance { get; set; }
     }
 
     /// <summary>A keyboard shortcut shown on a command.</summary>
-    public class KeyShortcut
+    public partial class KeyShortcut
     {
         public static readonly KeyShortcut Empty = new KeyShortcut(Keys.None);
         public KeyShortcut(Keys key) { Key = key; }
@@ -162,7 +162,7 @@ namespace DevExpress.Utils
         }
     }
 
-    public class DXMouseEventArgs : MouseEventArgs
+    public partial class DXMouseEventArgs : MouseEventArgs
     {
         public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta) : base(buttons, clicks, x, y, delta) { }
         public bool Handled { get; set; }
@@ -172,7 +172,7 @@ namespace DevExpress.Utils
         }
     }
 
-    public class LayoutAllowEventArgs : EventArgs
+    public partial class LayoutAllowEventArgs : EventArgs
     {
         public LayoutAllowEventArgs(string previousVersion) { PreviousVersion = previousVersion; Allow = true; }
         public string PreviousVersion { get; private set; }
@@ -181,7 +181,7 @@ namespace DevExpress.Utils
     public delegate void LayoutAllowEventHandler(object sender, LayoutAllowEventArgs e);
 
     /// <summary>A list of images addressed by index.</summary>
-    public class ImageCollection : Component, ISupportInitialize
+    public partial class ImageCollection : Component, ISupportInitialize
     {
         public ImageCollection() { Images = new List<Image>(); ImageSize = new Size(16, 16); }
         public ImageCollection(IContainer container) : this() { container.Add(this); }
@@ -192,9 +192,9 @@ namespace DevExpress.Utils
         public void EndInit() { }
     }
 
-    public class ImageCollectionStreamer { public ImageCollectionStreamer(ImageCollection owner) { } }
+    public partial class ImageCollectionStreamer { public ImageCollectionStreamer(ImageCollection owner) { } }
 
-    public class ErrorInfo
+    public partial class ErrorInfo
     {
         public string ErrorText { get; set; }
     }
@@ -205,7 +205,7 @@ namespace DevExpress.Utils.Drawing
     public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
 
     /// <summary>The graphics a painter draws on.</summary>
-    public class GraphicsCache : IDisposable
+    public partial class GraphicsCache : IDisposable
     {
         public GraphicsCache(Graphics g) { Graphics = g; }
         public GraphicsCache(PaintEventArgs e) { Graphics = e.Graphics; PaintArgs = e; }
@@ -218,7 +218,7 @@ namespace DevExpress.Utils.Drawing
         public void Dispose() { }
     }
 
-    public class ObjectInfoArgs
+    public partial class ObjectInfoArgs
     {
         public Rectangle Bounds { get; set; }
         public ObjectState State { get; set; }
@@ -227,7 +227,7 @@ namespace DevExpress.Utils.Drawing
     }
 
     /// <summary>Draws an element (a push button here) in the state of its info args.</summary>
-    public class ObjectPainter
+    public partial class ObjectPainter
     {
         public virtual void DrawObject(ObjectInfoArgs e)
         {
@@ -241,7 +241,7 @@ namespace DevExpress.Utils.Drawing
         }
     }
 
-    public static class ButtonHelper
+    public static partial class ButtonHelper
     {
         public static ObjectPainter GetPainter(XtraEditors.Controls.BorderStyles style) { return new ObjectPainter(); }
     }

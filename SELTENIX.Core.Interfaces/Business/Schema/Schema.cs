@@ -6,7 +6,7 @@ namespace SELTENIX.Core.Interfaces.Schema
     /// <summary>
     /// A column of a data base view.
     /// </summary>
-    public interface IColumn
+    public partial interface IColumn
     {
         string Name { get; }
     }
@@ -14,7 +14,7 @@ namespace SELTENIX.Core.Interfaces.Schema
     /// <summary>
     /// A data base view and the class that maps it.
     /// </summary>
-    public interface ITable
+    public partial interface ITable
     {
         IDictionary<string, IColumn> ColumnsDictionary { get; }
     }
@@ -22,21 +22,21 @@ namespace SELTENIX.Core.Interfaces.Schema
     /// <summary>
     /// A link between two data base views.
     /// </summary>
-    public interface IRelationship
+    public partial interface IRelationship
     {
     }
 
     /// <summary>
     /// A pair of related columns of a link between two views.
     /// </summary>
-    public interface IRelationshipDetail
+    public partial interface IRelationshipDetail
     {
     }
 
     /// <summary>
     /// A data base view (the modules' schemas build their tables from these).
     /// </summary>
-    public class Table : ITable
+    public partial class Table : ITable
     {
         public string Name { get; set; }
         public Type ClassType { get; set; }
@@ -49,7 +49,7 @@ namespace SELTENIX.Core.Interfaces.Schema
     /// <summary>
     /// A column of a data base view.
     /// </summary>
-    public class Column : IColumn
+    public partial class Column : IColumn
     {
         public string Name { get; set; }
         public Type ColumnType { get; set; }
@@ -58,7 +58,7 @@ namespace SELTENIX.Core.Interfaces.Schema
     /// <summary>
     /// A link from a data base view to a related one.
     /// </summary>
-    public class Relationship : IRelationship
+    public partial class Relationship : IRelationship
     {
         public string Name { get; set; }
         public string PropertyName { get; set; }
