@@ -8,7 +8,7 @@ namespace SELTENIX.ERP.Mag.BO
     /// with, and a save that shares the caller's data context.
     /// </summary>
     [Serializable]
-    public class BLBase<T, C> : BusinessListBase<T, C>
+    public partial class BLBase<T, C> : BusinessListBase<T, C>
         where T : BLBase<T, C>
         where C : BOBase<C>
     {

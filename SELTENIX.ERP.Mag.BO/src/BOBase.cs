@@ -9,7 +9,7 @@ namespace SELTENIX.ERP.Mag.BO
     /// object was read with, the data context shared by a save, and validation before saving.
     /// </summary>
     [Serializable]
-    public abstract class BOBase<T> : BusinessBase<T>, SELTENIX.Core.Interfaces.IPropertyLoader where T : BusinessBase<T>
+    public abstract partial class BOBase<T> : BusinessBase<T>, SELTENIX.Core.Interfaces.IPropertyLoader where T : BusinessBase<T>
     {
         public CriteriaBase criteria;
 

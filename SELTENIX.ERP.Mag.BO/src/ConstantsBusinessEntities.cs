@@ -9,7 +9,7 @@ namespace SELTENIX.ERP.Mag.BO
     /// Connection and data context of the Mag module; other modules' business objects (EDI, Int,
     /// PDC, Synchro) open the Mag data context through it.
     /// </summary>
-    public static class ConstantsBusinessEntities
+    public static partial class ConstantsBusinessEntities
     {
         public const string DatabaseConfig = "SELTENIX.ERP.Mag.DAL.ConnectionString";
 

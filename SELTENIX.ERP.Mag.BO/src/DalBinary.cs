@@ -6,7 +6,7 @@ namespace SELTENIX.ERP.Mag.BO
     /// The business objects keep binary columns (row versions, pictures) as byte[]; the data layer
     /// hands and takes them as Binary.
     /// </summary>
-    internal static class DalBinary
+    internal static partial class DalBinary
     {
         internal static byte[] Bytes(Binary value)
         {

@@ -4,7 +4,7 @@ namespace SELTENIX.ERP.Mag.BO
     /// Settings of the Mag module read by its business objects and by other modules' jobs; the
     /// client sets them from the firm's configuration as it learns them.
     /// </summary>
-    public static class Konfig
+    public static partial class Konfig
     {
         /// <summary>
         /// Decimal places money amounts are rounded to (halves away from zero).

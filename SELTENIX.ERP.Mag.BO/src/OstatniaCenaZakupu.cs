@@ -4,7 +4,7 @@ namespace SELTENIX.ERP.Mag.BO
     /// The last purchase price of a product from a supplier, as the database's
     /// hanPrOstatniaCenaZakupu procedure finds it.
     /// </summary>
-    public class OstatniaCenaZakupu
+    public partial class OstatniaCenaZakupu
     {
         public decimal CenaNetto { get; private set; }
         public decimal CenaBrutto { get; private set; }

@@ -6,7 +6,7 @@ namespace SELTENIX.ERP.Mag.BO
 	using Csla.Serialization.Mobile;
 
 	[Serializable]
-	public class SqlQueryCriteria : CriteriaBase
+	public partial class SqlQueryCriteria : CriteriaBase
 	{
 		private string _SqlQuery;
 

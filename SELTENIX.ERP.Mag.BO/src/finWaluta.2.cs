@@ -14,7 +14,7 @@ namespace SELTENIX.ERP.Mag.BO
 		/// Waluta z kursem banku idBanku ostatnim na dzień data. idKasy: kasa dokumentu (null, gdy brak).
 		/// </summary>
 		[Serializable]
-		public class AktualnyKursCriteria : CriteriaBase
+		public partial class AktualnyKursCriteria : CriteriaBase
 		{
 			public int IdWaluty { get; private set; }
 			public long IdBanku { get; private set; }

@@ -382,7 +382,7 @@ namespace SELTENIX.ERP.Mag.BO
 		#region Exists
 
 		[Serializable]
-		public class ExistsCommand : CommandBase
+		public partial class ExistsCommand : CommandBase
 		{
 			public bool Exists;
 			public long Id;

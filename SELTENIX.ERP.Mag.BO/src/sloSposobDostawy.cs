@@ -202,7 +202,7 @@ namespace SELTENIX.ERP.Mag.BO
 		#region Exists
 
 		[Serializable]
-		public class ExistsCommand : CommandBase
+		public partial class ExistsCommand : CommandBase
 		{
 			public bool Exists;
 			public int Id;

@@ -11,7 +11,7 @@ namespace Csla
     /// Context values of the running application. The logical location is per thread: the in-process
     /// data portal switches it to Server while it runs DataPortal_XYZ/Child_XYZ methods.
     /// </summary>
-    public static class ApplicationContext
+    public static partial class ApplicationContext
     {
         public enum LogicalExecutionLocations { Client, Server }
         public enum ExecutionLocations { Client, Silverlight, Server }

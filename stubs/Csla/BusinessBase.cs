@@ -13,7 +13,7 @@ using Csla.Validation;
 namespace Csla.Core
 {
     [Serializable]
-    public abstract class BusinessBase : IEditableBusinessObject, INotifyPropertyChanged, INotifyPropertyChanging,
+    public abstract partial class BusinessBase : IEditableBusinessObject, INotifyPropertyChanged, INotifyPropertyChanging,
         IDataErrorInfo, IEditableObject, ICloneable, IMobileObject, IValidationTarget
     {
         private bool _isNew = true;
@@ -580,13 +580,13 @@ namespace Csla.Core
     }
 
     /// <summary>Collections whose children report changes (BusinessListBase).</summary>
-    internal interface IChildChangedNotifier
+    internal partial interface IChildChangedNotifier
     {
         event EventHandler<ChildChangedEventArgs> ChildChanged;
     }
 
     /// <summary>Collections that take part in their parent's undo.</summary>
-    internal interface IUndoableList
+    internal partial interface IUndoableList
     {
         void BeginEdit();
         void CancelEdit();
@@ -598,7 +598,7 @@ namespace Csla
 {
     /// <summary>An editable root or child business object of type T.</summary>
     [Serializable]
-    public abstract class BusinessBase<T> : Core.BusinessBase, Core.ISavable where T : BusinessBase<T>
+    public abstract partial class BusinessBase<T> : Core.BusinessBase, Core.ISavable where T : BusinessBase<T>
     {
         [NonSerialized] private EventHandler<Core.SavedEventArgs> _saved;
 

@@ -11,7 +11,7 @@ using SerializationInfo = Csla.Serialization.Mobile.SerializationInfo;
 namespace Csla
 {
     [Serializable]
-    public abstract class BusinessListBase<T, C> : BindingList<C>, IEditableCollection, ISavable, ICloneable, IMobileObject,
+    public abstract partial class BusinessListBase<T, C> : BindingList<C>, IEditableCollection, ISavable, ICloneable, IMobileObject,
         IChildChangedNotifier, IUndoableList
         where T : BusinessListBase<T, C>
         where C : IEditableBusinessObject

@@ -5,10 +5,10 @@ using System.ComponentModel;
 namespace Csla.Core
 {
     /// <summary>Marks every business object and collection.</summary>
-    public interface IBusinessObject { }
+    public partial interface IBusinessObject { }
 
     /// <summary>Status of an editable object or collection.</summary>
-    public interface ITrackStatus
+    public partial interface ITrackStatus
     {
         bool IsValid { get; }
         bool IsSelfValid { get; }
@@ -18,13 +18,13 @@ namespace Csla.Core
     }
 
     /// <summary>An object that holds child objects.</summary>
-    public interface IParent
+    public partial interface IParent
     {
         IParent Parent { get; }
     }
 
     /// <summary>An editable object that can live as a child of an IParent.</summary>
-    public interface IEditableBusinessObject : IBusinessObject, ITrackStatus, IParent
+    public partial interface IEditableBusinessObject : IBusinessObject, ITrackStatus, IParent
     {
         bool IsChild { get; }
         void SetParent(IParent parent);
@@ -35,13 +35,13 @@ namespace Csla.Core
     }
 
     /// <summary>An editable collection of child objects.</summary>
-    public interface IEditableCollection : IBusinessObject, ITrackStatus, IParent
+    public partial interface IEditableCollection : IBusinessObject, ITrackStatus, IParent
     {
         void SetParent(IParent parent);
     }
 
     /// <summary>An object that can save itself.</summary>
-    public interface ISavable
+    public partial interface ISavable
     {
         object Save();
         event EventHandler<SavedEventArgs> Saved;
@@ -50,7 +50,7 @@ namespace Csla.Core
     public enum StateMode { Serialization, Undo }
 
     /// <summary>Result of a save: the new object, or the error.</summary>
-    public class SavedEventArgs : EventArgs
+    public partial class SavedEventArgs : EventArgs
     {
         public SavedEventArgs(object newObject) : this(newObject, null, null) { }
 
@@ -67,7 +67,7 @@ namespace Csla.Core
     }
 
     /// <summary>A child object or collection reported a change.</summary>
-    public class ChildChangedEventArgs : EventArgs
+    public partial class ChildChangedEventArgs : EventArgs
     {
         public ChildChangedEventArgs(object childObject, PropertyChangedEventArgs propertyArgs, ListChangedEventArgs listArgs)
         {

@@ -7,7 +7,7 @@ namespace Csla
 {
     /// <summary>Base of criteria objects; ObjectType names the business type they select.</summary>
     [Serializable]
-    public abstract class CriteriaBase : IMobileObject
+    public abstract partial class CriteriaBase : IMobileObject
     {
         private string _typeName;
 
@@ -44,7 +44,7 @@ namespace Csla
 
     /// <summary>Criteria holding one value (usually the key) of business type B.</summary>
     [Serializable]
-    public class SingleCriteria<B, C> : CriteriaBase
+    public partial class SingleCriteria<B, C> : CriteriaBase
     {
         private C _value;
 

@@ -10,7 +10,7 @@ namespace Csla.Data
     /// Shares one DataContext per connection string (or connection string name) on the current thread;
     /// it is disposed when the last manager obtained for it is disposed.
     /// </summary>
-    public class ContextManager<C> : IDisposable where C : DataContext
+    public partial class ContextManager<C> : IDisposable where C : DataContext
     {
         [ThreadStatic] private static Dictionary<string, ContextManager<C>> _managers;
 

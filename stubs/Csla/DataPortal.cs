@@ -11,13 +11,13 @@ using Csla.Reflection;
 namespace Csla
 {
     [AttributeUsage(AttributeTargets.Method)]
-    public sealed class RunLocalAttribute : Attribute { }
+    public sealed partial class RunLocalAttribute : Attribute { }
 
     public enum TransactionalTypes { EnterpriseServices, TransactionScope, Manual }
 
     /// <summary>The DataPortal_XYZ method runs in a transaction of the given kind.</summary>
     [AttributeUsage(AttributeTargets.Method)]
-    public sealed class TransactionalAttribute : Attribute
+    public sealed partial class TransactionalAttribute : Attribute
     {
         public TransactionalAttribute(TransactionalTypes transactionType) { TransactionType = transactionType; }
         public TransactionalTypes TransactionType { get; private set; }
@@ -25,10 +25,10 @@ namespace Csla
 
     /// <summary>The field is left out of n-level undo.</summary>
     [AttributeUsage(AttributeTargets.Field)]
-    public sealed class NotUndoableAttribute : Attribute { }
+    public sealed partial class NotUndoableAttribute : Attribute { }
 
     /// <summary>Result of an async data portal call.</summary>
-    public class DataPortalResult<T> : EventArgs
+    public partial class DataPortalResult<T> : EventArgs
     {
         public DataPortalResult(T obj, Exception error, object userState)
         {
@@ -44,7 +44,7 @@ namespace Csla
 
     /// <summary>A data portal call failed; BusinessException is what the business code threw.</summary>
     [Serializable]
-    public class DataPortalException : Exception
+    public partial class DataPortalException : Exception
     {
         public DataPortalException(string message, Exception ex) : base(message, ex) { }
 
@@ -64,7 +64,7 @@ namespace Csla
     }
 
     /// <summary>Static entry points of the data portal: sync, async (Begin...) and child calls.</summary>
-    public static class DataPortal
+    public static partial class DataPortal
     {
         public static T Create<T>() { return (T)LocalPortal.Run("Create", () => LocalPortal.Create(typeof(T), null, false)); }
         public static T Create<T>(object criteria) { return (T)LocalPortal.Run("Create", () => LocalPortal.Create(typeof(T), criteria, true)); }
@@ -107,7 +107,7 @@ namespace Csla
     }
 
     /// <summary>Instance data portal: Begin... calls run on a worker thread and end in the ...Completed events.</summary>
-    public class DataPortal<T>
+    public partial class DataPortal<T>
     {
         public event EventHandler<DataPortalResult<T>> CreateCompleted;
         public event EventHandler<DataPortalResult<T>> FetchCompleted;
@@ -151,7 +151,7 @@ namespace Csla
     }
 
     /// <summary>The server side of the in-process data portal.</summary>
-    internal static class LocalPortal
+    internal static partial class LocalPortal
     {
         /// <summary>Runs a client call; a failure comes back as DataPortalException.</summary>
         internal static object Run(string operation, Func<object> call)

@@ -8,10 +8,10 @@ namespace Csla.Core.FieldManager
 {
     /// <summary>Values of an object's managed properties, each with its own dirty flag.</summary>
     [Serializable]
-    public class FieldDataManager
+    public partial class FieldDataManager
     {
         [Serializable]
-        internal sealed class FieldData
+        internal sealed partial class FieldData
         {
             internal object Value;
             internal bool IsDirty;

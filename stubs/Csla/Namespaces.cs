@@ -17,9 +17,9 @@ namespace Csla.DataAnnotations
 {
     /// <summary>Marks a property as read-only for the UI.</summary>
     [AttributeUsage(AttributeTargets.Property)]
-    public sealed class ReadOnlyAttribute : Attribute { }
+    public sealed partial class ReadOnlyAttribute : Attribute { }
 
     /// <summary>Marks a property as the object's key.</summary>
     [AttributeUsage(AttributeTargets.Property)]
-    public sealed class KeyAttribute : Attribute { }
+    public sealed partial class KeyAttribute : Attribute { }
 }

@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 namespace Csla.Core
 {
     /// <summary>Metadata of a managed property.</summary>
-    public interface IPropertyInfo
+    public partial interface IPropertyInfo
     {
         string Name { get; }
         Type Type { get; }
@@ -14,7 +14,7 @@ namespace Csla.Core
     }
 
     /// <summary>Properties registered per business type (with the ones of its base types).</summary>
-    internal static class PropertyInfoManager
+    internal static partial class PropertyInfoManager
     {
         private static readonly Dictionary<Type, List<IPropertyInfo>> _registered = new Dictionary<Type, List<IPropertyInfo>>();
 
@@ -53,7 +53,7 @@ namespace Csla
 {
     /// <summary>Metadata of a managed property of type T. A string property defaults to an empty string.</summary>
     [Serializable]
-    public class PropertyInfo<T> : Csla.Core.IPropertyInfo
+    public partial class PropertyInfo<T> : Csla.Core.IPropertyInfo
     {
         private readonly string _name;
         private readonly T _defaultValue;

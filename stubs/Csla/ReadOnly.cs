@@ -11,7 +11,7 @@ namespace Csla
 {
     /// <summary>A read-only business object with managed properties.</summary>
     [Serializable]
-    public abstract class ReadOnlyBase<T> : IBusinessObject, IMobileObject where T : ReadOnlyBase<T>
+    public abstract partial class ReadOnlyBase<T> : IBusinessObject, IMobileObject where T : ReadOnlyBase<T>
     {
         private FieldDataManager _fieldManager;
 
@@ -77,7 +77,7 @@ namespace Csla
 
     /// <summary>A read-only list: items can be added or removed only while IsReadOnly is false.</summary>
     [Serializable]
-    public abstract class ReadOnlyListBase<T, C> : BindingList<C>, IBusinessObject, IMobileObject
+    public abstract partial class ReadOnlyListBase<T, C> : BindingList<C>, IBusinessObject, IMobileObject
         where T : ReadOnlyListBase<T, C>
     {
         protected ReadOnlyListBase()
@@ -164,7 +164,7 @@ namespace Csla
 
     /// <summary>A command run on the server side of the data portal by DataPortal_Execute.</summary>
     [Serializable]
-    public abstract class CommandBase : IBusinessObject, IMobileObject
+    public abstract partial class CommandBase : IBusinessObject, IMobileObject
     {
         private FieldDataManager _fieldManager;
 

@@ -6,7 +6,7 @@ using System.Runtime.ExceptionServices;
 namespace Csla.Reflection
 {
     /// <summary>Calls methods by name, public or not, choosing the overload that fits the arguments best.</summary>
-    public static class MethodCaller
+    public static partial class MethodCaller
     {
         private const BindingFlags AllInstance = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
@@ -106,7 +106,7 @@ namespace Csla
 {
     public enum CallType { Get, Let, Method, Set }
 
-    public static class Utilities
+    public static partial class Utilities
     {
         /// <summary>Reads or writes a property, or calls a method, by name.</summary>
         public static object CallByName(object target, string methodName, CallType callType, params object[] args)

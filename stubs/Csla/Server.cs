@@ -12,7 +12,7 @@ namespace Csla.Server
 {
     /// <summary>Context of a call arriving at the server side of the data portal.</summary>
     [Serializable]
-    public class DataPortalContext
+    public partial class DataPortalContext
     {
         public DataPortalContext(IPrincipal principal, bool isRemotePortal)
         {
@@ -30,7 +30,7 @@ namespace Csla.Server
 
     /// <summary>What the server side of the data portal returns.</summary>
     [Serializable]
-    public class DataPortalResult
+    public partial class DataPortalResult
     {
         public DataPortalResult() { }
 
@@ -47,7 +47,7 @@ namespace Csla.Server.Hosts
 {
     /// <summary>WCF contract of the remote data portal; each operation carries a serialized request.</summary>
     [ServiceContract(Namespace = "http://ws.lhotka.net/WcfDataPortal")]
-    public interface IWcfPortal
+    public partial interface IWcfPortal
     {
         [OperationContract]
         WcfResponse Create(CreateRequest request);
@@ -66,7 +66,7 @@ namespace Csla.Server.Hosts
     /// The objects of a request or response travel as BinaryFormatter buffers, as CSLA's
     /// NetDataContractSerializer would carry them: Mono's WCF ignores a serializer set in the operation behaviours.
     /// </summary>
-    internal static class WcfBuffer
+    internal static partial class WcfBuffer
     {
         internal static byte[] Write(object value)
         {
@@ -90,7 +90,7 @@ namespace Csla.Server.Hosts
 
     /// <summary>A request naming the business object type and its criteria.</summary>
     [DataContract]
-    public abstract class CriteriaRequest
+    public abstract partial class CriteriaRequest
     {
         [DataMember] private string _objectType;
         [DataMember] private byte[] _criteria;
@@ -116,16 +116,16 @@ namespace Csla.Server.Hosts
     }
 
     [DataContract]
-    public class CreateRequest : CriteriaRequest { }
+    public partial class CreateRequest : CriteriaRequest { }
 
     [DataContract]
-    public class FetchRequest : CriteriaRequest { }
+    public partial class FetchRequest : CriteriaRequest { }
 
     [DataContract]
-    public class DeleteRequest : CriteriaRequest { }
+    public partial class DeleteRequest : CriteriaRequest { }
 
     [DataContract]
-    public class UpdateRequest
+    public partial class UpdateRequest
     {
         [DataMember] private byte[] _object;
         [DataMember] private byte[] _context;
@@ -145,7 +145,7 @@ namespace Csla.Server.Hosts
 
     /// <summary>The answer of the portal: a DataPortalResult, or the exception the server side threw.</summary>
     [DataContract]
-    public class WcfResponse
+    public partial class WcfResponse
     {
         [DataMember] private byte[] _result;
 

@@ -16,7 +16,7 @@ namespace Csla.Validation
 
     /// <summary>Arguments of a rule: the property checked and the outcome text and severity.</summary>
     [Serializable]
-    public class RuleArgs
+    public partial class RuleArgs
     {
         public RuleArgs(string propertyName)
         {
@@ -37,7 +37,7 @@ namespace Csla.Validation
     }
 
     /// <summary>Arguments of an async rule: the primary property first, then the other properties it reads.</summary>
-    public class AsyncRuleArgs
+    public partial class AsyncRuleArgs
     {
         public AsyncRuleArgs(IPropertyInfo primaryProperty, params IPropertyInfo[] additionalProperties)
         {
@@ -50,7 +50,7 @@ namespace Csla.Validation
     }
 
     /// <summary>Outcome an async rule fills in before it calls Complete.</summary>
-    public class AsyncRuleResult
+    public partial class AsyncRuleResult
     {
         internal AsyncRuleResult()
         {
@@ -64,7 +64,7 @@ namespace Csla.Validation
     }
 
     /// <summary>What an async rule gets: a copy of the property values, and the result to fill in.</summary>
-    public class AsyncValidationRuleContext
+    public partial class AsyncValidationRuleContext
     {
         private readonly Action<AsyncValidationRuleContext> _completed;
         private int _done;
@@ -88,7 +88,7 @@ namespace Csla.Validation
     }
 
     [Serializable]
-    public class BrokenRule
+    public partial class BrokenRule
     {
         internal BrokenRule(string ruleName, string property, string description, RuleSeverity severity)
         {
@@ -106,7 +106,7 @@ namespace Csla.Validation
 
     /// <summary>The rules an object currently breaks.</summary>
     [Serializable]
-    public class BrokenRulesCollection : IEnumerable<BrokenRule>
+    public partial class BrokenRulesCollection : IEnumerable<BrokenRule>
     {
         private readonly List<BrokenRule> _list = new List<BrokenRule>();
 
@@ -177,7 +177,7 @@ namespace Csla.Validation
     }
 
     [Serializable]
-    public class ValidationException : Exception
+    public partial class ValidationException : Exception
     {
         public ValidationException() { }
         public ValidationException(string message) : base(message) { }
@@ -186,13 +186,13 @@ namespace Csla.Validation
     }
 
     /// <summary>Implemented by objects whose async rules report back.</summary>
-    internal interface IValidationTarget
+    internal partial interface IValidationTarget
     {
         void AsyncRuleCompleted(string propertyName, bool allDone);
     }
 
     /// <summary>One registered rule: a sync handler with its args, or an async handler.</summary>
-    internal sealed class RuleMethod
+    internal sealed partial class RuleMethod
     {
         internal Func<object, RuleArgs, bool> Handler;
         internal RuleArgs Args;
@@ -203,7 +203,7 @@ namespace Csla.Validation
     }
 
     /// <summary>Rules shared by every object of one type (added once, by its AddBusinessRules).</summary>
-    internal sealed class TypeRules
+    internal sealed partial class TypeRules
     {
         internal readonly List<RuleMethod> Rules = new List<RuleMethod>();
         internal readonly Dictionary<string, List<string>> Dependencies = new Dictionary<string, List<string>>();
@@ -211,7 +211,7 @@ namespace Csla.Validation
 
     /// <summary>Validation rules of one object: runs its type's rules and keeps what is broken.</summary>
     [Serializable]
-    public class ValidationRules
+    public partial class ValidationRules
     {
         private static readonly Dictionary<Type, TypeRules> _typeRules = new Dictionary<Type, TypeRules>();
 

@@ -11,7 +11,7 @@ namespace Csla.Server.Hosts
     /// context; a failure goes back to the caller as the response's result.
     /// </summary>
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
-    public class WcfPortal : IWcfPortal
+    public partial class WcfPortal : IWcfPortal
     {
         public WcfResponse Create(CreateRequest request)
         {

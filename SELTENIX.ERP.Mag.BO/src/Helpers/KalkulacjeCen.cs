@@ -7,7 +7,7 @@ namespace SELTENIX.ERP.Mag.BO.Helpers
     /// to <c>zaokraglanie</c> decimal places, halves away from zero; a negative value means the
     /// default two places.
     /// </summary>
-    public static class KalkulacjeCen
+    public static partial class KalkulacjeCen
     {
         private static int Miejsca(int zaokraglanie)
         {

@@ -10,7 +10,7 @@ namespace SELTENIX.ERP.Mag.BO.Procedures
     /// Wykonuje zapytanie SQL na bazie modułu (przez data portal) i zwraca jego wynik jako DataSet.
     /// </summary>
     [Serializable]
-    public class ExecuteDataSetQuery : CommandBase
+    public partial class ExecuteDataSetQuery : CommandBase
     {
         private string _SqlQuery;
         private DataSet _DataSet;

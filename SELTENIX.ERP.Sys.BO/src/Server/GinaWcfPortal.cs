@@ -6,7 +6,7 @@ namespace SELTENIX.ERP.Sys.BO.Server
   /// Portal danych aplikacji udostępniany przez serwer aplikacji (WCF): wywołania klientów
   /// wykonuje po stronie serwera portal CSLA.
   /// </summary>
-  public class GinaWcfPortal : WcfPortal
+  public partial class GinaWcfPortal : WcfPortal
   {
   }
 }

@@ -6,9 +6,9 @@ namespace SELTENIX.ERP.Sys.BO.Server
   /// <summary>
   /// Wspólne elementy serwera aplikacji i jego klientów.
   /// </summary>
-  public static class ServiceCommon
+  public static partial class ServiceCommon
   {
-    public static class BindingUtil
+    public static partial class BindingUtil
     {
       /// <summary>
       /// Wiązanie portalu danych: net.tcp bez zabezpieczeń, z limitami pozwalającymi przesłać

@@ -8,7 +8,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 namespace Csla.Serialization.Mobile
 {
     /// <summary>An object that writes its own state and children into SerializationInfo.</summary>
-    public interface IMobileObject
+    public partial interface IMobileObject
     {
         void GetState(SerializationInfo info);
         void GetChildren(SerializationInfo info, MobileFormatter formatter);
@@ -18,17 +18,17 @@ namespace Csla.Serialization.Mobile
 
     /// <summary>State of one object in a mobile graph: values, and references to child objects.</summary>
     [Serializable]
-    public class SerializationInfo
+    public partial class SerializationInfo
     {
         [Serializable]
-        public class FieldData
+        public partial class FieldData
         {
             public object Value { get; set; }
             public bool IsDirty { get; set; }
         }
 
         [Serializable]
-        public class ChildData
+        public partial class ChildData
         {
             public int ReferenceId { get; set; }
         }
@@ -75,7 +75,7 @@ namespace Csla.Serialization.Mobile
     /// Serializes a graph of IMobileObject instances through their own GetState/GetChildren, and
     /// rebuilds it through SetState/SetChildren. Other [Serializable] values travel whole.
     /// </summary>
-    public sealed class MobileFormatter
+    public sealed partial class MobileFormatter
     {
         private const string WholeValue = "_mobileFormatterValue";
         private readonly List<SerializationInfo> _infos = new List<SerializationInfo>();
@@ -159,7 +159,7 @@ namespace Csla.Serialization.Mobile
             return infos.Count == 0 ? null : _objects[infos[0].ReferenceId];
         }
 
-        private sealed class ReferenceComparer : IEqualityComparer<object>
+        private sealed partial class ReferenceComparer : IEqualityComparer<object>
         {
             bool IEqualityComparer<object>.Equals(object x, object y) { return ReferenceEquals(x, y); }
             int IEqualityComparer<object>.GetHashCode(object obj) { return RuntimeHelpers.GetHashCode(obj); }
@@ -172,7 +172,7 @@ namespace Csla.Core
     using System.Runtime.Serialization.Formatters.Binary;
 
     /// <summary>Deep copy of a [Serializable] object graph (used by Clone and the data portal).</summary>
-    internal static class ObjectCloner
+    internal static partial class ObjectCloner
     {
         internal static object Clone(object obj)
         {

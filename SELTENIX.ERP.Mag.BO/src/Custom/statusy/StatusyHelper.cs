@@ -9,12 +9,12 @@ namespace SELTENIX.ERP.Mag.BO.Custom.statusy
     /// The status of a record of a Mag table (staStatusRekordu, one row per record, its changes kept
     /// in staStatusHistoria), read and set by jobs working on the Mag data context.
     /// </summary>
-    public static class StatusyHelper
+    public static partial class StatusyHelper
     {
         /// <summary>
         /// Status rekordu i czas (UTC) jego ustawienia.
         /// </summary>
-        public class StatusData
+        public partial class StatusData
         {
             public long? IdStatusu { get; set; }
             public DateTime? data { get; set; }
