@@ -82,6 +82,8 @@ namespace SELTENIX.Core.Interfaces
         {
             public static string GetConnectionString(string name)
             {
+                var p = Ops.GetService<IConnectionsProvider>();
+                if (p != null) return p.GetConnectionString(name);
                 var cs = ConfigurationManager.ConnectionStrings[name];
                 return cs != null ? cs.ConnectionString : ConfigurationManager.AppSettings[name];
             }
@@ -89,6 +91,8 @@ namespace SELTENIX.Core.Interfaces
             /// <summary>Łańcuch do danego celu (ustawienie "nazwa.cel"), a gdy go brak - łańcuch o nazwie.</summary>
             public static string GetConnectionString(string name, string purpose)
             {
+                var p = Ops.GetService<IConnectionsProvider>();
+                if (p != null) return p.GetConnectionString(name, purpose);
                 return GetConnectionString(name + "." + purpose) ?? GetConnectionString(name);
             }
         }

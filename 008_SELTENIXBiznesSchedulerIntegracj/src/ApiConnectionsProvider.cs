@@ -29,7 +29,10 @@ namespace SELTENIX.Biznes.SchedulerIntegracji
             {
                 if (_ConfigDir == null)
                 {
-                    var commonAppDataPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+                    // SELTENIX_COMMONAPPDATA, when set, stands in for that folder (Mono's is root-only /usr/share), as in 077.
+                    var commonAppDataPath = Environment.GetEnvironmentVariable("SELTENIX_COMMONAPPDATA");
+                    if (string.IsNullOrEmpty(commonAppDataPath))
+                        commonAppDataPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
                     _ConfigDir = Path.Combine(commonAppDataPath, "SELTENIX");
                 }
                 return _ConfigDir;

@@ -55,7 +55,7 @@ namespace SELTENIX.Core.Controls
                     // The base 8 px is multiplied by the scale factor, so a factor of 2 gives a
                     // 16×16 bitmap.
                     int size = 8*UiHelper.GetImagesScaleFactor();
-                    var x = Ui.GetFlexIcon("element_wymagany", size);
+                    var x = Cops.Ui.GetFlexIcon("element_wymagany", size);
                     if (x!=null)
                         __user1Image = new Bitmap(x.ToBitmap(), new Size(size, size));
                 } 
@@ -79,7 +79,7 @@ namespace SELTENIX.Core.Controls
                 string n = e.ErrorType.ToString().ToLower();
                 // ErrorType.Default has no icon of its own, so it uses the "error" icon.
                 if (n == "default") n = "error";
-                var icon = Ui.GetSizedImage(n, size);
+                var icon = Cops.Ui.GetSizedImage(n, size);
                 // If no image is found, the provider keeps its default icon.
                 if (icon != null)
                 {

@@ -7,11 +7,10 @@ namespace SELTENIX.ERP.Int.BO
 {
     /// <summary>
     /// Encja [intInterDefinicjaWariantTowaru]: link of a definition to a product variant in the shop.
-    /// <para>Only its columns: the shop jobs read and write the link through the data layer; the
-    /// schema names this class for the table.</para>
+    /// <para>Its columns; reading, saving and deleting are in intInterDefinicjaWariantTowaru.DataPortal.cs.</para>
     /// </summary>
     [Serializable]
-    public class intInterDefinicjaWariantTowaru : BOBase<intInterDefinicjaWariantTowaru>, IintInterDefinicjaWariantTowaru, IintInterDefinicjaWariantTowaruDal
+    public partial class intInterDefinicjaWariantTowaru : BOBase<intInterDefinicjaWariantTowaru>, IintInterDefinicjaWariantTowaru, IintInterDefinicjaWariantTowaruDal
     {
         public static BusinessPropertyInfo<long> IdIntersekcjiProperty = (BusinessPropertyInfo<long>)RegisterProperty<long>(typeof(intInterDefinicjaWariantTowaru), new BusinessPropertyInfo<long>("IdIntersekcji"));
         public long IdIntersekcji

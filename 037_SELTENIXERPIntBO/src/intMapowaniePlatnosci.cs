@@ -89,6 +89,15 @@ namespace SELTENIX.ERP.Int.BO
             }
         }
         
+        /// <summary>
+        /// Integration types of a payment mapping (IdTypuIntegracji), as in nazwyIntegracji below:
+        /// 11 prepayments written to the shop.
+        /// </summary>
+        public enum WersjaIntegracji
+        {
+            ShoperPrzedplaty = 11,
+        }
+
   	    private static List<IdWithName> nazwyIntegracji = new List<IdWithName>
             {
                 new IdWithName{Key = 0,  Value="Brak"}

@@ -70,6 +70,16 @@ namespace SELTENIX.ERP.Int.BO
 
         #region NazwaTypuIntegracji
 
+        /// <summary>
+        /// Integration types of a status mapping (IdTypuIntegracji), as in nazwyIntegracji below:
+        /// 1 default (the shop's statuses), 2 written to the shop.
+        /// </summary>
+        public enum WersjaIntegracji
+        {
+            ShoperStatusy = 1,
+            WyslijWszystkoUzyjTylkoPrzypisane = 2,
+        }
+
         private static List<IdWithName> nazwyIntegracji = new List<IdWithName>()
         {
             new IdWithName() { Key = 1, Value = "Domyślny" },

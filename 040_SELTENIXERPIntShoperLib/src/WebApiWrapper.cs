@@ -186,7 +186,7 @@ namespace SELTENIX.ERP.Int.ShoperLib
                 throw new WebApiError(errorResponse);
         }
 
-        public string CheckValidationErrors(bool throwException)
+        public string CheckValidationErrors(bool throwException = true)
         {
             // An error reply throws WebApiError before any items are listed.
             var obj = CallApiFunction("internals.validation.errors", new JObject());
@@ -216,7 +216,7 @@ namespace SELTENIX.ERP.Int.ShoperLib
         /// Wysyła definicje pliku graficznego na server i tworzy 
         /// </summary>
         public object ProductImageSave(object productId, string fileName, string description, string contentBase64,
-            string gfxId)
+            string gfxId = null)
         {
             // A null or empty description falls back to the file name.
             if (description == null || description == "")

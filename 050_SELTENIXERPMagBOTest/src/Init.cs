@@ -1,7 +1,7 @@
 using System.Linq;
 using System.Data.SqlClient;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 
 namespace SELTENIX.ERP.Mag.BO.Test
 {

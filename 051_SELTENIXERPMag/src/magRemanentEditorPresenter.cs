@@ -1,21 +1,15 @@
 using System;
 using System.Text;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.ERP.Mag.Client.Cops;
 using SELTENIX.ERP.Mag.WinForms.Views;
 using System.Collections.Generic;
-using ErpMag.Client.Cops;
 using SELTENIX.Core.Interfaces;
 using MUK = SELTENIX.Core.Interfaces.Ops.Localizator;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.PDC.Interfaces;
-using SELTENIX.Core.Client.Interfaces.Patchers;
 using SELTENIX.ERP.PDC.Interfaces.Custom;
 using System.Data;
 using SELTENIX.ERP.Mag.Client.Lookups;
-using Puzzle.NetSuite.WinForms;
-using Puzzle.NetSuite.WinForms.ViewsLib;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
 using System.Linq;
@@ -23,15 +17,11 @@ using Csla;
 using P = Puzzle.NetSuite.WinForms.ViewsLib.PresentersHelper;
 using SELTENIX.Core.Client.Helpers;
 using SELTENIX.Core.Controls.AutoComplete;
-using SELTENIX.Core.Interfaces.Validating;
 using SELTENIX.ERP.Mag.Client.Editors.Common;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
-using SELTENIX.Core.Controls.AutoComplete.Sql;
-using SELTENIX.Core.Interfaces.Storing;
 using System.Diagnostics;
 using SELTENIX.ERP.Par.BO;
 using SELTENIX.ERP.CslaExtensions;
-using SELTENIX.Par.BO;
 
 namespace SELTENIX.ERP.Mag
 {

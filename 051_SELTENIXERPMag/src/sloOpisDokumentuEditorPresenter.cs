@@ -4,7 +4,6 @@ using SELTENIX.ERP.Mag.BO;
 using Csla;
 using System.Windows.Forms;
 using SELTENIX.ERP.Mag.Client;
-using SELTENIX.Core.Client.Dx;
 using DevExpress.XtraEditors;
 using SELTENIX.ERP.Mag.Client.Lookups;
 using SELTENIX.Core.Controls.AutoComplete;
@@ -14,7 +13,6 @@ using Path=System.IO.Path;
 using Encoding=System.Text.Encoding;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business;
-using SELTENIX.Core.Client.Business.Entity;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Interfaces;
 

@@ -6,7 +6,7 @@ using System.IO;
 using System.Xml;
 using System.Linq;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Collections;
+using SELTENIX.Core.Interfaces.Params;
 
 namespace SELTENIX.ERP.Report.BO
 {

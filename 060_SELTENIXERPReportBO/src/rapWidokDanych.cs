@@ -385,32 +385,43 @@ namespace SELTENIX.ERP.Report.BO
         ExtendedDictionary<string, IParamOperator> paramOperators;
 
         /// <summary>
-        /// The view's parameters, made from its Parametry (as rapRaport makes the report's): of two
-        /// parameters with one name the one fitting the running application wins.
+        /// The view's parameters, made from its Parametry (as rapRaport makes the report's) on first use.
         /// </summary>
         public ExtendedDictionary<string, IParamOperator> ParamOperators
         {
             get
             {
                 if (paramOperators == null)
-                {
-                    paramOperators = new ExtendedDictionary<string, IParamOperator>();
-                    var xmlDoc = new System.Xml.XmlDocument();
-                    xmlDoc.XmlResolver = null;
-                    xmlDoc.LoadXml("<Pars>" + Parametry + "</Pars>");
-                    foreach (System.Xml.XmlNode paramNode in xmlDoc.GetElementsByTagName("Param"))
-                    {
-                        var specification = new SELTENIX.Core.Interfaces.Params.FilterSpec(paramNode);
-                        var filterOperator = (IParamOperator)Activator.CreateInstance(specification.OperatorType);
-                        SELTENIX.Core.Interfaces.Params.Helpers.InitFromSpecification(filterOperator, specification);
-                        if (!paramOperators.ContainsKey(filterOperator.Name))
-                            paramOperators.Add(filterOperator.Name, filterOperator);
-                        else if (AppVarsAttribute.CheckFits(filterOperator.AppVars))
-                            paramOperators[filterOperator.Name] = filterOperator;
-                    }
-                }
+                    MakeParamOperators();
                 return paramOperators;
             }
+        }
+
+        /// <summary>
+        /// Makes the view's parameters anew from its Parametry: of two parameters with one name the
+        /// one fitting the running application wins.
+        /// </summary>
+        public void MakeParamOperators()
+        {
+            paramOperators = new ExtendedDictionary<string, IParamOperator>();
+            var xmlDoc = new System.Xml.XmlDocument();
+            xmlDoc.XmlResolver = null;
+            xmlDoc.LoadXml("<Pars>" + Parametry + "</Pars>");
+            foreach (System.Xml.XmlNode paramNode in xmlDoc.GetElementsByTagName("Param"))
+            {
+                var specification = new SELTENIX.Core.Interfaces.Params.FilterSpec(paramNode);
+                var filterOperator = (IParamOperator)Activator.CreateInstance(specification.OperatorType);
+                SELTENIX.Core.Interfaces.Params.Helpers.InitFromSpecification(filterOperator, specification);
+                if (!paramOperators.ContainsKey(filterOperator.Name))
+                    paramOperators.Add(filterOperator.Name, filterOperator);
+                else if (AppVarsAttribute.CheckFits(filterOperator.AppVars))
+                    paramOperators[filterOperator.Name] = filterOperator;
+            }
+        }
+
+        public void CheckRules()
+        {
+            ValidationRules.CheckRules();
         }
 
         #endregion IDataView

@@ -1,5 +1,5 @@
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 
 namespace SELTENIX.ERP.Report.Scripting
 {

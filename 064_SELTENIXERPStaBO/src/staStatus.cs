@@ -11,7 +11,7 @@ namespace SELTENIX.ERP.Sta.BO
     /// A status an object of a table can have (staStatus row): its code, name, description and colours.
     /// </summary>
     [Serializable]
-    public class staStatus : EntityBOBase<staStatus, DAL.staStatus, IstaStatusDal>, IstaStatus
+    public partial class staStatus : EntityBOBase<staStatus, DAL.staStatus, IstaStatusDal>, IstaStatus
     {
         private staStatus() { }
 

@@ -14,6 +14,11 @@ namespace SELTENIX.ERP.Sta.BO
             get { return typeof(staStatusRekordu); }
         }
 
+        public IBusinessElement New()
+        {
+            return staStatusRekordu.New();
+        }
+
         public void BeginFetch(object uid, EventHandler<DataPortalResult<IBusinessElement>> handler)
         {
             staStatusRekordu.BeginGet((Int64)uid, (o, r) => handler(o, new DataPortalResult<IBusinessElement>(r.Object, r.Error, r.UserState)));

@@ -12,15 +12,13 @@ namespace SELTENIX.Core.Client.Business.Scopes
     /// (w rejestrze biznesowym, pod kluczem <see cref="Scope.DistinctName"/>, a gdy go brak - pod
     /// kluczem pustym), z kontekstem danych (warunki zapytania listy) i filtrami startowymi.
     /// </summary>
-    public partial class BrowserScope : ViewScope
+    public partial class BrowserScope : MultipleBusinessViewScope
     {
         public BrowserScope(Scope parentScope) : base(parentScope)
         {
             DataContext = new ExtendedDictionary<string, object>();
             InputFilterValues = new List<SerializedParamValue>();
         }
-
-        public Type ScopedType { get; set; }
 
         /// <summary>Elementy kontekstu zapytania listy po nazwie (np. "EqualsParam").</summary>
         public ExtendedDictionary<string, object> DataContext { get; private set; }

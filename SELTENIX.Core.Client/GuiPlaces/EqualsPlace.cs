@@ -8,7 +8,7 @@ namespace SELTENIX.Core.Client.GuiPlaces
     /// Miejsce w widoku, w którym stają widoki otwierane z UiTarget = EqualsTarget.Main
     /// (jako karty); zamknięcie zakresu usuwa jego kartę.
     /// </summary>
-    public partial class EqualsPlace : IDisposable
+    public partial class EqualsPlace : IDisposable, IUiPlace
     {
         private readonly Control owner;
         private readonly Scope scope;

@@ -11,6 +11,12 @@ namespace SELTENIX.Core.Client.Helpers
     {
         private static int? scale;
 
+        /// <summary>Czcionka powiększona o <paramref name="modifier"/> punktów (najmniej 1 pt).</summary>
+        public static Font MakeFont(Font font, float modifier)
+        {
+            return new Font(font.FontFamily, Math.Max(1f, font.SizeInPoints + modifier), font.Style, GraphicsUnit.Point);
+        }
+
         /// <summary>Skala ekranu w procentach (100 przy 96 DPI).</summary>
         public static int GetScale()
         {

@@ -60,6 +60,23 @@ namespace SELTENIX.Core.Client.Interfaces
     }
 
     /// <summary>
+    /// Dostawca poleceń zakresów typu <typeparamref name="T"/>: pasuje do każdego takiego zakresu.
+    /// </summary>
+    public abstract partial class RegisteredCommandsProvider<T> : RegisteredCommandsProvider where T : Scope
+    {
+        public new T Scope
+        {
+            get { return base.Scope as T; }
+            set { base.Scope = value; }
+        }
+
+        public override bool FitsScope(Scope scope)
+        {
+            return scope is T;
+        }
+    }
+
+    /// <summary>
     /// Polecenie zarejestrowane w zakresie.
     /// </summary>
     public partial class CommandObject
@@ -88,6 +105,12 @@ namespace SELTENIX.Core.Client.Interfaces
         public Action<CommandExecutionContext> InvokedAction { get; set; }
 
         public Scope Scope { get; set; }
+
+        /// <summary>Obiekt, którego metodę polecenie wywołuje (null dla poleceń bez metody).</summary>
+        public object InvokedObject { get; set; }
+
+        /// <summary>Metoda cmdXxx polecenia (null dla poleceń bez metody).</summary>
+        public MethodInfo Method { get; set; }
 
         /// <summary>Dostawca, który zarejestrował polecenie (ocenia jego stan).</summary>
         public IRegisteredCommandsProvider Provider { get; set; }
@@ -245,6 +268,9 @@ namespace SELTENIX.Core.Client.Interfaces
 
         public ExtendedDictionary<string, object> ContextObjects { get; private set; }
 
+        /// <summary>Wykonawca kroków polecenia krokowego (metody zwracającej IEnumerable&lt;int&gt;).</summary>
+        public AsyncProcessingExecutor AsyncProcessingExecutor { get; set; }
+
         /// <summary>Zgłaszane, gdy polecenie kończy się błędem.</summary>
         public event EventHandler<EventArgs<Exception>> OnException;
 
@@ -271,6 +297,20 @@ namespace SELTENIX.Core.Client.Interfaces
                 if (!IsFinished) Finished(ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex);
                 else throw;
             }
+        }
+
+        /// <summary>Kontekst innego polecenia, którego zakończenie kończy też to polecenie (z jego wynikiem).</summary>
+        public CommandExecutionContext MakeChildContext(CommandObject command)
+        {
+            return command.MakeContext(FinishedAsyncHandler);
+        }
+
+        /// <summary>Kończy polecenie i zamyka widok jego zakresu (polecenie Close zakresu).</summary>
+        public void FinishAndCloseScope()
+        {
+            Finished();
+            var close = Command.Scope == null ? null : Command.Scope.Commands["Close"];
+            if (close != null) close.Execute();
         }
 
         /// <summary>Obsługa zakończenia z wynikiem, do przekazania operacjom asynchronicznym.</summary>
@@ -413,7 +453,9 @@ namespace SELTENIX.Core.Client.Interfaces
                 if (attr == null) continue;
                 var action = MakeAction(target, method);
                 if (action == null) continue;
-                Register(scope, CommandName(method), attr, action, provider);
+                var command = Register(scope, CommandName(method), attr, action, provider);
+                command.InvokedObject = target;
+                command.Method = method;
             }
         }
 
@@ -425,9 +467,24 @@ namespace SELTENIX.Core.Client.Interfaces
                 var a = (Action)Delegate.CreateDelegate(typeof(Action), target, method);
                 return cec => { a(); cec.Finished(); };
             }
+            if (pars.Length == 1 && pars[0].ParameterType == typeof(CommandExecutionContext) && method.ReturnType == typeof(IEnumerable<int>))
+                return cec => RunSteps(cec, method.Name, (IEnumerable<int>)method.Invoke(target, new object[] { cec }));
             if (pars.Length == 1 && pars[0].ParameterType == typeof(CommandExecutionContext))
                 return (Action<CommandExecutionContext>)Delegate.CreateDelegate(typeof(Action<CommandExecutionContext>), target, method);
             return null;
+        }
+
+        /// <summary>
+        /// Polecenie krokowe (metoda zwracająca IEnumerable&lt;int&gt;): kroki wykonuje
+        /// <see cref="CommandExecutionContext.AsyncProcessingExecutor"/>; gdy skończy, a polecenie
+        /// samo się nie zakończyło, kończy je pierwszym błędem kroków.
+        /// </summary>
+        private static void RunSteps(CommandExecutionContext cec, string name, IEnumerable<int> steps)
+        {
+            var ape = new AsyncProcessingExecutor(name);
+            cec.AsyncProcessingExecutor = ape;
+            ape.OnFinished += (o, e) => { if (!cec.IsFinished) cec.Finished(ape.GetFirstErrorArgsOrEmpty().GetError()); };
+            ape.BeginExec(steps.GetEnumerator());
         }
 
         public static CommandObject Register(Scope scope, string name, GinaCommandAttribute attr,
@@ -468,7 +525,9 @@ namespace SELTENIX.Core.Client.Interfaces
                     foreach (var m in methods)
                     {
                         var attr = (GinaCommandAttribute)System.Attribute.GetCustomAttribute(m.Method, typeof(GinaCommandAttribute));
-                        Register(scope, CommandName(m.Method), attr, m, provider);
+                        var command = Register(scope, CommandName(m.Method), attr, m, provider);
+                        command.InvokedObject = m.Target;
+                        command.Method = m.Method;
                     }
                 var names = provider.CommandNamesToRegister();
                 if (names != null)

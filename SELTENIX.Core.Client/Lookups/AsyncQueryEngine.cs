@@ -32,7 +32,8 @@ namespace SELTENIX.Core.Client
 {
     /// <summary>
     /// A query engine over a list in memory: the results are the elements the selector accepts
-    /// for the query object, in list order; the callback runs before BeginExecuteQuery returns.
+    /// for the query object, in list order; the callback runs before BeginExecuteQuery returns
+    /// (with an OnBeginQueryStarted handler: when the handler calls Proceed).
     /// </summary>
     public partial class SimpleAsyncQueryEngine<T> : IAsyncQueryEngine, ISourceEnumerableProvider
     {
@@ -60,7 +61,11 @@ namespace SELTENIX.Core.Client
                     return;
                 }
             }
-            processResults(this, new ProcessResultsArgs { Results = Collection.Where(e => Selector(e, queryObject)).ToList() });
+            Action run = () => processResults(this, new ProcessResultsArgs { Results = Collection.Where(e => Selector(e, queryObject)).ToList() });
+            if (OnBeginQueryStarted != null)
+                OnBeginQueryStarted(this, new BeginQueryStartedArgs { QueryObject = queryObject, ProceedAction = run });
+            else
+                run();
         }
     }
 }

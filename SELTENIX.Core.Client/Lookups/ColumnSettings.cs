@@ -35,6 +35,9 @@ namespace SELTENIX.Core.Interfaces
         /// <summary>The programs and variants the column is shown in (null: all).</summary>
         public AppVarsAttribute AppVarSettings { get; set; }
 
+        /// <summary>The property whose permissions decide the column's access (null: the field itself).</summary>
+        public string PermissionsPropertyName { get; set; }
+
         public string FormatType { get; set; }
         public string Format { get; set; }
 

@@ -132,6 +132,11 @@ namespace SELTENIX.Core.Interfaces
         {
             get { return Properties.First(p => p.Name == name).GetValue(target); }
         }
+
+        public bool HasProperty(string name)
+        {
+            return Properties.Any(p => p.Name == name);
+        }
     }
 
     public static partial class PropertyAccessorExtensions

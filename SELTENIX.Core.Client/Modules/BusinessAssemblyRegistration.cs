@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Modules;
@@ -16,9 +14,6 @@ namespace SELTENIX.Core.Client.Interfaces
     public static partial class BusinessAssemblyRegistration
     {
         private static readonly MethodInfo regBusinessType = typeof(BusinessRegistration).GetMethod("RegBusinessType");
-
-        private static readonly ConditionalWeakTable<IBusinessRegistryService, Dictionary<Type, Type>> controllers =
-            new ConditionalWeakTable<IBusinessRegistryService, Dictionary<Type, Type>>();
 
         /// <summary>Rejestruje jako typy biznesowe wszystkie klasy obiektów biznesowych (IBusinessElement) zestawu.</summary>
         public static void RegBusinessAssemblyTypes(this IBusinessRegistryService business, Assembly assembly)
@@ -46,7 +41,7 @@ namespace SELTENIX.Core.Client.Interfaces
         /// <summary>Rejestruje typ kontrolera (<see cref="IBusinessController"/>) obiektów typu biznesowego.</summary>
         public static void RegController(this IBusinessRegistryService business, Type businessType, Type controllerType)
         {
-            controllers.GetOrCreateValue(business)[businessType] = controllerType;
+            business.Controllers.Register(businessType, controllerType);
         }
     }
 }

@@ -12,17 +12,76 @@ namespace SELTENIX.Core.Interfaces.Params
     {
         protected object value;
 
+        protected ParamOperatorBase()
+        {
+            OperatorParams = new ExtendedDictionary<string, string>();
+            Visible = true;
+            Enabled = true;
+        }
+
+        /// <summary>The parameter's row is shown (triggers may hide it).</summary>
+        public bool Visible { get; set; }
+
+        /// <summary>The parameter may be edited (triggers may switch it off).</summary>
+        public bool Enabled { get; set; }
+
+        /// <summary>The user may not change the value (it is shown greyed).</summary>
+        public bool DisableUserModify { get; set; }
+
+        /// <summary>The parameter may be switched on with no value.</summary>
+        public bool AllowUseWhenValueNull { get; set; }
+
+        public bool HasValue
+        {
+            get { return Value != null; }
+        }
+
+        /// <summary>Name of the image shown in the parameter's hint, or null.</summary>
+        public string HintImageName { get; set; }
+
+        /// <summary>The functionalities (comma-separated) the parameter belongs to; it is left out when one of them is off.</summary>
+        public string Functionalities { get; set; }
+
+        /// <summary>Editor options by name (e.g. "MemoEditor", "IsPassword", "AllowClearValue", "RootFolder").</summary>
+        public ExtendedDictionary<string, string> OperatorParams { get; private set; }
+
+        /// <summary>The stored value is not read back when the values are loaded (the caller set it).</summary>
+        public bool OmitOnLoad { get; set; }
+
+        /// <summary>The stored form of the value the parameter takes when nothing was stored (null: none).</summary>
+        public string DefaultSerializedValue { get; set; }
+
+        /// <summary>The stored form of the value the parameter was given at start (null: none); loading takes it before the stored one.</summary>
+        public string InitialSerializedValue { get; set; }
+
+        /// <summary>The value as printed on documents (null: <see cref="ValueString"/>).</summary>
+        public string ValueStringForDocuments { get; set; }
+
         public string Name { get; set; }
         public virtual Type ValueType { get; set; }
         public string ValueString { get; set; }
         public string MetaValue { get; set; }
-        public bool UseValue { get; set; }
+        private bool useValue;
+
+        public bool UseValue
+        {
+            get { return useValue; }
+            set
+            {
+                if (useValue == value) return;
+                useValue = value;
+                if (UseValueChanged != null) UseValueChanged(this, EventArgs.Empty);
+            }
+        }
         public bool IsRequired { get; set; }
         public string ImageName { get; set; }
         public string NameDisplayString { get; set; }
         public string AppVars { get; set; }
         public List<string> Flags { get; set; }
         public bool IsDirty { get; set; }
+
+        /// <summary>The permission needed to change the value (null: anyone may).</summary>
+        public PermissionsAttribute PermissionsForUpdate { get; set; }
 
         public event EventHandler ValueChanged;
 
@@ -86,14 +145,6 @@ namespace SELTENIX.Core.Interfaces.Params
     /// </summary>
     public partial class DefaultParamOperator : ParamOperatorBase
     {
-        public DefaultParamOperator()
-        {
-            OperatorParams = new Dictionary<string, string>();
-        }
-
-        /// <summary>Editor options by name (e.g. "MemoEditor", "IsPassword", "RequireClosedRange").</summary>
-        public Dictionary<string, string> OperatorParams { get; private set; }
-
         /// <summary>Lower bound of a number, in the current culture's form; null for none.</summary>
         public string MinValue { get; set; }
 

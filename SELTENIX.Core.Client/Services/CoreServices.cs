@@ -99,6 +99,12 @@ namespace SELTENIX.Core.Client.Services
     {
         private readonly StringBuilder contents = new StringBuilder();
 
+        /// <summary>Dziennik programu (usługa dziennika zarejestrowana w rdzeniu).</summary>
+        public static ILogService MainLog
+        {
+            get { return GinaCoreService.Instance.GetService<ILogService>(); }
+        }
+
         public void Append(string text)
         {
             lock (contents) contents.AppendLine(text);
@@ -135,6 +141,13 @@ namespace SELTENIX.Core.Client.Services
         {
             get { return cache; }
         }
+
+        private readonly ExtendedDictionary<string, ISearchService> searchServices = new ExtendedDictionary<string, ISearchService>();
+
+        public ExtendedDictionary<string, ISearchService> SearchServices
+        {
+            get { return searchServices; }
+        }
     }
 
     /// <summary>Flagi diagnostyczne ustawiane w pamięci.</summary>
@@ -159,7 +172,7 @@ namespace SELTENIX.Core.Client.Services
     /// </summary>
     public partial class UiService : IUiService
     {
-        public Form MainForm { get; private set; }
+        public Form MainForm { get; protected set; }
 
         public void MsgRaw(string text, MsgBoxType boxType, string caption)
         {
@@ -190,6 +203,13 @@ namespace SELTENIX.Core.Client.Services
             if (!System.IO.File.Exists(path)) return null;
             using (var image = System.Drawing.Image.FromFile(path))
                 return new System.Drawing.Bitmap(image, size, size);
+        }
+
+        /// <summary>Obrazek z katalogu Images programu (nazwa.png) w jego rozmiarze; null, gdy pliku nie ma.</summary>
+        public System.Drawing.Image GetImage(string name)
+        {
+            var path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", name + ".png");
+            return System.IO.File.Exists(path) ? System.Drawing.Image.FromFile(path) : null;
         }
 
         public void ShowObjectInformations(object value)
@@ -243,7 +263,7 @@ namespace SELTENIX.Core.Client.Services
             UnFreeze();
         }
 
-        public void PlaceView(ViewScope scope)
+        public virtual void PlaceView(ViewScope scope)
         {
             var place = GinaCoreService.Instance.Elements["MainEqualsPlace"] as GuiPlaces.EqualsPlace;
             if (place != null && (scope.UiTarget ?? scope.DefaultUiTarget) is UiTargets.EqualsTarget)
@@ -291,7 +311,7 @@ namespace SELTENIX.Core.Client.Services
                     ((CommandObject)commandsPlace.SelectedItems[0].Tag).Execute();
             };
             Controls.Add(commandsPlace);
-            foreach (var command in scope.Commands.OrderBy(c => c.Text))
+            foreach (var command in scope.Commands.Values.OrderBy(c => c.Text))
                 AddCommand(command);
             scope.Commands.Added += (o, e) => AddCommand(e.Key);
 
@@ -303,7 +323,7 @@ namespace SELTENIX.Core.Client.Services
                 button.Click += delegate { e.Key.Execute(); };
                 inputPlace.Controls.Add(button);
             };
-            foreach (var command in scope.InputCommands) addInput(this, new EventArgs<CommandObject>(command));
+            foreach (var command in scope.InputCommands.Values) addInput(this, new EventArgs<CommandObject>(command));
             scope.InputCommands.Added += addInput;
         }
 
@@ -321,6 +341,11 @@ namespace SELTENIX.Core.Client.Services
         public Form GetForm()
         {
             return this;
+        }
+
+        public void SetEnabled(Control control, bool enabled, string cause)
+        {
+            control.Enabled = enabled;
         }
 
         /// <summary>Okno jako dokument (zmaksymalizowane) albo zwykłe.</summary>

@@ -8,6 +8,8 @@ namespace SELTENIX.ERP.Mag.BO
         /// <summary>Od netto: the net price is kept, the gross is computed from it.</summary>
         OdNetto = 1,
         /// <summary>Od brutto: the gross price is kept, the net is computed from it.</summary>
-        OdBrutto = 2
+        OdBrutto = 2,
+        Netto = OdNetto,
+        Brutto = OdBrutto
     }
 }

@@ -118,5 +118,23 @@ namespace SELTENIX.ERP.Mag.BO
 				podsumowania.Save(ctx);
 			}
 		}
+
+		/// <summary>
+		/// Sposób liczenia cen dokumentu (SposobWyliczaniaDokumentu): od netto albo od brutto.
+		/// </summary>
+		public SposobLiczeniaCenEnum SposobLiczeniaCenTyp
+		{
+			get { return (SposobLiczeniaCenEnum)SposobWyliczaniaDokumentu; }
+		}
+
+		/// <summary>
+		/// Przygotowuje dokument do edycji: ustawia pozycjom stawki VAT (identyfikator i wartość) ze słownika stawek.
+		/// </summary>
+		public void OnObjectCreated()
+		{
+			foreach (hanPozycjaDokumentuHandlowego pozycja in hanPozycjaDokumentuHandlowegos)
+				if (pozycja.IdStawkiVat != null)
+					pozycja.sloStawkaVat = sloStawkaVat.GetChild(pozycja.IdStawkiVat.Value);
+		}
 	}
 }

@@ -66,6 +66,36 @@ namespace SELTENIX.ERP.Mag.BO
 			foreach (hanPozycjaZamowienia p in pozycje)
 				p.IdZamowienia = IdZamowienia;
 			pozycje.Save(ctx);
+			if (CzyRezerwacjaPrzyEdycji)
+				ctx.hanRezerwujZamowienia(IdZamowienia.ToString());
 		}
+
+		/// <summary>
+		/// Sposób liczenia cen dokumentu (SposobWyliczaniaDokumentu): od netto albo od brutto.
+		/// </summary>
+		public SposobLiczeniaCenEnum SposobLiczeniaCenTyp
+		{
+			get { return (SposobLiczeniaCenEnum)SposobWyliczaniaDokumentu; }
+		}
+
+		/// <summary>
+		/// Przygotowuje dokument do edycji: ustawia pozycjom stawki VAT (identyfikator i wartość) ze słownika stawek.
+		/// </summary>
+		public void OnObjectCreated()
+		{
+			foreach (hanPozycjaZamowienia pozycja in hanPozycjaZamowienias)
+				if (pozycja.IdStawkiVat != null)
+					pozycja.sloStawkaVat = sloStawkaVat.GetChild(pozycja.IdStawkiVat.Value);
+		}
+
+		/// <summary>
+		/// Czy zapis zamówienia rezerwuje jego towary (dbo.hanRezerwujZamowienia); domyślnie nie.
+		/// </summary>
+		public bool CzyRezerwacjaPrzyEdycji
+		{
+			get { return GetProperty(CzyRezerwacjaPrzyEdycjiProperty); }
+			set { SetProperty(CzyRezerwacjaPrzyEdycjiProperty, value); }
+		}
+		public static BusinessPropertyInfo<bool> CzyRezerwacjaPrzyEdycjiProperty = RegisterBusinessProperty<bool>(typeof(hanZamowienie), new BusinessPropertyInfo<bool>("CzyRezerwacjaPrzyEdycji"));
 	}
 }

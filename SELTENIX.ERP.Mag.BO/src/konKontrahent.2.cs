@@ -60,5 +60,36 @@ namespace SELTENIX.ERP.Mag.BO
 			adres.Save(ctx);
 			LoadProperty(idProperty, adres.IdAdresu);
 		}
+
+		/// <summary>
+		/// Usuwa kontrahenta o podanym identyfikatorze.
+		/// </summary>
+		public static void UsunKontrahenta(long id)
+		{
+			Delete(Get(id));
+		}
+
+		/// <summary>
+		/// Kontrahent jako obiekt prosty (kolumny wiersza).
+		/// </summary>
+		public IBusinessSimpleElement MakeSimpleObject()
+		{
+			var simple = new SELTENIX.ERP.Mag.BO.Simple.konKontrahentSimple();
+			LoadColumnToSimple(ref simple);
+			return simple;
+		}
+
+		/// <summary>
+		/// Przepisuje kolumny kontrahenta (IkonKontrahentDal) do obiektu prostego.
+		/// </summary>
+		public void LoadColumnToSimple(ref SELTENIX.ERP.Mag.BO.Simple.konKontrahentSimple simple)
+		{
+			foreach (System.Reflection.PropertyInfo p in typeof(SELTENIX.ERP.Mag.Interfaces.IkonKontrahentDal).GetProperties())
+			{
+				System.Reflection.PropertyInfo s = simple.GetType().GetProperty(p.Name);
+				if (s != null && s.CanWrite)
+					s.SetValue(simple, p.GetValue(this, null), null);
+			}
+		}
 	}
 }

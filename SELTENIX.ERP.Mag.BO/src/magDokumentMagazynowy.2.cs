@@ -60,5 +60,13 @@ namespace SELTENIX.ERP.Mag.BO
 				p.IdDokumentuMagazynowego = IdDokumentu;
 			pozycje.Save(ctx);
 		}
+
+		/// <summary>
+		/// Sposób liczenia cen dokumentu (SposobWyliczaniaDokumentu): od netto albo od brutto.
+		/// </summary>
+		public SposobLiczeniaCenEnum SposobLiczeniaCenTyp
+		{
+			get { return (SposobLiczeniaCenEnum)SposobWyliczaniaDokumentu; }
+		}
 	}
 }

@@ -92,5 +92,48 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			return Math.Round(kwota, z, MidpointRounding.AwayFromZero);
 		}
+
+		/// <summary>Cena netto pozycji: uzgodniona cena netto (CenaNettoUzgodniona).</summary>
+		public System.Nullable<decimal> CenaNetto
+		{
+			get { return CenaNettoUzgodniona; }
+			set { CenaNettoUzgodniona = value; }
+		}
+
+		/// <summary>Cena brutto pozycji: uzgodniona cena brutto (CenaBruttoUzgodniona).</summary>
+		public System.Nullable<decimal> CenaBrutto
+		{
+			get { return CenaBruttoUzgodniona; }
+			set { CenaBruttoUzgodniona = value; }
+		}
+
+		/// <summary>Rabat pozycji: uzgodniony rabat (RabatUzgodniony).</summary>
+		public System.Nullable<decimal> Rabat
+		{
+			get { return RabatUzgodniony; }
+			set { RabatUzgodniony = value; }
+		}
+
+		/// <summary>Cena netto po rabacie: uzgodniona (CenaNettoUzgodnionaPoRabacie).</summary>
+		public System.Nullable<decimal> CenaNettoPoRabacie
+		{
+			get { return CenaNettoUzgodnionaPoRabacie; }
+			set { CenaNettoUzgodnionaPoRabacie = value; }
+		}
+
+		/// <summary>Cena brutto po rabacie: uzgodniona (CenaBruttoUzgodnionaPoRabacie).</summary>
+		public System.Nullable<decimal> CenaBruttoPoRabacie
+		{
+			get { return CenaBruttoUzgodnionaPoRabacie; }
+			set { CenaBruttoUzgodnionaPoRabacie = value; }
+		}
+
+		/// <summary>Magazyn pozycji (wiersz pozycji go nie zapisuje; magazyn dokumentu to jego IdLokalizacji).</summary>
+		public System.Nullable<long> IdLokalizacjiMagazynu
+		{
+			get { return GetProperty(IdLokalizacjiMagazynuProperty); }
+			set { SetProperty(IdLokalizacjiMagazynuProperty, value); }
+		}
+		public static BusinessPropertyInfo<System.Nullable<long>> IdLokalizacjiMagazynuProperty = RegisterBusinessProperty<System.Nullable<long>>(typeof(magPozycjaDokumentuMagazynowego), new BusinessPropertyInfo<System.Nullable<long>>("IdLokalizacjiMagazynu"));
 	}
 }

@@ -163,6 +163,15 @@ namespace SELTENIX.ERP.Mag.BO
 				if (!IsNew)
 					j.IdTowaru = IdTowaru;
 			jednostki.Save(ctx);
+			foreach (towJednostkaMiary j in jednostki)
+			{
+				if (j.CzyJednostkaPodstawowa)
+					LoadProperty(towJednostkaMiaryProperty, j);
+				if (j.CzyJednostkaSprzedazy)
+					LoadProperty(towJednostkaMiarySprzedazyProperty, j);
+				if (j.CzyJednostkaZakupu)
+					LoadProperty(towJednostkaMiaryZakupuProperty, j);
+			}
 			UstawJednostke(towJednostkaMiaryProperty, IdJednostkiPodstawowejProperty);
 			UstawJednostke(towJednostkaMiarySprzedazyProperty, IdJednostkiSprzedazyProperty);
 			UstawJednostke(towJednostkaMiaryZakupuProperty, IdJednostkiZakupuProperty);

@@ -173,6 +173,8 @@ namespace DevExpress.XtraBars
             if (e.CustomizationForm != null) { IsCustomizing = true; e.CustomizationForm.FormClosed += delegate { IsCustomizing = false; }; e.CustomizationForm.Show(form as Form); }
         }
         public int GetNewItemId() { return MaxItemId++; }
+        /// <summary>Opens the customization form of the bars.</summary>
+        public void Customize() { ShowCustomization(); }
 
         /// <summary>Rebuilds the ToolStrips of all bars.</summary>
         internal void Invalidate()
@@ -548,7 +550,7 @@ namespace DevExpress.XtraBars
         public bool Down { get { return down; } set { down = value; foreach (BarItemLink l in Links) { ToolStripButton b = l.ToolStripItem as ToolStripButton; if (b != null) b.Checked = value; } } }
         public int GroupIndex { get; set; }
         public bool AllowAllUp { get; set; }
-        public object DropDownControl { get; set; }
+        public IDropDownPopup DropDownControl { get; set; }
         public bool ActAsDropDown { get; set; }
 
         internal override ToolStripItem CreateToolStripItem(BarItemLink link, bool inMenu)
@@ -578,6 +580,13 @@ namespace DevExpress.XtraBars
                 if (GroupIndex != 0 && Manager != null)
                     foreach (BarItem i in Manager.Items) { BarButtonItem o = i as BarButtonItem; if (o != null && o != this && o.GroupIndex == GroupIndex) o.Down = false; }
                 Down = GroupIndex != 0 && !AllowAllUp ? true : !down;
+            }
+            PopupControl popup = DropDownControl as PopupControl;
+            if (popup != null && (ActAsDropDown || ButtonStyle == BarButtonStyle.DropDown) && link != null && link.ToolStripItem != null && link.ToolStripItem.Owner != null)
+            {
+                // A button acting as a drop-down opens its popup control under itself.
+                Rectangle r = link.ToolStripItem.Bounds;
+                popup.ShowPopup(Manager, link.ToolStripItem.Owner.PointToScreen(new Point(r.Left, r.Bottom)));
             }
             base.OnClick(link);
         }
@@ -680,6 +689,11 @@ namespace DevExpress.XtraBars
         object editValue;
         public BarEditItem() { EditWidth = 100; }
         public BarEditItem(BarManager manager, RepositoryItem edit) : this() { Edit = edit; if (manager != null) manager.Items.Add(this); }
+        internal override BarItemLink CreateLink(BarItemLinkCollection owner)
+        {
+            if (Manager == null && owner.Manager != null) owner.Manager.Items.Add(this);
+            return new BarEditItemLink(this, owner);
+        }
         public RepositoryItem Edit { get; set; }
         public int EditWidth { get; set; }
         public object EditValue
@@ -704,8 +718,25 @@ namespace DevExpress.XtraBars
         }
     }
 
+    /// <summary>What a drop-down button opens: a popup menu or a popup control.</summary>
+    public interface IDropDownPopup
+    {
+        void ShowPopup(BarManager manager, Point screenPoint);
+    }
+
+    /// <summary>The link of an edit item; ShowEditor focuses its editor.</summary>
+    public partial class BarEditItemLink : BarItemLink
+    {
+        internal BarEditItemLink(BarItem item, BarItemLinkCollection owner) : base(item, owner) { }
+        public void ShowEditor()
+        {
+            ToolStripControlHost h = ToolStripItem as ToolStripControlHost;
+            if (h != null) h.Control.Focus();
+        }
+    }
+
     /// <summary>A menu shown at a point; made of item links.</summary>
-    public partial class PopupMenuBase : Component
+    public partial class PopupMenuBase : Component, IDropDownPopup
     {
         public PopupMenuBase() { ItemLinks = new BarItemLinkCollection(this); }
         public PopupMenuBase(BarManager manager) : this() { Manager = manager; }
@@ -753,7 +784,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A panel shown as a drop-down at a point.</summary>
-    public partial class PopupControl : Panel
+    public partial class PopupControl : Panel, IDropDownPopup
     {
         ToolStripDropDown dropDown;
         public BarManager Manager { get; set; }
@@ -802,6 +833,8 @@ namespace DevExpress.XtraBars
         public BarDesignTimeManager DesignTimeManager { get; private set; }
         protected void CreateDesignTimeManager() { if (DesignTimeManager == null) DesignTimeManager = new BarDesignTimeManager(new BarManager { Form = Manager.Form }); }
         public virtual void ShowItemDesigner() { }
+        /// <summary>Closes the item designer (the customization form of the manager).</summary>
+        public virtual void HideItemDesigner() { Manager.IsCustomizing = false; }
         public virtual bool CheckAndCustomizationMouseMove(Controls.CustomLinksControl control, MouseEventArgs e, Point downPoint, BarItemLink linkByPoint) { return false; }
         public virtual void CheckAndStartHotCustomization(Controls.CustomLinksControl control, MouseEventArgs e, BarItemLink linkByPoint) { }
         public virtual void StartCustomization() { Manager.ShowCustomization(); }

@@ -95,9 +95,11 @@ namespace DevExpress.XtraGrid.Views.Base
             BuildGridColumns();
             if (src != null)
             {
-                g.DataMember = member;
-                g.DataSource = src;
-                manager = GridControl.BindingContext != null ? GridControl.BindingContext[src, member] : null;
+                // A member is resolved to its list here (GridControl re-attaches when the source's
+                // list is reset), since Mono's related managers do not follow a replaced source.
+                object bound = string.IsNullOrEmpty(member) ? src : ListBindingHelper.GetList(src, member);
+                g.DataSource = bound;
+                manager = bound != null && GridControl.BindingContext != null ? GridControl.BindingContext[bound] : null;
                 if (manager != null) manager.PositionChanged += Manager_PositionChanged;
             }
             ApplyOptions();

@@ -123,11 +123,21 @@ namespace DevExpress.XtraGrid
         }
 
         public event EventHandler DataSourceChanged;
+        IBindingList hookedSource;
         void OnDataSourceChanged()
         {
+            if (hookedSource != null) hookedSource.ListChanged -= DataSource_ListChanged;
+            hookedSource = dataSource as IBindingList;
+            if (hookedSource != null) hookedSource.ListChanged += DataSource_ListChanged;
             if (DataSourceChanged != null) DataSourceChanged(this, EventArgs.Empty);
             if (IsLoading) return;
             if (MainView != null) MainView.Attach();
+        }
+
+        /// <summary>A source whose list was replaced (e.g. a BindingSource given a new object) gives its member's new list.</summary>
+        void DataSource_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.Reset && !string.IsNullOrEmpty(dataMember) && !IsLoading && mainView != null) mainView.Attach();
         }
 
         public void RefreshDataSource() { if (mainView != null) mainView.RefreshData(); }

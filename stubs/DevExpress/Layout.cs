@@ -86,7 +86,19 @@ namespace DevExpress.XtraLayout
         public string CustomizationFormText { get; set; }
         [global::DevExpress.Utils.Serializing.XtraSerializableProperty] public LayoutVisibility Visibility { get { return visibility; } set { visibility = value; Changed(); } }
         public bool Visible { get { return visibility == LayoutVisibility.Always || visibility == LayoutVisibility.OnlyInRuntime; } }
-        public LayoutControlGroup Parent { get; internal set; }
+        LayoutControlGroup parent;
+        /// <summary>The group holding the item; setting it moves the item to the end of that group.</summary>
+        public LayoutControlGroup Parent
+        {
+            get { return parent; }
+            set
+            {
+                if (parent == value) return;
+                if (parent != null) parent.Items.Remove(this);
+                if (value != null) value.Items.Add(this);
+            }
+        }
+        internal void SetParent(LayoutControlGroup g) { parent = g; }
         public ILayoutControl Owner { get { return owner ?? (Parent != null ? Parent.Owner : null); } set { owner = value; } }
         public Size Size { get { return size; } set { size = value; Changed(); } }
         public Point Location { get { return location; } set { location = value; locationSet = true; Changed(); } }
@@ -147,6 +159,8 @@ namespace DevExpress.XtraLayout
             g.Items.Insert(type == InsertType.Bottom || type == InsertType.Right ? i + 1 : i, this);
         }
         public void Move(BaseLayoutItem baseItem, InsertType type, MoveType moveType) { Move(baseItem, type); }
+        /// <summary>Moves this item after (or before) another item of the other item's group.</summary>
+        public void Move(BaseLayoutItem baseItem, InsertLocation location) { Move(baseItem, location == InsertLocation.After ? InsertType.Bottom : InsertType.Top); }
 
         internal virtual void SetOwner(ILayoutControl lc) { owner = lc; }
         internal virtual void Arrange(Rectangle bounds, LayoutControl lc) { Bounds = bounds; }
@@ -272,12 +286,12 @@ namespace DevExpress.XtraLayout
             if (item.Parent != null && item.Parent != owner) item.Parent.Items.Remove(item);
             items.Remove(item);
             items.Insert(Math.Min(index, items.Count), item);
-            item.Parent = (LayoutControlGroup)owner;
+            item.SetParent((LayoutControlGroup)owner);
             if (owner.Owner != null) owner.SetChildOwner(item);
             owner.OnItemsChanged();
         }
-        public void Remove(BaseLayoutItem item) { if (items.Remove(item)) { item.Parent = null; owner.OnItemsChanged(); } }
-        public void Clear() { foreach (BaseLayoutItem i in items) i.Parent = null; items.Clear(); owner.OnItemsChanged(); }
+        public void Remove(BaseLayoutItem item) { if (items.Remove(item)) { item.SetParent(null); owner.OnItemsChanged(); } }
+        public void Clear() { foreach (BaseLayoutItem i in items) i.SetParent(null); items.Clear(); owner.OnItemsChanged(); }
         public int IndexOf(BaseLayoutItem item) { return items.IndexOf(item); }
         public bool Contains(BaseLayoutItem item) { return items.Contains(item); }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }

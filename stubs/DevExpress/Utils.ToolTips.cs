@@ -243,6 +243,8 @@ namespace DevExpress.Utils.Menu
         public Keys Shortcut { get; set; }
         public event EventHandler Click;
         protected virtual void OnClick() { if (Click != null) Click(this, EventArgs.Empty); }
+        /// <summary>Raises Click as a user click would.</summary>
+        public void GenerateClickEvent() { OnClick(); }
 
         internal virtual ToolStripItem ToToolStripItem()
         {

@@ -241,7 +241,7 @@ namespace CoreClient.Tests
         static void RunInput(string name, string command)
         {
             AsyncArgs finished = null;
-            OpenForm(name).Scope.InputCommands.First(c => c.Name == command).Execute((o, e) => finished = e);
+            OpenForm(name).Scope.InputCommands.Values.First(c => c.Name == command).Execute((o, e) => finished = e);
             Assert.IsNull(finished.Error, "" + finished.Error);
         }
 

@@ -12,7 +12,7 @@ namespace CrmEdiPdcModules.Tests
         [TestMethod]
         public void Start_registers_the_crm_factories_scheduler_texts_and_commands_and_a_list_without_a_view_ends_in_its_error()
         {
-            var main = EdiModuleTests.StartWithMainScope("SELTENIX.ERP.CRM.Client", "Main");
+            var main = EdiModuleTests.StartWithMainScope("SELTENIX.ERP.CRM.Client");
             var business = GinaCoreService.Instance.GetService<IBusinessRegistryService>();
             Assert.IsInstanceOfType(business.GetBusinessObjectFactory(typeof(crmKalendarzUzytkownika)), typeof(crmKalendarzUzytkownikaFactory));
             Assert.AreEqual("SELTENIX.ERP.CRM.Client", DevExpress.XtraScheduler.Localization.SchedulerLocalizer.Active.GetType().Assembly.GetName().Name);

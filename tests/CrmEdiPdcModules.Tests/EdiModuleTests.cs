@@ -1,20 +1,56 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client.Business.Interfaces;
+using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Modules;
+using SELTENIX.Core.Client.Services;
 using SELTENIX.Core.Interfaces;
+using SELTENIX.ERP.EDI.BO;
 
 namespace CrmEdiPdcModules.Tests
 {
+    /// <summary>A list view a module would register for its type.</summary>
+    public class TestList : UserControl, IView, IPresenter
+    {
+        public IPresenter IPresenter { get { return this; } }
+        public IView View { get; set; }
+        public ViewScope Scope { get; set; }
+        public void Created() { }
+        public void BeforeShow() { }
+        public void AfterShow() { }
+    }
+
+    /// <summary>The order lines command the orders list starts with.</summary>
+    public class OrderLinesCommand : RegisteredCommandsProvider
+    {
+        public static readonly List<Scope> RanIn = new List<Scope>();
+
+        public override bool FitsScope(Scope scope)
+        {
+            return scope is BrowserScope;
+        }
+
+        [GinaCommand]
+        public void cmdPozycjeZamowienia(CommandExecutionContext cec)
+        {
+            RanIn.Add(Scope);
+            cec.Finished();
+        }
+    }
+
     [TestClass]
     public class EdiModuleTests
     {
-        internal static Scope StartWithMainScope(string module, string mainScopeName)
+        internal static Scope StartWithMainScope(params string[] modules)
         {
             var core = SELTENIX.Client.Program.CreateCore(false);
             AsyncArgs result = null;
-            new CoreInitiator(core, new InitialUi()).BeginLoadModules(new[] { module }, (o, e) => result = e);
+            new CoreInitiator(core, new InitialUi()).BeginLoadModules(modules, (o, e) => result = e);
             Assert.IsNull(result.Error);
-            var main = new FormScope(null, mainScopeName) { IsMainScope = true };
+            var main = new FormScope(null, "Main") { IsMainScope = true };
             core.MainScope = main;
             main.RegisterCommands();
             return main;
@@ -30,12 +66,34 @@ namespace CrmEdiPdcModules.Tests
         [TestMethod]
         public void Start_registers_the_edi_browse_commands_in_the_main_form_and_a_list_without_a_view_ends_in_its_error()
         {
-            var main = StartWithMainScope("SELTENIX.ERP.EDI", "Main");
+            var main = StartWithMainScope("SELTENIX.ERP.EDI");
             Assert.IsNotNull(main.Commands["BrowseediZamowienies"]);
             Assert.IsNotNull(main.Commands["BrowseediDokumentHandlowys"]);
 
             var result = Run(main.Commands["BrowseediWariant"]);
             StringAssert.Contains(result.Error.Message, "SELTENIX.ERP.EDI.BO.ediWariant");
+        }
+
+        [TestMethod]
+        public void The_orders_list_begins_running_then_runs_its_order_lines_startup_command_and_ends_when_closed()
+        {
+            var main = StartWithMainScope("SELTENIX.ERP.PDC.Client", "SELTENIX.ERP.EDI");
+            var core = GinaCoreService.Instance;
+            core.GetService<IBusinessRegistryService>().Browsers.Set(typeof(ediZamowienie), "", new CreatedControlsCollectionElement { ControlType = typeof(TestList) });
+            core.CommandsProviderTypes.Add(typeof(OrderLinesCommand));
+            var begun = new List<object>();
+            core.ScopeBeginsRunning += (o, e) => begun.Add(o);
+            OrderLinesCommand.RanIn.Clear();
+
+            AsyncArgs ended = null;
+            main.Commands["BrowseediZamowienies"].Execute((o, e) => ended = e);
+            var list = (BrowserScope)OrderLinesCommand.RanIn.Single();
+            Assert.AreEqual(typeof(ediZamowienie), list.ScopedType);
+            CollectionAssert.AreEqual(new object[] { list }, begun);
+            Assert.IsNull(ended, "the browse command ends when its list closes");
+
+            list.ViewForm.GetForm().Close();
+            Assert.IsNull(ended.Error);
         }
     }
 }

@@ -1,8 +1,10 @@
-using System.Linq;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client.Business.Interfaces;
+using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Modules;
+using SELTENIX.Core.Client.Services;
 using SELTENIX.Core.Interfaces;
+using SELTENIX.ERP.PDC.BO;
 
 namespace CrmEdiPdcModules.Tests
 {
@@ -10,14 +12,20 @@ namespace CrmEdiPdcModules.Tests
     public class PdcModuleTests
     {
         [TestMethod]
-        public void Start_loads_the_pdc_module_through_its_module_initiator()
+        public void Start_registers_the_pdc_browse_commands_and_adding_a_collector_ends_in_the_error_of_its_definition_picker()
         {
-            var core = SELTENIX.Client.Program.CreateCore(false);
-            AsyncArgs result = null;
-            var initiator = new CoreInitiator(core, new InitialUi());
-            initiator.BeginLoadModules(new[] { "SELTENIX.ERP.PDC.Client" }, (o, e) => result = e);
-            Assert.IsNull(result.Error);
-            Assert.AreEqual("SELTENIX.ERP.PDC", initiator.Loader.Initiators.Single().GetName());
+            var main = EdiModuleTests.StartWithMainScope("SELTENIX.ERP.PDC.Client");
+            Assert.IsNotNull(main.Commands["BrowsepdcBuforNagloweks"]);
+            Assert.IsNotNull(main.Commands["BrowsepdcDefinicjaKolektoras"]);
+            var core = GinaCoreService.Instance;
+            core.GetService<IBusinessRegistryService>().Browsers.Set(typeof(pdcKolektor), "", new CreatedControlsCollectionElement { ControlType = typeof(TestList) });
+            BrowserScope list = null;
+            core.ScopeBeginsRunning += (o, e) => list = list ?? o as BrowserScope;
+
+            main.Commands["BrowsepdcKolektors"].Execute((o, e) => { });
+            var result = EdiModuleTests.Run(list.Commands["DodajKolektor"]);
+            StringAssert.Contains(result.Error.Message, "SELTENIX.ERP.PDC.BO.pdcDefinicjaKolektora");
+            list.ViewForm.GetForm().Close();
         }
     }
 }

@@ -1,12 +1,17 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using System.Xml;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Modules;
+using SELTENIX.Core.Client.Services;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Interfaces.Configuration;
 using SELTENIX.ERP.Fiskal.Interfaces;
-using SELTENIX.ERP.Fiskal.Novitus;
 using SELTENIX.ERP.Fiskalny;
 
 namespace FiskIntModules.Tests
@@ -14,16 +19,18 @@ namespace FiskIntModules.Tests
     [TestClass]
     public class FiskalnyModuleTests
     {
-        // The configuration module's repository and settings services, which the fiscal module reads.
+        // The configuration module's repository (serving the module's shipped FiscalConfig files) and settings.
         class Repository : IRepositoryService
         {
             public void BeginGetResources(string resourceGroup, bool immediateUse, string[] moduleNames, RepositoryItemEventHandler finished)
             {
-                var xml = new XmlDocument();
-                xml.LoadXml("<FiscalConfig><Protocol Name='Novitus' Assembly='" + typeof(NovitusService).Assembly.Location + "' Service='" + typeof(NovitusService).FullName + "'>"
-                    + "<ErrorCodes><Error Code='12' Key='Paper ' PL='Brak papieru' /></ErrorCodes></Protocol>"
-                    + "<Device Name='Novitus Deon' Protocol='Novitus' /><Port Name='COM3' /></FiscalConfig>");
-                finished(this, new RepositoryItemEventArgs { Resources = new List<RepositoryItemContainer> { new RepositoryItemContainer { Resource = xml } } });
+                var resources = Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, resourceGroup), "*.xml").Select(file =>
+                {
+                    var xml = new XmlDocument();
+                    xml.Load(file);
+                    return new RepositoryItemContainer { Resource = xml };
+                }).ToList();
+                finished(this, new RepositoryItemEventArgs { Resources = resources });
             }
         }
 
@@ -31,48 +38,74 @@ namespace FiskIntModules.Tests
         {
         }
 
-        static GinaCoreService Start()
+        static GinaCoreService core;
+        static readonly Configurations configurations = new Configurations();
+
+        [TestInitialize]
+        public void ConfigureNovitusOnCom3()
         {
-            var core = SELTENIX.Client.Program.CreateCore(false);
+            configurations["Handel.KonfiguracjaDrukarkiFiskalnej"] = new FiscalPrinterConfiguration { FiscalPrinterName = "Novitus", PortName = "COM3", BaudRate = 9600 };
+            FiscalService.Instance.LoadConfiguration();
+        }
+
+        [ClassInitialize]
+        public static void Start(TestContext context)
+        {
+            core = SELTENIX.Client.Program.CreateCore(false);
             core.RegService<IRepositoryService>(new Repository());
-            core.RegService<IConfigurations>(new Configurations { { "Handel.KonfiguracjaDrukarkiFiskalnej", new FiscalPrinterConfiguration { FiscalPrinterName = "Novitus Deon", PortName = "COM3", BaudRate = 9600 } } });
+            core.RegService<IConfigurations>(configurations);
+            core.MainScope = new Scope(null) { IsMainScope = true };
             AsyncArgs result = null;
             new CoreInitiator(core, new InitialUi()).BeginLoadModules(new[] { "SELTENIX.ERP.Fiskalny" }, (o, e) => result = e);
             Assert.IsNull(result.Error);
-            return core;
         }
 
         [TestMethod]
-        public void Start_registers_the_configured_protocols_devices_and_ports_and_the_current_printer_gets_its_driver()
+        public void Start_registers_the_shipped_protocols_devices_and_ports_and_the_settings_controller()
         {
-            Start();
             var fs = FiscalService.Instance;
+            CollectionAssert.IsSubsetOf(new[] { "Elzab", "Novitus", "Posnet Thermal" }, fs.Devices.Keys.ToList());
             CollectionAssert.Contains(fs.Ports, "COM3");
-            var printer = fs.CurrentPrinter;
-            Assert.AreEqual("Novitus", printer.ProtocolName);
-            Assert.IsInstanceOfType(printer.FiscalProtocol, typeof(NovitusService));
+            Assert.AreEqual("SELTENIX.ERP.Fiskal.Novitus.NovitusService", fs.ProtocolsInfo["Novitus"].Service);
+            var controller = core.GetService<IBusinessRegistryService>().Controllers[typeof(FiscalPrinterConfiguration)];
+            Assert.AreEqual("FiscalPrinterConfigurationBusinessController", controller.GetType().Name);
+        }
+
+        [TestMethod]
+        public void Receipt_goes_to_the_configured_printers_driver_and_its_port_error_is_told_in_the_modules_words()
+        {
+            var printer = FiscalService.Instance.CurrentPrinter;
             Assert.AreEqual(@"\\.\COM3", printer.FiscalProtocol.Configuration.PortName);
-            Assert.AreEqual("Brak papieru", printer.FiscalProtocol.ErrorMessages["12"].PL);
+            var print = (IFiscalPrintTransaction)printer.FiscalProtocol;
+            // No printer answers on COM3 (stubs/OICFiscalPrinter).
+            var error = Assert.ThrowsException<FiscalPortInUseException>(() => print.PrintTrans(new FiscalTransaction { Total = 10m, PaymentCash = 10m }));
+            StringAssert.StartsWith(MessageInterpreter.TryInterpretAndLocalize(error), "Otwarcie portu COM3 jest niemożliwe.");
         }
 
         [TestMethod]
-        public void Printer_settings_command_runs_from_the_main_scope_to_its_end()
+        public void Printer_settings_editor_keeps_only_the_options_the_printers_protocol_supports_and_clears_them_all_without_a_printer()
         {
-            Start();
-            var main = new Scope(null) { IsMainScope = true };
-            main.RegisterCommands();
+            // The warehouse module's open-drawer command, which the settings show only while a printer is chosen.
+            var drawer = new CommandObject { Name = "FiskalOtworzSzufladeDrukarkiFiskalnej", Scope = core.MainScope, Attribute = new GinaCommandAttribute() };
+            core.MainScope.Commands.Add(drawer);
+            var settings = (FiscalPrinterConfiguration)configurations["Handel.KonfiguracjaDrukarkiFiskalnej"];
+            settings.PrintDocumentNumber = settings.PrintDocumentNumberAsBarcode = settings.OpenDrawerAfterTransaction = settings.PrintDiscounts = true;
+            core.MainScope.RegisterCommands();
             AsyncArgs finished = null;
-            main.Commands["PokazKonfiguracjeDrukarkiFiskalnej"].Execute((o, e) => finished = e);
-            // The settings editor is left out of the build: the edit scope ends with its error.
-            StringAssert.Contains(finished.Error.Message, typeof(FiscalPrinterConfiguration).FullName);
-        }
+            core.MainScope.Commands["PokazKonfiguracjeDrukarkiFiskalnej"].Execute((o, e) => finished = e);
 
-        [TestMethod]
-        public void Port_in_use_error_is_told_with_the_port_name()
-        {
-            Start();
-            var text = MessageInterpreter.TryInterpretAndLocalize(new FiscalPortInUseException("COM3"));
-            StringAssert.StartsWith(text, "Otwarcie portu COM3 jest niemożliwe.");
+            var editor = Application.OpenForms.OfType<ScopeForm>().Last().Scope;
+            var port = ((Control)editor.View).Controls.Find("PortNameControl", true).Single();
+            // Novitus prints the document number and opens the drawer, but has no barcode number nor discounts.
+            Assert.IsTrue(settings.PrintDocumentNumber && settings.OpenDrawerAfterTransaction && port.Enabled);
+            Assert.IsFalse(settings.PrintDocumentNumberAsBarcode || settings.PrintDiscounts || settings.IsDirty);
+
+            settings.FiscalPrinterName = "(brak)";
+            Assert.IsFalse(settings.PrintDocumentNumber || settings.OpenDrawerAfterTransaction || port.Enabled || drawer.Visible);
+
+            editor.Commands["Close"].Execute();
+            Assert.IsNull(finished.Error);
+            Assert.IsNull(FiscalService.Instance.CurrentPrinter);
         }
     }
 }

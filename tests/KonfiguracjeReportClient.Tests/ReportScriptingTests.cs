@@ -63,5 +63,18 @@ namespace KonfiguracjeReportClient.Tests
             row.ExSetBorderInAllCells(BorderSide.Left, false);
             CollectionAssert.AreEqual(new[] { BorderSide.Bottom, BorderSide.Top | BorderSide.Bottom }, row.Cells.Select(x => x.Borders).ToArray());
         }
+
+        [TestMethod]
+        public void DocumentHeader_OfALocationWithItsOwnConfiguration_ElseOfLocationOne()
+        {
+            var ops = SELTENIX.Core.Interfaces.Ops.Lokalizacje;
+            ops[1] = new SELTENIX.Core.Interfaces.DaneFirmy { IdLokalizacji = 1, NaglowekDokumentow = "Centrala", StopkaDokumentow = "Stopka centrali" };
+            ops[2] = new SELTENIX.Core.Interfaces.DaneFirmy { IdLokalizacji = 2, NaglowekDokumentow = "Oddzial", UzyjLokalnejKonfiguracji = true };
+            ops[3] = new SELTENIX.Core.Interfaces.DaneFirmy { IdLokalizacji = 3, NaglowekDokumentow = "Sklep", StopkaDokumentow = "Stopka sklepu" };
+
+            Assert.AreEqual("Oddzial", AppData.GetDocumentHeader(2));
+            Assert.AreEqual("Centrala", AppData.GetDocumentHeader(3));
+            Assert.AreEqual("Stopka centrali", AppData.GetDocumentFooter(3));
+        }
     }
 }

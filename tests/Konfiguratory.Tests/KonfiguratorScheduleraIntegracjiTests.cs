@@ -31,6 +31,25 @@ namespace Konfiguratory.Tests
             env.Form.Close();
         }
 
+        [TestMethod]
+        public void ServiceScreenShowsTheSavedConnectionsInItsGrid()
+        {
+            var config = new SchedulerConfig();
+            config.Connections.Add(new SchedulerConnection { SqlServerName = "SRV01", SqlServerDatabaseName = "Magazyn" });
+            config.Connections.Add(new SchedulerConnection { SqlServerName = "SRV02", SqlServerDatabaseName = "Hurtownia" });
+            SchedulerConfigurationController.Instance.SaveConfig(config);
+            var env = Screens.NewEnvironment();
+            var service = new KonfiguratorSerwisu();
+            env.SetActiveElement(service);
+            Screens.Pump(300);
+
+            var grid = Screens.All(service).OfType<DataGridView>().Single();
+            var bases = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => r.Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == "SqlServerDatabaseName").FormattedValue);
+            CollectionAssert.AreEqual(new[] { "Magazyn", "Hurtownia" }, bases.ToArray());
+            env.Form.Close();
+        }
+
         private static void Type(KonfiguratorKonta editor, string box, string text, System.Action<SchedulerConnection> set)
         {
             Screens.Field<TextBox>(editor, box).Text = text;

@@ -64,7 +64,7 @@ namespace Konfiguratory.Tests
             return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[0]);
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> All(Control c)
+        internal static System.Collections.Generic.IEnumerable<Control> All(Control c)
         {
             foreach (Control child in c.Controls)
             {

@@ -148,5 +148,17 @@ namespace MagBO.Tests
             grupa.Nazwa = new string('x', 500);
             Assert.IsTrue(grupa.IsValid);
         }
+
+        [TestMethod]
+        public void NewDocumentOfAType_CarriesTheTypeIdTheDatabaseRowsUse()
+        {
+            hanDokumentHandlowy fz = hanDokumentHandlowy.New(new hanDokumentHandlowy.TypDokumentuCriteria(TypDokumentuEnum.FZ, "internet"));
+            Assert.AreEqual(9, fz.IdTypuDokumentu);
+            Assert.AreEqual((int)TypDokumentuEnum.FakturaZakupu, fz.IdTypuDokumentu);
+            Assert.AreEqual("internet", fz.Wystawil);
+            Assert.IsTrue(fz.IsNew);
+            Assert.AreEqual(24, hanZamowienie.New(new hanZamowienie.TypDokumentuCriteria(TypDokumentuEnum.ZamowienieOdbiorcy)).IdTypuDokumentu);
+            Assert.AreEqual(28, magDokumentMagazynowy.New(new magDokumentMagazynowy.TypDokumentuCriteria(TypDokumentuEnum.MM)).IdTypuDokumentu);
+        }
     }
 }

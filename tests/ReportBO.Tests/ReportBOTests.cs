@@ -2,7 +2,9 @@ using System;
 using System.Xml;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using SELTENIX.Core.Interfaces;
+using SELTENIX.Core.Interfaces.Params;
 using SELTENIX.ERP.Report.BO;
+using SELTENIX.ERP.Report.BO.Params;
 using SELTENIX.ERP.Report.BO.DatabaseInstallHandling;
 
 namespace ReportBO.Tests
@@ -81,6 +83,60 @@ namespace ReportBO.Tests
             string script = System.Text.RegularExpressions.Regex.Replace(WidokiQueries.MakeInsertWidokScript(xml), @"\s+", "");
 
             StringAssert.Contains(script, "VALUES('WidokO''Neil','select1',null,null,null,null,null,null,1,null,null,null,null)");
+        }
+
+        [TestMethod]
+        public void ReportParams_ReadFromXml_IntoOperatorsWithTheirSpecifications()
+        {
+            rapRaport report = rapRaport.New();
+            report.Parametry =
+                "<Param Name='Okres' ValueType='SELTENIX.Core.Interfaces.Params.DateRange' Group='Filter' FieldName='d.Data' IsRequired='true' Folder='Daty'>" +
+                "<ParamValue Name='RootFolder' Value='Layout'/></Param>" +
+                "<Param Name='Progi' Operator='IntRangeSetParamOperator'><ParamValue Name='Count' Value='3'/></Param>" +
+                "<Param Name='Progi' Operator='IntRangeSetParamOperator' AppVars='vars:NIEMA'><ParamValue Name='Count' Value='9'/></Param>";
+
+            var okres = (DefaultParamOperator)report.ParamOperators["Okres"];
+            Assert.AreEqual(typeof(DateRange), okres.ValueType);
+            Assert.IsTrue(okres.IsRequired);
+            Assert.AreEqual("Layout", okres.OperatorParams["RootFolder"]);
+            Assert.AreEqual("d.Data", okres.Specification.FieldName);
+            Assert.AreEqual("Filter", okres.Specification.Group);
+            Assert.AreEqual("Daty", okres.ConfigurationNode.GetAttributeValue("Folder"));
+            // of two parameters with one name the one fitting the running application stays
+            Assert.AreEqual(3, ((IntRangeSetParamOperator)report.ParamOperators["Progi"]).Count);
+
+            var unknown = rapRaport.New();
+            unknown.Parametry = "<Param Name='X' Operator='NoSuchOperator'/>";
+            Assert.ThrowsException<TypeLoadException>(() => unknown.MakeParamOperators());
+        }
+
+        [TestMethod]
+        public void DataViewQuery_FiltersOfAGroupJoinedWithAnd_ValuesAndBoundsPutByName()
+        {
+            rapWidokDanych view = rapWidokDanych.New();
+            view.Query = "exec raport @od={Okres:From}, @uzyj={Okres:Use}, @progi={Progi} where {Filter} and x = {Nazwa}";
+            view.Parametry =
+                "<Param Name='Okres' ValueType='SELTENIX.Core.Interfaces.Params.DateRange' Group='Filter' FieldName='d.Data'/>" +
+                "<Param Name='Magazyny' ValueType='System.Collections.Generic.List`1[System.Int32]' Group='Filter' FieldName='d.IdMagazynu'/>" +
+                "<Param Name='Kontrahent' ValueType='System.String' Group='Filter' FieldName='k.Nazwa'/>" +
+                "<Param Name='Nazwa' ValueType='System.String' IsRequired='true' Value=\"O'Neil\"/>" +
+                "<Param Name='Progi' Operator='IntRangeSetParamOperator' IsRequired='true' Value='1&lt;5|6&lt;'/>";
+            var ops = view.ParamOperators;
+            ops["Okres"].Value = new DateRange { From = new DateTime(2024, 1, 1), To = new DateTime(2024, 1, 31) };
+            ops["Okres"].UseValue = true;
+            ops["Magazyny"].Value = new System.Collections.Generic.List<int> { 1, 2 };
+            ops["Magazyny"].UseValue = true;
+            ops["Kontrahent"].Value = "ABC";   // not switched on: left out
+
+            string sql = new DataViewExecutor(view).MakeQuery();
+
+            Assert.AreEqual("exec raport @od='20240101', @uzyj=1, @progi=1, 5, 6, null, null, null, null, null, null, null, null, null" +
+                " where d.Data >= '20240101' and d.Data < '20240201' and d.IdMagazynu in (1, 2) and x = 'O''Neil'", sql);
+
+            ops["Okres"].UseValue = false;
+            ops["Magazyny"].UseValue = false;
+            view.Query = "select 1 where {Filter}";
+            Assert.AreEqual("select 1 where  1=1 ", new DataViewExecutor(view).MakeQuery());
         }
     }
 }

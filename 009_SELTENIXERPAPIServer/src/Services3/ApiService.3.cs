@@ -124,10 +124,10 @@ namespace SELTENIX.ERP.API.Server.Services3
 
                 // Documents are computed from gross prices unless the client sends "netto" in any
                 // letter case; any other value keeps gross.
-                dok.SposobWyliczaniaDokumentu = (byte)SELTENIX.ERP.Mag.BO.TypSposobuWyliczaniaDokumentu.CenyBrutto;
+                dok.SposobWyliczaniaDokumentu = (byte)SELTENIX.ERP.Mag.BO.TypWyliczaniaDokumentu.Brutto;
 
                 if (string.IsNullOrEmpty(dh.SposobLiczeniaCen) == false && dh.SposobLiczeniaCen.ToLower() == "netto")
-                    dok.SposobWyliczaniaDokumentu = (byte)SELTENIX.ERP.Mag.BO.TypSposobuWyliczaniaDokumentu.CenyNetto;
+                    dok.SposobWyliczaniaDokumentu = (byte)SELTENIX.ERP.Mag.BO.TypWyliczaniaDokumentu.Netto;
 
                 // An IdKontrahenta of 0 is resolved by short name first, then by NIP; when both
                 // are empty the 0 is passed on to GetChild unchanged.

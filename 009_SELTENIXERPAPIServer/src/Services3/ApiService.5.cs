@@ -53,10 +53,10 @@ namespace SELTENIX.ERP.API.Server.Services3
                 var _Document = hanZamowienie.New(new hanZamowienie.TypDokumentuCriteria(TypDokumentuEnum.ZamowienieOdbiorcy));
                 // Gross is the default. Only a case-insensitive "netto" switches to net, so any
                 // other non-empty value, for example "net", leaves the document gross.
-                _Document.SposobWyliczaniaDokumentu = (byte)SELTENIX.ERP.Mag.BO.Enums.SposobyWyliczaniaDokumentow.Brutto;
+                _Document.SposobWyliczaniaDokumentu = (byte)SELTENIX.ERP.Mag.BO.TypWyliczaniaDokumentu.Brutto;
                 if (!String.IsNullOrEmpty(zamowienie.SposobLiczeniaCen))
                     if (zamowienie.SposobLiczeniaCen.ToLower() == "netto")
-                        _Document.SposobWyliczaniaDokumentu = (byte)SELTENIX.ERP.Mag.BO.Enums.SposobyWyliczaniaDokumentow.Netto;
+                        _Document.SposobWyliczaniaDokumentu = (byte)SELTENIX.ERP.Mag.BO.TypWyliczaniaDokumentu.Netto;
 
                 // The counterparty is resolved only when no id is given. Short name wins over tax
                 // number, and when both are empty the id stays 0.
@@ -225,7 +225,7 @@ namespace SELTENIX.ERP.API.Server.Services3
 
             // The filter is built from two long values, so it can only contain digits and a sign.
             var _WhereClause = $"TableId={idtabeli} and Id={id}";
-            var _List= tagInterWertykalnys.Get(new SqlQueryCriteria(_WhereClause));
+            var _List= tagInterWertykalnys.Get(new SELTENIX.ERP.Tag.BO.SqlQueryCriteria(_WhereClause));
             List<long> _Result = new List<long>();
             foreach (var item in _List)
             {
@@ -252,7 +252,7 @@ namespace SELTENIX.ERP.API.Server.Services3
             // Expects a single status record for the object. The .Value calls throw when the
             // status id or the date is null, and a missing user becomes 0.
             var _WhereClause = $"IdTabeli={idtabeli} and IdRekordu={id}";
-            var _List = staStatusRekordu.Get(new SqlQueryCriteria(_WhereClause));
+            var _List = staStatusRekordu.Get(new SELTENIX.ERP.Sta.BO.SqlQueryCriteria(_WhereClause));
             var _Result = new StatusObiektu();
             
                 _Result.Id = _List.Id;
@@ -273,7 +273,7 @@ namespace SELTENIX.ERP.API.Server.Services3
             // Returns general statuses, which have a null IdTabeli, together with those bound to
             // the given table. Ogolny marks the general ones.
             var _WhereClause = $"IdTabeli is null or IdTabeli={idtabeli}";
-            var _Query=staStatuss.Get(new SqlQueryCriteria(_WhereClause));
+            var _Query=staStatuss.Get(new SELTENIX.ERP.Sta.BO.SqlQueryCriteria(_WhereClause));
             return (from k in _Query
                     select new StatusTabeli
                     {

@@ -25,6 +25,7 @@ using konGrupaKontrahenta = SELTENIX.ERP.Mag.BO.konGrupaKontrahenta;
 using konKontrahent = SELTENIX.ERP.Mag.BO.konKontrahent;
 using magDokumentMagazynowy = SELTENIX.ERP.Mag.BO.magDokumentMagazynowy;
 using magPozycjaDokumentuMagazynowego = SELTENIX.ERP.Mag.BO.magPozycjaDokumentuMagazynowego;
+using magSpecyfikacjaPartiiDokumentu = SELTENIX.ERP.Mag.BO.magSpecyfikacjaPartiiDokumentu;
 using sloStawkaVat = SELTENIX.ERP.Mag.BO.sloStawkaVat;
 using towGrupaTowaru = SELTENIX.ERP.Mag.BO.towGrupaTowaru;
 using towKodKreskowy = SELTENIX.ERP.Mag.BO.towKodKreskowy;

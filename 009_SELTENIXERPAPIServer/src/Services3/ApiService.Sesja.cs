@@ -42,5 +42,29 @@ namespace SELTENIX.ERP.API.Server.Services3
             using (var dc = ConstantsBusinessEntities.NewLinqDataContext())
                 return dc.ExecuteQuery<T>(string.Format("select {0} from {1} where {2} = {{0}} and {3} = {{1}}", kolumnaWyniku, tabela, kolumna, kolumna2), wartosc, wartosc2).FirstOrDefault();
         }
+
+        /// <summary>Id kontrahenta o nazwie krótkiej; 0, gdy brak.</summary>
+        private static long GetIdKontrahentaByNazwaKrotka(string nazwaKrotka)
+        {
+            return Pobierz<long, string>("konKontrahent", "IdKontrahenta", "NazwaKrotka", nazwaKrotka);
+        }
+
+        /// <summary>Id kontrahenta o numerze NIP; 0, gdy brak.</summary>
+        private static long GetIdKontrahentaByNip(string nip)
+        {
+            return Pobierz<long, string>("konKontrahent", "IdKontrahenta", "NIP", nip);
+        }
+
+        /// <summary>Id sposobu dostawy o nazwie; null, gdy brak.</summary>
+        private static int? GetIdSposobuDostawy(string nazwa)
+        {
+            return Pobierz<int?, string>("sloSposobDostawy", "IdSposobu", "Nazwa", nazwa);
+        }
+
+        /// <summary>Id metody płatności o nazwie; null, gdy brak.</summary>
+        private static int? GetIdMetodyPlatnosci(string nazwa)
+        {
+            return Pobierz<int?, string>("sloMetodaPlatnosci", "IdMetody", "Nazwa", nazwa);
+        }
     }
 }

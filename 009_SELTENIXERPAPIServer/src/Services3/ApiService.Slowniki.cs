@@ -38,5 +38,15 @@ namespace SELTENIX.ERP.API.Server.Services3
                 };
             return jm;
         }
+
+        public int Slowniki_AktualizujMetodePlatnosci(string sessionId, int id, MetodaPlatnosci metoda)
+        {
+            CheckSessionId(sessionId);
+            var item = SELTENIX.ERP.Mag.BO.sloMetodaPlatnosci.Get(id);
+            item.Nazwa = metoda.Nazwa;
+            item.Opis = metoda.Opis;
+            item.Save();
+            return item.IdMetody;
+        }
     }
 }

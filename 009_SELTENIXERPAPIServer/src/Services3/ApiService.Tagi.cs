@@ -13,10 +13,25 @@ namespace SELTENIX.ERP.API.Server.Services3
         {
             CheckSessionId(sessionId);
 
-            // Loads the record through staStatus, the same type Statusy_UsunStatus uses, so a tag
-            // id is looked up among statuses.
-            var tag = SELTENIX.ERP.Sta.BO.staStatus.Get(id);
+            var tag = SELTENIX.ERP.Tag.BO.tagTag.Get(id);
             tag.Delete();
+        }
+
+        /// <summary>
+        /// Zaznacza obiektowi (rekordowi id tabeli idtabeli) dokładnie podane tagi; pozostałe odznacza.
+        /// </summary>
+        public void Tagi_UstawTagiDlaObiektu(string sessionId, long idtabeli, long id, long[] idtagow)
+        {
+            CheckSessionId(sessionId);
+
+            if (!sysTabelaDictionary.sysTabelaById.ContainsKey((int)idtabeli))
+                throw new System.Exception("Nie znaleziono tabeli od id" + idtabeli);
+            string nazwaTabeli = sysTabelaDictionary.sysTabelaById[(int)idtabeli];
+
+            var tagi = SELTENIX.ERP.Tag.BO.WybierzTagis.New(new SELTENIX.ERP.Tag.BO.WybierzTagis.NazwaTabelaIdRekorduCriteria(nazwaTabeli, new System.Collections.Generic.List<long> { id }));
+            foreach (var tag in tagi)
+                tag.Zaznacz = System.Linq.Enumerable.Contains(idtagow, tag.IdTagu);
+            tagi.Save();
         }
     }
 }

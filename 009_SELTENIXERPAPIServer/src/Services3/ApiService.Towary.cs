@@ -344,5 +344,69 @@ namespace SELTENIX.ERP.API.Server.Services3
             }
         }
 
+        public void Towary_UsunTowar(string sessionId, long id)
+        {
+            CheckSessionId(sessionId);
+            SELTENIX.ERP.Mag.BO.towTowar.Get(id).Delete();
+        }
+
+        /// <summary>
+        /// Towar o id (gdy id różne od 0) albo o indeksie: dane, ceny sprzedaży, jednostki i - gdy
+        /// pobierzWarianty - warianty (kody kreskowe) z ich cenami indywidualnymi.
+        /// </summary>
+        private Towar Towary_PobierzTowar_Internal(string sessionId, long id, string indeks, bool pobierzWarianty)
+        {
+            CheckSessionId(sessionId);
+            if (id == 0)
+            {
+                id = Pobierz<long, string>("towTowar", "IdTowaru", "Indeks", indeks);
+                if (id == 0)
+                    throw new Exception("Brak towaru o wybranym indeksie");
+            }
+
+            var towtowar = SELTENIX.ERP.Mag.BO.towTowar.Get(id);
+            var item = new Towar
+            {
+                Indeks = towtowar.Indeks,
+                Nazwa = towtowar.Nazwa,
+                IdTypuTowaru = towtowar.IdTypuTowaru,
+                IdGrupy = towtowar.IdGrupy,
+                IdStawkiVatZakupu = towtowar.IdStawkiVatZakupu,
+                IdStawkiVatSprzedazy = towtowar.IdStawkiVatSprzedazy,
+                PKWiU = towtowar.PKWiU,
+                SWW = towtowar.SWW,
+                CzasRealizacjiDostaw = towtowar.CzasRealizacjiDostawy,
+                SklepInternetCzyDostepny = towtowar.EcCzyDostepny,
+                SklepInternetNazwa = towtowar.EcNazwa,
+                SklepInternetOpisKrotki = towtowar.EcOpisKrotki,
+                SklepInternetOpisDlugi = towtowar.EcOpis,
+                IdProducenta = towtowar.IdProducenta,
+                IdDostawcy = towtowar.IdDostawcy,
+                CenySprzedazy = towtowar.towCenaTowarus.Select(c => new CenaSprzedazyTowaru { IdTypuCeny = c.IdTypuCeny, CenaNetto = c.CenaNetto ?? 0, CenaBrutto = c.CenaBrutto ?? 0 }).ToArray(),
+                Jednostki = towtowar.towJednostkaMiaryDodatkowas.Select(j => new JednostkaTowaru
+                {
+                    IdJednostkiTowaru = j.IdJednostkiMiary,
+                    IdJednostkiPodstawowej = j.IdJednostkiPodstawowej ?? 0,
+                    CzyPodzielna = j.CzyPodzielna,
+                    CzyPodstawowa = j.CzyJednostkaPodstawowa,
+                    CzyDomyslnaSprzedazy = j.CzyJednostkaSprzedazy,
+                    CzyDomyslnaZakupu = j.CzyJednostkaZakupu
+                }).ToArray()
+            };
+
+            if (pobierzWarianty)
+                item.Warianty = towtowar.towKodKreskowys.Select(k => new Wariant
+                {
+                    IdKodu = k.IdKodu,
+                    KodKreskowy = k.KodKreskowy,
+                    KodWariantu = k.KodWariantu,
+                    NazwaWariantu = k.Nazwa,
+                    IdJednostkiTowaru = k.IdJednostki ?? 0,
+                    NazwaJednostkiTowaru = k.towJednostkaMiary == null ? null : k.towJednostkaMiary.NazwaJednostki,
+                    CzyCenaIndywidualna = k.CzyCenaIndywidualna,
+                    CenySprzedazy = k.towCenaKoduKreskowegos.Select(c => new CenaSprzedazyTowaru { IdTypuCeny = c.IdTypuCeny, CenaNetto = c.CenaNetto ?? 0, CenaBrutto = c.CenaBrutto ?? 0 }).ToArray()
+                }).ToArray();
+            return item;
+        }
     }
 }

@@ -342,7 +342,7 @@ where ms.IdLokalizacji = {0} and mp.IdKodu = (select IdKodu from towKodKreskowy 
             // Tags with no table are general and are always included alongside the tags of the
             // requested table.
             string condition = String.Format( "IdTabeli is null or IdTabeli={0}", idtabeli);
-            var tagi = tagTags.Get(new SqlQueryCriteria(condition));
+            var tagi = tagTags.Get(new SELTENIX.ERP.Tag.BO.SqlQueryCriteria(condition));
             return (from s in tagi
                     select new TagTabeli()
                     {

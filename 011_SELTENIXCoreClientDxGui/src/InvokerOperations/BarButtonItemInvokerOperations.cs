@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using SELTENIX.Core.Client.Commands;
 using SELTENIX.Core.Client.DxGui.UiImplementations;
 using SELTENIX.Core.Client.Helpers;
 using SELTENIX.Core.Client.Interfaces;

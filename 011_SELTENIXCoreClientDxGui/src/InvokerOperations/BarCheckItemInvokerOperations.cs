@@ -4,7 +4,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using SELTENIX.Core.Client.Commands;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls.Controls;
 using SELTENIX.Core.Interfaces;

@@ -1,11 +1,9 @@
 using DevExpress.XtraBars;
 using System.Windows.Forms;
 
-using SELTENIX.Core.Client.Commands;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Helpers;
 using DevExpress.XtraLayout;
-using SELTENIX.Core.Client.Imps.EasyImps;
 using SELTENIX.Core.Interfaces;
 using System.Drawing;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using SELTENIX.Core.Client.Interfaces;
 using System.Drawing;
 using SELTENIX.Core.Client.Helpers;
-using SELTENIX.Core.Client.Commands;
 using SELTENIX.Core.Interfaces;
 
 

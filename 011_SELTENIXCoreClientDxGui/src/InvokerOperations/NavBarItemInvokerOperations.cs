@@ -1,6 +1,5 @@
 namespace SELTENIX.Core.Client.DxGui.InvokerOperations {
   using System;
-  using SELTENIX.Core.Client.Commands;
   using SELTENIX.Core.Client.Interfaces;
   using DevExpress.XtraNavBar;
   using System.Windows.Forms;

@@ -11,18 +11,13 @@ using SELTENIX.Core.Interfaces;
 using System.Drawing;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
-using SELTENIX.Core.Client.Calculations;
 using System.Xml.Serialization;
 using System.IO;
-using SELTENIX.Core.Client.UiBinding;
 using System.ComponentModel;
-using SELTENIX.Core.Client.DataBinding;
 using SELTENIX.Core.Client.GuiPlaces;
 using DevExpress.XtraGrid;
-using SELTENIX.Core.Controls.DataAccessView;
 using SELTENIX.Core.Controls;
 using System.Diagnostics;
-using SELTENIX.Core.Client.Configurations;
 using System.Data;
 using DevExpress.XtraPrinting;
 using System.Data.SqlClient;
@@ -34,17 +29,10 @@ using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Xml.Schema;
 using DevExpress.XtraGrid.Views.Grid;
-using SELTENIX.Core.Client.CopsProcessing;
-using SELTENIX.Core.Client.GuiCore;
-using SELTENIX.Core.Client.UiRes;
 using SELTENIX.Core.Client.UiTargets;
-using SELTENIX.Core.Client.DxGui.Extensions.SetPasswordEditor;
-using SELTENIX.Core.Client.DxGui.Extensions;
 using SELTENIX.Core.Client.DxGui.UiImplementations.CommandsPlaces;
 using DevExpress.Utils.Menu;
-using SELTENIX.Core.Client.Extensions;
 using DevExpress.XtraGrid.Views.Base;
-using SELTENIX.Core.Interfaces.Controls;
 using DevExpress.Utils;
 
 namespace SELTENIX.Core.Client.DxGui.UiImplementations
@@ -138,7 +126,7 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
             {
                 // Matching is case-insensitive, and the lowered text is compared with the lowered
                 // caption of each control.
-                string ttf = stt.TextData.Text.ToLower();
+                string ttf = stt.TextToFocus.ToLower();
                 foreach (var cpos in commandsPlacesControllers)
                 {
                     foreach (var cp in cpos.Value.controlsMap)

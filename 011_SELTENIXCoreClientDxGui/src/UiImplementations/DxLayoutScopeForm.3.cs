@@ -1,15 +1,12 @@
 using System.Reflection;
 using System.Windows.Forms;
-using SELTENIX.Core.Client.DxGui.General;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.ModelElements;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.HitInfo;
 using SELTENIX.Core.Client.Helpers;
-using SELTENIX.Core.Client.Standard;
 using DevExpress.XtraLayout.Utils;
 using System;
 using System.Drawing;
@@ -21,14 +18,10 @@ using DevExpress.XtraBars;
 using DevExpress.XtraTreeList;
 using SELTENIX.Core.Client.DxGui.UiImplementations.ControlOperations;
 using SELTENIX.Core.Client.DxGui.UiImplementations.LayoutConfiguration;
-using Cops = SELTENIX.Core.Client.Standard.Cops;
 using GridControl = DevExpress.XtraGrid.GridControl;
 using SELTENIX.Core.Client.GuiPlaces;
-using SELTENIX.Core.Client.DxGui.UiImplementations.Configurations;
 using SELTENIX.Core.Client.Structures;
-using SELTENIX.Core.Client.DxGui.FormImplementations;
 using UserControl = System.Windows.Forms.UserControl;
-using SELTENIX.Core.Client.DxGui.UiImplementations.MenuBuilding;
 
 namespace SELTENIX.Core.Client.DxGui.UiImplementations
 {

@@ -18,15 +18,12 @@ using Csla.Serialization.Mobile;
 using SELTENIX.Core.Client.Interfaces;
 using LayoutColumn = DevExpress.XtraLayout.LayoutControlItem;
 using SELTENIX.Core.Interfaces.Configuration;
-using SELTENIX.Core.Client.DxGui.Helpers;
 using DevExpress.XtraNavBar;
 using SELTENIX.Core.Controls.Controls;
 using SELTENIX.Core.Client.Helpers;
 using SELTENIX.Core.Client.Services;
 using SELTENIX.Core.Client.DxGui.UiImplementations.ControlOperations;
 using SELTENIX.Core.Controls.Helpers;
-using SELTENIX.Core.Client.DxGui.UiImplementations.SystemElementControlAdapters;
-using SELTENIX.Core.Interfaces.Localizing;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 

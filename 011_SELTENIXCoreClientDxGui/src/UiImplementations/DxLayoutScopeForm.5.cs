@@ -9,30 +9,14 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using SELTENIX.Core.Client.DxGui.Common;
-using SELTENIX.Core.Client.DxGui.Common.DevExpress;
-using SELTENIX.Core.Client.DxGui.Extensions.DevExpress;
 using SELTENIX.Core.Client.DxGui.UiImplementations.ControlOperations;
-using SELTENIX.Core.Client.DxGui.UiImplementations.Localization;
-using SELTENIX.Core.Client.DxGui.UiImplementations.Navigation;
-using SELTENIX.Core.Client.Features.Search.Quick;
-using SELTENIX.Core.Client.Features.Search.Quick.OldSteam;
-using SELTENIX.Core.Client.Features.Search.Text;
 using SELTENIX.Core.Client.Helpers;
-using SELTENIX.Core.Client.Helpers.Ui;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
-using SELTENIX.Core.Configuration;
+using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.Controls;
 using SELTENIX.Core.Controls.Helpers;
-using SELTENIX.Core.Drawing;
-using SELTENIX.Core.Enums;
-using SELTENIX.Core.EventsArgs;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Exceptions;
-using SELTENIX.Core.Interfaces.Helpers;
-using SELTENIX.Core.Resources;
-using SELTENIX.Core.Coding;
 
 using DevExpress.XtraLayout;
 using DevExpress.XtraPrinting;
@@ -289,10 +273,10 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
         internal ViewScope FindControlScope(Control focusedControl)
         {
             Scope sc = null;
-            if (TransferredControls.TryGetValue(focusedControl, ref sc)) { }
-            else if (TransferredControls.TryGetValue(focusedControl.Parent, ref sc)) { }
-            else if (TransferredControls.TryGetValue(focusedControl.Parent.Parent, ref sc)) { }
-            else if (TransferredControls.TryGetValue(focusedControl.Parent.Parent.Parent, ref sc)) { }
+            if (TransferredControls.TryGetValue(focusedControl, out sc)) { }
+            else if (TransferredControls.TryGetValue(focusedControl.Parent, out sc)) { }
+            else if (TransferredControls.TryGetValue(focusedControl.Parent.Parent, out sc)) { }
+            else if (TransferredControls.TryGetValue(focusedControl.Parent.Parent.Parent, out sc)) { }
 
             return (ViewScope)sc;
         }
@@ -759,7 +743,7 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
             if (!DontSaveLayout)
                 if (controlSaving || LayoutChanged || layoutControl.IsModified)
                 {
-                    object intu = this.Cops.Configurations["SELTENIX.Ui.SaveLayout"];
+                    object intu = Cops.Configurations["SELTENIX.Ui.SaveLayout"];
                     int saveLayout = 1;
                     if (intu != null)
                     {
@@ -909,7 +893,7 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
             Action<bool> finish = delegate(bool result)
             {
                 if (finished != null)
-                    finished(result);
+                    finished(this, new AsyncArgs<bool>(result));
             };
 
             LayoutControlItem item = null;
@@ -1025,15 +1009,6 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
 
         }
 
-        class icfgObj
-        {
-            public string itemName;
-            public string groupName;
-            public BaseLayoutItem item;
-            public BaseLayoutItem parent;
-        }
-
-        Dictionary<string, icfgObj> interControlFunctionalityGroup;
 
         /// <summary>
         /// Casts the found item to LayoutControlGroup. Any other item type makes the cast null, and

@@ -6,16 +6,12 @@ using SELTENIX.Core.Interfaces;
 using System.Windows.Forms;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
-using SELTENIX.Core.Client.Interfaces.ImplementationProvider;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
-using SELTENIX.Core.Client.UserComponents;
 using DevExpress.XtraBars;
 using DevExpress.XtraLayout;
-using SELTENIX.Core.Client.Interfaces.Imaging;
 using DevExpress.XtraLayout.Customization;
 using DevExpress.Utils;
-using SELTENIX.Core.Client.UserComponents.Settings;
 using DevExpress.XtraLayout.Resizing;
 using SELTENIX.Core.Client.DxGui.UiImplementations.LayoutConfiguration;
 

@@ -8,21 +8,17 @@ using System.Runtime.InteropServices;
 
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using SELTENIX.Core.Cross;
 using SELTENIX.Core.Controls;
 using SELTENIX.Core.Client;
 using DevExpress.XtraLayout;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Instances;
 using SELTENIX.Core.Client.DxGui.UiImplementations.LayoutConfiguration;
-using SELTENIX.Core.Client.DxGui.Extensions;
 using DevExpress.XtraLayout.Customization;
 using SELTENIX.Core.Client.GuiPlaces;
 using SELTENIX.Core.Client.Structures;
 using SELTENIX.Core.Controls.Controls;
 using SELTENIX.Core.Controls.Helpers;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Client.DxGui.UiImplementations.Placers;
 using DevExpress.XtraTab.Native;
 using Csla;
 using Csla.Core;
@@ -30,13 +26,6 @@ using Csla.Core;
 using SELTENIX.Core.Client.DxGui.UiImplementations.CommandsPlaces;
 using SELTENIX.Core.Client.DxGui.UiImplementations.ControlOperations;
 using SELTENIX.Core.Controls.FixedProps;
-using SELTENIX.Core.Client.DxGui.UiImplementations.LayoutConfiguration.Services.Common.Composites.Versions;
-using SELTENIX.Core.Client.DxGui.UiImplementations.LayoutConfiguration.Services.Common.Structures;
-using SELTENIX.Core.Client.DxGui.UiImplementations.LayoutConfiguration.Services.Common.ServiceInterfaces;
-using SELTENIX.Core.Client.DxGui.UiImplementations.LayoutConfiguration.Services.Versions;
-using SELTENIX.Core.Client.DxGui.UiImplementations.LayoutConfiguration.Composites;
-using SELTENIX.Core.Interfaces.Composites;
-using SELTENIX.Core.Client.DxGui.UiImplementations.LayoutConfiguration.Services.ForRepositoryFeature.Composites;
 using DevExpress.Utils.Gesture;
 
 namespace SELTENIX.Core.Client.DxGui.UiImplementations
@@ -99,13 +88,11 @@ ToRemember = @"In Designer:
 
         private global::SELTENIX.Core.Client.DxGui.UiImplementations.ProcessingUiController puc;
 
-        private DevExpress.XtraEditors.XtraPanel processingPanel;
 
         private System.Windows.Forms.Control startupControl;
 
         private Dictionary<string, GroupStateEnum> functionalityGroupStates;
 
-        private Dictionary<string, icfgObj> interControlFunctionalityGroup;
 
         public DevExpress.XtraLayout.LayoutControl layoutControl;
 
@@ -170,7 +157,6 @@ ToRemember = @"In Designer:
         private TwoTierDictionary<string, Control, bool> ControlsEnabledStatuses = new TwoTierDictionary<string, Control, bool>();
         public ExtendedDictionary<Control, Scope> TransferredControls = new ExtendedDictionary<Control, Scope>();
 
-        private Dictionary<Control, bool> controlsModified = new Dictionary<Control, bool>();
         private ExtendedDictionary<Control, LayoutControlItem> ControlItems = new ExtendedDictionary<Control, LayoutControlItem>();
 
         private ExtendedDictionary<Control, bool> ShowPrompts = new ExtendedDictionary<Control, bool>();

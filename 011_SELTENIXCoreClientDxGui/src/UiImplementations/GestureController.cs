@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using SELTENIX.Core.Client.Commands;
 using DevExpress.XtraGrid;
 using SELTENIX.Core.Client.DxGui.UiImplementations.ControlOperations;
 using SELTENIX.Core.Client.Interfaces;

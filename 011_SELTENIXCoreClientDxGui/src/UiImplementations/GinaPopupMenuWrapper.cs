@@ -4,8 +4,6 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations {
   using System.Windows.Forms;
   using System.Drawing;
   using SELTENIX.Core.Client.Helpers;
-  using SELTENIX.Core.Client.DataModel;
-  using SELTENIX.Core.Interfaces.ClassGen;
   using SELTENIX.Core.Client.Interfaces;
   using SELTENIX.Core.Interfaces;
   using SELTENIX.Core.Controls;
@@ -13,9 +11,6 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations {
   using DevExpress.XtraLayout;
   using SELTENIX.Core.Client.DxGui.UiImplementations.CommandsPlaces;
   using SELTENIX.Core.Client.DxGui.UiImplementations.LayoutConfiguration;
-  using SELTENIX.Core.Client.DxGui.Themes;
-  using SELTENIX.Core.Client.DxGui.LayoutConfiguration;
-  using SELTENIX.Core.Client.DxGui.Helpers;
   using SELTENIX.Core.Client.DxGui.InvokerOperations;
 
   class GinaPopupMenuWrapper : IPopupMenu {

@@ -18,9 +18,7 @@ using Csla.Validation;
 using SELTENIX.Core.Client.DxGui.UiImplementations;
 using SELTENIX.Core.Client.Helpers;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Interfaces.Gui;
 using SELTENIX.Core.Controls.Controls;
-using SELTENIX.Core.Controls.Interfaces;
 
 namespace SELTENIX.Core.Client.DxGui.UiImplementations {
     partial class MessageItem {

@@ -16,9 +16,8 @@ using Csla.Validation;
 using SELTENIX.Core.Client.DxGui.UiImplementations;
 using SELTENIX.Core.Client.Helpers;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Interfaces.Gui;
 using SELTENIX.Core.Controls.Controls;
-using SELTENIX.Core.Controls.Interfaces;
+using static SELTENIX.Core.Client.DxGui.Cops;
 
 namespace SELTENIX.Core.Client.DxGui.UiImplementations {
     public partial class MessageItem : UserControl {

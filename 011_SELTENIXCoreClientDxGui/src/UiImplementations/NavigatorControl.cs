@@ -8,12 +8,12 @@ using SELTENIX.Core.Client.DxGui.UiImplementations.CommandsPlaces;
 using SELTENIX.Core.Client.Helpers;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls.AutoComplete;
-using SELTENIX.Core.Controls.RichEdit;
 using DevExpress.XtraNavBar;
 using SELTENIX.Core.Controls.Helpers;
 using DevExpress.XtraEditors.Repository;
 using SELTENIX.Core.Interfaces;
 using DevExpress.Utils;
+using static SELTENIX.Core.Client.DxGui.Cops;
 
 namespace SELTENIX.Core.Client.DxGui.UiImplementations
 {
@@ -369,9 +369,9 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
 
             Watcher.Add(this);
 
-            ostatnieGroup.Caption = Localization.LocalizeString("Prompt", "Ostatnie");
-            przypieteGroup.Caption = Localization.LocalizeString("Prompt", "Przypiete");
-            najczestszeGroup.Caption = Localization.LocalizeString("Prompt", "Najczestsze");
+            ostatnieGroup.Caption = Cops.Localization.LocalizeString("Prompt", "Ostatnie");
+            przypieteGroup.Caption = Cops.Localization.LocalizeString("Prompt", "Przypiete");
+            najczestszeGroup.Caption = Cops.Localization.LocalizeString("Prompt", "Najczestsze");
 
             searchEdit.MouseWheel += (o, e) =>
                 {

@@ -51,26 +51,31 @@ namespace SELTENIX.Core.Controls.AutoComplete
         public QueryOperator QueryOperator
         {
             get { var o = Properties.QueryOperator; if (o != null) o.Editor = this; return o; }
+            set { Properties.QueryOperator = value; }
         }
 
         public IResultsViewOperator ResultsViewOperator
         {
             get { var o = Properties.ResultsViewOperator; if (o != null) o.Editor = this; return o; }
+            set { Properties.ResultsViewOperator = value; }
         }
 
         public IEmptyResultsViewOperator EmptyResultsOperator
         {
             get { var o = Properties.EmptyResultsOperator; if (o != null) o.Editor = this; return o; }
+            set { Properties.EmptyResultsOperator = value; }
         }
 
         public ExtraActionsOperator ExtraActionsOperator
         {
             get { var o = Properties.ExtraActionsOperator; if (o != null) o.Editor = this; return o; }
+            set { Properties.ExtraActionsOperator = value; }
         }
 
         public BusinessBindingOperator BusinessBindingOperator
         {
             get { var o = Properties.BusinessBindingOperator; if (o != null) o.Editor = this; return o; }
+            set { Properties.BusinessBindingOperator = value; }
         }
 
         #endregion
@@ -82,7 +87,24 @@ namespace SELTENIX.Core.Controls.AutoComplete
         public object UniqueId
         {
             get { return EditValue; }
+            set { EditValue = value; }
         }
+
+        /// <summary>Read-only set by the program (kept apart from the read-only of a popup link); see the item's CustomReadOnly.</summary>
+        public bool CustomReadOnly
+        {
+            get { return Properties.CustomReadOnly; }
+            set { Properties.CustomReadOnly = value; }
+        }
+
+        /// <summary>Set while an object is being accepted (<see cref="AcceptObjectWithText"/>).</summary>
+        public bool IsAccepting { get; set; }
+
+        /// <summary>Set while the editor is being validated.</summary>
+        public bool IsValidating { get; set; }
+
+        /// <summary>What is done when the editor's validation is cancelled (the focus stays in it).</summary>
+        public ValidationCancelledOperator ValidationCancelledOperator { get; set; }
 
         /// <summary>Whether the text shown is that of an accepted object (not text being typed).</summary>
         public bool Accepted { get; private set; }
@@ -153,13 +175,21 @@ namespace SELTENIX.Core.Controls.AutoComplete
         /// </summary>
         public void AcceptObjectWithText(object foundObject, string text)
         {
-            forceAcceptPending = false;
-            HideAll();
-            FoundObject = foundObject;
-            Accepted = true;
-            SetText(text);
-            BusinessBindingOperator.ApplyData(foundObject);
-            ((IInternalCooperation)Properties).TriggerAccepted();
+            IsAccepting = true;
+            try
+            {
+                forceAcceptPending = false;
+                HideAll();
+                FoundObject = foundObject;
+                Accepted = true;
+                SetText(text);
+                BusinessBindingOperator.ApplyData(foundObject);
+                ((IInternalCooperation)Properties).TriggerAccepted();
+            }
+            finally
+            {
+                IsAccepting = false;
+            }
         }
 
         /// <summary>
@@ -188,7 +218,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
             RestoreText();
         }
 
-        void RestoreText()
+        internal void RestoreText()
         {
             if (Properties.AcceptLookupText) return;
             SetText(acceptedText);
@@ -264,6 +294,20 @@ namespace SELTENIX.Core.Controls.AutoComplete
                 return true;
             }
             return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
+        {
+            IsValidating = true;
+            try
+            {
+                base.OnValidating(e);
+                if (e.Cancel && ValidationCancelledOperator != null) ValidationCancelledOperator.ValidationCancelled();
+            }
+            finally
+            {
+                IsValidating = false;
+            }
         }
 
         protected override void OnLeave(EventArgs e)

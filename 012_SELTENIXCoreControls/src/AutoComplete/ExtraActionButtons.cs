@@ -9,6 +9,8 @@ namespace SELTENIX.Core.Controls.AutoComplete
     [Flags]
     public enum ExtraActionButtons
     {
-        None=0, Menu=1, Lookup=2, Down=4, Cancel=8, Edit=16, GetData=32
+        None=0, Menu=1, Lookup=2, Down=4, Cancel=8, Edit=16, GetData=32,
+        // the same buttons under the names of the actions they run (ShowAll, ClearValue, ReGetSelectedObjectData, EditSelected)
+        ShowAll=Down, Clear=Cancel, Reload=GetData, EditFormButton=Edit
     }
 }

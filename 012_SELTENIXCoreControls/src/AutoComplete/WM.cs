@@ -16,6 +16,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
         RBUTTONDBLCLK = 0x0206,
         MBUTTONDOWN = 0x0207,
         MBUTTONDBLCLK = 0x0209,
-        MOUSEWHEEL = 0x020A
+        MOUSEWHEEL = 0x020A,
+        ContextMenuLayout2 = 0x007B
     }
 }

@@ -18,27 +18,20 @@ using Csla.Data;
 using Csla;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client;
-using SELTENIX.Core.Client.Business.SocialFeatures;
 using DevExpress.Utils;
 using DevExpress.Utils.Serializing;
 using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraGrid.Registrator;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using SELTENIX.Core.Client.Controls;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.Data;
 using DevExpress.Data.Async;
 using DevExpress.XtraTreeList.Nodes;
-using SELTENIX.Core.Client.Controls.UIFeatures;
-using SELTENIX.Core.Interfaces.Collaboration;
-using SELTENIX.Core.Client.Business.Collaboration;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
 using DevExpress.XtraGrid.Drawing;
 using DevExpress.Utils.Drawing;
-using SELTENIX.Core.Client.Controls.Dialogs;
-using Page = SELTENIX.Core.Client.Business.Page;
 
 namespace SELTENIX.Core.Controls.Controls {
     public class CGridViewInfoRegistrator : GridInfoRegistrator {

@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Registrator;
 using DevExpress.XtraGrid.Views.Base;
-using SELTENIX.Core.Controls.Drawing;
 using SELTENIX.Core.Interfaces;
 
 

@@ -23,7 +23,6 @@ using DevExpress.XtraEditors;
 using DevExpress.Utils.Menu;
 using DevExpress.Utils.Serializing.Helpers;
 using DevExpress.Utils.Serializing;
-using SELTENIX.Core.Client.Business.SystemElementor;
 using SELTENIX.Core.Client.Business;
 
 namespace SELTENIX.Core.Controls.Controls

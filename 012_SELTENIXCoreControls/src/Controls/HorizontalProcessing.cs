@@ -35,7 +35,7 @@ namespace SELTENIX.Core.Controls.Controls
 
         public enum ShapeEnum
         {
-            Ellipse, Rectangle, SELTENIX
+            Ellipse, Rectangle, SELTENIX, Column
         }
 
         private ShapeEnum nk;

@@ -10,7 +10,7 @@ using System.Drawing;
 
 namespace SELTENIX.Core.Controls.Controls
 {
-    public class JalsalinPanel : PanelControl
+    public class GinaPanel : PanelControl
     {
         private object bindable1;
 

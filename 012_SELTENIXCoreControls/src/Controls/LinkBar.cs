@@ -20,7 +20,7 @@ namespace SELTENIX.Core.Controls.Controls
     /// Panel that shows command links and popup-menu folders from toolbar elements, laid out in a
     /// row or column.
     /// </summary>
-    public class LinkBar : JalsalinPanel
+    public class LinkBar : GinaPanel
     {
         public ToolTipController ttc;
         Scope scope;
@@ -33,9 +33,9 @@ namespace SELTENIX.Core.Controls.Controls
             LinkLeftOffset = 3;
 
             lastSize = new Size();
-            LabelsAndCommands = new ExtendedDictionary<JalsalinLinkLabel, string>();
+            LabelsAndCommands = new ExtendedDictionary<GinaLinkLabel, string>();
 
-            labels = new List<JalsalinLinkLabel>();
+            labels = new List<GinaLinkLabel>();
 
             // The bar itself is not a tab stop; its links also disable TabStop.
             TabStop = false;
@@ -51,9 +51,9 @@ namespace SELTENIX.Core.Controls.Controls
 
         Size lastSize;
         
-        ExtendedDictionary<JalsalinLinkLabel, string> LabelsAndCommands;
+        ExtendedDictionary<GinaLinkLabel, string> LabelsAndCommands;
 
-        List<JalsalinLinkLabel> labels;
+        List<GinaLinkLabel> labels;
 
         protected override void Dispose(bool disposing)
         {
@@ -114,7 +114,7 @@ namespace SELTENIX.Core.Controls.Controls
             LabelsAndCommands.Clear();
         }
 
-        private void AssignBounds(JalsalinLinkLabel gll, JalsalinLinkLabel previous)
+        private void AssignBounds(GinaLinkLabel gll, GinaLinkLabel previous)
         {
             if (gll == null)
                 return;
@@ -176,7 +176,7 @@ namespace SELTENIX.Core.Controls.Controls
 
             foreach (var item in list)
             {
-                JalsalinLinkLabel newLinkLabel = null;
+                GinaLinkLabel newLinkLabel = null;
                 CommandElement commandElement;
 
                 if (null != (commandElement = item as CommandElement))
@@ -186,7 +186,7 @@ namespace SELTENIX.Core.Controls.Controls
 
                     if (null != co)
                     {
-                        newLinkLabel = new JalsalinLinkLabel();
+                        newLinkLabel = new GinaLinkLabel();
                         newLinkLabel.Font = this.Appearance.Font;
 
                         labels.Add(newLinkLabel);
@@ -236,11 +236,11 @@ namespace SELTENIX.Core.Controls.Controls
                         if (barManager == null)
                             barManager = new BarManager();
 
-                        var pm = new JalsalinPopupMenu(barManager);
+                        var pm = new GinaPopupMenu(barManager);
                         // The popup is tied to the manager's lifetime.
                         barManager.Disposed += delegate { pm.Dispose(); };
 
-                        newLinkLabel = new JalsalinLinkLabel();
+                        newLinkLabel = new GinaLinkLabel();
 
                         labels.Add(newLinkLabel);
 
@@ -315,10 +315,10 @@ namespace SELTENIX.Core.Controls.Controls
                         if (barManager == null)
                             barManager = new BarManager();
 
-                        var pm = new JalsalinPopupMenu(barManager);
+                        var pm = new GinaPopupMenu(barManager);
                         barManager.Disposed += delegate { pm.Dispose(); };
 
-                        newLinkLabel = new JalsalinLinkLabel();
+                        newLinkLabel = new GinaLinkLabel();
 
                         labels.Add(newLinkLabel);
 
@@ -405,7 +405,7 @@ namespace SELTENIX.Core.Controls.Controls
         /// </summary>
         public void ReassignBoundsToLinks()
         {
-            JalsalinLinkLabel previous = null;
+            GinaLinkLabel previous = null;
 
             foreach (var control in labels)
             {

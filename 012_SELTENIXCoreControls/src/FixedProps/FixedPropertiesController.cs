@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using SELTENIX.Core.Client.Query;
 using SELTENIX.Core.Interfaces;
 using System.Windows.Forms;
 

@@ -2,14 +2,6 @@ using System;
 using System.ComponentModel;
 using SELTENIX.Core.Interfaces.Params;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Client.Controls;
-using SELTENIX.Core.Client.Controls.UIFeatures;
-using SELTENIX.Core.Client.Venus;
-using SELTENIX.Core.Client.Venus.Interfaces;
-using SELTENIX.Core.Interfaces.Collaboration;
-using SELTENIX.Core.Interfaces.Venus;
-using SELTENIX.Core.Client.Venus.Model;
-using SELTENIX.Core.Client.Venus.Client;
 using SELTENIX.Core.Client.Interfaces;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
@@ -17,12 +9,7 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraBars;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Layout;
-using SELTENIX.Core.Client.Halley;
 using SELTENIX.Core.Client.Business;
-using SELTENIX.Core.Client.Controls.Dialogs;
-using SELTENIX.Core.Client.Halley.Maintenance;
-using SELTENIX.Core.Client.Halley.Tests;
-using SELTENIX.Core.Client.Business.Collaboration;
 
 namespace SELTENIX.Core.Controls.Params
 {

@@ -16,11 +16,7 @@ namespace SELTENIX.Core.Developer.Commands
 	
 	using SELTENIX.Core.Client.Interfaces;
 	using SELTENIX.Core.Client.Business.Scopes;
-	using SELTENIX.Core.Client.Interfaces.Common;
 	using SELTENIX.Core.Interfaces;
-	using SELTENIX.Core.Client.Interfaces.CommandInterfaces;
-	using SELTENIX.Core.Client.Interfaces.GuiObjects;
-	using SELTENIX.Core.Client.Interfaces.OracleFunctions;
 	
 	class DeveloperEditorCommands : IRegisteredCommandsProvider, ICommandsProvider
 	{

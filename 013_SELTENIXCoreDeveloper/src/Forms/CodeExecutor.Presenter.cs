@@ -15,7 +15,6 @@ namespace SELTENIX.Core.Developer.Forms
 	using Csla;
 	using SELTENIX.Core.Developer.Tools;
 	
-	using SELTENIX.Core.Client.Interfaces.OracleFunctions;
 	
 	
 	/// <summary>

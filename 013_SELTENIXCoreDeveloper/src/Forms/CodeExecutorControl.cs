@@ -5,7 +5,7 @@ using SELTENIX.Core.Client.Interfaces;
 
 namespace SELTENIX.Core.Developer.Forms
 {
-    [FormControl(Name = "CodeExecutor", Description = "FormDescription", Presenter = typeof(QueryAnalyzerPresenter), InputElements = "InputFormElements")]
+    [FormControl(Name = "CodeExecutor", Description = "FormDescription", Presenter = typeof(CodeExecutorPresenter), InputElements = "InputFormElements", StandaloneCommandName = "UruchomKod")]
     public partial class CodeExecutorControl : UserControl, ITransferrableView
     {
         #region Fields

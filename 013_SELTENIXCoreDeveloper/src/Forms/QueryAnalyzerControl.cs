@@ -8,7 +8,7 @@ using SELTENIX.Core.Client.Interfaces;
 
 namespace SELTENIX.Core.Developer.Forms
 {
-    [FormControlAttribute(Name = "QueryAnalyzer", Description = "FormDescription",Presenter=typeof(QueryAnalyzerPresenter),InputElements="InputFormElements")]
+    [FormControlAttribute(Name = "QueryAnalyzer", Description = "FormDescription",Presenter=typeof(QueryAnalyzerPresenter),InputElements="InputFormElements", StandaloneCommandName="UruchomAnalizatorZapytan")]
     public partial class QueryAnalyzerControl : UserControl,ITransferrableView
     {
         public QueryAnalyzerControl()

@@ -76,16 +76,13 @@ namespace SELTENIX.Core.Developer.Forms
 				{
 					try
 					{
-						// The command is finished before serialization, so a failure here reports
-						// a second Finished call on the same context.
-						cec.Finished();
-
 						using (System.IO.StringWriter sw = new System.IO.StringWriter())
 						{
 							var xmlSerializer = new System.Xml.Serialization.XmlSerializer(typeof(DataSet));
 							xmlSerializer.Serialize(sw, e.Key);
 							new MsgBox() { MessageText = sw.ToString() }.Show();
 						}
+						cec.Finished();
 					}
 					catch (Exception ex)
 					{
@@ -98,11 +95,11 @@ namespace SELTENIX.Core.Developer.Forms
 		[GinaCommand(Paralell = false)]
 		public IEnumerable<int> cmdRunQuery(CommandExecutionContext cec)
 		{
-			// Shared with the callback, so a result may be shown under the index of a later batch
-			// if the batch loop has already moved on.
 			int resultId = 0;
 			AsyncHandler<DataSet> a = delegate(object o, AsyncArgs<DataSet> e)
 			{
+				// The batch's index is read before AssignResult lets the loop start the next batch.
+				int batchId = resultId;
 				cec.AsyncProcessingExecutor.AssignResult(e);
 				// Errors are shown through Sync.SyncDelayed rather than directly, because the
 				// callback may run off the UI thread.
@@ -111,7 +108,7 @@ namespace SELTENIX.Core.Developer.Forms
 				{
 					// Statements that return no table leave the result area unchanged.
 					if (e.Key.Tables.Count > 0)
-						_view.SetResult(e.Key, resultId);
+						_view.SetResult(e.Key, batchId);
 				}
 				catch (Exception ex)
 				{

@@ -6,17 +6,14 @@ using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Helpers;
-using SELTENIX.Core.Client.Actions;
 using SELTENIX.Core.Client.Windows;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.DataSets;
-using SELTENIX.Core.Client.Business.ActionsOperators;
 using SELTENIX.Core.Client.Business.Interfaces;
 using DevExpress.XtraGrid.Columns;
 using SELTENIX.Core.Controls.AutoComplete;
 using System.Linq.Expressions;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
-using SELTENIX.Core.Client.Customization;
 
 namespace SELTENIX.Core.Developer.Forms
 {

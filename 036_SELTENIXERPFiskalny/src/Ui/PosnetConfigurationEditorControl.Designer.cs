@@ -5,7 +5,6 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.Controls;
-using SELTENIX.Core.Controls.Methods;
 using SELTENIX.Core.Interfaces;
 using System.Windows.Forms;
 

@@ -6,7 +6,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.DXErrorProvider;
-using SELTENIX.Core.Controls.Methods;
 
 namespace SELTENIX.ERP.Fiskalny.Ui
 {

@@ -6,7 +6,6 @@ using SELTENIX.Core.Client.Interfaces;
 using System.Linq;
 using SELTENIX.ERP.Fiskal.Interfaces;
 using SELTENIX.ERP.Fiskalny.Client;
-using SELTENIX.ERP.Fiskalny.BO;
 using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.ERP.Fiskalny.Ui

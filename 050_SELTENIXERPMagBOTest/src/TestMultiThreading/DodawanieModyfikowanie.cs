@@ -7,7 +7,7 @@ using SELTENIX.ERP.Mag.BO.Dictionaries;
 using SELTENIX.Core.Interfaces;
 using System.Threading;
 using System.Data;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using Csla;
 using SELTENIX.ERP.Mag.BO.Procedures;
 

@@ -3,7 +3,7 @@ using System.Linq;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using Csla;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.Dictionaries;
 using SELTENIX.ERP.Mag.BO.ManagmentLibrary;

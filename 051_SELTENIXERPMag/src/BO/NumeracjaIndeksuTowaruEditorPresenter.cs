@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using SELTENIX.Core.Client.Presenters;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Business.Interfaces;
-using SELTENIX.ERP.Mag.Client.Cops;
 using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.ERP.Mag.BO

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Collections.Generic;
-using SELTENIX.Core.Interfaces.Controllers;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.PDC.Interfaces;

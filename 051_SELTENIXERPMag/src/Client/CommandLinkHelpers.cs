@@ -2,16 +2,11 @@ using System;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.BusinessViews;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Client.Business.Scopes;
 
-using SELTENIX.Core.Client.Controls.Csla;
-using SELTENIX.Core.Client.Controls;
-using SELTENIX.Core.Client.Controls.Dx;
 using System.Windows.Forms;
-using SELTENIX.Core.Client.Dx.UI;
 
 namespace SELTENIX.ERP.Mag.Client
 {

@@ -1,16 +1,11 @@
 using System;
 using System.Collections.Generic;
 using SELTENIX.Core.Client;
-using SELTENIX.Core.Client.System;
-using NavBarLink=SELTENIX.Core.Client.System.NavBarLink;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Contracts;
-using SELTENIX.Core.Interfaces.Fields;
-using SELTENIX.Core.Interfaces.Structure;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.WinForms.Views;
 using SELTENIX.ERP.Sys.BO;

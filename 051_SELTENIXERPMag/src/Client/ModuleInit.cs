@@ -1,18 +1,13 @@
 using System;
 using System.Linq;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Mag.BO.Base;
-using SELTENIX.ERP.Mag.Interfaces.Base.Dokumenty;
 using Csla;
-using SELTENIX.Core.Interfaces.Dev;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using Csla.Serialization;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Interfaces.TK;
-using SELTENIX.Core.Client.Interfaces.Business;
 using System.Windows.Forms;
 
 namespace SELTENIX.ERP.Mag.Client

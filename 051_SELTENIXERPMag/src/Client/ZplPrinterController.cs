@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using SELTENIX.ERP.Mag.Client.ZPL;
 using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.ERP.Mag.Client

@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Wizard;
 using DevExpress.XtraEditors;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;

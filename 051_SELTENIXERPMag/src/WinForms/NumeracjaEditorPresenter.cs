@@ -2,19 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Business.Attributes;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Controls;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Controls.AutoComplete;
-using SELTENIX.Core.Client.Lookup;
-using SELTENIX.Core.Client.Controls;
 using SELTENIX.Core;
 using SELTENIX.ERP.Mag.Client;
 using SELTENIX.ERP.Mag.Client.Lookups;
-using SELTENIX.Core.Client.Lookup.SearchStrategy;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Controls;
 using DevExpress.XtraPivotGrid;
-using SELTENIX.ERP.Mag.WinForms.About;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {

@@ -13,15 +13,11 @@ using Csla;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.Procedures;
 using SELTENIX.ERP.Mag.Client.Helpers;
-using SELTENIX.Core.Extensions;
 using SELTENIX.ERP.Par.BO;
-using SELTENIX.ERP.Par.Client.Helpers;
 using SELTENIX.ERP.Mag.Client.Lookups;
-using SELTENIX.Core.Controls.PopUpColumnEditor;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.Utils;
-using SELTENIX.Core.Controls.Extensions;
 using SELTENIX.ERP.PDC.Interfaces;
 
 namespace SELTENIX.ERP.Mag.WinForms

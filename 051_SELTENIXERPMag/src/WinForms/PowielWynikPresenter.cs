@@ -4,21 +4,16 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using SELTENIX.Core.Client.Editors;
 using SELTENIX.Core.Client.Forms;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Controls.RepositoryItemOld;
 using DevExpress.XtraCharts;
-using DevExpress.PivotGrid;
 
 using Csla;
 using Csla.Validation;
 
-using SELTENIX.Core.Client.DsControls;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.BO.DokumentHandlowy;
 using SELTENIX.ERP.Mag.Client;
 
 using SELTENIX.ERP.Mag.Client.Lookups;

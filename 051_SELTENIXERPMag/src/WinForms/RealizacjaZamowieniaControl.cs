@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Collections.Generic;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Business.WinForms;
 using SELTENIX.Core.Controls.Helpers;
 
 namespace SELTENIX.ERP.Mag.WinForms

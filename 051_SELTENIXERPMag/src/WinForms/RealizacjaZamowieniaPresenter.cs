@@ -6,7 +6,6 @@ using SELTENIX.ERP.Mag.Client.Commands;
 using SELTENIX.ERP.Mag.Client.Editors;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.ERP.Mag.Client.Windows.Browsers;
 using SELTENIX.ERP.Mag.Client.Editors.Zamowienie;
 
 namespace SELTENIX.ERP.Mag.WinForms

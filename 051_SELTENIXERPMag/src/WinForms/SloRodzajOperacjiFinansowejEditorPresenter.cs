@@ -4,7 +4,6 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.Client.Lookups;
-using SELTENIX.ERP.PDC.Interfaces.Currents;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client;

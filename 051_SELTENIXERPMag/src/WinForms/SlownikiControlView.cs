@@ -4,7 +4,6 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.Custom;
-using SELTENIX.ERP.Mag.Client.Cops;
 using SELTENIX.ERP.Mag.Client.Lookups;
 
 namespace SELTENIX.ERP.Mag.WinForms

@@ -3,27 +3,22 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using SELTENIX.Core.Client.Editors;
 using SELTENIX.Core.Client.Forms;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Controls.RepositoryItemOld;
 
 using Csla;
 using Csla.Validation;
 
-using SELTENIX.Core.Client.DsControls;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.Client;
 using SELTENIX.ERP.Mag.Client.Lookups;
 using SELTENIX.ERP.Mag.Client.Editors;
 
-using SELTENIX.ERP.Mag.BO.DokumentHandlowy;
 using SELTENIX.ERP.Mag.BO.Simple;
 
 using SELTENIX.Core.Controls.AutoComplete;
-using SELTENIX.Core.Client.Dx;
 
 namespace SELTENIX.ERP.Mag.WinForms {
 	/// <summary>

@@ -16,7 +16,6 @@ using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Controls.Helpers;
 using SELTENIX.ERP.Mag.Client.Editors;
-using SELTENIX.ERP.Mag.Client.Cops;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {

@@ -5,8 +5,6 @@ using SELTENIX.ERP.Mag.Client.Editors;
 namespace SELTENIX.ERP.Mag.WinForms
 {
   using Core.Client.Interfaces;
-  using Core.Client.Lang;
-  using Core.Client.Win;
   using Core.Controls;
   using Core.Controls.Controls;
   using Core.Interfaces;

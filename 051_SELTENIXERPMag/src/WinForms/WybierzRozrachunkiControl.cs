@@ -15,7 +15,6 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls.Controls;
 using SELTENIX.Core.Controls.Helpers;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Mag.Client.Cops;
 using SELTENIX.ERP.Mag.Client.Editors.DokumentFinansowy;
 using Dokument = SELTENIX.ERP.Mag.Client.Editors.DokumentFinansowy.Rozliczenia.Dokument;
 

@@ -1,9 +1,7 @@
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client;
 using SELTENIX.ERP.Mag.Client.Editors.DokumentFinansowy;
-using SELTENIX.Core.BusinessLib;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Mag.Client.Cops;
 using DevExpress.XtraEditors;
 
 namespace SELTENIX.ERP.Mag.WinForms

@@ -13,11 +13,9 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.DataContextProviders;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.ERP.Mag.BO.Procedures;
 using SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy;
-using SELTENIX.ERP.Mag.Client.Cops;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {

@@ -4,12 +4,9 @@ using SELTENIX.Core;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.View;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.Controls;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Init;
-using SELTENIX.ERP.Mag.Init.Properties;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 

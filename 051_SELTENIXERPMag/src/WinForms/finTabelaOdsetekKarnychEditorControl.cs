@@ -1,14 +1,10 @@
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Controls.Controls;
 using SELTENIX.Core.Controls.Helpers;
-using SELTENIX.Core.Interfaces.Business;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.BO.Lookups;
-using SELTENIX.ERP.Mag.WinForms.Helpers;
 using SELTENIX.ERP.Sys.BO;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.ERP.Mag.WinForms.Forms.EditorForms;
 using System.Windows.Forms;
 namespace SELTENIX.ERP.Mag.WinForms
 {

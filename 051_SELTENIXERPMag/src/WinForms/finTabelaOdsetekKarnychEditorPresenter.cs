@@ -4,11 +4,9 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.Simple;
-using SELTENIX.Core.Client.Dx;
 using DevExpress.XtraEditors;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Business;
-using SELTENIX.ERP.PDC.Interfaces.BusinessControllers;
 
 
 namespace SELTENIX.ERP.Mag.WinForms

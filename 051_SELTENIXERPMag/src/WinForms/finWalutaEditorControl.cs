@@ -1,22 +1,13 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Client.Controls.BusinessSearch;
-using SELTENIX.Core.Client.FormHelpers;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Controls.ExtendedFunctionality.PrintNavigation;
 using SELTENIX.ERP.Mag.BO;
 using Csla;
-using SELTENIX.Core.Client.FormHelpers.Grid;
-using SELTENIX.ERP.Mag.Client.SimpleSearch;
-using SELTENIX.Core.Client.Controls.BusinessSearch.Simple;
-using SELTENIX.ERP.Par.Client.ParSearch;
-using SELTENIX.Core.Client.FormHelpers.Simple;
 using SELTENIX.ERP.Mag.BO.Simple;
 using SELTENIX.Core.Controls.Helpers;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
-using SELTENIX.ERP.Par.Client.ParSimpleSearch;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {

@@ -6,28 +6,20 @@ using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
-using SELTENIX.ERP.Mag.Init;
-using SELTENIX.Core.Client.Dx;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Base;
 using SELTENIX.Core.Controls.AutoComplete;
-using SELTENIX.Core.Client.Business.CslaExtensions.Validation;
-using SELTENIX.Core.Client.Controls.Validation;
 using SELTENIX.ERP.PDC.Interfaces;
-using SELTENIX.ERP.Mag.BO.Client;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.ERP.Par.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.ERP.Mag.Client;
 using SELTENIX.ERP.Par.WinForms;
-using SELTENIX.Wiz.Lib.Interfaces;
 using SELTENIX.ERP.Mag.Client.Lookups;
 using SELTENIX.ERP.Mag.BO.Simple;
-using SELTENIX.Core.Client.Business.Configurations;
 using DevExpress.XtraEditors.Repository;
-using SELTENIX.Core.Client.Dx.Controls.XtraEx;
 
 using SELTENIX.Core.Interfaces;
 

@@ -7,18 +7,14 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using SELTENIX.Core.Client.Business.Interfaces;
-using SELTENIX.Core.Client.Dx.Controls;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.Controls;
 using SELTENIX.Core.Controls.FixedProps;
 using SELTENIX.Core.Controls.Helpers;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.Client.Editors.UserControls;
-using SELTENIX.ERP.Mag.Interfaces.Ops;
-using SELTENIX.ERP.Mag.Interfaces.Validation;
 
 #pragma warning disable 1591
 

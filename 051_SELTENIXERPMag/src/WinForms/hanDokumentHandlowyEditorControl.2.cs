@@ -23,9 +23,7 @@ using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.FixedProps;
 using SELTENIX.Core.Controls.Helpers;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Client.Cops;
 using SELTENIX.ERP.Mag.Client.Editors.UserControls;
 
 

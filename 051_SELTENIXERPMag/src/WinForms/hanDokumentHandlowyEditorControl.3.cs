@@ -10,22 +10,11 @@ namespace SELTENIX.ERP.Mag.WinForms {
     using SELTENIX.Core.Interfaces;
     using SELTENIX.ERP.Mag.BO;
     using SELTENIX.ERP.Mag.Client;
-    using SELTENIX.ERP.Mag.Client.Cops;
     using SELTENIX.ERP.Mag.Client.Helpers;
-    using SELTENIX.ERP.Mag.Client.Services;
-    using SELTENIX.ERP.Mag.Client.Validation;
-    using SELTENIX.ERP.Mag.Services;
-    using SELTENIX.ERP.Mag.WinForms.Editors.ExtraUi.DokHandlowy;
-    using SELTENIX.ERP.Sys.Client.Security;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-    using SELTENIX.ERP.Mag.BO.Procedures.Parties;
     using SELTENIX.ERP.Mag.BO.Procedures;
-    using SELTENIX.ERP.Fiskal.Client.Services;
-    using SELTENIX.ERP.Par.BO.Lookups;
     using SELTENIX.Core.Controls.Controls;
     using System.Collections;
-    using SELTENIX.ERP.Fiskalny.BO.Lookups;
-    using SELTENIX.Core.Client.Dx.Services;
     using SELTENIX.Core.Controls.FixedProps;
 
     public partial class hanDokumentHandlowyEditorControl : UserControl, ITransferrableView, IBindingSourceContainer, IFixedPropertiesProvider, IErrorProviderContainer {

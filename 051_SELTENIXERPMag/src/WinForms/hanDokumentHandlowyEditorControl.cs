@@ -12,49 +12,31 @@ using Csla;
 using Csla.Validation;
 
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Init;
 using SELTENIX.ERP.CslaExtensions;
-using SELTENIX.ERP.Mag.Client.Cops;
-using SELTENIX.ERP.Mag.Client.Cops.Win;
 using SELTENIX.ERP.Mag.Interfaces;
 using SELTENIX.ERP.Sys.BO;
 using SELTENIX.ERP.Par.Client.Cops.Win;
 using SELTENIX.ERP.Par.Interfaces;
 
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
-using SELTENIX.Core.Client.Dx.Ui.WinForms;
 
 using SELTENIX.Core.Client.Business;
-using SELTENIX.Core.Client.Business.Dx;
-using SELTENIX.Core.Client.Business.Dx.Interfaces;
-using SELTENIX.Core.Client.Business.CellFillers;
-using SELTENIX.Core.Client.Business.Dx.CellFillers;
 using SELTENIX.Core.Client.Helpers;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls;
 using SELTENIX.Core.Controls.Controls;
-using SELTENIX.Core.Controls.BindingValidator;
 using SELTENIX.Core.Controls.FixedProps;
 using SELTENIX.Core.Controls.Helpers;
 using SELTENIX.Core.Controls.GridControlHelpers;
 
-using SELTENIX.ERP.Mag.Client.Cops.Helpers;
-using SELTENIX.Core.Client.Dx.Ui.WinForms.FormsHelpers;
 
 using SELTENIX.ERP.Fiskal.Interfaces;
-using SELTENIX.ERP.Fiskalny.BO;
-using SELTENIX.ERP.Sys.Client.Win.Ops.FormsHelpers;
-using SELTENIX.ERP.Sys.Consts;
 using Ops = SELTENIX.ERP.Mag.BO;
 using TypyDok = SELTENIX.ERP.Mag.Consts.TypyDok;
 
-using SELTENIX.Core.Interfaces.Attributes;
 using SELTENIX.ERP.PDC.Interfaces;
-using SELTENIX.ERP.Sys.Client.Win.Ops;
 using System.ComponentModel;
 using System.Collections.Generic;
-using SELTENIX.ERP.Mag.Client.Cops.Win.Uprawnienia;
 
 
 

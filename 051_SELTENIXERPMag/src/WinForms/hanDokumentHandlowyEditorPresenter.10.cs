@@ -17,7 +17,6 @@ using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.Client.Commands;
-using SELTENIX.ERP.Mag.Client.Cops;
 using SELTENIX.ERP.Mag.Client.Editors.Common;
 using SELTENIX.ERP.Mag.Client.Lookups;
 using SELTENIX.ERP.Mag.WinForms.Views;

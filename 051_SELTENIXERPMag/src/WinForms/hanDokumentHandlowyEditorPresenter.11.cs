@@ -5,11 +5,8 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.BO.konKontrahent;
 using SELTENIX.ERP.Mag.Client;
 using SELTENIX.ERP.Mag.Client.Editors.Common;
-using SELTENIX.ERP.Mag.Client.Editors.Documents;
-using SELTENIX.ERP.Mag.Interfaces.Documents;
 using SELTENIX.ERP.PDC.Interfaces.Custom;
 
 namespace SELTENIX.ERP.Mag.WinForms

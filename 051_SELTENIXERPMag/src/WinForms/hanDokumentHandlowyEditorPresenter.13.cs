@@ -3,7 +3,6 @@ using System.Linq;
 using Csla;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Client.Cops;
 using SELTENIX.ERP.PDC.Interfaces.Custom;
 using SELTENIX.ERP.Mag.Client.Editors.Common;
 

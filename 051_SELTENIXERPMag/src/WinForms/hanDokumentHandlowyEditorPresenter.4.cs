@@ -2,25 +2,18 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SELTENIX.ERP.Mag.Client.Editors.Common;
-using SELTENIX.ERP.Mag.Client.Ksiegowosc.Lookups;
 using SELTENIX.ERP.Mag.Client.Lookups;
 using SELTENIX.ERP.PDC.Interfaces.Custom;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.Client.Editors;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.ERP.Mag.Client.Editors.Ext;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client;
 using DevExpress.Data;
 using SELTENIX.ERP.Mag.Client;
 using SELTENIX.Core.Controls.AutoComplete;
 using DevExpress.XtraEditors.Repository;
-using SELTENIX.ERP.Mag.Client.Lookups.Managers;
 using Csla;
-using SELTENIX.ERP.Mag.Client.Lookups.Conditions;
-using SELTENIX.Core.Controls.AutoComplete.Validate;
-using SELTENIX.Core.Controls.Lookups;
-using SELTENIX.ERP.Mag.Client.Editors.Common.Presenters;
 
 
 namespace SELTENIX.ERP.Mag.WinForms

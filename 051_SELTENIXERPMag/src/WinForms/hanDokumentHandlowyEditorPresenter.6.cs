@@ -11,17 +11,13 @@ using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Client.Dx;
 using SELTENIX.Core;
 
 using Csla;
 using Csla.Core;
 
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.BO.QueryBuilder;
 
-using SELTENIX.ERP.Mag.WinForms.Properties;
-using SELTENIX.ERP.Mag.WinForms.Resources;
 using SELTENIX.ERP.Konfiguracje.BO;
 
 using System.Xml;
@@ -29,15 +25,9 @@ using System.Xml;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {
-    using SELTENIX.Core.Client.Business.Collections;
-    using SELTENIX.Core.Client.Business.FocusSubscribers;
-    using SELTENIX.Core.Client.Interfaces.ProviderActions;
     using SELTENIX.ERP.Mag.Client;
     using SELTENIX.ERP.Mag.Client.Editors.Common;
     using SELTENIX.Core.Client;
-    using SELTENIX.Core.Client.Editors;
-    using SELTENIX.Core.Client.Editors.ProviderActions;
-    using SELTENIX.ERP.Mag.Winforms.Views.RabatDokumentuPresenter;
     using SELTENIX.ERP.PDC.Interfaces.Custom;
 
     partial class hanDokumentHandlowyEditorPresenter : IDataCollInsertDocument

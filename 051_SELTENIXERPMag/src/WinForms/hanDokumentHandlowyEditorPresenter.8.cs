@@ -7,23 +7,18 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Editors;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using DevExpress.XtraEditors;
-using SELTENIX.ERP.Mag.Client.Editors.Navigation;
 using DevExpress.XtraGrid.Columns;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Controls;
 using SELTENIX.Core.Controls.AutoComplete;
-using SELTENIX.ERP.Mag.Client.Editors.Lookups;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Mag.Client.Cops;
 using SELTENIX.ERP.PDC.Interfaces.Custom;
 using SELTENIX.ERP.Mag.Client.Editors.Common;
 using SELTENIX.ERP.Mag.Client.Lookups;
 using DevExpress.XtraEditors.Controls;
-using SELTENIX.Core.Client.Editors.Navigation;
 
 
 namespace SELTENIX.ERP.Mag.WinForms

@@ -8,26 +8,19 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using SELTENIX.Core.Controls;
 using SELTENIX.Core.Controls.AutoComplete;
-using SELTENIX.ERP.Par.WinForms.Raport;
-using SELTENIX.ERP.Mag.Client.Reports;
 using System.Data;
 using SELTENIX.ERP.Mag.Client.Editors;
 using SELTENIX.ERP.PDC.Interfaces;
 using SELTENIX.ERP.PDC.Interfaces.Custom;
 using SELTENIX.ERP.Fiskal.Interfaces;
 using MesArgs = SELTENIX.Core.Interfaces.EventArgs<SELTENIX.Core.Controls.MessageBoxEx.MesResult>;
-using SELTENIX.ERP.Par.WinForms.Custom;
 using DevExpress.XtraEditors.Controls;
-using SELTENIX.ERP.PDC.Interfaces.Custom.Zamowienia;
 using SELTENIX.ERP.Mag.Client.Editors.Common;
-using SELTENIX.Synchro.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO.Procedures;
-using SELTENIX.Core.Client.mod;
 using System.Data.SqlClient;
 using System.Drawing;
 using Lang = SELTENIX.ERP.Mag.Client.Editors.lkLang;
-using SELTENIX.ERP.Mag.Client.Editors.Models.RozliczanieZanPrzedplaty;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {

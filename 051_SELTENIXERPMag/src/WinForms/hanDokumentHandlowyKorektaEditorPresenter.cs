@@ -8,23 +8,17 @@ namespace SELTENIX.ERP.Mag.WinForms
     using SELTENIX.Core.Client.Business;
     using SELTENIX.Core.Client.Business.Scopes;
     using DevExpress.XtraEditors;
-    using SELTENIX.Core.Client.Editors;
     using Csla;
     using SELTENIX.ERP.Mag.BO;
     using System.Linq.Expressions;
     using SELTENIX.Core.Client.Business.Interfaces;
     using SELTENIX.ERP.Mag.BO.Simple;
-    using SELTENIX.Core.Interfaces.DataSetHelpers;
     using SELTENIX.Core.Client;
     using SELTENIX.Core.Client.UiTargets;
     using SELTENIX.Core.Controls;
-    using SELTENIX.ERP.Mag.Client.Editors.HanDokWydania;
     using SELTENIX.ERP.Mag.Client.Lookups;
     using SELTENIX.ERP.Mag.Client;
-    using SELTENIX.ERP.Mag.BO.KasaFiskalna;
     using SELTENIX.ERP.Mag.Client.Editors.DokumentFinansowy;
-    using SELTENIX.ERP.Mag.Client.Editors.Towary;
-    using SELTENIX.ERP.Mag.Client.Cops;
     using SELTENIX.ERP.Mag.BO.Custom;
 
     /// <summary>

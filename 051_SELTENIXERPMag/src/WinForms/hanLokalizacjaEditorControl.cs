@@ -4,14 +4,10 @@ using System.Linq;
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Interfaces;
 using Csla;
-using SELTENIX.Core.Client.Editors;
-using SELTENIX.Core.Client.Controllers;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Mag.Client.PopUpForms;
 using SELTENIX.Core.Client.Business.Interfaces;
 using DevExpress.XtraEditors.Controls;
-using SELTENIX.ERP.Mag.BO.Enums;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {

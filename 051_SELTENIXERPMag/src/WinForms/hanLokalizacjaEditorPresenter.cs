@@ -7,17 +7,12 @@ using System.Windows.Forms;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Interfaces.EventArgs;
 using SELTENIX.Core.Client.UiTargets;
-using SELTENIX.Core.Controls.Forms;
-using SELTENIX.Core.Controls.Grids;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Interfaces.EventArgs;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.Procedures;
 using SELTENIX.ERP.Mag.BO.Simple;
-using SELTENIX.ERP.Mag.Client.Cops;
-using SELTENIX.ERP.Mag.Client.Cops.Init;
 using SELTENIX.ERP.Mag.Interfaces;
 
 namespace SELTENIX.ERP.Mag.WinForms

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SELTENIX.Core.Client.Controls;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Dx;
 
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Business.Interfaces;
@@ -12,7 +10,6 @@ using SELTENIX.Core.Controls;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Init;
 using SELTENIX.ERP.Par.WinForms;
 
 namespace SELTENIX.ERP.Mag.WinForms

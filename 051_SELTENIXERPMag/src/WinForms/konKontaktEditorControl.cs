@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Base;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.Interfaces;
 using SELTENIX.Core.Controls.AutoComplete;
-using SELTENIX.Core.Client.Dx.CrudForms;
 
 
 namespace SELTENIX.ERP.Mag.WinForms

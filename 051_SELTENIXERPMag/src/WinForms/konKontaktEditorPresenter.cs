@@ -13,7 +13,6 @@ namespace SELTENIX.ERP.Mag.WinForms
     using SELTENIX.Core.Client.Business.Interfaces;
     using SELTENIX.Core.Controls.AutoComplete;
     using SELTENIX.ERP.Mag.BO;
-    using SELTENIX.ERP.Mag.Client.Cops;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;

@@ -23,7 +23,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
-using SELTENIX.Core.Client.Interfaces.Consumers;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {

@@ -2,16 +2,12 @@ using System.Collections.Generic;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
 using System.Windows.Forms;
-using SELTENIX.Core.Client.EditorControls;
 using SELTENIX.Core.Client.UiTargets;
-using SELTENIX.Core.ObjectRelatedAction;
-using SELTENIX.Core.Client.Business.ObjectRelatedAction;
 
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.Interfaces;
 using SELTENIX.ERP.Mag.WinForms;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Interfaces.ViewCommons;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {

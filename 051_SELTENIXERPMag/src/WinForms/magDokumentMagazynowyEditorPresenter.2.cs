@@ -12,36 +12,18 @@ namespace SELTENIX.ERP.Mag.WinForms
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid.Views.Layout;
     using SELTENIX.ERP.Mag.BO;
-    using SELTENIX.ERP.Mag.Client.Cops;
     using SELTENIX.ERP.Mag.Client.Editors;
     using SELTENIX.ERP.Mag.Client.Editors.Common;
     using SELTENIX.ERP.Mag.Client.Lookups;
-    using SELTENIX.ERP.Mag.Client.Selectors;
-    using SELTENIX.ERP.Mag.Client.Selectors.Common;
     using SELTENIX.ERP.PDC.Interfaces;
     using SELTENIX.ERP.PDC.Interfaces.Custom;
-    using SELTENIX.Core.Client.Base.Managers;
     using SELTENIX.Core.Controls.AutoComplete;
-    using SELTENIX.Core.Client.Extensions;
-    using SELTENIX.Core.Client.Base;
-    using SELTENIX.Core.Client.Base.MutatorsAndBehaviours;
-    using SELTENIX.Core.Client.Base.MutatorsAndBehaviours.SetItemInfo.BusinessBindings;
-    using SELTENIX.Core.Client.Base.MutatorsAndBehaviours.SetItemInfo.BusinessBindings.AutoComplete;
-    using SELTENIX.Core.Client.Base.MutatorsAndBehaviours.SetItemInfo.Display;
     using SELTENIX.Core.Client.Business;
-    using SELTENIX.Core.Client.Business.Flags;
     using SELTENIX.Core.Client.Business.Interfaces;
-    using SELTENIX.Core.Client.Business.LookupSet;
-    using SELTENIX.Core.Client.Business.QueryLibrary;
-    using SELTENIX.Core.Client.Business.Results;
     using SELTENIX.Core.Client.Business.Scopes;
     using SELTENIX.Core.Client.Interfaces;
     using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
-    using SELTENIX.Core.Controls.AutoComplete.QueryProcessingEngine;
     using SELTENIX.Core.Interfaces;
-    using SELTENIX.Core.Interfaces.Custom;
-    using SELTENIX.Core.Interfaces.Managers;
-    using SELTENIX.Core.Client.Interfaces.Managers;
     #endregion
 
     internal partial class magDokumentMagazynowyEditorPresenter : IDataCollInsertDocument, IOpisPozycjiDokumentuProvider, IPresenter, IDisposable, ISubScopesProvider, ICurrentChangedSubscriber, SELTENIX.ERP.Mag.Client.Editors.Common.IWybierzTowaryPresenter, IExecuteAfterReadEanProvider, IZaznaczonePresenter, IWstawPozycjeZPliku, ISetNazwaFocus

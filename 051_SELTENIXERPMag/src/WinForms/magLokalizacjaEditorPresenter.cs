@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.ERP.Mag.Client.Cops;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {

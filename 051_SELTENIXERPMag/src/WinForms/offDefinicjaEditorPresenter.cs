@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SELTENIX.Core.Client.Common;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Interfaces.Params;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Client.Common;
-using SELTENIX.ERP.Mag.Client.Cops;
 using SELTENIX.ERP.Mag.Interfaces;
 using DevExpress.XtraEditors;
 using SELTENIX.Core.Client.Business.Scopes;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Client.Cops;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.ERP.Mag.Client.Lookups;
 using SELTENIX.Core.Client.Business.Interfaces;
@@ -13,7 +12,6 @@ using SELTENIX.Core.Client.Helpers;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {
-  using SELTENIX.Core.Client.Dx.Helpers;
   using ERP.Mag.Client.Helpers;
     using Mag.Client.Lookups;
 

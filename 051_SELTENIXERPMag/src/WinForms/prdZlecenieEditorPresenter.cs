@@ -7,16 +7,11 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.BO.Custom.prd;
 using SELTENIX.ERP.Mag.Client;
-using SELTENIX.ERP.Mag.Client.Cops;
-using SELTENIX.ERP.Mag.Client.Cops.Business;
 using SELTENIX.ERP.Mag.Client.Editors.Produkcja;
 using SELTENIX.ERP.Mag.Client.Lookups;
-using SELTENIX.ERP.Mag.Client.UI;
 using System.Linq;
 using Csla;
-using SELTENIX.ERP.Mag.Client.Core.Utils;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Enums;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.Client;

@@ -7,7 +7,6 @@ using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Client.Lookups;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.ERP.Mag.Client.Lookups;
 using DevExpress.XtraEditors.Controls;

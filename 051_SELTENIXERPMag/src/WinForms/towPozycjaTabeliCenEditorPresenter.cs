@@ -11,10 +11,8 @@ using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.Procedures;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
 using Csla;
-using SELTENIX.ERP.Mag.Client.Cops;
 using SELTENIX.ERP.Mag.Client.Lookups;
 using SELTENIX.ERP.Mag.Client.Editors;
-using SELTENIX.Core.Controls.AutoComplete.LookupConfigurations;
 
 namespace SELTENIX.ERP.Mag.WinForms
 	{

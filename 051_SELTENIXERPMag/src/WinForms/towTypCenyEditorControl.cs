@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls.Helpers;
-using SELTENIX.Core.Controls.Lists.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 
 namespace SELTENIX.ERP.Mag.WinForms {

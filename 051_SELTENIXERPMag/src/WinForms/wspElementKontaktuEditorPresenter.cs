@@ -6,13 +6,9 @@ using SELTENIX.ERP.Mag.BO;
 using DevExpress.XtraLayout;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Searching;
-using SELTENIX.Core.Controls.AutoComplete.Ext.Es;
-using SELTENIX.Core.Interfaces.Localization;
 using SELTENIX.ERP.Mag.Client.Lookups;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Business.Interfaces;
-using System.ComponentModel.DataAnnotations;
 using SELTENIX.ERP.Mag.Client;
 
 namespace SELTENIX.ERP.Mag.WinForms

@@ -2,16 +2,8 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SELTENIX.Core.Client.Controls.PrintingSupport;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Workbench;
-using SELTENIX.Core.Client.WorkbenchCommands;
 using SELTENIX.Core.Client.Business.Interfaces;
-using SELTENIX.Core.Client.Communication;
-using SELTENIX.Core.Client.WorkbenchCommands.Workbench;
-using SELTENIX.Core.Client.StatusBar;
-using SELTENIX.Core.Client.StatusBar.Methods;
-using SELTENIX.Core.Client.Managers;
 
 using DevExpress.XtraEditors;
 

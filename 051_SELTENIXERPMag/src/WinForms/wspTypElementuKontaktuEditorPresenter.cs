@@ -3,18 +3,12 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Client.Cops.Business;
-using SELTENIX.ERP.Mag.Client.Cops.Business.Controllers;
 using SELTENIX.Core.Controls.AutoComplete;
-using SELTENIX.Core.Client.Factory;
 using System.Data;
 
 using DataColumns = SELTENIX.ERP.Mag.Client.DataColumns;
 using System.Windows.Forms;
 using SELTENIX.ERP.Mag.Client;
-using SELTENIX.Core.Client.WorkbenchCommands.Workbench;
-using SELTENIX.Core.Client.WorkbenchCommands;
-using SELTENIX.Core.Client.Winform;
 using SELTENIX.Core.Client.Business.Scopes;
 
 namespace SELTENIX.ERP.Mag.WinForms

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Services;
-using SELTENIX.Core.Interfaces.ExportTemplates;
 
 namespace SELTENIX.ERP.Report.Client.Services {
     public static class ExportTemplateFunctions {
@@ -26,8 +25,8 @@ namespace SELTENIX.ERP.Report.Client.Services {
                 return DateTime.Parse(parameters[0]).ToString(parameters[1]);
             }
             else if (functionName == "SubString") {
-                if (parameters.Count == 1) return parameters[0].Substring(int.Parse(parameters[1]));
-                if (parameters.Count == 1) return parameters[0].Substring(int.Parse(parameters[1]), int.Parse(parameters[2]));
+                if (parameters.Count == 2) return parameters[0].Substring(int.Parse(parameters[1]));
+                if (parameters.Count == 3) return parameters[0].Substring(int.Parse(parameters[1]), int.Parse(parameters[2]));
             }
             else if (functionName == "Replace") {
                 return parameters[0].Replace(parameters[1], parameters[2]);

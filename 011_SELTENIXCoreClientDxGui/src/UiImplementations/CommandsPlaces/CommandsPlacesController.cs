@@ -4,15 +4,12 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
-using SELTENIX.Core.Client.DxGui.DevExUiExtentions;
 using DevExpress.XtraBars;
-using SELTENIX.Core.Client.DxGui.CommandEngine;
 using SELTENIX.Core.Interfaces;
 using System.Drawing;
 
 using DevExpress.XtraBars.Customization;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.DxGui.Helpers;
 using System.Xml;
 using SELTENIX.Core.Client.UiTargets;
 
@@ -26,14 +23,12 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
-using SELTENIX.Core.Client.Repositories;
 using SELTENIX.Core.Client.DxGui.UiImplementations.CommandsPlaces;
-using SELTENIX.Core.Interfaces.Scripting;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars.Docking;
 
 namespace SELTENIX.Core.Client.DxGui.UiImplementations.CommandsPlaces {
-    public class CommandsPlacesController : IDisposable {
+    public partial class CommandsPlacesController : IDisposable {
         private const int MOUSEEVENTF_LEFTDOWN = 2;
         private const int MOUSEEVENTF_LEFTUP = 4;
         private const int MOUSEEVENTF_RIGHTDOWN = 8;

@@ -4,7 +4,6 @@ using System.Drawing;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Interfaces.Tools;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Imps.EasyImps;
 using System.Windows.Forms;
 
 using DevExpress.XtraBars;

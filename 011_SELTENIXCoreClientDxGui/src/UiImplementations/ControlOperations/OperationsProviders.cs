@@ -1,12 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SELTENIX.Core.Client.DxGui.UiImplementations.Editors;
 using DevExpress.XtraEditors;
-using SELTENIX.Core.Client.DxGui.UiImplementations.Layout;
-using SELTENIX.Core.Client.DxGui.BaseForms;
-using SELTENIX.Core.Client.DxGui.UiImplementations.Lists;
-using SELTENIX.Core.Client.DxGui.UiImplementations.SyntaxEditor;
-using SELTENIX.Core.Client.DxGui.UiImplementations.Viewers;
 
 
 namespace SELTENIX.Core.Client.DxGui.UiImplementations.ControlOperations {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Imps.EasyImps;
 using SELTENIX.Core.Client.Helpers;
 
 namespace SELTENIX.Core.Client.DxGui.UiImplementations.ControlOperations

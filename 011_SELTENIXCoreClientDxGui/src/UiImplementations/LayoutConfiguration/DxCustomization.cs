@@ -13,14 +13,10 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraTreeList;
 using SELTENIX.Core.Client.Helpers;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Tools;
-using SELTENIX.Core.Client.UiImplementations;
 using SELTENIX.Core.Controls;
 using SELTENIX.Core.Controls.Controls;
-using SELTENIX.Core.Controls.Xtra;
 using SELTENIX.Core.Interfaces;
 using static SELTENIX.Core.Interfaces.Ops;
-using SELTENIX.Core.Interfaces.UiClientPart;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -145,5 +141,12 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations.LayoutConfiguration
 		string ls;
 		[XtraSerializableProperty]
 		public string CommandName { get => ls; set => ls = value; }
+
+		/// <summary>Etykieta pierwszego polecenia menu elementu (tekst elementu).</summary>
+		public string Caption { get { return Text; } }
+
+		/// <summary>Funkcje zakresu dokładające pozycje do menu elementu.</summary>
+		[XtraSerializableProperty]
+		public string[] MenuBuildingFunctionNames { get; set; }
 	}
 }

@@ -6,5 +6,9 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations.LayoutConfiguration {
   /// </summary>
   public interface ICommandsItem {
     string CommandName { get; }
+    /// <summary>Label of the first command in the item's menu.</summary>
+    string Caption { get; }
+    /// <summary>Names of scope functions that add entries to the item's menu.</summary>
+    string[] MenuBuildingFunctionNames { get; }
   }
 }

@@ -6,7 +6,6 @@ using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Process;
 using IEnumerable = System.Collections.IEnumerable;
 using ICollection = System.Collections.ICollection;
 using SELTENIX.Core.Client.Business.Scopes;

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using SELTENIX.Core.Interfaces.Params;
 using DevExpress.XtraEditors;
 using SELTENIX.Core.Client;
+using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.Core.Controls.Params.EditorMakers
@@ -79,7 +80,7 @@ namespace SELTENIX.Core.Controls.Params.EditorMakers
 
                     scope.AddHandler(SELTENIX.Core.Client.Interfaces.ViewScopeEvent.End, (oo, ee) => isRunning = false);
 
-                    scope.BeginRun((o2, e2) => e.WhenErrorThenShow());
+                    scope.BeginRun((o2, e2) => e2.WhenErrorThenShow());
                 };
 
             return popupEditorControl;

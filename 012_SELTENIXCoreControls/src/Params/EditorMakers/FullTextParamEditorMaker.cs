@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using SELTENIX.Core.Client.Drawing;
 using SELTENIX.Core.Interfaces.Params;
 using SELTENIX.Core.Controls.SearchConfiguration;
 using DevExpress.XtraEditors;

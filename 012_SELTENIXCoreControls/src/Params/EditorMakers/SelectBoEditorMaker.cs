@@ -6,11 +6,9 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraRichEdit;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Errors;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Operators;
 using SELTENIX.Core.Interfaces.Params;
 using System;
 using System.Collections.Generic;
@@ -22,6 +20,7 @@ using System.Text;
 using System.Windows;
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Helpers;
+using SELTENIX.Core.Client.Modules;
 
 namespace SELTENIX.Core.Controls.Params.EditorMakers
 {

@@ -6,15 +6,12 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
 	using Csla.Data;
 	using System.Data;
 	using System.Data.SqlClient;
-	using SELTENIX.Core.Interfaces.Utils;
 	using SELTENIX.ERP.Int.Interfaces;
 	using SELTENIX.ERP.Int.BO;
 	using SELTENIX.ERP.Int.BO.Procedures;
 	using SELTENIX.ERP.Int.BO.Custom.Belbenia;
 	using SELTENIX.ERP.Int.BO.Custom.Common.DataControllers;
 	using Newtonsoft.Json.Linq;
-	using SELTENIX.Core.Interfaces.Structs;
-	using SELTENIX.Launch;
 
 	/// <summary>
 	/// Pushes stock levels of ERP products to the shop, one product at a time, recording a success

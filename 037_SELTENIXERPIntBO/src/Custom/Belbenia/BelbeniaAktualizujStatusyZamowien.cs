@@ -19,7 +19,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
             // while this run is working fall after it and are picked up again next run.
             var dataSync = DateTime.UtcNow;
 
-            using (var dc = ConstantsBusinessEntities.NewLinqDataContext())
+            using (var dc = Mag.BO.ConstantsBusinessEntities.NewLinqDataContext())
             {
                 var lastDate = container.cdc.GetLastOrdersStatusesSynchronizationDate(dc) ?? new DateTime(2010, 1, 1);
                 var statuses = container.cdc.PobierzZamowieniaZeStatusamiOdDaty(dc, lastDate);

@@ -5,10 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using SELTENIX.ERP.Int.BO;
 using SELTENIX.ERP.Int.BO.DAL;
-using SELTENIX.ERP.Int.BO.Enums;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.BO.Enums;
-using SELTENIX.ERP.Mag.Interfaces.Core;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Int.BO.Custom.Common.DataControllers;
 using CommonDataController = SELTENIX.ERP.Int.BO.Custom.Common.DataControllers.CommonDataController;
@@ -20,11 +17,9 @@ using System.Globalization;
 
 using SELTENIX.ERP.Int.BO.ShoperTypes;
 using System.Threading;
-using SELTENIX.ERP.Int.BO.Custom.Common.Progress;
 
 
 using SELTENIX.ERP.Int.NorvaNor.Product;
-using SELTENIX.Core.Interfaces.PartsLib;
 
 using SELTENIX.ERP.Int.NorvaNor.Order;
 using SELTENIX.ERP.Int.NorvaNor.Category;
@@ -32,6 +27,7 @@ using SELTENIX.ERP.Int.NorvaNor.Producer;
 using SELTENIX.ERP.Biblioteka.BO;
 using System.Linq;
 using SELTENIX.ERP.Int.NorvaNor.WebApi;
+using SELTENIX.ERP.Int.ShoperLib;
 
 
 namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
@@ -448,7 +444,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
                     // The picture group is named after the integration definition and is looked up
                     // once per container. Quotes are doubled because the name is built into SQL
                     // text.
-                    grupa = bibGrupas.Get(new SqlQueryCriteria("Nazwa = '" + (boCmd.definicja.Nazwa ?? "").Replace("'", "''") + "'")).FirstOrDefault();
+                    grupa = bibGrupas.Get(new SELTENIX.ERP.Biblioteka.BO.SqlQueryCriteria("Nazwa = '" + (boCmd.definicja.Nazwa ?? "").Replace("'", "''") + "'")).FirstOrDefault();
                     if (grupa == null)
                     {
                         grupa = bibGrupa.New();
@@ -1277,7 +1273,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
                     // The order is saved before status and payments because both need its
                     // generated IdZamowienia.
                     zam.Save();
-                    intMapowanieStatusow st;
+                    SELTENIX.ERP.Int.BO.DAL.intMapowanieStatusow st;
                     if (cdc.statusyBySklep.TryGetValue(order.order_status_id, out st))
                     {
 
@@ -1379,7 +1375,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
                     dokument.konKontrahent = konKontrahent.Get(zam.IdKontrahenta.Value);
                     var pozycja = dokument.hanPozycjaDokumentuFinansowegos.AddNew();
                     ((SELTENIX.ERP.Mag.Interfaces.IhanPozycjaDokumentuFinansowegoDal)pozycja.IBusiness).Wartosc = Convert.ToDecimal(pay.amount);
-                    pozycja.NumerDokumentu = "Płatność do zamówienia " + zam.Numer;
+                    pozycja.TytulPlatnosci = "Płatność do zamówienia " + zam.Numer;
                     dokument.PrzeliczSumaRozliczenia();
                     dokument.PrzeliczWartoscDokumentu();
                     platnosci.Add(dokument);
@@ -1561,7 +1557,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
                 if (sertStatus == null)
                     return;
 
-                intMapowanieStatusow map=null;
+                SELTENIX.ERP.Int.BO.DAL.intMapowanieStatusow map=null;
                 if(cdc.statusyByLocal.TryGetValue(sertStatus.Value, out map))
                     currentStatus = map.IdStatusuWSklepie;
         
@@ -1582,7 +1578,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
         internal void AktualizujStatus(DaLinqDataContext ctx, CommonDataController.ZamowienieZeStatusem zamStat)
         {
             string currentStatus = null;
-            intMapowanieStatusow map = null;
+            SELTENIX.ERP.Int.BO.DAL.intMapowanieStatusow map = null;
             if (cdc.statusyByLocal.TryGetValue(zamStat.IdStatusu, out map))
                 currentStatus = map.IdStatusuWSklepie;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SELTENIX.ERP.Int.BO.Custom.Common;
-using SELTENIX.Core.Interfaces.DataPortal;
 using SELTENIX.ERP.Mag.BO.DAL;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Int.NorvaNor;
@@ -20,7 +19,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
         public void Execute()
         {
             var done = false;
-            using (var dc = ConstantsBusinessEntities.NewLinqDataContext())
+            using (var dc = Mag.BO.ConstantsBusinessEntities.NewLinqDataContext())
             {
                 var sdc = new BelbeniaDataContainer(boCmd);
                 sdc.LoadProducers();
@@ -88,7 +87,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
                         }
 
                         var elem = SELTENIX.ERP.Mag.BO.towTowar.Get(k);
-                        Product.GetProductByCodeResponse existingProduct = null;
+                        NorvaNor.Product.GetProductByCodeResponse existingProduct = null;
                         try
                         {
                             existingProduct = sdc.GetProductByCode(k.Indeks);

@@ -7,6 +7,7 @@ using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.DAL;
 using System.Data.Linq;
 using System.Transactions;
+using konKontrahent = SELTENIX.ERP.Mag.BO.konKontrahent;
 
 namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
 {
@@ -55,7 +56,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
             var pageSize = 50;
             var sdc = new BelbeniaDataContainer(boCmd);
 
-            using (DaLinqDataContext dc = ConstantsBusinessEntities.NewLinqDataContext())
+            using (DaLinqDataContext dc = Mag.BO.ConstantsBusinessEntities.NewLinqDataContext())
             {
                 sdc.LoadProducers();
                 sdc.LoadCategories();

@@ -19,7 +19,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
         {
             var belbenia = new BelbeniaDataContainer(boCmd);
 
-            using (var context = ConstantsBusinessEntities.NewLinqDataContext())
+            using (var context = Mag.BO.ConstantsBusinessEntities.NewLinqDataContext())
             {
                 belbenia.cdc.PobierzMapowanieStatusow();
 

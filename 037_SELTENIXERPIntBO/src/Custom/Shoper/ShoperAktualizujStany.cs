@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SELTENIX.ERP.Int.BO.Custom.Common;
-using SELTENIX.Core.Interfaces.DataPortal;
 using SELTENIX.ERP.Mag.BO.DAL;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Int.BO.Custom.Common.DataControllers;
@@ -18,7 +17,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
         public void Execute()
         {
             var sdc = new ShoperDataController(boCmd);
-            using (var dc = ConstantsBusinessEntities.NewLinqDataContext())
+            using (var dc = Mag.BO.ConstantsBusinessEntities.NewLinqDataContext())
             {
                 var sposobEksportu = (Int32)boCmd.integracjaParams.GetParameterValue("SposobEksportuStanow");
                 var now = DateTime.Now;

@@ -13,7 +13,6 @@ using System.Data.Linq;
 using Newtonsoft.Json.Linq;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Int.BO.Custom.DataControllers;
 
 namespace SELTENIX.ERP.Int.BO.Custom.Shoper
 {
@@ -28,7 +27,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
             // Captured before any work so that changes made during this run fall after the next
             // run's start date and are picked up again rather than skipped.
             var currentDateTime = DateTime.UtcNow;
-            using (DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+            using (DaLinqDataContext ctx = Mag.BO.ConstantsBusinessEntities.NewLinqDataContext())
             {
                 // With no recorded run, every order changed since 2010-01-01 is synchronised.
                 DateTime startDate = sdc.cdc.GetLastOrdersStatusesSynchronizationDate(ctx) ?? new DateTime(2010, 1, 1);

@@ -254,7 +254,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
     /// Loads shop products whose stock code matches an Indeks of the given goods, 50 codes per
     /// request, until TakePage returns null.
     /// </summary>
-    public void PobierzProduktyZeSklepuByTowary(List<TowarRes> towary, bool getOptions, bool getTranslations)
+    public void PobierzProduktyZeSklepuByTowary(List<TowarRes> towary, bool getOptions, bool getTranslations = false)
     {
       shopProductCodesById = new Dictionary<int, string>();
       shopProductIdsByCode = new Dictionary<string, int>();

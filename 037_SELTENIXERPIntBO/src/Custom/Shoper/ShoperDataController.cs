@@ -13,7 +13,6 @@ using System.Globalization;
 using System.IO;
 using System.Net;
 using SELTENIX.ERP.Sta.BO;
-using SELTENIX.ERP.Int.BO.Custom.shoper;
 using SELTENIX.ERP.Biblioteka.BO;
 using SELTENIX.ERP.Par.BO;
 using SELTENIX.ERP.Mag.BO.Helpers;
@@ -1332,7 +1331,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
             var zaplata = Convert.ToDecimal(order["paid"].ToString(), enUs);
 
 
-            IQueryable<intMapowaniePlatnosci> qp;
+            IEnumerable<intMapowaniePlatnosci> qp;
             if (zaplata <= 0)
             {
                 qp = boCmd.definicja.intMapowaniePlatnoscis.Where(m => m.IdTypuIntegracji == (int)intMapowaniePlatnosci.WersjaIntegracji.ShoperPrzedplaty);
@@ -1405,7 +1404,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
                             poz.IBusiness.Wartosc = zaplata;
                         }
 
-                        poz.NumerDokumentu = "Płatność do zamówienia " + zam.Numer;
+                        poz.TytulPlatnosci = "Płatność do zamówienia " + zam.Numer;
 
                         dokF.PrzeliczSumaRozliczenia();
                         
@@ -2023,7 +2022,7 @@ IdWariantu = item2.IdKodu,IdTypuDokumentu = 23});
 
         public void ImportujJednostki()
         {
-            using (var ctx = ConstantsBusinessEntities.NewLinqDataContext())
+            using (var ctx = Mag.BO.ConstantsBusinessEntities.NewLinqDataContext())
             {
                 foreach (var item in shopUnits)
                 {
@@ -2037,7 +2036,7 @@ IdWariantu = item2.IdKodu,IdTypuDokumentu = 23});
             }
         }
 
-        internal void LoadLocalProducers(IEnumerable<SELTENIX.ERP.Int.BO.Custom.shoper.ShoperImportTowarow.ProducerRes> res)
+        internal void LoadLocalProducers(IEnumerable<SELTENIX.ERP.Int.BO.Custom.Shoper.ShoperImportTowarow.ProducerRes> res)
         {
             localProducerByName = new Dictionary<string, long>();
             foreach (var item in res)

@@ -4,18 +4,13 @@ using System.Linq;
 using SELTENIX.ERP.Mag.BO.DAL;
 using System.Data.Linq.SqlClient;
 using SELTENIX.ERP.Int.BO.DAL;
-using SELTENIX.Core.Interfaces.Extensions;
-using SELTENIX.ERP.Int.Enums;
-using SELTENIX.ERP.Mag.Enums;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
-using SELTENIX.ERP.Tag.Enums;
 using SELTENIX.ERP.Sys.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Int.ShoperLib;
-using SELTENIX.ERP.Int.ShoperLib.Requests.Products;
-using SELTENIX.ERP.Int.ShoperLib.Models;
 using SELTENIX.ERP.Int.BO.Custom.Common.DataControllers;
+using DaLinqDataContext = SELTENIX.ERP.Mag.BO.DAL.DaLinqDataContext;
 
 namespace SELTENIX.ERP.Int.BO.Custom.Shoper
 {
@@ -47,7 +42,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
                 int count = allBaseProducts.Count();
                 boCmd.Log("Products count for export: " + count.ToString());
 
-                boCmd.AktualizujPostep(0, count, Integracja.lkTrwaEksportTowarow);
+                boCmd.AktualizujPostep(0, count, IntegracjaCommandBase.lkTrwaEksportTowarow);
                 if (count == 0)
                 {
                     // An empty set ends the run without touching the stored sync date.
@@ -111,7 +106,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
                             boCmd.Log("Exported " + numberOfAttepmtedTowars.ToString() + " of " + count.ToString());
                         }
                         numberOfAttepmtedTowars++;
-                        boCmd.AktualizujPostep(numberOfAttepmtedTowars, count, Integracja.lkTrwaEksportTowarow);
+                        boCmd.AktualizujPostep(numberOfAttepmtedTowars, count, IntegracjaCommandBase.lkTrwaEksportTowarow);
                         if (boCmd.IsBreak)
                         {
                             // Only the inner loop is left here; the outer loop keeps fetching
@@ -133,7 +128,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
                             {
                                 Uid = tw.IdTowaru,
                                 ResultType = false,
-                                Name = Integracja.lkCreateTowarOIndeksieINazwie.Localize(tw.Indeks, tw.Nazwa),
+                                Name = IntegracjaCommandBase.lkCreateTowarOIndeksieINazwie.Localize(tw.Indeks, tw.Nazwa),
                                 ResultString = "Zerowa cena towaru",
                                 ExceptionStack = ""
                             });
@@ -156,7 +151,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
                                     {
                                         Uid = tw.IdTowaru,
                                         ResultType = true,
-                                        Name = Integracja.lkUpdateTowarOIndeksieINazwie.Localize(tw.Indeks, tw.Nazwa),
+                                        Name = IntegracjaCommandBase.lkUpdateTowarOIndeksieINazwie.Localize(tw.Indeks, tw.Nazwa),
                                     });
                                 }
                             }
@@ -167,7 +162,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
                                 {
                                     Uid = tw.IdTowaru,
                                     ResultType = false,
-                                    Name = Integracja.lkUpdateTowarOIndeksieINazwie.Localize(tw.Indeks, tw.Nazwa),
+                                    Name = IntegracjaCommandBase.lkUpdateTowarOIndeksieINazwie.Localize(tw.Indeks, tw.Nazwa),
                                     ResultString = ex.Message,
                                     ExceptionStack = ex.StackTrace
                                 });
@@ -208,7 +203,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
                                 {
                                     Uid = tw.IdTowaru,
                                     ResultType = true,
-                                    Name = Integracja.lkCreateTowarOIndeksieINazwie.Localize(tw.Indeks, tw.Nazwa),
+                                    Name = IntegracjaCommandBase.lkCreateTowarOIndeksieINazwie.Localize(tw.Indeks, tw.Nazwa),
                                 });
                             }
                             catch (Exception ex)
@@ -218,7 +213,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
                                 {
                                     Uid = tw.IdTowaru,
                                     ResultType = false,
-                                    Name = Integracja.lkCreateTowarOIndeksieINazwie.Localize(tw.Indeks, tw.Nazwa),
+                                    Name = IntegracjaCommandBase.lkCreateTowarOIndeksieINazwie.Localize(tw.Indeks, tw.Nazwa),
                                     ResultString = ex.Message,
                                     ExceptionStack = ex.StackTrace
                                 });

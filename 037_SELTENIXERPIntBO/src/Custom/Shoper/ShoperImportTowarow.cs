@@ -10,6 +10,7 @@ using Newtonsoft.Json.Linq;
 using SELTENIX.ERP.Mag.BO.DAL;
 using System.Data.Linq;
 using System.Transactions;
+using konKontrahent = SELTENIX.ERP.Mag.BO.konKontrahent;
 
 namespace SELTENIX.ERP.Int.BO.Custom.Shoper
 {
@@ -19,7 +20,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
 
 		public void Execute()
 		{
-			using (DaLinqDataContext dc = ConstantsBusinessEntities.NewLinqDataContext())
+			using (DaLinqDataContext dc = Mag.BO.ConstantsBusinessEntities.NewLinqDataContext())
 			{
 				var shopDataController = new ShoperDataController(boCmd);
 

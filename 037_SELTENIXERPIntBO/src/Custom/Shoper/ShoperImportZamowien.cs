@@ -27,7 +27,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
         {
             var ad = new ShoperDataController(boCmd);
 
-            using (var dc = ConstantsBusinessEntities.NewLinqDataContext())
+            using (var dc = Mag.BO.ConstantsBusinessEntities.NewLinqDataContext())
             {
                 // Payment, shipping, status and currency lookups are loaded before any order is
                 // imported, since the import relies on them.

@@ -13,7 +13,10 @@ using System.Diagnostics;
 using Newtonsoft.Json.Linq;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Int.Interfaces;
-using SELTENIX.ERP.Int.DAL;
+using konKontrahent = SELTENIX.ERP.Mag.BO.konKontrahent;
+using towTowar = SELTENIX.ERP.Mag.BO.towTowar;
+using towKodKreskowy = SELTENIX.ERP.Mag.BO.towKodKreskowy;
+using magDokumentMagazynowy = SELTENIX.ERP.Mag.BO.magDokumentMagazynowy;
 
 #pragma warning disable CS1591
 namespace SELTENIX.ERP.Int.BO.Custom.Shoper
@@ -35,7 +38,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
         public void Execute()
         {
 
-            using (var dc = ConstantsBusinessEntities.NewLinqDataContext())
+            using (var dc = Mag.BO.ConstantsBusinessEntities.NewLinqDataContext())
             {
                 var srv = new ShoperDataController(boCmd);
                 var nrStanuPoczatkowyBranch = "Stan początkowy ze sklepu internetowego " + boCmd.definicja.Nazwa;

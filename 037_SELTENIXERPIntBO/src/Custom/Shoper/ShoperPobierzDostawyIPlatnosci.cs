@@ -3,7 +3,6 @@ using Newtonsoft.Json.Linq;
 using SELTENIX.ERP.Mag.BO.DAL;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Int.BO.Custom.Common.DataControllers;
-using SELTENIX.Core.Interfaces.DataPortal;
 
 namespace SELTENIX.ERP.Int.BO.Custom.Shoper
 {

@@ -3,11 +3,9 @@ using Csla.Serialization;
 using Csla.Data;
 using System.Data.SqlClient;
 using System.Data.Common;
-using SELTENIX.ERP.Interfaces;
 using SELTENIX.Core.Interfaces;
 using Cops = SELTENIX.ERP.DAL.Cops;
 using SELTENIX.ERP.Mag;
-using SELTENIX.Core.Client.Configuration;
 
 
 namespace SELTENIX.ERP.Mag.BO.Test

@@ -1,18 +1,11 @@
 using System;
 
-using SELTENIX.Core.Client.Tests;
-using SELTENIX.Core.CslaExtensions;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Pdc.Interfaces.Ops;
 using SELTENIX.ERP.Mag.BO;
 
 using SELTENIX.Core.Client.Business;
 using Csla.Validation;
-using System.Transactions;
-using SELTENIX.Core.Client.Business.Ops.Permissions;
 using SELTENIX.ERP.Mag.BO.Simple;
-using SELTENIX.Core.Interfaces.Ops;
-using SELTENIX.ERP.Mag.Interfaces.Ops;
 
 namespace SELTENIX.ERP.Mag.BO.Test
 {

@@ -4,7 +4,6 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Controls.Grid;
 
 namespace SELTENIX.ERP.Mag.Client.Commands
 {

@@ -1,6 +1,5 @@
 using System;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.ERP.Mag.Client.Business.Scopes;
 using SELTENIX.ERP.Mag.BO;
 using Csla;
 using SELTENIX.Core.Interfaces;

@@ -8,7 +8,6 @@ using SELTENIX.Core.Client.Business;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.WinForms;
 using System.Data;
-using Cops.Ui;
 using Csla;
 using SELTENIX.Core.Client.Business.Scopes;
 

@@ -8,11 +8,9 @@ using SELTENIX.Core.Client.Business.Interfaces;
 using Csla;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Client.Dx;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraCharts;
-using SELTENIX.ERP.Init.WinForms;
 using SELTENIX.ERP.Sys.BO;
 
 namespace SELTENIX.ERP.Mag.Client.Commands

@@ -1,12 +1,6 @@
 using Csla;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Business.Validation;
-using SELTENIX.Core.Client.Commands;
-using SELTENIX.Core.Client.Controls.Interfaces;
-using SELTENIX.Core.Client.DataControllers.Interfaces;
-using SELTENIX.Core.Client.DataControllers.Simple;
-using SELTENIX.Core.Client.Dialogs;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;

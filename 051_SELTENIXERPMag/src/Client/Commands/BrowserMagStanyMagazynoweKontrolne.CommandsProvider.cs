@@ -1,6 +1,5 @@
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Commands;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.ERP.Mag.BO;

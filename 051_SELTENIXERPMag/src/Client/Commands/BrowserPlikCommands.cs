@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Dx;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Controls;

@@ -8,8 +8,6 @@ using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Client.Views;
-using SELTENIX.ERP.Mag.Client.Controllers;
 
 namespace SELTENIX.ERP.Mag.Client.Commands
 {

@@ -7,9 +7,7 @@ using DevExpress.XtraGrid.Views.Base;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Business.Views;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.ModuleCore;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 

@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Dx;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.Interfaces;
-using SELTENIX.Core.Client.Dx.Data;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using System.Windows.Forms;
-using SELTENIX.Core.Client.WinForms;
 using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.ERP.Mag.Client.Commands

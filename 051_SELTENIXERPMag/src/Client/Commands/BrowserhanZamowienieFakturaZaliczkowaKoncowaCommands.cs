@@ -8,15 +8,9 @@ using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Dx.Controls;
-using SELTENIX.ERP.Mag.Client.Init;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using SELTENIX.ERP.Init.WinForms;
-using SELTENIX.Core.Client.Business.Browsable;
 using SELTENIX.ERP.PDC.Interfaces;
-using SELTENIX.ERP.Mag.Client.Init.PDC;
-using SELTENIX.ERP.Mag.Client.Declarations;
 
 
 namespace SELTENIX.ERP.Mag.Client.Commands

@@ -3,13 +3,8 @@ using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Client.WinForms.Dx12;
-using SELTENIX.Core.Client.WinForms.Xf32;
-using SELTENIX.ERP.Mag.Client.Xf;
 using SELTENIX.Core.Client.Business.Interfaces;
-using SELTENIX.Core.Client.WinForms;
 using SELTENIX.ERP.Par.BO;
-using SELTENIX.Core.Client.Dx.Data;
 
 namespace SELTENIX.ERP.Mag.Client.Commands
 {

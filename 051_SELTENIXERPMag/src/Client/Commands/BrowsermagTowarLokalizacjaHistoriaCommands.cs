@@ -5,7 +5,6 @@ using System;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Sys.BO;
-using SELTENIX.Core.Client.Interfaces.Attributes;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.ERP.Sys.Interfaces;
 

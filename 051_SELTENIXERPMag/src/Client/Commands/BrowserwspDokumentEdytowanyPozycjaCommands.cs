@@ -7,7 +7,6 @@ using Csla;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Client.Business;
-using SELTENIX.ERP.Init.WinForms;
 
 namespace SELTENIX.ERP.Mag.Client.Commands
 {

@@ -4,8 +4,6 @@ using SELTENIX.ERP.Mag.BO;
 using Csla;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Mag.Client.Forms;
-using Ionic.Zip;
 
 namespace SELTENIX.ERP.Mag.Client.Commands
 {

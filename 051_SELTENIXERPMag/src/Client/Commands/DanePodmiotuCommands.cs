@@ -1,13 +1,9 @@
 using System;
-using SELTENIX.Core.Client.Business.Async;
-using SELTENIX.Core.Client.Business.ObjectRelatedAction;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Client.Business.Legacy;
-using SELTENIX.Core.Client.EditorControls;
 using System.Windows.Forms;
 
 namespace SELTENIX.ERP.Mag.Client.Commands

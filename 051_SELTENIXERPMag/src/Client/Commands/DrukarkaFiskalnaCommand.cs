@@ -13,7 +13,6 @@ using Csla;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.CslaExtensions.Validation;
 using SELTENIX.ERP.Fiskalny;
-using SELTENIX.ERP.Mag.Client.BO;
 using SELTENIX.ERP.Mag.WinForms;
 
 namespace SELTENIX.ERP.Mag.Client.Commands

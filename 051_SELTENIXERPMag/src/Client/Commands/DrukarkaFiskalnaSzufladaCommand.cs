@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.ERP.Fiskalny;
-using SELTENIX.ERP.Mag.Client.Controllers;
 
 namespace SELTENIX.ERP.Mag.Client.Commands
 {

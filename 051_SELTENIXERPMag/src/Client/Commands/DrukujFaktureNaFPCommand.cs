@@ -7,7 +7,6 @@ using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Fiskalny;
 using SELTENIX.ERP.Fiskal.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
 using System.Linq;
 
 

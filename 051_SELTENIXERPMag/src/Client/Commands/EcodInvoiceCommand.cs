@@ -4,17 +4,12 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Controls.Repositories;
 using SELTENIX.Core.Interfaces;
 using DevExpress.XtraEditors;
 
-using SELTENIX.Core.Online.Interfaces;
 using SELTENIX.Core.Controls;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Client.Dx.Interfaces;
-using SELTENIX.Core.Client.Dx;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.ERP.Konfiguracje.Init;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.ERP.Mag.BO.Custom;
 

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Commands;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.UiTargets;
-using SELTENIX.ERP.Mag.Client.Cops;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Interfaces;
 using System.ComponentModel;

@@ -8,7 +8,6 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.Custom;
-using SELTENIX.ERP.Mag.BO.hanZamowienie;
 using System.Windows.Forms;
 
 namespace SELTENIX.ERP.Mag.Client.Commands

@@ -3,22 +3,13 @@ using SELTENIX.Core.Client.Business;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.Interfaces;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Client.WinForms.Dx12;
 using System.Collections.Generic;
 using SELTENIX.ERP.Par.BO;
 using SELTENIX.ERP.Par.WinForms;
-using SELTENIX.ERP.UstawieniaKonfiguracyjne.WinForms;
-using SELTENIX.ERP.UstawieniaKonfiguracyjne.BO;
 using SELTENIX.Core.Client.UiTargets;
-using SELTENIX.Core.Client.WinForms;
 using Csla;
-using SELTENIX.Core.Client.Dx.Data;
-using SELTENIX.Core.Client.PrintingManagement;
-using SELTENIX.Core.Genetivus.PrintingManagement;
-using SELTENIX.Core.Client.Dx.Book;
 using SELTENIX.ERP.CslaExtensions;
 using SELTENIX.ERP.Fiskal.Interfaces;
-using SELTENIX.ERP.Mag.BO.WinForms;
 
 
 namespace SELTENIX.ERP.Mag.Client.Commands

@@ -2,12 +2,10 @@ using System.Collections.Generic;
 using System.Linq;
 
 using SELTENIX.Core.Client.Business;
-using SELTENIX.Core.Client.Business.Commands;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Mag.Client.Controllers.ImportController;
 using SELTENIX.ERP.Mag.BO;
 
 namespace SELTENIX.ERP.Mag.Client.Commands

@@ -10,7 +10,6 @@ using Csla;
 using SELTENIX.Core.Client.Windows;
 using SELTENIX.ERP.Mag.BO.Procedures;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Init;
 
 namespace SELTENIX.ERP.Mag.Client.Commands
 {

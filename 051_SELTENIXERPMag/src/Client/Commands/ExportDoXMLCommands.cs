@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Utils;
 using SELTENIX.Core.Interfaces;
 using Cops = Csla.DataPortal;
 using SELTENIX.ERP.Mag.BO;

@@ -5,22 +5,15 @@ using System.Linq.Expressions;
 
 using Csla;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Contexts;
-using SELTENIX.Core.Business;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 
 using SELTENIX.ERP.Sys.BO;
-using SELTENIX.Core.Client.Dx;
 using SELTENIX.ERP.PDC.Interfaces;
 using SELTENIX.ERP.PDC.BO;
-using SELTENIX.ERP.Dokumenty.Interfaces;
-using SELTENIX.ERP.PDC.BO.doc;
 using SELTENIX.ERP.PDC.BO.Procedures;
 using SELTENIX.Core.Client.UiTargets;
-using SELTENIX.ERP.Transakcyjne.Interfaces;
-using SELTENIX.ERP.Transakcyjne.BO;
 using SELTENIX.ERP.Mag.BO;
 
 

@@ -7,7 +7,6 @@ using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Business.Interfaces;
-using SELTENIX.Core.Client.Dx.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.ERP.Sys.BO;
 

@@ -3,7 +3,6 @@ using System.Linq;
 using Csla;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using SELTENIX.Core.Client.Dx;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Fiskal.Interfaces;

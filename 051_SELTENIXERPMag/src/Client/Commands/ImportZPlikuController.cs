@@ -8,7 +8,6 @@ using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.Custom;
-using SELTENIX.ERP.Mag.BO.hanDokumentHandlowy;
 
 namespace SELTENIX.ERP.Mag.Client.Commands
 {

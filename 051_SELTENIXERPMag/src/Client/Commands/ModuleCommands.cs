@@ -1,34 +1,26 @@
 using System;
 using System.Collections.Generic;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Commands;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.ERP.Mag.Client.Commands;
 using SELTENIX.Core.Client;
-using SELTENIX.Core.Windows;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Csla;
 using SELTENIX.ERP.Mag.BO.Procedures;
-using SELTENIX.ERP.Mag.BO.Custom.Tools;
 using DevExpress.XtraPivotGrid;
 using SELTENIX.ERP.PDC.Interfaces;
 using System.Windows;
-using SELTENIX.Core.Controls.MessageBoxes;
 using SELTENIX.Core.Controls;
 
 using System.Collections;
 
 using SELTENIX.ERP.Mag.BO.Custom;
-using SELTENIX.Core.Helpers;
-using SELTENIX.Core.Localization;
 using SELTENIX.ERP.Mag.BO.Simple;
-using SELTENIX.Synchro.Interfaces;
 using System.Globalization;
-using SELTENIX.ERP.Mag.BO.Custom.ImportowanieZDokumentow;
 
 namespace SELTENIX.ERP.Mag.Client.Commands
 {

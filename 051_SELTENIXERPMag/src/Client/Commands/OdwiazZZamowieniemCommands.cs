@@ -4,21 +4,11 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.Simple;
-using SELTENIX.ERP.Mag.BO.Simple.Commands;
-using SELTENIX.ERP.Mag.BO.Simple.Browsers;
 using SELTENIX.Core.Client.Business.Scopes;
 using System.Windows.Forms;
-using SELTENIX.ERP.Mag.BO.Procedures.Commands;
-using SELTENIX.ERP.Sys.Localization.Lookups;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Par.BO.Remoting;
 using SELTENIX.ERP.Par.BO;
-using System.Transactions;
-using SELTENIX.ERP.Mag.BO.Remoting.Wrappers.Procedures;
-using SELTENIX.ERP.Mag.BO.Remoting;
 using SELTENIX.ERP.Mag.BO.Procedures;
-using SELTENIX.ERP.Mag.Client.Localization;
-using SELTENIX.Core.Client.Controls;
 namespace SELTENIX.ERP.Mag.Client.Commands
 {
 	class OdwiazZZamowieniemCommands : RegisteredCommandsProvider

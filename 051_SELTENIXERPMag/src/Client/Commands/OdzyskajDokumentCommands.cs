@@ -5,7 +5,6 @@ using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Controls.Grid;
 
 namespace SELTENIX.ERP.Mag.Client.Commands
 {

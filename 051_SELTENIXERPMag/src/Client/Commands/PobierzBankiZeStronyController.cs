@@ -8,7 +8,6 @@ using System.Net;
 using SELTENIX.ERP.Mag.BO;
 
 using System.IO;
-using SELTENIX.Core.Client.Business.Forms;
 using SELTENIX.ERP.Mag.BO.Procedures;
 using Csla;
 using System.Windows.Forms;

@@ -7,14 +7,11 @@ using System.Text.RegularExpressions;
 using System.Xml;
 using Csla;
 using Csla.Core;
-using SELTENIX.ERP.Mag.BO.Dao;
-using SELTENIX.ERP.Mag.BO.SimpleBOs;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.Procedures;
-using SELTENIX.Core.Client.Interfaces.InitDataSources;
 
 
 namespace SELTENIX.ERP.Mag.Client.Commands

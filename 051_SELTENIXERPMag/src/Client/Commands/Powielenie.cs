@@ -5,10 +5,8 @@ using Csla;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.ERP.Mag.Preloaded;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.BO.DokumentHandlowy;
 
 namespace SELTENIX.ERP.Mag.Client.Commands
 {

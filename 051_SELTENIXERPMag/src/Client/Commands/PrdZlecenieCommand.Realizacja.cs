@@ -11,9 +11,6 @@ using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.Custom;
-using SELTENIX.ERP.Mag.BO.Custom.prd;
-using SELTENIX.ERP.Mag.BO.Custom.prd.Kompletacja;
-using SELTENIX.ERP.Mag.BO.Reports;
 using SELTENIX.ERP.Mag.Client.Editors.Produkcja;
 
 

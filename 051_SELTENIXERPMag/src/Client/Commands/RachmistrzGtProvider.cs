@@ -1,18 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Commands;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Controls.Controls;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Fiskalny.BO;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Client.Commands.GridViewStructureRestore;
-using SELTENIX.ERP.Mag.WinForms.GridView;
 using SELTENIX.ERP.Mag.WinForms.Views;
-using SELTENIX.ERP.Mag.WinForms.GridView.Blank;
-using SELTENIX.Core.Controls.Extensions;
 using SELTENIX.ERP.Mag.BO.Custom;
 
 namespace SELTENIX.ERP.Mag.Client.Commands

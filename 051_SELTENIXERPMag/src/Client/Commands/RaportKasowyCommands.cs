@@ -5,7 +5,6 @@ using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
-using SELTENIX.Core.Controls.Views;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 

@@ -2,26 +2,18 @@ using System;
 using System.Collections.Generic;
 using Csla;
 using SELTENIX.Core.Client.Business;
-using SELTENIX.Core.Client.System.Business;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.PDC.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Mag.BO.Reports;
 using SELTENIX.ERP.Mag.BO.Custom;
-using SELTENIX.ERP.Mag.BO.Custom.prd;
-using SELTENIX.ERP.Mag.BO.Custom.prd.Kompletacja;
-using SELTENIX.ERP.Mag.BO.Custom.prd.Dekompletacja;
-using SELTENIX.ERP.Mag.Client.Reports;
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Commands;
 using SELTENIX.ERP.Mag.Client.Editors.Produkcja;
 using SELTENIX.Core.Client.UiTargets;
 using DevExpress.XtraEditors;
 using XtraMessageBox = DevExpress.XtraEditors.XtraMessageBox;
 using SELTENIX.Core.Client.Business.Interfaces;
-using SELTENIX.Core.Client.Reports;
 
 namespace SELTENIX.ERP.Mag.Client.Commands
 {

@@ -9,9 +9,6 @@ using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core;
-using SELTENIX.ERP.Mag.Main.Browsers;
-using SELTENIX.ERP.Mag.Browse;
-using SELTENIX.ERP.Mag.Slowniki.Browsers;
 
 namespace SELTENIX.ERP.Mag.Client.Commands
 {

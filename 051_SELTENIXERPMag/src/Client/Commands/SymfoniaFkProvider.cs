@@ -8,14 +8,9 @@ using System.Windows.Forms;
 using System.Linq;
 using SELTENIX.ERP.Mag.BO.Custom;
 using DevExpress.XtraGrid.Columns;
-using SELTENIX.Core.Client.Dx.Controls;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Client.Controls;
-using SELTENIX.Core.Client.Dx.Windows;
 using SELTENIX.ERP.Fiskalny;
 using SELTENIX.ERP.Fiskal.Interfaces;
-using SELTENIX.ERP.Fk;
-using SELTENIX.Core.Client.Interfaces.Exceptions;
 namespace SELTENIX.ERP.Mag.Client.Commands
 {
     /// <summary>

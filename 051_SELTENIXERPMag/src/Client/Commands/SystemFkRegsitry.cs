@@ -4,8 +4,6 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Fiskalny;
 using SELTENIX.Core.Client;
-using SELTENIX.Core.Client.Tasks;
-using SELTENIX.ERP.Mag.Client.Controllers;
 
 namespace SELTENIX.ERP.Mag.Client.Commands
 {

@@ -6,7 +6,6 @@ using Csla;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Presenters;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Business;

@@ -4,7 +4,6 @@ using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Par.BO;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
-using SELTENIX.Core.Client.ViewModels;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.Client.Commands;
 

@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Presenters;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;

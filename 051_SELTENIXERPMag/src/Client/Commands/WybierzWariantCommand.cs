@@ -9,14 +9,10 @@ using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client;
 using SELTENIX.ERP.Mag.WinForms;
 using SELTENIX.ERP.Mag.WinForms.Views;
-using SELTENIX.Core.Client.Business.Utils;
 using Csla;
 using SELTENIX.Core.Client.UiTargets;
-using SELTENIX.Core.Client.Extenders;
 
 using SELTENIX.ERP.Mag.BO.Simple;
-using SELTENIX.ERP.Mag.WinForms.Utils;
-using SELTENIX.CslaExtensions;
 
 namespace SELTENIX.ERP.Mag.Client.Commands
 {

@@ -1,12 +1,10 @@
 using System;
 using System.Windows.Forms;
 using Csla;
-using SELTENIX.Core.Client.Business.Queries;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Client.Commands;
 
 namespace SELTENIX.ERP.Mag.Client.Commands
 {

@@ -1,18 +1,11 @@
 using Csla;
 using Csla.Data;
-using SELTENIX.Core.Client.Columns;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Business.Views;
-using SELTENIX.Core.Client.Controllers;
-using SELTENIX.Core.Client.Dx.Controls.Diagnostics;
-using SELTENIX.Core.Client.Dx.Controls.Inputs.EditViews;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Sys.BO.Interfaces;
-using SELTENIX.ERP.Tools;
 using DevExpress.XtraEditors;
 using SELTENIX.ERP.Mag.Client.Commands;
 

@@ -9,7 +9,6 @@ using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business.Interfaces;
-using SELTENIX.Core.Utils;
 using SELTENIX.Core.Interfaces;
 
 using Csla;
@@ -24,14 +23,10 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.BO.Event;
 using SELTENIX.ERP.Mag.BO.Custom;
 using SELTENIX.ERP.PDC;
 
 using SELTENIX.ERP.PDC.Interfaces;
-using SELTENIX.ERP.Mag.BO.Interfaces;
-using SELTENIX.ERP.Par.BO.Interfaces;
-using SELTENIX.ERP.Sys.BO.Interfaces;
 using SELTENIX.ERP.Fiskal.Interfaces;
 
 namespace SELTENIX.ERP.Mag.Client.Commands

@@ -5,7 +5,6 @@ using SELTENIX.Core.Interfaces;
 
 using Csla;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.BO.Commands;
 
 namespace SELTENIX.ERP.Mag.Client.Developer
 {

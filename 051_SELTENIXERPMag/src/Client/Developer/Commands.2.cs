@@ -1,9 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
 using SELTENIX.ERP.Mag.BO.Procedures;
-using SELTENIX.Core.Client.DevExpress.Controls.Interfaces;
-using SELTENIX.Core.Client.DevExpress.Controls.Forms;
-using SELTENIX.ERP.Mag.Init;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
@@ -17,9 +14,6 @@ namespace SELTENIX.ERP.Mag.Client.Developer
     using System.Linq;
     using System.Windows.Forms;
     using SELTENIX.ERP.Mag.BO.Procedures;
-    using SELTENIX.Core.Client.DevExpress.Controls.Interfaces;
-    using SELTENIX.Core.Client.DevExpress.Controls.Forms;
-    using SELTENIX.ERP.Mag.Init;
     using SELTENIX.Core.Client.Interfaces;
     using SELTENIX.Core.Interfaces;
     using SELTENIX.Core.Client.UiTargets;

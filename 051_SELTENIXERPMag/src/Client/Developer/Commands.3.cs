@@ -1,8 +1,5 @@
 using System.Windows.Forms;
 using SELTENIX.ERP.Mag.BO.Procedures;
-using SELTENIX.Core.Client.DevExpress.Controls.Interfaces;
-using SELTENIX.Core.Client.DevExpress.Controls.Forms;
-using SELTENIX.ERP.Mag.Init;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
@@ -14,15 +11,12 @@ namespace SELTENIX.ERP.Mag.Client.Developer
 {
     using System.Windows.Forms;
     using SELTENIX.ERP.Mag.BO.Procedures;
-    using SELTENIX.Core.Client.DevExpress.Controls.Interfaces;
-    using SELTENIX.Core.Client.DevExpress.Controls.Forms;
     using SELTENIX.Core.Client.Interfaces;
     using SELTENIX.Core.Client.UiTargets;
     using SELTENIX.Core.Interfaces;
     using SELTENIX.Core.Client.Business.Scopes;
     using Csla;
     using SELTENIX.ERP.PDC.Interfaces;
-    using SELTENIX.ERP.Mag.Init;
 
     public partial class Commands
     {

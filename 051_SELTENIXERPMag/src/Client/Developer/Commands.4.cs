@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 using SELTENIX.ERP.Mag.BO.Procedures;
-using SELTENIX.Core.Client.DevExpress.Controls.Interfaces;
-using SELTENIX.Core.Client.DevExpress.Controls.Forms;
-using SELTENIX.ERP.Mag.Init;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
@@ -11,21 +8,17 @@ using SELTENIX.Core.Client.Business.Scopes;
 using Csla;
 using SELTENIX.ERP.PDC.Interfaces;
 using SELTENIX.ERP.Mag.BO.Simple;
-using SELTENIX.Core.Client.Controls.Forms;
 
 namespace SELTENIX.ERP.Mag.Client.Developer
 {
     using System;
     using System.Windows.Forms;
-    using SELTENIX.Core.Client.DevExpress.Controls.Interfaces;
-    using SELTENIX.Core.Client.DevExpress.Controls.Forms;
     using SELTENIX.Core.Client.Interfaces;
     using SELTENIX.Core.Client.UiTargets;
     using SELTENIX.Core.Interfaces;
     using SELTENIX.Core.Client.Business.Scopes;
     using Csla;
     using SELTENIX.ERP.PDC.Interfaces;
-    using SELTENIX.ERP.Mag.Init;
     using SELTENIX.ERP.Mag.BO.Test;
 
     

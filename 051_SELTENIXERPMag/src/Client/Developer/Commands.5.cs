@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 using SELTENIX.ERP.Mag.BO.Procedures;
-using SELTENIX.Core.Client.DevExpress.Controls.Interfaces;
-using SELTENIX.Core.Client.DevExpress.Controls.Forms;
-using SELTENIX.ERP.Mag.Init;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
@@ -17,8 +14,6 @@ namespace SELTENIX.ERP.Mag.Client.Developer
     using System;
     using System.Windows.Forms;
     using SELTENIX.ERP.Mag.BO.Procedures;
-    using SELTENIX.Core.Client.DevExpress.Controls.Interfaces;
-    using SELTENIX.Core.Client.DevExpress.Controls.Forms;
     using SELTENIX.Core.Client.Interfaces;
     using SELTENIX.Core.Client.UiTargets;
     using SELTENIX.Core.Interfaces;
@@ -26,7 +21,6 @@ namespace SELTENIX.ERP.Mag.Client.Developer
     using System.Threading;
     using Csla;
     using SELTENIX.ERP.PDC.Interfaces;
-    using SELTENIX.ERP.Mag.Init;
 
     public partial class Commands
     {

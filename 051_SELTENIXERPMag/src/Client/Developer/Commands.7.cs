@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 using SELTENIX.ERP.Mag.BO.Procedures;
-using SELTENIX.Core.Client.DevExpress.Controls.Interfaces;
-using SELTENIX.Core.Client.DevExpress.Controls.Forms;
-using SELTENIX.ERP.Mag.Init;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
@@ -11,7 +8,6 @@ using SELTENIX.Core.Client.Business.Scopes;
 using System.Threading;
 using Csla;
 using SELTENIX.ERP.PDC.Interfaces;
-using SELTENIX.ERP.Fiskalny.Client.Drukarki;
 using SELTENIX.ERP.Fiskal.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using DevExpress.XtraGrid;
@@ -19,15 +15,12 @@ using DevExpress.XtraPivotGrid;
 using System.Drawing;
 using ExcelFormats = System.Drawing.Imaging;
 using DevExpress.XtraRichEdit;
-using SELTENIX.Synchro.Interfaces;
 
 namespace SELTENIX.ERP.Mag.Client.Developer
 {
     using System;
     using System.Windows.Forms;
     using SELTENIX.ERP.Mag.BO.Procedures;
-    using SELTENIX.Core.Client.DevExpress.Controls.Interfaces;
-    using SELTENIX.Core.Client.DevExpress.Controls.Forms;
     using SELTENIX.Core.Client.Interfaces;
     using SELTENIX.Core.Client.UiTargets;
     using SELTENIX.Core.Interfaces;
@@ -35,13 +28,10 @@ namespace SELTENIX.ERP.Mag.Client.Developer
     using System.Threading;
     using Csla;
     using SELTENIX.ERP.PDC.Interfaces;
-    using SELTENIX.ERP.Fiskalny.Client.Drukarki;
     using SELTENIX.ERP.Fiskal.Interfaces;
     using SELTENIX.ERP.Mag.BO;
-    using SELTENIX.Core.Client.DevExpress.Controls.Controllers;
     using DevExpress.XtraGrid;
     using DevExpress.Utils;
-    using SELTENIX.Core.Client.Animation;
     using DevExpress.XtraGrid.Views.Layout;
     using DevExpress.XtraPivotGrid;
     using System.Drawing;
@@ -53,9 +43,6 @@ namespace SELTENIX.ERP.Mag.Client.Developer
     using Pen = System.Drawing.Pen;
     using Point = System.Drawing.Point;
     using Brushes = System.Drawing.Brushes;
-    using DevExpress.XtraRichEdit.Model;
-    using SELTENIX.Synchro.Interfaces;
-    using SELTENIX.Core.Synchro;
     using System.Xml.Serialization;
 
     public partial class Commands

@@ -2,15 +2,12 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using SELTENIX.ERP.Mag.BO.Procedures;
-using SELTENIX.Core.Client.DevExpress.Controls.Interfaces;
-using SELTENIX.Core.Client.DevExpress.Controls.Forms;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Client.Business.Scopes;
 using Csla;
 using SELTENIX.ERP.PDC.Interfaces;
-using SELTENIX.ERP.Mag.Init;
 
 namespace SELTENIX.ERP.Mag.Client.Developer
 {
@@ -18,15 +15,12 @@ namespace SELTENIX.ERP.Mag.Client.Developer
     using System.Data;
     using System.Windows.Forms;
     using SELTENIX.ERP.Mag.BO.Procedures;
-    using SELTENIX.Core.Client.DevExpress.Controls.Interfaces;
-    using SELTENIX.Core.Client.DevExpress.Controls.Forms;
     using SELTENIX.Core.Client.Interfaces;
     using SELTENIX.Core.Client.UiTargets;
     using SELTENIX.Core.Interfaces;
     using SELTENIX.Core.Client.Business.Scopes;
     using Csla;
     using SELTENIX.ERP.PDC.Interfaces;
-    using SELTENIX.ERP.Mag.Init;
 
     [DebugTimeCommands]
     public partial class Commands : RegisteredCommandsProvider

@@ -1,6 +1,5 @@
 using Csla.Rules;
 using Csla.Validation;
-using SELTENIX.Core.Client.Converters;
 using Csla;
 using Csla.Core;
 using Csla.Server;
@@ -9,10 +8,7 @@ using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client;
-using SELTENIX.Core.Client.Extensions;
-using SELTENIX.Core.Client.Dynamics;
 using SELTENIX.ERP.Mag.Interfaces;
-using SELTENIX.Core.Client.Controls;
 using SELTENIX.ERP.Mag.BO.Simple;
 
 namespace SELTENIX.ERP.Mag.Client.Editors

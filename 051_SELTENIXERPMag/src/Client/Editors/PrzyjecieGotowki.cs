@@ -9,8 +9,6 @@ using Csla.Rules.CommonRules;
 using Csla.Properties;
 using SELTENIX.ERP.Mag.Client.Lookups;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Controls.AutoComplete.Expressions;
-using SELTENIX.ERP.Mag.Client.Editors.Default;
 
 namespace SELTENIX.ERP.Mag.Client.Editors
 {

@@ -7,7 +7,6 @@ using Csla.Data;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
 using Csla;
-using SELTENIX.Core.Client.Dx;
 using DevExpress.XtraEditors;
 
 

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors.Controls;
 using SELTENIX.Core.Client.Helpers;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops.DaneFirmy;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.Helpers;
 

@@ -5,7 +5,6 @@ using SELTENIX.Core.Controls.Controls;
 using SELTENIX.Core.Interfaces;
 
 using SELTENIX.ERP.Mag.BO.Simple;
-using SELTENIX.Core.Client.Lookups;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
 

@@ -1,19 +1,11 @@
 using DevExpress.XtraEditors.Repository;
 using SELTENIX.Core.Controls.AutoComplete;
-using SELTENIX.Core.Controls.Configuration;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Controls.Controls;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
-using SELTENIX.ERP.Mag.Lookups.BO;
-using SELTENIX.ERP.Mag.BO.Lookups;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Controls.AutoCompleteEditors;
 using DevExpress.Data.Filtering;
-using SELTENIX.ERP.Mag.Client.Queries;
-using SELTENIX.ERP.Fiskalny.Client.Queries;
-using SELTENIX.Core.Client.Interfaces.Lookup;
-using SELTENIX.ERP.Mag.Client.Queries.Lookup;
 
 namespace SELTENIX.ERP.Mag.Client.Lookups
 {

@@ -6,7 +6,6 @@ using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Business;
-using SELTENIX.Core.Interfaces.Extenders;
 
 namespace SELTENIX.ERP.Mag.Client.Lookups
 {

@@ -7,7 +7,6 @@ using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Controls;
-using SELTENIX.Core.Interfaces.Fields;
 
 namespace SELTENIX.ERP.Mag.Client.Lookups
 {

@@ -1,11 +1,7 @@
 #region Generowany automatycznie kod. Nie zmieniaj zawartości tego pliku.
 using System.Linq;
-using SELTENIX.ERP.Mag.Client.Katalogi.TowarWsc.Edytory;
 using Csla;
 using Csla.Validation;
-using SELTENIX.Core.Attributes;
-using SELTENIX.Core.Entities;
-using SELTENIX.Core.Exceptions;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.Interfaces;

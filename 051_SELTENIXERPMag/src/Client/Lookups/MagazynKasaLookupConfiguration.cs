@@ -1,15 +1,9 @@
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Client.Entities;
-using SELTENIX.Core.BusinessLib;
-using SELTENIX.ERP.Mag.Client.Katalogi.TowarWsc.Edytory;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.Interfaces;
 using System.Data.Common;
-using SELTENIX.ERP.Mag.Client.Katalogi.Cennik.Edytory;
-using SELTENIX.ERP.Mag.Client.Katalogi.Kategorie.Edytory;
-using SELTENIX.ERP.Mag.Basket;
 
 namespace SELTENIX.ERP.Mag.Client.Lookups
 {

@@ -5,12 +5,7 @@ using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using System.Windows.Forms;
 using SELTENIX.ERP.Konfiguracje.BO;
-using SELTENIX.ERP.Mag.Client.Business.Views;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.ERP.Mag.BO.Custom.Views;
-using SELTENIX.Core.Client.Business.Controllers.Extenders;
-using SELTENIX.Core.Client.Controllers.Extenders;
-using SELTENIX.Core.Client.Controllers;
 using SELTENIX.Core.Client.UiTargets;
 
 namespace SELTENIX.ERP.Mag.Client.Lookups {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SELTENIX.Core.Client.Lookups;
 using SELTENIX.Core.Interfaces;
 
 using SELTENIX.Core.Controls.Controls;

@@ -4,20 +4,15 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using SELTENIX.Core.Controls.AutoComplete;
-using SELTENIX.Core.Internals;
 using SELTENIX.Core.Client.Helpers;
-using SELTENIX.Core.Client.Controls;
 using DevExpress.XtraEditors.Controls;
 using SELTENIX.Core.Controls.Helpers;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
 using General=SELTENIX.Core.Client.DevExpress.CustomFilter;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.Mag.WinForms;
 using SELTENIX.ERP.Mag.Client;
-using SELTENIX.Core.Interfaces.Searching;
-using SELTENIX.Core.Interfaces.Localization;
 
 namespace SELTENIX.ERP.Mag.Client.Lookups
 {

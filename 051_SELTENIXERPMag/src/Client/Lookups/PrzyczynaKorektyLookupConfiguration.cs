@@ -2,19 +2,11 @@ using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using Csla;
-using SELTENIX.Core.AutoForm;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Controls.Editors;
-using SELTENIX.Core.Controls.Editors.LocateLookup;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
-using SELTENIX.Core.Controls.AutoComplete.ExtraActions.ActionScopes;
 using SELTENIX.Core.Client;
 using System.Windows.Forms;
-using SELTENIX.Core.Controls.AutoComplete.Helpers;
 using SELTENIX.Core.Controls;
-using SELTENIX.Core.Controls.AutoComplete.LocateEngines;
-using SELTENIX.Core.Controls.QueryLocator;
-using SELTENIX.Synchro.Interfaces;
 using System.Drawing;
 
 namespace SELTENIX.ERP.Mag.Client.Lookups

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.ERP.Mag.BO;
 using System.Drawing;
-using SELTENIX.Core.Client.Dx;
 using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.ERP.Mag.Client.Lookups

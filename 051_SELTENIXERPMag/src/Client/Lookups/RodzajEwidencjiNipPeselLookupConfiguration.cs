@@ -4,7 +4,6 @@ using Csla;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Extenders;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.ERP.Mag.BO;
 

@@ -1,15 +1,11 @@
 using System;
 using System.Linq;
-using SELTENIX.Core.Interfaces.Extenders;
-using SELTENIX.Core.Client.BehaviourPlanners;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Client.Business.Scopes;
 using Csla;
-using SELTENIX.Core.Controls.SimpleControls;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.ERP.Mag.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 
 namespace SELTENIX.ERP.Mag.Client.Lookups

@@ -1,4 +1,3 @@
-using Cops;
 using DevExpress.XtraEditors.Repository;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Controls.AutoComplete;
 using Csla;
-using SELTENIX.Synchro.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
 

@@ -1,6 +1,5 @@
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
-using SELTENIX.Core.Controls.AutoComplete.Predefined;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Lookups;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
 using SELTENIX.Core.Interfaces;
@@ -11,21 +10,16 @@ using System.Windows.Forms;
 using System.Drawing;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls.AutoComplete;
-using SELTENIX.Core.Helpers;
-using SELTENIX.Core.Reflection;
 using SELTENIX.Core.Controls;
-using SELTENIX.Core.Client.Editors;
 using SELTENIX.Core.Client;
 using SELTENIX.ERP.Par.BO;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Client.ParamUsers;
 using SELTENIX.Core.Client.Helpers;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.Interfaces;
 using System.Data;
 using SELTENIX.ERP.Sys.BO;
 using SELTENIX.ERP.PDC.Interfaces;
-using SELTENIX.Core.Client.Dx.GridViewTabControls;
 using SELTENIX.ERP.Mag.Client.Editors.Helpers;
 namespace SELTENIX.ERP.Mag.Client.Lookups
 {

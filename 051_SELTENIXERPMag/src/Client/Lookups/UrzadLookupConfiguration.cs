@@ -3,7 +3,6 @@ using System.Drawing;
 using SELTENIX.Core.Controls;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Fields;
 using SELTENIX.ERP.Mag.BO;
 
 

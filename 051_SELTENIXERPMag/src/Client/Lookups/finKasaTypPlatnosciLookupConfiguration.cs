@@ -1,12 +1,8 @@
 namespace SELTENIX.ERP.Mag.Client.Lookups
 {
   using DevExpress.XtraEditors.Repository;
-  using SELTENIX.Core.Client.Views.Lookup;
   using SELTENIX.Core.Controls.AutoComplete;
   using SELTENIX.Core.Interfaces;
-  using SELTENIX.ERP.Mag.Client.Lookups.Converters;
-  using SELTENIX.ERP.Mag.Client.Lookups.KeyConverters;
-  using SELTENIX.ERP.Mag.Client.Lookups.NameConverters;
   using SELTENIX.ERP.Mag.BO;
   using System.Collections.Generic;
 

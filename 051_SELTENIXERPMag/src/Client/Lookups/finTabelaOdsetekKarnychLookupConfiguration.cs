@@ -1,7 +1,6 @@
 using System;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Synchro.Interfaces;
 
 namespace SELTENIX.ERP.Mag.Client.Lookups
 {

@@ -1,9 +1,7 @@
-using SELTENIX.Core.Client.Lookups;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Interfaces;
 
 using SELTENIX.Core.Controls.Controls;
-using SELTENIX.System.ComponentModel;
 using SELTENIX.ERP.Mag.BO.Simple;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;

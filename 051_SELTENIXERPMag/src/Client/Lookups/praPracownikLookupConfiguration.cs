@@ -1,6 +1,5 @@
 namespace SELTENIX.ERP.Mag.Client.Lookups
 {
-    using SELTENIX.Core.Client.Dx;
     using SELTENIX.Core.Controls.AutoComplete;
     using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
     using SELTENIX.ERP.Mag.BO;

@@ -2,7 +2,6 @@ using System;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
 using System.Drawing;
-using SELTENIX.Core.Client.Commands;
 using SELTENIX.ERP.Mag.BO;
 
 namespace SELTENIX.ERP.Mag.Client.Lookups

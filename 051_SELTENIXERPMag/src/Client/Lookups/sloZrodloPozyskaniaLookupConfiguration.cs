@@ -2,7 +2,6 @@ using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
-using SELTENIX.Core.Controls.MDI;
 using SELTENIX.ERP.Mag.BO;
 
 namespace SELTENIX.ERP.Mag.Client.Lookups

@@ -2,7 +2,6 @@ using DevExpress.Data.Linq.Helpers;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Client.Cops;
 
 namespace SELTENIX.ERP.Mag.Client.Lookups
 {

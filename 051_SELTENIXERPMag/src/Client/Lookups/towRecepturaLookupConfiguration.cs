@@ -1,5 +1,4 @@
 using SELTENIX.Core.Controls.AutoComplete;
-using SELTENIX.Core.Controls.AutoComplete.Predefined;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using System;

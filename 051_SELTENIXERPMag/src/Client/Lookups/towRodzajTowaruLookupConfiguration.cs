@@ -1,6 +1,5 @@
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Interfaces;
 using SELTENIX.ERP.Mag.Interfaces;
 using System.Collections.Generic;
 

@@ -1,7 +1,6 @@
 using SELTENIX.Core.Controls.AutoComplete;
 using DevExpress.XtraEditors.Controls;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.ERP.Mag.Client.Lookups

@@ -5,10 +5,8 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using System.Reflection;
 using SELTENIX.Core.Controls.AutoComplete;
-using SELTENIX.Synchro.SimpleData;
 using Csla.Reflection;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Interfaces.Extenders;
 using Csla;
 
 namespace SELTENIX.ERP.Mag.Client.UiTests

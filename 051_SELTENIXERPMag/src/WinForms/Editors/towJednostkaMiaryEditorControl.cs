@@ -3,12 +3,9 @@ using System.Windows;
 using System.Windows.Forms;
 using Csla;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Client.Reporting;
-using SELTENIX.CslaExtensions;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Dx.UserControls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraCharts;
 

@@ -5,11 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Controlers;
-using SELTENIX.Core.Interfaces.Scopes;
-using SELTENIX.Core.BO;
 
-using SELTENIX.Core.Controls.Grid;
 
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
@@ -20,7 +16,6 @@ using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.ERP.Mag.Client;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.Simple;
-using SELTENIX.ERP.Mag.Interfaces.Controlers;
 using SELTENIX.ERP.Mag.Client.Lookups;
 using SELTENIX.Core.Client.Business.Scopes;
 using Csla;

@@ -11,25 +11,14 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Linq;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.Controls;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Client;
-using SELTENIX.Core.Client.Dx;
-using SELTENIX.Core.Client.Controls;
-using SELTENIX.Core.Client.Dx.Filters;
-using SELTENIX.Core.Common;
 using SELTENIX.Core.Controls;
-using SELTENIX.Core.EventArgs;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.CslaExtensions;
-using SELTENIX.ERP.Fiskalny.BO;
 using SELTENIX.ERP.Mag.BO.Simple;
-using SELTENIX.ERP.Mag.WinForms.Wizards;
-using SELTENIX.ERP.Par.BO.Dokumenty;
-using SELTENIX.ERP.Par.WinForms.Faktury;
-using SELTENIX.ERP.PDC.Interfaces.Dokumenty;
 
 namespace SELTENIX.ERP.Mag.WinForms.Editors
 {

@@ -10,7 +10,6 @@ namespace SELTENIX.ERP.Mag.WinForms.Editors {
     using SELTENIX.Core.Controls.AutoComplete;
     using SELTENIX.Core.Interfaces;
     using SELTENIX.ERP.Mag.BO;
-    using SELTENIX.ERP.Mag.BO.Custom.tow.Receptura;
     using SELTENIX.ERP.Mag.BO.Helpers;
     using SELTENIX.ERP.Mag.Client;
     using SELTENIX.ERP.Mag.Client.Lookups;

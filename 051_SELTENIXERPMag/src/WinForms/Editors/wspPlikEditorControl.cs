@@ -5,15 +5,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
-using SELTENIX.Core.CommunicationLib;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.Client.Editors.DokumentFinansowy;
 using DevExpress.XtraEditors;
 using SELTENIX.Core.Client.Business.Interfaces;
 using System.Collections;
-using SELTENIX.ERP.Mag.Client.Katalogi.TowarWsc;
-using SELTENIX.Core.Client.Dx.Attributes;
 
 #endregion
 

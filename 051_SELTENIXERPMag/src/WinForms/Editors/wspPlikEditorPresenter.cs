@@ -4,7 +4,6 @@ using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Synchro.Interfaces;
 
 
 namespace SELTENIX.ERP.Mag.WinForms.Editors

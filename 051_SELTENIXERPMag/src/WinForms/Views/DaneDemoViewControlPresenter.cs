@@ -8,7 +8,6 @@ using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Interfaces.Configuration;
 using SELTENIX.Core.Interfaces.Zip;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Client.Cops;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.ERP.Sys.BO;
 

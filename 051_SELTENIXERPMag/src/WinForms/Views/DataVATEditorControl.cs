@@ -5,7 +5,6 @@ using DevExpress.XtraGrid;
 
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Client.Controls;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Controls;
 using SELTENIX.Core.Controls.Helpers;

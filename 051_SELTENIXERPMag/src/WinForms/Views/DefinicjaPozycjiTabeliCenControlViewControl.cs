@@ -8,7 +8,6 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.Controls;
 using SELTENIX.Core.Controls.Helpers;
-using SELTENIX.Core.Controls.ValidationProviders;
 using SELTENIX.ERP.Mag.BO.Custom;
 
 namespace SELTENIX.ERP.Mag.WinForms.Views {

@@ -4,15 +4,12 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.UI;
 using SELTENIX.Core.Controls;
 using SELTENIX.ERP.Mag.BO.Custom;
-using SELTENIX.ERP.Mag.Client.Lookups.Reports;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.Controls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using SELTENIX.Core.Client.Lookups;
 #endregion
 namespace SELTENIX.ERP.Mag.WinForms.Views
 {

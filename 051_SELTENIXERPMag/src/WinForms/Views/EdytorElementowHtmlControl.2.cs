@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.System;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Commands;
 using DevExpress.XtraLayout;
 using SELTENIX.Core.Client.Business.DataSets;
 using SELTENIX.Core.Client;

@@ -1,7 +1,6 @@
 using SELTENIX.Core.Client.Business.DataSets;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Commands;
 
 namespace SELTENIX.ERP.Mag.WinForms.Views
 {

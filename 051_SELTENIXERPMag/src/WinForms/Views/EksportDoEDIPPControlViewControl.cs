@@ -1,5 +1,4 @@
 using SELTENIX.Core.Controls.Controls;
-using SELTENIX.ERP.Mag.WinForms.Presenters;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using SELTENIX.ERP.Mag.BO.Custom;
 using SELTENIX.Core.Controls.Controls;
-using SELTENIX.Core.Controls.Design;
 
 namespace SELTENIX.ERP.Mag.WinForms.Views
 {

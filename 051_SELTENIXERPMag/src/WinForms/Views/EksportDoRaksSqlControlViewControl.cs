@@ -6,7 +6,6 @@ using SELTENIX.Core.Controls.Controls;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.ERP.Konfiguracje.BO;
-using SELTENIX.Core.Client.Controllers.Extenders;
 
 namespace SELTENIX.ERP.Mag.WinForms.Views {
 	[FormControl(

@@ -1,5 +1,4 @@
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Controls.Data;
 using SELTENIX.ERP.Mag.BO.Custom;
 
 namespace SELTENIX.ERP.Mag.WinForms.Views

@@ -1,24 +1,18 @@
 using System;
 using System.Collections.Generic;
-using SELTENIX.Core.Client.Attributes;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.UiContent;
-using SELTENIX.Core.UiContent.StandardControls;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.Simple;
 using SELTENIX.ERP.Mag.BO.Custom;
 using SELTENIX.ERP.Mag.Client.Lookups;
 using SELTENIX.ERP.PDC.Interfaces;
-using SELTENIX.ERP.PDC.Interfaces.Controls;
 using Csla;
 using SELTENIX.ERP.Sys.BO;
-using SELTENIX.Core.Controls.DX.Grid;
 using Csla.Core;
 using System.Reflection;
-using SELTENIX.Core.UiContent.InfoForProperty;
 using System.ComponentModel;
 
 namespace SELTENIX.ERP.Mag.WinForms.Views

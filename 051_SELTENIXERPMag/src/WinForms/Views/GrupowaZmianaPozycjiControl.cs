@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using SELTENIX.Core.Controls.Helpers;
-using SELTENIX.ERP.Mag.Winforms.Controllers;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.ERP.Mag.Client.Commands;

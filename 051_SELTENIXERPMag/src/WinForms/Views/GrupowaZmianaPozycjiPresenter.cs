@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using SELTENIX.Core.Controls;
 using SELTENIX.Core.Controls.AutoComplete;
-using SELTENIX.Core.Controls.Dialogs;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.Client.Lookups;

@@ -1,17 +1,13 @@
 using System;
 using System.Collections.Generic;
 using Csla;
-using SELTENIX.ERP.Mag.Base.BaseDomainPresenters;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.WinForms.Interfaces;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.ERP.Mag.Client;
-using SELTENIX.ERP.Mag.Client.Cops;
 using SELTENIX.ERP.Mag.Client.Lookups;
 using SELTENIX.Core.Client;
-using SELTENIX.Core.Controls.LookUpEdit;
 namespace SELTENIX.ERP.Mag.WinForms.Views {
 	public class KalkulacjaCenControlViewPresenter : IPresenter,IDisposable,IBreakPlaceContainer
 	{

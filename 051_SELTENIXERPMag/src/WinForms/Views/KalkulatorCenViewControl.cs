@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Client.Cops;
 using SELTENIX.Core.Controls.Helpers;
 using System.Drawing;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.ERP.Mag.Client.Presenters;
 
 namespace SELTENIX.ERP.Mag.WinForms.Views
 {

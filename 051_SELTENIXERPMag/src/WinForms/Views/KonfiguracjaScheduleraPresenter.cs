@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Controls.Interfaces;
 using SELTENIX.Core.Controls.Controls;
 
 namespace SELTENIX.ERP.Mag.WinForms.Views

@@ -3,13 +3,8 @@ using System.Windows.Forms;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core;
-using SELTENIX.Core.Controls.Common;
 using SELTENIX.Core.Controls.Helpers;
-using SELTENIX.Core.Controls.Interfaces;
-using SELTENIX.ERP.Mag.Client.WinForms.KorektyDokumentuHandlowego;
 using System.Collections.Generic;
-using SELTENIX.Core.Client.Interfaces.Params;
-using SELTENIX.ERP.Sys.BO.Inf;
 
 namespace SELTENIX.ERP.Mag.WinForms.Views
 {

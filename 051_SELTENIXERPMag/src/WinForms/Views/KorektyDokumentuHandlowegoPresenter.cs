@@ -12,24 +12,15 @@ using DevExpress.XtraGrid.Views.Grid;
 using Csla.Data;
 
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Print;
-using SELTENIX.Core.Interfaces.Ops;
-using SELTENIX.Core.Interfaces.Info;
-using SELTENIX.Core.Client.Dx.UI.Utils;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Interfaces.Print.Providers;
-using SELTENIX.Core.Client.Dx;
 using SELTENIX.Core.Client.UiTargets;
 
 
 using SELTENIX.ERP.Mag;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Interfaces.TestProvider;
 using System.Data.SqlClient;
-using SELTENIX.ERP.Mag.Init;
 using SELTENIX.ERP.Konfiguracje.BO;
-using SELTENIX.ERP.Par.PluginManagers;
 using SELTENIX.ERP.Par;
 using DevExpress.XtraEditors;
 

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using SELTENIX.ERP.Mag.Winforms.Controllers;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.Client.Commands;

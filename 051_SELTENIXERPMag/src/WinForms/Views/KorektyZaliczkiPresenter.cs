@@ -4,8 +4,6 @@ using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.Client;
-using SELTENIX.ERP.Mag.Init;
-using SELTENIX.ERP.Mag.WinForms.Interfaces;
 using SELTENIX.ERP.Mag.WinForms.Views;
 using System;
 

@@ -4,7 +4,6 @@ using System.Text;
 using SELTENIX.Core.Client.Interfaces;
 using System.ComponentModel;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Client.Business.Components.Controllers;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Interfaces;

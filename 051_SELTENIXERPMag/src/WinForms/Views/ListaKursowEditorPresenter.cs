@@ -11,7 +11,6 @@ using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Client.Dx.IndValEdit;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.Client;
 

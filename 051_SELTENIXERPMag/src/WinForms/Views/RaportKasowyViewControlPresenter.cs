@@ -3,14 +3,11 @@ using Csla;
 using SELTENIX.Core.Client.Business.DataSets;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls.AutoComplete;
-using SELTENIX.Core.Controls.DevEx;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.Client;
-using SELTENIX.ERP.Mag.Client.Cops;
 using SELTENIX.ERP.Mag.Client.Lookups;
 using SELTENIX.Core.Interfaces.Params;
-using SELTENIX.Core.Client.Interfaces.DevEx.EditorsDefinitions;
 using SELTENIX.ERP.PDC.Interfaces;
 
 namespace SELTENIX.ERP.Mag.WinForms.Views

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Helpers;
 using System.Drawing;
-using SELTENIX.ERP.Mag.Client.Cops;
-using SELTENIX.ERP.Mag.BO.SnapshotDB.DataSync;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;

@@ -2,16 +2,11 @@ using System;
 using SELTENIX.Core.Client.Interfaces;
 
 using System.Windows.Forms;
-using SELTENIX.ERP.Mag.Winforms.Methods;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Client.Core;
-using SELTENIX.Core.Client.Exceptions;
 using SELTENIX.Core.Client.Forms;
-using SELTENIX.Core.Client.Methods;
 
 using SELTENIX.ERP.PDC.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Client.Commands;
 using SELTENIX.Core.Client;
 using Csla;
 namespace SELTENIX.ERP.Mag.Winforms.Views

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Csla;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Client.Controls;
 using SELTENIX.Core.Interfaces;
 using DevExpress.XtraGrid;
 using DevExpress.XtraLayout;

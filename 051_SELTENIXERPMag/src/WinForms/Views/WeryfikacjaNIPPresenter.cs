@@ -2,17 +2,13 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
 {
   using Csla;
   using Csla.Data;
-  using SELTENIX.Core.Client.Attributes;
   using SELTENIX.Core.Client.Interfaces;
   using SELTENIX.Core.Client.UiTargets;
   using SELTENIX.Core.Interfaces;
   using SELTENIX.ERP.Mag.BO;
-  using SELTENIX.ERP.Mag.BO.Helpers.Validators;
-  using SELTENIX.ERP.Mag.BO.Ids;
   using Microsoft.Win32;
   using System;
   using System.Collections.Generic;
-  using SELTENIX.Core.Client.Singletons;
   using System.Text.RegularExpressions;
 
   /// <summary>

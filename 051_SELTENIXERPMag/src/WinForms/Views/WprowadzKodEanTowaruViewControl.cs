@@ -15,7 +15,6 @@ using SELTENIX.ERP.Mag.Client;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client;
-using SELTENIX.Core.Client.Business.Config;
 using SELTENIX.Core.Interfaces.Params;
 using SELTENIX.ERP.Mag.Client.Lookups;
 

@@ -1,19 +1,13 @@
 using System;
 using SELTENIX.ERP.Mag.BO.Custom;
 using SELTENIX.ERP.Mag.Client.Lookups;
-using SELTENIX.Core.Client.Dx;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using SELTENIX.Core.Controls.AutoComplete;
-using SELTENIX.ERP.Mag.Odczyty.Odczyty;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.Interfaces;
-using SELTENIX.Core.Client.Business.Entity;
-using SELTENIX.Core.Client.Business.Settings;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Ui;
-using SELTENIX.Synchro.Interfaces;
 
 namespace SELTENIX.ERP.Mag.WinForms.Views
 {

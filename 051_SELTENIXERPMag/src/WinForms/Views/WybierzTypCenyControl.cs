@@ -6,7 +6,6 @@ using SELTENIX.Core.Controls.Controls;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Controls.Helpers;
 using System.Collections.Generic;
-using SELTENIX.ERP.Mag.Winforms.Properties;
 using SELTENIX.ERP.Mag.BO;
 using System.Drawing;
 

@@ -7,7 +7,6 @@ using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Client.Cops;
 using SELTENIX.ERP.Mag.Client.Lookups;
 using SELTENIX.ERP.Mag.WinForms;
 

@@ -10,7 +10,6 @@ using SELTENIX.Core.Client.Helpers;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Controls;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Winforms.Presenters;
 
 namespace SELTENIX.ERP.Mag.Winforms.Views
 {

@@ -2,14 +2,11 @@ using System.Windows.Forms;
 using SELTENIX.ERP.Mag.WinForms.Views;
 using SELTENIX.Core.Client.Interfaces;
 using System.ComponentModel;
-using SELTENIX.Core.Client.ComponentModel;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Controls;
-using SELTENIX.Core.Client.Dx.Controls;
 
-using SELTENIX.ERP.Mag.WinForms.ViewControllers;
 
 namespace SELTENIX.ERP.Mag.Winforms.Views
 {

@@ -18,7 +18,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using SELTENIX.ERP.Par.BO;
 using SELTENIX.ERP.Par.WinForms;
-using SELTENIX.Core.Localization;
 
 namespace SELTENIX.ERP.Mag.WinForms.Views
 {

@@ -8,7 +8,6 @@ using SELTENIX.Core.Controls.Controls;
 using SELTENIX.Core.Controls.Helpers;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Client.Cops;
 using SELTENIX.ERP.Mag.Client.Editors.Common;
 using SELTENIX.ERP.Mag.WinForms.Editors;
 using SELTENIX.ERP.Par.BO;

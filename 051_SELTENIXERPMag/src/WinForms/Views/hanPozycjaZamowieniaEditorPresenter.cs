@@ -19,10 +19,7 @@ using SELTENIX.ERP.Mag.Client.Lookups;
 using SELTENIX.ERP.Par.BO;
 using SELTENIX.ERP.Mag.Client;
 using SELTENIX.ERP.Mag.Client.Editors.Common;
-using SELTENIX.Core.Client.Dx.Interfaces;
-using SELTENIX.ERP.Common.WinForms;
 using System.Windows.Forms.Layout;
-using SELTENIX.ERP.Pdc.Interfaces;
 using SELTENIX.ERP.Mag.Client.Editors;
 using DevExpress.XtraEditors.Repository;
 

@@ -14,6 +14,9 @@ using towGrupaTowaru = SELTENIX.ERP.Mag.BO.DAL.towGrupaTowaru;
 using towTowar = SELTENIX.ERP.Mag.BO.towTowar;
 using bibElement = SELTENIX.ERP.Biblioteka.BO.bibElement;
 using hanDokumentFinansowy = SELTENIX.ERP.Mag.BO.hanDokumentFinansowy;
+using sloStawkaVat = SELTENIX.ERP.Mag.BO.DAL.sloStawkaVat;
+using bibPlik = SELTENIX.ERP.Biblioteka.BO.bibPlik;
+using bibNotatka = SELTENIX.ERP.Biblioteka.BO.bibNotatka;
 
 
 namespace SELTENIX.ERP.Int.BO.Custom.Common.DataControllers
@@ -26,8 +29,8 @@ namespace SELTENIX.ERP.Int.BO.Custom.Common.DataControllers
         public ExtendedDictionary<string, towGrupaTowaru> GrupyTowarowByName;
         public ExtendedDictionary<int, sloStawkaVat> StawkiById;
         public ExtendedDictionary<string, sloStawkaVat> StawkiByName;
-        public ExtendedDictionary<long, intMapowanieStatusow> statusyByLocal;
-        public ExtendedDictionary<string, intMapowanieStatusow> statusyBySklep;
+        public ExtendedDictionary<long, SELTENIX.ERP.Int.BO.DAL.intMapowanieStatusow> statusyByLocal;
+        public ExtendedDictionary<string, SELTENIX.ERP.Int.BO.DAL.intMapowanieStatusow> statusyBySklep;
         public ExtendedDictionary<long, StockInfo> stanTowaruById = new ExtendedDictionary<long, StockInfo>();
 
 
@@ -117,7 +120,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Common.DataControllers
             }
         }
 
-        public List<TowarRes> PobierzTowaryZDatami(DaLinqDataContext ctx, List<long> ids, DateTime? lastSynchroDate)
+        public List<TowarRes> PobierzTowaryZDatami(DaLinqDataContext ctx, List<long> ids, DateTime? lastSynchroDate = null)
         {
             // Dirty reads are accepted so that listing products does not wait on rows locked by
             // other writers. The scope is never completed, so nothing written inside it would be
@@ -144,7 +147,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Common.DataControllers
                                 join przedmiot in ctx.wspPrzedmiots on towar.IdTowaru equals przedmiot.IdPrzedmiotu
                                 where towar.Aktywny > 0 && idsPaged.Contains(towar.IdTowaru)
                                 orderby przedmiot.DataOstatniejModyfikacji
-                                select new TowarRes { IdTowaru = towar.IdTowaru, Indeks = towar.Indeks, Nazwa = towar.Nazwa, DataOstatniejModyfikacji = przedmiot.DataOstatniejModyfikacji, rodzaj = towar.Rodzaj.Value, IdTypuTowaru = towar.IdTypuTowaru };
+                                select new TowarRes { IdTowaru = towar.IdTowaru, Indeks = towar.Indeks, Nazwa = towar.Nazwa, DataOstatniejModyfikacji = przedmiot.DataOstatniejModyfikacji, Rodzaj = towar.Rodzaj.Value, IdTypuTowaru = towar.IdTypuTowaru };
 
 
                         res.AddRange(query);
@@ -164,7 +167,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Common.DataControllers
                                     join przedmiot in ctx.wspPrzedmiots on towar.IdTowaru equals przedmiot.IdPrzedmiotu
                                     where towar.Aktywny > 0 && przedmiot.DataOstatniejModyfikacji >= lastSynchroDate
                                     orderby przedmiot.DataOstatniejModyfikacji
-                                    select new TowarRes { IdTowaru = towar.IdTowaru, Indeks = towar.Indeks, Nazwa = towar.Nazwa, DataOstatniejModyfikacji = przedmiot.DataOstatniejModyfikacji, rodzaj = towar.Rodzaj.Value, IdTypuTowaru = towar.IdTypuTowaru };
+                                    select new TowarRes { IdTowaru = towar.IdTowaru, Indeks = towar.Indeks, Nazwa = towar.Nazwa, DataOstatniejModyfikacji = przedmiot.DataOstatniejModyfikacji, Rodzaj = towar.Rodzaj.Value, IdTypuTowaru = towar.IdTypuTowaru };
                         }
                         else
                         {
@@ -172,7 +175,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Common.DataControllers
                                     join przedmiot in ctx.wspPrzedmiots on towar.IdTowaru equals przedmiot.IdPrzedmiotu
                                     where towar.Aktywny > 0
                                     orderby przedmiot.DataOstatniejModyfikacji
-                                    select new TowarRes { IdTowaru = towar.IdTowaru, Indeks = towar.Indeks, Nazwa = towar.Nazwa, DataOstatniejModyfikacji = przedmiot.DataOstatniejModyfikacji, rodzaj = towar.Rodzaj.Value, IdTypuTowaru = towar.IdTypuTowaru };
+                                    select new TowarRes { IdTowaru = towar.IdTowaru, Indeks = towar.Indeks, Nazwa = towar.Nazwa, DataOstatniejModyfikacji = przedmiot.DataOstatniejModyfikacji, Rodzaj = towar.Rodzaj.Value, IdTypuTowaru = towar.IdTypuTowaru };
                         }
                     }
                     else
@@ -198,7 +201,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Common.DataControllers
                                         join przedmiot in ctx.wspPrzedmiots on towar.IdTowaru equals przedmiot.IdPrzedmiotu
                                         where towar.Aktywny > 0 && przedmiot.DataOstatniejModyfikacji >= lastSynchroDate && idsPaged.Contains(towar.IdTowaru)
                                         orderby przedmiot.DataOstatniejModyfikacji
-                                        select new TowarRes { IdTowaru = towar.IdTowaru, Indeks = towar.Indeks, Nazwa = towar.Nazwa, DataOstatniejModyfikacji = przedmiot.DataOstatniejModyfikacji, rodzaj = towar.Rodzaj.Value, IdTypuTowaru = towar.IdTypuTowaru };
+                                        select new TowarRes { IdTowaru = towar.IdTowaru, Indeks = towar.Indeks, Nazwa = towar.Nazwa, DataOstatniejModyfikacji = przedmiot.DataOstatniejModyfikacji, Rodzaj = towar.Rodzaj.Value, IdTypuTowaru = towar.IdTypuTowaru };
                             }
                             else
                             {
@@ -206,7 +209,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Common.DataControllers
                                         join przedmiot in ctx.wspPrzedmiots on towar.IdTowaru equals przedmiot.IdPrzedmiotu
                                         where towar.Aktywny > 0 && idsPaged.Contains(towar.IdTowaru)
                                         orderby przedmiot.DataOstatniejModyfikacji
-                                        select new TowarRes { IdTowaru = towar.IdTowaru, Indeks = towar.Indeks, Nazwa = towar.Nazwa, DataOstatniejModyfikacji = przedmiot.DataOstatniejModyfikacji, rodzaj = towar.Rodzaj.Value, IdTypuTowaru = towar.IdTypuTowaru };
+                                        select new TowarRes { IdTowaru = towar.IdTowaru, Indeks = towar.Indeks, Nazwa = towar.Nazwa, DataOstatniejModyfikacji = przedmiot.DataOstatniejModyfikacji, Rodzaj = towar.Rodzaj.Value, IdTypuTowaru = towar.IdTypuTowaru };
                             }
 
                             res.AddRange(query);
@@ -303,7 +306,7 @@ towtowar.idtowaru in
         /// Unlike PobierzTowaryZDatami, this does not filter on Aktywny and does not return the
         /// modification date (it is always null).
         /// </summary>
-        public List<TowarRes> PobierzTowaryRes(DaLinqDataContext ctx, List<long> ids, DateTime? lastSynchroDate)
+        public List<TowarRes> PobierzTowaryRes(DaLinqDataContext ctx, List<long> ids = null, DateTime? lastSynchroDate = null)
         {
 
             var eksportujTowaryTylkoOznaczoneEtykieta = boCmd.integracjaParams.GetParameterValue("EksportujTowaryTylkoOznaczoneEtykieta");
@@ -328,7 +331,7 @@ towtowar.idtowaru in
 
                         query = from c in ctx.towTowars
                                 where idsPaged.Contains(c.IdTowaru)
-                                select new TowarRes { IdTowaru = c.IdTowaru, Indeks = c.Indeks, Nazwa = c.Nazwa, DataOstatniejModyfikacji = null, rodzaj = c.Rodzaj.Value, IdTypuTowaru = c.IdTypuTowaru };
+                                select new TowarRes { IdTowaru = c.IdTowaru, Indeks = c.Indeks, Nazwa = c.Nazwa, DataOstatniejModyfikacji = null, Rodzaj = c.Rodzaj.Value, IdTypuTowaru = c.IdTypuTowaru };
 
 
                         res.AddRange(query);
@@ -340,7 +343,7 @@ towtowar.idtowaru in
                 {
                     query = from c in ctx.towTowars
                             where ids.Contains(c.IdTowaru)
-                            select new TowarRes { IdTowaru = c.IdTowaru, Indeks = c.Indeks, Nazwa = c.Nazwa, DataOstatniejModyfikacji = null, rodzaj = c.Rodzaj.Value, IdTypuTowaru = c.IdTypuTowaru };
+                            select new TowarRes { IdTowaru = c.IdTowaru, Indeks = c.Indeks, Nazwa = c.Nazwa, DataOstatniejModyfikacji = null, Rodzaj = c.Rodzaj.Value, IdTypuTowaru = c.IdTypuTowaru };
                     return query.ToList();
                 }
             }
@@ -369,12 +372,12 @@ towtowar.idtowaru in
                             join w in ctx.wspPrzedmiots.Where(w => w.DataOstatniejModyfikacji >= lastSynchroDate).Select(s => s.IdPrzedmiotu) on r.IdTowaru equals w
                             select r;
                     query = from o in d
-                            select new TowarRes { IdTowaru = o.IdTowaru, Indeks = o.Indeks, Nazwa = o.Nazwa, DataOstatniejModyfikacji = null, rodzaj = o.Rodzaj.Value, IdTypuTowaru = o.IdTypuTowaru };
+                            select new TowarRes { IdTowaru = o.IdTowaru, Indeks = o.Indeks, Nazwa = o.Nazwa, DataOstatniejModyfikacji = null, Rodzaj = o.Rodzaj.Value, IdTypuTowaru = o.IdTypuTowaru };
                 }
                 else
                 {
                     query = from o in c
-                            select new TowarRes { IdTowaru = o.IdTowaru, Indeks = o.Indeks, Nazwa = o.Nazwa, DataOstatniejModyfikacji = null, rodzaj = o.Rodzaj.Value, IdTypuTowaru = o.IdTypuTowaru };
+                            select new TowarRes { IdTowaru = o.IdTowaru, Indeks = o.Indeks, Nazwa = o.Nazwa, DataOstatniejModyfikacji = null, Rodzaj = o.Rodzaj.Value, IdTypuTowaru = o.IdTypuTowaru };
                 }
 
                 return query.ToList();
@@ -600,7 +603,7 @@ where IdTowaru = {0}
         /// the product has no price of that type, an empty PriceRes with default values is
         /// returned.
         /// </summary>
-        public PriceRes GetProductPrice(DaLinqDataContext ctx, towTowar towar, string kodCeny, bool exceptionIfNotExists)
+        public PriceRes GetProductPrice(DaLinqDataContext ctx, towTowar towar, string kodCeny, bool exceptionIfNotExists = false)
         {
 
             PriceRes ret = new PriceRes();
@@ -768,8 +771,8 @@ where IdTowaru = {0}
         /// </summary>
         public void PobierzMapowanieStatusow()
         {
-            statusyByLocal = new ExtendedDictionary<long, intMapowanieStatusow>();
-            statusyBySklep = new ExtendedDictionary<string, intMapowanieStatusow>();
+            statusyByLocal = new ExtendedDictionary<long, SELTENIX.ERP.Int.BO.DAL.intMapowanieStatusow>();
+            statusyBySklep = new ExtendedDictionary<string, SELTENIX.ERP.Int.BO.DAL.intMapowanieStatusow>();
 
             using (var ctx = ERP.Int.BO.ConstantsBusinessEntities.NewLinqDataContext())
             {

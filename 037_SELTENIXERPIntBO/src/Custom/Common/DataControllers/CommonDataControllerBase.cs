@@ -58,6 +58,14 @@ namespace SELTENIX.ERP.Int.BO.Custom.Common.DataControllers
             get => _dataModyfikacji;
             set => _dataModyfikacji = value;
         }
+        /// <summary>
+        /// The product's last-modified time as the LINQ queries give it; lands in DataModyfikacji
+        /// (null leaves DateTime.MinValue there, as the constructor does).
+        /// </summary>
+        public System.DateTime? DataOstatniejModyfikacji
+        {
+            set { if (value.HasValue) DataModyfikacji = value.Value; }
+        }
     }
 
 

@@ -3,7 +3,6 @@ using SELTENIX.ERP.Mag.BO;
 using Csla;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.ERP.Mag.BO.DataSets;
 using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.ERP.Mag.Client.BusinessOperationsCommands.Kontrahent

@@ -4,7 +4,6 @@ using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using Csla;
 using SELTENIX.Core.Client.Business;
-using SELTENIX.Core.Client.Business.Requirements;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 

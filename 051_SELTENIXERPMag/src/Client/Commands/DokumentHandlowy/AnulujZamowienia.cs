@@ -5,7 +5,6 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Client.Controls;
 using DevExpress.XtraEditors;
 using SELTENIX.ERP.Mag.BO.Procedures;
 namespace SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy

@@ -3,9 +3,7 @@ using Csla;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Context;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Preloaded;
 
 namespace SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy
 {

@@ -3,10 +3,8 @@ using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.Client.Editors;
-using SELTENIX.Core.Client.Business.UiExtenders;
 using SELTENIX.ERP.Mag.Client.Editors.Common;
 using System.IO.Compression;
-using Ionic.Zip;
 
 namespace SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy
 {

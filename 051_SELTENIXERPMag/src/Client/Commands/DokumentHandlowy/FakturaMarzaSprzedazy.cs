@@ -1,18 +1,12 @@
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Controls.Repositories;
 using SELTENIX.Core.Interfaces;
 using Podglad = SELTENIX.ERP.Mag.Client.Forms.PodgladFaktury;
-using SELTENIX.Core.Online.Interfaces;
 using SELTENIX.Core.Controls;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Client.Dx.Interfaces;
-using SELTENIX.Core.Client.Dx;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Business.Interfaces;
-using SELTENIX.ERP.CslaExtensions.Scopes;
 using DevExpress.XtraEditors;
 
-using SELTENIX.ERP.Konfiguracje.Init;
 
 namespace SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy
 {

@@ -1,29 +1,14 @@
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Commands.Generic;
-using SELTENIX.Core.Client.Interfaces.References;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Reports.Printing;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.BO.Interfaces;
 using SELTENIX.ERP.Mag.BO.Simple;
 using SELTENIX.ERP.Sys.BO;
-using SELTENIX.ERP.Tools.Interfaces;
 using DevExpress.XtraEditors;
 using SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy;
-using SELTENIX.ERP.Mag.BO.Reports;
-using SELTENIX.ERP.Mag.Procedures;
-using SELTENIX.ERP.Mag.Client.Reports;
-using SELTENIX.ERP.Tools;
-using SELTENIX.ERP.Mag.BO.Reports.Enums;
 using SELTENIX.ERP.Mag.Interfaces;
-using SELTENIX.ERP.Sys.BO.Interfaces;
-using SELTENIX.ERP.Mag.Interfaces.Commands;
-using SELTENIX.Core.Client.Strings;
-using SELTENIX.ERP.Mag.Client.Reports.DokumentyHandlowe;
-using SELTENIX.ERP.Mag.Client.Reports.DokumentyHandlowe.WydrukiPolskaHybrydowe;
 
 namespace SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy {
   internal class FakturaWNT : DokumentHandlowyCommandBase {

@@ -2,12 +2,9 @@ using Microsoft.VisualBasic;
 using SELTENIX.Core.Client.Interfaces;
 using Csla;
 using System.Windows.Forms;
-using SELTENIX.ERP.Mag.Client.Localization;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.BO.Lookups;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy;
-using SELTENIX.Core.Client.Controls;
 using SELTENIX.Core.Client.Business.Scopes;
 
 namespace SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy

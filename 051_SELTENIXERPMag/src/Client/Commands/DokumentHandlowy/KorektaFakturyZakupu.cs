@@ -4,8 +4,6 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Translations;
-using SELTENIX.ERP.Preloaded;
 namespace SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy
 {
 	/// <summary>

@@ -1,6 +1,5 @@
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.ERP.Mag.Client.Commands.Parent;
 using SELTENIX.ERP.Mag.BO;
 using Csla;
 using SELTENIX.Core.Client.Business.Scopes;

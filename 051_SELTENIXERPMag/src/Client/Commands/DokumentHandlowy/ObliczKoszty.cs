@@ -6,21 +6,12 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Views;
-using SELTENIX.Core.Interfaces.Extenders;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Interfaces.Extenders;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Business.Interfaces;
-using SELTENIX.Core.Client.Dx.Views;
-using SELTENIX.Core.Controls.Unsynchronized;
-using SELTENIX.Core.Client.Dx.Extenders;
 
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.CslaExtensions;
-using SELTENIX.ERP.CslaExtensions.Extenders;
-using SELTENIX.ERP.CslaExtensions.Interfaces;
-using SELTENIX.ERP.Fiskalny.BO;
 using SELTENIX.ERP.Mag.BO.Procedures;
 using System.ComponentModel;
 

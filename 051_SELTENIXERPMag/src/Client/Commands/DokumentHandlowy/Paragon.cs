@@ -8,13 +8,10 @@ using SELTENIX.Core.Client.Helpers;
 using DevExpress.XtraEditors;
 using SELTENIX.Core.Client.Business.Scopes;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Common;
 using DevExpress.Data;
-using SELTENIX.ERP.Mag.Client.Winforms.Reports;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.ERP.PDC.BO;
-using SELTENIX.ERP.Mag.Client.Interfaces;
 
 namespace SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy
 {

@@ -1,15 +1,10 @@
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Task;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.BO.Interfaces;
 using SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy;
-using SELTENIX.ERP.Mag.Client.Controllers.Runtime;
-using SELTENIX.ERP.Mag.Client.Reports.DokumentyHandlowe;
-using SELTENIX.ERP.Mag.Client.Reports.DokumentyHandlowe.WydrukiPolskaHybrydowe;
 using SELTENIX.ERP.Sys.BO;
 
 namespace SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy {

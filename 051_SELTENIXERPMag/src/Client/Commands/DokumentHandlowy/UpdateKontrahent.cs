@@ -1,4 +1,3 @@
-using SELTENIX.Core.Client.Business.CommandsHandling;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;

@@ -3,7 +3,6 @@ using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.Procedures;
 using System;

@@ -1,7 +1,6 @@
 using System;
 using Csla;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.BO.Lookups;
 using SELTENIX.ERP.Mag.BO.Simple;
 
 namespace SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy

@@ -1,7 +1,6 @@
 using System;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Mag.BO.hanDokumentHandlowy;
 using SELTENIX.ERP.Mag.BO.Simple;
 
 namespace SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy

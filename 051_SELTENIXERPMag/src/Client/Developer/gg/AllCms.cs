@@ -1,12 +1,8 @@
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Interfaces.Controller;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Implementation;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.ERP.Mag.Implementation;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.PDC.Implementation;
 using System;
 
 using System.Collections.Generic;

@@ -4,20 +4,13 @@ using SELTENIX.Core.Interfaces;
 using Csla.Rules;
 using System.Windows.Forms;
 using Csla.Validation;
-using SELTENIX.Core.Client.Converters;
 using Csla;
 using Csla.Core;
 using Csla.Server;
 using System.Data.SqlClient;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Client.Business;
-using SELTENIX.Core.Client.Extensions;
-using SELTENIX.Core.Client.Dynamics;
 using SELTENIX.Core.Controls;
-using SELTENIX.Core.Interfaces.DataProviders;
-using SELTENIX.Core.Interfaces.Layout;
-using SELTENIX.Core.Interfaces.DataModels;
-using SELTENIX.Core.Interfaces.Themes;
 using System.Diagnostics;
 
 namespace SELTENIX.ERP.Mag.Client.Developer.gg

@@ -4,13 +4,10 @@ using System.Collections.Generic;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Implementation;
-using SELTENIX.Core.Client.Interfaces.Commands;
 
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Interfaces.Implementation;
 using SELTENIX.Core.Client.Business;
 
 

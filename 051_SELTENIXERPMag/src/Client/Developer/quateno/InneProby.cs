@@ -5,15 +5,11 @@ using System.Text;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Interfaces.Params;
-using CslaExtensions;
 using System.Data;
-using Cops;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.ERP.Mag.BO;
 using Csla;
 using System.Windows.Forms;
-using SELTENIX.ERP.Mag.Init;
-using SELTENIX.Synchro.Interfaces;
 
 namespace SELTENIX.ERP.Mag.Client.Developer.quateno
 {

@@ -3,7 +3,6 @@ using Csla;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Mag.BO.Custom.mag.Remanent;
 
 namespace SELTENIX.ERP.Mag.Client.Developer.renrevex
 {

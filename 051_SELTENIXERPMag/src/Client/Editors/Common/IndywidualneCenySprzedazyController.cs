@@ -1,8 +1,6 @@
 using System;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Mag.Client.Extensions;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Client.Developer.renrevex.Exceptions;
 
 namespace SELTENIX.ERP.Mag.Client.Editors.Common
 {

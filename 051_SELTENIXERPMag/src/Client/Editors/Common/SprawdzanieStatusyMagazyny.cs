@@ -2,18 +2,9 @@ using System.Collections.Generic;
 
 using System.Data;
 using System.Text;
-using SELTENIX.Core.Client.BusinessViews;
-using SELTENIX.Core.Client.Configuration;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Utility;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.BO;
-using SELTENIX.ERP.DAL;
-using SELTENIX.Core.Client.Controls;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Client.Controls.Csla;
-using SELTENIX.Core.Client.Business.Commands;
-using SELTENIX.Core.Interfaces.Extensions;
 
 namespace SELTENIX.ERP.Mag.Client.Editors.Common
 {

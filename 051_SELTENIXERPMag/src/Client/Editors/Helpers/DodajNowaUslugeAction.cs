@@ -3,7 +3,6 @@ using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Controls.Dx;
 
 namespace SELTENIX.ERP.Mag.Client.Editors.Helpers
 {

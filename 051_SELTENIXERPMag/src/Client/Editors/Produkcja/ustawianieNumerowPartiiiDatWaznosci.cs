@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Csla;
-using SELTENIX.ERP.Mag.BO.Custom.prd.RecepturyQueries;
-using SELTENIX.ERP.Mag.BO.Custom.prd.Kompletacja;
 using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.ERP.Mag.Client.Editors.Produkcja {

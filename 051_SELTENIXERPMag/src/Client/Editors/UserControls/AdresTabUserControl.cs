@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using Csla;
 using DevExpress.LookAndFeel;
-using DevExpress.Skins;
 using DevExpress.Utils;
 
 using SELTENIX.Core.Client;

@@ -7,7 +7,6 @@ using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls.Helpers;
 using DevExpress.XtraEditors.DXErrorProvider;
-using SELTENIX.Core.Controls.Controls.DXErrorProvider;
 
 namespace SELTENIX.ERP.Mag.Client.Editors.UserControls
 {

@@ -1,6 +1,5 @@
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
-using SELTENIX.Core.CommunicationLib;
 using SELTENIX.Core.Interfaces;
 using System.Windows.Forms;
 using SELTENIX.ERP.Mag.BO;

@@ -1,17 +1,12 @@
 using SELTENIX.Core.Client.Business;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.PDC.Interfaces;
-using SELTENIX.Core.Interfaces.Validation;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Controls.AutoEdit.Core;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.ERP.Mag.Client.Lookups;
-using SELTENIX.Core.Client.Localization;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using SELTENIX.ERP.Mag.Interfaces;
-using SELTENIX.ERP.Par.WinForms.Data;
-using SELTENIX.Core.Interfaces.Fiscal;
 
 using Csla;
 using SELTENIX.Core.Client.Business.Interfaces;

@@ -4,7 +4,6 @@ using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.ERP.Mag.WinForms;
 using SELTENIX.ERP.Fiskalny;
-using SELTENIX.ERP.Mag.Client.Configuration;
 using System.Xml.Serialization;
 using SELTENIX.ERP.Sys.BO;
 using SELTENIX.Core.Client.Interfaces;

@@ -3,7 +3,6 @@ using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Interfaces;
 using Csla;
 using SELTENIX.ERP.Sys.BO;
-using SELTENIX.ERP.Enums;
 using System.Windows.Forms;
 
 namespace SELTENIX.ERP.Mag.Client.EngineCustomizations.BusinessControllers

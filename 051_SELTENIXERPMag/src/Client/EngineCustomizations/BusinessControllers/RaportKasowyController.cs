@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Interfaces.Interface;
 
 namespace SELTENIX.ERP.Mag.Client.EngineCustomizations.BusinessControllers
 {

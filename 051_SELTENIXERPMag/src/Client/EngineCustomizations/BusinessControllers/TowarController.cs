@@ -1,10 +1,5 @@
-using SELTENIX.Core.BusinessLib;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Client.Cops;
-using SELTENIX.ERP.Mag.Client.Cops.Validations;
-using SELTENIX.ERP.Mag.Client.Editors.Towar;
-using SELTENIX.ERP.Mag.Client.Katalogi.Towar;
 using SELTENIX.ERP.Mag.Interfaces;
 using SELTENIX.ERP.Sys.Interfaces;
 using System.Windows.Forms;

@@ -1,5 +1,4 @@
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Client.Business.Entity;
 
 namespace SELTENIX.ERP.Mag.Client.EngineCustomizations.BusinessControllers
 {

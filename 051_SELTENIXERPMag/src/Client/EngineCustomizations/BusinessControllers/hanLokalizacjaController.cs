@@ -1,6 +1,5 @@
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Client.Business.Visitors;
 
 namespace SELTENIX.ERP.Mag.Client.EngineCustomizations.BusinessControllers
 {

@@ -5,7 +5,6 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.Custom;
-using SELTENIX.ERP.Mag.Client.Cops;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.ERP.Sys.BO;
 using SELTENIX.Core.Client.Business.Interfaces;

@@ -1,0 +1,75 @@
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraLayout;
+using DevExpress.XtraNavBar;
+using SELTENIX.Core.Client.DxGui.InvokerOperations;
+using SELTENIX.Core.Client.GuiPlaces;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Client.Services;
+using SELTENIX.Core.Interfaces;
+
+namespace SELTENIX.Core.Client.DxGui.UiImplementations
+{
+    /// <summary>
+    /// Interfejs DevExpress: każdy widok (także zakres główny) staje w oknie z
+    /// <see cref="DxLayoutScopeForm"/> - jego paskami i menu poleceń (CommandsPlacesController)
+    /// i układem kontrolek widoku; widoki "obok" (EqualsTarget) trafiają do miejsca okna głównego.
+    /// </summary>
+    public class DxUiService : UiService
+    {
+        public DxUiService()
+        {
+            CommandObject.InvokerOperations[typeof(BarButtonItem)] = new BarButtonItemInvokerOperations();
+            CommandObject.InvokerOperations[typeof(BarCheckItem)] = new BarCheckItemInvokerOperations();
+            CommandObject.InvokerOperations[typeof(NavBarItem)] = new NavBarItemInvokerOperations();
+            CommandObject.InvokerOperations[typeof(BaseLayoutItem)] = new LayoutItemInvokerOperations();
+            CommandObject.InvokerOperations[typeof(LinkLabel)] = new LinkLabelInvokerOperations();
+        }
+
+        public override void PlaceView(ViewScope scope)
+        {
+            var place = GinaCoreService.Instance.Elements["MainEqualsPlace"] as EqualsPlace;
+            if (place != null && (scope.UiTarget ?? scope.DefaultUiTarget) is UiTargets.EqualsTarget)
+            {
+                place.Add(scope);
+                return;
+            }
+
+            var form = new DevExpress.XtraEditors.XtraForm
+            {
+                Width = 1000,
+                Height = 700,
+                StartPosition = FormStartPosition.CenterScreen,
+                Text = scope.CustomUiInfo != null && scope.CustomUiInfo.HeaderTextFunc != null
+                    ? scope.CustomUiInfo.HeaderTextFunc() : scope.DistinctName
+            };
+            var scopeForm = new DxLayoutScopeForm();
+            scopeForm.Init(scope);
+            scopeForm.Make();
+            scope.ViewForm = scopeForm;
+            new StackPlace(form) { ContainerPlace = new FormPlace(form, scope.RootConfigurationName) }.Add(scope);
+            form.Controls.Add(scopeForm);
+
+            // The view's input commands (its own and the layout form's cmdXxx) join the scope's
+            // commands, with the [GinaCommand] of their method when it has one.
+            foreach (var command in scope.InputCommands.Values)
+            {
+                if (scope.Commands[command.Name] != null) continue;
+                var attr = (GinaCommandAttribute)System.Attribute.GetCustomAttribute(command.InvokedAction.Method, typeof(GinaCommandAttribute));
+                CommandRegistrar.Register(scope, command.Name, attr ?? command.Attribute, command.InvokedAction, null);
+            }
+
+            scopeForm.AddControl((Control)scope.View, scope);
+            scopeForm.MakeCommandsControls(scope);
+            scopeForm.EndInit();
+
+            GinaCoreService.Instance.AddActiveScope(scope);
+            form.Shown += delegate { scopeForm.WhenShown(form); };
+            form.FormClosed += delegate { scope.Dispose(); };
+            if (scope.IsMainScope)
+                MainForm = form;
+            else
+                form.Show(MainForm);
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using SELTENIX.Core.Client.Interfaces;
+
+namespace SELTENIX.Core.Client.Business.Scopes
+{
+    /// <summary>
+    /// Zakres wyboru: lista obiektów typu <see cref="BrowserScope.ScopedType"/> z poleceniem
+    /// "Select", które zamyka listę i woła obsługi etapu PostExecute tego polecenia (wybrany
+    /// obiekt to bieżący obiekt DataSet, a przy liście z zaznaczaniem - zaznaczone obiekty), a potem
+    /// etapu PostExecution.
+    /// </summary>
+    public partial class SelectScope : BrowserScope
+    {
+        public SelectScope(Scope parentScope) : base(parentScope)
+        {
+            ResultCommands.Add("Select");
+            AddCommandHandler(ExecutionStage.Completing, "Select", (o, e) =>
+            {
+                TriggerCommandHandlers(ExecutionStage.PostExecute, "Select");
+                TriggerCommandHandlers(ExecutionStage.PostExecution, "Select");
+            });
+        }
+
+        public SelectModeEnum SelectMode { get; set; }
+
+        /// <summary>Identyfikator obiektu, na którym lista się ustawia po otwarciu.</summary>
+        public object UidToSelect { get; set; }
+
+        /// <summary>Identyfikatory obiektów zaznaczonych po otwarciu listy.</summary>
+        public List<object> UidsToCheck { get; set; }
+
+        /// <summary>Akcja uprawnień, którą użytkownik musi mieć do wybieranych obiektów.</summary>
+        public string PermissionActionName { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+namespace SELTENIX.Core.Client.Interfaces
+{
+    public partial class ViewScope
+    {
+        /// <summary>
+        /// Widok zaczyna pracę (ma już widok i prezentera): rdzeń to zgłasza, zanim zakres
+        /// zarejestruje polecenia.
+        /// </summary>
+        public override void RegisterCommands()
+        {
+            GinaCoreService.Instance.OnScopeBeginsRunning(this);
+            base.RegisterCommands();
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace SELTENIX.Core.Interfaces
+{
+    public partial interface IBusinessObjectFactory
+    {
+        /// <summary>A new object of the type (not yet saved).</summary>
+        IBusinessElement New();
+    }
+}

@@ -1,0 +1,262 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client;
+using SELTENIX.Core.Client.Business;
+using SELTENIX.Core.Client.Business.Interfaces;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Client.Modules;
+using SELTENIX.Core.Client.Services;
+using SELTENIX.Core.Controls.Controls;
+using DevExpress.XtraEditors;
+using Timer = System.Windows.Forms.Timer;
+using SELTENIX.Core.Interfaces;
+
+namespace Developer.Tests
+{
+    [TestClass]
+    public class DeveloperToolsTests
+    {
+        static GinaCoreService core;
+        static Scope main;
+
+        static readonly string repository = Path.Combine(Path.GetTempPath(), "devrepo" + Guid.NewGuid().ToString("N"));
+        static readonly string devSettings = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DevSettings.xml");
+
+        [ClassInitialize]
+        public static void StartClient(TestContext context)
+        {
+            // The developer's module repository (FQMT reads <module>/RepositoryPath/FreeQuery/*.xml).
+            File.WriteAllText(devSettings, "<DevSettings><SELTENIX.Core.Developer><RepositoryPath>" + repository + "</RepositoryPath></SELTENIX.Core.Developer></DevSettings>");
+            core = new GinaCoreService { IsDeveloperMode = true };
+            core.RegService<IUiService>(new UiService());
+            core.RegService<ILocalizationService>(new LocalizationService());
+            core.RegService<ILogService>(new LogService());
+            core.RegService<ICoreRegistryService>(new CoreRegistryService(core));
+            core.RegService<IDebugService>(new DebugService());
+            core.RegService<IBusinessRegistryService>(new BusinessRegistryService());
+            AsyncArgs loaded = null;
+            new CoreInitiator(core, new InitialUi()).BeginLoadModules(new[] { "SELTENIX.Core.Developer" }, (o, e) => loaded = e);
+            Assert.IsNull(loaded.Error);
+            main = new Scope(null) { IsMainScope = true };
+            core.MainScope = main;
+            main.RegisterCommands();
+        }
+
+        [ClassCleanup]
+        public static void RemoveDevSettings()
+        {
+            File.Delete(devSettings);
+            if (Directory.Exists(repository)) Directory.Delete(repository, true);
+        }
+
+        /// <summary>Opens a view through its main-scope command, as the command list does.</summary>
+        static FormScope Open(string command, string formName)
+        {
+            AsyncArgs failed = null;
+            main.Commands[command].Execute((o, e) => failed = e);
+            Assert.IsNull(failed, "the view opens and stays open");
+            return Application.OpenForms.OfType<IScopeForm>().Select(f => f.Scope).OfType<FormScope>().Last(s => s.Name == formName);
+        }
+
+        static T Find<T>(FormScope scope, string name) where T : Control
+        {
+            return (T)((Control)scope.View).Controls.Find(name, true).Single();
+        }
+
+        static AsyncArgs Run(Scope scope, string command)
+        {
+            AsyncArgs finished = null;
+            scope.Commands[command].Execute((o, e) => finished = e);
+            return finished;
+        }
+
+        /// <summary>Lets the view's delayed work (current row changes) run.</summary>
+        static void Pump()
+        {
+            for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
+
+        static void Close(FormScope scope)
+        {
+            ((Form)scope.ViewForm).Close();
+        }
+
+        [TestMethod]
+        public void Code_executor_compiles_and_runs_the_editor_code_and_reports_compilation_errors()
+        {
+            var scope = Open("UruchomKod", "CodeExecutor");
+            try
+            {
+                Assert.IsNull(Run(scope, "RunCode").Error);
+                StringAssert.Contains(Find<Control>(scope, "outputEdit").Text, "Hello from the code executor");
+
+                Find<GinaHighlightSyntaxControl>(scope, "memoEdit1").BoundString = "class Broken { void M() { undefinedCall(); } }";
+                var failed = Run(scope, "RunCode");
+                Assert.AreEqual("Wystąpiły błędy kompilacji", failed.Error.Message);
+                var errors = (System.CodeDom.Compiler.CompilerErrorCollection)scope.DataSet.Current.GetType().GetProperty("Errors").GetValue(scope.DataSet.Current, null);
+                Assert.IsTrue(errors.HasErrors);
+            }
+            finally { Close(scope); }
+        }
+
+        [TestMethod]
+        public void Scope_information_names_the_view_presenter_and_the_method_behind_each_command()
+        {
+            var scope = Open("ExecuteCustomCode", "CodeExecutor");
+            try
+            {
+                var info = new SELTENIX.Core.Developer.Commands.ScopeInformationClass { DescribedScope = scope };
+                StringAssert.Contains(info.Informations, "RunCode: <Namespace:SELTENIX.Core.Developer.Forms><Class:CodeExecutorPresenter><Method:cmdRunCode>");
+                StringAssert.Contains(info.Informations, "View is SELTENIX.Core.Developer.Forms.CodeExecutorControl");
+                StringAssert.Contains(info.MakeCompositeInformations().HtmlText, "SELTENIX.Core.Developer.Forms.CodeExecutorPresenter");
+            }
+            finally { Close(scope); }
+        }
+
+        [TestMethod]
+        public void Trial_view_puts_the_date_range_parameter_editor_into_its_popup_edit()
+        {
+            var scope = Open("ShowTrialView", "Trial");
+            try
+            {
+                var edit = Find<DevExpress.XtraEditors.PopupContainerEdit>(scope, "be");
+                Assert.IsNull(edit.Properties.PopupControl);
+                Assert.IsNull(Run(scope, "ApplyParam").Error);
+                Assert.IsNotNull(edit.Properties.PopupControl, "the date range editor's popup");
+            }
+            finally { Close(scope); }
+        }
+
+        [TestMethod]
+        public void Multi_code_editor_splits_the_code_into_modules_and_saves_them_joined_again()
+        {
+            var code = "#define X\r\n///<CodeModule Name=\"Main\"/>\r\nclass A { }\r\n///<CodeModule Name=\"Helpers\"/>\r\nclass B { }\r\n";
+            var scope = new FormScope(null, "MultiCodeEditor");
+            scope.Elements["Code"] = code;
+            scope.BeginRun((o, e) => { });
+            Application.DoEvents();
+            try
+            {
+                var view = Find<DevExpress.XtraGrid.GridControl>(scope, "gridControl");
+                var grid = (DevExpress.XtraGrid.Views.Grid.GridView)view.MainView;
+                Assert.AreEqual(3, grid.RowCount);
+                for (int row = 0; row < grid.RowCount; row++) { grid.FocusedRowHandle = row; Pump(); }
+                Assert.AreEqual(new[] { "Preprocessor", "Main", "Helpers" }.Length, Find<DevExpress.XtraTab.XtraTabControl>(scope, "codePages").TabPages.Count);
+                Assert.IsNull(Run(scope, "Save").Error);
+                // The marker lines end with the platform's line break (AppendLine).
+                Assert.AreEqual(code.Replace("\r\n", "\n"), ((string)scope.Elements["ModifiedCode"]).Replace("\r\n", "\n"));
+            }
+            finally { Close(scope); }
+        }
+
+        [TestMethod]
+        public void Free_query_tool_loads_the_chosen_module_browsers_and_saves_an_edited_query_to_its_file()
+        {
+            Directory.CreateDirectory(Path.Combine(repository, "FreeQuery"));
+            var file = Path.Combine(repository, "FreeQuery", "Lists.xml");
+            File.WriteAllText(file, "<FreeQueries><Browser UniqueName=\"Orders\" Type=\"Order\"><QueryItems><Item>select 1</Item></QueryItems></Browser></FreeQueries>");
+            // The user picks the module in the chooser that the tool shows first.
+            var answer = new Timer { Interval = 50 };
+            answer.Tick += (o, e) =>
+            {
+                var chooser = Application.OpenForms.Cast<Form>().LastOrDefault(f => FindAll<Button>(f).Any(b => b.Text == "Wybierz"));
+                if (chooser == null) return;
+                answer.Stop();
+                FindAll<ListBox>(chooser).First().SelectedIndex = 0;
+                FindAll<Button>(chooser).Single(b => b.Text == "Wybierz").PerformClick();
+            };
+            answer.Start();
+            var scope = Open("RunFreeQueryResourcesManagementTool", "FQMT");
+            try
+            {
+                var item = (SELTENIX.Core.Developer.Forms.Classes.FqItem)((SELTENIX.Core.Developer.Forms.FQMTControl)scope.View).BindingSource.Current;
+                Assert.AreEqual("Orders", item.Name);
+                Assert.AreEqual("Lists", item.FileName);
+                Find<ListBoxControl>(scope, "listBoxControl").SelectedItem = "QueryItems";
+                Assert.AreEqual("<Item>select 1</Item>", item.EditString);
+                item.EditString = "<Item>select 2</Item>";
+                Assert.IsNull(Run(scope, "Save").Error);
+                StringAssert.Contains(File.ReadAllText(file), "<QueryItems><Item>select 2</Item></QueryItems>");
+            }
+            finally { Close(scope); }
+        }
+
+        static IEnumerable<T> FindAll<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T) yield return (T)c;
+                foreach (var inner in FindAll<T>(c)) yield return inner;
+            }
+        }
+
+        /// <summary>Answers each statement only when the test says so, like a server answering later.</summary>
+        class LaterEngine : ISQLEngine
+        {
+            public readonly List<string> Statements = new List<string>();
+            public readonly Queue<Action> Answers = new Queue<Action>();
+
+            public void BeginExecuteStatement(string statement, AsyncHandler<DataSet> finished)
+            {
+                Statements.Add(statement.Trim());
+                var ds = new DataSet();
+                ds.Tables.Add(new DataTable("T" + Statements.Count));
+                Answers.Enqueue(() => finished(this, new AsyncArgs<DataSet> { Key = ds }));
+            }
+        }
+
+        [TestMethod]
+        public void Query_analyzer_runs_the_GO_batches_one_by_one_and_shows_each_result_under_its_batch()
+        {
+            var engines = core.GetService<IBusinessRegistryService>().SQLEngines.Engines;
+            var scope = Open("UruchomAnalizatorZapytan", "QueryAnalyzer");
+            try
+            {
+                engines.Clear();
+                Assert.IsInstanceOfType(Run(scope, "RunQuery").Error, typeof(InvalidOperationException), "no SQL engine registered");
+
+                var engine = new LaterEngine();
+                engines["Main"] = engine;
+                Find<GinaHighlightSyntaxControl>(scope, "memoEdit1").BoundString = "select 1\r\nGO\r\nselect 2";
+                AsyncArgs finished = null;
+                scope.Commands["RunQuery"].Execute((o, e) => finished = e);
+                CollectionAssert.AreEqual(new[] { "select 1" }, engine.Statements, "the second batch waits for the first");
+                engine.Answers.Dequeue()();
+                CollectionAssert.AreEqual(new[] { "select 1", "select 2" }, engine.Statements);
+                engine.Answers.Dequeue()();
+                Assert.IsNull(finished.Error);
+                var tabs = Find<DevExpress.XtraTab.XtraTabControl>(scope, "resultsView").TabPages.Cast<TabPage>().Select(p => p.Text);
+                CollectionAssert.AreEqual(new[] { "T1", "T2_1" }, tabs.ToList());
+            }
+            finally { engines.Clear(); Close(scope); }
+        }
+
+        [TestMethod]
+        public void Code_generator_writes_the_form_files_from_its_templates_and_they_compile()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "devgen" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                var generator = new SELTENIX.Core.Developer.Objects.CustomCodeGenerator();
+                generator.Init("Test.Generated", folder);
+                generator.ClassName = "Orders";
+                generator.GenerateFormCode(true);
+                var files = Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(f => f).ToArray();
+                CollectionAssert.AreEqual(new[] { "Orders.cs", "Orders.Designer.cs", "OrdersPresenter.cs" }, files);
+                var lines = Directory.GetFiles(folder).SelectMany(File.ReadAllLines).ToList();
+                var code = string.Join("\n", lines.Where(l => l.StartsWith("using ")).Distinct().Concat(lines.Where(l => !l.StartsWith("using "))));
+                var compiled = new DynamicCompiler().CompileCode("Generated", code,
+                    new[] { "System.dll", "System.Windows.Forms.dll", "System.Drawing.dll", "SELTENIX.Core.Interfaces.dll", "SELTENIX.Core.Client.dll" }, false);
+                Assert.IsFalse(compiled.Errors.HasErrors, string.Join("; ", compiled.Errors.Cast<object>()));
+                Assert.IsNotNull(compiled.CompiledAssembly.GetType("Test.Generated.OrdersDataClass"));
+            }
+            finally { Directory.Delete(folder, true); }
+        }
+    }
+}
