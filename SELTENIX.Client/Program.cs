@@ -61,12 +61,17 @@ namespace SELTENIX.Client
             core.RegService<IBusinessRegistryService>(new BusinessRegistryService());
             core.RegService<IObjectsWatcher>(new ObjectsWatcher());
             core.RegService<ILocalConfigurationsService>(new LocalConfigurationsService());
+            core.RegService<IConfigurations>(new ConfigurationsService());
+            core.RegService(new LayoutsRepositoryService());
+            core.RegService<ICommandsConfigurationService>(new CommandsConfigurationService());
+            core.RegService<ISysElementsService>(new SysElementsService());
+            core.RegService<IFunctionalityService>(new FunctionalityService());
             core.Forms.Set("Main", "", new CreatedControlsCollectionElement { ControlType = typeof(SELTENIX.Core.Client.DxGui.Forms.RootControl) });
             return core;
         }
 
         /// <summary>Otwiera zakres główny z widokiem "Main" (RootControl, okno główne).</summary>
-        static Exception OpenMainScope(GinaCoreService core)
+        public static Exception OpenMainScope(GinaCoreService core)
         {
             Exception error = null;
             var root = new FormScope(null, "Main") { IsMainScope = true };

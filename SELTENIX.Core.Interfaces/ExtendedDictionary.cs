@@ -10,8 +10,15 @@ namespace SELTENIX.Core.Interfaces
         public new TValue this[TKey key]
         {
             get { return GetOrDefault(key); }
-            set { base[key] = value; }
+            set
+            {
+                base[key] = value;
+                if (Changed != null) Changed(this, new EventArgs<TKey>(key));
+            }
         }
+
+        /// <summary>Zgłaszane po ustawieniu wartości klucza (przez indeksator).</summary>
+        public event System.EventHandler<EventArgs<TKey>> Changed;
 
         public TValue GetOrDefault(TKey key)
         {

@@ -43,11 +43,10 @@ namespace SELTENIX.Core.Interfaces
             set { SynchronizeDelayed(0, value); }
         }
 
-        /// <summary>Błąd niesiony przez wynik operacji (<see cref="AsyncArgs.Error"/>); null, gdy go nie ma.</summary>
+        /// <summary>Błąd niesiony przez wynik operacji (<see cref="EventArgsErrors.GetError"/>); null, gdy go nie ma.</summary>
         public static Exception GetError(EventArgs args)
         {
-            var aa = args as AsyncArgs;
-            return aa == null ? null : aa.Error;
+            return args.GetError();
         }
 
         /// <summary>Przypisanie akcji wykonuje ją w tle, poza wątkiem interfejsu.</summary>

@@ -31,6 +31,12 @@ namespace SELTENIX.ERP.Par.BO
 
         private parSlownik() { }
 
+        /// <summary>Zaznacza wartość wybraną w rekordzie (odczyt, bez zmiany obiektu).</summary>
+        internal void UstawZaznaczenieRekordu()
+        {
+            LoadProperty(ZaznaczProperty, true);
+        }
+
         internal static parSlownik NewChild()
         {
             var obj = new parSlownik();

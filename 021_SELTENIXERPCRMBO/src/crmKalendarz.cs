@@ -64,6 +64,26 @@ namespace SELTENIX.ERP.CRM.BO
       /* Constructor is empty because of "Factory Method" pattern. */
     }
 
+    public static crmKalendarz New()
+    {
+      var item = new crmKalendarz();
+      item.DataPortal_Create();
+      item.MarkClean();
+      return item;
+    }
+
+    public static void BeginNew(EventHandler<DataPortalResult<crmKalendarz>> handlercompleted)
+    {
+      DataPortal<crmKalendarz> dp = new DataPortal<crmKalendarz>();
+      dp.CreateCompleted += (object sender, DataPortalResult<crmKalendarz> result) =>
+        {
+          if (result.Object != null)
+            result.Object.MarkClean();
+          handlercompleted(sender, result);
+        };
+      dp.BeginCreate();
+    }
+
     public static crmKalendarz NewChild()
     {
       var item = new crmKalendarz();
@@ -117,6 +137,25 @@ namespace SELTENIX.ERP.CRM.BO
       var item = GetChild(data);
       item.Ctx = ctx;
       return item;
+    }
+
+    public static void BeginGet(int id, EventHandler<DataPortalResult<crmKalendarz>> handlercompleted)
+    {
+      DataPortal<crmKalendarz> dp = new DataPortal<crmKalendarz>();
+      dp.FetchCompleted += (object sender, DataPortalResult<crmKalendarz> result) =>
+        {
+          if (result.Object != null)
+            result.Object.MarkOld();
+          handlercompleted(sender, result);
+        };
+      dp.BeginFetch(new SingleCriteria<crmKalendarz, int>(id));
+    }
+
+    public static void BeginDelete(int id, EventHandler<DataPortalResult<crmKalendarz>> handlercompleted)
+    {
+      DataPortal<crmKalendarz> dp = new DataPortal<crmKalendarz>();
+      dp.DeleteCompleted += handlercompleted;
+      dp.BeginDelete(new SingleCriteria<crmKalendarz, int>(id));
     }
     #endregion
 
@@ -380,6 +419,12 @@ namespace SELTENIX.ERP.CRM.BO
         DataPortal_SkasujPowiazaneZalaczniki(ctx, IdKalendarza);
         ctx.deletecrmKalendarz(IdKalendarza);
       });
+    }
+
+    [DoNotObfuscate]
+    private void DataPortal_Delete(SingleCriteria<crmKalendarz, int> criteria)
+    {
+      Get(criteria.Value).DataPortal_DeleteSelf();
     }
 
     private void CopyTo(IcrmKalendarzDal row)

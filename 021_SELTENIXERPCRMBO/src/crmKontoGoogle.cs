@@ -200,6 +200,12 @@ namespace SELTENIX.ERP.CRM.BO
       set { SetProperty<string>(HasloProperty, value); }
     }
 
+    /// <summary>The password as sign-in takes it: Haslo is stored as typed (nothing in the tree encodes it).</summary>
+    public string DecodedHaslo
+    {
+      get { return Haslo; }
+    }
+
     public crmKalendarzs crmKalendarzs
     {
       get

@@ -8,7 +8,7 @@ using Csla.Core.FieldManager;
 using SELTENIX.ERP.CRM.BO.Procedures;
 
 namespace SELTENIX.ERP.CRM.BO {
-	public class crmKontoGoogleFactory : IBusinessSynchronousObjectFactory, IFreeQueryProvider, IProcessingWrapperContainer, ICancelQueryProvider {
+	public class crmKontoGoogleFactory : IBusinessObjectFactory, IBusinessSynchronousObjectFactory, IFreeQueryProvider, IProcessingWrapperContainer, ICancelQueryProvider {
 		private FieldDataManager fields = null;
 
 		// Fields

@@ -10,7 +10,7 @@ using SELTENIX.Core.Interfaces.Schema;
 
 namespace SELTENIX.ERP.CRM.BO
 {
-    public class crmObiektPowiazanyFactory : IBusinessSynchronousObjectFactory
+    public class crmObiektPowiazanyFactory : IBusinessObjectFactory, IBusinessSynchronousObjectFactory
     {
         #region Fields
 

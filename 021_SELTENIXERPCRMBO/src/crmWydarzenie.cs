@@ -71,6 +71,26 @@ namespace SELTENIX.ERP.CRM.BO
       /* Constructor is empty because of "Factory Method" pattern. */
     }
 
+    public static crmWydarzenie New()
+    {
+      var item = new crmWydarzenie();
+      item.DataPortal_Create();
+      item.MarkClean();
+      return item;
+    }
+
+    public static void BeginNew(EventHandler<DataPortalResult<crmWydarzenie>> handlercompleted)
+    {
+      DataPortal<crmWydarzenie> dp = new DataPortal<crmWydarzenie>();
+      dp.CreateCompleted += (object sender, DataPortalResult<crmWydarzenie> result) =>
+        {
+          if (result.Object != null)
+            result.Object.MarkClean();
+          handlercompleted(sender, result);
+        };
+      dp.BeginCreate();
+    }
+
     public static crmWydarzenie NewChild()
     {
       var item = new crmWydarzenie();
@@ -136,6 +156,25 @@ namespace SELTENIX.ERP.CRM.BO
       var item = GetChild(data);
       item.Ctx = ctx;
       return item;
+    }
+
+    public static void BeginGet(long id, EventHandler<DataPortalResult<crmWydarzenie>> handlercompleted)
+    {
+      DataPortal<crmWydarzenie> dp = new DataPortal<crmWydarzenie>();
+      dp.FetchCompleted += (object sender, DataPortalResult<crmWydarzenie> result) =>
+        {
+          if (result.Object != null)
+            result.Object.MarkOld();
+          handlercompleted(sender, result);
+        };
+      dp.BeginFetch(new SingleCriteria<crmWydarzenie, long>(id));
+    }
+
+    public static void BeginDelete(long id, EventHandler<DataPortalResult<crmWydarzenie>> handlercompleted)
+    {
+      DataPortal<crmWydarzenie> dp = new DataPortal<crmWydarzenie>();
+      dp.DeleteCompleted += handlercompleted;
+      dp.BeginDelete(new SingleCriteria<crmWydarzenie, long>(id));
     }
     #endregion
 
@@ -463,6 +502,12 @@ namespace SELTENIX.ERP.CRM.BO
         DataPortal_SkasujPowiazaneZalaczniki(ctx, IdWydarzenia);
         ctx.deletecrmWydarzenie(IdWydarzenia);
       });
+    }
+
+    [DoNotObfuscate]
+    private void DataPortal_Delete(SingleCriteria<crmWydarzenie, long> criteria)
+    {
+      Get(criteria.Value).DataPortal_DeleteSelf();
     }
 
     private void CopyTo(IcrmWydarzenieDal row)

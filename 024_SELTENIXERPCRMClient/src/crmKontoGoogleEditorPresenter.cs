@@ -5,7 +5,6 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.ERP.CRM.BO;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Interfaces.Validation;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Interfaces;
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using SELTENIX.Core.Interfaces;
+using SELTENIX.Core.Interfaces.Zip;
 using SELTENIX.ERP.Konfiguracje.BO;
 using System.IO;
 

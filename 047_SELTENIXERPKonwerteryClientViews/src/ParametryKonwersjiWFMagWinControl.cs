@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls.ExtensionProviders;
 using SELTENIX.Core.Controls.Helpers;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.Konwertery.WFMagWin;
 
 namespace SELTENIX.ERP.Konwertery.Client.Views

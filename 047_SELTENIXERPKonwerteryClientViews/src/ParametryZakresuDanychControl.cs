@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SELTENIX.Core.Client.Controls;
 
 using SELTENIX.Core.Client.Interfaces;
 

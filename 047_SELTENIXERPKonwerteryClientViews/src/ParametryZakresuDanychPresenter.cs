@@ -5,7 +5,6 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Interfaces.Params;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.BO.Towary;
 using SELTENIX.ERP.Sys.BO;
 
 namespace SELTENIX.ERP.Konwertery.Client.Views

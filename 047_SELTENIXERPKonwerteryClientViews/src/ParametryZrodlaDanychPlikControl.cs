@@ -2,11 +2,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Types;
 using Csla.Client;
-using SELTENIX.ERP.Reprezentacje.Client.Utils;
 using SELTENIX.Core.Interfaces;
-using Cops;
 
 namespace SELTENIX.ERP.Konwertery.Client.Views
 {

@@ -2,12 +2,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Types;
 using Csla.Client;
-using SELTENIX.ERP.Reprezentacje.Client.Utils;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Interfaces.BussinesConversion;
-using Cops;
 
 namespace SELTENIX.ERP.Konwertery.Client.Views
 {

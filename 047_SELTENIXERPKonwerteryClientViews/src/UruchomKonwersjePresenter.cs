@@ -4,11 +4,9 @@ using System.Linq;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Wizzard;
-using SELTENIX.ERP.Sys.BO.sysZadanie;
+using static SELTENIX.ERP.Sys.BO.sysZadanie;
 using Csla.Client;
-using Cops;
 using SELTENIX.Core.Interfaces.BussinesConversion;
-using SELTENIX.Core.Client.Utils;
 
 namespace SELTENIX.ERP.Konwertery.Client.Views
 {
@@ -70,29 +68,29 @@ namespace SELTENIX.ERP.Konwertery.Client.Views
 
             if (CzyKonwertowac("Towary"))
             {
-                DodajEtap(Kernel.Types.BusinessDataKind.Rodzaj);
-                DodajEtap(Kernel.Types.BusinessDataKind.Jednostka);
-                DodajEtap(Kernel.Types.BusinessDataKind.VAT);
-                DodajEtap(Kernel.Types.BusinessDataKind.Grupa);
-                DodajEtap(Kernel.Types.BusinessDataKind.Towar);
+                DodajEtap(BusinessDataKind.Magazyny);
+                DodajEtap(BusinessDataKind.TypyCen);
+                DodajEtap(BusinessDataKind.JednostkiMiary);
+                DodajEtap(BusinessDataKind.GrupyTowarowe);
+                DodajEtap(BusinessDataKind.Towary);
             }
             if (CzyKonwertowac("Kontrahenci"))
             {
-                DodajEtap(Kernel.Types.BusinessDataKind.Miejscowosc);
-                DodajEtap(Kernel.Types.BusinessDataKind.Kontrahent);
-                DodajEtap(Kernel.Types.BusinessDataKind.KontrahentInne);
+                DodajEtap(BusinessDataKind.GrupyKontrahentow);
+                DodajEtap(BusinessDataKind.Kontrahenci);
+                DodajEtap(BusinessDataKind.Kontakty);
             }
             if (CzyKonwertowac("Pracownicy"))
             {
-                DodajEtap(Kernel.Types.BusinessDataKind.Pracownik);
+                DodajEtap(BusinessDataKind.Pracownicy);
             }
             if (CzyKonwertowac("Rozrachunki"))
             {
-                DodajEtap(Kernel.Types.BusinessDataKind.Platnosc);
+                DodajEtap(BusinessDataKind.Rozrachunki);
             }
             if (CzyKonwertowac("BO"))
             {
-                DodajEtap(Kernel.Types.BusinessDataKind.BO);
+                DodajEtap(BusinessDataKind.BO);
             }
         }
 
@@ -120,7 +118,7 @@ namespace SELTENIX.ERP.Konwertery.Client.Views
         /// A kind with no data loader is skipped silently. The new Guid is both the grid key and
         /// the task id later used for progress queries and task deletion.
         /// </summary>
-        private void DodajEtap(Kernel.Types.BusinessDataKind kind)
+        private void DodajEtap(BusinessDataKind kind)
         {
             if (ConvertEngine.Converter.DataLoaders.ContainsKey(kind))
             {

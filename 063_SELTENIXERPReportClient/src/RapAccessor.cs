@@ -23,7 +23,7 @@ namespace SELTENIX.ERP.Report.Client
       var x = new rapRaport.RaportDoWykonaniaCriteria(reportName);
       rapRaport.BeginGet(x, (o,e)=> {
         if (finished != null) finished(o, new SELTENIX.Core.Interfaces.EventArgs<IReport>() 
-        { Argument = e.Object, Error = e.Error, UserState = e.UserState });
+        { Key = e.Object, Error = e.Error, UserState = e.UserState });
       }
           );
 

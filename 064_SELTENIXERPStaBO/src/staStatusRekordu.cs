@@ -21,7 +21,7 @@ using SmartAssembly.Attributes;
 namespace SELTENIX.ERP.Sta.BO
 {
     [Serializable]
-    public class staStatusRekordu : 
+    public partial class staStatusRekordu : 
         BOBase<staStatusRekordu>
         ,IstaStatusRekordu
         ,SELTENIX.ERP.Sta.Interfaces.IstaStatusRekorduDal

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
-using SELTENIX.Core.Client.Business.Interfaces;
 
 namespace SELTENIX.Core.Client.Business.Scopes
 {
-    /// <summary>Lista pracuje na obiektach typu <see cref="ScopedType"/> (dostawcy poleceń pytają o niego przez IBusinessScope).</summary>
-    public partial class BrowserScope : IBusinessScope
+    public partial class BrowserScope
     {
         private readonly List<string> startupCommands = new List<string>();
 

@@ -8,6 +8,14 @@ namespace SELTENIX.Core.Client.Business.Scopes
         /// <summary>Wybór dwukrotnym kliknięciem wiersza.</summary>
         OnDoubleClick,
         /// <summary>Wybór poleceniem "Select".</summary>
-        SelectByCommand
+        SelectByCommand,
+        /// <summary>Wybór jednego obiektu.</summary>
+        SingleObject,
+        /// <summary>Wybór jednego obiektu (= SingleObject).</summary>
+        Single = SingleObject,
+        /// <summary>Wybór wielu obiektów (zaznaczonych na liście).</summary>
+        Multiple,
+        Multi = Multiple,
+        MultiCheck = Multiple
     }
 }

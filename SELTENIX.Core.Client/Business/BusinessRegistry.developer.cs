@@ -7,6 +7,9 @@ namespace SELTENIX.Core.Client.Business.Interfaces
     {
         /// <summary>Zarejestrowane typy biznesowe modułów według pełnej nazwy (to samo co <see cref="Ops.BoTypes"/>).</summary>
         ExtendedDictionary<string, Type> BusinessAssemblyTypes { get; }
+
+        /// <summary>Zarejestrowane typy biznesowe (te same co <see cref="BusinessAssemblyTypes"/>).</summary>
+        ExtendedDictionary<string, Type> BusinessTypes { get; }
     }
 }
 
@@ -17,6 +20,11 @@ namespace SELTENIX.Core.Client.Business
         public ExtendedDictionary<string, Type> BusinessAssemblyTypes
         {
             get { return Ops.BoTypes; }
+        }
+
+        public ExtendedDictionary<string, Type> BusinessTypes
+        {
+            get { return BusinessAssemblyTypes; }
         }
     }
 }

@@ -288,6 +288,7 @@ namespace SELTENIX.Core.Client.Interfaces
                 Finished(new InvalidOperationException("Polecenie " + Command.Name + " jest niedostępne (" + Command.Status + ")."));
                 return;
             }
+            if (Command.Scope != null) Command.Scope.RunningContexts.Add(this);
             try
             {
                 Command.InvokedAction(this);
@@ -357,6 +358,7 @@ namespace SELTENIX.Core.Client.Interfaces
         {
             if (IsFinished) return;
             IsFinished = true;
+            if (Command.Scope != null) Command.Scope.RunningContexts.Remove(this);
             if (args == null) args = AsyncArgs.Empty;
             if (args.Error != null && OnException != null)
                 OnException(this, new EventArgs<Exception> { Key = args.Error });

@@ -275,6 +275,7 @@ namespace SELTENIX.Core.Client.Interfaces
             });
             GinaCoreService.Instance.GetService<IUiService>().PlaceView(this);
             presenter.AfterShow();
+            TriggerEvent(ViewScopeEvent.AfterShow);
         }
 
         /// <summary>Zamyka widok (jego okno albo sam zakres).</summary>

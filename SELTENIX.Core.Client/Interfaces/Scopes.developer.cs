@@ -24,6 +24,16 @@ namespace SELTENIX.Core.Client.Interfaces
             get { var view = this as ViewScope; return view != null ? view.RootConfigurationName : ConfigurationName; }
         }
 
+        /// <summary>Konteksty poleceń zakresu, które jeszcze się nie zakończyły.</summary>
+        public List<CommandExecutionContext> RunningContexts { get; } = new List<CommandExecutionContext>();
+
+        /// <summary>Pyta dostawców o stan każdego polecenia zakresu.</summary>
+        public void EvaluateCommands()
+        {
+            foreach (var command in Commands.ToList())
+                command.EvaluateStatus();
+        }
+
         /// <summary>Obsługa danych zakresu (null, gdy zakres jej nie ma).</summary>
         public IDataOperator DataOperator { get; set; }
 

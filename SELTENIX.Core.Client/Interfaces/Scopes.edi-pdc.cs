@@ -1,5 +1,13 @@
+using System;
+
 namespace SELTENIX.Core.Client.Interfaces
 {
+    public partial interface IDataSet
+    {
+        /// <summary>Zgłaszane, gdy zmienia się bieżący obiekt.</summary>
+        event EventHandler CurrentChanged;
+    }
+
     public partial class ViewScope
     {
         /// <summary>

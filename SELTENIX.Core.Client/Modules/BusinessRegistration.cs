@@ -27,8 +27,14 @@ namespace SELTENIX.Core.Client.Modules
         {
             if (!types.GetOrCreateValue(business).ContainsKey(type.FullName))
                 throw new InvalidOperationException("Typ " + type.FullName + " nie jest zarejestrowany jako typ biznesowy.");
+            var wc = factory as IProcessingWrapperContainer;
+            if (wc != null && wc.Wrapper == null)
+                wc.Wrapper = processingWrapper;
             business.Factories[type] = factory;
         }
+
+        /// <summary>Notifications of the registered factories' running operations.</summary>
+        private static readonly ProcessingNotificationWrapper processingWrapper = new ProcessingNotificationWrapper();
 
         /// <summary>The factory registered for the type, or null.</summary>
         public static IBusinessObjectFactory GetBusinessObjectFactory(this IBusinessRegistryService business, Type type)

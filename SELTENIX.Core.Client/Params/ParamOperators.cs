@@ -8,7 +8,7 @@ namespace SELTENIX.Core.Interfaces.Params
     /// The common part of parameter operators: the value with its display text, the meta value it
     /// may follow, and the change notification.
     /// </summary>
-    public abstract partial class ParamOperatorBase : IParamOperator
+    public abstract partial class ParamOperatorBase : IParamOperator, System.ComponentModel.INotifyPropertyChanged
     {
         protected object value;
 
@@ -71,6 +71,7 @@ namespace SELTENIX.Core.Interfaces.Params
                 if (useValue == value) return;
                 useValue = value;
                 if (UseValueChanged != null) UseValueChanged(this, EventArgs.Empty);
+                OnPropertyChanged("UseValue");
             }
         }
         public bool IsRequired { get; set; }
@@ -115,6 +116,15 @@ namespace SELTENIX.Core.Interfaces.Params
         protected void TriggerValueChanged()
         {
             if (ValueChanged != null) ValueChanged(this, EventArgs.Empty);
+            OnPropertyChanged("Value");
+        }
+
+        /// <summary>Raised when the value or whether it is used changes (the parameters panel runs the parameter's triggers on it).</summary>
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged(string propertyName)
+        {
+            if (PropertyChanged != null) PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
         }
 
         /// <summary>"meta:Name" for a meta value, else the servicer's text of the value (null for none).</summary>

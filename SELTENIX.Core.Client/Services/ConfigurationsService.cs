@@ -27,9 +27,18 @@ namespace SELTENIX.Core.Client.Services
 {
     using SELTENIX.Core.Client.Interfaces;
 
-    /// <summary>Ustawienia klienta w pamięci (klucz -> wartość), z powiadomieniem o zmianie.</summary>
+    /// <summary>
+    /// Ustawienia klienta w pamięci (klucz -> wartość), z powiadomieniem o zmianie; klucze bez
+    /// wartości dają wartość domyślną (siatki: wysokość wiersza -1 = dopasowana, czcionka 8 pt).
+    /// </summary>
     public partial class ConfigurationsService : IConfigurations, IAsyncCS
     {
+        private static readonly Dictionary<string, object> defaults = new Dictionary<string, object>
+        {
+            { "SELTENIX.Ui.GridRowHeight", -1 },
+            { "SELTENIX.Ui.GridRowFontSize", 8 }
+        };
+
         private readonly Dictionary<string, object> values = new Dictionary<string, object>();
         private readonly Dictionary<string, ConfigurationElement> elements = new Dictionary<string, ConfigurationElement>();
 
@@ -38,7 +47,9 @@ namespace SELTENIX.Core.Client.Services
             get
             {
                 object value;
-                lock (values) return values.TryGetValue(key, out value) ? value : null;
+                lock (values)
+                    if (values.TryGetValue(key, out value)) return value;
+                return defaults.TryGetValue(key, out value) ? value : null;
             }
             set
             {

@@ -275,6 +275,7 @@ namespace SELTENIX.Core.Client.Services
             form.Text = scope.CustomUiInfo != null && scope.CustomUiInfo.HeaderTextFunc != null
                 ? scope.CustomUiInfo.HeaderTextFunc() : scope.DistinctName;
             scope.ViewForm = form;
+            GinaCoreService.Instance.AddActiveScope(scope);
             form.FormClosed += delegate { scope.Dispose(); };
             if (scope.IsMainScope)
                 MainForm = form;

@@ -104,7 +104,8 @@ namespace SELTENIX.Core.Client.Interfaces
         No,
         Switched,
         ForbiddenExplicite,
-        ForbiddenImplicite
+        ForbiddenImplicite,
+        Off
     }
 
     /// <summary>Funkcjonalność programu (nazwa).</summary>

@@ -115,14 +115,8 @@ namespace SELTENIX.Core.Client.Interfaces
     /// <summary>Kategoria poleceń (RootKey zakresu) wstawiona jako podmenu.</summary>
     public partial class CategoryElement : ToolbarElement
     {
-        private string category;
-
-        /// <summary>Klucz kategorii; bez podania - nazwa elementu.</summary>
-        public string Category
-        {
-            get { return category ?? Name; }
-            set { category = value; }
-        }
+        /// <summary>Kategoria (CategoryKey) wewnątrz kategorii głównej o nazwie elementu; null - cała kategoria główna.</summary>
+        public string Category { get; set; }
 
         public bool Flat { get; set; }
 

@@ -79,7 +79,7 @@ namespace SELTENIX.ERP.Mag.BO
         /// <summary>
         /// Saves with the caller's data context, so data access run by the save shares it.
         /// </summary>
-        internal T Save(DAL.DaLinqDataContext ctx)
+        public T Save(DAL.DaLinqDataContext ctx)
         {
             _Ctx = ctx;
             return Save();

@@ -27,6 +27,11 @@ namespace SELTENIX.ERP.Mag.BO
 			get { return towTowar == null ? null : towTowar.Nazwa; }
 		}
 
+		partial void OnCreate()
+		{
+			LoadProperty(magSpecyfikacjaPartiiDokumentusProperty, magSpecyfikacjaPartiiDokumentus.NewChild());
+		}
+
 		partial void OnInserted(DAL.DaLinqDataContext ctx)
 		{
 			ZapiszSpecyfikacjePartii(ctx);
@@ -74,6 +79,11 @@ namespace SELTENIX.ERP.Mag.BO
 			get { return towTowar == null ? null : towTowar.Nazwa; }
 		}
 
+		partial void OnCreate()
+		{
+			LoadProperty(magSpecyfikacjaPartiiDokumentusProperty, magSpecyfikacjaPartiiDokumentus.NewChild());
+		}
+
 		partial void OnInserted(DAL.DaLinqDataContext ctx)
 		{
 			ZapiszSpecyfikacjePartii(ctx);
@@ -119,6 +129,11 @@ namespace SELTENIX.ERP.Mag.BO
 		public string NazwaTowaru
 		{
 			get { return towTowar == null ? null : towTowar.Nazwa; }
+		}
+
+		partial void OnCreate()
+		{
+			LoadProperty(magSpecyfikacjaPartiiDokumentusProperty, magSpecyfikacjaPartiiDokumentus.NewChild());
 		}
 
 		partial void OnInserted(DAL.DaLinqDataContext ctx)

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Csla;
 using SELTENIX.Core.Interfaces;
 
@@ -57,5 +58,20 @@ namespace SELTENIX.ERP.Mag.BO
             set { SetProperty(konKontrahentProperty, value); IdPodmiotu = value == null || value.IsNew ? (long?)null : value.IdKontrahenta; }
         }
         public static BusinessPropertyInfo<konKontrahent> konKontrahentProperty = RegisterBusinessProperty<konKontrahent>(typeof(hanDokumentFinansowy), new BusinessPropertyInfo<konKontrahent>("konKontrahent"));
+
+        /// <summary>
+        /// Suma rozliczeń dokumentu: wartość jego pozycji rozliczających rozrachunki (z IdRozrachunku);
+        /// liczona przez <see cref="PrzeliczSumaRozliczenia"/>.
+        /// </summary>
+        public decimal SumaRozliczenia
+        {
+            get { return GetProperty(SumaRozliczeniaProperty); }
+        }
+        public static BusinessPropertyInfo<decimal> SumaRozliczeniaProperty = RegisterBusinessProperty<decimal>(typeof(hanDokumentFinansowy), new BusinessPropertyInfo<decimal>("SumaRozliczenia"));
+
+        public void PrzeliczSumaRozliczenia()
+        {
+            LoadProperty(SumaRozliczeniaProperty, hanPozycjaDokumentuFinansowegos.Where(p => p.IdRozrachunku != null).Sum(p => p.Wartosc ?? 0));
+        }
     }
 }

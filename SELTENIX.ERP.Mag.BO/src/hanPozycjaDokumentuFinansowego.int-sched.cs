@@ -1,3 +1,5 @@
+using SELTENIX.Core.Interfaces;
+
 namespace SELTENIX.ERP.Mag.BO
 {
     public partial class hanPozycjaDokumentuFinansowego
@@ -7,5 +9,13 @@ namespace SELTENIX.ERP.Mag.BO
         {
             get { return this; }
         }
+
+        /// <summary>Numer dokumentu, który pozycja rozlicza (lub opis wpłaty); nie zapisywany z pozycją.</summary>
+        public string NumerDokumentu
+        {
+            get { return GetProperty(NumerDokumentuProperty); }
+            set { SetProperty(NumerDokumentuProperty, value); }
+        }
+        public static BusinessPropertyInfo<string> NumerDokumentuProperty = RegisterBusinessProperty<string>(typeof(hanPozycjaDokumentuFinansowego), new BusinessPropertyInfo<string>("NumerDokumentu"));
     }
 }

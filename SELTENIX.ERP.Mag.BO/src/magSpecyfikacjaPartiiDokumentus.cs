@@ -48,5 +48,20 @@ namespace SELTENIX.ERP.Mag.BO
 				Add(magSpecyfikacjaPartiiDokumentu.GetChild(row));
 			RaiseListChangedEvents = true;
 		}
+
+		/// <summary>
+		/// Ilość pozycji, do której należy lista: suma ilości jej specyfikacji partii.
+		/// </summary>
+		public void ObliczIlosc()
+		{
+			decimal ilosc = this.Sum(s => s.Ilosc ?? 0);
+			object pozycja = ((Csla.Core.IParent)this).Parent;
+			if (pozycja is hanPozycjaZamowienia)
+				((hanPozycjaZamowienia)pozycja).Ilosc = ilosc;
+			else if (pozycja is hanPozycjaDokumentuHandlowego)
+				((hanPozycjaDokumentuHandlowego)pozycja).Ilosc = ilosc;
+			else if (pozycja is magPozycjaDokumentuMagazynowego)
+				((magPozycjaDokumentuMagazynowego)pozycja).Ilosc = ilosc;
+		}
 	}
 }

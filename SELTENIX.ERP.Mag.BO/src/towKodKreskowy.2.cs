@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using SELTENIX.Core.Interfaces;
 
@@ -26,7 +27,7 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
-		/// Ceny indywidualne kodu (wariantu) wg typów cen; zapisywane po zapisie kodu, z jego identyfikatorem.
+		/// Ceny indywidualne kodu (wariantu) wg typów cen; zapisywane po zapisie kodu, z jego identyfikatorem (jak wartości jego parametrów).
 		/// </summary>
 		public towCenaKoduKreskowegos towCenaKoduKreskowegos
 		{
@@ -34,18 +35,26 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 		public static BusinessPropertyInfo<towCenaKoduKreskowegos> towCenaKoduKreskowegosProperty = RegisterBusinessProperty<towCenaKoduKreskowegos>(typeof(towKodKreskowy), new BusinessPropertyInfo<towCenaKoduKreskowegos>("towCenaKoduKreskowegos"));
 
+		partial void OnCreate()
+		{
+			LoadProperty(towCenaKoduKreskowegosProperty, towCenaKoduKreskowegos.NewChild());
+		}
+
 		partial void OnInserted(DAL.DaLinqDataContext ctx)
 		{
-			ZapiszCeny(ctx);
+			ZapiszDzieci(ctx);
 		}
 
 		partial void OnUpdated(DAL.DaLinqDataContext ctx)
 		{
-			ZapiszCeny(ctx);
+			ZapiszDzieci(ctx);
 		}
 
-		private void ZapiszCeny(DAL.DaLinqDataContext ctx)
+		private void ZapiszDzieci(DAL.DaLinqDataContext ctx)
 		{
+			SELTENIX.ERP.Par.BO.parKategoria kategoria = ReadProperty(parKategoriaProperty);
+			if (kategoria != null)
+				kategoria.ZapiszWartosciRekordu((int)SELTENIX.ERP.Par.BO.TablicaEnum.TowaryKodyKreskowe, IdKodu);
 			towCenaKoduKreskowegos ceny = ReadProperty(towCenaKoduKreskowegosProperty);
 			if (ceny == null)
 				return;
@@ -53,5 +62,26 @@ namespace SELTENIX.ERP.Mag.BO
 				c.IdKodu = IdKodu;
 			ceny.Save(ctx);
 		}
+
+		/// <summary>
+		/// Kategoria parametrów kodu (wariantu) z wartościami jego parametrów; zapisywana (wartości rekordu) z kodem.
+		/// </summary>
+		public SELTENIX.ERP.Par.BO.parKategoria parKategoria
+		{
+			get { return GetProperty(parKategoriaProperty); }
+			set { SetProperty(parKategoriaProperty, value); }
+		}
+		public static BusinessPropertyInfo<SELTENIX.ERP.Par.BO.parKategoria> parKategoriaProperty = RegisterBusinessProperty<SELTENIX.ERP.Par.BO.parKategoria>(typeof(towKodKreskowy), new BusinessPropertyInfo<SELTENIX.ERP.Par.BO.parKategoria>("parKategoria"));
+
+		/// <summary>
+		/// Identyfikator nowego kodu (wariantu) przed zapisem, którym wywołujący wiąże go z danymi spoza
+		/// bazy (nie jest zapisywany).
+		/// </summary>
+		public Guid? GUID
+		{
+			get { return GetProperty(GUIDProperty); }
+			set { SetProperty(GUIDProperty, value); }
+		}
+		public static BusinessPropertyInfo<Guid?> GUIDProperty = RegisterBusinessProperty<Guid?>(typeof(towKodKreskowy), new BusinessPropertyInfo<Guid?>("GUID"));
 	}
 }

@@ -216,6 +216,9 @@ namespace SELTENIX.ERP.Mag.BO
 				}
 				kody.Save(ctx);
 			}
+			SELTENIX.ERP.Par.BO.parKategoria kategoria = ReadProperty(parKategoriaProperty);
+			if (kategoria != null)
+				kategoria.ZapiszWartosciRekordu((int)SELTENIX.ERP.Par.BO.TablicaEnum.Towary, IdTowaru);
 			towTowarEc ec = ReadProperty(towTowarEcProperty);
 			if (ec != null && ec.IsDirty)
 			{
@@ -230,5 +233,15 @@ namespace SELTENIX.ERP.Mag.BO
 				ceny.Save(ctx);
 			}
 		}
+
+		/// <summary>
+		/// Kategoria parametrów towaru z wartościami jego parametrów; zapisywana (wartości rekordu) z towarem.
+		/// </summary>
+		public SELTENIX.ERP.Par.BO.parKategoria parKategoria
+		{
+			get { return GetProperty(parKategoriaProperty); }
+			set { SetProperty(parKategoriaProperty, value); }
+		}
+		public static BusinessPropertyInfo<SELTENIX.ERP.Par.BO.parKategoria> parKategoriaProperty = RegisterBusinessProperty<SELTENIX.ERP.Par.BO.parKategoria>(typeof(towTowar), new BusinessPropertyInfo<SELTENIX.ERP.Par.BO.parKategoria>("parKategoria"));
 	}
 }

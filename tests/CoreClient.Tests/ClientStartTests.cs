@@ -148,7 +148,7 @@ namespace CoreClient.Tests
             saved.Load(System.IO.Path.Combine(folder, "Localization.En.xml"));
             var translation = (System.Xml.XmlElement)saved.SelectSingleNode("/Localization[@Symbol='En']/Purpose[@Name='Msg']/Translation");
             Assert.AreEqual("Menu\\Open=Open", translation.GetAttribute("Key") + "=" + translation.GetAttribute("Value"));
-            foreach (var form in Application.OpenForms.OfType<ScopeForm>().ToList()) form.Close();
+            CloseAll();
         }
 
         [TestMethod]
@@ -167,7 +167,7 @@ namespace CoreClient.Tests
             scope.Commands["Save"].Execute((o, e) => saved = e);
             Assert.IsNull(saved.Error);
             Assert.AreEqual("Flush DNS cache", Ops.Localizator.LocalizeStringOrNull("CommandDisplayName", "", "FlushDNS"));
-            ((Form)scope.ViewForm).Close();
+            scope.ViewForm.GetForm().Close();
         }
 
         /// <summary>Records the messages instead of showing them.</summary>
@@ -225,23 +225,33 @@ namespace CoreClient.Tests
             TypeDescriptor.GetProperties(row("A"))["LocalizedCustom"].SetValue(row("A"), "Store");
             Assert.AreEqual("Store|Save", Ops.Localizator.LocalizeString("Msg", "", "A") + "|" + Ops.Localizator.LocalizeString("Msg", "", "B"));
             Ops.Localizator.ClearCustom();
-            foreach (var form in Application.OpenForms.OfType<ScopeForm>().ToList()) form.Close();
+            CloseAll();
         }
 
-        static ScopeForm OpenForm(string name)
+        static ViewScope OpenScope(string name)
         {
-            return Application.OpenForms.OfType<ScopeForm>().Last(f => f.Scope.DistinctName == name);
+            return GinaCoreService.Instance.ActiveScopes.OfType<ViewScope>().Last(s => s.DistinctName == name);
+        }
+
+        static Form OpenForm(string name)
+        {
+            return OpenScope(name).ViewForm.GetForm();
+        }
+
+        static void CloseAll()
+        {
+            foreach (var scope in GinaCoreService.Instance.ActiveScopes.OfType<ViewScope>().ToList()) scope.ViewForm.GetForm().Close();
         }
 
         static DataGridView OpenGrid(string name)
         {
-            return OpenForm(name).Scope.View is Control view ? view.Controls.OfType<DataGridView>().Single() : null;
+            return OpenScope(name).View is Control view ? view.Controls.OfType<DataGridView>().Single() : null;
         }
 
         static void RunInput(string name, string command)
         {
             AsyncArgs finished = null;
-            OpenForm(name).Scope.InputCommands.Values.First(c => c.Name == command).Execute((o, e) => finished = e);
+            OpenScope(name).InputCommands.Values.First(c => c.Name == command).Execute((o, e) => finished = e);
             Assert.IsNull(finished.Error, "" + finished.Error);
         }
 

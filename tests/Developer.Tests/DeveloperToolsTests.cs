@@ -18,6 +18,12 @@ using SELTENIX.Core.Interfaces;
 
 namespace Developer.Tests
 {
+    /// <summary>A business type to generate views for.</summary>
+    public class Order
+    {
+        public long Id { get; set; }
+    }
+
     [TestClass]
     public class DeveloperToolsTests
     {
@@ -195,6 +201,20 @@ namespace Developer.Tests
             }
         }
 
+        [TestMethod]
+        public void Kill_scope_drops_the_view_commands_still_running_and_closes_the_view()
+        {
+            var scope = Open("UruchomKod", "CodeExecutor");
+            var form = (Form)scope.ViewForm;
+            AsyncArgs endless = null;
+            scope.Commands["NeverEndingCommand"].Execute((o, e) => endless = e);
+            Assert.AreEqual(1, scope.RunningContexts.Count);
+            Assert.IsNull(Run(scope, "KillScope").Error);
+            Assert.AreEqual(0, scope.RunningContexts.Count);
+            Assert.IsNull(endless, "the dropped command never finished");
+            Assert.IsTrue(form.IsDisposed || !form.Visible, "the view is closed");
+        }
+
         /// <summary>Answers each statement only when the test says so, like a server answering later.</summary>
         class LaterEngine : ISQLEngine
         {
@@ -237,22 +257,56 @@ namespace Developer.Tests
         }
 
         [TestMethod]
+        public void Business_code_generator_writes_an_editor_of_the_chosen_type_that_compiles()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "devgen" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var scope = Open("BusinessCodeGeneratorView", "BusinessGenerationFormControl");
+            try
+            {
+                Find<Control>(scope, "textNamespace").Text = "Test.Generated";
+                Find<Control>(scope, "textOutputFolder").Text = folder;
+                Find<SELTENIX.Core.Controls.AutoComplete.AutoCompleteTextEditor>(scope, "chooseBoType").AcceptObjectWithText(typeof(Order), typeof(Order).FullName);
+                Assert.IsNull(Run(scope, "GenerateEditor").Error);
+                var files = Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(f => f).ToArray();
+                CollectionAssert.AreEqual(new[] { "OrderEditorControl.cs", "OrderEditorControl.Designer.cs", "OrderEditorPresenter.cs" }, files);
+                var compiled = Compile(folder);
+                Assert.IsFalse(compiled.Errors.HasErrors, string.Join("; ", compiled.Errors.Cast<object>()));
+                var editor = compiled.CompiledAssembly.GetType("Test.Generated.OrderEditorControl");
+                Assert.AreEqual(typeof(Order), ((SELTENIX.Core.Client.Business.Interfaces.EditorControlAttribute)editor.GetCustomAttributes(false).Single()).ScopedType);
+            }
+            finally { Close(scope); Directory.Delete(folder, true); }
+        }
+
+        /// <summary>Compiles the generated files together (their using lines first).</summary>
+        static System.CodeDom.Compiler.CompilerResults Compile(string folder)
+        {
+            var lines = Directory.GetFiles(folder).SelectMany(File.ReadAllLines).ToList();
+            var code = string.Join("\n", lines.Where(l => l.StartsWith("using ")).Distinct().Concat(lines.Where(l => !l.StartsWith("using "))));
+            return new DynamicCompiler().CompileCode("Generated", code,
+                new[] { "System.dll", "System.Windows.Forms.dll", "System.Drawing.dll", "SELTENIX.Core.Interfaces.dll", "SELTENIX.Core.Client.dll", "DevExpress.Stub.dll", "Developer.Tests.dll" }, false);
+        }
+
+        [TestMethod]
         public void Code_generator_writes_the_form_files_from_its_templates_and_they_compile()
         {
             var folder = Path.Combine(Path.GetTempPath(), "devgen" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             try
             {
-                var generator = new SELTENIX.Core.Developer.Objects.CustomCodeGenerator();
-                generator.Init("Test.Generated", folder);
-                generator.ClassName = "Orders";
-                generator.GenerateFormCode(true);
+                var scope = Open("CodeGeneratorView", "CodeGenerator");
+                try
+                {
+                    var generator = (SELTENIX.Core.Developer.Objects.CustomCodeGenerator)scope.DataSet.Current;
+                    generator.Namespace = "Test.Generated";
+                    generator.OutputFolder = folder;
+                    generator.ClassName = "Orders";
+                    Assert.IsNull(Run(scope, "GenerateDataSetForm").Error);
+                }
+                finally { Close(scope); }
                 var files = Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(f => f).ToArray();
                 CollectionAssert.AreEqual(new[] { "Orders.cs", "Orders.Designer.cs", "OrdersPresenter.cs" }, files);
-                var lines = Directory.GetFiles(folder).SelectMany(File.ReadAllLines).ToList();
-                var code = string.Join("\n", lines.Where(l => l.StartsWith("using ")).Distinct().Concat(lines.Where(l => !l.StartsWith("using "))));
-                var compiled = new DynamicCompiler().CompileCode("Generated", code,
-                    new[] { "System.dll", "System.Windows.Forms.dll", "System.Drawing.dll", "SELTENIX.Core.Interfaces.dll", "SELTENIX.Core.Client.dll" }, false);
+                var compiled = Compile(folder);
                 Assert.IsFalse(compiled.Errors.HasErrors, string.Join("; ", compiled.Errors.Cast<object>()));
                 Assert.IsNotNull(compiled.CompiledAssembly.GetType("Test.Generated.OrdersDataClass"));
             }

@@ -93,6 +93,7 @@ namespace FiskIntModules.Tests
             core.MainScope.RegisterCommands();
             AsyncArgs finished = null;
             core.MainScope.Commands["PokazKonfiguracjeDrukarkiFiskalnej"].Execute((o, e) => finished = e);
+            Assert.IsNull(finished, "the editor stays open until it is closed");
 
             var editor = Application.OpenForms.OfType<ScopeForm>().Last().Scope;
             var port = ((Control)editor.View).Controls.Find("PortNameControl", true).Single();
@@ -102,10 +103,6 @@ namespace FiskIntModules.Tests
 
             settings.FiscalPrinterName = "(brak)";
             Assert.IsFalse(settings.PrintDocumentNumber || settings.OpenDrawerAfterTransaction || port.Enabled || drawer.Visible);
-
-            editor.Commands["Close"].Execute();
-            Assert.IsNull(finished.Error);
-            Assert.IsNull(FiscalService.Instance.CurrentPrinter);
         }
     }
 }

@@ -65,6 +65,21 @@ namespace IntBO.Tests
         }
 
         [TestMethod]
+        public void ImportujZamowienia_ThroughTheDataPortal_RefusesAShopTypeWithoutAnEngine()
+        {
+            var def = Definicja();
+            def.Typ = "Inny";
+            var cmd = new IntegracjaImportujZamowienia { definicja = def };
+
+            Exception error = null;
+            try { Csla.DataPortal.Execute(cmd); }
+            catch (Exception e) { error = e; }
+
+            Assert.IsNotNull(error);
+            StringAssert.Contains(error.ToString(), SELTENIX.ERP.Int.BO.Custom.Common.Commons.lkTaOperacjaNieZostalaJeszczeZaimplementowanaDlaSklepu.Localize());
+        }
+
+        [TestMethod]
         public void AktualizujPostep_WritesToTheTaskRecord_WithoutTheDatabaseTheErrorReachesTheJob()
         {
             var cmd = new Polecenie { definicja = Definicja(), IdZadania = Guid.NewGuid() };

@@ -160,5 +160,18 @@ namespace MagBO.Tests
             Assert.AreEqual(24, hanZamowienie.New(new hanZamowienie.TypDokumentuCriteria(TypDokumentuEnum.ZamowienieOdbiorcy)).IdTypuDokumentu);
             Assert.AreEqual(28, magDokumentMagazynowy.New(new magDokumentMagazynowy.TypDokumentuCriteria(TypDokumentuEnum.MM)).IdTypuDokumentu);
         }
+
+        [TestMethod]
+        public void OrderLine_ObliczIlosc_TakesTheSumOfItsBatchSpecifications()
+        {
+            hanZamowienie zamowienie = hanZamowienie.New(new hanZamowienie.TypDokumentuCriteria(TypDokumentuEnum.ZO));
+            hanPozycjaZamowienia pozycja = zamowienie.hanPozycjaZamowienias.AddNew();
+            pozycja.magSpecyfikacjaPartiiDokumentus.AddNew().Ilosc = 2;
+            pozycja.magSpecyfikacjaPartiiDokumentus.AddNew().Ilosc = 3.5M;
+
+            pozycja.magSpecyfikacjaPartiiDokumentus.ObliczIlosc();
+
+            Assert.AreEqual(5.5M, pozycja.Ilosc);
+        }
     }
 }

@@ -328,14 +328,14 @@ namespace SELTENIX.ERP.API.Server.Services3
         private void InitBO( SessionInfo session )
         {
             var conCommand = new ConnectCommand();
-            DataPortal.Execute( conCommand );
+            conCommand = DataPortal.Execute( conCommand );
 
             var p = conCommand.GetClientSideCryptoProvider();
             var chk = new ApiCheckAccountAccessCommand();
             chk.AssignAccountData( session.AccountName, session.AccountToken, p);
             chk.ApplicationCode = Ops.VersionInfo.ApplicationCode;
             chk.ApplicationVersion = Ops.VersionInfo.ApplicationVersion;
-            DataPortal.Execute( chk );
+            chk = DataPortal.Execute( chk );
 
             if ( !chk.CanAccess )
             {

@@ -137,7 +137,7 @@ namespace SELTENIX.ERP.API.Server.Services3
                 if (parKategoriaIdKategorii > 0 && parKategoriaIdKategorii == towar.IdKategorii)
                 {
                     towtowar.parKategoria =  SELTENIX.ERP.Par.BO.parKategoria.Get(
-                            new SELTENIX.ERP.Par.BO.parKategoria.IdRekorduCriteria(TablicaEnum.Towary, parKategoriaIdKategorii), dc);
+                            new SELTENIX.ERP.Par.BO.parKategoria.IdRekorduCriteria(TablicaEnum.Towary, towtowar.IdTowaru), dc);
                 }
                 else
                 {
@@ -322,7 +322,7 @@ namespace SELTENIX.ERP.API.Server.Services3
                         if (towParametryIdKData > 0 && towParametryIdKData == idkategoria)
                         {
                             kod.parKategoria = SELTENIX.ERP.Par.BO.parKategoria.Get(
-                                    new SELTENIX.ERP.Par.BO.parKategoria.IdRekorduCriteria(TablicaEnum.TowaryKodyKreskowe, towParametryIdKData), dc);
+                                    new SELTENIX.ERP.Par.BO.parKategoria.IdRekorduCriteria(TablicaEnum.TowaryKodyKreskowe, kod.IdKodu), dc);
                         }
                         else
                         {

@@ -11,6 +11,10 @@ namespace SELTENIX.Core.Controls.AutoComplete
     {
         None=0, Menu=1, Lookup=2, Down=4, Cancel=8, Edit=16, GetData=32,
         // the same buttons under the names of the actions they run (ShowAll, ClearValue, ReGetSelectedObjectData, EditSelected)
-        ShowAll=Down, Clear=Cancel, Reload=GetData, EditFormButton=Edit
+        ShowAll=Down, Clear=Cancel, Reload=GetData, EditFormButton=Edit, ShowList=Down, ClearSelected=Cancel, Esc=Cancel, Browse=Lookup,
+        // a pin on the lookup; no action runs from it
+        Pin=64,
+        // button names used by the library lookups (019)
+        BrowseButton=Lookup, ClearButton=Cancel, DropDownButton=Down
     }
 }

@@ -8,5 +8,7 @@ namespace SELTENIX.Core.Controls.Controls
         On
         ,ReadOnly
         , Off
+        , Enabled = On
+        , Granted = On
     }
 }

@@ -7,14 +7,12 @@ using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Helpers;
-using SELTENIX.Core.Client.Actions;
 using SELTENIX.Core.Client.Windows;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.DataSets;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
-using SELTENIX.Core.Interfaces.Properties;
 using SELTENIX.Core.Interfaces.Schema;
 
 

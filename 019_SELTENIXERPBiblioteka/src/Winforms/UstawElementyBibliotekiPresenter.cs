@@ -5,15 +5,11 @@ using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.DataSets;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Dx;
-using SELTENIX.Core.Client.Dx.DataSets;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Biblioteka.BO;
 using SELTENIX.ERP.Biblioteka.Client.Commands;
-using SELTENIX.ERP.Biblioteka.Winforms.Presenters;
-using SELTENIX.ERP.Biblioteka.Winforms.Views;
 
 namespace SELTENIX.ERP.Biblioteka.Winforms
 {

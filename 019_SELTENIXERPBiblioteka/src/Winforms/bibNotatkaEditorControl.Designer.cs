@@ -83,9 +83,9 @@ namespace SELTENIX.ERP.Biblioteka.Winforms
             // GrupaControl
             // 
             this.GrupaControl.BusinessBindingOperator = businessBindingOperator1;
-            this.GrupaControl.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
+            System.Array.ForEach(new System.Windows.Forms.Binding[] {
             new System.Windows.Forms.Binding("UniqueId", this.BindingSource, "IdGrupy", true),
-            new System.Windows.Forms.Binding("Text", this.BindingSource, "NazwaGrupy", true)});
+            new System.Windows.Forms.Binding("Text", this.BindingSource, "NazwaGrupy", true)}, this.GrupaControl.DataBindings.Add);
             this.GrupaControl.EmptyResultsOperator = null;
             this.GrupaControl.ExtraActionsOperator = null;
             this.GrupaControl.IsAccepting = false;
@@ -113,8 +113,8 @@ namespace SELTENIX.ERP.Biblioteka.Winforms
             // 
             // NazwaControl
             // 
-            this.NazwaControl.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("EditValue", this.BindingSource, "Nazwa", true)});
+            System.Array.ForEach(new System.Windows.Forms.Binding[] {
+            new System.Windows.Forms.Binding("EditValue", this.BindingSource, "Nazwa", true)}, this.NazwaControl.DataBindings.Add);
             this.NazwaControl.Location = new System.Drawing.Point(18, 302);
             this.NazwaControl.Name = "NazwaControl";
             this.NazwaControl.Properties.NullValuePrompt = "Wpisz nazwę";
@@ -124,8 +124,8 @@ namespace SELTENIX.ERP.Biblioteka.Winforms
             // 
             // DataUtworzeniaControl
             // 
-            this.DataUtworzeniaControl.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("EditValue", this.BindingSource, "DataUtworzenia", true)});
+            System.Array.ForEach(new System.Windows.Forms.Binding[] {
+            new System.Windows.Forms.Binding("EditValue", this.BindingSource, "DataUtworzenia", true)}, this.DataUtworzeniaControl.DataBindings.Add);
             this.DataUtworzeniaControl.EditValue = null;
             this.DataUtworzeniaControl.Location = new System.Drawing.Point(18, 341);
             this.DataUtworzeniaControl.Name = "DataUtworzeniaControl";
@@ -183,8 +183,8 @@ namespace SELTENIX.ERP.Biblioteka.Winforms
             // 
             // NotatkaControl
             // 
-            this.NotatkaControl.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("RtfText", this.BindingSource, "Notatka", true)});
+            System.Array.ForEach(new System.Windows.Forms.Binding[] {
+            new System.Windows.Forms.Binding("RtfText", this.BindingSource, "Notatka", true)}, this.NotatkaControl.DataBindings.Add);
             this.NotatkaControl.Location = new System.Drawing.Point(590, 394);
             this.NotatkaControl.Name = "NotatkaControl";
             // 
@@ -239,8 +239,8 @@ namespace SELTENIX.ERP.Biblioteka.Winforms
             // 
             // LinkControl
             // 
-            this.LinkControl.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("EditValue", this.BindingSource, "Notatka", true)});
+            System.Array.ForEach(new System.Windows.Forms.Binding[] {
+            new System.Windows.Forms.Binding("EditValue", this.BindingSource, "Notatka", true)}, this.LinkControl.DataBindings.Add);
             this.LinkControl.Location = new System.Drawing.Point(295, 178);
             this.LinkControl.Name = "LinkControl";
             this.LinkControl.Size = new System.Drawing.Size(100, 20);
@@ -248,8 +248,8 @@ namespace SELTENIX.ERP.Biblioteka.Winforms
             // 
             // OpisControl
             // 
-            this.OpisControl.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("EditValue", this.BindingSource, "Opis", true)});
+            System.Array.ForEach(new System.Windows.Forms.Binding[] {
+            new System.Windows.Forms.Binding("EditValue", this.BindingSource, "Opis", true)}, this.OpisControl.DataBindings.Add);
             this.OpisControl.Location = new System.Drawing.Point(295, 247);
             this.OpisControl.Name = "OpisControl";
             this.OpisControl.Size = new System.Drawing.Size(100, 20);

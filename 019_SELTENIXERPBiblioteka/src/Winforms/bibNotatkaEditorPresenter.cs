@@ -1,17 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SELTENIX.Biblioteka.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Interfaces.Utils;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.ERP.Biblioteka.BO;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Biznes.Interfaces;
 using SELTENIX.ERP.Biblioteka.Client.Lookups;
 using SELTENIX.Core.Controls;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Resources.Images;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Controls.AutoComplete;
 

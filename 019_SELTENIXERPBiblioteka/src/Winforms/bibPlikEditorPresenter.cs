@@ -1,24 +1,17 @@
 using System;
 using System.Collections.Generic;
-using DevExpress.XtraRichEdit.API.Native;
-using DevExpress.XtraRichEdit.Model;
-using SELTENIX.Biuro.Core.Repository;
 using SELTENIX.ERP.Biblioteka.BO;
 using SELTENIX.ERP.Biblioteka.Client;
 using SELTENIX.ERP.Biblioteka.Interfaces.Custom;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Data;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Dx;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.UiTargets;
-using SELTENIX.Core.Client.Win;
-using SELTENIX.Core.Client.Win.Controls.Finders;
 
 namespace SELTENIX.ERP.Biblioteka.Winforms
 {

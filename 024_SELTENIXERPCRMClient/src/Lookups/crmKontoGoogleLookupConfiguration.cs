@@ -3,7 +3,6 @@ using System.Drawing;
 using SELTENIX.ERP.CRM.BO;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
-using SELTENIX.Core.Controls.AutoComplete.Queries;
 
 namespace SELTENIX.ERP.CRM.Client.Lookups
 {

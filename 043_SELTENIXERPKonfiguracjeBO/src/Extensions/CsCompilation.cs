@@ -30,7 +30,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.Extensions
     public static class CsCompilation
     {
 
-        public static Assembly Kompiluj(extElementRozwiazania element, string path, bool debug)
+        public static Assembly Kompiluj(extElementRozwiazania element, string path, bool debug = false)
         {
             string sourecCode = element.ZawartoscTekst;
             DynamicCompiler dComp = new DynamicCompiler();

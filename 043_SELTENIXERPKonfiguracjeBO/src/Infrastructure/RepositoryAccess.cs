@@ -5,7 +5,6 @@ using System.Text;
 using SELTENIX.Core.Interfaces.Configuration;
 using SELTENIX.Core.Interfaces;
 using System.IO;
-using System.Resources;
 using System.Collections;
 using Csla;
 
@@ -19,7 +18,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.Infrastructure
 		/// <param name="resourceGroup"></param>
 		/// <param name="moduleNames"></param>
 		/// <returns></returns>
-		internal static IEnumerable<RepositoryItemContainer> ServerSideGetResources(string resourceGroup, string[] moduleNames)
+		internal static IEnumerable<RepositoryItemContainer> ServerSideGetResources(string resourceGroup, string[] moduleNames = null)
 		{
 			string[] names = moduleNames;
 			if (names == null) names = Ops.BusinessModulesNames.ToArray();
@@ -36,7 +35,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.Infrastructure
 		}
 
 
-		internal static IEnumerable<RepositoryItemContainer> ServerSideGetResources(string resourceGroup,string nameStartsWith, string[] moduleNames)
+		internal static IEnumerable<RepositoryItemContainer> ServerSideGetResources(string resourceGroup,string nameStartsWith, string[] moduleNames = null)
 		{
 			string[] names = moduleNames;
 			if (names == null) names = Ops.BusinessModulesNames.ToArray();

@@ -108,7 +108,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.Infrastructure
                 string s = po.SerializeValue();
                 using (var context = ConstantsBusinessEntities.NewLinqDataContext())
                 {
-                    context.ExecuteCommand("konfPrUstawWartoscKonfiguracji {0}, {1}, {2}, {3},{4},{5}", configurationKey, Ops.CurrentSession.UserIdInt, configurationKeyDefinition.UserContext, configurationKeyDefinition.DeviceContext, Ops.CurrentSession.DeviceName, DateTime.Now, s);
+                    context.ExecuteCommand("konfPrUstawWartoscKonfiguracji {0}, {1}, {2}, {3},{4},{5},{6}", configurationKey, Ops.CurrentSession.UserIdInt, configurationKeyDefinition.UserContext, configurationKeyDefinition.DeviceContext, Ops.CurrentSession.DeviceName, DateTime.Now, s);
 
                 }
             }

@@ -44,6 +44,11 @@ namespace SELTENIX.ERP.Konfiguracje.BO.Procedures
 			DataPortal.BeginExecute<ExecuteDataSetQuery>(this, callback);
 		}
 
+		public static void BeginExecute(string sqlQuery, EventHandler<DataPortalResult<ExecuteDataSetQuery>> callback)
+		{
+			new ExecuteDataSetQuery(sqlQuery).BeginExecute(callback);
+		}
+
 		[DoNotObfuscate]
 		protected override void DataPortal_Execute()
 		{

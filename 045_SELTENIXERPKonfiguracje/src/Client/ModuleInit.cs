@@ -5,6 +5,7 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Modules;
 using SELTENIX.Core.Controls.Params;
 using SELTENIX.Core.Interfaces;
+using SELTENIX.Core.Interfaces.Configuration;
 using SELTENIX.ERP.Konfiguracje.Client.Configuration;
 using SELTENIX.ERP.Konfiguracje.Client.Views;
 using SELTENIX.ERP.Konfiguracje.BO;
@@ -14,7 +15,6 @@ using SELTENIX.ERP.Konfiguracje.Client.EngineCustomizations;
 using System.Reflection;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Business;
-using SELTENIX.Core.Client.Dx.Engine;
 using SELTENIX.ERP.Konfiguracje.Client.ExceptionHandling;
 
 namespace SELTENIX.ERP.Konfiguracje.Client

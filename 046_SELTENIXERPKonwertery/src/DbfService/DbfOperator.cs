@@ -1,5 +1,4 @@
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Containers.SearchCriteria;
 using System.Data;
 using System.IO;
 

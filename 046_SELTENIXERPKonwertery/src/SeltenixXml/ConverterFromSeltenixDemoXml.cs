@@ -12,6 +12,7 @@ namespace SELTENIX.ERP.Konwertery.SeltenixXml
 			: base()
 		{
 			DataSource = new FileDataSourceParameters();
+			DataLoaders = new System.Collections.Generic.Dictionary<BusinessDataKind, IDataLoader>();
 			AddDataLoader(new LoadDataMagazyny());
 			AddDataLoader(new LoadDataTypyCen());
 			AddDataLoader(new LoadDataJednostkiMiary());

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using SELTENIX.Core.Interfaces;
 using System.Data.OleDb;
-using SELTENIX.Core.Global.Helpers;
 using System.Xml;
 using SELTENIX.ERP.Konwertery.Engine;
-using SELTENIX.Core.Containers.SearchCriteria;
 
 namespace SELTENIX.ERP.Konwertery.SeltenixXml
 {

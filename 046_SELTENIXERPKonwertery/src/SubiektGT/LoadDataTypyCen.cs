@@ -4,9 +4,6 @@ using System.Linq;
 using SELTENIX.Core.Interfaces;
 using System.Data.SqlClient;
 using SELTENIX.ERP.Mag.BO.Simple;
-using SELTENIX.ERP.Sys.BO.Simple;
-using SELTENIX.Core.Global.Extenders;
-using SELTENIX.Core.Global;
 
 namespace SELTENIX.ERP.Konwertery.SubiektGT
 {

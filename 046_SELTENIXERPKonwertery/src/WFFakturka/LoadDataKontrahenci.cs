@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using SELTENIX.Core.Interfaces;
 using System.Data.OleDb;
-using SELTENIX.Core.Global.Helpers;
 using SELTENIX.ERP.Mag.BO.Simple;
 using System.Data.Common;
 using SELTENIX.ERP.Konwertery.Engine;
-using SELTENIX.Core.Containers.SearchCriteria;
 
 namespace SELTENIX.ERP.Konwertery.WFFakturka
 {

@@ -32,7 +32,7 @@ namespace SELTENIX.ERP.Konwertery.WFMagDos
                 {
                     // A missing POZYCJE.DBF throws inside the balance for that warehouse and ends
                     // the whole load, not only that warehouse.
-                    foreach (MagazynWFMagDos item in conv.ParametryKonwersji.MagazynyZaznaczone)
+                    foreach (MagazynWFMagDos item in conv.ParametryKonwersji.ZaznaczoneMagazyny)
                         listaBO.Add(WykonajBilansDlaMagazynu(item));
                 }
                 catch (Exception ex)

@@ -25,7 +25,7 @@ namespace SELTENIX.ERP.Konwertery.WFMagDos
                     try
                     {
                         // If nothing is selected, the handler gets an empty list, not an error.
-                        foreach (MagazynWFMagDos magazyn in conv.ParametryKonwersji.MagazynyZaznaczone)
+                        foreach (MagazynWFMagDos magazyn in conv.ParametryKonwersji.ZaznaczoneMagazyny)
                         {
                             magLokalizacjaSimple item = new magLokalizacjaSimple();
                             item.Nazwa = magazyn.Nazwa;

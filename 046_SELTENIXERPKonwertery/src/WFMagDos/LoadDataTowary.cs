@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO.Simple;
-using SELTENIX.ERP.Sys.BO.Simple;
 using SELTENIX.ERP.Konwertery.Engine;
 using SELTENIX.ERP.Konwertery.DbfService;
 using System.Data;

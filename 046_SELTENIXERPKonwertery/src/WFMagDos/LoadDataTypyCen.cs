@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO.Simple;
-using SELTENIX.Core.Global;
-using SELTENIX.Core.Global.Extenders;
 
 namespace SELTENIX.ERP.Konwertery.WFMagDos
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Sys.BO.Simple;
 using System.Data.SqlClient;
 using SELTENIX.ERP.Konwertery.Engine;
 using SELTENIX.ERP.Mag.BO.Simple;

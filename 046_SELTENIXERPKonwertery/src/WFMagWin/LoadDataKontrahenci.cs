@@ -5,8 +5,6 @@ using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO.Simple;
 using SELTENIX.ERP.Konwertery.Engine;
 using System.Data.SqlClient;
-using SELTENIX.ERP.Sys.BO.Simple;
-using SELTENIX.Core.Containers.SearchCriteria;
 
 namespace SELTENIX.ERP.Konwertery.WFMagWin
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Sys.BO.Simple;
 using System.Data;
 using SELTENIX.ERP.Konwertery.Engine;
 using System.Data.SqlClient;

@@ -145,7 +145,7 @@ namespace SELTENIX.ERP.Mag.Client
             {
                 // Not cached: it is read each time from Ops.Configurations and is null if that
                 // object is not an IAsyncCS.
-                return SELTENIX.Core.Interfaces.Ops.Configurations as SELTENIX.Core.Interfaces.IAsyncCS;
+                return SELTENIX.Core.Interfaces.Ops.Configurations as SELTENIX.Core.Client.Interfaces.IAsyncCS;
             }
         }
 
@@ -231,7 +231,7 @@ namespace SELTENIX.ERP.Mag.Client
         /// </summary>
         public static void StartBrowse<T>(string distinctName, CommandExecutionContext cec, Scope scope)
         {
-            var scopeBarMock = new BrowserScope(scope) { ScopedType = typeof(T), DistinctName = distinctName, DefaultUiTarget = UiTargets.MainTarget };
+            var scopeBarMock = new BrowserScope(scope) { ScopedType = typeof(T), DistinctName = distinctName, DefaultUiTarget = EqualsTarget.Main };
             scopeBarMock.BeginRun(cec.FinishedAsyncHandler);
         }
 

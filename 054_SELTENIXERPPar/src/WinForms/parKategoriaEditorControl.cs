@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraNavBar.ViewInfo;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.UI;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Controls;
 using SELTENIX.Core.Controls.AutoComplete;

@@ -9,9 +9,8 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Par.BO;
-using SELTENIX.ERP.Par.Client.Cops;
-using SELTENIX.ERP.Par.Client.Lookups;
 using IView = SELTENIX.Core.Client.Interfaces.IView;
+using static SELTENIX.ERP.Par.Client.Cops;
 
 #endregion
 

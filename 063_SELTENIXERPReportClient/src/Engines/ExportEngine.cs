@@ -64,7 +64,7 @@ namespace SELTENIX.ERP.Report.Client.Engines
 
                         var asmNames = new string[] {
                             "System.dll", "Csla.dll", "System.Core.dll", "System.Data.dll", "System.Windows.Forms.dll",
-                            "SELTENIX.ERP.Report.BO.dll", "SELTENIX.ERP.Report.WinForms.dll", "System.Xml.dll",
+                            "SELTENIX.ERP.Report.BO.dll", "SELTENIX.ERP.Report.Client.dll", "System.Xml.dll",
                             "SELTENIX.Core.Interfaces.dll", "SELTENIX.Core.Client.dll",
                             "DevExpress.Data.v14.1.dll",
                         };
@@ -117,7 +117,7 @@ namespace SELTENIX.ERP.Report.Client.Engines
 
                             // Stored only after a successful compile and a found type, so failed
                             // scripts are recompiled on the next run.
-                            compiledReports[rr.Nazwa] = sr;
+                            compiledReports[rec.report.Name] = sr;
                         }
 
                         // A new instance per run, so report state never leaks between executions

@@ -1,13 +1,10 @@
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Properties;
 using SELTENIX.Core.Controls.Params;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Report.BO;
-using SELTENIX.ERP.Report.Client.Controls;
 using SELTENIX.ERP.Report.Client.Engines.Helpers;
-using SELTENIX.ERP.Report.Client.Res;
 using System.Drawing.Printing;
 
 namespace SELTENIX.ERP.Report.Client.Engines

@@ -11,7 +11,6 @@ using SELTENIX.ERP.Report.Client.Engines;
 using SELTENIX.Core.Client.Interfaces;
 using System.Drawing.Printing;
 using System.Diagnostics;
-using SELTENIX.ERP.Report.BO.Entity;
 using SELTENIX.ERP.Report.Client.DevExpressEngine;
 using DevExpress.XtraReports;
 

@@ -10,30 +10,20 @@ using System.Windows.Forms;
 
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.ERP.Report.Client.Scopes;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Resources.Properties;
 using SELTENIX.ERP.Report.Client.Services.Classes;
 using SELTENIX.ERP.Report.BO;
 using System.Data;
 using System.Threading;
 using Csla;
 using SELTENIX.ERP.Report.Client;
+using static SELTENIX.ERP.Report.Client.Cops;
 using SELTENIX.Core.Interfaces.Params;
 using SELTENIX.ERP.Report.BO.Procedures;
 using System.Text.RegularExpressions;
-using SELTENIX.Core.Interfaces.Reporting;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Interfaces.Memos;
-using Cops;
-using SELTENIX.Core.Interfaces.DataColumns;
-using SELTENIX.Core.Client.Interfaces.Controls;
-using SELTENIX.ERP.Report.Client.ViewModels;
-using SELTENIX.ERP.Report.Client.Scopes.Documents;
-using SELTENIX.Core.Client.Business.Events;
-using SELTENIX.Core.Client.Business.ActionTemplates;
 
 #endregion
 
@@ -1081,6 +1071,8 @@ namespace SELTENIX.ERP.Report.Client.Services
 
 
 
+        public bool Initiated { get; private set; }
+
         public void BeginLoadConfiguration(AsyncHandler finished)
         {
             BeginGetReports(
@@ -1089,6 +1081,7 @@ namespace SELTENIX.ERP.Report.Client.Services
                     // A load error is shown here and finished is never called in that case.
                     if (e.WhenErrorThenShow()) return;
                     MakeKonfiguracjeWykonania();
+                    Initiated = true;
                     finished(this, AsyncArgs.Empty);
                 });
         }

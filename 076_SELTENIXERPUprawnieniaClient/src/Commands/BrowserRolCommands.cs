@@ -11,7 +11,6 @@ using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Uprawnienia.BO;
 using Csla;
 using DevExpress.XtraEditors;
-using SELTENIX.Core.Client.Interfaces.GuiServices.Forms;
 using System.Windows.Forms;
 
 namespace SELTENIX.ERP.Uprawnienia.Client.Commands {

@@ -1,6 +1,5 @@
 using System;
 using SELTENIX.Core.Client;
-using SELTENIX.Core.Client.Commands;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;

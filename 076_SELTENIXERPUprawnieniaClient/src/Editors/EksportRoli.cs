@@ -90,7 +90,7 @@ insert into uprFunkcjonalnoscRoli (IdRoli, IdFunkcjonalnosci, IdTypuZabronienia)
             //uprawnienia globalne
       foreach (var kontekstZUprawnieniami in beu.kontekstyZUprawnieniami)
       {
-        foreach (var akcjaZUprawnieniami in kontekstZUprawnieniami.GetAkcjeZUprawnieniami())
+        foreach (var akcjaZUprawnieniami in kontekstZUprawnieniami.GetAkcjeZUprawnieniami(null))
         {
           // Only global actions are exported; actions tied to a data set are skipped.
           if (akcjaZUprawnieniami.IdZestawuDanych > 0) 
@@ -121,7 +121,7 @@ insert into uprFunkcjonalnoscRoli (IdRoli, IdFunkcjonalnosci, IdTypuZabronienia)
           sb.AppendLine();
         }
 
-        foreach (var wlasciwosc in beu.GetWlasciwosciKontekstuIZestawu(kontekstZUprawnieniami.kontekst))
+        foreach (var wlasciwosc in beu.GetWlasciwosciKontekstuIZestawu(kontekstZUprawnieniami.kontekst, null))
         {
 
           // Property rows are always written with permission 2, the deny value.

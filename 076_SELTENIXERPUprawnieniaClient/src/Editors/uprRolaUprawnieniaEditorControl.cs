@@ -19,7 +19,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Localize = SELTENIX.Core.Interfaces.Localize.Localize;
 
 #endregion
 

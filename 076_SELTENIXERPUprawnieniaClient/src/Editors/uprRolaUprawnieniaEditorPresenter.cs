@@ -7,20 +7,15 @@ using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Interfaces.Configuration;
-using SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.Uprawnienia.Client.Editors.Helpers;
 using System.Xml;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.Interfaces;
-using SELTENIX.ERP.Uprawnienia.Client.WinForms.Ops;
-using SELTENIX.Core.Client.Business.BO;
 using Csla;
 using SELTENIX.ERP.Uprawnienia.BO;
-using SELTENIX.ERP.Uprawnienia.Client.WinForms.Editors;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Interfaces.FreeQuery;
 using SELTENIX.Core.Interfaces.Params;
-using SELTENIX.Core.Interfaces.Models;
 
 namespace SELTENIX.ERP.Uprawnienia.Client.Editors {
   /// <summary>

@@ -9,16 +9,12 @@ using SELTENIX.Core.Client.UiTargets;
 using Csla.Properties;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client;
-using SELTENIX.Core.Exceptions;
 using SELTENIX.Core.Controls;
-using SELTENIX.Core.Client.Exceptions;
 using SELTENIX.ERP.Uprawnienia.Client.Editors.Helpers;
 using DevExpress.XtraEditors;
 using Csla.Reflection;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Controls.Helpers;
-using SELTENIX.Core.Client.Controllers;
-using SELTENIX.Core.Controls.Controls.CustomEditControls;
 using SELTENIX.Core.Client.Helpers;
 using Csla.Validation;
 

@@ -4,14 +4,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SELTENIX.Core.Client.Forms;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Uprawnienia.BO;
 using DevExpress.XtraEditors;
 using SELTENIX.Core.Client.Helpers;
-using SELTENIX.Core.Client.Framework.Client;
 
 using SELTENIX.Core.Controls.Helpers;
 using SELTENIX.ERP.Uprawnienia.Client.Editors.Helpers;

@@ -8,18 +8,14 @@ using SELTENIX.ERP.Uprawnienia.BO;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
 
-using Cops = SELTENIX.Core.Client.Business.Cops;
 using SELTENIX.Core.Client.Business;
 
 using SELTENIX.ERP.Uprawnienia.Client.Editors.Helpers;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Business.StdCommands;
 using SELTENIX.Core.Client.Business.DataSets;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Interfaces.FreeQuery;
 using SELTENIX.Core.Interfaces.Params;
-using SELTENIX.Core.Client.Interfaces.Services;
-using SELTENIX.Core.Client.Business.DataSets.Checked;
 
 namespace SELTENIX.ERP.Uprawnienia.Client.Views
 {

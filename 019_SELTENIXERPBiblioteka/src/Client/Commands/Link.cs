@@ -1,9 +1,7 @@
-using SELTENIX.Core.Client.Business.Attributes;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Dx;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 
 
 namespace SELTENIX.ERP.Biblioteka.Client.Commands

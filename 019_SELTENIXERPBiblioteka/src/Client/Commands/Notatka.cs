@@ -1,17 +1,8 @@
 using System;
 using System.IO;
-using SELTENIX.Biblioteka.Interfaces;
-using SELTENIX.Core.Client.Exceptions;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Interfaces.Forms;
-using SELTENIX.Core.Client.Interfaces.Utils;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Attributes;
-using SELTENIX.Core.Interfaces.Messages;
-using SELTENIX.Biblioteka.Interfaces.Enums;
-using SELTENIX.Biznes.Interfaces.DAO.Metods;
 using SELTENIX.ERP.Biblioteka.BO;
-using SELTENIX.ERP.Client.Messaging;
 
 namespace SELTENIX.ERP.Biblioteka.Client.Commands
 {

@@ -1,10 +1,8 @@
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Winforms.Common;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.Biblioteka.BO;
-using SELTENIX.ERP.Biblioteka.Client.Views;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

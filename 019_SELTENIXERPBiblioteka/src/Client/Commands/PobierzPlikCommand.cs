@@ -2,11 +2,9 @@ using System;
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Controls.Tools;
-using SELTENIX.Core.Client.Dx;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.Biblioteka.Winforms;
 
 namespace SELTENIX.ERP.Biblioteka.Client.Commands

@@ -1,29 +1,18 @@
 using System.Collections.Generic;
-using DevExpress.XtraRichEdit.API.Native;
-using DevExpress.XtraRichEdit.Model;
-using SELTENIX.Biuro.Core.Repository;
 using SELTENIX.ERP.Biblioteka.BO;
 using SELTENIX.ERP.Biblioteka.Client;
 using SELTENIX.ERP.Biblioteka.Interfaces.Custom;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.Data;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Dx;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.UiTargets;
-using SELTENIX.Core.Client.Win;
 
-using SELTENIX.Core.Client.Win.Controls.Finders;
 
-using SELTENIX.ERP.Mag.PermissionsCustomized;
-using SELTENIX.ERP.Mag.Permissions;
-using SELTENIX.ERP.Mag.PermissionsCustomized.Library;
-using SELTENIX.ERP.Mag.Permissions.Library;
 
 namespace SELTENIX.ERP.Biblioteka.Client.Commands
 {

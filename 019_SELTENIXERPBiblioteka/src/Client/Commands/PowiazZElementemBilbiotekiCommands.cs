@@ -5,11 +5,11 @@ using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.Biblioteka.BO;
 using SELTENIX.ERP.Biblioteka.Interfaces.Custom;
 using SELTENIX.ERP.Biblioteka.Winforms;
-using SELTENIX.ERP.Biblioteka.Winforms.Cops;
+using static SELTENIX.ERP.Biblioteka.Winforms.Cops;
 using Csla;
 
 namespace SELTENIX.ERP.Biblioteka.Client.Commands {
@@ -128,7 +128,7 @@ namespace SELTENIX.ERP.Biblioteka.Client.Commands {
                     nowy.Id = idOb; 
                     // TableId records which table the Id belongs to, looked up through the
                     // provider's TypeName.
-                    nowy.TableId = Convert.ToInt64(LocalCache.SysIdTabel[prov.TypeName]);
+                    nowy.TableId = Convert.ToInt64(Cops.LocalCache.SysIdTabel[prov.TypeName]);
                     nowy.IdElementu = idEle;
                 }
             }
@@ -210,7 +210,7 @@ namespace SELTENIX.ERP.Biblioteka.Client.Commands {
                 // With no current record, the command status is left as it was.
                 if (Scope.DataSet.Current == null) return;
 
-                if (Scope.DataSet.Current.IsNew) {
+                if (((IBusinessElement)Scope.DataSet.Current).IsNew) {
                     Scope.Commands[new Action<CommandExecutionContext>(cmdPowiazZElementemBiblioteki)].SetStatus("IsNew", GinaCommandStatus.Executable);
                 } else {
                     Scope.Commands[new Action<CommandExecutionContext>(cmdPowiazZElementemBiblioteki)].SetStatus("IsNew", GinaCommandStatus.Visible);

@@ -4,9 +4,8 @@ using System.Linq;
 using SELTENIX.ERP.Biblioteka.BO;
 using SELTENIX.Core.Client.Interfaces;
 using System.Linq.Expressions;
-using SELTENIX.Core.Client.Controls;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Biblioteka.Winforms.Cops;
+using static SELTENIX.ERP.Biblioteka.Winforms.Cops;
 
 namespace SELTENIX.ERP.Biblioteka.Client.Commands
 {

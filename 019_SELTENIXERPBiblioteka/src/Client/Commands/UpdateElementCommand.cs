@@ -1,25 +1,16 @@
 using System;
-using SELTENIX.Biblioteka.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Exceptions;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Interfaces.Utils;
 using SELTENIX.ERP.Biblioteka.Winforms;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Attributes;
-using SELTENIX.Core.Interfaces.Messages;
-using SELTENIX.Biblioteka.Interfaces.Enums;
-using SELTENIX.Biznes.Interfaces;
-using SELTENIX.Biznes.Interfaces.DAO.Metods;
 using SELTENIX.ERP.Biblioteka.BO;
-using SELTENIX.ERP.Client.Messaging;
+using Csla;
 
 namespace SELTENIX.ERP.Biblioteka.Client.Commands
 {
     using CEC = CommandExecutionContext;
     using SELTENIX.Core.Client.Business.Interfaces;
     using SELTENIX.Core.Client.Business;
-    using SELTENIX.ERP.Biblioteka.BO.Interfaces.Enums;
 
     /// <summary>
     /// Opens the right editor for the selected library element, based on its element type.

@@ -1,23 +1,13 @@
 using System;
 using System.Linq;
 using Csla;
-using SELTENIX.Biblioteka.Interfaces;
 using SELTENIX.Core.Client.Business;
-using SELTENIX.Core.Client.Exceptions;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Interfaces.Forms;
-using SELTENIX.Core.Client.Interfaces.Utils;
-using SELTENIX.Core.Client.Rm;
 using SELTENIX.ERP.Biblioteka.WinForms;
 using SELTENIX.Core.Controls;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Attributes;
-using SELTENIX.Core.Interfaces.Messages;
-using SELTENIX.Biblioteka.Interfaces.Enums;
-using SELTENIX.Biznes.Interfaces.Helpers;
 using SELTENIX.ERP.Biblioteka.BO;
 using SELTENIX.ERP.Biblioteka.BO.Procedures;
-using SELTENIX.ERP.Client.Messaging;
 
 namespace SELTENIX.ERP.Biblioteka.Client.Commands
 {

@@ -2,11 +2,10 @@ using Csla;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Winformable;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Biblioteka.BO;
 using SELTENIX.ERP.Biblioteka.Client;
-using SELTENIX.ERP.Biblioteka.Winforms.Cops;
+using static SELTENIX.ERP.Biblioteka.Winforms.Cops;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -83,7 +82,7 @@ namespace SELTENIX.ERP.Biblioteka.Client.Commands
 					this.Scope.Commands[this.cmdUsunZaznaczoneZalaczniki].SetEnabled("niedostepna", true);
 				}
 			});
-			this.Scope.OnAfterRun += (o, e) =>
+			((ViewScope)this.Scope).OnAfterRun += (o, e) =>
 			{
 				// The standard Delete stays registered, because it is used when nothing is
 				// checked, but it is hidden from the UI.

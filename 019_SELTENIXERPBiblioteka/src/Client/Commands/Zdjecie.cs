@@ -4,18 +4,10 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using Csla;
-using SELTENIX.Biblioteka.Interfaces;
-using SELTENIX.Core.Client.Exceptions;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business.Interfaces;
-using SELTENIX.Core.Client.Interfaces.Utils;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Attributes;
-using SELTENIX.Core.Interfaces.Messages;
-using SELTENIX.Biblioteka.Interfaces.Enums;
-using SELTENIX.Biznes.Interfaces;
 using SELTENIX.ERP.Biblioteka.BO;
-using SELTENIX.ERP.Client.Messaging;
 using SELTENIX.ERP.Biblioteka.WinForms.WIAAUT;
 
 namespace SELTENIX.ERP.Biblioteka.Client.Commands

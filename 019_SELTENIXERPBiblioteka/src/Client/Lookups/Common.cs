@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using SELTENIX.Core.Controls.AutoComplete;
+using ExtraActions = SELTENIX.Core.Controls.AutoComplete.ExtraActions;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Biblioteka.Winforms;
 

@@ -1,4 +1,5 @@
 using SELTENIX.Core.Controls.AutoComplete;
+using ExtraActions = SELTENIX.Core.Controls.AutoComplete.ExtraActions;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Biblioteka.BO;
 using SELTENIX.ERP.Biblioteka.Client.Lookups;

@@ -1375,7 +1375,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
                     dokument.konKontrahent = konKontrahent.Get(zam.IdKontrahenta.Value);
                     var pozycja = dokument.hanPozycjaDokumentuFinansowegos.AddNew();
                     ((SELTENIX.ERP.Mag.Interfaces.IhanPozycjaDokumentuFinansowegoDal)pozycja.IBusiness).Wartosc = Convert.ToDecimal(pay.amount);
-                    pozycja.TytulPlatnosci = "Płatność do zamówienia " + zam.Numer;
+                    pozycja.NumerDokumentu = "Płatność do zamówienia " + zam.Numer;
                     dokument.PrzeliczSumaRozliczenia();
                     dokument.PrzeliczWartoscDokumentu();
                     platnosci.Add(dokument);

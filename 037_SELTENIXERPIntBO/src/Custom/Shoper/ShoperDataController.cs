@@ -1404,7 +1404,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
                             poz.IBusiness.Wartosc = zaplata;
                         }
 
-                        poz.TytulPlatnosci = "Płatność do zamówienia " + zam.Numer;
+                        poz.NumerDokumentu = "Płatność do zamówienia " + zam.Numer;
 
                         dokF.PrzeliczSumaRozliczenia();
                         

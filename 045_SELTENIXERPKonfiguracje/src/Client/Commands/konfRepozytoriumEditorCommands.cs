@@ -4,8 +4,8 @@ using System.Text;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Konfiguracje.BO;
 using SELTENIX.Core.Client.Business.Scopes;
+using SELTENIX.Core.Client.Interfaces;
 using System.Windows.Forms;
-using DevExpress.Utils.Zip;
 
 namespace SELTENIX.ERP.Konfiguracje.Client.Commands
 {

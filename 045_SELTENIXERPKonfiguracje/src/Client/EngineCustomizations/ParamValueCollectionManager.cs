@@ -7,14 +7,11 @@ using SELTENIX.ERP.Konfiguracje.BO;
 using Csla;
 using SELTENIX.Core.Interfaces.Params;
 using SELTENIX.Core.Interfaces;
-using Cops = SELTENIX.Core.Client.Interfaces.Ops;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Controls.Params;
-using SELTENIX.Core.Controls.Dialogs;
 using SELTENIX.ERP.Konfiguracje.BO.Procedures;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
-using SELTENIX.Core.Client.Dx;
 using SqlQueryCriteria = SELTENIX.ERP.Konfiguracje.BO.SqlQueryCriteria;
 
 namespace SELTENIX.ERP.Konfiguracje.Client.EngineCustomizations

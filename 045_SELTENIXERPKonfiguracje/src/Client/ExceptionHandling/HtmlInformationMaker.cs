@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using SELTENIX.Core.Client;
-using SELTENIX.Core.Localization;
-using SELTENIX.Core.Client.Controls;
 using System.Data.SqlClient;
 
 namespace SELTENIX.ERP.Konfiguracje.Client.ExceptionHandling

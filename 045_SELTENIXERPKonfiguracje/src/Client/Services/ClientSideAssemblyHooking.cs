@@ -1,7 +1,4 @@
-using SELTENIX.ERP.Konfiguracje.WinForms;
-using SELTENIX.ERP.Konfiguracje.WinForms.Menager;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.UiCollections;
 using SELTENIX.Core.Client.Initiations;
 using System;
 using System.Reflection;

@@ -11,6 +11,7 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Xml;
 using Ionic.Zip;
+using DynamicCompiler = SELTENIX.ERP.Konfiguracje.BO.Extensions.DynamicCompiler;
 using System.IO.Compression;
 
 

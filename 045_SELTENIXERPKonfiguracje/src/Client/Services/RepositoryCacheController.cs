@@ -6,6 +6,7 @@ using System.Data.Common;
 using System.Data;
 using System.Reflection;
 using SELTENIX.Core.Interfaces;
+using SELTENIX.Core.Interfaces.Zip;
 using SELTENIX.ERP.Konfiguracje.BO;
 using SELTENIX.ERP.Konfiguracje.BO.Procedures;
 using Csla;
@@ -545,12 +546,14 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Services
                 DateTime dtm = GetMaxCacheDateTime(conn, x.ModuleName, -1);
                 foreach (IFileStructureFileItem item in RepositoryHelper.GetRepositoryFiles(x, ""))
                 {
+                    // The module repositories name files with '/', the repository table with '\' (group\name).
+                    string repositoryPath = item.RepositoryPath.Replace('/', '\\');
                     // Every file seen in the repositories is recorded here, so the stale row pass
                     // below can tell which cached rows still exist.
-                    relist.Add(item.RepositoryPath + "#" + x.ModuleName, new REL { NazwaModulu = x.ModuleName, PelnaSciezka = item.RepositoryPath });
+                    relist.Add(repositoryPath + "#" + x.ModuleName, new REL { NazwaModulu = x.ModuleName, PelnaSciezka = repositoryPath });
                     if (dt != null)
                     {
-                        RepCustomContainer rl = rclist.GetOrDefault(item.RepositoryPath + "#" + x.ModuleName);
+                        RepCustomContainer rl = rclist.GetOrDefault(repositoryPath + "#" + x.ModuleName);
                         if (rl != null)
                         {
                             DateTime dtM = item.ModifiedTime;
@@ -564,13 +567,13 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Services
 
                                 // Returns null when the cached copy is not older than the file, so
                                 // it is skipped; -1 means no cached row, so a new one is inserted.
-                                var idel = GetElementIdWhenEarlier(conn, x.ModuleName, item.RepositoryPath, -1, null, item.ModifiedTime);
+                                var idel = GetElementIdWhenEarlier(conn, x.ModuleName, repositoryPath, -1, null, item.ModifiedTime);
                                 if (idel == null)
                                     continue;
 
                                 if (idel == -1)
                                 {
-                                    AddToRepositoryCache(conn, item.RepositoryPath, buf, -1, x.ModuleName, null, item.ModifiedTime, null);
+                                    AddToRepositoryCache(conn, repositoryPath, buf, -1, x.ModuleName, null, item.ModifiedTime, null);
                                 }
                                 else
                                     UpdateRepositoryCache(conn, idel.Value, buf, item.ModifiedTime, null);
@@ -585,7 +588,7 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Services
                         cont.Close();
                         cont.Dispose();
 
-                        AddToRepositoryCache(conn, item.RepositoryPath, buf, -1, x.ModuleName, null, item.ModifiedTime, null);
+                        AddToRepositoryCache(conn, repositoryPath, buf, -1, x.ModuleName, null, item.ModifiedTime, null);
                     }
                 }
             }

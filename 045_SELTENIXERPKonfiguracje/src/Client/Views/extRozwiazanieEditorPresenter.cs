@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Controls;
-using SELTENIX.Core.Client.Dx;
-using SELTENIX.Core.Client.Dx.DataSets;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Konfiguracje.BO;

@@ -1,5 +1,6 @@
 using System.Linq;
 using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Client.Business.Interfaces;
 

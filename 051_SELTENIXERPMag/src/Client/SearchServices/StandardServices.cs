@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using R=SELTENIX.ERP.Mag.Client.Resources.Names;
-using I=SELTENIX.ERP.Mag.Client.Resources.Icons;
 
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
 
-using UI=SELTENIX.Core.Client.UI;
 
 using SELTENIX.Core.Controls.AutoComplete;
 

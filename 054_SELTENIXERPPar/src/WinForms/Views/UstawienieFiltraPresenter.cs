@@ -1,7 +1,4 @@
 using DevExpress.XtraNavBar;
-using SELTENIX.ERP.Par.Client.Cops;
-using SELTENIX.ERP.Par.Client.Interfaces.Views;
-using SELTENIX.Core.Backlog;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.Scopes;
@@ -11,21 +8,14 @@ using SELTENIX.ERP.Par.BO;
 using Csla;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
-using SELTENIX.Core.Options;
-using SELTENIX.Core.Controls.Common;
 using System.Collections.Generic;
 using System;
 using DevExpress.XtraTreeList;
-using SELTENIX.ERP.Par.Client.Sil;
 using System.Text;
 using System.Globalization;
-using SELTENIX.ERP.Par.Client.Cops.Backlog;
-using SELTENIX.Core.Client.Interfaces.Views;
-using SELTENIX.ERP.Par.Client.Interfaces.Utils;
-using SELTENIX.ERP.Par.BO.Backlog;
 using System.Data.SqlClient;
-using SELTENIX.Core.Client.Interfaces.Resources;
 using DevExpress.XtraGrid.Columns;
+using static SELTENIX.ERP.Par.Client.Cops;
 
 namespace SELTENIX.ERP.Par.WinForms.Views
 {

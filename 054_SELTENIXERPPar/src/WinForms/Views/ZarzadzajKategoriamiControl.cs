@@ -4,12 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using SELTENIX.Core.Client.Win.Find;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Win.Common;
-using SELTENIX.Core.Client.Win.Helpers;
 using SELTENIX.Core.Client.Business;
-using SELTENIX.Core.Controls.Commands;
 using SELTENIX.Core.Client.Helpers;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
@@ -17,7 +13,6 @@ using DevExpress.XtraTreeList.Columns;
 using SELTENIX.ERP.Par.BO;
 using SELTENIX.ERP.Par.Client;
 using SELTENIX.ERP.Par.Client.Views;
-using SELTENIX.ERP.Par.Client.Forms;
 using DevExpress.XtraEditors.Controls;
 
 namespace SELTENIX.ERP.Par.WinForms.Views

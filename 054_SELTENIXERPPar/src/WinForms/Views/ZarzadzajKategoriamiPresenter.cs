@@ -9,7 +9,6 @@ using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.UiTargets;
 
 using SELTENIX.ERP.Par.BO;
-using SELTENIX.ERP.Par.BO.Procedures;
 using SELTENIX.ERP.Par.Client;
 using SELTENIX.ERP.Par.Client.Views;
 

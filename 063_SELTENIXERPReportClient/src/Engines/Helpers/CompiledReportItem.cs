@@ -49,7 +49,7 @@ namespace SELTENIX.ERP.Report.Client.Engines.Helpers {
 						"System.Data.dll",
                         "System.Windows.Forms.dll",
 						"SELTENIX.ERP.Report.BO.dll",
-						"SELTENIX.ERP.Report.WinForms.dll",
+						"SELTENIX.ERP.Report.Client.dll",
 						"System.Xml.dll",
 						"SELTENIX.Core.Interfaces.dll",
                         "SELTENIX.Core.Client.dll",

@@ -54,7 +54,7 @@ namespace SELTENIX.ERP.Tag.Client.Commands
 				if (Scope.DataSet.Current == null) 
 				{
 				}
-				else if (Scope.DataSet.Current.IsNew) 
+				else if (((IBusinessElement)Scope.DataSet.Current).IsNew) 
 				{
 					// A new record has no id yet, so both commands are tied to the "IsNew" status
 					// here.

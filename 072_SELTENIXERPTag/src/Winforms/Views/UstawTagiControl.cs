@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SELTENIX.Core.View;
 using SELTENIX.Core.Client.Interfaces;
 using System.Windows.Forms;
 using SELTENIX.ERP.Tag.BO;

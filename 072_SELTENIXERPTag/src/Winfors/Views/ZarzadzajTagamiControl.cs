@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using SELTENIX.ERP.Tag.BO;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Business.DataPortal;
 using SELTENIX.Core.Client.Business.Interfaces;
-using SELTENIX.Core.View;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace SELTENIX.ERP.Tag.Winfors.Views

@@ -109,7 +109,7 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Editors.Helpers
         public BindingList<uprZestawDanych> zestawyDanych = null;
         public uprFunkcjonalnoscRolis funkcjonalnosciRoli = null;
         public depFunkcjonalnoscs funkcjonalnosci = null;
-        public SELTENIX.Core.Interfaces.DictionaryMultiIndex<int, string, uprKontekst> kontekstyDict = new SELTENIX.Core.Interfaces.DictionaryMultiIndex<int, string, uprKontekst>();
+        public SELTENIX.Core.Interfaces.DoubleIndexDictionary<int, string, uprKontekst> kontekstyDict = new SELTENIX.Core.Interfaces.DoubleIndexDictionary<int, string, uprKontekst>();
         public BindingList<KontekstZUprawnieniami> kontekstyZUprawnieniami = new BindingList<KontekstZUprawnieniami>();
         public BindingList<FunkcjonalnoscZUprawnieniami> funkcjonalnosciZUprawnieniami = new BindingList<FunkcjonalnoscZUprawnieniami>();
 
@@ -127,7 +127,7 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Editors.Helpers
         private Dictionary<uprKontekst, IEnumerable<KontekstZUprawnieniami>> pobraneKontekstyWlasciwosci = new Dictionary<uprKontekst, IEnumerable<KontekstZUprawnieniami>>();
 
 
-        public SELTENIX.Core.Interfaces.DictionaryMultiIndex<int, string, uprAkcja> AkcjeDict = new SELTENIX.Core.Interfaces.DictionaryMultiIndex<int, string, uprAkcja>();
+        public SELTENIX.Core.Interfaces.DoubleIndexDictionary<int, string, uprAkcja> AkcjeDict = new SELTENIX.Core.Interfaces.DoubleIndexDictionary<int, string, uprAkcja>();
 
         public Dictionary<int, uprUprawnienie> UprawnieniaDict = new Dictionary<int, uprUprawnienie>();
 

@@ -1,6 +1,5 @@
 using System;
 using SELTENIX.ERP.Uprawnienia.BO;
-using Cops;
 using System.Linq;
 
 namespace SELTENIX.ERP.Uprawnienia.Client.Editors.Helpers

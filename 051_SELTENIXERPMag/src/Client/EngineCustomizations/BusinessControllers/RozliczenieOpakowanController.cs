@@ -2,7 +2,6 @@ namespace SELTENIX.ERP.Mag.Client.EngineCustomizations.BusinessControllers
 {
     using SELTENIX.Core.Client.Business.Interfaces;
     using SELTENIX.ERP.Mag.BO;
-    using BindingDispatcher=SELTENIX.Core.Client.Business.Dispatching.BindingDispatcher;
 
     /// <summary>
     /// Makes the warehouse location editable only while the packaging settlement is still unsaved.

@@ -10,7 +10,6 @@ using SELTENIX.Core.Controls.AutoComplete;
 
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using SELTENIX.Core.Developer.Business;
 using System.Collections;
 using Csla;
 using SELTENIX.Core.Client;

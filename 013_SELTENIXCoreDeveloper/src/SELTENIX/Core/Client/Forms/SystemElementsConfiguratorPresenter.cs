@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Controls.AutoComplete;
-using SELTENIX.Core.Controls.TextEditors;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Wizzard;
 using SELTENIX.Core.Controls;
 
 

@@ -40,7 +40,7 @@ namespace SELTENIX.ERP.Konwertery.Client
 
             // Registers every business type found in the assembly that defines
             // hanDokumentFinansowy.
-            this.Cops.Business.AutoRegisterBusinessTypes(typeof(hanDokumentFinansowy).Assembly);
+            Cops.Business.AutoRegisterBusinessTypes(typeof(hanDokumentFinansowy).Assembly);
 
             // The callback must always be invoked, or module startup would never finish.
             finished(this, AsyncArgs.Empty);

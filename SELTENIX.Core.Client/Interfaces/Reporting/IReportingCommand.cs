@@ -1,0 +1,83 @@
+using System;
+using SELTENIX.Core.Interfaces;
+
+namespace SELTENIX.Core.Client.Interfaces
+{
+    /// <summary>Rola polecenia raportu (gdzie i komu się pokazuje).</summary>
+    public enum ReportCommandRole
+    {
+        NormalCommand,
+        Main,
+        Execution,
+        Modify,
+        DataReader,
+        ReportExecution,
+        ReportEdit,
+        ReportEditor,
+        ReportDevelopment,
+    }
+
+    /// <summary>Polecenie silnika raportów (np. Print, Preview, Export z formatami).</summary>
+    public partial interface IReportingCommand
+    {
+        string NameKey { get; }
+        string[] SubCommands { get; }
+        ReportCommandRole Role { get; }
+        bool IsDeployment { get; }
+
+        void BeginExecute(IReportingCommandExecution rec, AsyncHandler<ReportExecutionResult> finished);
+    }
+
+    /// <summary>Polecenie raportu wykonujące podaną akcję.</summary>
+    public partial class SimpleReportingCommand : IReportingCommand
+    {
+        public SimpleReportingCommand(string nameKey) : this(nameKey, null)
+        {
+        }
+
+        public SimpleReportingCommand(string nameKey, string[] subCommands)
+        {
+            NameKey = nameKey;
+            SubCommands = subCommands;
+        }
+
+        public string NameKey { get; private set; }
+        public string[] SubCommands { get; private set; }
+        public ReportCommandRole Role { get; set; }
+        public bool IsDeployment { get; set; }
+
+        public Action<IReportingCommandExecution, AsyncHandler<ReportExecutionResult>> BeginExecuteAction { get; set; }
+
+        public void BeginExecute(IReportingCommandExecution rec, AsyncHandler<ReportExecutionResult> finished)
+        {
+            BeginExecuteAction(rec, finished);
+        }
+    }
+
+    /// <summary>Wybrane polecenie raportu z argumentem, dla raportu i elementów wykonania.</summary>
+    public partial interface IReportingCommandExecution
+    {
+        IReportingCommand Command { get; }
+        string Argument { get; }
+        IReport report { get; set; }
+        ReportExecutionItems items { get; set; }
+        bool Cancelled { get; set; }
+
+        void BeginExecute(AsyncHandler<ReportExecutionResult> finished);
+    }
+
+    /// <summary>Wykonanie polecenia raportu: woła polecenie z sobą samym.</summary>
+    public partial class SimpleReportingCommandExecution : IReportingCommandExecution
+    {
+        public IReportingCommand Command { get; set; }
+        public string Argument { get; set; }
+        public IReport report { get; set; }
+        public ReportExecutionItems items { get; set; }
+        public bool Cancelled { get; set; }
+
+        public void BeginExecute(AsyncHandler<ReportExecutionResult> finished)
+        {
+            Command.BeginExecute(this, finished);
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+
+namespace SELTENIX.Core.Client.Scopes
+{
+    internal partial class DataView
+    {
+        /// <summary>Zmiana bieżącego wiersza siatki (pokazany pojedynczy obiekt się nie zmienia).</summary>
+        public event EventHandler CurrentChanged
+        {
+            add { var grid = Controls[0] as DataGridView; if (grid != null) grid.CurrentCellChanged += value; }
+            remove { var grid = Controls[0] as DataGridView; if (grid != null) grid.CurrentCellChanged -= value; }
+        }
+    }
+}

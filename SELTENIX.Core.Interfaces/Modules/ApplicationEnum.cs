@@ -1,0 +1,24 @@
+namespace SELTENIX.Core.Interfaces
+{
+    /// <summary>Program, w którym pracują moduły (appSettings "Application").</summary>
+    public enum ApplicationEnum
+    {
+        Undefined,
+        SeltenixMag,
+        MagSymple,
+        Mag2Win
+    }
+
+    public partial class ApplicationVersionInfo
+    {
+        /// <summary>Program z appSettings "Application" (wielkość liter bez znaczenia); Undefined, gdy inny lub brak.</summary>
+        public ApplicationEnum Application
+        {
+            get
+            {
+                ApplicationEnum application;
+                return System.Enum.TryParse(System.Configuration.ConfigurationManager.AppSettings["Application"], true, out application) ? application : ApplicationEnum.Undefined;
+            }
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace SELTENIX.Core.Interfaces
+{
+    public partial class ApplicationVersionInfo
+    {
+        /// <summary>
+        /// Edycja programu (z jego licencji); dopóki program jej nie ustawi - demonstracyjna.
+        /// </summary>
+        public AppEditionEnum ApplicationEdition { get; set; }
+    }
+
+    /// <summary>Edycja programu.</summary>
+    public enum AppEditionEnum
+    {
+        Demo,
+        Enterprise1
+    }
+}

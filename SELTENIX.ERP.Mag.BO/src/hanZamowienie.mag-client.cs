@@ -1,0 +1,29 @@
+using System;
+using Csla;
+
+namespace SELTENIX.ERP.Mag.BO
+{
+	public partial class hanZamowienie
+	{
+		/// <summary>
+		/// Pobiera asynchronicznie obiekt hanZamowienie (as Get(id)).
+		/// </summary>
+		public static void BeginGet(long id, EventHandler<DataPortalResult<hanZamowienie>> handlercompleted)
+		{
+			DataPortal.BeginFetch<hanZamowienie>(new SingleCriteria<hanZamowienie, long>(id), handlercompleted);
+		}
+
+		/// <summary>
+		/// Tworzy asynchronicznie nowy obiekt hanZamowienie typu z kryteriów (as New(criteria)).
+		/// </summary>
+		public static void BeginNew(TypDokumentuCriteria criteria, EventHandler<DataPortalResult<hanZamowienie>> handlercompleted)
+		{
+			DataPortal.BeginCreate<hanZamowienie>(criteria, (o, e) =>
+			{
+				if (e.Error == null)
+					e.Object.MarkClean();
+				handlercompleted(o, e);
+			});
+		}
+	}
+}
