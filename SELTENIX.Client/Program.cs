@@ -32,8 +32,18 @@ namespace SELTENIX.Client
                 .Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(m => m.Trim());
 
             Exception startError = null;
-            var initiator = new CoreInitiator(core, new InitialUi { Form = new Form() });
+            var initialUi = new InitialUi { Form = new Form() };
+            var initiator = new CoreInitiator(core, initialUi);
             initiator.BeginLoadModules(modules, (o, e) => startError = e.Error);
+            var enter = core.GetService<IEnterSystemService>();
+            if (startError == null && enter != null)
+            {
+                // Wejście do systemu (moduł wejścia) na formularzu startowym; bez zgody klient kończy.
+                bool entered = false;
+                initialUi.Form.Shown += (o, e) => enter.BeginEnterSystem((s, r) => { startError = r.Error; entered = r.Key; initialUi.Form.Close(); });
+                Application.Run(initialUi.Form);
+                if (startError == null && !entered) return 0;
+            }
             if (startError == null)
                 startError = OpenMainScope(core);
             if (startError != null)
@@ -51,7 +61,7 @@ namespace SELTENIX.Client
         public static GinaCoreService CreateCore(bool developerMode)
         {
             var core = new GinaCoreService { IsDeveloperMode = developerMode };
-            var ui = new UiService();
+            var ui = new SELTENIX.Core.Client.DxGui.UiImplementations.DxUiService();
             core.RegService<IUiService>(ui);
             Ops.ErrorProcessor = ui.MsgException;
             core.RegService<ILocalizationService>(new LocalizationService());
@@ -66,11 +76,13 @@ namespace SELTENIX.Client
             core.RegService<ICommandsConfigurationService>(new CommandsConfigurationService());
             core.RegService<ISysElementsService>(new SysElementsService());
             core.RegService<IFunctionalityService>(new FunctionalityService());
+            core.RegService<IUiTestsService>(new UiTestsService());
+            core.RegisterAssemblyTypes(typeof(SELTENIX.Core.Client.Wizzard.WizzardController).Assembly);
             core.Forms.Set("Main", "", new CreatedControlsCollectionElement { ControlType = typeof(SELTENIX.Core.Client.DxGui.Forms.RootControl) });
             return core;
         }
 
-        /// <summary>Otwiera zakres główny z widokiem "Main" (RootControl, okno główne).</summary>
+        /// <summary>Otwiera zakres główny z widokiem "Main" (RootControl w oknie układu DxLayoutScopeForm).</summary>
         public static Exception OpenMainScope(GinaCoreService core)
         {
             Exception error = null;

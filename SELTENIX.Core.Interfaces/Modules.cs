@@ -67,8 +67,13 @@ namespace SELTENIX.Core.Interfaces
         /// <summary>Wczytane moduły biznesowe według nazwy (wypełnia je program ładujący moduły).</summary>
         public static readonly ExtendedDictionary<string, BusinessModule> BusinessModules = new ExtendedDictionary<string, BusinessModule>();
 
-        /// <summary>Dane firmy; null, dopóki ich nie odczytano.</summary>
-        public static DaneFirmy DaneFirmy { get; set; }
+        /// <summary>Dane firmy; dopóki ich brak, tworzy je daneFirmyCreator (gdy moduł go ustawił).</summary>
+        public static DaneFirmy DaneFirmy
+        {
+            get { if (daneFirmy == null && daneFirmyCreator != null) daneFirmy = daneFirmyCreator(); return daneFirmy; }
+            set { daneFirmy = value; }
+        }
+        private static DaneFirmy daneFirmy;
 
         /// <summary>Konfiguracje wczytanych modułów.</summary>
         public static BusinessModuleConfiguration[] BusinessModulesConfigurations

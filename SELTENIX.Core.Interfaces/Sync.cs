@@ -19,6 +19,9 @@ namespace SELTENIX.Core.Interfaces
             else context.Send(_ => action(), null);
         }
 
+        /// <summary>Czasomierze odłożonych akcji, trzymane do ich wykonania (inaczej zbiera je GC).</summary>
+        private static readonly System.Collections.Generic.HashSet<Timer> pendingTimers = new System.Collections.Generic.HashSet<Timer>();
+
         /// <summary>Wykonuje akcję w wątku interfejsu po <paramref name="delay"/> ms, nie czekając.</summary>
         public static void SynchronizeDelayed(int delay, Action action)
         {
@@ -31,10 +34,13 @@ namespace SELTENIX.Core.Interfaces
             Timer timer = null;
             timer = new Timer(_ =>
             {
+                lock (pendingTimers) pendingTimers.Remove(timer);
                 timer.Dispose();
                 if (context != null) context.Post(__ => action(), null);
                 else action();
-            }, null, Math.Max(delay, 0), Timeout.Infinite);
+            }, null, Timeout.Infinite, Timeout.Infinite);
+            lock (pendingTimers) pendingTimers.Add(timer);
+            timer.Change(Math.Max(delay, 0), Timeout.Infinite);
         }
 
         /// <summary>Przypisanie akcji odkłada ją do wątku interfejsu (po bieżącej obsłudze).</summary>

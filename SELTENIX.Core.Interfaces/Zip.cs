@@ -39,7 +39,7 @@ namespace SELTENIX.Core.Interfaces.Zip
             using (var zip = ZipFile.OpenRead(zipPath))
                 return zip.Entries
                     .Where(e => e.Name.Length > 0 && e.FullName.Replace('\\', '/').StartsWith(folder.TrimEnd('/') + "/"))
-                    .Select(e => (IFileStructureFileItem)new FileStructureFileItem { RepositoryPath = e.FullName.Replace('\\', '/') })
+                    .Select(e => (IFileStructureFileItem)new FileStructureFileItem { RepositoryPath = e.FullName.Replace('\\', '/'), ModifiedTime = e.LastWriteTime.DateTime })
                     .ToList();
         }
 
@@ -67,7 +67,7 @@ namespace SELTENIX.Core.Interfaces.Zip
             var dir = Path.Combine(RootPath, folder);
             if (!Directory.Exists(dir)) return new IFileStructureFileItem[0];
             return Directory.GetFiles(dir, "*", SearchOption.AllDirectories)
-                .Select(f => (IFileStructureFileItem)new FileStructureFileItem { RepositoryPath = f.Substring(RootPath.TrimEnd('/', '\\').Length + 1).Replace('\\', '/') })
+                .Select(f => (IFileStructureFileItem)new FileStructureFileItem { RepositoryPath = f.Substring(RootPath.TrimEnd('/', '\\').Length + 1).Replace('\\', '/'), ModifiedTime = File.GetLastWriteTime(f) })
                 .ToList();
         }
 

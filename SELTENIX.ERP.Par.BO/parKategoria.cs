@@ -39,10 +39,10 @@ namespace SELTENIX.ERP.Par.BO
         public decimal Kolejnosc { get { return GetProperty(KolejnoscProperty); } set { SetProperty(KolejnoscProperty, value); } }
 
         /// <summary>Parametry tej kategorii.</summary>
-        public parParametrs parParametrs { get { return GetProperty(parParametrsProperty); } }
+        public parParametrs parParametrs { get { return GetProperty(parParametrsProperty); } set { SetProperty(parParametrsProperty, value); } }
 
         /// <summary>Parametry kategorii nadrzędnych (ze ścieżki kategorii).</summary>
-        public parParametrs ParametryDziedziczone { get { return GetProperty(ParametryDziedziczoneProperty); } }
+        public parParametrs ParametryDziedziczone { get { return GetProperty(ParametryDziedziczoneProperty); } set { SetProperty(ParametryDziedziczoneProperty, value); } }
 
         protected override object GetIdValue() { return IdKategorii; }
 
@@ -142,15 +142,18 @@ namespace SELTENIX.ERP.Par.BO
             LoadProperty(SciezkaProperty, row.Sciezka);
             LoadProperty(PoziomProperty, row.Poziom);
             LoadProperty(KolejnoscProperty, row.Kolejnosc);
+            SciezkaOld = row.Sciezka;
+            IdNadKategoriiOld = row.IdNadKategorii;
         }
 
         private void Load(DaLinqDataContext ctx, IparKategoriaDal row)
         {
             LoadColumns(row);
             LoadProperty(parParametrsProperty, parParametrs.GetChild(ctx, ctx.parParametrs.Where(p => p.IdKategorii == row.IdKategorii).OrderBy(p => p.Kolejnosc).ToList()));
-            // Ścieżka to identyfikatory kategorii nadrzędnych zakończone ukośnikiem, np. "1\5\".
+            // Ścieżka to identyfikatory kategorii nadrzędnych, każdy poprzedzony ukośnikiem, np. "\1\5".
             var nadrzedne = (row.Sciezka ?? string.Empty).Split(new[] { '\\' }, StringSplitOptions.RemoveEmptyEntries).Select(long.Parse).Cast<long?>().ToList();
             LoadProperty(ParametryDziedziczoneProperty, parParametrs.GetChild(ctx, ctx.parParametrs.Where(p => nadrzedne.Contains(p.IdKategorii)).OrderBy(p => p.Kolejnosc).ToList()));
+            LoadWykluczenia(ctx);
             MarkOld();
         }
 
@@ -168,6 +171,8 @@ namespace SELTENIX.ERP.Par.BO
                 else if (IsSelfDirty)
                     ctx.updateparKategoria(IdKategorii, IdTabeli, Nazwa, IdNadKategorii, Sciezka, Poziom, Kolejnosc, Ops.CurrentSession.UserIdInt);
                 parParametrs.Zapisz(ctx, IdTabeli, IdKategorii);
+                ZapiszWykluczenia(ctx);
+                ZapiszKolejnosc(ctx);
             }
             MarkOld();
             return this;
@@ -192,27 +197,39 @@ namespace SELTENIX.ERP.Par.BO
         public void ZapiszWartosciRekordu(int idTabeli, long idRekordu)
         {
             using (var ctx = ConstantsBusinessEntities.NewLinqDataContext())
-            {
-                string tabela = NazwaTabeliParametrow(ctx, idTabeli);
-                List<parParametr> parametry = parParametrs.Concat(ParametryDziedziczone).ToList();
-                List<parParametr> kolumny = parametry.Where(p => p.IdTypu != (int)TypParametruEnum.Wyliczeniowy).ToList();
+                ZapiszWartosciRekordu(ctx, idTabeli, idRekordu, IdKategorii, parParametrs.Concat(ParametryDziedziczone).ToList(), false);
+        }
 
-                var wartosci = new List<object> { idRekordu, IdKategorii };
-                wartosci.AddRange(kolumny.Select(p => p.WartoscRekordu));
-                string ustaw = string.Concat(kolumny.Select((p, i) => ", C" + p.IdParametru + " = {" + (i + 2) + "}"));
-                string nazwy = string.Concat(kolumny.Select(p => ", C" + p.IdParametru));
-                string parametryInsert = string.Concat(kolumny.Select((p, i) => ", {" + (i + 2) + "}"));
-                ctx.ExecuteCommand(
-                    "if exists (select 1 from " + tabela + " where IdRekordu = {0}) update " + tabela + " set IdKategorii = {1}" + ustaw + " where IdRekordu = {0} " +
-                    "else insert into " + tabela + " (IdRekordu, IdKategorii" + nazwy + ") values ({0}, {1}" + parametryInsert + ")",
-                    wartosci.ToArray());
+        /// <summary>
+        /// Zapisuje rekordowi kategorię idKategorii i wartości parametrów; przy zapisie grupowym
+        /// (tylkoUstawione) tylko parametrów z wartością albo do wyczyszczenia (Wyczysc), inne
+        /// wartości rekordu zostają.
+        /// </summary>
+        internal static void ZapiszWartosciRekordu(DaLinqDataContext ctx, int idTabeli, long idRekordu, long idKategorii, List<parParametr> parametry, bool tylkoUstawione)
+        {
+            string tabela = NazwaTabeliParametrow(ctx, idTabeli);
+            if (tylkoUstawione)
+                parametry = parametry.Where(p => p.Wyczysc || (p.IdTypu == (int)TypParametruEnum.Wyliczeniowy ? p.parSlowniks.Any(s => s.Zaznacz) : p.WartoscRekordu != null)).ToList();
+            List<parParametr> kolumny = parametry.Where(p => p.IdTypu != (int)TypParametruEnum.Wyliczeniowy).ToList();
 
-                foreach (var r in ctx.parInterRekordSlowniks.Where(r => r.IdTabeli == idTabeli && r.IdRekordu == idRekordu).ToList())
+            var wartosci = new List<object> { idRekordu, idKategorii };
+            wartosci.AddRange(kolumny.Select(p => p.Wyczysc ? null : p.WartoscRekordu));
+            string ustaw = string.Concat(kolumny.Select((p, i) => ", C" + p.IdParametru + " = {" + (i + 2) + "}"));
+            string nazwy = string.Concat(kolumny.Select(p => ", C" + p.IdParametru));
+            string parametryInsert = string.Concat(kolumny.Select((p, i) => ", {" + (i + 2) + "}"));
+            ctx.ExecuteCommand(
+                "if exists (select 1 from " + tabela + " where IdRekordu = {0}) update " + tabela + " set IdKategorii = {1}" + ustaw + " where IdRekordu = {0} " +
+                "else insert into " + tabela + " (IdRekordu, IdKategorii" + nazwy + ") values ({0}, {1}" + parametryInsert + ")",
+                wartosci.ToArray());
+
+            List<parParametr> slownikowe = parametry.Where(p => p.IdTypu == (int)TypParametruEnum.Wyliczeniowy).ToList();
+            var idParametrow = new HashSet<long>(slownikowe.Select(p => p.IdParametru));
+            foreach (var r in ctx.parInterRekordSlowniks.Where(r => r.IdTabeli == idTabeli && r.IdRekordu == idRekordu).ToList())
+                if (!tylkoUstawione || idParametrow.Contains(r.IdParametru))
                     ctx.deleteparInterRekordSlownik(r.IdTabeli, r.IdRekordu, r.IdSlownika);
-                foreach (parParametr p in parametry.Where(p => p.IdTypu == (int)TypParametruEnum.Wyliczeniowy))
-                    foreach (parSlownik s in p.parSlowniks.Where(s => s.Zaznacz))
-                        ctx.addparInterRekordSlownik(idTabeli, idRekordu, s.IdSlownika, p.IdParametru, null, IdKategorii, Ops.CurrentSession.UserIdInt);
-            }
+            foreach (parParametr p in slownikowe.Where(p => !p.Wyczysc))
+                foreach (parSlownik s in p.parSlowniks.Where(s => s.Zaznacz))
+                    ctx.addparInterRekordSlownik(idTabeli, idRekordu, s.IdSlownika, p.IdParametru, null, idKategorii, Ops.CurrentSession.UserIdInt);
         }
 
         /// <summary>Tabela wartości parametrów tabeli idTabeli: par + nazwa tabeli (dbo.parTabela), np. partowTowar.</summary>
@@ -260,7 +277,7 @@ namespace SELTENIX.ERP.Par.BO
     /// Kategorie parametrów: wszystkie albo jednej tabeli w porządku drzewa (ścieżka, potem kolejność).
     /// </summary>
     [Serializable]
-    public class parKategorias : ReadOnlyListBase<parKategorias, parKategoria>
+    public partial class parKategorias : ReadOnlyListBase<parKategorias, parKategoria>
     {
         /// <summary>Kategorie tabeli o danym identyfikatorze (sysTabela).</summary>
         [Serializable]
@@ -310,6 +327,7 @@ namespace SELTENIX.ERP.Par.BO
         {
             IsReadOnly = false;
             AddRange(rows.Select(k => parKategoria.Get(k)));
+            parKategoria.PowiazDrzewo(this);
             IsReadOnly = true;
         }
     }

@@ -128,6 +128,7 @@ namespace SELTENIX.ERP.Par.BO
             LoadProperty(WartoscMaxProperty, row.WartoscMax);
             LoadProperty(LiczbaZnakowProperty, row.LiczbaZnakow);
             LoadProperty(parSlowniksProperty, parSlowniks.GetChild(ctx.parSlowniks.Where(s => s.IdParametru == row.IdParametru).OrderBy(s => s.Kolejnosc).ToList()));
+            LoadNazwy(ctx, row.IdKategorii, row.IdTypu);
         }
 
         /// <summary>Usuwa parametr (z jego wartościami słownikowymi) z bazy.</summary>

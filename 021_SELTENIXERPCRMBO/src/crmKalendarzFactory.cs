@@ -31,6 +31,11 @@ namespace SELTENIX.ERP.CRM.BO
             get { return typeof(crmKalendarz); }
         }
 
+        public SELTENIX.Core.Interfaces.Schema.ITable Schema
+        {
+            get { return Schemas.Schema.Types[typeof(crmKalendarz)]; }
+        }
+
         public void BeginFetch(object uid, EventHandler<DataPortalResult<IBusinessElement>> handler)
         {
             object processingContext = Wrapper.ProcessingStarted(this, "Fetch");

@@ -29,6 +29,11 @@ namespace SELTENIX.ERP.CRM.BO
             get { return typeof(crmWydarzenie); }
         }
 
+        public SELTENIX.Core.Interfaces.Schema.ITable Schema
+        {
+            get { return Schemas.Schema.Types[typeof(crmWydarzenie)]; }
+        }
+
         public void BeginFetch(object uid, EventHandler<DataPortalResult<IBusinessElement>> handler)
         {
             object processingContext = Wrapper.ProcessingStarted(this, "Fetch");

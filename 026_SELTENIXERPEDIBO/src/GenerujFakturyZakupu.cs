@@ -108,7 +108,7 @@ namespace SELTENIX.ERP.EDI.BO
                         {
                             mag.IdWaluty = idWaluty;
                             finWaluta waluta = finWaluta.Get(new finWaluta.AktualnyKursCriteria(idWaluty, Konfig.IdBankuNBP, mag.DataWystawienia.Value, null));
-                            mag.KursWaluty = waluta.AktualnyKurs;
+                            mag.KursDoDochodowego = waluta.AktualnyKurs;
                             mag.KursDoVAT = waluta.AktualnyKurs;
                         }
                     }

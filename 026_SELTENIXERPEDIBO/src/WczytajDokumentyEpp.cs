@@ -6,9 +6,7 @@ using SELTENIX.ERP.EDI.BO.DAL;
 using SELTENIX.ERP.EDI.BO.Edi;
 using SELTENIX.ERP.EDI.BO.Edi.EPP;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.BO.Enums;
 using SELTENIX.ERP.Mag.BO.Helpers;
-using SELTENIX.ERP.Mag.BO.Opis;
 using SmartAssembly.Attributes;
 using SELTENIX.ERP.Sys.BO;
 using SELTENIX.Core.Interfaces;
@@ -227,16 +225,16 @@ namespace SELTENIX.ERP.EDI.BO
             if (stawkiVat == null) //moglbym robic to za kazdym razem gdy szukam wariantu edi ale po co sie narazac na nie potrzebne wywolania do bazy
             {
                 stawkiVat = new Dictionary<string, sloStawkaVat>();
-                foreach (sloStawkaVat stawka in sloStawkaVats.Get())
-                    stawkiVat[stawka.Nazwa.ToLower().Replace("%", "").Replace(" ", "")] = stawka;
+                foreach (sloStawkaVat st in sloStawkaVats.Get())
+                    stawkiVat[st.Nazwa.ToLower().Replace("%", "").Replace(" ", "")] = st;
 
                 typyCen = new Dictionary<string, towTypCeny>();
                 foreach (towTypCeny typCeny in towTypCenys.Get())
                     typyCen[typCeny.Nazwa.ToLower()] = typCeny;
 
                 jednostkiMiary = new Dictionary<string, sloJednostkaMiary>();
-                foreach (sloJednostkaMiary miara in sloJednostkaMiarys.Get())
-                    jednostkiMiary[miara.Nazwa.ToLower()] = miara;
+                foreach (sloJednostkaMiary jmi in sloJednostkaMiarys.Get())
+                    jednostkiMiary[jmi.Nazwa.ToLower()] = jmi;
 
                 grupyTowarow = new Dictionary<string, towGrupaTowaru>();
                 foreach (towGrupaTowaru gr in towGrupaTowarus.Get())

@@ -28,6 +28,13 @@ namespace SELTENIX.ERP.Konfiguracje.BO
             return Csla.DataPortal.Fetch<konfRepozytoriums>(value);
         }
 
+        public static void BeginGet(SqlQueryCriteria value, EventHandler<DataPortalResult<konfRepozytoriums>> handlercompleted)
+        {
+            var dp = new DataPortal<konfRepozytoriums>();
+            dp.FetchCompleted += handlercompleted;
+            dp.BeginFetch(value);
+        }
+
         private void DataPortal_Fetch(SqlQueryCriteria value)
         {
             this.criteria = value;

@@ -31,7 +31,7 @@ namespace SELTENIX.ERP.PDC.Client
 
                 foreach (object checkedObject in (Scope.DataSet as ICheckProvider).CheckedObjects)
                 {
-                    PropertyAccessor accessor = Extenders.GetPropertyValueAccessor(checkedObject);
+                    PropertyAccessor accessor = checkedObject.GetPropertyValueAccessor();
                     ids.Add((Int64)accessor["IdTowaru"]);
                 }
 

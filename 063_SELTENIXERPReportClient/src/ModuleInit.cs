@@ -30,7 +30,9 @@ namespace SELTENIX.ERP.Report.Client
             Cops.Core = CoreService;
 
             var reports = new ReportingService(CoreService);
+            reports.RegisterEngine(new XtraReportsEngine());
             reports.RegisterEngine(new ExportEngine());
+            reports.RegisterEngine(new InternalEngine());
             reports.RegisterReportExecutionManager<ReportExecutionManager>();
 
             var accessor = new RapAccessor();
@@ -38,6 +40,7 @@ namespace SELTENIX.ERP.Report.Client
             reports.ReportGetter = accessor.BeginGetReport;
 
             Cops.Core.RegService<IReportingService>(reports);
+            Cops.Registry.SearchServices.Add(SearchServices.rapRaportSearchService.Make());
 
             asyncHandler(this, AsyncArgs.Empty);
         }

@@ -14,6 +14,11 @@ namespace SELTENIX.ERP.Sta.BO
             get { return typeof(staStatusRekordu); }
         }
 
+        public SELTENIX.Core.Interfaces.Schema.ITable Schema
+        {
+            get { return Schemas.Schema.Types[typeof(staStatusRekordu)]; }
+        }
+
         public IBusinessElement New()
         {
             return staStatusRekordu.New();

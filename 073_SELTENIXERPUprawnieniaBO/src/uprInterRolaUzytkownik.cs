@@ -51,6 +51,20 @@ namespace SELTENIX.ERP.Uprawnienia.BO
             row.IdUzytkownika = ReadProperty(IdUzytkownikaProperty);
         }
 
+        /// <summary>The linked role; setting it sets IdRoli.</summary>
+        public uprRola Rola
+        {
+            get { return (uprRola)((IuprInterRolaUzytkownik)this).Rola; }
+            set { IdRoli = value == null ? (int?)null : value.IdRoli; }
+        }
+
+        /// <summary>The linked user; setting it sets IdUzytkownika.</summary>
+        public uprUzytkownik Uzytkownik
+        {
+            get { return (uprUzytkownik)((IuprInterRolaUzytkownik)this).Uzytkownik; }
+            set { IdUzytkownika = value == null ? (int?)null : (int?)value.IdUzytkownika; }
+        }
+
         IuprRola IuprInterRolaUzytkownik.Rola
         {
             get { return IdRoli.HasValue ? uprRola.GetChild(IdRoli.Value) : null; }

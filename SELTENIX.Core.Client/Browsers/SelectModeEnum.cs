@@ -16,6 +16,9 @@ namespace SELTENIX.Core.Client.Business.Scopes
         /// <summary>Wybór wielu obiektów (zaznaczonych na liście).</summary>
         Multiple,
         Multi = Multiple,
-        MultiCheck = Multiple
+        MultiCheck = Multiple,
+        Multiply = Multiple,
+        /// <summary>Wybór jednego obiektu (= SingleObject).</summary>
+        ChooseOne = SingleObject
     }
 }

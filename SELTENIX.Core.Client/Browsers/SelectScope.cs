@@ -5,20 +5,15 @@ namespace SELTENIX.Core.Client.Business.Scopes
 {
     /// <summary>
     /// Zakres wyboru: lista obiektów typu <see cref="BrowserScope.ScopedType"/> z poleceniem
-    /// "Select", które zamyka listę i woła obsługi etapu PostExecute tego polecenia (wybrany
-    /// obiekt to bieżący obiekt DataSet, a przy liście z zaznaczaniem - zaznaczone obiekty), a potem
-    /// etapu PostExecution.
+    /// wynikowym "Select", które zamyka listę; obsługi jego etapów po wykonaniu (PostExecute,
+    /// PostExecution) dostają wybrany obiekt: bieżący obiekt DataSet, a przy liście z zaznaczaniem -
+    /// zaznaczone obiekty.
     /// </summary>
     public partial class SelectScope : BrowserScope
     {
         public SelectScope(Scope parentScope) : base(parentScope)
         {
             ResultCommands.Add("Select");
-            AddCommandHandler(ExecutionStage.Completing, "Select", (o, e) =>
-            {
-                TriggerCommandHandlers(ExecutionStage.PostExecute, "Select");
-                TriggerCommandHandlers(ExecutionStage.PostExecution, "Select");
-            });
         }
 
         public SelectModeEnum SelectMode { get; set; }

@@ -143,6 +143,7 @@ namespace SELTENIX.Core.Client.Interfaces
         public void SetStatus(string cause, GinaCommandStatus status)
         {
             statuses[cause ?? ""] = status;
+            SyncInvokers();
         }
 
         public GinaCommandStatus Status
@@ -291,6 +292,8 @@ namespace SELTENIX.Core.Client.Interfaces
             if (Command.Scope != null) Command.Scope.RunningContexts.Add(this);
             try
             {
+                TriggerStageHandlers(true);
+                if (CancelIt) { Finished(); return; }
                 Command.InvokedAction(this);
             }
             catch (Exception ex)
@@ -298,6 +301,26 @@ namespace SELTENIX.Core.Client.Interfaces
                 if (!IsFinished) Finished(ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex);
                 else throw;
             }
+        }
+
+        private static readonly ExecutionStage[] stagesBefore =
+        {
+            ExecutionStage.Before, ExecutionStage.BeforeCommandExecution, ExecutionStage.BeforeWriteUI, ExecutionStage.Beginning,
+            ExecutionStage.Executing, ExecutionStage.InsteadOf, ExecutionStage.OnStart, ExecutionStage.PreExecute,
+            ExecutionStage.PreExecuted, ExecutionStage.PreExecution
+        };
+
+        /// <summary>
+        /// Obsługi zakresu dodane dla polecenia (Scope.AddCommandHandler; nadawca: ten kontekst): etapy
+        /// "przed" - przed metodą polecenia (CancelIt ją pomija), pozostałe - po udanym zakończeniu
+        /// (Completing wołają polecenia wynikowe same).
+        /// </summary>
+        private void TriggerStageHandlers(bool before)
+        {
+            if (Command.Scope == null) return;
+            foreach (ExecutionStage stage in Enum.GetValues(typeof(ExecutionStage)))
+                if (stage != ExecutionStage.Completing && stagesBefore.Contains(stage) == before)
+                    Command.Scope.TriggerCommandHandlers(stage, Command.Name, this);
         }
 
         /// <summary>Kontekst innego polecenia, którego zakończenie kończy też to polecenie (z jego wynikiem).</summary>
@@ -360,6 +383,7 @@ namespace SELTENIX.Core.Client.Interfaces
             IsFinished = true;
             if (Command.Scope != null) Command.Scope.RunningContexts.Remove(this);
             if (args == null) args = AsyncArgs.Empty;
+            if (args.Error == null && !CancelIt) TriggerStageHandlers(false);
             if (args.Error != null && OnException != null)
                 OnException(this, new EventArgs<Exception> { Key = args.Error });
             if (finishedHandler != null)
@@ -375,7 +399,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// <summary>
     /// Polecenia zakresu, dostępne po nazwie albo po metodzie cmdXxx.
     /// </summary>
-    public partial class CommandsCollection : IEnumerable<CommandObject>
+    public partial class CommandsCollection : IEnumerable<KeyValuePair<string, CommandObject>>
     {
         private readonly List<CommandObject> commands = new List<CommandObject>();
 
@@ -416,14 +440,14 @@ namespace SELTENIX.Core.Client.Interfaces
         /// <summary>Zgłaszane po dodaniu polecenia.</summary>
         public event EventHandler<EventArgs<CommandObject>> Added;
 
-        public IEnumerable<CommandObject> Values
+        public ICollection<CommandObject> Values
         {
             get { return commands; }
         }
 
-        public IEnumerator<CommandObject> GetEnumerator()
+        public IEnumerator<KeyValuePair<string, CommandObject>> GetEnumerator()
         {
-            return commands.GetEnumerator();
+            return commands.Select(c => new KeyValuePair<string, CommandObject>(c.Name, c)).GetEnumerator();
         }
 
         IEnumerator IEnumerable.GetEnumerator()

@@ -64,9 +64,13 @@ namespace SELTENIX.Core.Client.Interfaces
             }
         }
 
+        private string imageName;
+
+        /// <summary>Obrazek polecenia: nadany wprost, inaczej z konfiguracji polecenia.</summary>
         public string ImageName
         {
-            get { return Configuration == null ? null : Configuration.GraphicName; }
+            get { return imageName ?? (Configuration == null ? null : Configuration.GraphicName); }
+            set { imageName = value; SyncInvokers(); }
         }
 
         /// <summary>Polecenie uruchomione z interfejsu, jeszcze niezakończone.</summary>

@@ -15,7 +15,7 @@ namespace SELTENIX.Core.Client.Interfaces
         T GetService<T>() where T : class;
         void RegService<T>(T service) where T : class;
         IEnumerable<KeyValuePair<Type, object>> GetRegisteredServices();
-        Scope MainScope { get; }
+        ViewScope MainScope { get; }
         bool IsDeveloperMode { get; }
         bool IsClosing { get; }
         ExtendedDictionary<string, object> Elements { get; }
@@ -66,12 +66,12 @@ namespace SELTENIX.Core.Client.Interfaces
                 return services.ToList();
         }
 
-        private Scope _mainScope;
+        private ViewScope _mainScope;
 
         /// <summary>
         /// Zakres główny (okno główne); ustawiany raz, przy jego utworzeniu.
         /// </summary>
-        public Scope MainScope
+        public ViewScope MainScope
         {
             get { return _mainScope; }
             set { _mainScope = value; }

@@ -29,7 +29,7 @@ namespace SELTENIX.Core.Client.Interfaces
         ObjectInFocusChanged, ObjectToEditInitialized, OnBindingCompleted, OnCurrentChanged,
         OnDataSetSet, OpenResult, Opened, PostInitScope, PostRun, ProcessFinished, RecordChanged,
         RefreshData, ScopeChanged, ScopeClosed, Shown, SourceObjectChanged, Starting, View,
-        ViewInitializeCompleted, ViewMade
+        ViewInitializeCompleted, ViewMade, SaveScopeEnd
     }
 
     /// <summary>Stan zaznaczenia polecenia (polecenia z UsesCheckedState).</summary>

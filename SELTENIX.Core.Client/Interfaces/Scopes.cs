@@ -42,8 +42,13 @@ namespace SELTENIX.Core.Client.Interfaces
 
         public bool IsDisposing { get; private set; }
 
-        /// <summary>Dane zakresu (bieżący obiekt).</summary>
-        public IDataSet DataSet { get; set; }
+        /// <summary>Dane zakresu (bieżący obiekt); ustawienie zgłasza ScopeEvent.DataSetChanged.</summary>
+        public IDataSet DataSet
+        {
+            get { return dataSet; }
+            set { dataSet = value; TriggerEvent(ScopeEvent.DataSetChanged.ToString()); }
+        }
+        private IDataSet dataSet;
 
         public ViewScope AsViewScope()
         {
@@ -98,10 +103,12 @@ namespace SELTENIX.Core.Client.Interfaces
             AddHandler(stage + "|" + commandName, handler);
         }
 
-        /// <summary>Wywołuje obsługi dodane dla polecenia na danym etapie.</summary>
-        public void TriggerCommandHandlers(ExecutionStage stage, string commandName)
+        /// <summary>Wywołuje obsługi dodane dla polecenia na danym etapie (nadawca: <paramref name="sender"/>, domyślnie zakres).</summary>
+        public void TriggerCommandHandlers(ExecutionStage stage, string commandName, object sender = null)
         {
-            TriggerEvent(stage + "|" + commandName);
+            List<EventHandler> list;
+            if (handlers.TryGetValue(stage + "|" + commandName, out list))
+                foreach (var h in list.ToList()) h(sender ?? this, EventArgs.Empty);
         }
 
         /// <summary>Nazwa modułu typu (nazwa jego zestawu).</summary>
@@ -176,7 +183,7 @@ namespace SELTENIX.Core.Client.Interfaces
         }
 
         /// <summary>Miejsce widoku (np. <see cref="ModalTarget"/>); brak - okno główne/samodzielne.</summary>
-        public object UiTarget { get; set; }
+        public SELTENIX.Core.Client.UiTargets.IUiTarget UiTarget { get; set; }
 
         /// <summary>Nagłówek widoku podany przez wywołującego.</summary>
         public CustomScopeInfo CustomUiInfo { get; set; }
@@ -207,7 +214,7 @@ namespace SELTENIX.Core.Client.Interfaces
         }
 
         /// <summary>Miejsce widoku, gdy <see cref="UiTarget"/> nie podano.</summary>
-        public object DefaultUiTarget { get; set; }
+        public SELTENIX.Core.Client.UiTargets.IUiTarget DefaultUiTarget { get; set; }
 
         /// <summary>
         /// Nazwy poleceń kończących widok (np. "Ok", "Cancel"): każde staje jako polecenie wejściowe,
@@ -253,7 +260,7 @@ namespace SELTENIX.Core.Client.Interfaces
 
         /// <summary>
         /// Cykl widoku: prezenter dostaje zakres, Created, rejestracja poleceń (dostawców i
-        /// prezentera), BeforeShow, umieszczenie widoku, AfterShow. <paramref name="finished"/>
+        /// prezentera), BeforeShow, (IAsyncInit.BeginInit), umieszczenie widoku, AfterShow, OnAfterRun. <paramref name="finished"/>
         /// dostaje wynik, gdy widok się zamknie.
         /// </summary>
         protected void Run(IView view, AsyncHandler finished)
@@ -273,9 +280,17 @@ namespace SELTENIX.Core.Client.Interfaces
                 if (AfterClose != null) AfterClose(this, EventArgs.Empty);
                 if (finished != null) finished(this, AsyncArgs.Empty);
             });
-            GinaCoreService.Instance.GetService<IUiService>().PlaceView(this);
-            presenter.AfterShow();
-            TriggerEvent(ViewScopeEvent.AfterShow);
+            Action show = () =>
+            {
+                GinaCoreService.Instance.GetService<IUiService>().PlaceView(this);
+                presenter.AfterShow();
+                TriggerEvent(ViewScopeEvent.AfterShow);
+                RaiseAfterRun();
+            };
+            // Prezenter IAsyncInit najpierw wczytuje dane; widok staje, gdy skończy.
+            var asyncInit = presenter as IAsyncInit;
+            if (asyncInit != null) asyncInit.BeginInit((o, e) => show());
+            else show();
         }
 
         /// <summary>Zamyka widok (jego okno albo sam zakres).</summary>

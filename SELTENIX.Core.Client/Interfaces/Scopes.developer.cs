@@ -30,7 +30,7 @@ namespace SELTENIX.Core.Client.Interfaces
         /// <summary>Pyta dostawców o stan każdego polecenia zakresu.</summary>
         public void EvaluateCommands()
         {
-            foreach (var command in Commands.ToList())
+            foreach (var command in Commands.Values.ToList())
                 command.EvaluateStatus();
         }
 

@@ -24,7 +24,7 @@ namespace SELTENIX.Core.Client.Interfaces
         }
 
         /// <summary>
-        /// Rejestruje fabryki typów biznesowych zestawu: dla typu X klasę XFactory tego zestawu,
+        /// Rejestruje typy biznesowe zestawu i ich fabryki: dla typu X klasę XFactory tego zestawu,
         /// gdy jest fabryką obiektów biznesowych.
         /// </summary>
         public static void AutoRegisterBusinessTypes(this IBusinessRegistryService business, Assembly assembly)
@@ -32,6 +32,7 @@ namespace SELTENIX.Core.Client.Interfaces
             foreach (var type in assembly.GetTypes().Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters
                 && typeof(IBusinessElement).IsAssignableFrom(t)))
             {
+                regBusinessType.MakeGenericMethod(type).Invoke(null, new object[] { business });
                 var factory = assembly.GetType(type.FullName + "Factory");
                 if (factory != null && typeof(IBusinessObjectFactory).IsAssignableFrom(factory) && factory.GetConstructor(Type.EmptyTypes) != null)
                     business.RegBusinessObjectFactory(type, (IBusinessObjectFactory)Activator.CreateInstance(factory));

@@ -48,7 +48,7 @@ namespace SELTENIX.Core.Client.Business.Interfaces
         {
         }
 
-        /// <summary>Włącza albo wyłącza w widoku zakresu kontrolki związane (DataBindings) z właściwością.</summary>
+        /// <summary>Włącza albo wyłącza w oknie widoku zakresu kontrolki związane (DataBindings) z właściwością.</summary>
         protected void ChangeBusinessEnabled(string propertyName, bool enabled)
         {
             ChangeBusinessEnabled(new[] { propertyName }, enabled);
@@ -56,7 +56,8 @@ namespace SELTENIX.Core.Client.Business.Interfaces
 
         protected void ChangeBusinessEnabled(string[] propertyNames, bool enabled)
         {
-            var view = scope.View as Control;
+            // The window of the view holds its fields (a layout window takes them over from the view).
+            var view = scope.ViewForm as Control ?? scope.View as Control;
             if (view != null)
                 foreach (var propertyName in propertyNames)
                     ChangeBusinessEnabled(view, propertyName, enabled);

@@ -265,6 +265,12 @@ namespace SELTENIX.Core.Client.Services
 
         public virtual void PlaceView(ViewScope scope)
         {
+            var stackTarget = (scope.UiTarget ?? scope.DefaultUiTarget) as UiTargets.StackTarget;
+            if (stackTarget != null)
+            {
+                stackTarget.Place.Show(scope);
+                return;
+            }
             var place = GinaCoreService.Instance.Elements["MainEqualsPlace"] as GuiPlaces.EqualsPlace;
             if (place != null && (scope.UiTarget ?? scope.DefaultUiTarget) is UiTargets.EqualsTarget)
             {

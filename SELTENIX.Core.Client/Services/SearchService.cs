@@ -16,7 +16,9 @@ namespace SELTENIX.Core.Client.Interfaces
         Command,
         Commands,
         Data,
-        View
+        View,
+        BusinessObject,
+        Standard
     }
 
     /// <summary>Usługa wyszukiwania nawigatora: silnik zapytań, opis wyniku i jego wykonanie.</summary>

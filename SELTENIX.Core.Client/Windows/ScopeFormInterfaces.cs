@@ -56,7 +56,9 @@ namespace SELTENIX.Core.Client.Interfaces
         Undefined,
         Normal,
         Enabled,
-        Disabled
+        Disabled,
+        Active,
+        Hidden
     }
 
     /// <summary>Element układu należący do grupy funkcjonalności.</summary>
@@ -77,7 +79,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// <summary>Kontrolka z kontrolkami, których konfigurację zapisuje okno.</summary>
     public partial interface IConfigurableControlsContainer
     {
-        IEnumerable<Control> ConfigurableControls { get; }
+        ICollection<Control> ConfigurableControls { get; }
     }
 
     /// <summary>Widok, którego część kontrolek nie wczytuje zapisanej konfiguracji.</summary>

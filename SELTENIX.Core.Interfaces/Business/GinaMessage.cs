@@ -14,6 +14,7 @@ namespace SELTENIX.Core.Interfaces
         public string Message
         {
             get { return Ops.Localizator.LocalizeEncoded(EncodedLocalization); }
+            set { EncodedLocalization = value; }
         }
     }
 }

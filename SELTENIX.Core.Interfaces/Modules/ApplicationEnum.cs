@@ -6,7 +6,10 @@ namespace SELTENIX.Core.Interfaces
         Undefined,
         SeltenixMag,
         MagSymple,
-        Mag2Win
+        Mag2Win,
+        Desktop,
+        Mobile,
+        WebAbonentServer
     }
 
     public partial class ApplicationVersionInfo

@@ -23,9 +23,14 @@ namespace SELTENIX.Core.Interfaces.Configuration
         public List<RepositoryItemContainer> Resources { get; set; }
     }
 
-    /// <summary>Zasób repozytorium (np. XmlDocument).</summary>
+    /// <summary>Zasób repozytorium (np. XmlDocument); bez niego - wczytany przez GetResourceFunc przy pierwszym odczycie.</summary>
     public partial class RepositoryItemContainer
     {
-        public object Resource { get; set; }
+        public object Resource
+        {
+            get { if (resource == null && GetResourceFunc != null) resource = GetResourceFunc(); return resource; }
+            set { resource = value; }
+        }
+        private object resource;
     }
 }

@@ -12,6 +12,7 @@ namespace SELTENIX.Core.Interfaces
     public enum AppEditionEnum
     {
         Demo,
-        Enterprise1
+        Enterprise1,
+        Trial
     }
 }

@@ -53,6 +53,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public string NumerKonta
 		{
 			get { return GetProperty<string>(NumerKontaProperty); }
+			set { SetProperty<string>(NumerKontaProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> NumerKontaProperty = RegisterBusinessProperty<string>(typeof(finRachunekBankowy), new BusinessPropertyInfo<string>("NumerKonta"));
 		protected static BusinessPropertyInfo<P> RegisterBusinessProperty<P>(Type objectType, BusinessPropertyInfo<P> info)

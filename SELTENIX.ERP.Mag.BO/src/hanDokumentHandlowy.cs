@@ -635,7 +635,7 @@ namespace SELTENIX.ERP.Mag.BO
 			set { SetProperty<bool>(CzyBezDokumentuMagazynowegoProperty, value); }
 		}
 		public static BusinessPropertyInfo<bool> CzyBezDokumentuMagazynowegoProperty = RegisterBusinessProperty<bool>(typeof(hanDokumentHandlowy), new BusinessPropertyInfo<bool>("CzyBezDokumentuMagazynowego"));
-		public byte StatusFiskalizacji
+		byte SELTENIX.ERP.Mag.Interfaces.IhanDokumentHandlowyDal.StatusFiskalizacji
 		{
 			get { return GetProperty<byte>(StatusFiskalizacjiProperty); }
 			set { SetProperty<byte>(StatusFiskalizacjiProperty, value); }

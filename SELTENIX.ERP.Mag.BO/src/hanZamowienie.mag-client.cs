@@ -1,10 +1,20 @@
 using System;
 using Csla;
+using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.ERP.Mag.BO
 {
 	public partial class hanZamowienie
 	{
+		/// <summary>
+		/// Symbol waluty zamówienia (z tabeli walut, po IdWaluty); null bez waluty.
+		/// </summary>
+		public string SymbolWaluty
+		{
+			get { return IdWaluty.HasValue ? finWaluta.Get(IdWaluty.Value).Symbol : null; }
+		}
+		public static BusinessPropertyInfo<string> SymbolWalutyProperty = RegisterBusinessProperty<string>(typeof(hanZamowienie), new BusinessPropertyInfo<string>("SymbolWaluty"));
+
 		/// <summary>
 		/// Pobiera asynchronicznie obiekt hanZamowienie (as Get(id)).
 		/// </summary>

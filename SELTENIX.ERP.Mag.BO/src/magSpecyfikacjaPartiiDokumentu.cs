@@ -183,6 +183,7 @@ namespace SELTENIX.ERP.Mag.BO
 			System.Nullable<long> idspecyfikacji = null;
 			ctx.addmagSpecyfikacjaPartiiDokumentu(ref idspecyfikacji, ReadProperty(IdDokumentuProperty), ReadProperty(IdPozycjiProperty), ReadProperty(IdPartiiProperty), ReadProperty(IloscProperty), ReadProperty(IloscZrealizowanaProperty), ReadProperty(IloscZarezerwowanaProperty), ReadProperty(IdKoduProperty), Ops.CurrentSession.UserIdInt);
 			LoadProperty<long>(IdSpecyfikacjiProperty, idspecyfikacji.Value);
+			OnSaved(ctx);
 		}
 
 		protected override void DataPortal_Update()
@@ -200,6 +201,7 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			if (IsSelfDirty)
 				ctx.updatemagSpecyfikacjaPartiiDokumentu(ReadProperty(IdSpecyfikacjiProperty), ReadProperty(IdDokumentuProperty), ReadProperty(IdPozycjiProperty), ReadProperty(IdPartiiProperty), ReadProperty(IloscProperty), ReadProperty(IloscZrealizowanaProperty), ReadProperty(IloscZarezerwowanaProperty), ReadProperty(IdKoduProperty), Ops.CurrentSession.UserIdInt);
+			OnSaved(ctx);
 		}
 
 		protected override void DataPortal_DeleteSelf()

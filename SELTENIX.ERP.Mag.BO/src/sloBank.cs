@@ -50,6 +50,11 @@ namespace SELTENIX.ERP.Mag.BO
 			get { return GetProperty<string>(NazwaProperty); }
 		}
 		public static BusinessPropertyInfo<string> NazwaProperty = RegisterBusinessProperty<string>(typeof(sloBank), new BusinessPropertyInfo<string>("Nazwa"));
+		public bool CzyCentralaDoKursow
+		{
+			get { return GetProperty<bool>(CzyCentralaDoKursowProperty); }
+		}
+		public static BusinessPropertyInfo<bool> CzyCentralaDoKursowProperty = RegisterBusinessProperty<bool>(typeof(sloBank), new BusinessPropertyInfo<bool>("CzyCentralaDoKursow"));
 		protected static BusinessPropertyInfo<P> RegisterBusinessProperty<P>(Type objectType, BusinessPropertyInfo<P> info)
 		{
 			return (BusinessPropertyInfo<P>)Csla.Core.BusinessBase.RegisterProperty<P>(objectType, info);
@@ -73,6 +78,7 @@ namespace SELTENIX.ERP.Mag.BO
 			LoadProperty<long>(IdBankuProperty, data.IdBanku);
 			LoadProperty<string>(NrRozliczeniowyProperty, data.NrRozliczeniowy);
 			LoadProperty<string>(NazwaProperty, data.Nazwa);
+			LoadProperty<bool>(CzyCentralaDoKursowProperty, data.CzyCentralaDoKursow);
 			OnFetched(data);
 		}
 

@@ -358,10 +358,23 @@ namespace DevExpress.XtraNavBar
             foreach (NavBarGroup g in Groups.List)
             {
                 if (!g.Visible || g.HeaderBounds.IsEmpty) continue;
-                using (Brush b = new SolidBrush(g == act && IsPane ? SystemColors.ControlDark : SystemColors.Control)) gr.FillRectangle(b, g.HeaderBounds);
-                gr.DrawRectangle(SystemPens.ControlDark, g.HeaderBounds.X, g.HeaderBounds.Y, g.HeaderBounds.Width - 1, g.HeaderBounds.Height - 1);
-                Rectangle tr = g.HeaderBounds; tr.Inflate(-6, 0);
-                TextRenderer.DrawText(gr, g.Caption, new Font(Font, FontStyle.Bold), tr, SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                // Custom-draw handlers may change the header's rectangles and caption, or draw it themselves (Handled).
+                var cache = new DevExpress.Utils.Drawing.GraphicsCache(e);
+                var gi = new ViewInfo.NavGroupInfoArgs(g, g.HeaderBounds) { Cache = cache };
+                var ce = new ViewInfo.CustomDrawNavBarElementEventArgs(cache, gi, g.Appearance, g.Caption);
+                if (CustomDrawGroupCaption != null) CustomDrawGroupCaption(this, ce);
+                if (!ce.Handled)
+                {
+                    using (Brush b = new SolidBrush(g == act && IsPane ? SystemColors.ControlDark : SystemColors.Control)) gr.FillRectangle(b, gi.Bounds);
+                    gr.DrawRectangle(SystemPens.ControlDark, gi.Bounds.X, gi.Bounds.Y, gi.Bounds.Width - 1, gi.Bounds.Height - 1);
+                    Rectangle tr = gi.CaptionBounds; tr.Inflate(-6, 0);
+                    TextRenderer.DrawText(gr, ce.Caption, new Font(Font, FontStyle.Bold), tr, SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                }
+                // The group's client area (its links); a handler may move its content (OffsetContent).
+                var ci = new ViewInfo.NavGroupClientInfoArgs(gi, new Rectangle(g.HeaderBounds.X, g.HeaderBounds.Bottom, g.HeaderBounds.Width, 0)) { Cache = cache };
+                if (CustomDrawGroupClientBackground != null) CustomDrawGroupClientBackground(this, new ViewInfo.CustomDrawObjectEventArgs(cache, ci, g.Appearance));
+                int dy = ci.Bounds.Y - g.HeaderBounds.Bottom;
+                if (dy != 0) foreach (NavBarItemLink l in g.ItemLinks.List) if (!l.Bounds.IsEmpty) l.Bounds = new Rectangle(l.Bounds.X, l.Bounds.Y + dy, l.Bounds.Width, l.Bounds.Height);
                 foreach (NavBarItemLink l in g.ItemLinks.List)
                 {
                     if (l.Bounds.IsEmpty) continue;

@@ -50,6 +50,16 @@ namespace BibStaParModules.Tests
             }
         }
 
+        /// <summary>The view of the scope whose window (IScopeForm) is c or inside it.</summary>
+        static T FindView<T>(System.Windows.Forms.Control c) where T : class
+        {
+            var form = c as IScopeForm;
+            T view = form != null && form.Scope != null ? form.Scope.View as T : null;
+            foreach (System.Windows.Forms.Control child in c.Controls)
+                view = view ?? FindView<T>(child);
+            return view;
+        }
+
         static AsyncArgs RunMainCommand(string name)
         {
             var main = new Scope(null) { IsMainScope = true };
@@ -70,11 +80,27 @@ namespace BibStaParModules.Tests
         }
 
         [TestMethod]
-        public void Start_loads_the_parameters_module_whose_category_command_reaches_its_view()
+        public void Start_loads_the_parameters_module_whose_category_command_opens_the_category_manager()
         {
             Start("SELTENIX.ERP.Par");
-            // The category view is left out of the build: the form scope reports it is not registered.
-            StringAssert.Contains(RunMainCommand("ZarzadzajKategoriami").Error.Message, "ZarzadzajKategoriami");
+            var main = new Scope(null) { IsMainScope = true };
+            main.RegisterCommands();
+            var done = new ManualResetEvent(false);
+            int shown = RecordingBox.Shown.Count;
+            main.Commands["ZarzadzajKategoriami"].Execute((o, e) => done.Set());
+            SELTENIX.ERP.Par.WinForms.Views.ZarzadzajKategoriamiControl view = null;
+            for (int i = 0; i < 100 && view == null; i++)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
+                    view = view ?? FindView<SELTENIX.ERP.Par.WinForms.Views.ZarzadzajKategoriamiControl>(f);
+                if (view == null) Thread.Sleep(100);
+            }
+            Assert.IsNotNull(view, "the category manager did not open");
+            // No database here: the table's categories fail to load and the view says why.
+            Assert.IsTrue(RecordingBox.Shown.Count > shown);
+            view.Presenter.Scope.Commands["Close"].Execute();
+            Assert.IsTrue(done.WaitOne(10000), "closing the category manager did not end the command");
         }
 
         [TestMethod]

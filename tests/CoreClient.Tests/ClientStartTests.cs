@@ -48,6 +48,22 @@ namespace CoreClient.Tests
     [TestClass]
     public class ClientStartTests
     {
+        System.Threading.SynchronizationContext previousContext;
+
+        /// <summary>Delayed UI work runs on this thread's message loop, as in the program (Program.Main sets Sync.Context).</summary>
+        [TestInitialize]
+        public void UseWindowsFormsContext()
+        {
+            previousContext = Sync.Context;
+            Sync.Context = new WindowsFormsSynchronizationContext();
+        }
+
+        [TestCleanup]
+        public void RestoreContext()
+        {
+            Sync.Context = previousContext;
+        }
+
         static AsyncArgs Start(params string[] modules)
         {
             ProbeModule.Log.Clear();
@@ -96,6 +112,21 @@ namespace CoreClient.Tests
                 Assert.AreEqual(1, ProbeModule.Log.Count, "BeginRun must not run after a failed BeginInit");
             }
             finally { ProbeModule.InitError = null; }
+        }
+
+        [TestMethod]
+        public void Start_opens_the_main_scope_in_the_layout_scope_form_with_the_commands_placed_in_its_menu()
+        {
+            Start("SELTENIX.Core.Developer", "CoreClient.Tests");
+            Assert.IsNull(SELTENIX.Client.Program.OpenMainScope(GinaCoreService.Instance));
+            var main = GinaCoreService.Instance.MainScope;
+            var places = ((SELTENIX.Core.Client.DxGui.UiImplementations.DxLayoutScopeForm)main.ViewForm).mainCommandsPlacesController;
+            Assert.IsTrue(places.commandButtons[main.Commands["FlushDNS"]].Links.Count > 0, "013's command stands in the full menu");
+            ProbeCommands.Runs = 0;
+            ((DevExpress.XtraBars.BarButtonItem)places.commandButtons[main.Commands["Probe"]]).PerformClick();
+            for (int i = 0; i < 250 && ProbeCommands.Runs == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Assert.AreEqual(1, ProbeCommands.Runs);
+            main.ViewForm.GetForm().Close();
         }
 
         [TestMethod]

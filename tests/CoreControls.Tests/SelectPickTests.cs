@@ -40,11 +40,14 @@ namespace CoreControls.Tests
             handler(this, new DataPortalResult<IBusinessElement>(Shops.Single(s => Equals(s.Id, uid)), null, null));
         }
         public void BeginDelete(object uidToDelete, EventHandler<DataPortalResult<IBusinessElement>> handler) { }
+        public SELTENIX.Core.Interfaces.Schema.ITable Schema { get { return null; } }
     }
 
     /// <summary>The list of shops a module registers; its data set is the shops with the second one current.</summary>
     public class ShopList : UserControl, IView, IPresenter
     {
+        public static ShopList Last;
+        public ShopList() { Last = this; }
         public IPresenter IPresenter { get { return this; } }
         public IView View { get { return this; } set { } }
         public ViewScope Scope { get; set; }
@@ -94,14 +97,15 @@ namespace CoreControls.Tests
                 var parent = new ParamsParent();
                 parent.Wrapper = new ParEditWrapper { Operator = op };
                 var item = (RepositoryItemButtonEdit)ParamEditorsMaker.Make(parent.Wrapper, parent, new Scope(null) { IsMainScope = true });
+                ShopList.Last = null;
                 var edit = (ButtonEdit)item.CreateEditor();
                 edit.Properties.Assign(item);
                 typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(edit, new object[] { EventArgs.Empty });
 
-                ViewScope listScope = null;
-                Pump(() => (listScope = Application.OpenForms.OfType<IScopeForm>().Select(f => f.Scope).FirstOrDefault(s => s.View is ShopList)) != null);
-                Assert.IsNotNull(listScope, "the click opens the shops list");
-                listScope.InputCommands.Single(c => c.Name == "Select").Execute();
+                Pump(() => ShopList.Last != null && ShopList.Last.Scope != null);
+                Assert.IsNotNull(ShopList.Last, "the click opens the shops list");
+                var listScope = ShopList.Last.Scope;
+                listScope.InputCommands.Values.Single(c => c.Name == "Select").Execute();
                 Pump(() => edit.EditValue != null);
 
                 Assert.AreEqual(9L, op.Value);

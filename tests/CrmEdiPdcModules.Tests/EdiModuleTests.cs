@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client.Business.DataSets;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
@@ -15,10 +16,12 @@ namespace CrmEdiPdcModules.Tests
     /// <summary>A list view a module would register for its type.</summary>
     public class TestList : UserControl, IView, IPresenter
     {
+        public TestList() { View = this; }
         public IPresenter IPresenter { get { return this; } }
         public IView View { get; set; }
         public ViewScope Scope { get; set; }
-        public void Created() { }
+        // As a list presenter does: the list has its data set before its commands are registered.
+        public void Created() { Scope.DataSet = new BindingSourceDataSet(Scope, new BindingSource()); }
         public void BeforeShow() { }
         public void AfterShow() { }
     }
@@ -37,6 +40,24 @@ namespace CrmEdiPdcModules.Tests
         public void cmdPozycjeZamowienia(CommandExecutionContext cec)
         {
             RanIn.Add(Scope);
+            cec.Finished();
+        }
+    }
+
+    /// <summary>The list's standard Delete.</summary>
+    public class DeleteCommand : RegisteredCommandsProvider
+    {
+        public static int Ran;
+
+        public override bool FitsScope(Scope scope)
+        {
+            return scope is BrowserScope;
+        }
+
+        [GinaCommand]
+        public void cmdDelete(CommandExecutionContext cec)
+        {
+            Ran++;
             cec.Finished();
         }
     }
@@ -94,6 +115,24 @@ namespace CrmEdiPdcModules.Tests
 
             list.ViewForm.GetForm().Close();
             Assert.IsNull(ended.Error);
+        }
+
+        [TestMethod]
+        public void Deleting_the_checked_orders_with_none_in_focus_runs_the_lists_Delete()
+        {
+            var main = StartWithMainScope("SELTENIX.ERP.EDI");
+            var core = GinaCoreService.Instance;
+            core.GetService<IBusinessRegistryService>().Browsers.Set(typeof(ediZamowienie), "", new CreatedControlsCollectionElement { ControlType = typeof(TestList) });
+            core.CommandsProviderTypes.Add(typeof(OrderLinesCommand));
+            core.CommandsProviderTypes.Add(typeof(DeleteCommand));
+            OrderLinesCommand.RanIn.Clear();
+            DeleteCommand.Ran = 0;
+            main.Commands["BrowseediZamowienies"].Execute((o, e) => { });
+            var list = OrderLinesCommand.RanIn.Single();
+
+            var result = Run(list.Commands["UsunZaznaczoneDokumenty"]);
+            Assert.IsNull(result.Error);
+            Assert.AreEqual(1, DeleteCommand.Ran);
         }
     }
 }

@@ -1,4 +1,7 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client.Business.DataSets;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
@@ -8,6 +11,12 @@ using SELTENIX.ERP.PDC.BO;
 
 namespace CrmEdiPdcModules.Tests
 {
+    /// <summary>A product row of a goods list.</summary>
+    public class Towar
+    {
+        public long IdTowaru { get; set; }
+    }
+
     [TestClass]
     public class PdcModuleTests
     {
@@ -25,6 +34,21 @@ namespace CrmEdiPdcModules.Tests
             main.Commands["BrowsepdcKolektors"].Execute((o, e) => { });
             var result = EdiModuleTests.Run(list.Commands["DodajKolektor"]);
             StringAssert.Contains(result.Error.Message, "SELTENIX.ERP.PDC.BO.pdcDefinicjaKolektora");
+            list.ViewForm.GetForm().Close();
+        }
+
+        [TestMethod]
+        public void Sending_the_goods_in_focus_to_a_collector_reads_their_ids_and_ends_in_the_error_of_its_send_form()
+        {
+            var main = EdiModuleTests.StartWithMainScope("SELTENIX.ERP.PDC.Client");
+            var core = GinaCoreService.Instance;
+            core.GetService<IBusinessRegistryService>().Browsers.Set(typeof(SELTENIX.ERP.Mag.BO.towTowar), "", new CreatedControlsCollectionElement { ControlType = typeof(TestList) });
+            var list = new BrowserScope(main) { ScopedType = typeof(SELTENIX.ERP.Mag.BO.towTowar) };
+            list.BeginRun((o, e) => { });
+            list.DataSet = new BindingSourceDataSet(list, new BindingSource { DataSource = new List<Towar> { new Towar { IdTowaru = 7 } } });
+
+            var result = EdiModuleTests.Run(list.Commands["WyslijTowaryZaznaczoneNaKolektor"]);
+            StringAssert.Contains(result.Error.Message, "WyslijTowaryNaKolektorEditor");
             list.ViewForm.GetForm().Close();
         }
     }

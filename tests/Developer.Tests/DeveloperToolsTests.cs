@@ -24,11 +24,31 @@ namespace Developer.Tests
         public long Id { get; set; }
     }
 
+    /// <summary>A view whose presenter loads its data (IAsyncInit) before the view may be shown.</summary>
+    public class LoadingView : UserControl, IView
+    {
+        readonly LoadingPresenter presenter;
+        public LoadingView() { presenter = new LoadingPresenter { View = this }; }
+        public IPresenter IPresenter { get { return presenter; } }
+    }
+
+    public class LoadingPresenter : IPresenter, IAsyncInit
+    {
+        public EventHandler LoadingFinished;
+        public IView View { get; set; }
+        public ViewScope Scope { get; set; }
+        public void Created() { }
+        public void BeforeShow() { }
+        public void AfterShow() { }
+        public void Dispose() { }
+        public void BeginInit(EventHandler finished) { LoadingFinished = finished; }
+    }
+
     [TestClass]
     public class DeveloperToolsTests
     {
         static GinaCoreService core;
-        static Scope main;
+        static ViewScope main;
 
         static readonly string repository = Path.Combine(Path.GetTempPath(), "devrepo" + Guid.NewGuid().ToString("N"));
         static readonly string devSettings = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DevSettings.xml");
@@ -48,7 +68,7 @@ namespace Developer.Tests
             AsyncArgs loaded = null;
             new CoreInitiator(core, new InitialUi()).BeginLoadModules(new[] { "SELTENIX.Core.Developer" }, (o, e) => loaded = e);
             Assert.IsNull(loaded.Error);
-            main = new Scope(null) { IsMainScope = true };
+            main = new ViewScope(null) { IsMainScope = true };
             core.MainScope = main;
             main.RegisterCommands();
         }
@@ -90,6 +110,62 @@ namespace Developer.Tests
         static void Close(FormScope scope)
         {
             ((Form)scope.ViewForm).Close();
+        }
+
+        [TestMethod]
+        public void A_command_runs_its_scope_stage_handlers_before_its_work_and_after_it_succeeds()
+        {
+            var scope = new Scope(null);
+            var log = new List<string>();
+            scope.Commands.Add(new CommandObject("Save", cec =>
+            {
+                log.Add("save " + cec.Parameter);
+                cec.Finished(Equals(cec.Parameter, "bad") ? new Exception("refused") : null);
+            }) { Scope = scope });
+            scope.AddCommandHandler(ExecutionStage.Before, "Save", (o, e) =>
+            {
+                var cec = (CommandExecutionContext)o;
+                log.Add("before");
+                if (cec.Parameter == null) cec.Parameter = "doc";
+                cec.CancelIt = Equals(cec.Parameter, "cancel");
+            });
+            scope.AddCommandHandler(ExecutionStage.PostCommit, "Save", (o, e) => log.Add("after"));
+            Action<object> run = parameter =>
+            {
+                var context = scope.Commands["Save"].MakeContext((o, e) => log.Add(e.Error == null ? "ok" : "error"));
+                context.Parameter = parameter;
+                context.Execute();
+            };
+
+            run(null);
+            run("bad");
+            run("cancel");
+            CollectionAssert.AreEqual(new[] { "before", "save doc", "after", "ok", "before", "save bad", "error", "before", "ok" }, log);
+        }
+
+        [TestMethod]
+        public void Setting_a_scope_data_set_raises_DataSetChanged()
+        {
+            var scope = new Scope(null);
+            int raised = 0;
+            scope.AddHandler(ScopeEvent.DataSetChanged, (o, e) => raised++);
+            scope.DataSet = null;
+            Assert.AreEqual(1, raised);
+        }
+
+        [TestMethod]
+        public void A_view_whose_presenter_loads_asynchronously_is_placed_when_the_loading_ends()
+        {
+            core.Forms.Set("LoadingView", "", new CreatedControlsCollectionElement { ControlType = typeof(LoadingView) });
+            var scope = new FormScope(main, "LoadingView");
+            bool afterRun = false;
+            scope.OnAfterRun += (o, e) => afterRun = true;
+            scope.BeginRun();
+            Assert.IsNull(scope.ViewForm, "not placed while loading");
+            ((LoadingPresenter)scope.Presenter).LoadingFinished(scope.Presenter, EventArgs.Empty);
+            Assert.IsNotNull(scope.ViewForm);
+            Assert.IsTrue(afterRun);
+            Close(scope);
         }
 
         [TestMethod]

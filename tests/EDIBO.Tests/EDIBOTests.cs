@@ -47,5 +47,33 @@ namespace EDIBO.Tests
             Assert.AreEqual("Zamowienie_K500_2013_000123.xml", PrepareEdiFileName.PrepareFileNameForOrder(1, "2013/000123", "K500"));
             Assert.AreEqual(36 + 4, PrepareEdiFileName.PrepareFileNameForInvoice(0, "1", "K").Length);
         }
+        [TestMethod]
+        public void EppImport_KeepsEachFilesErrorOnTheFileAndGoesOnWithTheNext()
+        {
+            var epp = "[INFO]\r\n\"1.05\",3,1250\r\n";
+            var cmd = new WczytajDokumentyEpp { Pliki = new System.Collections.Generic.List<PlikInfo> { new PlikInfo { SciezkaDoPliku = "a.epp", Contents = epp }, new PlikInfo { SciezkaDoPliku = "b.epp", Contents = epp } } };
+
+            // Without SQL Server looking up the file's EDI variant fails for each file.
+            var result = Csla.DataPortal.Execute(cmd);
+
+            Assert.AreEqual(2, result.Pliki.Count(p => p.Blad != null));
+            StringAssert.Contains(result.Pliki[1].Blad.StackTrace, "WczytajDokumentyEpp.ProcessEppFile");
+        }
+
+        [TestMethod]
+        public void PurchaseInvoicesAndOrdersFromEdiDocuments_ReadTheEdiDocumentFirst()
+        {
+            var faktury = new GenerujFakturyZakupu { ListaIdDokumentow = new System.Collections.Generic.List<long> { 1 } };
+            var zamowienia = new GenerujZamowienia { ListaIdZamowien = new System.Collections.Generic.List<long> { 1 } };
+
+            // Without SQL Server the EDI document's fetch fails before anything is made.
+            foreach (var job in new[] { System.Tuple.Create((Csla.CommandBase)faktury, "ediDokumentHandlowy.Get"), System.Tuple.Create((Csla.CommandBase)zamowienia, "ediZamowienie.Get") })
+            {
+                System.Exception error = null;
+                try { Csla.DataPortal.Execute(job.Item1); }
+                catch (System.Exception e) { error = e; }
+                StringAssert.Contains(error.ToString(), job.Item2);
+            }
+        }
     }
 }

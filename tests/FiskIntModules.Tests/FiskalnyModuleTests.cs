@@ -36,6 +36,12 @@ namespace FiskIntModules.Tests
 
         class Configurations : Dictionary<string, object>, IConfigurations
         {
+            // As the real settings: a key never set reads as null (its default).
+            public new object this[string key]
+            {
+                get { object value; TryGetValue(key, out value); return value; }
+                set { base[key] = value; }
+            }
         }
 
         static GinaCoreService core;
@@ -54,7 +60,7 @@ namespace FiskIntModules.Tests
             core = SELTENIX.Client.Program.CreateCore(false);
             core.RegService<IRepositoryService>(new Repository());
             core.RegService<IConfigurations>(configurations);
-            core.MainScope = new Scope(null) { IsMainScope = true };
+            core.MainScope = new ViewScope(null) { IsMainScope = true };
             AsyncArgs result = null;
             new CoreInitiator(core, new InitialUi()).BeginLoadModules(new[] { "SELTENIX.ERP.Fiskalny" }, (o, e) => result = e);
             Assert.IsNull(result.Error);
@@ -92,11 +98,13 @@ namespace FiskIntModules.Tests
             settings.PrintDocumentNumber = settings.PrintDocumentNumberAsBarcode = settings.OpenDrawerAfterTransaction = settings.PrintDiscounts = true;
             core.MainScope.RegisterCommands();
             AsyncArgs finished = null;
+            ViewScope editor = null;
+            core.ScopeBeginsRunning += (o, e) => editor = (ViewScope)o;
             core.MainScope.Commands["PokazKonfiguracjeDrukarkiFiskalnej"].Execute((o, e) => finished = e);
             Assert.IsNull(finished, "the editor stays open until it is closed");
 
-            var editor = Application.OpenForms.OfType<ScopeForm>().Last().Scope;
-            var port = ((Control)editor.View).Controls.Find("PortNameControl", true).Single();
+            // The layout form takes the editor's fields over (ITransferrableView), named "<view>..<field>".
+            var port = editor.ViewForm.GetForm().Controls.Find("FiscalPrinterConfigurationEditorControl..PortNameControl", true).Single();
             // Novitus prints the document number and opens the drawer, but has no barcode number nor discounts.
             Assert.IsTrue(settings.PrintDocumentNumber && settings.OpenDrawerAfterTransaction && port.Enabled);
             Assert.IsFalse(settings.PrintDocumentNumberAsBarcode || settings.PrintDiscounts || settings.IsDirty);

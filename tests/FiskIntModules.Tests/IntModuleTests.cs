@@ -39,5 +39,32 @@ namespace FiskIntModules.Tests
             // No list view is registered for intDefinicja: the browser ends with its error.
             StringAssert.Contains(finished.Error.Message, typeof(intDefinicja).FullName);
         }
+        /// <summary>An order row as the order list shows it (the shop columns of hanZamowienie).</summary>
+        public class Zamowienie
+        {
+            public int? IdDefinicjiSklepu { get; set; }
+            public string SklepInternetowy { get; set; }
+        }
+
+        [TestMethod]
+        public void Show_in_shop_on_the_order_list_is_hidden_for_orders_not_imported_from_a_shop()
+        {
+            Start("SELTENIX.ERP.Int.Client");
+            var main = new Scope(null) { IsMainScope = true };
+            var list = new SELTENIX.Core.Client.Business.Scopes.BrowserScope(main) { ScopedType = typeof(SELTENIX.ERP.Mag.BO.hanZamowienie) };
+            var rows = new System.Windows.Forms.BindingSource { DataSource = new System.Collections.Generic.List<Zamowienie>
+                { new Zamowienie { IdDefinicjiSklepu = 3, SklepInternetowy = "sklep" }, new Zamowienie(), new Zamowienie { IdDefinicjiSklepu = 3 } } };
+            list.DataSet = new SELTENIX.Core.Client.Business.DataSets.BindingSourceDataSet(list, rows);
+            list.RegisterCommands();
+            var cmd = list.Commands["PokazWSklepie"];
+
+            rows.Position = 1;
+            Assert.IsFalse(cmd.Visible);
+            rows.Position = 0;
+            Assert.IsTrue(cmd.Visible);
+            // A definition but no shop name: hidden too.
+            rows.Position = 2;
+            Assert.IsFalse(cmd.Visible);
+        }
     }
 }

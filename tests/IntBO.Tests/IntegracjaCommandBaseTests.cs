@@ -93,5 +93,22 @@ namespace IntBO.Tests
             StringAssert.Contains(error.StackTrace, "sysZadanie.DataPortal_UaktualnijPodstepZadania");
             Assert.IsFalse(cmd.IsBreak);
         }
+
+        [TestMethod]
+        public void ImportujStanPoczatkowy_ForAShoperShop_GoesToTheWarehouseDatabaseFirst_OtherShopTypesRefused()
+        {
+            var def = Definicja();
+            Exception error = null;
+            try { Csla.DataPortal.Execute(new IntegracjaImportujStanPoczatkowy { definicja = def }); }
+            catch (Exception e) { error = e; }
+            // Without SQL Server the check for an earlier opening receipt fails, before the shop is asked.
+            StringAssert.Contains(error.ToString(), "ShoperImportujStanPoczatkowy.Execute");
+
+            def.Typ = "Inny";
+            error = null;
+            try { Csla.DataPortal.Execute(new IntegracjaImportujStanPoczatkowy { definicja = def }); }
+            catch (Exception e) { error = e; }
+            StringAssert.Contains(error.ToString(), SELTENIX.ERP.Int.BO.Custom.Common.Commons.lkTaOperacjaNieZostalaJeszczeZaimplementowanaDlaSklepu.Localize());
+        }
     }
 }

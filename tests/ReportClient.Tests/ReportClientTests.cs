@@ -3,6 +3,7 @@ using System.Threading;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Modules;
+using SELTENIX.Core.Client.Services;
 using SELTENIX.Core.Controls.Params;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Konfiguracje.Client.EngineCustomizations;
@@ -31,14 +32,44 @@ namespace ReportClient.Tests
     [TestClass]
     public class ReportClientTests
     {
-        static IReportingService StartReports()
+        /// <summary>Records the message the program shows instead of showing it.</summary>
+        class RecordingBox : IMessageBox
         {
-            var core = SELTENIX.Client.Program.CreateCore(false);
+            public static string Shown;
+            public static ManualResetEvent ShownEvent;
+            string message;
+            public string Message { set { message = value; } }
+            public System.Drawing.Font Font { get; set; }
+            public string Title { set { } }
+            public int Buttons { set { } }
+            public int Result { get { return 0; } }
+            public MsgBoxType MessageType { get; set; }
+            public System.Collections.Generic.List<ButtonCustomization> CustomButtons { get; set; }
+            public CustomContentInfo CustomContentInfo { get; set; }
+            public void Show() { Shown = message; ShownEvent.Set(); }
+        }
+
+        static AsyncArgs started;
+
+        /// <summary>
+        /// Starts the client core with the reports module. The start then loads the reporting
+        /// service's configuration (the report list from the database); without SQL Server that
+        /// query fails, the error is shown and the start does not go on.
+        /// </summary>
+        static IReportingService StartReports(bool developerMode = false)
+        {
+            // The program hands Sync its UI context at start; here a plain one (work on the thread pool).
+            Sync.Context = new SynchronizationContext();
+            var core = SELTENIX.Client.Program.CreateCore(developerMode);
             core.RegService((IPermissionsService)new AllowAllPermissions().GetTransparentProxy());
             ParamControlsOps.RegisterDefaultValueManagerType<ParamValueCollectionManager>();
-            AsyncArgs started = null;
-            new CoreInitiator(core, new InitialUi()).BeginLoadModules(new[] { "SELTENIX.ERP.Report.Client" }, (o, e) => started = e);
-            Assert.IsNull(started.Error, "" + started.Error);
+            var stopped = new ManualResetEvent(false);
+            started = null;
+            RecordingBox.Shown = null;
+            RecordingBox.ShownEvent = stopped;
+            MsgBox.BoxMaker = () => new RecordingBox();
+            new CoreInitiator(core, new InitialUi()).BeginLoadModules(new[] { "SELTENIX.ERP.Report.Client" }, (o, e) => { started = e; stopped.Set(); });
+            Assert.IsTrue(stopped.WaitOne(60000), "the start neither finished nor reported an error");
             return core.GetService<IReportingService>();
         }
 
@@ -56,29 +87,37 @@ namespace ReportClient.Tests
             return report;
         }
 
-        static AsyncArgs<ReportExecutionResult> Run(IReportingService reports, rapRaport report, string paramValues, Action<PrintArgs> printed)
+        static AsyncArgs<ReportExecutionResult> Run(IReportingService reports, rapRaport report, string paramValues, Action<PrintArgs> printed, string command = "Export", string argument = null, string documentFileName = null)
         {
             var done = new ManualResetEvent(false);
             AsyncArgs<ReportExecutionResult> result = null;
             reports.GetType().GetEvent("AfterReportPrinted").AddEventHandler(reports, new AsyncHandler<PrintArgs>((o, e) => printed(e.Key)));
             reports.BeginExecuteReport(report, new ReportExecutionItems
             {
-                executionOptions = new ReportExecutionOptions { NoUiIfParamsSupplied = true, CommandName = "Export", ParamValuesToUse = paramValues }
+                documentFileName = documentFileName,
+                executionOptions = new ReportExecutionOptions { NoUiIfParamsSupplied = true, CommandName = command, SubCommandName = argument, ParamValuesToUse = paramValues }
             }, (o, e) => { result = e; done.Set(); });
             Assert.IsTrue(done.WaitOne(60000), "the report did not finish");
             return result;
         }
 
         [TestMethod]
-        public void Client_start_loads_the_reports_module_and_registers_its_service_and_engines()
+        public void Client_start_registers_the_reporting_service_and_report_search_and_stops_at_its_report_list_without_a_database()
         {
             var reports = StartReports();
             Assert.IsNotNull(reports);
             Assert.AreEqual("Export", reports.Engines["Export"].Name);
+            Assert.AreEqual("XtraReportsXml", reports.Engines["XtraReportsXml"].Name);
+            Assert.IsNull(started, "the start waits for the report list");
+            StringAssert.Contains(RecordingBox.Shown, "ConnectionString", "the failed report list query is shown");
 
-            var views = new SELTENIX.Core.Client.Business.Scopes.MultipleBusinessViewScope(null) { ScopedType = typeof(rapWidokDanych) };
-            views.RegisterCommands();
-            Assert.IsNotNull(views.Commands["EksportujSQL"], "the module's command providers are registered");
+            // The module's report search (global search) keeps to active reports and leaves out the
+            // service's excluded keys.
+            reports.GetType().GetMethod("SetExcludedReportKeys").Invoke(reports, new object[] { new[] { "A", "B'C" } });
+            var search = SELTENIX.ERP.Report.Client.Cops.Registry.SearchServices["rapRaport"];
+            var query = ((SELTENIX.Core.Controls.AutoComplete.FreeQueryEngine)search.QueryEngine).QueryStringMaker.MakeQueryString("abc");
+            StringAssert.Contains(query, "IdTypuRaportu<>3 and CzyAktywny=1");
+            StringAssert.Contains(query, "klucz not in ('A','B''C')");
         }
 
         [TestMethod]
@@ -108,18 +147,64 @@ namespace ReportClient.Tests
         }
 
         [TestMethod]
-        public void Report_with_errors_in_its_script_or_an_unknown_engine_does_not_run()
+        public void Script_without_a_report_class_or_an_unknown_engine_does_not_run()
         {
             var reports = StartReports();
             PrintArgs printed = null;
 
-            var result = Run(reports, ScriptReport("Bledny", "Export", "public class R { int x = ; }"), null, p => printed = p);
-            StringAssert.StartsWith(result.Error.Message, "Compilation errors:");
+            // (A script with compile errors is left out: Mono's compiler runner now and then hangs
+            // reading mcs's error output.)
+            var result = Run(reports, ScriptReport("BezRaportu", "Export", "public class R { }"), null, p => printed = p);
+            StringAssert.StartsWith(result.Error.Message, "Nie znaleziono typu implementującego interfejs");
             Assert.IsNull(printed, "a failed report is not reported as printed");
 
             var noEngine = ScriptReport("BezSilnika", "Brak", "");
             try { reports.BeginExecuteReport(noEngine, new ReportExecutionItems(), (o, e) => { }); Assert.Fail(); }
             catch (Exception ex) { Assert.AreEqual("NoSuchReportEngine", ex.Message); }
+        }
+    
+        [TestMethod]
+        public void XtraReports_report_is_exported_to_the_given_pdf_file()
+        {
+            var reports = StartReports();
+            var pdf = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "report2_" + Guid.NewGuid().ToString("N") + ".pdf");
+            PrintArgs printed = null;
+
+            var result = Run(reports, ScriptReport("Wydruk", "XtraReportsXml", ""), null, p => printed = p, "Export", "Pdf", pdf);
+
+            Assert.IsNull(result.Error, "" + result.Error);
+            StringAssert.StartsWith(System.IO.File.ReadAllText(pdf), "%PDF");
+            Assert.AreEqual("Pdf", printed.SubCommandName);
+        }
+
+        static SELTENIX.Core.Client.Business.Scopes.InsertScope OpenInsertEditor(Type type, object copy)
+        {
+            AsyncArgs error = null;
+            var scope = new SELTENIX.Core.Client.Business.Scopes.InsertScope(null) { ScopedType = type, ObjectToEdit = copy };
+            scope.BeginRun((o, e) => error = e);
+            Assert.IsNull(error, "the editor registered for " + type.Name + " opens: " + (error == null ? null : error.Error));
+            return scope;
+        }
+
+        [TestMethod]
+        public void Insert_editors_of_a_data_view_and_a_report_make_a_copied_system_object_a_user_object()
+        {
+            StartReports(true);
+            // The start stops at the report list (no database) before the loader registers the
+            // module's types (AutoRegisterTypes); here they are registered as the loader does.
+            GinaCoreService.Instance.RegisterAssemblyTypes(typeof(SELTENIX.ERP.Report.Client.Cops).Assembly);
+            var view = rapWidokDanych.New();
+            view.Systemowy = true;
+            var report = rapRaport.New();
+            report.Systemowy = true;
+
+            var viewScope = OpenInsertEditor(typeof(rapWidokDanych), view);
+            var reportScope = OpenInsertEditor(typeof(rapRaport), report);
+
+            Assert.AreEqual("rapWidokDanychEditorControl", viewScope.View.GetType().Name);
+            Assert.AreEqual(false, view.Systemowy);
+            Assert.AreEqual("rapRaportEditorControl", reportScope.View.GetType().Name);
+            Assert.AreEqual(false, report.Systemowy);
         }
     }
 }

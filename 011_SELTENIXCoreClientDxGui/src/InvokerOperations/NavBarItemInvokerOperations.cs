@@ -7,6 +7,7 @@ namespace SELTENIX.Core.Client.DxGui.InvokerOperations {
   using SELTENIX.Core.Client;
   using SELTENIX.Core.Interfaces;
   using SELTENIX.Core.Client.Helpers;
+  using Cops = SELTENIX.Core.Client.DxGui.Cops;
 
   class NavBarItemInvokerOperations : IInvokerOperations {
     WeakReference lastCmdWeakReference;

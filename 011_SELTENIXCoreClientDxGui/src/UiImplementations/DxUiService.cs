@@ -28,6 +28,12 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
 
         public override void PlaceView(ViewScope scope)
         {
+            var stackTarget = (scope.UiTarget ?? scope.DefaultUiTarget) as UiTargets.StackTarget;
+            if (stackTarget != null)
+            {
+                stackTarget.Place.Show(scope);
+                return;
+            }
             var place = GinaCoreService.Instance.Elements["MainEqualsPlace"] as EqualsPlace;
             if (place != null && (scope.UiTarget ?? scope.DefaultUiTarget) is UiTargets.EqualsTarget)
             {
@@ -41,7 +47,8 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
                 Height = 700,
                 StartPosition = FormStartPosition.CenterScreen,
                 Text = scope.CustomUiInfo != null && scope.CustomUiInfo.HeaderTextFunc != null
-                    ? scope.CustomUiInfo.HeaderTextFunc() : scope.DistinctName
+                    ? scope.CustomUiInfo.HeaderTextFunc()
+                    : (scope as SELTENIX.Core.Client.Business.Scopes.SingleBusinessViewScope)?.ObjectNameStringToShowInUi ?? scope.DistinctName
             };
             var scopeForm = new DxLayoutScopeForm();
             scopeForm.Init(scope);
@@ -67,7 +74,17 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
             form.Shown += delegate { scopeForm.WhenShown(form); };
             form.FormClosed += delegate { scope.Dispose(); };
             if (scope.IsMainScope)
+            {
+                // Zamknięcie okna głównego czeka, aż moduły skończą BeforeCloseApplication.
+                bool closing = false;
+                form.FormClosing += (o, e) =>
+                {
+                    if (closing) return;
+                    e.Cancel = closing = true;
+                    GinaCoreService.Instance.RaiseBeforeCloseApplication(() => form.BeginInvoke((System.Action)form.Close));
+                };
                 MainForm = form;
+            }
             else
                 form.Show(MainForm);
         }

@@ -14,7 +14,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
     /// EditorName.
     /// </summary>
     [UserRepositoryItem("Register")]
-    public class AutoCompleteRepositoryItem : RepositoryItemButtonEdit, IInternalCooperation
+    public partial class AutoCompleteRepositoryItem : RepositoryItemButtonEdit, IInternalCooperation
     {
         #region Fileds
         internal const string EditorName = "AutoCompleteTextEditor";

@@ -256,7 +256,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
             return acceptedText ?? "";
         }
 
-        /// <summary>A value set from outside (data binding) shows its object's text.</summary>
+        /// <summary>A value set from outside (data binding) shows its text, then its object's text once located.</summary>
         protected override void OnEditValueChanged()
         {
             base.OnEditValueChanged();
@@ -264,6 +264,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
             {
                 FoundObject = null;
                 Accepted = true;
+                SetText(EditValue == null || EditValue is DBNull ? null : Convert.ToString(EditValue));
                 if (QueryOperator != null) QueryOperator.Locate(EditValue);
             }
         }

@@ -15,6 +15,8 @@ namespace SELTENIX.Core.Controls.AutoComplete
         // a pin on the lookup; no action runs from it
         Pin=64,
         // button names used by the library lookups (019)
-        BrowseButton=Lookup, ClearButton=Cancel, DropDownButton=Down
+        BrowseButton=Lookup, ClearButton=Cancel, DropDownButton=Down,
+        // the list button of the parameter-type lookup (054)
+        SelectBtn=Down
     }
 }

@@ -31,6 +31,10 @@ namespace SELTENIX.Core.Controls.AutoComplete
             }
          }
 
+         var additionalWhere = Settings.AdditionalWhereFunc == null ? null : Settings.AdditionalWhereFunc();
+         if (!additionalWhere.IsNullOrEmpty())
+            wb.AddWhere(additionalWhere);
+
          if (wb.Wheres.Count > 0)
          {
             return Settings.MakeWhereString(wb.MakeAnds());

@@ -5,7 +5,7 @@ using Alsing.Windows.Forms.SyntaxBox;
 
 namespace SELTENIX.Core.Controls.Controls
 {
-    public class GinaHighlightSyntaxControl : Alsing.Windows.Forms.SyntaxBoxControl
+    public partial class GinaHighlightSyntaxControl : Alsing.Windows.Forms.SyntaxBoxControl
     {
         public GinaHighlightSyntaxControl()
         { }

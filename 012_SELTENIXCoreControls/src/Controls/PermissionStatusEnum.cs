@@ -10,5 +10,7 @@ namespace SELTENIX.Core.Controls.Controls
         , Off
         , Enabled = On
         , Granted = On
+        , Permitted = On
+        , None = On
     }
 }

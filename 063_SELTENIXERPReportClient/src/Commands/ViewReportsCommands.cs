@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Business.Search;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.Scopes;

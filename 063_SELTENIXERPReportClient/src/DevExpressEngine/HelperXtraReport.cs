@@ -8,13 +8,10 @@ using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Report.BO;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
-using SELTENIX.Core.Client.BusinessExtenders;
 using SELTENIX.Core.Client.Interfaces;
 using System.IO;
 using System.Text.RegularExpressions;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Export.Pdf;
-using DevExpress.XtraPrinting.Native;
 using SELTENIX.ERP.Report.Scripting;
 using SELTENIX.ERP.Report.Client.Engines;
 using SELTENIX.ERP.Report.Client.Views;
@@ -22,9 +19,7 @@ using DevExpress.XtraReports.UserDesigner;
 using System.Drawing.Printing;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.Business;
-using SELTENIX.Core.Client.Interfaces.DTO;
 using DevExpress.XtraPrinting.Localization;
-using DevExpress.Utils.Localization;
 using DevExpress.Utils;
 
 namespace SELTENIX.ERP.Report.Client.DevExpressEngine
@@ -69,7 +64,7 @@ namespace SELTENIX.ERP.Report.Client.DevExpressEngine
                         HelperXtraReport.InitPreviews();
                         try
                         {
-                            Sync.SyncDelayed(() =>
+                            Sync.SynchronizeDelayed(0, () =>
                             {
                                 try
                                 {
@@ -97,7 +92,7 @@ namespace SELTENIX.ERP.Report.Client.DevExpressEngine
                                                     pv.DialogResult = System.Windows.Forms.DialogResult.None;
                                                     Cops.Log.Append("Reporting - preview show dialog");
                                                     pv.ShowDialog();
-                                                    Sync.SyncDelayed(() => finished(null, AsyncArgs<ReportExecutionResult>.Empty));
+                                                    Sync.SynchronizeDelayed(0, () => finished(null, AsyncArgs<ReportExecutionResult>.Empty));
                                                 }
                                                 finally
                                                 {
@@ -153,7 +148,7 @@ namespace SELTENIX.ERP.Report.Client.DevExpressEngine
                 else
                 {
                     Cops.Ui.UnFreeze();
-                    Sync.SyncDelayed(() =>
+                    Sync.SynchronizeDelayed(0, () =>
                     {
                         try
                         {
@@ -180,7 +175,7 @@ namespace SELTENIX.ERP.Report.Client.DevExpressEngine
                                 {
                                 }
                             }
-                            Sync.SyncDelayed(() => { finished(report, AsyncArgs<ReportExecutionResult>.Empty); });
+                            Sync.SynchronizeDelayed(0, () => { finished(report, AsyncArgs<ReportExecutionResult>.Empty); });
                         }
                         catch (Exception ex)
                         {
@@ -349,7 +344,7 @@ namespace SELTENIX.ERP.Report.Client.DevExpressEngine
                                 }
                                 break;
                         }
-                        Sync.SyncDelayed(() => finished(rapRaport, AsyncArgs<ReportExecutionResult>.Empty));
+                        Sync.SynchronizeDelayed(0, () => finished(rapRaport, AsyncArgs<ReportExecutionResult>.Empty));
                     }
                     catch (Exception ex)
                     {
@@ -435,7 +430,7 @@ namespace SELTENIX.ERP.Report.Client.DevExpressEngine
                                     rec.Cancelled = true;
                                 break;
                         }
-                        Sync.SyncDelayed(() => finished(rapRaport, AsyncArgs<ReportExecutionResult>.Empty));
+                        Sync.SynchronizeDelayed(0, () => finished(rapRaport, AsyncArgs<ReportExecutionResult>.Empty));
                     }
                     catch (Exception ex)
                     {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
-using SELTENIX.Core.Collections;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Helpers;
 namespace SELTENIX.ERP.Report.Client.Editors

@@ -12,7 +12,6 @@ namespace SELTENIX.ERP.Report.Client.Editors
     using SELTENIX.Core.Client.Interfaces;
     using SELTENIX.Core.Controls.AutoComplete;
     using SELTENIX.Core.Interfaces;
-    using Enums = SELTENIX.ERP.Report.Client.Enums;
     using BO = SELTENIX.ERP.Report.BO;
     using SELTENIX.ERP.Report.Client.Lookups;
 

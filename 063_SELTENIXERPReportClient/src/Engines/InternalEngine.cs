@@ -13,7 +13,6 @@ namespace SELTENIX.ERP.Report.Client.Engines
     using SELTENIX.Core.Controls.Params;
 using SELTENIX.ERP.Report.Client.DevExpressEngine;
     using System.Drawing.Printing;
-    using SELTENIX.ERP.Report.Client.Engines.Controls.Pages;
     using System.Xml.Serialization;
 
 

@@ -7,7 +7,6 @@ using SELTENIX.ERP.Report.Client.Engines.Controls;
 using System.Xml.Serialization;
 using System.Drawing.Printing;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraPrinting.Preview;
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Business;
 using DevExpress.XtraGrid;

@@ -1,5 +1,4 @@
 using System.Linq;
-using SELTENIX.Core.Client.Comms;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Report.BO;
@@ -22,9 +21,9 @@ namespace SELTENIX.ERP.Report.Client.Lookups
 	/// Every dictionary lookup below needs Read permission on rapRaport, not on its own table.
 	/// </summary>
 	[PermissionsBusiness(BoType = typeof(rapRaport), ActionEnum = PermissionBusinessActionEnum.Read)]
-	public class FQQSrapWidokDanych : FullTextQuerySettings
+	public class FTQSrapWidokDanych : FullTextQuerySettings
 	{
-		public FQQSrapWidokDanych()
+		public FTQSrapWidokDanych()
 		{
 			// The id must stay the first column and Nazwa the second; full-text search runs on
 			// Nazwa only, per WhereColumnNames.

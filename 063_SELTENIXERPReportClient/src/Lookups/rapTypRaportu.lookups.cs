@@ -20,7 +20,7 @@ namespace SELTENIX.ERP.Report.Client.Lookups
             // Custom validation runs before the standard lookup validation.
             item.CustomValidationFirst = true;
             // Free text search runs over Nazwa, which is also the column shown in the editor.
-            StandardOperators operators = Common.MakeStaticFreeQuery(item, typeof(BO.rapTypRaportu), new SELTENIX.ERP.Report.Client.FTQSrapTypRaportu(), new string[] { "Nazwa" }, "Nazwa", null);
+            StandardOperators operators = Common.MakeStaticFreeQuery(item, typeof(BO.rapTypRaportu), new FTQSrapTypRaportu(), new string[] { "Nazwa" }, "Nazwa", null);
             // Locates an entry by its key, so a stored id can be shown as its name.
             operators.QueryOperator.LocateEntryStringEngine = Common.MakeLocateEngine(typeof(BO.rapTypRaportu), StandardQuerySettings.rapTypRaportuByUidQuery);
             ConfigureStandardOperators(operators, item);

@@ -129,7 +129,7 @@ namespace SELTENIX.ERP.Report.Client.SearchServices
             foreach (IFunctionalityDefinition fed in fs.GetFunctionalities())
             {
                 IFunctionalityState state = fs.GetFunctionalityState(fed.Name);
-                if (state.Effective == FunctionalityStatus.Disabled)
+                if (state.Effective == FunctionalityStatus.Off)
                 {
                     // Feature names are matched inside Funkcjonalnosci as quoted tokens, e.g. "X"
                     // matches only "X" and not "XY".

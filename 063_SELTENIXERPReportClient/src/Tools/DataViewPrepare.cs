@@ -1,7 +1,6 @@
 using System;
 using SELTENIX.ERP.Report.BO;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Controls.Params;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core;
 using SELTENIX.Core.Interfaces;

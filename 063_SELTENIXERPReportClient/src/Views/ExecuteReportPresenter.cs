@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
-using Cops = SELTENIX.Core.Client.Interfaces.Cops;
 
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business;
@@ -17,7 +16,6 @@ using SELTENIX.Core.Interfaces.Params;
 using SELTENIX.Core.Client;
 using System.Threading;
 using SELTENIX.Core.Client.Business.DataSets;
-using SELTENIX.ERP.Report.Client.Service;
 using Csla;
 
 namespace SELTENIX.ERP.Report.Client.Views

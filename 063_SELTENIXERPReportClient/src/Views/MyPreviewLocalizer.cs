@@ -1,6 +1,5 @@
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Controls.Interfaces;
 using SELTENIX.Core.Controls.Params;
 using SELTENIX.Core.Controls;
 

@@ -150,7 +150,7 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Commands {
                     InvokedAction = c => {
                         // Saves the whole current role, which is what persists the user links
                         // added or removed through the matrix, then refreshes the role list.
-                        currentRola.BeginSave((o, sa) => {
+                        currentRola.BeginSave((object o, DataPortalResult<uprRola> sa) => {
                             c.Finished(sa);
                             if (sa.Error == null) {
                                 Scope.Commands["Refresh"].Execute(); }

@@ -209,7 +209,7 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Commands
                             // before the current user has loaded would dereference null here.
                             element.IdUzytkownika = currentUser.IdUzytkownika;
                         },
-                        AreConnected = (i, r) => r.RealObject.IdRoli == i.IdRoli
+                        AreConnected = (i, cr) => cr.RealObject.IdRoli == i.IdRoli
                         };
 
                     // Reloads the selected user's role links into the matrix; it runs once the
@@ -273,7 +273,7 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Commands
                         // Saves the whole current user, including the role links changed through
                         // the matrix, then refreshes the browser so the list shows the saved
                         // state.
-                        currentUser.BeginSave((o, sa) =>
+                        currentUser.BeginSave((object o, Csla.DataPortalResult<uprUzytkownik> sa) =>
                         {
                             c.Finished(sa);
                             Scope.Commands["Refresh"].Execute();

@@ -51,7 +51,7 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Commands
             // The command is offered only in scopes that have a context name the permission
             // service knows about, so Scope.PermissionContextName is not null when the command
             // runs.
-            return scope.PermissionContextName != null && Core.Client.Cops.Permissions.HasContext(scope.PermissionContextName);
+            return scope.PermissionContextName != null && Cops.Permissions.HasContext(scope.PermissionContextName);
         }
     }
 }

@@ -69,12 +69,12 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Views
             ApplyImagesToRI(repositoryItemZabroniono2, zabronionoImages);
             // The hook flips a nullable flag, so null counts as false. A null flag therefore
             // becomes true, and true becomes false.
-            colZezwolono.HookColumn(ikh, (c, ob) =>
+            BooleanColumnEditHelper.HookColumn(colZezwolono, ikh, (c, ob) =>
             {
                 WlasciwoscZUprawnieniami w = (WlasciwoscZUprawnieniami)ob;
                 w.ZabronionoRead = !(w.ZabronionoRead ?? false);
             });
-            colZabroniono.HookColumn(ikh, (c, ob) =>
+            BooleanColumnEditHelper.HookColumn(colZabroniono, ikh, (c, ob) =>
             {
                 WlasciwoscZUprawnieniami w = (WlasciwoscZUprawnieniami)ob;
                 w.ZabronionoWrite = !(w.ZabronionoWrite ?? false);

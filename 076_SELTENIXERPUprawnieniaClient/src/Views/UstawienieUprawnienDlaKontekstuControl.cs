@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SELTENIX.Core.Controls.Controls;
-using DevExpress.XtraGrid.Repository;
 using SELTENIX.ERP.Uprawnienia.BO;
 using SELTENIX.Core.Client.Helpers;
 using SELTENIX.Core.Client.Interfaces;

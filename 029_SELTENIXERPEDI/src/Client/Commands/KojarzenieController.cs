@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using SELTENIX.Core.Client.UiTargets;
 using Csla;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.Core.Client.Console;
+using StoredProcedures = SELTENIX.ERP.Mag.BO.StoredProcedures;
 
 namespace SELTENIX.ERP.EDI.Client.Commands
 {

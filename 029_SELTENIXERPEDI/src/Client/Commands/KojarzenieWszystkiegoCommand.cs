@@ -5,9 +5,7 @@ using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.EDI.BO;
 using SELTENIX.Core.Client.Business.Scopes;
 using System.Windows.Forms;
-using SELTENIX.Core.Client.Controllers;
 using SELTENIX.Core.Client;
-using SELTENIX.Core.Utils;
 using SELTENIX.Core.Client.Business;
 
 namespace SELTENIX.ERP.EDI.Client.Commands

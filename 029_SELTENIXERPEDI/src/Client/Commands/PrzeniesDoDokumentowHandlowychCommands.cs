@@ -9,7 +9,6 @@ using SELTENIX.ERP.EDI.BO;
 using System.Linq;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Client.Business;
-using SELTENIX.Core.Client.Business.Controllers;
 
 
 

@@ -8,6 +8,7 @@ using SELTENIX.ERP.Konfiguracje.BO;
 using SELTENIX.ERP.Konfiguracje.BO.Extensions;
 using SELTENIX.ERP.Konfiguracje.Client.Services;
 using SELTENIX.Core.Interfaces;
+using SELTENIX.Core.Interfaces.Configuration;
 using System.Diagnostics;
 using System.Reflection;
 using SELTENIX.Core.Client.Business.Scopes;
@@ -215,7 +216,7 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Views
 		{
 			// These keys are the values stored in Typ. The commands below compare them literally,
 			// "repository." as a prefix and "repository.bin"/"repository.txt" exactly.
-			autoCompleteRepositoryItem.MakeSelectFromSymbolsWithNames(
+			LookupConfigurator.MakeSelectFromSymbolsWithNames(autoCompleteRepositoryItem,
 				new List<SymbolWithName>()
 				{
 					new SymbolWithName()
@@ -265,7 +266,7 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Views
 
 		internal void InitStronaProperties(AutoCompleteRepositoryItem autoCompleteRepositoryItem)
 		{
-			autoCompleteRepositoryItem.MakeSelectFromSymbolsWithNames(
+			LookupConfigurator.MakeSelectFromSymbolsWithNames(autoCompleteRepositoryItem,
 				new List<SymbolWithName>()
 				{
 					new SymbolWithName()
@@ -285,7 +286,7 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Views
 
       internal void InitRodzajKlientaProperties(AutoCompleteRepositoryItem autoCompleteRepositoryItem)
       {
-         autoCompleteRepositoryItem.MakeSelectFromSymbolsWithNames(
+         LookupConfigurator.MakeSelectFromSymbolsWithNames(autoCompleteRepositoryItem,
             new List<SymbolWithName>()
 				{
 					new SymbolWithName()

@@ -97,13 +97,13 @@ namespace SELTENIX.ERP.Mag.Client.EngineCustomizations
                     magDokumentMagazynowy doc = (ote as magDokumentMagazynowy);
                     var dir = doc.KierunekDokumentuE;
                     int? typedoc = doc.IdTypuDokumentu;
-                    if (typedoc == (int)magDokumentMagazynowy.TypDokumentuEnum.PrzyjecieMiedzymagazynowe) 
+                    if (typedoc == (int)TypDokumentuEnum.PrzyjecieMiedzymagazynowe) 
                         suffix = "MMPrzyjecie";
-                    else if (typedoc == (int)magDokumentMagazynowy.TypDokumentuEnum.WydanieMiedzymagazynowe)
+                    else if (typedoc == (int)TypDokumentuEnum.WydanieMiedzymagazynowe)
                         suffix = "MMWydanie";
-                    else if (typedoc == (int)magDokumentMagazynowy.TypDokumentuEnum.PrzyjecieNadwyzki) 
+                    else if (typedoc == (int)TypDokumentuEnum.PrzyjecieNadwyzki) 
                         suffix = "PW";
-                    else if (typedoc == (int)magDokumentMagazynowy.TypDokumentuEnum.WydanieNiedobory) 
+                    else if (typedoc == (int)TypDokumentuEnum.WydanieNiedobory) 
                         suffix = "RW";
                     else if (typedoc == 38)
                         suffix = "KorektaCenaZakupu";
@@ -159,7 +159,7 @@ namespace SELTENIX.ERP.Mag.Client.EngineCustomizations
                     var sposob = "";
                     // Margin invoices always use "Marza" whatever the document's pricing method,
                     // since their items need the margin editor.
-                    if (dok.IdTypuDokumentu == (int)hanDokumentHandlowy.TypDokumentuEnum.FakturaKosztuMarza || dok.IdTypuDokumentu == (int)hanDokumentHandlowy.TypDokumentuEnum.FakturaSprzedazyMarza)
+                    if (dok.IdTypuDokumentu == (int)TypDokumentuEnum.FakturaKosztuMarza || dok.IdTypuDokumentu == (int)TypDokumentuEnum.FakturaSprzedazyMarza)
                         sposob = "Marza";
                     else
                         sposob = dok.SposobLiczeniaCenTyp;

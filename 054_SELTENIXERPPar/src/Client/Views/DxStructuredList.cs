@@ -2,6 +2,7 @@ using System;
 using DevExpress.XtraTreeList;
 using System.ComponentModel;
 using SELTENIX.Core.Client;
+using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.ERP.Par.BO;
 using SELTENIX.Core.Interfaces;
 

@@ -65,18 +65,18 @@ namespace SELTENIX.ERP.Par.WinForms.Views {
             // Values are written through the property Load calls. If the id matches no parameter,
             // nothing is cleared, but the filter is still reapplied.
             if (parametr != null) {
-                if (parametr.IdTypu == (int)ParametrObslugiTypy.Liczba) {
+                if (parametr.IdTypu == (int)TypParametruEnum.Liczbowy) {
                     parParametr.WartoscLiczbowaOdProperty.Load(parametr, null);
                     parParametr.WartoscLiczbowaDoProperty.Load(parametr, null);
                 }
-                else if (parametr.IdTypu == (int)ParametrObslugiTypy.Data) {
+                else if (parametr.IdTypu == (int)TypParametruEnum.Data) {
                     parParametr.WartoscDatyOdProperty.Load(parametr, null);
                     parParametr.WartoscDatyDoProperty.Load(parametr, null);
                 }
-                else if (parametr.IdTypu == (int)ParametrObslugiTypy.Text) {
+                else if (parametr.IdTypu == (int)TypParametruEnum.Tekstowy) {
                     parParametr.WartoscTekstowaProperty.Load(parametr, null);
                 }
-                else if (parametr.IdTypu == (int)ParametrObslugiTypy.Lista) {
+                else if (parametr.IdTypu == (int)TypParametruEnum.Wyliczeniowy) {
                     // For list parameters, only the checked flag of each dictionary entry is
                     // cleared. A null dictionary collection is skipped.
                     if (parametr.parSlowniks != null) {

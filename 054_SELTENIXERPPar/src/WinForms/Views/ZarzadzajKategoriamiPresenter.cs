@@ -16,7 +16,7 @@ using Csla;
 
 namespace SELTENIX.ERP.Par.WinForms.Views
 {
-    public class ZarzadzajKategoriamiPresenter : IPresenter
+    public class ZarzadzajKategoriamiPresenter : IPresenter, IAsyncInit
     {
         private ZarzadzajKategoriamiControl _view;
         private int IDTABELI = 2;

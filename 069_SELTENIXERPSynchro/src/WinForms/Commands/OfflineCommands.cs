@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.ERP.Sys.WinForms;
-using SELTENIX.ERP.Synchro.Client;
 using SELTENIX.Synchro.Interfaces;
 using SELTENIX.ERP.Synchro.BO;
 namespace SELTENIX.ERP.Synchro.WinForms.Commands {

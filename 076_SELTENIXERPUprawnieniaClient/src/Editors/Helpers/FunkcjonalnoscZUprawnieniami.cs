@@ -1,5 +1,6 @@
 using System;
 using SELTENIX.ERP.Uprawnienia.BO;
+using static SELTENIX.ERP.Uprawnienia.Client.Cops;
 using System.Linq;
 
 namespace SELTENIX.ERP.Uprawnienia.Client.Editors.Helpers

@@ -60,7 +60,7 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Editors.Helpers
 
             // Filters by beu.rola, not this.rola, so the stats always describe the editor's
             // current role in this context.
-            IQueryable<uprDostepRoli> foundDostepy = beu.dostepyRoli.Where(dr => beu.rola.IdRoli == dr.IdRoli && dr.IdKontekstu == kontekst.IdKontekstu);
+            IQueryable<uprDostepRoli> foundDostepy = beu.dostepyRoli.Where(dr => beu.rola.IdRoli == dr.IdRoli && dr.IdKontekstu == kontekst.IdKontekstu).AsQueryable();
             foreach (uprDostepRoli dostep in foundDostepy)
             {
                 // jeśli chodzi o akcję i dotyczy wszystkich zestawów danych i właściwości

@@ -22,7 +22,7 @@ namespace SELTENIX.ERP.Mag.Client.EngineCustomizations.BusinessControllers
 
         private void UstawOffline()
         {
-            if (Cnst.Offline && !Current.IsNew)
+            if (Konfig.Offline && !Current.IsNew)
             {
                 ChangeBusinessEnabled(new[] { "Rodzaj" , "IdTypuTowaru", "IdMetodyWydawaniaTowaru","CzyVATMarza", "IdStawkiVatZakupu" }, false);
             }

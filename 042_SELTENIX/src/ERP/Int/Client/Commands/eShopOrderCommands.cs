@@ -4,6 +4,7 @@ namespace SELTENIX.ERP.Int.Client.Commands
 {
     using Core.Interfaces;
     using ERP.Int.BO;
+    using ERP.Int.ShoperLib;
     using SELTENIX.Core.Client.Interfaces;
     using SELTENIX.Core.Client.Business;
     using SELTENIX.ERP.Mag.BO;
@@ -45,11 +46,11 @@ namespace SELTENIX.ERP.Int.Client.Commands
         {
             // The command's visibility is worked out again each time the selected row changes. The
             // status is first reset to visible, then narrowed.
-            Core.Client.Scope.DataSet.CurrentChanged += delegate
+            Scope.DataSet.CurrentChanged += delegate
             {
-                var cmdObj = Core.Client.Scope.Commands[cmdPokazWSklepie];
+                var cmdObj = Scope.Commands[cmdPokazWSklepie];
                 cmdObj.SetStatus(lkNieJestZamowieniemZInternetu.Key, SELTENIX.Core.Interfaces.GinaCommandStatus.Visible);
-                var dsCurr = Core.Client.Scope.DataSet.Current;
+                var dsCurr = Scope.DataSet.Current;
                 if (dsCurr != null)
                 {
                     
@@ -87,8 +88,8 @@ namespace SELTENIX.ERP.Int.Client.Commands
         {
             // NumerZamowieniaKlienta holds the shop-side order number that goes into the URL. The
             // visibility rules above ensure IdDefinicjiSklepu is not null before this cast.
-            var orderId = ((object)Core.Client.Scope.DataSet.Current.GetPropertyValue("NumerZamowieniaKlienta")).ToString(); ;
-            var idDefinicji = (int)Core.Client.Scope.DataSet.Current.GetPropertyValue("IdDefinicjiSklepu");
+            var orderId = ((object)Scope.DataSet.Current.GetPropertyValue("NumerZamowieniaKlienta")).ToString(); ;
+            var idDefinicji = (int)Scope.DataSet.Current.GetPropertyValue("IdDefinicjiSklepu");
 
             // A cache hit opens the order at once. A miss loads the definition asynchronously,
             // caches it, and then opens the order.

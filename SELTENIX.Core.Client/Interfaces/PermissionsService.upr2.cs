@@ -1,0 +1,8 @@
+namespace SELTENIX.Core.Client.Interfaces
+{
+    public partial interface IPermissionsService
+    {
+        /// <summary>Czy istnieje kontekst uprawnień o podanej nazwie.</summary>
+        bool HasContext(string contextName);
+    }
+}

@@ -1,0 +1,18 @@
+namespace SELTENIX.Core.Client.Interfaces
+{
+    public partial class ViewScope
+    {
+        /// <summary>
+        /// Odświeża tytuł okna widoku po zmianie opisu zakresu: nagłówek z <see cref="CustomUiInfo"/>, nazwa rodzaju
+        /// obiektu widoku jednego obiektu albo nazwa zakresu.
+        /// </summary>
+        public void TriggerUiInfoChanged()
+        {
+            if (ViewForm == null) return;
+            var sbs = this as SELTENIX.Core.Client.Business.Scopes.SingleBusinessViewScope;
+            ViewForm.GetForm().Text = CustomUiInfo != null && CustomUiInfo.HeaderTextFunc != null
+                ? CustomUiInfo.HeaderTextFunc()
+                : sbs != null && sbs.ObjectNameStringToShowInUi != null ? sbs.ObjectNameStringToShowInUi : DistinctName;
+        }
+    }
+}

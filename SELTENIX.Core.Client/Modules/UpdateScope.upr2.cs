@@ -1,0 +1,15 @@
+namespace SELTENIX.Core.Client.Business.Scopes
+{
+    public partial class UpdateScope
+    {
+        /// <summary>
+        /// Klucz edytora zarejestrowanego dla typu (EditorControlAttribute.Key); edytor jest szukany
+        /// pod <see cref="Scope.DistinctName"/> zakresu.
+        /// </summary>
+        public string Key
+        {
+            get { return DistinctName; }
+            set { DistinctName = value; }
+        }
+    }
+}
