@@ -237,9 +237,11 @@ namespace SELTENIX.Core.Client.Interfaces
             MakeContext(finished).Execute();
         }
 
-        public void Execute()
+        public CommandExecutionContext Execute()
         {
-            Execute(null);
+            var context = MakeContext(null);
+            context.Execute();
+            return context;
         }
     }
 
@@ -274,6 +276,8 @@ namespace SELTENIX.Core.Client.Interfaces
 
         /// <summary>Zgłaszane, gdy polecenie kończy się błędem.</summary>
         public event EventHandler<EventArgs<Exception>> OnException;
+        /// <summary>Zgłaszane po zakończeniu polecenia (z błędem czy bez), po obsłudze zakończenia.</summary>
+        public event EventHandler AfterExecutionCompleted;
 
         /// <summary>Obsługa zakończenia do przekazania operacjom asynchronicznym.</summary>
         public AsyncHandler FinishedAsyncHandler
@@ -393,6 +397,8 @@ namespace SELTENIX.Core.Client.Interfaces
                 var ui = GinaCoreService.Instance == null ? null : GinaCoreService.Instance.GetService<IUiService>();
                 if (ui != null) ui.MsgException(args.Error);
             }
+            if (AfterExecutionCompleted != null)
+                AfterExecutionCompleted(this, System.EventArgs.Empty);
         }
     }
 
