@@ -1,11 +1,12 @@
 // Stand-in for the OIC fiscal printer COM library's coclass OICFiscalPrinter (Novitus printers).
 // No printer is connected to this machine: opening the port fails and every command answers
-// false with LastError set, as the driver does when the printer does not answer.
+// false with LastError set, as the driver does when the printer does not answer. It implements
+// the library's printer interface IOICFiscalPrinter (033's OICFiscalPrinterLib.cs).
 using System;
 
 namespace OICFiscalPrinterLib
 {
-    public class OICFiscalPrinter
+    public class OICFiscalPrinter : IOICFiscalPrinter
     {
         private const int ErrorNotConnected = 1;
 

@@ -1,5 +1,6 @@
 // Stand-in for the OIC fiscal printer COM library's data objects (printer info, receipt and
-// invoice items and parameters, made by OICFiscalPrinter.Create*) and its two enums.
+// invoice items and parameters, made by OICFiscalPrinter.Create*); the enums and the printer
+// interface are the library's interop types in 033's OICFiscalPrinterLib.cs, built here.
 using System;
 using System.Collections.Generic;
 
@@ -88,27 +89,5 @@ namespace OICFiscalPrinterLib
     {
         public double Total { get; set; }
         public string Cashier { get; set; }
-    }
-}
-
-namespace OICFiscalPrinterLib
-{
-    /// <summary>What ReadPrinterInfo reads.</summary>
-    public enum OICFPInfoType
-    {
-        ofpitPrnInfo,
-        ofpitPrnInfoEUR,
-        ofpitReceiptInfo
-    }
-
-    /// <summary>Kind of PeriodicalReport.</summary>
-    public enum OICFPReportType
-    {
-        ofprtFull,
-        ofprtSummary,
-        ofprtMonthlyFull,
-        ofprtMonthlySummary,
-        ofprtClearingFull,
-        ofprtClearingSummary
     }
 }
