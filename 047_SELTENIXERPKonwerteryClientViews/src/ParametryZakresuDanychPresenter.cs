@@ -142,7 +142,7 @@ namespace SELTENIX.ERP.Konwertery.Client.Views
                 group2.Children.Add(op1);
                 parametryZD.Add("Rozrachunki", op1);
             }
-            if (engine.Converter.DataLoaders.Keys.Contains(BusinessDataKind.StanyMagazynowe))
+            if (engine.Converter.DataLoaders.Keys.Contains(BusinessDataKind.BO))
             {
                 op1 = new DefaultParamOperator();
                 op1.Name = "PrzeniesienieStanowMagazynowych";

@@ -131,6 +131,7 @@ namespace SELTENIX.Core.Interfaces
         public object this[string name]
         {
             get { return Properties.First(p => p.Name == name).GetValue(target); }
+            set { Properties.First(p => p.Name == name).SetValue(target, value); }
         }
 
         public bool HasProperty(string name)
