@@ -3,21 +3,20 @@ using System;
 using System.Collections.Generic;
 using System.Transactions;
 using SELTENIX.ERP.API.Server.Entities;
-using SELTENIX.ERP.API.Server.Entities.Magazyn;
 using SELTENIX.ERP.API.Server.Helpers;
 using SELTENIX.ERP.API.ServiceContracts;
 using System.Threading;
 using SELTENIX.ERP.Biblioteka.BO;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Par.BO;
-using SELTENIX.ERP.Par.DAL;
+using SELTENIX.ERP.Par.BO.DAL;
 using SELTENIX.ERP.Sta.BO;
 using SELTENIX.ERP.Sys.BO;
 using SELTENIX.ERP.Tag.BO;
 using SELTENIX.ERP.Mag.BO.Procedures;
 using Csla;
 using Csla.Core;
-using SELTENIX.Core.Interfaces.Ops;
+using Ops = SELTENIX.Core.Interfaces.Ops;
 using System.Security.Cryptography;
 using System.IO;
 using System.Xml;
@@ -27,6 +26,7 @@ using System.Data;
 using System.Linq;
 using SELTENIX.Konfiguracje.Serwisy;
 using System.Security.Principal;
+using ConstantsBusinessEntities = SELTENIX.ERP.Mag.BO.ConstantsBusinessEntities;
 
 namespace SELTENIX.ERP.API.Server.Services
 {
@@ -1353,7 +1353,7 @@ where IdLokalizacji = @IdLokalizacji and IdTowaru = @IdTowaru";
         {
             get
             {
-                return ConnectionsProvider.GetConnectionString("SELTENIX.ERP.Mag.DAL.ConnectionString");
+                return Ops.ConnectionsProvider.GetConnectionString("SELTENIX.ERP.Mag.DAL.ConnectionString");
             }
         }
 
@@ -1500,19 +1500,19 @@ where IdLokalizacji = @IdLokalizacji and IdTowaru = @IdTowaru";
 
             var check = new SELTENIX.ERP.Sys.BO.ApiCheckAccountAccessCommand();
             check.AssignAccountData(session.AccountName, session.AccountToken, cryptoProvider);
-            check.ApplicationCode = VersionInfo.ApplicationCode;
-            check.ApplicationVersion = VersionInfo.ApplicationVersion;
+            check.ApplicationCode = Ops.VersionInfo.ApplicationCode;
+            check.ApplicationVersion = Ops.VersionInfo.ApplicationVersion;
             Csla.DataPortal.Execute<SELTENIX.ERP.Sys.BO.ApiCheckAccountAccessCommand>(check);
             if (!check.CanAccess)
             {
                 throw new Exception("Check Account Access Fail");
             }
 
-            VersionInfo.User = new SELTENIX.ERP.Sys.BO.Security.Principal
+            Ops.User = new SELTENIX.ERP.Sys.BO.Security.Principal
             {
                 Identity = new SELTENIX.ERP.Sys.BO.Security.Identity { Name = "User", SessionId = check.SessionToken }
             };
-            VersionInfo.Permissions.Login("Administrator", "");
+            Ops.Permissions.Login("Administrator", "");
             Csla.ApplicationContext.ClientContext["IsApi"] = true;
         }
         #endregion
