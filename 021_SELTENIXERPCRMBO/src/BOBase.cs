@@ -109,6 +109,22 @@ namespace SELTENIX.ERP.CRM.BO
         }
 
         /// <summary>
+        /// Runs the validation rules of every property (after values were loaded without rules).
+        /// </summary>
+        public void Validate()
+        {
+            ValidationRules.CheckRules();
+        }
+
+        /// <summary>
+        /// Marks the object as a child, so that a list may take it.
+        /// </summary>
+        public new void MarkAsChild()
+        {
+            base.MarkAsChild();
+        }
+
+        /// <summary>
         /// True when valid; otherwise hands the errors to handlercompleted as a ValidationException and returns false.
         /// </summary>
         public bool Validate(EventHandler<DataPortalResult<T>> handlercompleted)

@@ -89,6 +89,16 @@ namespace SELTENIX.ERP.CRM.BO
             return retVal;
         }
 
+        /// <summary>
+        /// Reads the calendar views of one user (the CRM calendar screen's list).
+        /// </summary>
+        internal static crmKalendarzUzytkownikas GetUzytkownika(int idUzytkownika, DaLinqDataContext ctx)
+        {
+            var retVal = new crmKalendarzUzytkownikas() { Ctx = ctx };
+            retVal.Fill(ctx.crmKalendarzUzytkownikas.Where(item => item.IdUzytkownika == idUzytkownika), ctx);
+            return retVal;
+        }
+
         public crmKalendarz GetParentcrmKalendarz()
         {
             return Parent as crmKalendarz;

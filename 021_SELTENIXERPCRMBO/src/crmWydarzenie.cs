@@ -229,6 +229,15 @@ namespace SELTENIX.ERP.CRM.BO
       set { SetProperty<int>(TypProperty, value); }
     }
 
+    /// <summary>
+    /// A recurring event (Typ 1); the table keeps only Typ, so it is read back from it.
+    /// </summary>
+    public bool CzyCykliczne
+    {
+      get { return GetProperty<bool>(CzyCykliczneProperty); }
+      set { SetProperty<bool>(CzyCykliczneProperty, value); }
+    }
+
     public DateTime? DataRozpoczecia
     {
       get { return GetProperty<DateTime?>(DataRozpoczeciaProperty); }
@@ -375,6 +384,7 @@ namespace SELTENIX.ERP.CRM.BO
     public static BusinessPropertyInfo<string> OutlookIdProperty = RegisterBusinessProperty<string>(typeof(crmWydarzenie), new BusinessPropertyInfo<string>("OutlookId"));
     public static BusinessPropertyInfo<DateTime> DataUtworzeniaProperty = RegisterBusinessProperty<DateTime>(typeof(crmWydarzenie), new BusinessPropertyInfo<DateTime>("DataUtworzenia"));
     public static BusinessPropertyInfo<DateTime> DataModyfikacjiProperty = RegisterBusinessProperty<DateTime>(typeof(crmWydarzenie), new BusinessPropertyInfo<DateTime>("DataModyfikacji"));
+    public static BusinessPropertyInfo<bool> CzyCykliczneProperty = RegisterBusinessProperty<bool>(typeof(crmWydarzenie), new BusinessPropertyInfo<bool>("CzyCykliczne"));
     public static BusinessPropertyInfo<bool> CzyUsunieteProperty = RegisterBusinessProperty<bool>(typeof(crmWydarzenie), new BusinessPropertyInfo<bool>("CzyUsuniete"));
     public static BusinessPropertyInfo<crmKalendarz> crmKalendarzProperty = RegisterBusinessProperty<crmKalendarz>(typeof(crmWydarzenie), new LookupBusinessPropertyInfo<crmKalendarz>("crmKalendarz") { LookupPropertyName = "IdKalendarza" });
     public static BusinessPropertyInfo<crmObiektPowiazanys> crmObiektPowiazanysProperty = RegisterBusinessProperty<crmObiektPowiazanys>(typeof(crmWydarzenie), new BusinessPropertyInfo<crmObiektPowiazanys>("crmObiektPowiazanys"));
@@ -438,6 +448,7 @@ namespace SELTENIX.ERP.CRM.BO
     {
       LoadProperty<int>(IdKalendarzaProperty, data.IdKalendarza);
       LoadProperty<int>(TypProperty, data.Typ);
+      LoadProperty<bool>(CzyCykliczneProperty, data.Typ == 1);
       LoadProperty<DateTime?>(DataRozpoczeciaProperty, data.DataRozpoczecia);
       LoadProperty<DateTime?>(DataZakonczeniaProperty, data.DataZakonczenia);
       LoadProperty<bool>(CzyCalodnioweProperty, data.CzyCalodniowe);
@@ -538,7 +549,12 @@ namespace SELTENIX.ERP.CRM.BO
       if (obiekty != null)
       {
         foreach (var o in obiekty)
+        {
           o.IdWydarzenia = IdWydarzenia;
+          // A tie made in the client names its table (NazwaTabeli); the row keeps its sysTabela id.
+          if (o.TableId == 0 && !string.IsNullOrEmpty(o.NazwaTabeli))
+            o.TableId = ctx.ExecuteQuery<long>("select convert(bigint, IdTabeli) from dbo.sysTabela where Nazwa={0}", o.NazwaTabeli).Single();
+        }
         obiekty.Save(ctx);
       }
       var przypomnienia = ReadProperty<crmPrzypomnienies>(crmPrzypomnieniesProperty);

@@ -19,7 +19,7 @@ namespace SELTENIX.ERP.CRM.Client
     /// and runs Outlook synchronisation as a series of asynchronous steps driven by iterator
     /// methods.
     /// </summary>
-    public class KalendarzCRMPresenter : IPresenter, IBreakPlaceContainer, IAsyncInit
+    public class KalendarzCRMPresenter : IPresenter, Core.Interfaces.IBreakPlaceContainer, IAsyncInit
     {
         private KalendarzCRMControl _view;
         /// <summary>

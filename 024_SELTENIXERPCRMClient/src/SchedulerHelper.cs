@@ -31,7 +31,7 @@ namespace SELTENIX.ERP.CRM.Client
             }
             if (apt.Reminders != null && apt.Reminders.Count > 0)
             {
-                foreach (Reminder r in apt.Reminders)
+                foreach (DevExpress.XtraScheduler.Reminder r in apt.Reminders)
                 {
                     crmPrzypomnienie p = crmPrzypomnienie.New();
                     p.Typ = "Pop-up";

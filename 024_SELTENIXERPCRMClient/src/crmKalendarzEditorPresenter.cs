@@ -9,9 +9,7 @@ using System.Linq.Expressions;
 using System.Text;
 
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Management;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Localization;
 using SELTENIX.ERP.CRM.BO;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.ERP.Mag.BO;
@@ -20,9 +18,7 @@ using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.DataSets;
 using SELTENIX.ERP.CRM.Client.Lookups;
-using SELTENIX.Core.Controls.SearchMechanism;
 using SELTENIX.ERP.Uprawnienia.BO;
-using SELTENIX.Controls.SearchLookUpEdit;
 using SELTENIX.ERP.CRM.Client.Google;
 
 #endregion

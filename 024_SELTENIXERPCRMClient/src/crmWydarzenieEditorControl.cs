@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using SELTENIX.Core.Controls.Helpers;
-using SELTENIX.Core.Interfaces.Operations;
 using SELTENIX.ERP.CRM.BO;
 namespace SELTENIX.ERP.CRM.Client
 {

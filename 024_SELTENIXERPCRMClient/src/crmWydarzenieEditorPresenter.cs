@@ -11,7 +11,6 @@ using SELTENIX.ERP.Mag.Client.Lookups;
 using System.Data;
 using SELTENIX.ERP.Mag.BO;
 using System.ComponentModel;
-using SELTENIX.ERP.CRM.Client.Controls;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Xml;
 using System;

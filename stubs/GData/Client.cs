@@ -32,11 +32,14 @@ namespace Google.GData.Client
     public class AtomContent
     {
         public string Content { get; set; }
+        /// <summary>The address the content is read from (a calendar's feed).</summary>
+        public string AbsoluteUri { get; set; }
     }
 
     public class AtomId
     {
         public AtomUri Uri { get; set; }
+        public string AbsoluteUri { get { return Uri == null ? null : Uri.Content; } }
     }
 
     public class AtomEntry

@@ -7,7 +7,6 @@ using SELTENIX.ERP.CRM.BO;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.UiTargets;
-using SELTENIX.Core.Client.Scripting;
 using DevExpress.XtraEditors;
 
 
