@@ -57,7 +57,7 @@ namespace SELTENIX.ERP.PDC.Client
         {
             // The cast is reached only after the BrowserScope test succeeds, which assumes every
             // BrowserScope implements IBusinessScope.
-            return scope is BrowserScope && ((IBusinessScope)scope).ScopedType == typeof(PDC.pdcBuforNaglowek);
+            return scope is BrowserScope && ((IBusinessScope)scope).ScopedType == typeof(PDC::pdcBuforNaglowek);
         }
 
         private Scope _scope;

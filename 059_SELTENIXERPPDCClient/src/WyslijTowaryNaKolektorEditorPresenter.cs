@@ -4,7 +4,6 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Interfaces.Custom;
 using SELTENIX.ERP.PDC.Interfaces.Custom;
 using Csla;
 using SELTENIX.ERP.PDC.BO;

@@ -8,18 +8,13 @@ using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
-using SELTENIX.Core.Client.Exceptions;
-using SELTENIX.Core.BO;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Controls;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Business.Panels;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
 using DevExpress.XtraEditors;
-using SELTENIX.Core.Controls.Modal;
-using SELTENIX.Core.Controls.Message;
 using SELTENIX.ERP.PDC.BO;
 using SELTENIX.ERP.PDC.Interfaces.Custom;
  

@@ -17,6 +17,8 @@ namespace SELTENIX.Core.Controls.AutoComplete
         // button names used by the library lookups (019)
         BrowseButton=Lookup, ClearButton=Cancel, DropDownButton=Down,
         // the list button of the parameter-type lookup (054)
-        SelectBtn=Down
+        SelectBtn=Down,
+        // the buttons of the collector lookup (059): its list, and a test button from which no action runs
+        Dropdown=Down, DoTest=128
     }
 }

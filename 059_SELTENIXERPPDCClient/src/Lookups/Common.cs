@@ -8,11 +8,9 @@ using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
-using SELTENIX.Core.BO;
 using PDC = SELTENIX.ERP.PDC;
 using SELTENIX.ERP.PDC.BO;
 using SELTENIX.ERP.PDC.Interfaces.Custom;
-using SELTENIX.ERP.PDC.BO.Lookups;
 namespace SELTENIX.ERP.PDC.Client.Lookups
 {
     public static class Common

@@ -8,7 +8,6 @@ using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Business;
-using SELTENIX.Core.Client.Controls;
 using SELTENIX.ERP.PDC.BO;
 
 namespace SELTENIX.ERP.PDC.Client.Lookups
@@ -18,7 +17,7 @@ namespace SELTENIX.ERP.PDC.Client.Lookups
 		public static StandardOperators MakeStaticFreeQuery(AutoCompleteRepositoryItem repositoryItem)
 		{
 			// The free-text query searches pdcKolektor by Nazwa and shows results by Nazwa.
-			return Common.MakeStaticFreeQuery(repositoryItem, typeof(pdcKolektor),new QueryKolektor(), new string[]{ "Nazwa",}, "Nazwa");
+			return Common.MakeStaticFreeQuery(repositoryItem, typeof(pdcKolektor),new QueryKolektor(), new string[]{ "Nazwa",}, "Nazwa", null);
 		}
 
 		private static Action<object, string> onPrepareKolektor;
