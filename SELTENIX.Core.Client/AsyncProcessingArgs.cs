@@ -18,6 +18,7 @@ namespace SELTENIX.Core.Client.Interfaces
         public void Finished()
         {
             if (finished != null) finished();
+            if (FinishedAction != null) FinishedAction(this);
         }
     }
 }

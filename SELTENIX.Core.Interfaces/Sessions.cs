@@ -8,7 +8,7 @@ namespace SELTENIX.Core.Interfaces
     {
         string UserId { get; }
         string UserLogin { get; }
-        string UserName { get; }
+        string UserName { get; set; }
     }
 
     /// <summary>Sesja pracy użytkownika.</summary>

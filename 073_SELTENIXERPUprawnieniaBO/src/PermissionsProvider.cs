@@ -5,6 +5,7 @@ using System.Linq;
 using Csla;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Interfaces.Tools;
+using SELTENIX.Core.Interfaces.Zip;
 
 namespace SELTENIX.ERP.Uprawnienia.BO
 {

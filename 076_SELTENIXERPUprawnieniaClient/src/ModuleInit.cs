@@ -2,6 +2,7 @@ using System.Reflection;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Modules;
+using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Services.Helpers;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Uprawnienia.BO;

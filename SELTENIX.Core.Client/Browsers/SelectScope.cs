@@ -23,8 +23,5 @@ namespace SELTENIX.Core.Client.Business.Scopes
 
         /// <summary>Identyfikatory obiektów zaznaczonych po otwarciu listy.</summary>
         public List<object> UidsToCheck { get; set; }
-
-        /// <summary>Akcja uprawnień, którą użytkownik musi mieć do wybieranych obiektów.</summary>
-        public string PermissionActionName { get; set; }
     }
 }

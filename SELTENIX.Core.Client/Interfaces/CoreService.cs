@@ -20,7 +20,7 @@ namespace SELTENIX.Core.Client.Interfaces
         bool IsClosing { get; }
         ExtendedDictionary<string, object> Elements { get; }
         event EventHandler DebugPoint;
-        event EventHandler Disposed;
+        event Action Disposed;
         event Action AppShown;
         event EventHandler ScopeInitiated;
         void BeginClose(EventHandler<EventArgs<bool>> finished);
@@ -84,7 +84,7 @@ namespace SELTENIX.Core.Client.Interfaces
         public ExtendedDictionary<string, object> Elements { get; private set; }
 
         public event EventHandler DebugPoint;
-        public event EventHandler Disposed;
+        public event Action Disposed;
         public event Action AppShown;
         public event EventHandler ScopeInitiated;
 
@@ -143,7 +143,7 @@ namespace SELTENIX.Core.Client.Interfaces
         {
             IsClosing = true;
             if (_mainScope != null) _mainScope.Dispose();
-            if (Disposed != null) Disposed(this, EventArgs.Empty);
+            if (Disposed != null) Disposed();
             finished(this, new EventArgs<bool> { Key = true });
         }
     }

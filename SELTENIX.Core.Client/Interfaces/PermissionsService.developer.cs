@@ -37,3 +37,19 @@ namespace SELTENIX.Core.Client.Interfaces
         IEnumerable<string> GetPermissionContextProperties(string ctxName, bool uiOnly);
     }
 }
+
+namespace SELTENIX.Core.Client.Services
+{
+    public partial class PermissionObjectsResult
+    {
+        /// <summary>Obiekty uprawnień według identyfikatora obiektu.</summary>
+        public System.Collections.Generic.List<PermissionObjectItem> Items { get; set; }
+    }
+
+    /// <summary>Obiekt uprawnień (wiersz kolumn uprawnień) obiektu o identyfikatorze <see cref="Uid"/>.</summary>
+    public partial class PermissionObjectItem
+    {
+        public object PermissionObject { get; set; }
+        public object Uid { get; set; }
+    }
+}

@@ -6,3 +6,12 @@ namespace SELTENIX.Core.Client.Interfaces
         bool HasContext(string contextName);
     }
 }
+
+namespace SELTENIX.Core.Client.Interfaces
+{
+    public partial interface IPermissionsService
+    {
+        /// <summary>Nazwa kontekstu uprawnień w języku użytkownika.</summary>
+        string GetLocalizationForContextName(string permissionContextName);
+    }
+}

@@ -40,22 +40,6 @@ namespace SELTENIX.Core.Interfaces
         }
     }
 
-    /// <summary>Text typed by the user on its way into SQL.</summary>
-    public static partial class QueryHelper
-    {
-        /// <summary>
-        /// Drops what would end the statement or open a comment (";", "--", "/*", "*/"); quotes
-        /// are doubled where the text is put into a literal.
-        /// </summary>
-        public static string ProcessInjection(string text)
-        {
-            if (text == null) return null;
-            foreach (var s in new[] { ";", "--", "/*", "*/" })
-                text = text.Replace(s, "");
-            return text;
-        }
-    }
-
     /// <summary>HTML text of lookup results.</summary>
     public static partial class HtmlHelper
     {

@@ -31,6 +31,7 @@ namespace SELTENIX.Core.Client.Modules
             if (wc != null && wc.Wrapper == null)
                 wc.Wrapper = processingWrapper;
             business.Factories[type] = factory;
+            Ops.BusinessObjectFactories.Set(type, type.FullName, factory);
         }
 
         /// <summary>Notifications of the registered factories' running operations.</summary>

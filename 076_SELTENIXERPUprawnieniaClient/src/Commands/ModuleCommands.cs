@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client;
-using SELTENIX.Core.Client.Commands;
 using SELTENIX.Core.Client.Services;
 using SELTENIX.Core.Client.Interfaces;
 

@@ -11,14 +11,12 @@ using SELTENIX.ERP.Uprawnienia.BO;
 using SELTENIX.ERP.Uprawnienia.BO.Custom;
 using SELTENIX.ERP.Uprawnienia.BO.Procedures;
 using SELTENIX.Core.Interfaces.FreeQuery;
-using Cops;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.Scopes;
 using System.Data;
 using System.ComponentModel;
 using Csla;
 using SELTENIX.Core.Interfaces.Params;
-using SELTENIX.Core.Client.Business.Filters;
 
 namespace SELTENIX.ERP.Uprawnienia.Client.Services
 {
@@ -451,7 +449,7 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Services
                 if (ev.Error == null)
                 {
                     LoginResult = ev.Object.Result;
-                    if (LoginResult == LoginUserCommand.LoginResult.SUCCESS)
+                    if (LoginResult == LoginUserCommand.LoginResult.Ok)
                     {
                         user = ev.Object.LoggedUser;
                         session = ev.Object.CreatedSession;
@@ -466,7 +464,7 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Services
             if (ape.GetFirstError() != null)
                 yield break;
 
-            if (LoginResult != LoginUserCommand.LoginResult.SUCCESS)
+            if (LoginResult != LoginUserCommand.LoginResult.Ok)
                 yield break;
 
             contexts = luc.Konteksty;
@@ -534,7 +532,7 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Services
                     Exception ex = ape.GetFirstError();
                     if (ex == null)
                     {
-                        if (LoginResult == LoginUserCommand.LoginResult.FAIL)
+                        if (LoginResult == LoginUserCommand.LoginResult.IncorrectUserOrPassword)
                         {
                             ex = new Exception("Nieprawidłowa nazwa użytkownika lub błędne hasło");
 

@@ -1,0 +1,30 @@
+using System;
+
+namespace SELTENIX.Core.Interfaces
+{
+    public partial interface ISession
+    {
+        /// <summary>
+        /// Ustawia sesję jako bieżącą po stronie klienta: <see cref="Sessions.Current"/> i dane sesji
+        /// w kontekście klienta portalu danych (przekazywanym z każdym wywołaniem).
+        /// </summary>
+        void InitClientSide();
+    }
+
+    public partial class StandardSession
+    {
+        public void InitClientSide()
+        {
+            Sessions.Current = this;
+            Csla.ApplicationContext.ClientContext["SessionId"] = SessionId.ToString();
+            Csla.ApplicationContext.ClientContext["UserId"] = UserId;
+            Csla.ApplicationContext.ClientContext["DeviceName"] = DeviceName;
+        }
+    }
+
+    public partial class StandardUser
+    {
+        /// <summary>Zapis danych użytkownika (np. nazwy) - ustawia go usługa logowania.</summary>
+        public Action<AsyncHandler> BeginSaveFunc { get; set; }
+    }
+}
