@@ -16,7 +16,7 @@ namespace SELTENIX.ERP.Report.BO
     /// data base's add/update/delete procedures with the user's id, with the reports that use it.
     /// </summary>
     [Serializable]
-    public class rapWidokDanych : BOBase<rapWidokDanych>, IBusinessElement, IUid, IFieldsProvider, IrapWidokDanych, IrapWidokDanychDal, IDataView
+    public partial class rapWidokDanych : BOBase<rapWidokDanych>, IBusinessElement, IUid, IFieldsProvider, IrapWidokDanych, IrapWidokDanychDal, IDataView
     {
         public static BusinessPropertyInfo<long> IdWidokuDanychProperty = RegisterBusinessProperty<long>(typeof(rapWidokDanych), new BusinessPropertyInfo<long>("IdWidokuDanych"));
         public static BusinessPropertyInfo<string> NazwaProperty = RegisterBusinessProperty<string>(typeof(rapWidokDanych), new BusinessPropertyInfo<string>("Nazwa"));

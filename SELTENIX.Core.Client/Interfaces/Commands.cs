@@ -274,10 +274,10 @@ namespace SELTENIX.Core.Client.Interfaces
         /// <summary>Wykonawca kroków polecenia krokowego (metody zwracającej IEnumerable&lt;int&gt;).</summary>
         public AsyncProcessingExecutor AsyncProcessingExecutor { get; set; }
 
-        /// <summary>Zgłaszane, gdy polecenie kończy się błędem.</summary>
-        public event EventHandler<EventArgs<Exception>> OnException;
-        /// <summary>Zgłaszane po zakończeniu polecenia (z błędem czy bez), po obsłudze zakończenia.</summary>
-        public event EventHandler AfterExecutionCompleted;
+        /// <summary>Zgłaszane, gdy któreś polecenie kończy się błędem (nadawca: jego kontekst, błąd w Error).</summary>
+        public static event EventHandler<AsyncArgs> OnException;
+        /// <summary>Zgłaszane po zakończeniu polecenia (z błędem czy bez), po obsłudze zakończenia; Key - ten kontekst (z jego <see cref="Stage"/>).</summary>
+        public event EventHandler<EventArgs<CommandExecutionContext>> AfterExecutionCompleted;
 
         /// <summary>Obsługa zakończenia do przekazania operacjom asynchronicznym.</summary>
         public AsyncHandler FinishedAsyncHandler
@@ -388,8 +388,9 @@ namespace SELTENIX.Core.Client.Interfaces
             if (Command.Scope != null) Command.Scope.RunningContexts.Remove(this);
             if (args == null) args = AsyncArgs.Empty;
             if (args.Error == null && !CancelIt) TriggerStageHandlers(false);
+            if (args.Error != null) Stage = ExecutionStage.ErrorInManager;
             if (args.Error != null && OnException != null)
-                OnException(this, new EventArgs<Exception> { Key = args.Error });
+                OnException(this, args);
             if (finishedHandler != null)
                 finishedHandler(this, args);
             else if (args.Error != null)
@@ -398,7 +399,7 @@ namespace SELTENIX.Core.Client.Interfaces
                 if (ui != null) ui.MsgException(args.Error);
             }
             if (AfterExecutionCompleted != null)
-                AfterExecutionCompleted(this, System.EventArgs.Empty);
+                AfterExecutionCompleted(this, new EventArgs<CommandExecutionContext> { Key = this });
         }
     }
 

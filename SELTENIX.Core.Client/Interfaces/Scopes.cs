@@ -259,7 +259,7 @@ namespace SELTENIX.Core.Client.Interfaces
         }
 
         /// <summary>
-        /// Cykl widoku: prezenter dostaje zakres, Created, rejestracja poleceń (dostawców i
+        /// Cykl widoku: prezenter dostaje zakres, Created, (IExtendedPresenter.BeforeRegisterCommands), rejestracja poleceń (dostawców i
         /// prezentera), BeforeShow, (IAsyncInit.BeginInit), umieszczenie widoku, AfterShow, OnAfterRun. <paramref name="finished"/>
         /// dostaje wynik, gdy widok się zamknie.
         /// </summary>
@@ -269,6 +269,8 @@ namespace SELTENIX.Core.Client.Interfaces
             var presenter = view.IPresenter;
             presenter.Scope = this;
             presenter.Created();
+            var extended = presenter as IExtendedPresenter;
+            if (extended != null) extended.BeforeRegisterCommands();
             RegisterCommands();
             CommandRegistrar.Register(this, "Close", null, CloseView, null);
             CommandRegistrar.Register(this, "CloseNoQuery", null, CloseView, null);

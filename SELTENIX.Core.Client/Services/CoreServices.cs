@@ -306,6 +306,11 @@ namespace SELTENIX.Core.Client.Services
             var view = (Control)scope.View;
             view.Dock = DockStyle.Fill;
             Controls.Add(view);
+            foreach (var extension in scope.ViewExtensions)
+            {
+                extension.Control.Dock = DockStyle.Left;
+                Controls.Add(extension.Control);
+            }
             commandsPlace.Dock = DockStyle.Left;
             commandsPlace.Width = 300;
             commandsPlace.View = View.Details;

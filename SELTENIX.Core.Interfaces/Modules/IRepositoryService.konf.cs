@@ -189,7 +189,11 @@ namespace SELTENIX.Core.Interfaces
             QueryString = queryString;
         }
 
-        public string QueryString { get; private set; }
+        public TestableQueryString()
+        {
+        }
+
+        public string QueryString { get; set; }
     }
 
     public partial class AsyncProcessingExecutor

@@ -13,6 +13,8 @@ namespace SELTENIX.Core.Interfaces
     {
         Demo,
         Enterprise1,
-        Trial
+        Trial,
+        /// <summary>Wersja demonstracyjna z okresem próbnym.</summary>
+        DemoTrial
     }
 }

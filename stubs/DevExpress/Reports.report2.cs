@@ -176,7 +176,7 @@ namespace DevExpress.XtraReports.UI
 
 namespace DevExpress.XtraReports.UserDesigner
 {
-    public enum ReportCommand { SaveFileAs }
+    public enum ReportCommand { SaveFileAs, SaveFile }
 
     public enum ReportState { None, Saved }
 

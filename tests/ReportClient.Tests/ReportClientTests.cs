@@ -54,7 +54,7 @@ namespace ReportClient.Tests
         /// <summary>
         /// Starts the client core with the reports module. The start then loads the reporting
         /// service's configuration (the report list from the database); without SQL Server that
-        /// query fails, the error is shown and the start does not go on.
+        /// query fails and the start ends with its error.
         /// </summary>
         static IReportingService StartReports(bool developerMode = false)
         {
@@ -108,8 +108,8 @@ namespace ReportClient.Tests
             Assert.IsNotNull(reports);
             Assert.AreEqual("Export", reports.Engines["Export"].Name);
             Assert.AreEqual("XtraReportsXml", reports.Engines["XtraReportsXml"].Name);
-            Assert.IsNull(started, "the start waits for the report list");
-            StringAssert.Contains(RecordingBox.Shown, "ConnectionString", "the failed report list query is shown");
+            // The failed report list query ends the start with its error (the program shows it).
+            StringAssert.Contains(started.Error.Message, "ConnectionString");
 
             // The module's report search (global search) keeps to active reports and leaves out the
             // service's excluded keys.

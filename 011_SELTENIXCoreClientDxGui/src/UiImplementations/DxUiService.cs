@@ -56,6 +56,12 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
             scope.ViewForm = scopeForm;
             new StackPlace(form) { ContainerPlace = new FormPlace(form, scope.RootConfigurationName) }.Add(scope);
             form.Controls.Add(scopeForm);
+            // Kontrolki dodatkowe widoku (panel boczny) stają po lewej stronie okna.
+            foreach (var extension in scope.ViewExtensions)
+            {
+                extension.Control.Dock = DockStyle.Left;
+                form.Controls.Add(extension.Control);
+            }
 
             // The view's input commands (its own and the layout form's cmdXxx) join the scope's
             // commands, with the [GinaCommand] of their method when it has one.

@@ -12,6 +12,10 @@ namespace SELTENIX.Core.Controls.Params
         /// <summary>
         /// Editing value of a type instance and value type is set to null.
         /// </summary>
-        ValueString
+        ValueString,
+        /// <summary>
+        /// Editing value in the editor the maker gives, without the standard editor buttons.
+        /// </summary>
+        NOBUTU
     }
 }

@@ -1,24 +1,15 @@
 using System;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.ERP.Report.BO;
-using SELTENIX.Core.Client.Exceptions;
 using System.Windows.Forms;
-using SELTENIX.Core.Client.Business.Commands;
 using System.Collections.Generic;
 using Interfaces = SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Logs;
-using Scripting = SELTENIX.Core.Utils.Scripting;
-using SELTENIX.Core.Utils;
-using SELTENIX.Core.Interfaces.DataStructures.MultipageEditor;
-using SELTENIX.Core.Utils.MultipageEditor;
-using SELTENIX.ERP.Report.NoBO;
-using SELTENIX.Core.Utils.Resources;
-using SELTENIX.Core.Utils.Resources.Reporting;
 using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.ERP.Report.Client.Commands
 {
+    using Interfaces = SELTENIX.Core.Interfaces;
     /// <summary>
     /// Menu commands of the reporting module; they are found through GinaCommand attributes, so the
     /// registration lists below return null.

@@ -21,17 +21,11 @@ using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls;
-using SELTENIX.Core.Controls.PropertyGrid;
-using SELTENIX.Core.DataBinding;
 using Cops = SELTENIX.Core.Client;
 using Ops = SELTENIX.Core.Interfaces.Ops;
 using Utils = SELTENIX.Core;
 using Core = SELTENIX.Core.Client;
-using Navigation = SELTENIX.Core.Client.Navigation;
-using CoreJson = SELTENIX.Core.Interfaces.Json;
-using Connect = SELTENIX.Core.Client.Connection;
 using IObject = SELTENIX.Core.Interfaces.IBusinessElement;
-using IScope = SELTENIX.Core.Client.Interfaces.IScope;
 
 using SELTENIX.ERP.Report.BO;
 using SELTENIX.ERP.Report.Client.Views;
@@ -606,7 +600,7 @@ namespace SELTENIX.ERP.Report.Client.DevExpressEngine
                     // ApplyEdit commits pending edits before the asynchronous save. Save errors
                     // are processed by the callback.
                     report.ApplyEdit();
-                    report.BeginSave((o, e) => e.Process());
+                    report.BeginSave((object o, Csla.DataPortalResult<rapRaport> e) => e.Process());
                 }
             }
 

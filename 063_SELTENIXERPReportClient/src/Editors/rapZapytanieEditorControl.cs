@@ -9,9 +9,6 @@ using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.Business;
-using SELTENIX.Core.Client.Business.Data;
-using SELTENIX.Core.Client.Business.Presenters;
-using SELTENIX.Core.Client.Exceptions;
 
 using SELTENIX.ERP.Report.BO;
 
@@ -22,16 +19,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout;
-using SELTENIX.Core.Client.Business.Editors;
-using SELTENIX.Core.Client.Business.Listers;
-using SELTENIX.Core.Client.Business.Searchers;
 using DevExpress.XtraGrid.Localization;
 using DevExpress.XtraReports;
 using System.Xml.Serialization;
 using SELTENIX.Core.Interfaces;
 using System.Collections;
-using SELTENIX.Core.Controls.Utils;
-using SELTENIX.Core.Client.Interfaces.Infrastructure;
 using SELTENIX.Core.Controls.Controls;
 using SELTENIX.Core.Controls;
 using SELTENIX.ERP.Report.Client.DevExpressEngine;

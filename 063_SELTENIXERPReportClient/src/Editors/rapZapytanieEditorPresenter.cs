@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
-using SELTENIX.Core.Client.Exceptions;
 using SELTENIX.ERP.Report.BO;
 
 
@@ -105,7 +104,7 @@ namespace SELTENIX.ERP.Report.Client.Editors
                 // A scope that is not a SingleBusinessViewScope makes scp null, and the next line
                 // then throws.
                 var scp = this.Scope as SingleBusinessViewScope;
-                var cnt = SELTENIX.Core.Client.Business.Cops.Business.Controllers[scp.ScopedType];
+                var cnt = Cops.Business.Controllers[scp.ScopedType];
                 // A scoped type with no registered controller is skipped rather than treated as an
                 // error.
                 if (cnt != null)

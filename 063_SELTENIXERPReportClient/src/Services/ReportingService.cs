@@ -1078,8 +1078,7 @@ namespace SELTENIX.ERP.Report.Client.Services
             BeginGetReports(
                 (o, e) =>
                 {
-                    // A load error is shown here and finished is never called in that case.
-                    if (e.WhenErrorThenShow()) return;
+                    if (e.Error != null) { finished(this, e); return; }
                     MakeKonfiguracjeWykonania();
                     Initiated = true;
                     finished(this, AsyncArgs.Empty);

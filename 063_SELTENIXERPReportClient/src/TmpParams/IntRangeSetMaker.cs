@@ -6,7 +6,6 @@ using SELTENIX.ERP.Report.BO.Params;
 using DevExpress.XtraEditors;
 using SELTENIX.Core.Interfaces.Params;
 using DevExpress.XtraEditors.Controls;
-using SELTENIX.Core.Checks;
 using SELTENIX.Core.Controls.Helpers;
 using SELTENIX.Core.Controls.Params.EditorMakers;
 using System.Drawing;

@@ -15,13 +15,15 @@ namespace SELTENIX.Core.Client.Interfaces
         ReportEdit,
         ReportEditor,
         ReportDevelopment,
+        /// <summary>Polecenia wspólne silników raportów z obiektów (druk, podgląd, eksport, zmiana).</summary>
+        CommonSubset,
     }
 
     /// <summary>Polecenie silnika raportów (np. Print, Preview, Export z formatami).</summary>
     public partial interface IReportingCommand
     {
         string NameKey { get; }
-        string[] SubCommands { get; }
+        string[] PossibleArguments { get; }
         ReportCommandRole Role { get; }
         bool IsDeployment { get; }
 
@@ -38,11 +40,11 @@ namespace SELTENIX.Core.Client.Interfaces
         public SimpleReportingCommand(string nameKey, string[] subCommands)
         {
             NameKey = nameKey;
-            SubCommands = subCommands;
+            PossibleArguments = subCommands;
         }
 
         public string NameKey { get; private set; }
-        public string[] SubCommands { get; private set; }
+        public string[] PossibleArguments { get; private set; }
         public ReportCommandRole Role { get; set; }
         public bool IsDeployment { get; set; }
 

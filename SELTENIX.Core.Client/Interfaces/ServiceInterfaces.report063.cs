@@ -1,0 +1,20 @@
+using System;
+using SELTENIX.Core.Interfaces;
+
+namespace SELTENIX.Core.Client.Interfaces
+{
+    public partial interface IUiService
+    {
+        /// <summary>Zdejmuje blokadę operacji i wykonuje podaną akcję, gdy okno główne nie jest już zablokowane.</summary>
+        Action UnFreezeAndWait { set; }
+    }
+
+    public static partial class LocalizationServiceExtenders
+    {
+        /// <summary>Tekst wzorca (tłumaczenie klucza <paramref name="pattern"/>) z podstawionymi argumentami.</summary>
+        public static string LocalizePattern(this ILocalizationService localization, string purpose, string pattern, params object[] args)
+        {
+            return string.Format(localization.LocalizeString(purpose, pattern), args);
+        }
+    }
+}
