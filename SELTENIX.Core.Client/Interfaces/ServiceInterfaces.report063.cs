@@ -3,12 +3,6 @@ using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.Core.Client.Interfaces
 {
-    public partial interface IUiService
-    {
-        /// <summary>Zdejmuje blokadę operacji i wykonuje podaną akcję, gdy okno główne nie jest już zablokowane.</summary>
-        Action UnFreezeAndWait { set; }
-    }
-
     public static partial class LocalizationServiceExtenders
     {
         /// <summary>Tekst wzorca (tłumaczenie klucza <paramref name="pattern"/>) z podstawionymi argumentami.</summary>
