@@ -53,10 +53,14 @@ namespace SELTENIX.ERP.CRM.BO
       /* Constructor is empty because of "Factory Method" pattern. */
     }
 
+    /// <summary>
+    /// A new reminder; it is always an event's child (the callers add it to crmPrzypomnienies).
+    /// </summary>
     public static crmPrzypomnienie New()
     {
       var item = new crmPrzypomnienie();
       item.DataPortal_Create();
+      item.MarkAsChild();
       item.MarkClean();
       return item;
     }

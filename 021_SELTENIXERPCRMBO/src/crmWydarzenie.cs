@@ -327,11 +327,15 @@ namespace SELTENIX.ERP.CRM.BO
       set { SetProperty<crmKalendarz>(crmKalendarzProperty, value); }
     }
 
+    /// <summary>
+    /// The child lists are read on the server; a new event gets its empty lists on either side,
+    /// so the client can add to them before the first save.
+    /// </summary>
     public crmObiektPowiazanys crmObiektPowiazanys
     {
       get
       {
-        if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server && GetProperty<crmObiektPowiazanys>(crmObiektPowiazanysProperty) == null)
+        if ((IsNew || ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server) && GetProperty<crmObiektPowiazanys>(crmObiektPowiazanysProperty) == null)
         {
           var cr = new crmObiektPowiazanys.crmWydarzenieCriteria(IdWydarzenia);
           LoadProperty<crmObiektPowiazanys>(crmObiektPowiazanysProperty, IsNew ? crmObiektPowiazanys.NewChild(cr, Ctx) : crmObiektPowiazanys.GetChild(cr, Ctx));
@@ -345,7 +349,7 @@ namespace SELTENIX.ERP.CRM.BO
     {
       get
       {
-        if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server && GetProperty<crmPrzypomnienies>(crmPrzypomnieniesProperty) == null)
+        if ((IsNew || ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server) && GetProperty<crmPrzypomnienies>(crmPrzypomnieniesProperty) == null)
         {
           var cr = new crmPrzypomnienies.crmWydarzenieCriteria(IdWydarzenia);
           LoadProperty<crmPrzypomnienies>(crmPrzypomnieniesProperty, IsNew ? crmPrzypomnienies.NewChild(cr, Ctx) : crmPrzypomnienies.GetChild(cr, Ctx));
@@ -359,7 +363,7 @@ namespace SELTENIX.ERP.CRM.BO
     {
       get
       {
-        if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server && GetProperty<crmUczestnikWydarzenias>(crmUczestnikWydarzeniasProperty) == null)
+        if ((IsNew || ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server) && GetProperty<crmUczestnikWydarzenias>(crmUczestnikWydarzeniasProperty) == null)
         {
           var cr = new crmUczestnikWydarzenias.crmWydarzenieCriteria(IdWydarzenia);
           LoadProperty<crmUczestnikWydarzenias>(crmUczestnikWydarzeniasProperty, IsNew ? crmUczestnikWydarzenias.NewChild(cr) : crmUczestnikWydarzenias.GetChild(cr, Ctx));

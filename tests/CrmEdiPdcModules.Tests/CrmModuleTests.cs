@@ -11,7 +11,7 @@ using SELTENIX.ERP.CRM.BO;
 namespace CrmEdiPdcModules.Tests
 {
     [TestClass]
-    public class CrmModuleTests
+    public partial class CrmModuleTests
     {
         // The module keeps the services of the core that started it (its Cops) for the process, so its tests share one start.
         private static Scope main;
