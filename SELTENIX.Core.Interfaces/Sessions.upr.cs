@@ -11,6 +11,7 @@ namespace SELTENIX.Core.Interfaces
         void InitClientSide();
     }
 
+    [Serializable]
     public partial class StandardSession
     {
         public void InitClientSide()
@@ -22,9 +23,16 @@ namespace SELTENIX.Core.Interfaces
         }
     }
 
+    [Serializable]
     public partial class StandardUser
     {
         /// <summary>Zapis danych użytkownika (np. nazwy) - ustawia go usługa logowania.</summary>
+        [field: NonSerialized]
         public Action<AsyncHandler> BeginSaveFunc { get; set; }
+    }
+
+    [Serializable]
+    public partial class ExtraClientProperties
+    {
     }
 }

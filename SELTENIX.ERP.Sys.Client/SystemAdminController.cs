@@ -23,7 +23,7 @@ namespace SELTENIX.ERP.Sys.Client
 
         /// <summary>
         /// Pokazuje na oknie startowym ekran inicjalizacji systemu: łączy się z serwerem
-        /// (<see cref="ConnectCommand"/>). Po połączeniu ekran znika i finished dostaje Success;
+        /// (<see cref="ConnectCommand"/>). Po połączeniu ekran znika, a użytkownik się loguje (<see cref="BeginLogin"/>);
         /// błąd połączenia zostaje na ekranie, a finished dostaje Success = false.
         /// </summary>
         public static void BeginShowSystemInitUi(InitialUi initialUi, EventHandler<SystemInitEventArgs> finished)
@@ -41,8 +41,24 @@ namespace SELTENIX.ERP.Sys.Client
                 }
                 initialUi.Form.Controls.Remove(status);
                 status.Dispose();
-                finished(initialUi, new SystemInitEventArgs { Success = true });
+                BeginLogin(initialUi, finished);
             }));
+        }
+
+        /// <summary>
+        /// Logowanie po połączeniu: okno logowania (<see cref="LoginForm"/>) nad oknem startowym, pytające,
+        /// dopóki logowanie się nie uda (finished: Success = true, <see cref="Ops.CurrentSession"/> ustawiona)
+        /// albo użytkownik nie zamknie okna (finished: Success = false).
+        /// </summary>
+        public static LoginForm BeginLogin(InitialUi initialUi, EventHandler<SystemInitEventArgs> finished)
+        {
+            var form = new LoginForm();
+            form.FormClosed += (o, e) => finished(initialUi, new SystemInitEventArgs { Success = form.DialogResult == DialogResult.OK });
+            if (initialUi != null && initialUi.Form != null && initialUi.Form.Visible)
+                form.Show(initialUi.Form);
+            else
+                form.Show();
+            return form;
         }
     }
 }

@@ -21,6 +21,7 @@ namespace SELTENIX.ERP.API.Server
 
         public void Start()
         {
+            SELTENIX.Core.Interfaces.Ops.Permissions = new LoginService();
             var config = ApiConfigurationController.Instance.GetCurrentInstanceHost();
             var address = new Uri(string.Format("http://{0}:{1}/", config.HostName, config.Port));
             var host = new ServiceHost(typeof(Services3.ApiService), address);

@@ -67,6 +67,7 @@ namespace SELTENIX.ERP.Uprawnienia.Client
             // it without one.
             permissions.InitialUi = InitialUi;
             base.CoreService.RegService<IPermissionsService>(permissions);
+            Ops.Permissions = permissions;
 
             // This runs for every scope start; only an UpdateScope over uprUzytkownik gets the
             // Save handler.

@@ -29,7 +29,11 @@ namespace ApiServer.Tests
         {
             public string Zalogowany;
             public void Login(string userName, string password) { Zalogowany = userName; }
+            public void BeginLogin(IUserCredentials credentials, EventHandler<LoginEventArgs> handler) { }
         }
+
+        /// <summary>The login service the server's start registered.</summary>
+        private static IPermissions registered;
 
         [ClassInitialize]
         public static void Accounts(TestContext context)
@@ -51,6 +55,7 @@ namespace ApiServer.Tests
 
             server = new ApiWindowsService();
             server.Start();
+            registered = Ops.Permissions;
             client = new ChannelFactory<IApiService>(new BasicHttpBinding(),
                 new EndpointAddress("http://127.0.0.1:" + port + "/ApiService")).CreateChannel();
         }
@@ -103,6 +108,24 @@ namespace ApiServer.Tests
                 Assert.AreEqual("Administrator", uprawnienia.Zalogowany);
                 Assert.IsTrue(SessionController.Instance.ExistsSession(sesja));
                 Assert.IsFalse(SessionController.Instance.ExistsSession(sesja + "x"));
+            }
+            finally
+            {
+                Ops.Permissions = null;
+            }
+        }
+
+        [TestMethod]
+        public void Login_WithTheRightToken_ReachesTheLoginCommandOfTheRegisteredService_HereTheDatabaseError()
+        {
+            Assert.IsInstanceOfType(registered, typeof(LoginService));
+            Ops.Permissions = registered;
+            try
+            {
+                Assert.ThrowsException<FaultException>(() => client.Login("sklep", "tajny-token"));
+                // What the server met behind the fault: the login command's database error.
+                var error = Assert.ThrowsException<DataPortalException>(() => registered.Login("Administrator", string.Empty));
+                StringAssert.Contains(error.Message, "DataPortal.Fetch failed");
             }
             finally
             {

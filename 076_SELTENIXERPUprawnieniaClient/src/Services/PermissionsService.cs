@@ -20,7 +20,7 @@ using SELTENIX.Core.Interfaces.Params;
 
 namespace SELTENIX.ERP.Uprawnienia.Client.Services
 {
-    class PermissionsService : SELTENIX.Core.Client.Interfaces.IPermissionsService, SELTENIX.Core.Interfaces.IPermissionsProvider
+    partial class PermissionsService : SELTENIX.Core.Client.Interfaces.IPermissionsService, SELTENIX.Core.Interfaces.IPermissionsProvider
     {
         LogService logService;
         DictionaryMultiIndex<string, int, uprKontekst> contextsDictionary;
@@ -522,6 +522,7 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Services
                 Sync.SyncDelayed = delegate()
                     {
                         LoginEventArgs lea = new LoginEventArgs { CanEnter = false };
+                        handler(this, lea);
                     };
             }
             else
