@@ -1378,7 +1378,7 @@ public class ediDokumentHandlowy : BOBase<ediDokumentHandlowy>, SELTENIX.ERP.EDI
 	{
 		get
 		{
-			if (Csla.ApplicationContext.LogicalExecutionLocation == Csla.ApplicationContext.LogicalExecutionLocations.Client && GetProperty<ediDokumentHandlowyPozycjas>(ediDokumentHandlowyPozycjasProperty) == null)
+			if (GetProperty<ediDokumentHandlowyPozycjas>(ediDokumentHandlowyPozycjasProperty) == null)
 			{
 				if (!IsNew)
 					LoadProperty<ediDokumentHandlowyPozycjas>(ediDokumentHandlowyPozycjasProperty, SELTENIX.ERP.EDI.BO.ediDokumentHandlowyPozycjas.GetChild(new ediDokumentHandlowyPozycjas.ediDokumentHandlowyCriteria(IdDokumentu), Ctx));

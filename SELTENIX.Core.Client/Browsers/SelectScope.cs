@@ -21,7 +21,6 @@ namespace SELTENIX.Core.Client.Business.Scopes
         /// <summary>Identyfikator obiektu, na którym lista się ustawia po otwarciu.</summary>
         public object UidToSelect { get; set; }
 
-        /// <summary>Identyfikatory obiektów zaznaczonych po otwarciu listy.</summary>
-        public List<object> UidsToCheck { get; set; }
+        // UidsToCheck (obiekty zaznaczone po otwarciu listy) ma każda lista: BrowserScope.
     }
 }

@@ -19,6 +19,17 @@ namespace Csla.Reflection
             if (parameters == null)
                 parameters = new object[] { null };
             MethodInfo info = FindMethod(obj.GetType(), method, parameters);
+            // As CSLA's method handles, which read from the argument array only the parameters the
+            // method declares: with no method taking all the arguments, the method of that name
+            // taking the most of the leading ones is called with those.
+            for (int n = parameters.Length - 1; info == null && n >= 0; n--)
+            {
+                var leading = new object[n];
+                Array.Copy(parameters, leading, n);
+                info = FindMethod(obj.GetType(), method, leading);
+                if (info != null)
+                    parameters = leading;
+            }
             if (info == null)
                 throw new MissingMethodException(obj.GetType().FullName, method);
             return Invoke(obj, info, parameters);
