@@ -18,6 +18,7 @@ namespace SELTENIX.Core.Client.Business.Scopes
         Multi = Multiple,
         MultiCheck = Multiple,
         Multiply = Multiple,
+        MultipleSelect = Multiple,
         /// <summary>Wybór jednego obiektu (= SingleObject).</summary>
         ChooseOne = SingleObject
     }

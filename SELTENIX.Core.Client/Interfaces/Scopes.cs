@@ -42,11 +42,17 @@ namespace SELTENIX.Core.Client.Interfaces
 
         public bool IsDisposing { get; private set; }
 
-        /// <summary>Dane zakresu (bieżący obiekt); ustawienie zgłasza ScopeEvent.DataSetChanged.</summary>
+        /// <summary>Dane zakresu (bieżący obiekt); ustawienie zgłasza ScopeEvent.DataSetChanged, zmiana ich bieżącego obiektu - ScopeEvent.CurrentChanged.</summary>
         public IDataSet DataSet
         {
             get { return dataSet; }
-            set { dataSet = value; TriggerEvent(ScopeEvent.DataSetChanged.ToString()); }
+            set
+            {
+                if (dataSet != null) dataSet.CurrentChanged -= DataSetCurrentChanged;
+                dataSet = value;
+                if (dataSet != null) dataSet.CurrentChanged += DataSetCurrentChanged;
+                TriggerEvent(ScopeEvent.DataSetChanged.ToString());
+            }
         }
         private IDataSet dataSet;
 

@@ -16,6 +16,8 @@ using SELTENIX.ERP.Par.BO;
 using SELTENIX.ERP.Sta.BO;
 using SELTENIX.ERP.Int.WinForms;
 using SELTENIX.Tools;
+using StoredProcedures = SELTENIX.ERP.Int.BO.StoredProcedures;
+using MsgBox = SELTENIX.Core.Client.Interfaces.MsgBox;
 
 namespace SELTENIX.ERP.Int.Client.Commands
 {

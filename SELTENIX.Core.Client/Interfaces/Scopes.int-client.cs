@@ -1,0 +1,13 @@
+using System;
+
+namespace SELTENIX.Core.Client.Interfaces
+{
+    public partial class Scope
+    {
+        /// <summary>Bieżący obiekt danych zakresu się zmienił: zgłasza ScopeEvent.CurrentChanged.</summary>
+        private void DataSetCurrentChanged(object sender, EventArgs e)
+        {
+            TriggerEvent(ScopeEvent.CurrentChanged.ToString());
+        }
+    }
+}
