@@ -14,3 +14,12 @@ namespace SELTENIX.Core.Client.Interfaces
         SELTENIX.Core.Interfaces.IFunctionalityDefinition GetFunctionalityDefinition(string name);
     }
 }
+
+namespace SELTENIX.Core.Client.Interfaces
+{
+    public partial class FunctionalityDefinition
+    {
+        /// <summary>Dostęp do funkcjonalności jest stopniowany (brak, odczyt, pełny).</summary>
+        public bool StructuredAccess { get; set; }
+    }
+}
