@@ -68,7 +68,10 @@ namespace SELTENIX.Client
             core.RegService<ILogService>(new LogService());
             core.RegService<ICoreRegistryService>(new CoreRegistryService(core));
             core.RegService<IDebugService>(new DebugService());
-            core.RegService<IBusinessRegistryService>(new BusinessRegistryService());
+            core.RegService<IBusinessRegistryService>(new BusinessRegistryService
+            {
+                DefaultBrowser = new CreatedControlsCollectionElement { ControlType = typeof(BrowserControl) }
+            });
             core.RegService<IObjectsWatcher>(new ObjectsWatcher());
             core.RegService<ILocalConfigurationsService>(new LocalConfigurationsService());
             core.RegService<IConfigurations>(new ConfigurationsService());

@@ -10,7 +10,8 @@ namespace SELTENIX.Core.Client.Business.Scopes
     /// <summary>
     /// Zakres listy obiektów typu <see cref="ScopedType"/>: widok listy zarejestrowany dla typu
     /// (w rejestrze biznesowym, pod kluczem <see cref="Scope.DistinctName"/>, a gdy go brak - pod
-    /// kluczem pustym), z kontekstem danych (warunki zapytania listy) i filtrami startowymi.
+    /// kluczem pustym; typ biznesowy bez własnej listy dostaje listę ramy,
+    /// <see cref="IBusinessRegistryService.DefaultBrowser"/>), z kontekstem danych (warunki zapytania listy) i filtrami startowymi.
     /// </summary>
     public partial class BrowserScope : MultipleBusinessViewScope
     {
@@ -41,8 +42,10 @@ namespace SELTENIX.Core.Client.Business.Scopes
             IView view;
             try
             {
-                var browsers = GinaCoreService.Instance.GetService<IBusinessRegistryService>().Browsers;
-                var element = browsers.Get(ScopedType, DistinctName ?? "") ?? browsers.Get(ScopedType, "");
+                var business = GinaCoreService.Instance.GetService<IBusinessRegistryService>();
+                var browsers = business.Browsers;
+                var element = browsers.Get(ScopedType, DistinctName ?? "") ?? browsers.Get(ScopedType, "")
+                    ?? (ScopedType != null && business.BusinessTypes[ScopedType.FullName] == ScopedType ? business.DefaultBrowser : null);
                 if (element == null)
                     throw new InvalidOperationException("Nie zarejestrowano listy dla typu " + (ScopedType == null ? "(brak)" : ScopedType.FullName));
                 view = element.CreateView();

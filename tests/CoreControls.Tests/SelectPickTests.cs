@@ -4,11 +4,15 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using System.Data;
 using Csla;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.DataSets;
+using SELTENIX.Core.Client.Business.Scopes;
+using SELTENIX.Core.Client.Modules;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Services;
@@ -29,8 +33,8 @@ namespace CoreControls.Tests
         public bool IsEntityDirty() { return false; }
     }
 
-    /// <summary>A module's factory of shops (fetches from the list the test holds).</summary>
-    public class ShopFactory : IBusinessObjectFactory
+    /// <summary>A module's factory of shops (fetches from, and queries as a table, the list the test holds).</summary>
+    public class ShopFactory : IBusinessObjectFactory, IFreeQueryProvider
     {
         public static readonly List<Shop> Shops = new List<Shop>();
         public Type FactorizedType { get { return typeof(Shop); } }
@@ -41,24 +45,17 @@ namespace CoreControls.Tests
         }
         public void BeginDelete(object uidToDelete, EventHandler<DataPortalResult<IBusinessElement>> handler) { }
         public SELTENIX.Core.Interfaces.Schema.ITable Schema { get { return null; } }
-    }
-
-    /// <summary>The list of shops a module registers; its data set is the shops with the second one current.</summary>
-    public class ShopList : UserControl, IView, IPresenter
-    {
-        public static ShopList Last;
-        public ShopList() { Last = this; }
-        public IPresenter IPresenter { get { return this; } }
-        public IView View { get { return this; } set { } }
-        public ViewScope Scope { get; set; }
-        public void Created()
+        public string UidColumnName { get { return "Id"; } }
+        public Guid BeginExecuteSqlQuery(string sqlQuery, EventHandler<EventArgs<object>> callback)
         {
-            var source = new BindingSource { DataSource = ShopFactory.Shops };
-            source.Position = 1;
-            Scope.DataSet = new BindingSourceDataSet(Scope, source);
+            var table = new DataTable();
+            table.Columns.Add("Id", typeof(long));
+            table.Columns.Add("Name", typeof(string));
+            table.Columns.Add("Guid", typeof(Guid));
+            foreach (var shop in Shops) table.Rows.Add(shop.Id, shop.Name, shop.Guid);
+            callback(this, new EventArgs<object> { Key = table });
+            return Guid.NewGuid();
         }
-        public void BeforeShow() { }
-        public void AfterShow() { }
     }
 
     class ParamsParent : IParentOperations
@@ -84,8 +81,10 @@ namespace CoreControls.Tests
         {
             var core = SELTENIX.Client.Program.CreateCore(false);
             var business = core.GetService<IBusinessRegistryService>();
-            business.Browsers.Set(typeof(Shop), "", new CreatedControlsCollectionElement { ControlType = typeof(ShopList) });
+            business.RegBusinessType<Shop>();
             business.Factories[typeof(Shop)] = new ShopFactory();
+            SelectScope picker = null;
+            core.ScopeBeginsRunning += (o, e) => picker = picker ?? o as SelectScope;
             ShopFactory.Shops.Clear();
             ShopFactory.Shops.Add(new Shop { Id = 7, Name = "Centrum", Guid = Guid.NewGuid() });
             ShopFactory.Shops.Add(new Shop { Id = 9, Name = "Rynek", Guid = Guid.NewGuid() });
@@ -97,14 +96,14 @@ namespace CoreControls.Tests
                 var parent = new ParamsParent();
                 parent.Wrapper = new ParEditWrapper { Operator = op };
                 var item = (RepositoryItemButtonEdit)ParamEditorsMaker.Make(parent.Wrapper, parent, new Scope(null) { IsMainScope = true });
-                ShopList.Last = null;
                 var edit = (ButtonEdit)item.CreateEditor();
                 edit.Properties.Assign(item);
                 typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(edit, new object[] { EventArgs.Empty });
 
-                Pump(() => ShopList.Last != null && ShopList.Last.Scope != null);
-                Assert.IsNotNull(ShopList.Last, "the click opens the shops list");
-                var listScope = ShopList.Last.Scope;
+                Pump(() => picker != null && picker.DataSet != null && picker.DataSet.Current != null);
+                Assert.IsNotNull(picker, "the click opens the shops list");
+                var listScope = picker;
+                ((BrowserControl)listScope.View).BindingSource.Position = 1;
                 listScope.InputCommands.Values.Single(c => c.Name == "Select").Execute();
                 Pump(() => edit.EditValue != null);
 

@@ -1,11 +1,13 @@
 using System;
 using System.Data.SqlClient;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Modules;
 using SELTENIX.Core.Client.Services;
+using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.CRM.BO;
 
 namespace CrmEdiPdcModules.Tests
@@ -25,7 +27,7 @@ namespace CrmEdiPdcModules.Tests
         }
 
         [TestMethod]
-        public void Start_registers_the_crm_factories_scheduler_texts_and_commands_and_a_list_without_a_view_ends_in_its_error()
+        public void Start_registers_the_crm_factories_scheduler_texts_and_commands()
         {
             Assert.IsInstanceOfType(business.GetBusinessObjectFactory(typeof(crmKalendarzUzytkownika)), typeof(crmKalendarzUzytkownikaFactory));
             Assert.IsInstanceOfType(business.GetBusinessObjectFactory(typeof(crmKalendarz)), typeof(crmKalendarzFactory));
@@ -33,16 +35,34 @@ namespace CrmEdiPdcModules.Tests
             Assert.AreEqual("SELTENIX.ERP.CRM.Client", DevExpress.XtraScheduler.Localization.SchedulerLocalizer.Active.GetType().Assembly.GetName().Name);
             Assert.IsNotNull(main.Commands["BrowsecrmWydarzenies"]);
             Assert.IsNotNull(main.Commands["PokazKalendarzCRM"]);
+        }
 
-            var result = EdiModuleTests.Run(main.Commands["BrowsecrmKalendarzs"]);
-            StringAssert.Contains(result.Error.Message, "SELTENIX.ERP.CRM.BO.crmKalendarz");
+        [TestMethod]
+        public void Browse_opens_the_programs_list_of_calendars_which_shows_the_database_error_of_its_query()
+        {
+            BrowserScope list = null;
+            GinaCoreService.Instance.ScopeBeginsRunning += (o, e) => list = list ?? o as BrowserScope;
+            AsyncArgs ended = null;
+            main.Commands["BrowsecrmKalendarzs"].Execute((o, e) => ended = e);
+
+            Assert.AreEqual(typeof(crmKalendarz), list.ScopedType);
+            var view = (BrowserControl)list.View;
+            var presenter = (BaseBrowserPresenter)list.Presenter;
+            StringAssert.StartsWith(presenter.MakeQuery(), "select crmKalendarz.* from crmKalendarz");
+            var sw = System.Diagnostics.Stopwatch.StartNew();
+            while (presenter.LastError == null && sw.ElapsedMilliseconds < 20000) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            Assert.IsInstanceOfType(presenter.LastError.GetBaseException(), typeof(SqlException), "" + presenter.LastError);
+            Assert.AreEqual(presenter.LastError.Message, view.InfoLabel.Text);
+            Assert.IsNull(list.DataSet.Current);
+
+            list.ViewForm.GetForm().Close();
+            Assert.IsNull(ended.Error);
         }
 
         [TestMethod]
         public void Google_sync_on_the_event_list_ends_in_the_database_error_of_reading_its_calendar()
         {
             var core = GinaCoreService.Instance;
-            business.Browsers.Set(typeof(crmWydarzenie), "", new CreatedControlsCollectionElement { ControlType = typeof(TestList) });
             BrowserScope list = null;
             core.ScopeBeginsRunning += (o, e) => list = list ?? o as BrowserScope;
 

@@ -85,14 +85,12 @@ namespace CrmEdiPdcModules.Tests
         }
 
         [TestMethod]
-        public void Start_registers_the_edi_browse_commands_in_the_main_form_and_a_list_without_a_view_ends_in_its_error()
+        public void Start_registers_the_edi_browse_commands_in_the_main_form()
         {
             var main = StartWithMainScope("SELTENIX.ERP.EDI");
             Assert.IsNotNull(main.Commands["BrowseediZamowienies"]);
             Assert.IsNotNull(main.Commands["BrowseediDokumentHandlowys"]);
-
-            var result = Run(main.Commands["BrowseediWariant"]);
-            StringAssert.Contains(result.Error.Message, "SELTENIX.ERP.EDI.BO.ediWariant");
+            Assert.IsNotNull(main.Commands["BrowseediWariant"]);
         }
 
         [TestMethod]
@@ -100,7 +98,6 @@ namespace CrmEdiPdcModules.Tests
         {
             var main = StartWithMainScope("SELTENIX.ERP.PDC.Client", "SELTENIX.ERP.EDI");
             var core = GinaCoreService.Instance;
-            core.GetService<IBusinessRegistryService>().Browsers.Set(typeof(ediZamowienie), "", new CreatedControlsCollectionElement { ControlType = typeof(TestList) });
             core.CommandsProviderTypes.Add(typeof(OrderLinesCommand));
             var begun = new List<object>();
             core.ScopeBeginsRunning += (o, e) => begun.Add(o);
@@ -122,7 +119,6 @@ namespace CrmEdiPdcModules.Tests
         {
             var main = StartWithMainScope("SELTENIX.ERP.EDI");
             var core = GinaCoreService.Instance;
-            core.GetService<IBusinessRegistryService>().Browsers.Set(typeof(ediZamowienie), "", new CreatedControlsCollectionElement { ControlType = typeof(TestList) });
             core.CommandsProviderTypes.Add(typeof(OrderLinesCommand));
             core.CommandsProviderTypes.Add(typeof(DeleteCommand));
             OrderLinesCommand.RanIn.Clear();

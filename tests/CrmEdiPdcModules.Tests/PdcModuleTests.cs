@@ -21,19 +21,24 @@ namespace CrmEdiPdcModules.Tests
     public class PdcModuleTests
     {
         [TestMethod]
-        public void Start_registers_the_pdc_browse_commands_and_adding_a_collector_ends_in_the_error_of_its_definition_picker()
+        public void Start_registers_the_pdc_browse_commands_and_adding_a_collector_opens_the_programs_picker_of_definitions()
         {
             var main = EdiModuleTests.StartWithMainScope("SELTENIX.ERP.PDC.Client");
             Assert.IsNotNull(main.Commands["BrowsepdcBuforNagloweks"]);
             Assert.IsNotNull(main.Commands["BrowsepdcDefinicjaKolektoras"]);
             var core = GinaCoreService.Instance;
-            core.GetService<IBusinessRegistryService>().Browsers.Set(typeof(pdcKolektor), "", new CreatedControlsCollectionElement { ControlType = typeof(TestList) });
             BrowserScope list = null;
             core.ScopeBeginsRunning += (o, e) => list = list ?? o as BrowserScope;
 
             main.Commands["BrowsepdcKolektors"].Execute((o, e) => { });
-            var result = EdiModuleTests.Run(list.Commands["DodajKolektor"]);
-            StringAssert.Contains(result.Error.Message, "SELTENIX.ERP.PDC.BO.pdcDefinicjaKolektora");
+            SelectScope picker = null;
+            core.ScopeBeginsRunning += (o, e) => picker = picker ?? o as SelectScope;
+            AsyncArgs result = null;
+            list.Commands["DodajKolektor"].Execute((o, e) => result = e);
+            Assert.AreEqual(typeof(pdcDefinicjaKolektora), picker.ScopedType);
+            Assert.IsInstanceOfType(picker.View, typeof(SELTENIX.Core.Client.Business.BrowserControl));
+            picker.ViewForm.GetForm().Close();
+            Assert.IsNull(result.Error);
             list.ViewForm.GetForm().Close();
         }
 

@@ -1,0 +1,179 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using SELTENIX.Core.Client.Business.DataSets;
+using SELTENIX.Core.Client.Business.Interfaces;
+using SELTENIX.Core.Client.Business.Scopes;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Interfaces;
+using SELTENIX.Core.Interfaces.FreeQuery;
+
+namespace SELTENIX.Core.Client.Business
+{
+    /// <summary>
+    /// Prezenter listy ramy: wiersze typu <see cref="BrowserScope.ScopedType"/> czyta zapytaniem
+    /// swobodnym fabryki typu (<see cref="IFreeQueryProvider"/>), złożonym z tabeli typu i warunków
+    /// kontekstu danych listy (<see cref="SqlQueryMaker"/>); pokazuje kolumny wyświetlane typu z
+    /// dostosowań modułów (<see cref="BusinessDefaults"/>), a przy liście wyboru ustawia się na
+    /// <see cref="SelectScope.UidToSelect"/>. Bieżący wiersz i jego identyfikator (kolumna
+    /// <see cref="IFreeQueryProvider.UidColumnName"/>) podaje DataSet zakresu.
+    /// </summary>
+    public partial class BaseBrowserPresenter : IPresenter
+    {
+        /// <summary>Polecenie wyboru bieżącego wiersza (lista wyboru, <see cref="SelectScope"/>).</summary>
+        public const string Select = "Select";
+
+        /// <summary>Polecenie ponownego odczytu wierszy.</summary>
+        public const string Refresh = "Refresh";
+
+        private BrowserControl view;
+
+        public BaseBrowserPresenter(BrowserControl view)
+        {
+            this.view = view;
+        }
+
+        public IView View
+        {
+            get { return view; }
+            set { view = (BrowserControl)value; }
+        }
+
+        public ViewScope Scope { get; set; }
+
+        public BrowserScope BrowserScope
+        {
+            get { return Scope as BrowserScope; }
+        }
+
+        /// <summary>Błąd ostatniego odczytu wierszy (null, gdy się udał).</summary>
+        public Exception LastError { get; private set; }
+
+        private IBusinessRegistryService Business
+        {
+            get { return GinaCoreService.Instance.GetService<IBusinessRegistryService>(); }
+        }
+
+        /// <summary>Fabryka typu listy, gdy wykonuje zapytania swobodne (inaczej null).</summary>
+        public IFreeQueryProvider FreeQueryProvider
+        {
+            get { return Business.Factories[BrowserScope.ScopedType] as IFreeQueryProvider; }
+        }
+
+        public void Created()
+        {
+            var provider = FreeQueryProvider;
+            Scope.DataSet = new BrowserDataSet(Scope, view.BindingSource, provider == null ? null : provider.UidColumnName)
+            {
+                DataType = BrowserScope.ScopedType
+            };
+        }
+
+        public void BeforeShow()
+        {
+        }
+
+        /// <summary>Lista czyta wiersze, gdy już stoi.</summary>
+        public void AfterShow()
+        {
+            BeginRefresh(null);
+        }
+
+        public void Dispose()
+        {
+        }
+
+        [GinaCommand]
+        public void cmdRefresh(CommandExecutionContext cec)
+        {
+            BeginRefresh(cec.CompletedAsyncHandler);
+        }
+
+        /// <summary>Zapytanie listy: tabela typu z warunkami kontekstu danych listy.</summary>
+        public string MakeQuery()
+        {
+            return SqlQueryMaker.MakeQuery(BrowserScope.ScopedType, BrowserScope.DataContext, null, false, false, 0, false, null);
+        }
+
+        /// <summary>
+        /// Czyta wiersze zapytaniem fabryki typu i pokazuje je (albo błąd); <paramref name="finished"/>
+        /// dostaje wynik w wątku interfejsu.
+        /// </summary>
+        public void BeginRefresh(AsyncHandler finished)
+        {
+            var provider = FreeQueryProvider;
+            if (provider == null)
+            {
+                ShowResult(null, new InvalidOperationException("Typ " + BrowserScope.ScopedType.FullName + " nie ma fabryki z zapytaniami listy"), finished);
+                return;
+            }
+            view.InfoLabel.Text = "...";
+            provider.BeginExecuteSqlQuery(MakeQuery(), (o, e) => Sync.Synchronize(() => ShowResult(e.Key as DataTable, e.Error, finished)));
+        }
+
+        private void ShowResult(DataTable table, Exception error, AsyncHandler finished)
+        {
+            LastError = error;
+            if (!Scope.IsDisposing && !view.IsDisposed)
+            {
+                view.BindingSource.DataSource = error == null ? (object)table : null;
+                if (error != null)
+                    view.InfoLabel.Text = error.Message;
+                else
+                {
+                    view.InfoLabel.Text = table == null ? "" : table.Rows.Count.ToString();
+                    ShowDisplayColumns();
+                    SelectUid();
+                }
+            }
+            if (finished != null) finished(this, error == null ? AsyncArgs.Empty : AsyncArgs.MakeErrorArgs(error));
+        }
+
+        /// <summary>Gdy moduł podał kolumny wyświetlane typu, siatka pokazuje tylko je, w ich kolejności.</summary>
+        private void ShowDisplayColumns()
+        {
+            LookupSpecification spec;
+            if (!Business.Defaults.LookupDefaults.TryGetValue(BrowserScope.ScopedType, out spec) || spec.PropertyNames.Count == 0)
+                return;
+            foreach (DataGridViewColumn column in view.Grid.Columns)
+            {
+                int index = spec.PropertyNames.IndexOf(column.DataPropertyName);
+                column.Visible = index >= 0;
+                if (index >= 0) column.DisplayIndex = Math.Min(index, view.Grid.Columns.Count - 1);
+            }
+        }
+
+        private void SelectUid()
+        {
+            var select = Scope as SelectScope;
+            var uidColumn = FreeQueryProvider.UidColumnName;
+            if (select == null || select.UidToSelect == null || uidColumn == null) return;
+            var rows = view.BindingSource.List.OfType<DataRowView>().ToList();
+            int position = rows.FindIndex(r => r.Row.Table.Columns.Contains(uidColumn) && Equals(Convert.ToString(r[uidColumn]), Convert.ToString(select.UidToSelect)));
+            if (position >= 0) view.BindingSource.Position = position;
+        }
+    }
+
+    /// <summary>Dane listy ramy: bieżący wiersz i jego identyfikator z kolumny identyfikatora fabryki.</summary>
+    public partial class BrowserDataSet : BindingSourceDataSet, IDataSet
+    {
+        private readonly string uidColumnName;
+
+        public BrowserDataSet(Scope scope, BindingSource bindingSource, string uidColumnName) : base(scope, bindingSource)
+        {
+            this.uidColumnName = uidColumnName;
+        }
+
+        public new object CurrentId
+        {
+            get
+            {
+                var row = Current as DataRowView;
+                if (row == null || uidColumnName == null || !row.Row.Table.Columns.Contains(uidColumnName)) return base.CurrentId;
+                var uid = row[uidColumnName];
+                return uid == DBNull.Value ? null : uid;
+            }
+        }
+    }
+}
