@@ -9,9 +9,13 @@ namespace ClientModules.Tests
     [TestClass]
     public class TagModuleTests
     {
+        // The module keeps the services of the core that started it (its Cops) for the process, so its tests share one start.
+        static GinaCoreService started;
+
         static GinaCoreService Start(params string[] modules)
         {
-            var core = SELTENIX.Client.Program.CreateCore(false);
+            if (started != null) return started;
+            var core = started = SELTENIX.Client.Program.CreateCore(false);
             AsyncArgs result = null;
             new CoreInitiator(core, new InitialUi()).BeginLoadModules(modules, (o, e) => result = e);
             Assert.IsNull(result.Error);
@@ -35,10 +39,19 @@ namespace ClientModules.Tests
             core.IsDeveloperMode = true;
             var main = new Scope(null) { IsMainScope = true };
             main.RegisterCommands();
+            SELTENIX.Core.Client.Business.Scopes.BrowserScope list = null;
+            SELTENIX.Core.Client.Interfaces.GinaCoreService.Instance.ScopeBeginsRunning += (o, e) => list = list ?? o as SELTENIX.Core.Client.Business.Scopes.BrowserScope;
             AsyncArgs finished = null;
             main.Commands["BrowsetagTags"].Execute((o, e) => finished = e);
-            // No list view is registered for tagTag: the browser ends with its error.
-            StringAssert.Contains(finished.Error.Message, typeof(tagTag).FullName);
+            // The program's list of the type opens; with no SQL Server its query ends in the database error.
+            Assert.AreEqual(typeof(tagTag), list.ScopedType);
+            var presenter = (SELTENIX.Core.Client.Business.BaseBrowserPresenter)list.Presenter;
+            var sw = System.Diagnostics.Stopwatch.StartNew();
+            while (presenter.LastError == null && sw.ElapsedMilliseconds < 20000) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            // The module's connection string is not set here: the SqlConnection refuses to open.
+            StringAssert.Contains(presenter.LastError.GetBaseException().Message, "ConnectionString", "" + presenter.LastError);
+            list.ViewForm.GetForm().Close();
+            Assert.IsNull(finished.Error);
         }
     }
 }

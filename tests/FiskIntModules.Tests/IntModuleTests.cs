@@ -34,10 +34,19 @@ namespace FiskIntModules.Tests
             Start("SELTENIX.ERP.Int.Client");
             var main = new Scope(null) { IsMainScope = true };
             main.RegisterCommands();
+            SELTENIX.Core.Client.Business.Scopes.BrowserScope list = null;
+            SELTENIX.Core.Client.Interfaces.GinaCoreService.Instance.ScopeBeginsRunning += (o, e) => list = list ?? o as SELTENIX.Core.Client.Business.Scopes.BrowserScope;
             AsyncArgs finished = null;
             main.Commands["BrowseintDefinicja"].Execute((o, e) => finished = e);
-            // No list view is registered for intDefinicja: the browser ends with its error.
-            StringAssert.Contains(finished.Error.Message, typeof(intDefinicja).FullName);
+            // The program's list of the type opens; with no SQL Server its query ends in the database error.
+            Assert.AreEqual(typeof(intDefinicja), list.ScopedType);
+            var presenter = (SELTENIX.Core.Client.Business.BaseBrowserPresenter)list.Presenter;
+            var sw = System.Diagnostics.Stopwatch.StartNew();
+            while (presenter.LastError == null && sw.ElapsedMilliseconds < 20000) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            // The module's connection string is not set here: the SqlConnection refuses to open.
+            StringAssert.Contains(presenter.LastError.GetBaseException().Message, "ConnectionString", "" + presenter.LastError);
+            list.ViewForm.GetForm().Close();
+            Assert.IsNull(finished.Error);
         }
         /// <summary>An order row as the order list shows it (the shop columns of hanZamowienie).</summary>
         public class Zamowienie
