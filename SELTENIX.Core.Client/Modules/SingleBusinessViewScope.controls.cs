@@ -16,7 +16,8 @@ namespace SELTENIX.Core.Client.Business.Scopes
         /// Tworzy edytor zarejestrowany dla typu (pod kluczem <see cref="Scope.DistinctName"/>, a gdy
         /// go brak - pod kluczem pustym) i uruchamia go z obiektem jako bieżącym; gdy edytora nie
         /// zarejestrowano, <paramref name="finished"/> dostaje błąd. Obiekt trafia do źródła widoku
-        /// (IBindingSourceContainer), a prezenter (ICurrentChangedSubscriber) dostaje pierwszy bieżący.
+        /// (IBindingSourceContainer) i dane edytora (EditorDataSet), a prezenter (ICurrentChangedSubscriber)
+        /// dostaje pierwszy bieżący.
         /// </summary>
         public void BeginRun(AsyncHandler finished)
         {
@@ -37,7 +38,7 @@ namespace SELTENIX.Core.Client.Business.Scopes
             var container = view as IBindingSourceContainer;
             var bindingSource = container != null ? container.BindingSource : new BindingSource();
             bindingSource.DataSource = ObjectToEdit;
-            DataSet = new BindingSourceDataSet(this, bindingSource) { DataType = ScopedType };
+            DataSet = new EditorDataSet { Scope = this, BindingSource = bindingSource, DataType = ScopedType };
             Run(view, finished);
             var subscriber = Presenter as ICurrentChangedSubscriber;
             if (subscriber != null) subscriber.CurrentChanged(true);

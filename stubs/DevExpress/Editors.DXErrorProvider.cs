@@ -94,7 +94,8 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             {
                 foreach (Binding b in c.DataBindings)
                 {
-                    object obj = b.BindingManagerBase == null ? null : b.BindingManagerBase.Current;
+                    var bm = b.BindingManagerBase;
+                    object obj = bm == null || bm.Position < 0 || bm.Position >= bm.Count ? null : bm.Current;
                     if (obj == null) continue;
                     ErrorInfo info = GetErrorInfo(obj, b);
                     SetErrorInfo(c, info.ErrorText, info.ErrorType);

@@ -134,5 +134,45 @@ namespace CrmEdiPdcModules.Tests
             Assert.AreEqual("Kontrahent", tie.NazwaTabeliWyswietlana);
             Assert.AreEqual("Hurtownia Lech", tie.NazwaObiektu);
         }
+    
+        [TestMethod]
+        public void The_calendar_editor_offers_the_outlook_calendar_list_only_while_outlook_sync_is_on()
+        {
+            var kalendarz = (crmKalendarz)business.GetBusinessObjectFactory(typeof(crmKalendarz)).New();
+            var editor = new UpdateScope(main) { ScopedType = typeof(crmKalendarz), ObjectToEdit = kalendarz };
+            editor.BeginRun((o, e) => { });
+            var outlookList = editor.Commands["WyswietlDostepneKalendarzeOutlook"];
+            try
+            {
+                Assert.AreEqual(GinaCommandStatus.Hidden, outlookList.Status);
+                kalendarz.SynchroOutlook = true;
+                Assert.AreEqual(GinaCommandStatus.Enabled, outlookList.Status);
+                kalendarz.SynchroOutlook = false;
+                Assert.AreEqual(GinaCommandStatus.Hidden, outlookList.Status);
+            }
+            finally
+            {
+                editor.ViewForm.GetForm().Close();
+            }
+        }
+    
+
+        [TestMethod]
+        public void Showing_a_tied_record_looks_up_its_tables_type_by_the_sysTabela_id_and_ends_in_the_database_error()
+        {
+            var core = GinaCoreService.Instance;
+            business.Browsers.Set(typeof(crmObiektPowiazany), "", new CreatedControlsCollectionElement { ControlType = typeof(TestList) });
+            var ties = new BrowserScope(main) { ScopedType = typeof(crmObiektPowiazany) };
+            ties.BeginRun((o, e) => { });
+            var rows = new DataTable();
+            rows.Columns.Add("TableId", typeof(long));
+            rows.Columns.Add("Id", typeof(long));
+            rows.Rows.Add(5L, 17L);
+            ((BindingSourceDataSet)ties.DataSet).BindingSource.DataSource = rows;
+
+            var result = EdiModuleTests.Run(ties.Commands["PokazObiektPowiazany"]);
+            ties.ViewForm.GetForm().Close();
+            Assert.IsInstanceOfType(result.Error.GetBaseException(), typeof(System.Data.SqlClient.SqlException), result.Error.ToString());
+        }
     }
 }
