@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using SELTENIX.Core.Interfaces.Database;
 using SELTENIX.Core.Interfaces;
+using SELTENIX.Core.Interfaces.Zip;
 using System.IO;
 using System.Xml;
 using System.Data.SqlClient;

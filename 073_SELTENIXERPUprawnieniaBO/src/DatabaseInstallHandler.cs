@@ -6,6 +6,7 @@ using System.Text;
 using SELTENIX.Core.Interfaces.Database;
 using System.Data.SqlClient;
 using SELTENIX.Core.Interfaces.Tools;
+using SELTENIX.Core.Interfaces.Zip;
 using SELTENIX.Core.Interfaces;
 
 
