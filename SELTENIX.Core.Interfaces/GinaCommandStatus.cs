@@ -4,6 +4,8 @@ namespace SELTENIX.Core.Interfaces
     public enum GinaCommandStatus
     {
         Enabled = 0,
+        /// <summary>Polecenie dostępne: to samo co <see cref="Enabled"/> (nawigator szuka poleceń o tym stanie).</summary>
+        OK = Enabled,
         Accessible,
         Active,
         Allow,
@@ -43,7 +45,6 @@ namespace SELTENIX.Core.Interfaces
         NotFiltered,
         NotInitialized,
         NotUsed,
-        OK,
         ObjectNotGotten,
         Off,
         Ok,

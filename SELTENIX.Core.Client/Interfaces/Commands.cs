@@ -191,7 +191,6 @@ namespace SELTENIX.Core.Client.Interfaces
             {
                 case GinaCommandStatus.Enabled:
                 case GinaCommandStatus.Ok:
-                case GinaCommandStatus.OK:
                 case GinaCommandStatus.Accessible:
                 case GinaCommandStatus.Active:
                 case GinaCommandStatus.Allow:

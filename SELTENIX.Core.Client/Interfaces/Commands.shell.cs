@@ -54,13 +54,19 @@ namespace SELTENIX.Core.Client.Interfaces
             get { return Attribute.DescriptionKey != null; }
         }
 
-        /// <summary>Konfiguracja polecenia z usługi konfiguracji poleceń (null - brak).</summary>
+        /// <summary>
+        /// Konfiguracja polecenia z usługi konfiguracji poleceń; polecenie bez zapisanej dostaje
+        /// tam domyślną (bez obrazka i skrótu). Null tylko bez usługi.
+        /// </summary>
         public CommandConfiguration Configuration
         {
             get
             {
                 var service = configurationService.Reference;
-                return service == null ? null : service.CommandsStructureConfiguration.GetOrDefault(Name);
+                if (service == null) return null;
+                var configuration = service.CommandsStructureConfiguration.GetOrDefault(Name);
+                if (configuration == null) service.CommandsStructureConfiguration[Name] = configuration = new CommandConfiguration();
+                return configuration;
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace SELTENIX.Core.Client.Services
@@ -38,10 +39,13 @@ namespace SELTENIX.Core.Client
             form.Activate();
         }
 
-        /// <summary>Kontrolka z fokusem w aktywnym oknie aplikacji (null, gdy aktywne jest inne okno).</summary>
+        /// <summary>
+        /// Kontrolka z fokusem w aktywnym oknie aplikacji (null, gdy fokus ma inny program). Bez
+        /// menedżera okien (Mono pod X bez niego nie ma aktywnego okna) - okno, które ma fokus.
+        /// </summary>
         public static Control GetFocusedControl()
         {
-            var form = Form.ActiveForm;
+            var form = Form.ActiveForm ?? Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.ContainsFocus);
             if (form == null) return null;
             var active = SELTENIX.Core.Client.Helpers.UiHelper.GetActiveControls(form);
             return active.Count == 0 ? form : active[active.Count - 1];

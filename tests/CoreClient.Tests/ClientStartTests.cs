@@ -130,6 +130,53 @@ namespace CoreClient.Tests
         }
 
         [TestMethod]
+        public void A_key_typed_in_the_code_executors_editor_goes_through_the_layout_forms_shortcut_check_to_the_editor()
+        {
+            Start("SELTENIX.Core.Developer");
+            Assert.IsNull(SELTENIX.Client.Program.OpenMainScope(GinaCoreService.Instance));
+            var main = GinaCoreService.Instance.MainScope;
+            AsyncArgs finished = null;
+            main.Commands["UruchomKod"].Execute((o, e) => finished = e);
+            Assert.IsNull(finished, "the code executor opens and stays open");
+            var executor = OpenScope("CodeExecutor");
+            Assert.IsInstanceOfType(executor.ViewForm, typeof(SELTENIX.Core.Client.DxGui.UiImplementations.DxLayoutScopeForm));
+            var editor = executor.ViewForm.GetForm().Controls.Find("CodeExecutorControl..memoEdit1", true).Single().Controls.OfType<RichTextBox>().Single();
+            editor.Focus();
+            Application.DoEvents();
+
+            // (The layout form takes the view's controls into its layout under "<view>..<name>".)
+            // The message loop hands a key to the focused control's PreProcessMessage, which asks the forms' ProcessCmdKey first.
+            var key = Message.Create(editor.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.A, IntPtr.Zero);
+            Assert.IsFalse(editor.PreProcessMessage(ref key), "a plain letter is no shortcut: the editor gets it");
+            CloseAll();
+            main.ViewForm.GetForm().Close();
+        }
+
+        [TestMethod]
+        public void Navigator_search_finds_a_main_scope_command_by_a_word_of_its_name()
+        {
+            Start("SELTENIX.Core.Developer");
+            Assert.IsNull(SELTENIX.Client.Program.OpenMainScope(GinaCoreService.Instance));
+            var main = GinaCoreService.Instance.MainScope;
+            var places = ((SELTENIX.Core.Client.DxGui.UiImplementations.DxLayoutScopeForm)main.ViewForm).mainCommandsPlacesController;
+            using (var form = new Form())
+            {
+                SELTENIX.Core.Client.DxGui.UiImplementations.SystemNavigator.Make(form, main, places);
+                form.Show();
+                var search = form.Controls.OfType<SELTENIX.Core.Client.DxGui.UiImplementations.NavigatorControl>().Single().searchEdit;
+                search.RunQuery("kod", true);
+
+                var results = (SELTENIX.Core.Controls.AutoComplete.GridResultsViewOperator)search.ResultsViewOperator;
+                Assert.IsTrue(results.IsShowingResults, "the search shows its results");
+                var found = Enumerable.Range(0, results.gridView.RowCount)
+                    .Select(i => ((CompositeQueryResultElement)results.gridView.GetRow(results.gridView.GetRowHandle(i))).ResultObject)
+                    .OfType<CommandObject>().Select(c => c.Name).ToList();
+                CollectionAssert.Contains(found, "UruchomKod");
+            }
+            main.ViewForm.GetForm().Close();
+        }
+
+        [TestMethod]
         public void Commands_fit_only_their_scopes_and_a_disabled_command_does_not_run()
         {
             Start("CoreClient.Tests");

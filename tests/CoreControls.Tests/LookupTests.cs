@@ -33,5 +33,32 @@ namespace CoreControls.Tests
                 (o, e) => found = ((IEnumerable<IdWithName>)e.Results).Select(r => r.Key).ToList());
             CollectionAssert.AreEqual(new[] { 2 }, found);
         }
+
+        /// <summary>
+        /// Typed text shows its results in the lookup's result list (the grid popup sized by the
+        /// desktop's DPI, read through gdi32 on Windows and through WinForms where gdi32 is absent).
+        /// </summary>
+        [TestMethod]
+        public void ListLookupShowsTheFoundEntriesInItsResultList()
+        {
+            var item = new AutoCompleteRepositoryItem();
+            LookupConfigurator.MakeSelectFromIdsWithNames(item, new List<IdWithName>
+            {
+                new IdWithName { Key = 1, Value = "Kowalski Jan" },
+                new IdWithName { Key = 2, Value = "Nowak Jan" },
+                new IdWithName { Key = 3, Value = "Kowalska Anna" },
+            });
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var edit = (AutoCompleteTextEditor)item.CreateEditor();
+                form.Controls.Add(edit);
+                form.Show();
+                edit.RunQuery("jan", true);
+
+                var results = (GridResultsViewOperator)item.ResultsViewOperator;
+                Assert.IsTrue(results.IsShowingResults);
+                Assert.AreEqual(2, results.gridView.RowCount);
+            }
+        }
     }
 }

@@ -391,7 +391,10 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
         /// </summary>
         internal bool TryExecShortCutKey(Control focusedControl, KeyEventArgs e)
         {
-            IntPtr ptr = GetFocus();
+            IntPtr ptr;
+            // Without user32 (WinForms on Mono) the focused control comes from WinForms.
+            try { ptr = GetFocus(); }
+            catch (TypeLoadException) { var focused = WinHelpers.GetFocusedControl(); ptr = focused == null ? IntPtr.Zero : focused.Handle; }
 
             if (IsDisposed) return false;
             if (scope == null || scope.IsDisposing) return false;

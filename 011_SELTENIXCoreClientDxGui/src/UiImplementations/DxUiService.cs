@@ -28,6 +28,9 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
 
         public override void PlaceView(ViewScope scope)
         {
+            // The scope keeps the place it stands in (the layout form reads its UiTarget): without
+            // one given, its default, else a window of its own.
+            if (scope.UiTarget == null) scope.UiTarget = scope.DefaultUiTarget ?? UiTargets.FloatingTarget.Main;
             var stackTarget = (scope.UiTarget ?? scope.DefaultUiTarget) as UiTargets.StackTarget;
             if (stackTarget != null)
             {

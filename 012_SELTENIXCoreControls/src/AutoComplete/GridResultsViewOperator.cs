@@ -547,10 +547,22 @@ namespace SELTENIX.Core.Controls.AutoComplete
         {
             Graphics g = Graphics.FromHwnd(IntPtr.Zero);
             IntPtr desktop = g.GetHdc();
-            int dotsPerInchY = GetDeviceCaps(desktop, (int)DeviceCap.VERTRES);
-            int dotsPerInchYScaled = GetDeviceCaps(desktop, (int)DeviceCap.DESKTOPVERTRES);
+            int logPixelsX;
+            try
+            {
+                int dotsPerInchY = GetDeviceCaps(desktop, (int)DeviceCap.VERTRES);
+                int dotsPerInchYScaled = GetDeviceCaps(desktop, (int)DeviceCap.DESKTOPVERTRES);
 
-            int logPixelsX = GetDeviceCaps(desktop, (int)DeviceCap.LOGPIXELSX);
+                logPixelsX = GetDeviceCaps(desktop, (int)DeviceCap.LOGPIXELSX);
+            }
+            catch (TypeLoadException)
+            {
+                // Without gdi32 (WinForms on Mono) the desktop's DPI comes from its Graphics.
+                g.ReleaseHdc(desktop);
+                logPixelsX = (int)g.DpiX;
+                g.Dispose();
+                return logPixelsX;
+            }
             g.ReleaseHdc(desktop);
             g.Dispose();
             return logPixelsX;

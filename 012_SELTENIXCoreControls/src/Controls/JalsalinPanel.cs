@@ -104,7 +104,9 @@ namespace SELTENIX.Core.Controls.Controls
             var controls = MakeControls();
             // GetFocus returns the native focused handle; FromHandle gives null for non-WinForms
             // windows, and the parent lookup then throws.
-            var current = Control.FromHandle(GetFocus());
+            Control current;
+            try { current = Control.FromHandle(GetFocus()); }
+            catch (TypeLoadException) { current = SELTENIX.Core.Client.WinHelpers.GetFocusedControl(); }
 
             int ind = controls.IndexOf(current);
             if (ind < 0)

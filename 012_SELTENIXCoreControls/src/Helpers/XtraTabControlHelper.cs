@@ -23,7 +23,9 @@ namespace SELTENIX.Core.Controls.Helpers
                 SELTENIX.Core.Interfaces.Sync.SynchronizeDelayed( 0, () =>
                 {
                     var xt = o as XtraTabControl;
-                    Control c2 = Control.FromHandle(GetFocus());
+                    Control c2;
+                    try { c2 = Control.FromHandle(GetFocus()); }
+                    catch (TypeLoadException) { c2 = SELTENIX.Core.Client.WinHelpers.GetFocusedControl(); }
                     // Acts only if the tab control itself holds focus, so focus already on a child
                     // control is left alone.
                     if (xt == c2)
@@ -43,7 +45,9 @@ namespace SELTENIX.Core.Controls.Helpers
 
                 SELTENIX.Core.Interfaces.Sync.SynchronizeDelayed(0,  () =>
                 {
-                    Control c2 = Control.FromHandle(GetFocus());
+                    Control c2;
+                    try { c2 = Control.FromHandle(GetFocus()); }
+                    catch (TypeLoadException) { c2 = SELTENIX.Core.Client.WinHelpers.GetFocusedControl(); }
                     if (xt == c2)
                     {
                         xt.SelectNextControl(xt.SelectedTabPage, true, true, true, true);

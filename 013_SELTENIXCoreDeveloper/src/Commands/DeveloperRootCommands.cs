@@ -264,7 +264,9 @@ namespace SELTENIX.Core.Developer.Commands
                 // GetFocus gives the native handle focused on this thread. Control.FromHandle
                 // returns null when that handle is not a managed control, and the list is then
                 // emptied.
-                Control ctrl = Control.FromHandle(GetFocus());
+                Control ctrl;
+                try { ctrl = Control.FromHandle(GetFocus()); }
+                catch (TypeLoadException) { ctrl = SELTENIX.Core.Client.WinHelpers.GetFocusedControl(); }
                 if (ctrl == null)
                 {
                     ctrlList.Clear();

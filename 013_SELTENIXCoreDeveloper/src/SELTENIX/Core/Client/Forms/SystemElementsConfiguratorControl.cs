@@ -128,7 +128,9 @@ namespace SELTENIX.Core.Client.Forms
         {
             // GetFocus returns the window focused on this thread, and FromHandle gives null when
             // that window is not a WinForms control, so nothing is recorded then.
-            var focusedControl = Control.FromHandle(GetFocus());
+            Control focusedControl;
+            try { focusedControl = Control.FromHandle(GetFocus()); }
+            catch (TypeLoadException) { focusedControl = SELTENIX.Core.Client.WinHelpers.GetFocusedControl(); }
             if (focusedControl != null)
             {
                 // Only controls hosted inside an IScopeForm are recorded. The scope is looked up
