@@ -174,5 +174,37 @@ namespace CrmEdiPdcModules.Tests
             ties.ViewForm.GetForm().Close();
             Assert.IsInstanceOfType(result.Error.GetBaseException(), typeof(System.Data.SqlClient.SqlException), result.Error.ToString());
         }
+    
+
+        [TestMethod]
+        public void The_crm_calendar_opens_with_its_scheduler_and_stays_empty_when_its_data_cannot_be_read()
+        {
+            var core = GinaCoreService.Instance;
+            FormScope calendar = null;
+            core.ScopeBeginsRunning += (o, e) => calendar = calendar ?? o as FormScope;
+
+            Sessions.Current = new StandardSession { User = new StandardUser { UserId = "1", UserLogin = "jan" } };
+            try
+            {
+                main.Commands["PokazKalendarzCRM"].Execute((o, e) => { });
+                // The view is placed when the presenter's load (a data portal call) has ended.
+                var until = DateTime.Now.AddSeconds(15);
+                while (calendar.ViewForm == null && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                var view = (KalendarzCRMControl)calendar.View;
+                Assert.IsInstanceOfType(calendar.Presenter, typeof(KalendarzCRMPresenter));
+                Assert.AreSame(view.schedulerStorage1, view.schedulerControl1.Storage);
+                Assert.AreEqual(0, view.schedulerStorage1.Appointments.Count);
+                Assert.IsNotNull(calendar.Commands["SynchronizujWszystkieZaznaczoneKalendarze"]);
+                calendar.ViewForm.GetForm().Close();
+            }
+            finally
+            {
+                Sessions.Current = null;
+            }
+        }
     }
 }
