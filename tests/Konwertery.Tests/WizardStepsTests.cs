@@ -1,0 +1,40 @@
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Interfaces;
+using SELTENIX.Core.Interfaces.Params;
+using SELTENIX.ERP.Konwertery;
+using SELTENIX.ERP.Konwertery.Client.Views;
+
+namespace Konwertery.Tests
+{
+    /// <summary>The conversion wizard's data-range step and the conversion step it hands its choices to.</summary>
+    [TestClass]
+    public class WizardStepsTests
+    {
+        [TestMethod, Timeout(60000)]
+        public void Data_range_step_offers_the_converters_kinds_and_the_conversion_runs_only_those_left_ticked()
+        {
+            SELTENIX.Client.Program.CreateCore(false);
+            // The program hands Sync its UI context at start; here a plain one.
+            Sync.Context = new System.Threading.SynchronizationContext();
+            var wizard = new FormScope(null, "WizzardForm");
+            wizard.Elements["Engine"] = ConverterEngineFactory.Create(new SELTENIX.ERP.Konwertery.WFMagDos.ConverterFromWFMagDosFactory().Create());
+
+            var zakres = new ParametryZakresuDanychControl();
+            zakres.IPresenter.Scope = new FormScope(wizard, "ParametryZakresuDanych");
+            zakres.IPresenter.BeforeShow();
+            var parametry = (ExtendedDictionary<string, DefaultParamOperator>)wizard.Elements["ParametryZD"];
+            // WF-Mag DOS loads goods and contractors only.
+            CollectionAssert.AreEquivalent(new[] { "Towary", "Kontrahenci" }, parametry.Keys.ToArray());
+            parametry["Kontrahenci"].DeserializeValue("false");
+
+            var uruchom = new UruchomKonwersjeControl();
+            uruchom.IPresenter.Scope = new FormScope(wizard, "UruchomKonwersje");
+            uruchom.IPresenter.AfterShow();
+            var etapy = ((System.Collections.IEnumerable)uruchom.BindingSource.DataSource).Cast<IProcessingConvertEnumerator>().Select(e => e.DataKind).ToArray();
+            CollectionAssert.AreEqual(new[] { BusinessDataKind.Magazyny, BusinessDataKind.GrupyTowarowe, BusinessDataKind.Towary }, etapy);
+        }
+    }
+}
