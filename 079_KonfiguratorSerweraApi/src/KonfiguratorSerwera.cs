@@ -29,6 +29,8 @@ namespace KonfiguratorSerweraApi
             grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "SqlServerName", HeaderText = "Serwer SQL", Width = 160 });
             grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "SqlServerDatabaseName", HeaderText = "Baza danych", Width = 160 });
             grid.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = "IsActive", HeaderText = "Aktywne", Width = 60 });
+            // The source knows its item type before the grid binds to it, so the columns find their properties.
+            accounts.DataSource = typeof(ApiAccount);
             grid.DataSource = accounts;
             grid.CellDoubleClick += (o, e) => Popraw();
 

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -8,7 +9,6 @@ using Csla;
 using Csla.Server;
 using Csla.Server.Hosts;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
-using SELTENIX.Biznes.Wcf.Server.Service;
 using SELTENIX.ERP.Sys.BO.Server;
 using SELTENIX.ERP.Tag.BO;
 using SELTENIX.Konfiguracje.Serwisy;
@@ -16,19 +16,15 @@ using SELTENIX.Konfiguracje.Serwisy;
 namespace AppServer.Tests
 {
     /// <summary>
-    /// The application server (010) started as the service manager starts it, on the port its
-    /// configuration (077) gives, and called over WCF on 127.0.0.1 as a client calls it.
+    /// The application server (010) started as README starts it (mono-service, from its build
+    /// output), on the port its configuration (077) gives, and called over WCF on 127.0.0.1 as a
+    /// client calls it: the business objects it serves are those its build lays beside it.
     /// </summary>
     [TestClass]
     public class AppServerTests
     {
         static IWcfPortal portal;
-
-        /// <summary>Runs the service's OnStart as the service manager does.</summary>
-        class StartedService : SELTENIXBiznesService
-        {
-            public void Start() { OnStart(new string[0]); }
-        }
+        static Process server;
 
         [ClassInitialize]
         public static void StartServer(TestContext context)
@@ -45,9 +41,31 @@ namespace AppServer.Tests
             ports.Ports.Add(new VersionPort { Version = VersionInfo.Instance.ApplicationVersion, Port = port });
             ConfigurationController.Instance.SavePorts(ports);
 
-            new StartedService().Start();
+            string bin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "010_SELTENIXBiznesWcfServerService", "bin", "Debug"));
+            var start = new ProcessStartInfo("mono-service", "--no-daemon -l:" + Path.Combine(root, "appserver.lock") + " SELTENIX.Biznes.Wcf.Server.Service.exe")
+            {
+                WorkingDirectory = bin,
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            };
+            start.EnvironmentVariables["SELTENIX_COMMONAPPDATA"] = root;
+            start.EnvironmentVariables["MONO_TRACE_LISTENER"] = "Console.Out";
+            var ready = new ManualResetEvent(false);
+            server = Process.Start(start);
+            server.OutputDataReceived += (o, e) => { if (e.Data != null && e.Data.Contains("The service is ready.")) ready.Set(); };
+            server.BeginOutputReadLine();
+            server.BeginErrorReadLine();
+            Assert.IsTrue(ready.WaitOne(60000), "the server prints that it is ready");
+
             portal = new ChannelFactory<IWcfPortal>(ServiceCommon.BindingUtil.CreateBinding(),
                 new EndpointAddress("net.tcp://127.0.0.1:" + port + "/IBSvc")).CreateChannel();
+        }
+
+        [ClassCleanup]
+        public static void StopServer()
+        {
+            if (server != null && !server.HasExited) server.Kill();
         }
 
         static DataPortalContext Context()

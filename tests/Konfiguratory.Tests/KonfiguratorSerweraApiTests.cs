@@ -35,6 +35,23 @@ namespace Konfiguratory.Tests
         }
 
         [TestMethod]
+        public void AccountListShowsTheSavedAccountsValues()
+        {
+            var saved = new ApiAccountsConfig();
+            saved.Accounts.Add(new ApiAccount { AccountName = "Sklep", SqlServerName = @".\SQL", SqlServerDatabaseName = "Baza", IsActive = true });
+            ApiConfigurationController.Instance.SaveAccounts(saved);
+            ConfiguratorData.Instance.ApiFullConfig = null;
+            var env = Screens.NewEnvironment();
+            var list = new KonfiguratorSerwera();
+            env.SetActiveElement(list);
+            Screens.Pump(100);
+
+            var row = Screens.Field<DataGridView>(list, "grid").Rows.Cast<DataGridViewRow>().Single();
+            CollectionAssert.AreEqual(new object[] { "Sklep", @".\SQL", "Baza", true }, row.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
+            env.Form.Close();
+        }
+
+        [TestMethod]
         public void EmptyOrDuplicateAccountNameIsRefused()
         {
             var existing = new ApiAccount { AccountName = "Api1" };

@@ -32,6 +32,9 @@ namespace Konfiguratory.Tests
             Assert.AreEqual("Baza", saved.SqlServerDatabaseName);
             Assert.IsTrue(saved.IsActive);
             Assert.IsTrue(env.Form.mainPanel.Controls.Contains(list));
+            // The list shows the saved account's values.
+            var row = Screens.Field<DataGridView>(list, "grid").Rows.Cast<DataGridViewRow>().Single(r => "Sklep".Equals(r.Cells[0].Value));
+            Assert.AreEqual(@".\SQL|Baza|True", row.Cells[1].Value + "|" + row.Cells[2].Value + "|" + row.Cells[3].Value);
             env.Form.Close();
         }
 

@@ -30,6 +30,8 @@ namespace KonfiguratorSerweraAplikacji
             grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "SqlServerName", HeaderText = "Serwer SQL", Width = 160 });
             grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "SqlServerDatabaseName", HeaderText = "Baza danych", Width = 160 });
             grid.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = "IsActive", HeaderText = "Aktywne", Width = 60 });
+            // The source knows its item type before the grid binds to it, so the columns find their properties.
+            accounts.DataSource = typeof(HostingAccount);
             grid.DataSource = accounts;
             grid.CellDoubleClick += (o, e) => Popraw();
 
