@@ -30,9 +30,6 @@ namespace SELTENIX.Core.Client.Business.Scopes
         /// <summary>Klucz konfiguracji z poleceniami uruchamianymi przy starcie listy.</summary>
         public string StartupCommandsConfigurationKey { get; set; }
 
-        /// <summary>Nazwa polecenia zakresu nadrzędnego, które otworzyło listę.</summary>
-        public string ParentStartupCommandName { get; set; }
-
         /// <summary>
         /// Tworzy widok listy i uruchamia go; gdy dla typu nie zarejestrowano listy,
         /// <paramref name="finished"/> dostaje błąd.

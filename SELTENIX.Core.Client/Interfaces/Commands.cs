@@ -150,8 +150,9 @@ namespace SELTENIX.Core.Client.Interfaces
         {
             get
             {
-                if (statuses.Values.Any(IsHiddenStatus)) return GinaCommandStatus.Hidden;
-                var disabled = statuses.Values.Where(s => !IsEnabledStatus(s)).ToList();
+                var values = StatusEvaluator == null ? statuses.Values.ToList() : statuses.Values.Concat(new[] { StatusEvaluator(this) }).ToList();
+                if (values.Any(IsHiddenStatus)) return GinaCommandStatus.Hidden;
+                var disabled = values.Where(s => !IsEnabledStatus(s)).ToList();
                 return disabled.Count > 0 ? disabled[0] : GinaCommandStatus.Enabled;
             }
         }
@@ -551,6 +552,8 @@ namespace SELTENIX.Core.Client.Interfaces
                 var provider = (IRegisteredCommandsProvider)Activator.CreateInstance(type, true);
                 provider.Scope = scope;
                 if (!provider.FitsScope(scope)) continue;
+                var query = provider as ICanBeRegisteredQuery;
+                if (query != null && !query.CanBeRegistered()) continue;
                 RegisterMethods(scope, provider, provider);
                 var methods = provider.CommandMethodsToRegister();
                 if (methods != null)

@@ -12,5 +12,6 @@ namespace SELTENIX.Core.Controls.Controls
         , Granted = On
         , Permitted = On
         , None = On
+        , ReadWrite = On
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Konfiguracje.BO.Custom;
 using SELTENIX.ERP.Konfiguracje.BO;
 
 namespace SELTENIX.ERP.Konfiguracje.Client.Commands

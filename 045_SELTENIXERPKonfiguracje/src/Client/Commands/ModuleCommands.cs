@@ -7,15 +7,10 @@ using Csla;
 using Csla.WinForms;
 using SELTENIX.ERP.Konfiguracje.BO.Procedures;
 using SELTENIX.ERP.Konfiguracje.Client.Services;
-using SELTENIX.ERP.Konfiguracje.WinForms;
-using SELTENIX.ERP.Konfiguracje.WinForms.Menager;
 using SELTENIX.Core.Client.Commands;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Modules;
-using SELTENIX.Core.Client.UiCollections;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Commands;
-using SELTENIX.Core.Client.Selections;
 using SELTENIX.ERP.Konfiguracje.BO;
 using SELTENIX.Core.Client;
 

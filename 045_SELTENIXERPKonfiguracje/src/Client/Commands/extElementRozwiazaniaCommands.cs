@@ -5,9 +5,10 @@ using System.Text;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Konfiguracje.BO;
 using SELTENIX.Core.Client.Business.Scopes;
+using SELTENIX.Core.Client.Interfaces;
 using System.Windows.Forms;
 using DevExpress.Utils.Zip;
-using SELTENIX.Core.Interfaces.Ops;
+using static SELTENIX.Core.Interfaces.Ops;
 using System.IO;
 
 namespace SELTENIX.ERP.Konfiguracje.Client.Commands
@@ -26,7 +27,7 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Commands
 			{
 				if (e.Error != null)
 				{
-					Core.Client.Cops.Ui.MsgException(e.Error);
+					Cops.Ui.MsgException(e.Error);
 				}
 				else
 				{
@@ -40,7 +41,7 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Commands
 						{
 							var r = UtworzRepZipa(item, d.FileName);
 							if (r)
-								Core.Client.Cops.Ui.MsgRaw("Done");
+								Cops.Ui.MsgRaw("Done");
 						}
 						else
 						{
@@ -57,7 +58,7 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Commands
 			{
 				if (e.Error != null)
 				{
-					Core.Client.Cops.Ui.MsgException(e.Error);
+					Cops.Ui.MsgException(e.Error);
 				}
 				else
 				{
@@ -70,7 +71,7 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Commands
 					{
 						if (e2.Error != null)
 						{
-							Core.Client.Cops.Ui.MsgException(e2.Error);
+							Cops.Ui.MsgException(e2.Error);
 						}
 						else
 						{
@@ -84,7 +85,7 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Commands
 								{
 									var r = UtworzRepZipa(item, reps, d.FileName);
 									if (r)
-										Core.Client.Cops.Ui.MsgRaw("Done");
+										Cops.Ui.MsgRaw("Done");
 								}
 							}
 						}
@@ -242,7 +243,7 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Commands
 								else
 								{
 									cec.Finished();
-									Core.Client.Cops.Ui.MsgRaw("Zrobione");
+									Cops.Ui.MsgRaw("Zrobione");
 								}
 							};
 							ape.BeginExec(extRozwiazanieCommands.MakeRepositoryEnum(ape, tempReposFile));

@@ -12,7 +12,7 @@ using SELTENIX.ERP.Konfiguracje.BO;
 using DevExpress.XtraEditors;
 using Ionic.Zip;
 using Ionic.Zlib;
-using SELTENIX.ERP.Konfiguracje.WinForms.Elements;
+using Ionic.Crc;
 namespace SELTENIX.ERP.Konfiguracje.Client.Commands
 {
 	class extRozwiazanieCommands : RegisteredCommandsProvider
@@ -74,20 +74,20 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Commands
 				foreach (var pair in para.Split(new[] { Environment.NewLine }, StringSplitOptions.None).Where(s => s.Contains(':')).Select(s => new KeyValuePair<string, string>(s.Split(':')[0].Trim(), s.Split(':')[1].Trim())))
 				{
 					yield return 1;
-					var konfs = konfRepozytoriums.Get();
+					var konfs = konfRepozytoriums.Get(new SqlQueryCriteria("1=1"));
 
 					for (int i = 0; i < konfs.Count; i++)
 					{
 						var konf1 = konfs[i];
-						if (konf1.Nazwa == pair.Key)
+						if (konf1.Name == pair.Key)
 						{
-							var packet = zip[konf1.Sciezka];
+							var packet = zip[konf1.PelnaSciezka];
 							if (packet != null)
 							{
 								using (var crcs = new CrcCalculatorStream(packet.OpenReader(), true))
 								{
 									var ent2 = GetAllBytes(crcs);
-									System.IO.File.WriteAllBytes(konf1.Sciezka, ent2);
+									System.IO.File.WriteAllBytes(konf1.PelnaSciezka, ent2);
 								}
 							}
 						}

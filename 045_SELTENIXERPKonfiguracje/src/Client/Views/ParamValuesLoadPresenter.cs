@@ -1,6 +1,6 @@
 using SELTENIX.Core.Client.Interfaces;
 using System.Windows.Forms;
-using SELTENIX.Core.Client.Dx.DataSets;
+using SELTENIX.Core.Client.Business.DataSets;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Konfiguracje.BO;
 using SELTENIX.ERP.Konfiguracje.Client.EngineCustomizations;

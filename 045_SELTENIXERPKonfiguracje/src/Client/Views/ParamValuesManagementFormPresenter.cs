@@ -1,8 +1,7 @@
 using System;
 using SELTENIX.ERP.Konfiguracje.Client.Views.Helpers;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Dx;
-using SELTENIX.Core.Client.Dx.DataSets;
+using SELTENIX.Core.Client.Business.DataSets;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Konfiguracje.BO;
 using SELTENIX.ERP.Konfiguracje.Client.EngineCustomizations;

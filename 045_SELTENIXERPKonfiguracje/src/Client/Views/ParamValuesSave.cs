@@ -6,8 +6,7 @@ using System.Data;
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.ERP.Konfiguracje.Client.EngineCustomizations;
-using SELTENIX.Core.Client.Dx.DataSets;
-using SELTENIX.ERP.Konfiguracje.Client.EventHandlers;
+using SELTENIX.Core.Client.Business.DataSets;
 using SELTENIX.ERP.Konfiguracje.BO;
 using SELTENIX.Core.Interfaces;
 

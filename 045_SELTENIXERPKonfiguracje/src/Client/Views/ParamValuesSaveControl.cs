@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Csla;
 using DevExpress.XtraEditors;
-using SELTENIX.Core.Client.Controls.WidgetProviders;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.Controls;

@@ -16,7 +16,7 @@ using Csla.Validation;
 using System.Data.SqlClient;
 using SELTENIX.Core.Interfaces.Reports;
 using SELTENIX.Core.Client.Controls.ScopeControls;
-using SELTENIX.Core.Client.Dx.DataSets;
+using SELTENIX.Core.Client.Business.DataSets;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.ERP.Konfiguracje.Client;
 using SELTENIX.Core.Client.Dx;
