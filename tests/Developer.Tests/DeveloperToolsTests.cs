@@ -388,5 +388,56 @@ namespace Developer.Tests
             }
             finally { Directory.Delete(folder, true); }
         }
+    
+
+        /// <summary>A message box that only records its text.</summary>
+        class RecordingBox : IMessageBox
+        {
+            readonly List<string> shown;
+            string message;
+            public RecordingBox(List<string> shown) { this.shown = shown; }
+            public string Message { set { message = value; } }
+            public System.Drawing.Font Font { get; set; }
+            public string Title { set { } }
+            public int Buttons { set { } }
+            public int Result { get { return 0; } }
+            public MsgBoxType MessageType { get; set; }
+            public List<ButtonCustomization> CustomButtons { get; set; }
+            public CustomContentInfo CustomContentInfo { get; set; }
+            public void Show() { shown.Add(message); }
+        }
+
+        [TestMethod]
+        public void Permission_elements_configurator_opens_with_the_contexts_of_each_modules_permissions_file()
+        {
+            var permissions = Path.Combine(repository, "Permissions");
+            Directory.CreateDirectory(permissions);
+            File.WriteAllText(Path.Combine(permissions, "ModulePermissions.xml"),
+                "<Permissions><Context Name=\"SELTENIX.Core.Developer.Order\" Group=\"Dev\" Conditionals=\"True\">" +
+                "<Actions StdActions=\"RU\"><Action Name=\"Approve\"/></Actions>" +
+                "<Properties><Property Name=\"IdOrder\" FromDb=\"True\" InUi=\"False\"/><Property Name=\"Number\"/></Properties></Context></Permissions>");
+            var shown = new List<string>();
+            var oldMaker = MsgBox.BoxMaker;
+            MsgBox.BoxMaker = () => new RecordingBox(shown);
+            FormScope scope;
+            try { Assert.IsNull(Run(main, "EditPermissionElements").Error); }
+            finally { MsgBox.BoxMaker = oldMaker; }
+            Assert.AreEqual("", string.Join("|", shown));
+            scope = Application.OpenForms.OfType<IScopeForm>().Select(f => f.Scope).OfType<FormScope>().Last(s => s.Name == "PermissionElementsConfigurator");
+            try
+            {
+                var view = (SELTENIX.Core.Client.Forms.PermissionElementsConfiguratorControl)scope.View;
+                var module = ((List<SELTENIX.Core.Developer.Forms.Classes.ModuleStruct>)view.Moduly.DataSource).Single(m => m.Name == "SELTENIX.Core.Developer");
+                Assert.AreEqual("Permissions/ModulePermissions.xml", module.PermissionsFileInternalPath);
+                var context = module.Contexts.Single();
+                Assert.AreEqual("Dev", context.Group);
+                Assert.AreEqual("RU", context.StdActions);
+                Assert.IsTrue(context.AllowConditionals);
+                CollectionAssert.AreEqual(new[] { "Approve" }, context.Actions.Select(a => a.Name).ToArray());
+                CollectionAssert.AreEqual(new[] { "IdOrder:True:False", "Number:False:True" },
+                    context.Props.Select(p => p.Name + ":" + p.FromDb + ":" + p.InUi).ToArray());
+            }
+            finally { Close(scope); Directory.Delete(permissions, true); }
+        }
     }
 }

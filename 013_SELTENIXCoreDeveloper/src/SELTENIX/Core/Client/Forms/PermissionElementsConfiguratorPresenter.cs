@@ -10,9 +10,9 @@ using SELTENIX.Core.Developer.Forms.Classes;
 using SELTENIX.Core.Client.Business.DataSets;
 using SELTENIX.Core.Client.Business.Interfaces;
 using DevExpress.XtraEditors;
-using SELTENIX.Core.Client.Business.Forms;
-using StateInterface = SELTENIX.Core.Client.Business.Forms.StateInterface;
+using SELTENIX.Core.Interfaces.Configuration;
 using System.Data;
+using SELTENIX.ERP.Konfiguracje.BO;
 
 namespace SELTENIX.Core.Client.Forms
 {
