@@ -414,7 +414,7 @@ namespace Developer.Tests
             Directory.CreateDirectory(permissions);
             File.WriteAllText(Path.Combine(permissions, "ModulePermissions.xml"),
                 "<Permissions><Context Name=\"SELTENIX.Core.Developer.Order\" Group=\"Dev\" Conditionals=\"True\">" +
-                "<Actions StdActions=\"RU\"><Action Name=\"Approve\"/></Actions>" +
+                "<Actions StdActions=\"Read,Update\"><Action Name=\"Approve\"/></Actions>" +
                 "<Properties><Property Name=\"IdOrder\" FromDb=\"True\" InUi=\"False\"/><Property Name=\"Number\"/></Properties></Context></Permissions>");
             var shown = new List<string>();
             var oldMaker = MsgBox.BoxMaker;
@@ -431,9 +431,9 @@ namespace Developer.Tests
                 Assert.AreEqual("Permissions/ModulePermissions.xml", module.PermissionsFileInternalPath);
                 var context = module.Contexts.Single();
                 Assert.AreEqual("Dev", context.Group);
-                Assert.AreEqual("RU", context.StdActions);
+                Assert.AreEqual("Read,Update", context.StdActions);
                 Assert.IsTrue(context.AllowConditionals);
-                CollectionAssert.AreEqual(new[] { "Approve" }, context.Actions.Select(a => a.Name).ToArray());
+                CollectionAssert.AreEqual(new[] { "Approve", "Read", "Update" }, context.Actions.Select(a => a.Name).ToArray());
                 CollectionAssert.AreEqual(new[] { "IdOrder:True:False", "Number:False:True" },
                     context.Props.Select(p => p.Name + ":" + p.FromDb + ":" + p.InUi).ToArray());
             }

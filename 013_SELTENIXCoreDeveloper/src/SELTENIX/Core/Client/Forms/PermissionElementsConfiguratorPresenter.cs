@@ -12,7 +12,7 @@ using SELTENIX.Core.Client.Business.Interfaces;
 using DevExpress.XtraEditors;
 using SELTENIX.Core.Interfaces.Configuration;
 using System.Data;
-using SELTENIX.ERP.Konfiguracje.BO;
+using SELTENIX.Core.Interfaces.Database;
 
 namespace SELTENIX.Core.Client.Forms
 {
