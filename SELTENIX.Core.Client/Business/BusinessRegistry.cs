@@ -33,10 +33,10 @@ namespace SELTENIX.Core.Client.Business.Interfaces
         public DoubleIndexDictionary<Type, string, FreeQuerySpecification> FreeQueryBrowserSpecifications { get; private set; }
         public ExtendedDictionary<string, FreeQuerySpecification> NamedFreeQueryBrowserSpecifications { get; private set; }
     }
-    public partial class BrowserDefault { public bool AllowAdd { get; set; } public bool AllowEdit { get; set; } public bool AllowDelete { get; set; } }
-    public partial class BrowserDefaultsCollection : System.Collections.Generic.Dictionary<Type, BrowserDefault>
+    public partial class BrowserSpecification { public bool AllowAdd { get; set; } public bool AllowEdit { get; set; } public bool AllowDelete { get; set; } }
+    public partial class BrowserDefaultsCollection : System.Collections.Generic.Dictionary<Type, BrowserSpecification>
     {
-        public BrowserDefault GetOrNew(Type type) { BrowserDefault d; if (!TryGetValue(type, out d)) this[type] = d = new BrowserDefault { AllowAdd = true, AllowEdit = true, AllowDelete = true }; return d; }
+        public BrowserSpecification GetOrNew(Type type) { BrowserSpecification d; if (!TryGetValue(type, out d)) this[type] = d = new BrowserSpecification { AllowAdd = true, AllowEdit = true, AllowDelete = true }; return d; }
     }
 
     /// <summary>

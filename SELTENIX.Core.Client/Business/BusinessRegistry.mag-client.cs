@@ -52,7 +52,7 @@ namespace SELTENIX.Core.Client.Business.Interfaces
         }
     }
 
-    public partial class BrowserDefault
+    public partial class BrowserSpecification
     {
         /// <summary>Czy lista pozwala pokazać obiekt (podgląd).</summary>
         public bool AllowShow { get; set; } = true;

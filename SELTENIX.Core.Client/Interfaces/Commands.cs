@@ -144,6 +144,7 @@ namespace SELTENIX.Core.Client.Interfaces
         {
             statuses[cause ?? ""] = status;
             SyncInvokers();
+            if (StatusCauseChanged != null) StatusCauseChanged(this, new EventArgs<string>(cause ?? ""));
         }
 
         public GinaCommandStatus Status

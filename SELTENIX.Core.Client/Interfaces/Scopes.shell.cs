@@ -77,14 +77,7 @@ namespace SELTENIX.Core.Client.Interfaces
 
     public partial class ViewScope
     {
-        private readonly ScopeMessages messages = new ScopeMessages();
         private readonly List<IProcessing> processings = new List<IProcessing>();
-
-        /// <summary>Komunikaty widoku (pasek komunikatów okna).</summary>
-        public ScopeMessages Messages
-        {
-            get { return messages; }
-        }
 
         /// <summary>Trwające przetwarzania widoku.</summary>
         public List<IProcessing> Processings

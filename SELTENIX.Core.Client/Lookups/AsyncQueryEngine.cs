@@ -61,7 +61,13 @@ namespace SELTENIX.Core.Client
                     return;
                 }
             }
-            Action run = () => processResults(this, new ProcessResultsArgs { Results = Collection.Where(e => Selector(e, queryObject)).ToList() });
+            Action run = () =>
+            {
+                System.Collections.IList results;
+                lock (queryLocker)
+                    results = Collection.Where(e => Selector(e, queryObject)).ToList();
+                processResults(this, new ProcessResultsArgs { Results = results });
+            };
             if (OnBeginQueryStarted != null)
                 OnBeginQueryStarted(this, new BeginQueryStartedArgs { QueryObject = queryObject, ProceedAction = run });
             else

@@ -30,7 +30,7 @@ namespace SELTENIX.Core.Interfaces
         bool Enabled { get; set; }
 
         /// <summary>The user may not change the value.</summary>
-        bool DisableUserModify { get; }
+        bool DisableUserModify { get; set; }
 
         bool HasValue { get; }
 

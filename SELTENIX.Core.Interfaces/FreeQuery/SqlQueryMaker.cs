@@ -11,7 +11,7 @@ namespace SELTENIX.Core.Interfaces.FreeQuery
     public static class SqlQueryMaker
     {
         /// <summary>
-        /// "select [distinct] [top n] kolumny from Typ where (warunek 1) and ... and (condition)";
+        /// "select [distinct] [top n] kolumny from Typ (albo From elementu głównego) where (warunek 1) and ... and (condition)";
         /// bez warunków "where 1=1". Kolumny: count(*) przy <paramref name="count"/>, kolumny
         /// elementów kontekstu z <paramref name="itemColumns"/> przy <paramref name="useItemColumns"/>,
         /// inaczej "Typ.*".
@@ -29,11 +29,15 @@ namespace SELTENIX.Core.Interfaces.FreeQuery
                 if (list.Count > 0)
                     columns = string.Join(", ", list);
             }
+            string from = table;
+            var main = dataContext == null ? null : dataContext.Values.OfType<SimpleMainQueryAndContextItem>().FirstOrDefault(m => !string.IsNullOrEmpty(m.From));
+            if (main != null)
+                from = main.From;
             string where = MakeWheres(dataContext);
             if (!string.IsNullOrEmpty(condition))
                 where = string.IsNullOrEmpty(where) ? "(" + condition + ")" : where + " and (" + condition + ")";
             return "select " + (distinct ? "distinct " : "") + (top > 0 ? "top " + top + " " : "") + columns +
-                " from " + table + " where " + (string.IsNullOrEmpty(where) ? "1=1" : where);
+                " from " + from + " where " + (string.IsNullOrEmpty(where) ? "1=1" : where);
         }
 
         /// <summary>Warunki elementów kontekstu, każdy w nawiasach, połączone przez "and" ("" bez warunków).</summary>

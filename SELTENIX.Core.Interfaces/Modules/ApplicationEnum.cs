@@ -9,7 +9,9 @@ namespace SELTENIX.Core.Interfaces
         Mag2Win,
         Desktop,
         Mobile,
-        WebAbonentServer
+        WebAbonentServer,
+        /// <summary>Program TAB (appSettings Application=TAB).</summary>
+        TAB
     }
 
     public partial class ApplicationVersionInfo

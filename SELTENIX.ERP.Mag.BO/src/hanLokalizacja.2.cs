@@ -39,6 +39,7 @@ namespace SELTENIX.ERP.Mag.BO
 		/// </summary>
 		partial void OnFetched(DAL.hanLokalizacja data)
 		{
+			LoadProperty<string>(SymbolProperty, data.Symbol);
 			using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
 			{
 				var adres = ctx.wspAdress.SingleOrDefault(a => a.IdAdresu == data.IdAdresu);

@@ -43,6 +43,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public int IdTypuDokumentu
 		{
 			get { return GetProperty<int>(IdTypuDokumentuProperty); }
+			set { SetProperty<int>(IdTypuDokumentuProperty, value); }
 		}
 		public static BusinessPropertyInfo<int> IdTypuDokumentuProperty = RegisterBusinessProperty<int>(typeof(sloOpisDokumentu), new BusinessPropertyInfo<int>("IdTypuDokumentu"));
 		public string Nazwa

@@ -20,7 +20,12 @@ namespace SELTENIX.ERP.Mag.BO
 		/// </summary>
 		public static void BeginGet(EventHandler<DataPortalResult<wspTypDokumentus>> handlercompleted)
 		{
-			DataPortal.BeginFetch<wspTypDokumentus>(handlercompleted);
+			DataPortal.BeginFetch<wspTypDokumentus>((o, e) =>
+			{
+				if (e.Error == null && e.Object != null)
+					wspTypDokumentu.Typy = e.Object.ToDictionary(t => t.IdTypuDokumentu);
+				handlercompleted(o, e);
+			});
 		}
 
 		private void DataPortal_Fetch()

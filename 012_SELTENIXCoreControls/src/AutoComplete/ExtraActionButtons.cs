@@ -19,6 +19,17 @@ namespace SELTENIX.Core.Controls.AutoComplete
         // the list button of the parameter-type lookup (054)
         SelectBtn=Down,
         // the buttons of the collector lookup (059): its list, and a test button from which no action runs
-        Dropdown=Down, DoTest=128
+        Dropdown=Down, DoTest=128,
+        // button names used by the warehouse lookups (051), by the action each runs: adding (AddNew: Edit),
+        // choosing in a browser (SelectInBrowser: Lookup), editing the choice (EditSelected: Edit), clearing
+        // (ClearSelection: Cancel), the list (ShowAll: Down), the actions menu (Menu), reloading (GetData)
+        AddNew=Edit, NewButton=Edit, NewRecord=Edit, NewAndSelect=Edit, AddNewOption=Edit,
+        EditSelected=Edit, SelectedEditor=Edit, EditorEmptyOpen=Edit, SelectedItemDetails=Edit,
+        SelectInBrowser=Lookup, SelectFromBrowser=Lookup, SelectInBrowserAtTheEnd=Lookup, ShowLookupToSearch=Lookup, ChoiceButton=Lookup, Select=Lookup, Go=Lookup,
+        ClearSelection=Cancel, Discard=Cancel, ClearOptions=Cancel, Close=Cancel,
+        Ok=Down, AcceptWithArrow=Down, DropDown=Down,
+        ContextMenu=Menu, ActionsAndBrowser=Menu|Lookup,
+        ExecQueryButton=GetData, Copy=GetData,
+        All=Menu|Lookup|Down|Cancel|Edit|GetData
     }
 }

@@ -43,8 +43,8 @@ namespace SELTENIX.ERP.Mag.Client
             foreach (string iddok in iddokGrouped)
             {
                 string sql = String.Format("select IdTowaru from dbo.hanPozycjaDokumentuHandlowego where IdDokumentu in ({0})", iddok);
-                EventHandler<Interfaces.EventArgs<Procedures.ExecuteDataSetQuery>> handler = null;
-                handler = delegate(object o, Interfaces.EventArgs<Procedures.ExecuteDataSetQuery> e)
+                EventHandler<SELTENIX.Core.Interfaces.EventArgs<SELTENIX.ERP.Mag.BO.Procedures.ExecuteDataSetQuery>> handler = null;
+                handler = delegate(object o, SELTENIX.Core.Interfaces.EventArgs<SELTENIX.ERP.Mag.BO.Procedures.ExecuteDataSetQuery> e)
                 {
                     DataSet ds = e.Key.DataSet;
                     foreach (DataRow dr in ds.Tables[0].Rows)

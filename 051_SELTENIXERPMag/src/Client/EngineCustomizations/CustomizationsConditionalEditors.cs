@@ -162,7 +162,7 @@ namespace SELTENIX.ERP.Mag.Client.EngineCustomizations
                     if (dok.IdTypuDokumentu == (int)TypDokumentuEnum.FakturaKosztuMarza || dok.IdTypuDokumentu == (int)TypDokumentuEnum.FakturaSprzedazyMarza)
                         sposob = "Marza";
                     else
-                        sposob = dok.SposobLiczeniaCenTyp;
+                        sposob = dok.SposobLiczeniaCenTyp.ToString();
 
                     return new CreatorResult() { DistinctNameAdd = sposob + "_" + kierunek };
                 }

@@ -42,7 +42,7 @@ namespace SELTENIX.ERP.Mag.Client.Helpers
 			{
 				// The route always starts at the company address from DaneFirmy; only the
 				// destination comes from the argument.
-				string uri = GoogleMapsHelper.GenerujLinkTrasy(DaneFirmy.AdresFirmy.UlicaLokal, DaneFirmy.AdresFirmy.KodPocztowy, DaneFirmy.AdresFirmy.Miejscowosc,
+				string uri = GoogleMapsHelper.GenerujLinkTrasy(Ops.DaneFirmy.AdresFirmy.UlicaLokal, Ops.DaneFirmy.AdresFirmy.KodPocztowy, Ops.DaneFirmy.AdresFirmy.Miejscowosc,
 					adres.UlicaLokal, adres.KodPocztowy, adres.Miejscowosc);
 				// Hands the link to the shell, which opens it in the default browser.
 				Process.Start(uri);

@@ -115,7 +115,7 @@ namespace SELTENIX.ERP.Mag.Client.Lookups
         /// Each named column is shown with html formatting, presumably so matches can be
         /// highlighted. The callback can change the settings before each one is added.
         /// </summary>
-        public static GridResultsViewOperator MakeStandardRVO(string[] resultViewColumnNames)
+        public static GridResultsViewOperator MakeStandardRVO(params string[] resultViewColumnNames)
         {
             return MakeStandardRVO(resultViewColumnNames, null);
         }

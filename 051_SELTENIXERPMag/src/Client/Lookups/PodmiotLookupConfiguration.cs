@@ -8,7 +8,6 @@ using SELTENIX.Core.Client.Helpers;
 using DevExpress.XtraEditors.Controls;
 using SELTENIX.Core.Controls.Helpers;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
-using General=SELTENIX.Core.Client.DevExpress.CustomFilter;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.WinForms;

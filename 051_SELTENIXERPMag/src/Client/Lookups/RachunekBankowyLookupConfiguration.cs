@@ -2,6 +2,7 @@ using System;
 
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Controls.AutoComplete;
+using ExtraActions = SELTENIX.Core.Controls.AutoComplete.ExtraActions;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.WinForms.Editors;
 

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Controls.AutoComplete;
+using ExtraActions = SELTENIX.Core.Controls.AutoComplete.ExtraActions;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Client.Business.Scopes;
 using Csla;

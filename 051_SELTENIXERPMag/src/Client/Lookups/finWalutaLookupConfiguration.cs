@@ -1,5 +1,6 @@
 using System;
 using SELTENIX.Core.Controls.AutoComplete;
+using ExtraActions = SELTENIX.Core.Controls.AutoComplete.ExtraActions;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
