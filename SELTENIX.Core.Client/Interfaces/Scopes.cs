@@ -283,6 +283,7 @@ namespace SELTENIX.Core.Client.Interfaces
             CommandRegistrar.RegisterMethods(this, presenter, null);
             foreach (var name in ResultCommands) AddResultCommand(name);
             presenter.BeforeShow();
+            TriggerEvent(ViewScopeEvent.BeforeShow);
             AddHandler("Closed", delegate
             {
                 if (AfterClose != null) AfterClose(this, EventArgs.Empty);
@@ -293,6 +294,7 @@ namespace SELTENIX.Core.Client.Interfaces
                 GinaCoreService.Instance.GetService<IUiService>().PlaceView(this);
                 presenter.AfterShow();
                 TriggerEvent(ViewScopeEvent.AfterShow);
+                TriggerEvent(ViewScopeEvent.OpenResult);
                 RaiseAfterRun();
             };
             // Prezenter IAsyncInit najpierw wczytuje dane; widok staje, gdy skończy.

@@ -10,6 +10,12 @@ namespace SELTENIX.Core.Interfaces.FreeQuery
     /// </summary>
     public static class SqlQueryMaker
     {
+        /// <summary>"select Typ.* from Typ where ..." z warunkami elementów kontekstu danych.</summary>
+        public static string MakeQuery(Type objectType, IDictionary<string, object> dataContext)
+        {
+            return MakeQuery(objectType, dataContext, null, false, false, 0, false, null);
+        }
+
         /// <summary>
         /// "select [distinct] [top n] kolumny from Typ (albo From elementu głównego) where (warunek 1) and ... and (condition)";
         /// bez warunków "where 1=1". Kolumny: count(*) przy <paramref name="count"/>, kolumny

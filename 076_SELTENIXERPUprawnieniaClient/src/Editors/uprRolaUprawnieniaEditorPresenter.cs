@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Interfaces.Configuration;
 using SELTENIX.ERP.Uprawnienia.Client.Editors.Helpers;

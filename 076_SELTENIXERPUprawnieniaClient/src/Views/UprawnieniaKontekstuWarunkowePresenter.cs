@@ -7,6 +7,7 @@ using System.ComponentModel;
 using SELTENIX.ERP.Uprawnienia.BO;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Client.UiTargets;
 
 using SELTENIX.Core.Client.Business;
 
@@ -68,7 +69,7 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Views
                                 // as a message, and the old name then stays on zd in memory.
                                 c2.FinishAndCloseScope();
                                 zd.Nazwa = wnzd.NazwaUstawiona;
-                                zd.BeginSave((oo, ee) =>
+                                zd.BeginSave((object oo, Csla.DataPortalResult<uprZestawDanych> ee) =>
                                 {
                                     if (ee.Error != null)
                                         Cops.Ui.MsgException(ee.Error);
