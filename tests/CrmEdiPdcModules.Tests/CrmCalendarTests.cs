@@ -206,5 +206,30 @@ namespace CrmEdiPdcModules.Tests
                 Sessions.Current = null;
             }
         }
+    
+
+        [TestMethod]
+        public void The_recurrence_form_edits_the_pattern_it_is_given_and_hands_it_back_on_Zatwierdz()
+        {
+            var szablon = new SzablonPowtarzania(new DateTime(2026, 12, 1)) { RecurrenceTypeWeekly = true, WeekDaysThursday = true };
+            var form = new FormScope(main, "SzablonPowtarzaniaForm");
+            form.Elements["Szablon"] = szablon;
+            AsyncArgs closed = null;
+            form.BeginRun((o, e) => closed = e);
+            var view = (SELTENIX.ERP.CRM.SzablonPowtarzaniaFormControl)form.View;
+            Assert.AreSame(szablon, view.BindingSource.Current);
+
+            szablon.RecurrenceTypeMonthly = true;
+            EdiModuleTests.Run(form.Commands["Zatwierdz"]);
+            var until = DateTime.Now.AddSeconds(10);
+            while (closed == null && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.IsNotNull(closed, "Zatwierdz closes the form");
+            var back = (SzablonPowtarzania)form.Elements["Szablon"];
+            Assert.IsTrue(back.RecurrenceTypeMonthly && !back.RecurrenceTypeWeekly);
+        }
     }
 }
