@@ -11,7 +11,10 @@ namespace SELTENIX.Core.Interfaces
         Mobile,
         WebAbonentServer,
         /// <summary>Program TAB (appSettings Application=TAB).</summary>
-        TAB
+        TAB,
+        Fakir,
+        Fiskal,
+        Ilup
     }
 
     public partial class ApplicationVersionInfo

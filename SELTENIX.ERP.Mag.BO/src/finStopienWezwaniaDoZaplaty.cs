@@ -43,6 +43,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public string Nazwa
 		{
 			get { return GetProperty<string>(NazwaProperty); }
+			set { SetProperty<string>(NazwaProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> NazwaProperty = RegisterBusinessProperty<string>(typeof(finStopienWezwaniaDoZaplaty), new BusinessPropertyInfo<string>("Nazwa"));
 		public int Stopien

@@ -43,6 +43,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public string Nazwa
 		{
 			get { return GetProperty<string>(NazwaProperty); }
+			set { SetProperty<string>(NazwaProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> NazwaProperty = RegisterBusinessProperty<string>(typeof(finTrescDokumentuWindykacyjnego), new BusinessPropertyInfo<string>("Nazwa"));
 		public string Tresc

@@ -7,6 +7,9 @@ namespace SELTENIX.ERP.Mag.BO
 {
 	public partial class hanDokumentHandlowy : IDokumentHandlowoMagazynowy
 	{
+		/// <summary>Nazwa punktu handlowego (lokalizacji sprzedaży) w wyborze punktu: {0} jego nazwa krótka.</summary>
+		public static LocalizationPattern1 lkPunkttHandlowy = new LocalizationPattern1("SELTENIX.ERP.Mag.BO") { PurposeEnum = LocalizationPurposeEnum.UiBusiness, Pattern = "PunktHandlowy{0}", PL = "{0}" };
+
 		/// <summary>Waluta dokumentu (po IdWaluty).</summary>
 		public finWaluta finWaluta
 		{

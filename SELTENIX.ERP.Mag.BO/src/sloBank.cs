@@ -48,11 +48,13 @@ namespace SELTENIX.ERP.Mag.BO
 		public string Nazwa
 		{
 			get { return GetProperty<string>(NazwaProperty); }
+			set { SetProperty<string>(NazwaProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> NazwaProperty = RegisterBusinessProperty<string>(typeof(sloBank), new BusinessPropertyInfo<string>("Nazwa"));
 		public bool CzyCentralaDoKursow
 		{
 			get { return GetProperty<bool>(CzyCentralaDoKursowProperty); }
+			set { SetProperty<bool>(CzyCentralaDoKursowProperty, value); }
 		}
 		public static BusinessPropertyInfo<bool> CzyCentralaDoKursowProperty = RegisterBusinessProperty<bool>(typeof(sloBank), new BusinessPropertyInfo<bool>("CzyCentralaDoKursow"));
 		protected static BusinessPropertyInfo<P> RegisterBusinessProperty<P>(Type objectType, BusinessPropertyInfo<P> info)

@@ -35,6 +35,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public string Nazwa
 		{
 			get { return GetProperty<string>(NazwaProperty); }
+			set { SetProperty<string>(NazwaProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> NazwaProperty = RegisterBusinessProperty<string>(typeof(sloFunduszPromocji), new BusinessPropertyInfo<string>("Nazwa"));
 		public int SposobNaliczania

@@ -43,11 +43,13 @@ namespace SELTENIX.ERP.Mag.BO
 		public string Nazwa
 		{
 			get { return GetProperty<string>(NazwaProperty); }
+			set { SetProperty<string>(NazwaProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> NazwaProperty = RegisterBusinessProperty<string>(typeof(sloRodzajOperacjiFinansowej), new BusinessPropertyInfo<string>("Nazwa"));
 		public int IdTypuDokumentu
 		{
 			get { return GetProperty<int>(IdTypuDokumentuProperty); }
+			set { SetProperty<int>(IdTypuDokumentuProperty, value); }
 		}
 		public static BusinessPropertyInfo<int> IdTypuDokumentuProperty = RegisterBusinessProperty<int>(typeof(sloRodzajOperacjiFinansowej), new BusinessPropertyInfo<int>("IdTypuDokumentu"));
 		protected static BusinessPropertyInfo<P> RegisterBusinessProperty<P>(Type objectType, BusinessPropertyInfo<P> info)

@@ -44,11 +44,13 @@ namespace SELTENIX.ERP.Mag.BO
 		public int IdTypuUrzedu
 		{
 			get { return GetProperty<int>(IdTypuUrzeduProperty); }
+			set { SetProperty<int>(IdTypuUrzeduProperty, value); }
 		}
 		public static BusinessPropertyInfo<int> IdTypuUrzeduProperty = RegisterBusinessProperty<int>(typeof(sloUrzad), new BusinessPropertyInfo<int>("IdTypuUrzedu"));
 		public string Nazwa
 		{
 			get { return GetProperty<string>(NazwaProperty); }
+			set { SetProperty<string>(NazwaProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> NazwaProperty = RegisterBusinessProperty<string>(typeof(sloUrzad), new BusinessPropertyInfo<string>("Nazwa"));
 		protected static BusinessPropertyInfo<P> RegisterBusinessProperty<P>(Type objectType, BusinessPropertyInfo<P> info)

@@ -21,7 +21,7 @@ namespace SELTENIX.ERP.Mag.Client.Lookups
         /// </summary>
         /// <param name="item"></param>
         /// <param name="midKey"></param>
-        public static void ApplyConfigurations(AutoCompleteRepositoryItem item, string midKey)
+        public static void ApplyConfigurations(this AutoCompleteRepositoryItem item, string midKey)
         {
             // Keys are built as "Lookups.<midKey>.Delay" and "Lookups.<midKey>.MinSigns", so
             // "Small" reads "Lookups.Small.Delay". The unboxing cast requires both entries to
@@ -138,7 +138,7 @@ namespace SELTENIX.ERP.Mag.Client.Lookups
         public static StandardOperators MakeStaticFreeQuery(AutoCompleteRepositoryItem repositoryItem, Type businessType,
                                         FullTextQuerySettings querySettings,
                                         string[] resultViewColumnNames, string textColumnName,
-                                        ApplyDataHandler onApplyData)
+                                        ApplyDataHandler onApplyData = null)
         {
             return MakeStaticFreeQuery(repositoryItem, businessType, querySettings, resultViewColumnNames, textColumnName, onApplyData, null);
         }
@@ -254,7 +254,7 @@ namespace SELTENIX.ERP.Mag.Client.Lookups
         /// </summary>
         /// <param name="repositoryItem"></param>
         /// <param name="values"></param>
-        public static void MakeSelectFromStringsWithIds(AutoCompleteRepositoryItem repositoryItem, ICollection<IdWithName> values, bool highlightMatches)
+        public static void MakeSelectFromStringsWithIds(AutoCompleteRepositoryItem repositoryItem, ICollection<IdWithName> values, bool highlightMatches = false)
         {
             // A string searches names word by word, the same way as MakeSelectFromStrings. Any
             // other object is treated as a key to locate, and matches when its ToString equals the

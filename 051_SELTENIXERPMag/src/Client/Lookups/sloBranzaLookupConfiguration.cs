@@ -1,5 +1,6 @@
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Controls.AutoComplete;
+using ExtraActions = SELTENIX.Core.Controls.AutoComplete.ExtraActions;
 using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.ERP.Mag.Client.Lookups
