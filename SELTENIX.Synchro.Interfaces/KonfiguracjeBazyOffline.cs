@@ -17,5 +17,36 @@ namespace SELTENIX.Synchro.Interfaces
 
         /// <summary>Ciąg połączenia (cel połączenia klienta) do serwera centralnego.</summary>
         public string CiagPolaczeniaDoSerwera { get; set; }
+
+        /// <summary>Klucz ustawień: aktywna sesja synchronizacji (czyszczony po jej zatrzymaniu).</summary>
+        public const string KluczAktywnaSesja = "Offline.AktywnaSesja";
+
+        /// <summary>Identyfikator bazy online, do której należy baza offline.</summary>
+        public string IdBazyOnline { get; set; }
+
+        /// <summary>Definicja pobierania (offDefinicja) wybrana dla bazy offline.</summary>
+        public string GuidDefinicji { get; set; }
+
+        /// <summary>Symbol bazy offline.</summary>
+        public string Symbol { get; set; }
+
+        /// <summary>Data ostatniej synchronizacji zapisana w bazie offline.</summary>
+        public DateTime? DataOstatnejSynchronizacji { get; set; }
+
+        /// <summary>Baza nie ma jeszcze konfiguracji (nowa baza offline).</summary>
+        public bool CzyJestNowaBaza { get; set; }
+
+        /// <summary>Bazy modułów w bazie offline są starsze niż moduły programu.</summary>
+        public bool CzyWymagaAktualizacji { get; set; }
+
+        public bool CzyMoznaSynchronizowac { get; set; }
+
+        /// <summary>Dlaczego nie można synchronizować.</summary>
+        public string Komunikat { get; set; }
+
+        public KonfiguracjeBazyOffline Clone()
+        {
+            return (KonfiguracjeBazyOffline)MemberwiseClone();
+        }
     }
 }

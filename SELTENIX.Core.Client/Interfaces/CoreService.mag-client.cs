@@ -7,8 +7,8 @@ namespace SELTENIX.Core.Client.Interfaces
         /// <summary>Zakres zarejestrował swoje polecenia (nadawca: zakres); to samo zdarzenie co ScopeInitiated.</summary>
         event EventHandler AfterScopeRegisterCommands;
 
-        /// <summary>Aplikacja zaraz się zamknie (sprzątanie modułów).</summary>
-        event EventHandler BeforeCloseApplication;
+        /// <summary>Aplikacja zaraz się zamknie (sprzątanie modułów); każda obsługa kończy przez args.Finished().</summary>
+        event EventHandler<AsyncProcessingArgs> BeforeCloseApplication;
     }
 
     public partial class GinaCoreService
@@ -19,6 +19,6 @@ namespace SELTENIX.Core.Client.Interfaces
             remove { ScopeInitiated -= value; }
         }
 
-        public event EventHandler BeforeCloseApplication;
+        public event EventHandler<AsyncProcessingArgs> BeforeCloseApplication;
     }
 }

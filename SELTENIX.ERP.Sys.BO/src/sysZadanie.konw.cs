@@ -30,6 +30,9 @@ namespace SELTENIX.ERP.Sys.BO
 
             public List<Postep> Zadania { get; private set; }
 
+            /// <summary>Po błędzie sieci polecenie nie jest ponawiane (pytanie o postęp i tak się powtórzy).</summary>
+            public bool DontRetryOnNetworkError { get; set; }
+
             protected override void DataPortal_Execute()
             {
                 using (var ctx = ConstantsBusinessEntities.NewLinqDataContext())

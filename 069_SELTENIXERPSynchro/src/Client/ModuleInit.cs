@@ -3,6 +3,7 @@ using SELTENIX.Core.Client.Modules;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Synchro.WinForms;
 using SELTENIX.ERP.Synchro.BO;
+using Konfig = SELTENIX.ERP.Mag.BO.Konfig;
 using System.Media;
 using System.Windows.Forms;
 using SELTENIX.Synchro.Interfaces;

@@ -1,5 +1,6 @@
 using System;
 using SELTENIX.Core.Interfaces;
+using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.ERP.Synchro.BO;
 using SELTENIX.Synchro.Interfaces;
 using System.Windows.Forms;

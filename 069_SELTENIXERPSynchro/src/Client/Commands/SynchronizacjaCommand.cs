@@ -4,6 +4,7 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Synchro.BO;
+using Konfig = SELTENIX.ERP.Mag.BO.Konfig;
 using SELTENIX.ERP.Synchro.WinForms;
 using SELTENIX.Synchro.Interfaces;
 

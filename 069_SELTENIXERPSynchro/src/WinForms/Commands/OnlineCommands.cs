@@ -6,7 +6,6 @@ using SELTENIX.Core.Client;
 using SELTENIX.ERP.Synchro.Client;
 using SELTENIX.Synchro.Interfaces;
 using SELTENIX.ERP.Synchro.BO;
-using SELTENIX.ERP.Sys.WinForms;
 
 namespace SELTENIX.ERP.Synchro.WinForms.Commands {
     [StaticInstantiation(Defer = true)]
