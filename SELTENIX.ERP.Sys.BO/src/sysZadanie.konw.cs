@@ -33,6 +33,12 @@ namespace SELTENIX.ERP.Sys.BO
             /// <summary>Po błędzie sieci polecenie nie jest ponawiane (pytanie o postęp i tak się powtórzy).</summary>
             public bool DontRetryOnNetworkError { get; set; }
 
+            /// <summary>Pobiera postęp od razu, w tym wątku (do bazy połączenia tej domeny).</summary>
+            public void Execute()
+            {
+                DataPortal_Execute();
+            }
+
             protected override void DataPortal_Execute()
             {
                 using (var ctx = ConstantsBusinessEntities.NewLinqDataContext())

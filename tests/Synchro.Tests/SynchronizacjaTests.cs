@@ -99,5 +99,38 @@ namespace Synchro.Tests
                 File.Delete(plik);
             }
         }
+
+        [TestMethod, Timeout(60000)]
+        public void Station_configuration_window_saves_the_offline_database_for_the_station()
+        {
+            Sync.Context = new SynchronizationContext();
+            string plik = Synchronizacja.Plik(null);
+            File.Delete(plik);
+            try
+            {
+                var core = SELTENIX.Client.Program.CreateCore(false);
+                AsyncArgs started = null;
+                new CoreInitiator(core, new InitialUi()).BeginLoadModules(new[] { "SELTENIX.ERP.Synchro" }, (o, e) => started = e);
+                Assert.IsNull(started.Error);
+                SELTENIX.ERP.Synchro.Client.SynchronizacjaWTle.Instance.Init();
+                var okno = new FormScope(new Scope(null) { IsMainScope = true }, "KonfiguracjaSynchronizacjiOffline");
+                okno.BeginRun((o, e) => { });
+                var element = (ElementKonfiguracjiSynchronizacjiOffline)okno.DataSet.Current;
+                element.UruchomAutomatycznie = true;
+                element.OfflineConnectionSettings.ServerName = "127.0.0.1";
+                element.OfflineConnectionSettings.DatabaseName = "SklepOffline";
+
+                okno.Commands["SaveAndClose"].Execute();
+
+                var zapisana = Synchronizacja.Get(null);
+                Assert.IsTrue(zapisana.KonfiguracjaStanowiskaOdczytana.UruchomAutomatycznie);
+                Assert.AreEqual("SklepOffline", zapisana.SqlConnectionSetting.DatabaseName);
+                StringAssert.Contains(SELTENIX.ERP.Synchro.Client.SynchronizacjaWTle.Instance.Synchronizacja.SqlConnectionSetting.GetConnectionString(), "SklepOffline");
+            }
+            finally
+            {
+                File.Delete(plik);
+            }
+        }
     }
 }

@@ -35,7 +35,9 @@ namespace SELTENIX.Core.Controls.Controls
 
         public enum ShapeEnum
         {
-            Ellipse, Rectangle, SELTENIX, Column
+            Ellipse, Rectangle, SELTENIX, Column,
+            // rings: the three circles' outlines, 1.5 px wide (069's sync window)
+            Rings150
         }
 
         private ShapeEnum nk;
@@ -98,6 +100,11 @@ namespace SELTENIX.Core.Controls.Controls
                     e.Graphics.FillClosedCurve(br1, MakeSeltenixPoints(MakeRect(0)));
                     e.Graphics.FillClosedCurve(br2, MakeSeltenixPoints(MakeRect(1)));
                     e.Graphics.FillClosedCurve(br3, MakeSeltenixPoints(MakeRect(2)));
+                    break;
+                case ShapeEnum.Rings150:
+                    using (var p1 = new Pen(br1, 1.5f)) e.Graphics.DrawEllipse(p1, MakeRect(0));
+                    using (var p2 = new Pen(br2, 1.5f)) e.Graphics.DrawEllipse(p2, MakeRect(1));
+                    using (var p3 = new Pen(br3, 1.5f)) e.Graphics.DrawEllipse(p3, MakeRect(2));
                     break;
 
             }

@@ -13,5 +13,6 @@ namespace SELTENIX.Core.Controls.Controls
         , Permitted = On
         , None = On
         , ReadWrite = On
+        , Writable = On
     }
 }

@@ -1,6 +1,5 @@
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
-using SELTENIX.Core.Client.Views;
 using SELTENIX.Core.Interfaces;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -5,11 +5,11 @@ using System.Windows.Forms;
 
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Business.CommandFlow.SameLevel;
 using Csla;
 using SELTENIX.ERP.Synchro.BO;
 using SELTENIX.Core.Client.Business.DataSets;
 using SELTENIX.ERP.Synchro.Client;
+using SqlHelper = SELTENIX.Wcf.Services.SqlHelper;
 
 namespace SELTENIX.ERP.Synchro.WinForms.Views {
     public class KonfiguracjaSynchronizacjiOfflinePresenter : IPresenter, IBreakPlaceContainer {

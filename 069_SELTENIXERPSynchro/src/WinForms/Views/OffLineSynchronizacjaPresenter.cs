@@ -18,11 +18,12 @@ using Csla.Server;
 using SELTENIX.ERP.Mag.BO.Procedures;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Client.Business;
-using SELTENIX.ERP.Mag.BO.DelphiObjects;
 using System.Xml;
 using SELTENIX.Core.Client.Business.Scopes;
 using System.Runtime.InteropServices;
 using SELTENIX.Tools;
+using Sync = SELTENIX.Core.Interfaces.Sync;
+using MsgBox = SELTENIX.Core.Client.Interfaces.MsgBox;
 
 namespace SELTENIX.ERP.Synchro.WinForms.Views
 {
