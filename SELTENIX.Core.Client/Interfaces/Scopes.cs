@@ -266,7 +266,7 @@ namespace SELTENIX.Core.Client.Interfaces
 
         /// <summary>
         /// Cykl widoku: prezenter dostaje zakres, Created, (IExtendedPresenter.BeforeRegisterCommands), rejestracja poleceń (dostawców i
-        /// prezentera), BeforeShow, (IAsyncInit.BeginInit), umieszczenie widoku, AfterShow, OnAfterRun. <paramref name="finished"/>
+        /// prezentera), BeforeShow, umieszczenie widoku, (IAsyncInit.BeginInit), AfterShow, OnAfterRun. <paramref name="finished"/>
         /// dostaje wynik, gdy widok się zamknie.
         /// </summary>
         protected void Run(IView view, AsyncHandler finished)
@@ -289,18 +289,18 @@ namespace SELTENIX.Core.Client.Interfaces
                 if (AfterClose != null) AfterClose(this, EventArgs.Empty);
                 if (finished != null) finished(this, AsyncArgs.Empty);
             });
-            Action show = () =>
+            Action shown = () =>
             {
-                GinaCoreService.Instance.GetService<IUiService>().PlaceView(this);
                 presenter.AfterShow();
                 TriggerEvent(ViewScopeEvent.AfterShow);
                 TriggerEvent(ViewScopeEvent.OpenResult);
                 RaiseAfterRun();
             };
-            // Prezenter IAsyncInit najpierw wczytuje dane; widok staje, gdy skończy.
+            GinaCoreService.Instance.GetService<IUiService>().PlaceView(this);
+            // Prezenter IAsyncInit wczytuje dane w umieszczonym już widoku (jego okno jest dostępne); AfterShow, gdy skończy.
             var asyncInit = presenter as IAsyncInit;
-            if (asyncInit != null) asyncInit.BeginInit((o, e) => show());
-            else show();
+            if (asyncInit != null) asyncInit.BeginInit((o, e) => shown());
+            else shown();
         }
 
         /// <summary>Zamyka widok (jego okno albo sam zakres).</summary>

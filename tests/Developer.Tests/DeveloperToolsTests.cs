@@ -24,7 +24,7 @@ namespace Developer.Tests
         public long Id { get; set; }
     }
 
-    /// <summary>A view whose presenter loads its data (IAsyncInit) before the view may be shown.</summary>
+    /// <summary>A view whose presenter loads its data (IAsyncInit) in its placed window.</summary>
     public class LoadingView : UserControl, IView
     {
         readonly LoadingPresenter presenter;
@@ -154,16 +154,16 @@ namespace Developer.Tests
         }
 
         [TestMethod]
-        public void A_view_whose_presenter_loads_asynchronously_is_placed_when_the_loading_ends()
+        public void A_view_whose_presenter_loads_asynchronously_is_shown_when_the_loading_ends()
         {
             core.Forms.Set("LoadingView", "", new CreatedControlsCollectionElement { ControlType = typeof(LoadingView) });
             var scope = new FormScope(main, "LoadingView");
             bool afterRun = false;
             scope.OnAfterRun += (o, e) => afterRun = true;
             scope.BeginRun();
-            Assert.IsNull(scope.ViewForm, "not placed while loading");
+            Assert.IsNotNull(scope.ViewForm, "its window is there while it loads");
+            Assert.IsFalse(afterRun, "not shown while loading");
             ((LoadingPresenter)scope.Presenter).LoadingFinished(scope.Presenter, EventArgs.Empty);
-            Assert.IsNotNull(scope.ViewForm);
             Assert.IsTrue(afterRun);
             Close(scope);
         }

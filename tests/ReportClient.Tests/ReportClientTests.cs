@@ -19,7 +19,8 @@ namespace ReportClient.Tests
         public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage msg)
         {
             var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)msg;
-            object result = call.MethodName == "CanAccessContext" ? new AccessResult { Can = true } : null;
+            object result = call.MethodName == "CanAccessContext" ? (object)new AccessResult { Can = true }
+                : call.MethodName == "get_CurrentUserId" ? "1" : null;
             return new System.Runtime.Remoting.Messaging.ReturnMessage(result, null, 0, call.LogicalCallContext, call);
         }
     }
@@ -59,6 +60,7 @@ namespace ReportClient.Tests
         static IReportingService StartReports(bool developerMode = false)
         {
             // The program hands Sync its UI context at start; here a plain one (work on the thread pool).
+            SynchronizationContext.SetSynchronizationContext(null);
             Sync.Context = new SynchronizationContext();
             var core = SELTENIX.Client.Program.CreateCore(developerMode);
             core.RegService((IPermissionsService)new AllowAllPermissions().GetTransparentProxy());
@@ -205,6 +207,98 @@ namespace ReportClient.Tests
             Assert.AreEqual(false, view.Systemowy);
             Assert.AreEqual("rapRaportEditorControl", reportScope.View.GetType().Name);
             Assert.AreEqual(false, report.Systemowy);
+        }
+
+        /// <summary>Runs the window messages until the condition holds (at most a minute).</summary>
+        static bool Pump(Func<bool> condition)
+        {
+            var until = DateTime.Now.AddMinutes(1);
+            while (!condition() && DateTime.Now < until)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return condition();
+        }
+
+        [TestMethod]
+        public void Report_run_from_the_parameters_dialog_asks_for_a_required_value_then_exports_it()
+        {
+            var reports = StartReports();
+            GinaCoreService.Instance.RegisterAssemblyTypes(typeof(SELTENIX.ERP.Report.Client.Cops).Assembly);
+            // Mono's window-message context posts to the thread that first made it (another test's): the
+            // dialog's asynchronous steps go through Sync's context instead.
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(null);
+            // A logged-in user: the dialog's saved value sets are the user's (their load fails here, no database).
+            Sessions.Current = new StandardSession { User = new StandardUser { UserId = "1" } };
+            // The value sets' manager is the configuration module's (045); its start hands it the core.
+            typeof(ParamValueCollectionManager).Assembly.GetType("SELTENIX.ERP.Konfiguracje.Client.Cops").GetProperty("Core").SetValue(null, GinaCoreService.Instance);
+            var report = ScriptReport("ZestawienieRoczne", "XtraReportsXml", "");
+            report.Parametry = "<Param Name='Tytul' ValueType='System.String' IsRequired='true'/>";
+            var pdf = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "report2_" + Guid.NewGuid().ToString("N") + ".pdf");
+            ViewScope dialog = null;
+            EventHandler opened = (o, e) => { if (o is ViewScope && ((ViewScope)o).View is SELTENIX.ERP.Report.Client.Views.ExecuteReportControl) dialog = (ViewScope)o; };
+            GinaCoreService.Instance.ScopeInitiated += opened;
+            var done = new ManualResetEvent(false);
+            AsyncArgs<ReportExecutionResult> result = null;
+            PrintArgs printed = null;
+            reports.GetType().GetEvent("AfterReportPrinted").AddEventHandler(reports, new AsyncHandler<PrintArgs>((o, e) => printed = e.Key));
+
+            reports.BeginExecuteReport(report, new ReportExecutionItems { documentFileName = pdf }, (o, e) => { result = e; done.Set(); });
+            Pump(() => dialog != null);
+            GinaCoreService.Instance.ScopeInitiated -= opened;
+            Assert.IsNotNull(dialog, "the parameters dialog opens");
+            Assert.AreEqual("ExecuteReportControl", dialog.View.GetType().Name);
+
+            // Without the required title the run is refused with a message and the dialog stays.
+            RecordingBox.Shown = null;
+            RecordingBox.ShownEvent = new ManualResetEvent(false);
+            dialog.Commands["ExportPdf"].Execute();
+            StringAssert.Contains(RecordingBox.Shown, "Tytul");
+            Assert.IsNull(result);
+
+            var title = (IParamOperator)report.ParamOperators["Tytul"];
+            title.Value = "Sprzedaz 2026";
+            title.UseValue = true;
+            dialog.Commands["ExportPdf"].Execute();
+            Assert.IsTrue(Pump(() => done.WaitOne(0)), "the report did not finish");
+
+            Assert.IsNull(result.Error, "" + result.Error);
+            StringAssert.StartsWith(System.IO.File.ReadAllText(pdf), "%PDF");
+            Assert.AreEqual("Pdf", printed.SubCommandName);
+            Assert.IsTrue(dialog.IsDisposing, "the dialog closes");
+        }
+
+        /// <summary>Writes a value into an editor control of a view as the user's edit does (through its binding).</summary>
+        static void Type(System.Windows.Forms.Control view, string controlName, string property, object value)
+        {
+            var control = (System.Windows.Forms.Control)view.GetType().GetField(controlName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(view);
+            control.GetType().GetProperty(property).SetValue(control, value);
+            control.DataBindings[property].WriteValue();
+        }
+
+        [TestMethod]
+        public void Query_editor_writes_the_query_into_the_object_and_its_check_stops_a_too_long_name_before_the_database()
+        {
+            StartReports(true);
+            GinaCoreService.Instance.RegisterAssemblyTypes(typeof(SELTENIX.ERP.Report.Client.Cops).Assembly);
+            var query = rapZapytanie.New();
+            var scope = OpenInsertEditor(typeof(rapZapytanie), query);
+            var view = (System.Windows.Forms.Control)scope.View;
+            Assert.AreEqual("rapZapytanieEditorControl", view.GetType().Name);
+
+            Type(view, "QueryControl", "BoundString", "select IdRaportu, Nazwa from rapRaport");
+            Type(view, "NazwaControl", "EditValue", new string('Z', 51));
+            Assert.AreEqual("select IdRaportu, Nazwa from rapRaport", query.Query);
+
+            Csla.DataPortalResult<rapZapytanie> saved = null;
+            query.BeginSave((o, e) => saved = e);
+            Assert.IsInstanceOfType(saved.Error, typeof(Csla.Validation.ValidationException), "" + saved.Error);
+            Assert.IsFalse(query.IsValid);
+
+            Type(view, "NazwaControl", "EditValue", "Raporty");
+            Assert.IsTrue(query.IsValid, "a name of 50 characters or fewer passes the check");
         }
     }
 }

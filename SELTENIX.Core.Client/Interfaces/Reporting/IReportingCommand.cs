@@ -3,20 +3,24 @@ using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.Core.Client.Interfaces
 {
-    /// <summary>Rola polecenia raportu (gdzie i komu się pokazuje).</summary>
+    /// <summary>
+    /// Rola polecenia raportu: polecenia wykonania raportu (okno parametrów oferuje je domyślnie) albo
+    /// polecenia zmiany jego definicji (okno oferuje je, gdy wołający poda tę rolę). Silniki nazywają
+    /// obie role różnie; nazwy jednej roli mają jedną wartość.
+    /// </summary>
     public enum ReportCommandRole
     {
-        NormalCommand,
-        Main,
-        Execution,
-        Modify,
-        DataReader,
-        ReportExecution,
-        ReportEdit,
-        ReportEditor,
-        ReportDevelopment,
+        NormalCommand = 0,
+        Main = NormalCommand,
+        Execution = NormalCommand,
+        ReportExecution = NormalCommand,
+        ReportEditor = NormalCommand,
         /// <summary>Polecenia wspólne silników raportów z obiektów (druk, podgląd, eksport, zmiana).</summary>
-        CommonSubset,
+        CommonSubset = NormalCommand,
+        DataReader = 1,
+        Modify = DataReader,
+        ReportEdit = DataReader,
+        ReportDevelopment = DataReader,
     }
 
     /// <summary>Polecenie silnika raportów (np. Print, Preview, Export z formatami).</summary>
