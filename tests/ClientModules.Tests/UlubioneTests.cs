@@ -38,6 +38,8 @@ namespace ClientModules.Tests
         static Scope Start()
         {
             var core = SELTENIX.Client.Program.CreateCore(false);
+            // A database error arriving after its test (the pin's) would show the program's modal message box to no one.
+            Ops.ErrorProcessor = error => { };
             core.RegService((IPermissionsService)new UserFive().GetTransparentProxy());
             AsyncArgs result = null;
             new CoreInitiator(core, new InitialUi()).BeginLoadModules(new[] { "SELTENIX.ERP.Tag" }, (o, e) => result = e);
