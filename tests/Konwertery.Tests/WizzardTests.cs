@@ -17,6 +17,28 @@ namespace Konwertery.Tests
     {
         readonly List<string> log = new List<string>();
 
+        /// <summary>A message box that shows nothing: an error a step reports to the program's UI (when a test before has started a client core) must not wait for a click.</summary>
+        class QuietBox : SELTENIX.Core.Client.Services.IMessageBox
+        {
+            public string Message { set { } }
+            public System.Drawing.Font Font { get; set; }
+            public string Title { set { } }
+            public int Buttons { set { } }
+            public int Result { get { return 0; } }
+            public MsgBoxType MessageType { get; set; }
+            public List<ButtonCustomization> CustomButtons { get; set; }
+            public CustomContentInfo CustomContentInfo { get; set; }
+            public void Show() { }
+        }
+
+        Func<SELTENIX.Core.Client.Services.IMessageBox> boxMaker;
+
+        [TestInitialize]
+        public void QuietMessages() { boxMaker = MsgBox.BoxMaker; MsgBox.BoxMaker = () => new QuietBox(); }
+
+        [TestCleanup]
+        public void RestoreMessages() { MsgBox.BoxMaker = boxMaker; }
+
         WizzardController Make(params string[] steps)
         {
             var wc = new WizzardController();
