@@ -637,8 +637,8 @@ namespace DevExpress.XtraGrid.Views.Base
             OnErrorInfo_Changed(this, EventArgs.Empty);
         }
         static readonly GridColumn rowErrorKey = new GridColumn();
-        public string GetColumnError(GridColumn column) { ErrorInfo e; return columnErrors.TryGetValue(column ?? rowErrorKey, out e) ? e.ErrorText : string.Empty; }
-        public ErrorType GetColumnErrorType(GridColumn column) { ErrorInfo e; return columnErrors.TryGetValue(column ?? rowErrorKey, out e) ? e.ErrorType : ErrorType.None; }
+        public virtual string GetColumnError(GridColumn column) { ErrorInfo e; return columnErrors.TryGetValue(column ?? rowErrorKey, out e) ? e.ErrorText : string.Empty; }
+        public virtual ErrorType GetColumnErrorType(GridColumn column) { ErrorInfo e; return columnErrors.TryGetValue(column ?? rowErrorKey, out e) ? e.ErrorType : ErrorType.None; }
         protected virtual void OnErrorInfo_Changed(object sender, EventArgs e) { if (Grid != null) Grid.Invalidate(); }
 
         void Grid_CellErrorTextNeeded(object sender, DataGridViewCellErrorTextNeededEventArgs e)

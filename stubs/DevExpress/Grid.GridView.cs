@@ -489,7 +489,7 @@ namespace DevExpress.XtraGrid.Views.Grid.Drawing
     }
 }
 
-namespace DevExpress.XtraGrid.Drawing
+namespace DevExpress.XtraGrid.Views.Grid.Drawing
 {
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     public partial class GridViewDrawArgs
@@ -500,6 +500,10 @@ namespace DevExpress.XtraGrid.Drawing
         public GridViewInfo ViewInfo { get; private set; }
         public Rectangle Bounds { get; private set; }
     }
+}
+
+namespace DevExpress.XtraGrid.Drawing
+{
 
     public partial class GridColumnInfoArgs : ObjectInfoArgs
     {

@@ -31,6 +31,7 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
 using DevExpress.XtraGrid.Drawing;
+using DevExpress.XtraGrid.Views.Grid.Drawing;
 using DevExpress.Utils.Drawing;
 
 namespace SELTENIX.Core.Controls.Controls {
