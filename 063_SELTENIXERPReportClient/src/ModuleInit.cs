@@ -33,6 +33,8 @@ namespace SELTENIX.ERP.Report.Client
             reports.RegisterEngine(new XtraReportsEngine());
             reports.RegisterEngine(new ExportEngine());
             reports.RegisterEngine(new InternalEngine());
+            // Wydruk bieżącego widoku (siatki) - raport "AktualnyWidok" silnika wewnętrznego.
+            reports.RegisterInternalReport(new GridControlReport());
             reports.RegisterReportExecutionManager<ReportExecutionManager>();
 
             var accessor = new RapAccessor();

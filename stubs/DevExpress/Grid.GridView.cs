@@ -111,7 +111,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public bool AutoWidth { get; set; } = true;
         public bool EnableAppearanceEvenRow { get; set; }
-        public DefaultBoolean ShowPrintExportProgress { get; set; }
+        public bool ShowPrintExportProgress { get; set; } = true;
     }
 
     public partial class GridOptionsFind

@@ -163,7 +163,7 @@ namespace DevExpress.XtraPrinting
     {
         public PrintingSystem() { Links = new LinkCollection(this); }
         public LinkCollection Links { get; private set; }
-        public PageSettings PageSettings { get; } = new PageSettings();
+        public XtraPageSettings PageSettings { get; } = new XtraPageSettings();
     }
     public partial class LinkCollection : List<LinkBase>
     {

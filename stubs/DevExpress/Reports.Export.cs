@@ -170,8 +170,12 @@ namespace DevExpress.XtraReports.UI
         }
 
         /// <summary>The document the exports write: the watermark text, then the report's table (header row, a row per record).</summary>
+        /// <summary>Rows given by a printing system's links (a printed grid); null - the report's own data.</summary>
+        internal List<object[]> givenRows;
+
         List<object[]> DocumentRows()
         {
+            if (givenRows != null) return givenRows;
             var rows = new List<object[]>();
             if (!string.IsNullOrEmpty(Watermark.Text)) rows.Add(new object[] { Watermark.Text });
             var set = DataSource as DataSet;

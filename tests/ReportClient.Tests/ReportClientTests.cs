@@ -300,5 +300,44 @@ namespace ReportClient.Tests
             Type(view, "NazwaControl", "EditValue", "Raporty");
             Assert.IsTrue(query.IsValid, "a name of 50 characters or fewer passes the check");
         }
+
+        public class Towar { public string Nazwa { get; set; } public decimal Cena { get; set; } }
+
+        [TestMethod]
+        public void Current_view_report_exports_the_grid_under_its_title_with_captions_rows_and_the_footer()
+        {
+            var reports = StartReports();
+            var grid = new DevExpress.XtraGrid.GridControl();
+            var view = new DevExpress.XtraGrid.Views.Grid.GridView();
+            grid.MainView = view;
+            view.Columns.AddVisible("Nazwa").Caption = "Towar";
+            view.Columns.AddVisible("Cena");
+            grid.DataSource = new System.Collections.Generic.List<Towar> { new Towar { Nazwa = "Kawa", Cena = 12.5m }, new Towar { Nazwa = "Herbata", Cena = 8m } };
+            grid.Text = "Cennik";
+            grid.CreateControl();
+            var scope = new ViewScope(null) { DistinctName = "Towary" };
+            // The "current view" report definition: the internal engine's report of that name prints the grid.
+            var report = ScriptReport("AktualnyWidok", "Internal", "");
+            report.Parametry = "<Param Name='MarginesLewy' ValueType='System.Decimal'/>";
+            // The test export goes beside the program, named after the view.
+            var pdf = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "TowaryTest.pdf");
+            AsyncArgs<ReportExecutionResult> result = null;
+
+            reports.BeginExecuteReport(report, new ReportExecutionItems
+            {
+                scope = scope,
+                itemToBePrinted = grid,
+                executionOptions = new ReportExecutionOptions { NoUiIfParamsSupplied = true, CommandName = "Export", SubCommandName = "PdfTest" }
+            }, (o, e) => result = e);
+
+            Assert.IsTrue(Pump(() => result != null), "the report did not finish");
+            Assert.IsNull(result.Error, "" + result.Error);
+            var text = System.IO.File.ReadAllText(pdf);
+            StringAssert.Contains(text, "(Cennik) Tj");
+            StringAssert.Contains(text, "(Towar) Tj");
+            StringAssert.Contains(text, "(Herbata) Tj");
+            StringAssert.Contains(text, "(Wydrukowano z programu ");
+            System.IO.File.Delete(pdf);
+        }
     }
 }

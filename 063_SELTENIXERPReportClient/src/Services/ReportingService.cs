@@ -310,8 +310,8 @@ namespace SELTENIX.ERP.Report.Client.Services
                              e.Key.report = report;
                              e.Key.items = executionManager.executionItems;
                              // The after-print event fires only when a command ran without error
-                             // and was not cancelled; finished is called in every case, and with
-                             // empty args when no command was chosen.
+                             // and was not cancelled; finished is called in every case, with the
+                             // manager's error (none when no command was chosen) when none ran.
                              e.Key.BeginExecute((o2, e2) =>
                              {
                                  if ((e2.Error == null) && (!e.Key.Cancelled))
@@ -334,7 +334,7 @@ namespace SELTENIX.ERP.Report.Client.Services
                                  finished(this, e2);
                              });
                          }
-                         else finished(this, AsyncArgs<ReportExecutionResult>.Empty);
+                         else finished(this, new AsyncArgs<ReportExecutionResult> { Error = e.Error });
                      });
         }
         #endregion
