@@ -7,6 +7,13 @@ namespace SELTENIX.ERP.Mag.BO
 {
 	public partial class magDokumentMagazynowy : IDokumentHandlowoMagazynowy
 	{
+		/// <summary>Cena zakupu nadwyżki na korekcie przed dostawą: ostatnia cena zakupu albo zero (lookup 0/1).</summary>
+		public enum SposobPobieraniaCeneZakupuKorektaPrzedDostawaEnum
+		{
+			PobierzOstatniaCeneZakupu = 0,
+			WstawZerowaCene = 1,
+		}
+
 		/// <summary>Nazwa pola sposobu liczenia cen (SposobLiczeniaCenTyp) dla włączania jego edycji.</summary>
 		public static BusinessPropertyInfo<SposobLiczeniaCenEnum> SposobLiczeniaCenTypProperty = RegisterBusinessProperty<SposobLiczeniaCenEnum>(typeof(magDokumentMagazynowy), new BusinessPropertyInfo<SposobLiczeniaCenEnum>("SposobLiczeniaCenTyp"));
 
