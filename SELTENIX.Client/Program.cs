@@ -34,16 +34,23 @@ namespace SELTENIX.Client
             Exception startError = null;
             var initialUi = new InitialUi { Form = new Form() };
             var initiator = new CoreInitiator(core, initialUi);
-            initiator.BeginLoadModules(modules, (o, e) => startError = e.Error);
-            var enter = core.GetService<IEnterSystemService>();
-            if (startError == null && enter != null)
+            // Wejście do systemu (moduł wejścia) na formularzu startowym, po BeginInit modułów, przed ich
+            // usługami i BeginRun (te czytają bazę po zalogowaniu); bez zgody klient kończy.
+            initiator.Loader.EnterSystem = done =>
             {
-                // Wejście do systemu (moduł wejścia) na formularzu startowym; bez zgody klient kończy.
-                bool entered = false;
-                initialUi.Form.Shown += (o, e) => enter.BeginEnterSystem((s, r) => { startError = r.Error; entered = r.Key; initialUi.Form.Close(); });
+                var enter = core.GetService<IEnterSystemService>();
+                if (enter == null)
+                {
+                    done(null, new EventArgs<bool>(true));
+                    return;
+                }
+                EventArgs<bool> result = null;
+                initialUi.Form.Shown += (o, e) => enter.BeginEnterSystem((s, r) => { result = r; initialUi.Form.Close(); });
                 Application.Run(initialUi.Form);
-                if (startError == null && !entered) return 0;
-            }
+                done(enter, result ?? new EventArgs<bool>(false));
+            };
+            initiator.BeginLoadModules(modules, (o, e) => startError = e.Error);
+            if (startError == null && initiator.Loader.EnterRefused) return 0;
             if (startError == null)
                 startError = OpenMainScope(core);
             if (startError != null)

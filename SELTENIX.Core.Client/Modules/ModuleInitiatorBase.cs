@@ -87,18 +87,18 @@ namespace SELTENIX.Core.Client.Modules
         }
 
         /// <summary>
-        /// BeginInit wszystkich modułów po kolei, konfiguracja usług (BeginInitServices), rejestracja typów modułów z AutoRegisterTypes,
-        /// potem BeginRun wszystkich po kolei. Pierwszy błąd kończy start.
+        /// BeginInit wszystkich modułów po kolei, wejście do systemu (<see cref="EnterSystem"/>), konfiguracja usług (BeginInitServices),
+        /// rejestracja typów modułów z AutoRegisterTypes, potem BeginRun wszystkich po kolei. Pierwszy błąd kończy start.
         /// </summary>
         public void BeginStart(AsyncHandler finished)
         {
-            RunEach(0, (m, h) => m.BeginInit(h), () => BeginInitServices((o, e) =>
+            RunEach(0, (m, h) => m.BeginInit(h), () => Enter(() => BeginInitServices((o, e) =>
             {
                 if (e != null && e.Error != null) { finished(o, e); return; }
                 foreach (var m in initiators.Where(i => i.AutoRegisterTypes))
                     core.RegisterAssemblyTypes(m.GetType().Assembly);
                 RunEach(0, (m, h) => m.BeginRun(h), () => finished(this, AsyncArgs.Empty), finished);
-            }), finished);
+            }), finished), finished);
         }
 
         private void RunEach(int index, Action<ModuleInitiatorBase, AsyncHandler> step, Action done, AsyncHandler failed)

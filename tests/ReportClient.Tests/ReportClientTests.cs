@@ -339,5 +339,28 @@ namespace ReportClient.Tests
             StringAssert.Contains(text, "(Wydrukowano z programu ");
             System.IO.File.Delete(pdf);
         }
+
+        [TestMethod]
+        public void Report_list_is_loaded_only_after_the_user_enters_the_system()
+        {
+            SynchronizationContext.SetSynchronizationContext(null);
+            Sync.Context = new SynchronizationContext();
+            foreach (bool enters in new[] { false, true })
+            {
+                var core = SELTENIX.Client.Program.CreateCore(false);
+                core.RegService((IPermissionsService)new AllowAllPermissions().GetTransparentProxy());
+                var initiator = new CoreInitiator(core, new InitialUi());
+                bool entered = false;
+                initiator.Loader.EnterSystem = done => { entered = true; done(null, new EventArgs<bool>(enters)); };
+                var stopped = new ManualResetEvent(false);
+                AsyncArgs result = null;
+                initiator.BeginLoadModules(new[] { "SELTENIX.ERP.Report.Client" }, (o, e) => { result = e; stopped.Set(); });
+                Assert.IsTrue(stopped.WaitOne(60000));
+                Assert.IsTrue(entered);
+                Assert.AreEqual(!enters, initiator.Loader.EnterRefused);
+                if (enters) StringAssert.Contains(result.Error.Message, "ConnectionString");
+                else Assert.IsNull(result.Error, "a refused entry ends the start before the report list");
+            }
+        }
     }
 }
