@@ -10,6 +10,8 @@ namespace SELTENIX.ERP.Mag.BO
         /// <summary>Od brutto: the gross price is kept, the net is computed from it.</summary>
         OdBrutto = 2,
         Netto = OdNetto,
-        Brutto = OdBrutto
+        Brutto = OdBrutto,
+        OdCenyNetto = OdNetto,
+        OdCenyBrutto = OdBrutto
     }
 }
