@@ -134,7 +134,7 @@ namespace CrmEdiPdcModules.Tests
             Assert.AreEqual("Kontrahent", tie.NazwaTabeliWyswietlana);
             Assert.AreEqual("Hurtownia Lech", tie.NazwaObiektu);
         }
-    
+
         [TestMethod]
         public void The_calendar_editor_offers_the_outlook_calendar_list_only_while_outlook_sync_is_on()
         {
@@ -155,7 +155,6 @@ namespace CrmEdiPdcModules.Tests
                 editor.ViewForm.GetForm().Close();
             }
         }
-    
 
         [TestMethod]
         public void Showing_a_tied_record_looks_up_its_tables_type_by_the_sysTabela_id_and_ends_in_the_database_error()
@@ -174,7 +173,6 @@ namespace CrmEdiPdcModules.Tests
             ties.ViewForm.GetForm().Close();
             Assert.IsInstanceOfType(result.Error.GetBaseException(), typeof(System.Data.SqlClient.SqlException), result.Error.ToString());
         }
-    
 
         [TestMethod]
         public void The_crm_calendar_opens_with_its_scheduler_and_stays_empty_when_its_data_cannot_be_read()
@@ -206,7 +204,6 @@ namespace CrmEdiPdcModules.Tests
                 Sessions.Current = null;
             }
         }
-    
 
         [TestMethod]
         public void The_recurrence_form_edits_the_pattern_it_is_given_and_hands_it_back_on_Zatwierdz()
