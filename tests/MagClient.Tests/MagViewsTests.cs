@@ -43,5 +43,14 @@ namespace MagClient.Tests
             Assert.AreEqual(18m, t.Rows[2][3]);
             Assert.AreEqual(4, t.Columns.Count);
         }
+
+        [TestMethod]
+        public void Module_grid_control_opens_on_its_own_view_and_paints_through_its_painter()
+        {
+            var grid = new SELTENIX.ERP.Mag.Controls.MagGridControl();
+            Assert.IsInstanceOfType(grid.MainView, typeof(SELTENIX.ERP.Mag.Controls.MagGridView));
+            var painter = new SELTENIX.ERP.Mag.Controls.CGridViewInfoRegistrator().CreatePainter(grid.MainView);
+            Assert.IsInstanceOfType(painter, typeof(SELTENIX.ERP.Mag.Controls.CGridPainter));
+        }
     }
 }
