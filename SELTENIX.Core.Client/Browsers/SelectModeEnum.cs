@@ -20,6 +20,10 @@ namespace SELTENIX.Core.Client.Business.Scopes
         Multiply = Multiple,
         MultipleSelect = Multiple,
         /// <summary>Wybór jednego obiektu (= SingleObject).</summary>
-        ChooseOne = SingleObject
+        ChooseOne = SingleObject,
+        /// <summary>Wybór jednego obiektu (= SingleObject).</summary>
+        SelectSingle = SingleObject,
+        /// <summary>Wybór poleceniem "Select" (= SelectByCommand).</summary>
+        Select = SelectByCommand
     }
 }

@@ -6,7 +6,7 @@ namespace SELTENIX.ERP.Mag.BO.Helpers
     /// <summary>
     /// Opens a file or address with the program Windows associates with it (shell32 ShellExecute).
     /// </summary>
-    public static class ShellExecuteHelper
+    public static partial class ShellExecuteHelper
     {
         public enum ShowCommands
         {

@@ -9,6 +9,8 @@ using System.Windows.Forms;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Par.BO;
 using SELTENIX.ERP.Mag.BO.Procedures;
+using StoredProcedures = SELTENIX.ERP.Mag.BO.StoredProcedures;
+using ExecuteSqlQuery = SELTENIX.ERP.Mag.BO.Procedures.ExecuteSqlQuery;
 namespace SELTENIX.ERP.Mag.Client.Commands
 {
 	class OdwiazZZamowieniemCommands : RegisteredCommandsProvider

@@ -97,7 +97,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands {
             wybierzCentrale.AddCommandHandler(ExecutionStage.After, "Select", (o, e) =>
             {
                 if (wybierzCentrale.DataSet.Current != null)
-                    idBanku = wybierzCentrale.DataSet.CurrentId;
+                    idBanku = (long)wybierzCentrale.DataSet.CurrentId;
             });
             wybierzCentrale.AddCommandHandler(ExecutionStage.After, "Close", (o, e) =>
             {

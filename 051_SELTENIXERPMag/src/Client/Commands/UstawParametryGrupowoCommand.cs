@@ -10,6 +10,8 @@ using SELTENIX.Core.Interfaces;
 using Csla;
 using SELTENIX.ERP.Par.BO;
 using SELTENIX.ERP.Mag.BO.Procedures;
+using StoredProcedures = SELTENIX.ERP.Mag.BO.StoredProcedures;
+using ExecuteSqlQuery = SELTENIX.ERP.Mag.BO.Procedures.ExecuteSqlQuery;
 
 namespace SELTENIX.ERP.Mag.Client.Commands
 {
