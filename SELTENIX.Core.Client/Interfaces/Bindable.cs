@@ -1,15 +1,45 @@
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+
 namespace SELTENIX.Core.Client.Interfaces
 {
     /// <summary>
-    /// Obiekt do pokazania w widoku danych; podklasy trzymają swoją wartość w <see cref="Value"/>.
+    /// Obiekt do pokazania w widoku danych; podklasy trzymają wartości swoich właściwości w
+    /// <see cref="Value"/> (setter: <c>Value = value</c>, getter: <c>GetValue&lt;T&gt;()</c>), każdą pod nazwą
+    /// właściwości, która je woła.
     /// </summary>
     public partial class Bindable
     {
-        public object Value { get; set; }
+        private readonly Dictionary<string, object> values = new Dictionary<string, object>();
 
-        public T GetValue<T>()
+        /// <summary>Wartość właściwości podklasy, z której akcesora się ją czyta lub ustawia.</summary>
+        public object Value
         {
-            return (T)Value;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { object v; values.TryGetValue(CallingProperty("get_"), out v); return v; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { values[CallingProperty("set_")] = value; }
+        }
+
+        /// <summary>Wartość właściwości <paramref name="propertyName"/> (domyślnie wołającej); brak - wartość domyślna typu.</summary>
+        public T GetValue<T>([CallerMemberName] string propertyName = null)
+        {
+            object v;
+            return values.TryGetValue(propertyName ?? "", out v) && v != null ? (T)v : default(T);
+        }
+
+        /// <summary>Nazwa właściwości podklasy, której akcesor (get_/set_) woła <see cref="Value"/>.</summary>
+        private static string CallingProperty(string accessorPrefix)
+        {
+            foreach (var frame in new StackTrace(2, false).GetFrames() ?? new StackFrame[0])
+            {
+                var method = frame.GetMethod();
+                if (method != null && method.Name.StartsWith(accessorPrefix) && method.Name != accessorPrefix + "Value"
+                    && typeof(Bindable).IsAssignableFrom(method.DeclaringType))
+                    return method.Name.Substring(accessorPrefix.Length);
+            }
+            return "";
         }
     }
 }

@@ -191,6 +191,7 @@ namespace #Namespace#
 					    stm.Write(Generator.GeneratedContents);
 						stm.Close();
 						new Core.Client.Interfaces.MsgBox() { LocalizationKey = lkSaved }.Show();
+						cec.Finished();
 					}
 					catch (Exception exc)
 					{
