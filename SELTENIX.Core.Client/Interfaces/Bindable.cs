@@ -17,7 +17,7 @@ namespace SELTENIX.Core.Client.Interfaces
         public object Value
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { object v; values.TryGetValue(CallingProperty("get_"), out v); return v; }
+            get { return Get(CallingProperty("get_")); }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set { values[CallingProperty("set_")] = value; }
         }
@@ -25,8 +25,20 @@ namespace SELTENIX.Core.Client.Interfaces
         /// <summary>Wartość właściwości <paramref name="propertyName"/> (domyślnie wołającej); brak - wartość domyślna typu.</summary>
         public T GetValue<T>([CallerMemberName] string propertyName = null)
         {
+            var v = Get(propertyName ?? "");
+            return v != null ? (T)v : default(T);
+        }
+
+        /// <summary>
+        /// Wartość pod nazwą; gdy jej brak - wartość zapisana bez nazwy (akcesor, którego ramki nie ma na
+        /// stosie, bo kompilator JIT go wbudował).
+        /// </summary>
+        private object Get(string propertyName)
+        {
             object v;
-            return values.TryGetValue(propertyName ?? "", out v) && v != null ? (T)v : default(T);
+            if (values.TryGetValue(propertyName, out v)) return v;
+            values.TryGetValue("", out v);
+            return v;
         }
 
         /// <summary>Nazwa właściwości podklasy, której akcesor (get_/set_) woła <see cref="Value"/>.</summary>
