@@ -1,0 +1,11 @@
+namespace SELTENIX.ERP.Mag.BO
+{
+	public partial class Numeracja
+	{
+		/// <summary>Oznacza numerację jako niezmienioną (np. przed ustawieniem w edytorze bieżącego okresu).</summary>
+		public new void MarkClean()
+		{
+			base.MarkClean();
+		}
+	}
+}
