@@ -26,8 +26,6 @@ namespace ClientModules.Tests
         static IPermissionsService StartPermissions()
         {
             if (started != null) return started;
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            Sync.Context = SynchronizationContext.Current;
             var core = SELTENIX.Client.Program.CreateCore(false);
             AsyncArgs result = null;
             new CoreInitiator(core, new InitialUi { Form = new Form() }).BeginLoadModules(
@@ -36,6 +34,26 @@ namespace ClientModules.Tests
             Assert.IsNotNull(core.GetService<IEnterSystemService>());
             Assert.AreSame<object>(core.GetService<IPermissionsService>(), Ops.Permissions);
             return started = core.GetService<IPermissionsService>();
+        }
+
+        SynchronizationContext savedContext;
+        SynchronizationContext savedSyncContext;
+
+        /// <summary>The login window's results come back through the window thread's context, as in the program.</summary>
+        [TestInitialize]
+        public void WindowContext()
+        {
+            savedContext = SynchronizationContext.Current;
+            savedSyncContext = Sync.Context;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Sync.Context = SynchronizationContext.Current;
+        }
+
+        [TestCleanup]
+        public void RestoreContext()
+        {
+            Sync.Context = savedSyncContext;
+            SynchronizationContext.SetSynchronizationContext(savedContext);
         }
 
         static void WaitFor(Func<bool> condition)
