@@ -28,6 +28,36 @@ namespace SELTENIX.ERP.EDI.BO
                 operators.Add(new DefaultParamOperator { Name = name, ValueType = typeof(T), DefaultSerializedValue = domyslna });
         }
 
+        /// <summary>
+        /// The parameters in groups by their name up to the last dot (e.g. "EDIPP.Stock.Import"), for
+        /// the variant editor's parameters panel.
+        /// </summary>
+        public List<SELTENIX.Core.Interfaces.IParamOperator> StructuredOperators
+        {
+            get
+            {
+                if (groups == null)
+                    groups = operators.GroupBy(o => o.Name.Substring(0, o.Name.LastIndexOf('.')))
+                        .Select(g => (ParamOperatorBase)new GroupParamOperator { Name = g.Key, Children = g.ToList() }).ToList();
+                return groups.Cast<SELTENIX.Core.Interfaces.IParamOperator>().ToList();
+            }
+        }
+        private List<ParamOperatorBase> groups;
+
+        /// <summary>The groups and every parameter.</summary>
+        public IEnumerable<ParamOperatorBase> EnumaratedOperators
+        {
+            get
+            {
+                foreach (var g in (IEnumerable<SELTENIX.Core.Interfaces.IParamOperator>)StructuredOperators)
+                {
+                    yield return (ParamOperatorBase)g;
+                    foreach (ParamOperatorBase o in ((GroupParamOperator)g).Children)
+                        yield return o;
+                }
+            }
+        }
+
         /// <summary>Takes the values of the variant's positions; the others get their defaults; positions of unknown names are skipped.</summary>
         public void AssignParamValues(ediWariant wariant)
         {

@@ -4,15 +4,12 @@ using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
 using System.Windows.Forms;
-using Controls.TextColumn;
 using SELTENIX.ERP.EDI.BO;
 using Csla;
 using SELTENIX.Core.Controls;
 using SELTENIX.Core.Client;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraSplashScreen;
 using SELTENIX.Core.Controls.AutoComplete;
-using SELTENIX.Core.Client.DataSets;
 
 namespace SELTENIX.ERP.EDI.WinForms
 {

@@ -1,5 +1,4 @@
 using SELTENIX.Core.Client.Business;
-using SELTENIX.Core.Client.Business.Controllers;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
@@ -14,7 +13,6 @@ using System.Windows.Forms;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Interfaces.Params;
-using Controls.TextColumn;
 
 namespace SELTENIX.ERP.EDI.WinForms
 {
