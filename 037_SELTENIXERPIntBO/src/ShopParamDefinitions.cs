@@ -32,6 +32,26 @@ namespace SELTENIX.ERP.Int.ShoperLib
             operators.Add(new MultipleSymbolWithNameFromListParamOperator { Name = "ImportujZamowieniaTylkoZeStatusami", PotentialValues = new List<SELTENIX.Core.Interfaces.SymbolWithName>() });
         }
 
+        /// <summary>
+        /// The definition's parameters for its editor (the same set; the editor asks with its own
+        /// flags: for editing, and whether the developer mode is on).
+        /// </summary>
+        public ShopParamDefinitions(bool doEdycji, bool trybDeveloperski) : this()
+        {
+        }
+
+        /// <summary>The parameters as the editor's panel shows them (no groups).</summary>
+        public List<SELTENIX.Core.Interfaces.IParamOperator> StructuredOperators
+        {
+            get { return operators.Cast<SELTENIX.Core.Interfaces.IParamOperator>().ToList(); }
+        }
+
+        /// <summary>Every parameter.</summary>
+        public IEnumerable<ParamOperatorBase> EnumaratedOperators
+        {
+            get { return operators; }
+        }
+
         private void Add<T>(params string[] names)
         {
             foreach (var name in names)

@@ -25,7 +25,7 @@ namespace FiskIntModules.Tests
         }
 
         /// <summary>The licence of the test's own call: the modules named are licensed.</summary>
-        private class Licencja : IExtrasService
+        internal class Licencja : IExtrasService
         {
             private readonly string[] moduly;
             public Licencja(params string[] moduly) { this.moduly = moduly; }

@@ -328,7 +328,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
 			repositoryItem.ResultsViewOperator = rvo;
 		}
 
-		public static void MakeSelectFromStringsWithIds(AutoCompleteRepositoryItem repositoryItem, System.Collections.Generic.ICollection<IdWithName> values, bool highlightMatches)
+		public static void MakeSelectFromStringsWithIds(this AutoCompleteRepositoryItem repositoryItem, System.Collections.Generic.ICollection<IdWithName> values, bool highlightMatches)
 		{
 			var queryEngine = new SimpleAsyncQueryEngine<IdWithName>() {
 				Collection = values,

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Enums;
 using SELTENIX.Core.Controls;
 using SELTENIX.Core.Controls.Controls;
 using SELTENIX.Core.Controls.Params;
@@ -16,16 +15,12 @@ using SELTENIX.Core.Client.Helpers;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.Interfaces;
-using SELTENIX.Core.Client.Business.Helpers;
-using SELTENIX.Core.Client.Business.Validation;
 
 
 using DevExpress.XtraEditors;
-using SELTENIX.Core.Client.Business.Helpers.GridCloning;
 using DevExpress.XtraEditors.DXErrorProvider;
 using System.Collections.Generic;
 using SELTENIX.ERP.Int.BO;
-using SELTENIX.Core.Controls.Panels.CopyTo;
 
     namespace SELTENIX.ERP.Int.WinForms
 {

@@ -9,7 +9,7 @@ using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Interfaces.Params;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
-using Cops = SELTENIX.Core.Client.Interfaces.Ops;
+using SELTENIX.ERP.Int.ShoperLib;
 using Csla;
 using SELTENIX.ERP.Int.BO;
 using SELTENIX.ERP.Mag.BO;
@@ -420,7 +420,7 @@ namespace SELTENIX.ERP.Int.WinForms
         /// </summary>
         public void BeginPobierzStatusyMag(EventHandler<AsyncArgs> finished)
         {
-            SELTENIX.ERP.Sta.BO.staStatuss.BeginGet(new SqlQueryCriteria("IdTabeli=6 or IdTabeli is null"), (o, e) =>
+            SELTENIX.ERP.Sta.BO.staStatuss.BeginGet(new SELTENIX.ERP.Sta.BO.SqlQueryCriteria("IdTabeli=6 or IdTabeli is null"), (o, e) =>
             {
                 if (e.Error != null)
                 {
