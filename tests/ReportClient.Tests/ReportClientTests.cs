@@ -250,6 +250,9 @@ namespace ReportClient.Tests
             GinaCoreService.Instance.ScopeInitiated -= opened;
             Assert.IsNotNull(dialog, "the parameters dialog opens");
             Assert.AreEqual("ExecuteReportControl", dialog.View.GetType().Name);
+            // The user's value sets load on a worker thread and fail (no database), their error shown in a box:
+            // wait for it, so it neither replaces the message checked below nor runs on into the next test.
+            Pump(() => RecordingBox.Shown != null);
 
             // Without the required title the run is refused with a message and the dialog stays.
             RecordingBox.Shown = null;
