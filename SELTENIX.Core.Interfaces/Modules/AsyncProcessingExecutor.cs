@@ -58,10 +58,11 @@ namespace SELTENIX.Core.Interfaces
             while (true)
             {
                 bool hasNext;
-                lock (locker) stepping = true;
+                IEnumerator<int> runSteps;
+                lock (locker) { stepping = true; runSteps = steps; }
                 try
                 {
-                    hasNext = steps.MoveNext();
+                    hasNext = runSteps.MoveNext();
                 }
                 catch (Exception ex)
                 {
@@ -73,7 +74,9 @@ namespace SELTENIX.Core.Interfaces
                     stepping = false;
                     if (hasNext)
                     {
-                        toWait += steps.Current;
+                        // The step's count comes from the enumerator that made it, even if a break on error
+                        // has meanwhile replaced the steps.
+                        toWait += runSteps.Current;
                         if (toWait != 0) return;
                         continue;
                     }
