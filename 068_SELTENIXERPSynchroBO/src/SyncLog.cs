@@ -15,15 +15,16 @@ namespace SELTENIX.ERP.Synchro.BO
         /// Polecenie zapisu wpisu do dziennika synchronizacji bazy, w której zostanie wykonane
         /// (offSynchronizacjaLog); <paramref name="fromOffline"/> - wpis z danych bazy offline.
         /// </summary>
-        public string GetSQLCommand(bool fromOffline)
+        public SELTENIX.ERP.Mag.BO.Procedures.ParameterizedSql GetSQLCommand(bool fromOffline)
         {
-            return String.Format("insert into dbo.offSynchronizacjaLog (Data, Komunikat, TypObiektu, DaneXML, ZOffline) values ({0}, {1}, {2}, {3}, {4})",
-                "'" + Data.ToString("yyyyMMdd HH:mm:ss") + "'", Literal(Komunikat), Literal(TypObiektu), Literal(DaneXML), fromOffline ? 1 : 0);
-        }
-
-        private static string Literal(string text)
-        {
-            return text == null ? "null" : "N'" + text.Replace("'", "''") + "'";
+            var command = new SELTENIX.ERP.Mag.BO.Procedures.ParameterizedSql(
+                "insert into dbo.offSynchronizacjaLog (Data, Komunikat, TypObiektu, DaneXML, ZOffline) values (@Data, @Komunikat, @TypObiektu, @DaneXML, @ZOffline)");
+            command.Parameters["@Data"] = Data;
+            command.Parameters["@Komunikat"] = Komunikat;
+            command.Parameters["@TypObiektu"] = TypObiektu;
+            command.Parameters["@DaneXML"] = DaneXML;
+            command.Parameters["@ZOffline"] = fromOffline;
+            return command;
         }
     }
 

@@ -21,6 +21,15 @@ namespace SELTENIX.ERP.Mag.BO.Procedures
             _SqlQuery = sqlQuery;
         }
 
+        private System.Collections.Generic.Dictionary<string, object> _Parameters;
+
+        /// <summary>Zapytanie z wartościami przekazanymi jako parametry.</summary>
+        public ExecuteDataSetQuery(ParameterizedSql sqlQuery)
+            : this(sqlQuery.Text)
+        {
+            _Parameters = sqlQuery.Parameters;
+        }
+
         public void ServerExecute()
         {
             DataPortal.Execute(this);
@@ -31,8 +40,12 @@ namespace SELTENIX.ERP.Mag.BO.Procedures
         {
             _DataSet = new DataSet("ReturnDataset");
             using (var conn = new SqlConnection(ConstantsBusinessEntities.ConnectionString))
-            using (var adapter = new SqlDataAdapter(new SqlCommand(_SqlQuery, conn)))
+            using (var command = new SqlCommand(_SqlQuery, conn))
+            using (var adapter = new SqlDataAdapter(command))
             {
+                if (_Parameters != null)
+                    foreach (var parameter in _Parameters)
+                        command.Parameters.AddWithValue(parameter.Key, parameter.Value ?? DBNull.Value);
                 conn.Open();
                 adapter.Fill(_DataSet);
             }
