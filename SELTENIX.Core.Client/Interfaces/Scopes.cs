@@ -307,7 +307,8 @@ namespace SELTENIX.Core.Client.Interfaces
         private void CloseView(CommandExecutionContext cec)
         {
             cec.Finished();
-            if (ViewForm != null) ViewForm.GetForm().Close();
+            var form = ViewForm != null ? ViewForm.GetForm() : null;
+            if (form != null) form.Close();
             else Dispose();
         }
 
