@@ -47,7 +47,8 @@ namespace ReportClient.Tests
             public MsgBoxType MessageType { get; set; }
             public System.Collections.Generic.List<ButtonCustomization> CustomButtons { get; set; }
             public CustomContentInfo CustomContentInfo { get; set; }
-            public void Show() { Shown = message; ShownEvent.Set(); }
+            public static readonly System.Collections.Generic.List<string> All = new System.Collections.Generic.List<string>();
+            public void Show() { lock (All) All.Add(message); Shown = message; ShownEvent.Set(); }
         }
 
         static AsyncArgs started;
@@ -257,8 +258,10 @@ namespace ReportClient.Tests
             // Without the required title the run is refused with a message and the dialog stays.
             RecordingBox.Shown = null;
             RecordingBox.ShownEvent = new ManualResetEvent(false);
+            lock (RecordingBox.All) RecordingBox.All.Clear();
             dialog.Commands["ExportPdf"].Execute();
-            StringAssert.Contains(RecordingBox.Shown, "Tytul");
+            // A late database error of the dialog's loads may be shown beside it on another thread.
+            lock (RecordingBox.All) Assert.IsTrue(RecordingBox.All.Exists(m => m != null && m.Contains("Tytul")), string.Join(" | ", RecordingBox.All));
             Assert.IsNull(result);
 
             var title = (IParamOperator)report.ParamOperators["Tytul"];
