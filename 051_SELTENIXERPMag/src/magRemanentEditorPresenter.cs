@@ -14,7 +14,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
 using System.Linq;
 using Csla;
-using P = Puzzle.NetSuite.WinForms.ViewsLib.PresentersHelper;
 using SELTENIX.Core.Client.Helpers;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.ERP.Mag.Client.Editors.Common;

@@ -105,7 +105,9 @@ namespace SELTENIX.Core.Client.Interfaces
         Switched,
         ForbiddenExplicite,
         ForbiddenImplicite,
-        Off
+        Off,
+        /// <summary>Funkcjonalność niedostępna w tej instalacji.</summary>
+        Unavailable
     }
 
     /// <summary>Funkcjonalność programu (nazwa).</summary>

@@ -4,7 +4,7 @@ using SELTENIX.Core.Client.Interfaces;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {
-    public partial class konKontrahentEditorControlMini : UserControl, ITransferrableView
+    public partial class konKontrahentEditorControlMini : UserControl, ITransferrableView, IBindingSourceContainer
     {
         #region constructor
 

@@ -6,6 +6,7 @@ using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls.Helpers;
 using SELTENIX.ERP.Mag.BO;
+using SELTENIX.ERP.Mag.WinForms.Editors;
 
 namespace SELTENIX.ERP.Mag.WinForms {
 	/// <summary>

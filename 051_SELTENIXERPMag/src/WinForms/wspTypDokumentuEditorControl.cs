@@ -18,7 +18,7 @@ namespace SELTENIX.ERP.Mag.WinForms
     /// Registers this control as the editor for wspTypDokumentu.
     /// </summary>
     [SELTENIX.Core.Client.Business.Interfaces.EditorControlAttribute(ScopedType = typeof(wspTypDokumentu))]
-    public class wspTypDokumentuEditorControl : System.Windows.Forms.UserControl, SELTENIX.Core.Client.Interfaces.ITransferrableView
+    public class wspTypDokumentuEditorControl : System.Windows.Forms.UserControl, SELTENIX.Core.Client.Interfaces.ITransferrableView, SELTENIX.Core.Client.Interfaces.IBindingSourceContainer
     {
         public System.Windows.Forms.BindingSource BindingSource;
         private DevExpress.XtraEditors.TextEdit SymbolControl;

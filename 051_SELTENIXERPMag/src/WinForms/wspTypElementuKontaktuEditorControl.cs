@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace SELTENIX.ERP.Mag.WinForms
 {
 	[Core.Client.Business.Interfaces.EditorControl(ScopedType = typeof(wspTypElementuKontaktu))]
-	public partial class wspTypElementuKontaktuEditorControl : UserControl, ITransferrableView
+	public partial class wspTypElementuKontaktuEditorControl : UserControl, ITransferrableView, IBindingSourceContainer
 	{
 		private wspTypElementuKontaktuEditorPresenter _presenter;
 

@@ -6,7 +6,6 @@ using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Controls.AutoComplete;
 using System.Data;
 
-using DataColumns = SELTENIX.ERP.Mag.Client.DataColumns;
 using System.Windows.Forms;
 using SELTENIX.ERP.Mag.Client;
 using SELTENIX.Core.Client.Business.Scopes;
@@ -98,7 +97,7 @@ namespace SELTENIX.ERP.Mag.WinForms
             if (firstTime)
             {
                 var scope = Scope as SingleBusinessViewScope;
-                var controller = Controllers[scope.ScopedType];
+                var controller = Cops.Business.Controllers[scope.ScopedType];
 
                 if (controller != null)
                     controller.Init(scope);
