@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Csla;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls.Controls;
-using Permissions = SELTENIX.ERP.Mag.Init.Permissions;
 using SELTENIX.ERP.Mag.Client.Lookups;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client;

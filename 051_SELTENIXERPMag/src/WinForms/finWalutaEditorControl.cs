@@ -11,7 +11,7 @@ using DevExpress.XtraEditors;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {
-    public partial class finWalutaEditorControl : UserControl, ITransferrableView
+    public partial class finWalutaEditorControl : UserControl, ITransferrableView, IBindingSourceContainer
     {
         #region constructor
 
