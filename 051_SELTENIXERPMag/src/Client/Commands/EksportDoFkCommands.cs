@@ -46,7 +46,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                 {
                     // Opens the configuration editor with the FK program entry preselected; the
                     // export does not start and must be run again afterwards.
-                    FormScope fs = new FormScope(null, table: "KonfiguracjeEditorControl") { DistinctName="Kontekstowo" };
+                    FormScope fs = new FormScope(null, "KonfiguracjeEditorControl") { DistinctName="Kontekstowo" };
                     fs.UiTarget = UiTargetResolver.Instance.Resolve(UiTarget.Modal, Scope);
                     fs.Elements["ItemNameToSelect"] = "SystemFK.Program";
                     fs.BeginRun(cec.FinishedAsyncHandler);

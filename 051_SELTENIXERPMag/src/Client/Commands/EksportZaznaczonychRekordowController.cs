@@ -2,6 +2,7 @@ using Csla;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.Custom;

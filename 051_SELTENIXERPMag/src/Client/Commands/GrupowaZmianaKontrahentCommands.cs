@@ -39,7 +39,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
             }
             // With nothing checked the command ends at once, without opening the form.
             if (ids.Count == 0) { cec.Finished(); return; }
-            FormScope fs = new FormScope(this.Scope, table: "GrupowaZmianaDanychKontrahentaControlView");
+            FormScope fs = new FormScope(this.Scope, "GrupowaZmianaDanychKontrahentaControlView");
             fs.DefaultUiTarget = ModalTarget.Main;
             fs.Elements["DS"] = ids;
             // The first checked row is passed as well as the id list, which the form can use as

@@ -5,6 +5,7 @@ using Csla.Security;
 using Csla.Validation;
 using Csla.Xml;
 using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.CslaExtensions;
 using SELTENIX.ERP.Mag.BO;

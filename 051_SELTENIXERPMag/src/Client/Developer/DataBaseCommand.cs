@@ -1,6 +1,7 @@
 using Csla;
 using SELTENIX.ERP.Mag.BO.Procedures;
 using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.Client.Commands;

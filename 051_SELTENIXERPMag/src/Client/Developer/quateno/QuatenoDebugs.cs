@@ -169,7 +169,7 @@ namespace SELTENIX.ERP.Mag.Client.Developer.quateno
 		/// <summary>
 		/// Restricts these commands to the main scope.
 		/// </summary>
-		public override bool FitsScope(Interfaces.Scope scope)
+		public override bool FitsScope(Scope scope)
 		{
 			return scope.IsMainScope;
 		}

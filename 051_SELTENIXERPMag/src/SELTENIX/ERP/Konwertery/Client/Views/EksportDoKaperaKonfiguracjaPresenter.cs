@@ -66,7 +66,7 @@ namespace SELTENIX.ERP.Konwertery.Client.Views
         [GinaCommand]
         public void cmdWybierzPlik(CommandExecutionContext cec)
         {
-            var wybor = _view.WyborCurrent as EksportDoFakiraWybor;
+            var wybor = _view.WyborCurrent as EksportDoKaperaWybor;
             // A null path from the file chooser leaves the previously stored path unchanged.
             var sciezkaPliku = _view.WyborPliku();
             if (null != sciezkaPliku)

@@ -1,0 +1,64 @@
+using System;
+using System.Reflection;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Interfaces;
+
+namespace MagClient.Tests
+{
+    /// <summary>
+    /// 051's export and import jobs (FK systems, files) through the commands' own code, without a database.
+    /// </summary>
+    [TestClass]
+    public class MagClientExportImportTests
+    {
+        static Type MagType(string name)
+        {
+            return typeof(SELTENIX.ERP.Mag.Client.ModuleInit).Assembly.GetType(name, true);
+        }
+
+        /// <summary>The client with the warehouse module, started once for all the module's tests.</summary>
+        static void Start()
+        {
+            typeof(MagModuleTests).GetMethod("Start", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+        }
+
+        [TestMethod]
+        public void The_FK_export_command_takes_the_configured_systems_name_and_follows_a_change_of_the_setting()
+        {
+            Start();
+            Ops.Configurations["SystemFK.Program"] = "KaperWin";
+            var scope = new Scope(null) { IsMainScope = true };
+            var provider = (RegisteredCommandsProvider)Activator.CreateInstance(MagType("SELTENIX.ERP.Mag.Client.Commands.EksportDoFkCommands"), true);
+            Assert.IsTrue(provider.FitsScope(scope));
+            provider.Scope = scope;
+            CommandRegistrar.RegisterMethods(scope, provider, provider);
+            provider.AfterCommandsRegistered();
+            Assert.AreEqual("Eksport do systemu WF-Kaper dla Windows", scope.Commands["EksportDoWybranegoSystemuFK"].Text);
+
+            Ops.Configurations["SystemFK.Program"] = "FakirWin";
+            Assert.AreEqual("Eksport do systemu WF-Fakir dla Windows", scope.Commands["EksportDoWybranegoSystemuFK"].Text);
+            Ops.Configurations["SystemFK.Program"] = null;
+        }
+
+        [TestMethod]
+        public void The_FK_registry_matches_the_setting_exactly_and_gives_no_provider_for_an_empty_or_unknown_name()
+        {
+            Start();
+            var getProvider = MagType("SELTENIX.ERP.Mag.Client.Commands.SystemFkRegsitry").GetMethod("GetProvider");
+            try
+            {
+                Ops.Configurations["SystemFK.Program"] = "RewizorGT";
+                Assert.AreEqual("RewizorGtProvider", getProvider.Invoke(null, null).GetType().Name);
+                Ops.Configurations["SystemFK.Program"] = "rewizorgt";
+                Assert.IsNull(getProvider.Invoke(null, null));
+                Ops.Configurations["SystemFK.Program"] = "";
+                Assert.IsNull(getProvider.Invoke(null, null));
+            }
+            finally
+            {
+                Ops.Configurations["SystemFK.Program"] = null;
+            }
+        }
+    }
+}
