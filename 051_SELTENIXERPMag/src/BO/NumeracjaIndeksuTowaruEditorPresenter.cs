@@ -4,6 +4,7 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Interfaces;
+using SELTENIX.ERP.Mag.Client;
 
 namespace SELTENIX.ERP.Mag.BO
 {

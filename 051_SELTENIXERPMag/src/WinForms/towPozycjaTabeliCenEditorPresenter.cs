@@ -77,7 +77,7 @@ internal class towPozycjaTabeliCenEditorPresenter : IPresenter, IDisposable, ISu
             var scope = Scope as SingleBusinessViewScope;
             // Assumes Scope is a SingleBusinessViewScope; another scope type makes scope null and
             // this line throws.
-            var controller = Business.Controllers[scope.ScopedType];
+            var controller = Client.Cops.Business.Controllers[scope.ScopedType];
             if (controller != null)
                 controller.Init(scope);
             towPozycjaTabeliCenCurrent.PropertyChanged += (o, e) => _view.UstawKontrolki();

@@ -1,0 +1,66 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client.Business.Scopes;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Interfaces;
+using SELTENIX.ERP.Mag.BO;
+
+namespace MagClient.Tests
+{
+    /// <summary>
+    /// The warehouse module's product, price-table, stocktaking and dictionary editors opened through the
+    /// client's scopes on the module's own objects; no database.
+    /// </summary>
+    [TestClass]
+    public class MagEditorsTests
+    {
+        /// <summary>The client with the warehouse module, as MagModuleTests starts it (once per run).</summary>
+        static GinaCoreService Start()
+        {
+            return (GinaCoreService)typeof(MagModuleTests).GetMethod("Start", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+        }
+
+        static bool Until(Func<bool> condition, int ms)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (!condition())
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+                if (DateTime.Now > end) return false;
+            }
+            return true;
+        }
+
+        static Control Field(ViewScope editor, string view, string field)
+        {
+            return editor.ViewForm.GetForm().Controls.Find(view + ".." + field, true).Single();
+        }
+
+        [TestMethod]
+        public void Index_numbering_editor_reads_the_last_index_given_and_shows_the_next_one_padded_to_its_length()
+        {
+            Start();
+            Ops.Configurations[NumeracjaIndeksuTowaru.KluczOstatniegoNumeru] = 41;
+            var numeracja = new NumeracjaIndeksuTowaru { CzyAuto = true, IloscZnakow = 6 };
+            var editor = new UpdateScope(new Scope(null) { IsMainScope = true }) { ScopedType = typeof(NumeracjaIndeksuTowaru), ObjectToEdit = numeracja };
+            AsyncArgs otwarty = null;
+            editor.BeginRun((o, e) => otwarty = e);
+            try
+            {
+                Assert.IsNull(otwarty, "the editor stays open until it is closed");
+                Assert.IsTrue(Until(() => numeracja.NastepnyNumer == 42, 10000), "the last number was never read");
+                Assert.AreEqual("000042", numeracja.PrzykladNumeru);
+                Assert.IsTrue(Until(() => Field(editor, "NumeracjaIndeksuTowaruEditorControl", "PrzykladNumerControl").Text == "000042", 5000));
+            }
+            finally
+            {
+                editor.ViewForm.GetForm().Close();
+            }
+        }
+    }
+}
