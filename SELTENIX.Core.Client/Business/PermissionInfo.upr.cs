@@ -17,11 +17,18 @@ namespace SELTENIX.Core.Client.Interfaces
         {
             get
             {
+                if (OnBeforeReadPermissions != null) OnBeforeReadPermissions(this, System.EventArgs.Empty);
+                if (permissions != null) return permissions;
                 if (Method == null) return null;
                 var attributes = Method.GetCustomAttributes(typeof(PermissionsAttribute), true).Cast<PermissionsAttribute>().ToList();
                 return attributes.Count == 0 ? null : attributes;
             }
+            set { permissions = value; }
         }
+        private IEnumerable<PermissionsAttribute> permissions;
+
+        /// <summary>Przed odczytem <see cref="Permissions"/>: polecenie może wtedy ustawić uprawnienia zależne od bieżącego wiersza.</summary>
+        public event System.EventHandler OnBeforeReadPermissions;
     }
 }
 

@@ -266,9 +266,9 @@ namespace SELTENIX.Core.Client.Services
         public virtual void PlaceView(ViewScope scope)
         {
             var stackTarget = (scope.UiTarget ?? scope.DefaultUiTarget) as UiTargets.StackTarget;
-            if (stackTarget != null)
+            if (stackTarget != null && stackTarget.PlaceFor(scope) != null)
             {
-                stackTarget.Place.Show(scope);
+                stackTarget.PlaceFor(scope).Show(scope);
                 return;
             }
             var place = GinaCoreService.Instance.Elements["MainEqualsPlace"] as GuiPlaces.EqualsPlace;

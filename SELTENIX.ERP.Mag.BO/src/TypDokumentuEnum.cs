@@ -72,6 +72,10 @@ namespace SELTENIX.ERP.Mag.BO
         KorektaDokumentuZakupu = 13,
         /// <summary>korekta faktury sprzedaży</summary>
         KorektaFakturySprzedazy = 14,
+        /// <summary>korekta zaliczki (faktury zaliczkowej, pro forma) sprzedaży</summary>
+        KorektaZaliczkiSprzedazy = 50,
+        /// <summary>korekta zaliczki (faktury zaliczkowej, pro forma) zakupu</summary>
+        KorektaZaliczkiZakupu = 51,
         /// <summary>BP - bank przyjmie (finansowy, przychód)</summary>
         BP = 21,
         BankWpłata_PlanPlatności = BP,

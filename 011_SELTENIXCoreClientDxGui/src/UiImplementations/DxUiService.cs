@@ -32,9 +32,9 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
             // one given, its default, else a window of its own.
             if (scope.UiTarget == null) scope.UiTarget = scope.DefaultUiTarget ?? UiTargets.FloatingTarget.Main;
             var stackTarget = (scope.UiTarget ?? scope.DefaultUiTarget) as UiTargets.StackTarget;
-            if (stackTarget != null)
+            if (stackTarget != null && stackTarget.PlaceFor(scope) != null)
             {
-                stackTarget.Place.Show(scope);
+                stackTarget.PlaceFor(scope).Show(scope);
                 return;
             }
             var place = GinaCoreService.Instance.Elements["MainEqualsPlace"] as EqualsPlace;

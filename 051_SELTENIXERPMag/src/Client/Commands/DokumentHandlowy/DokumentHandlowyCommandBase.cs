@@ -5,6 +5,7 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.UiTargets;
+using UiTargets = SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Sys.BO;

@@ -1,6 +1,5 @@
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
-using Podglad = SELTENIX.ERP.Mag.Client.Forms.PodgladFaktury;
 using SELTENIX.Core.Controls;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Client.Business.Scopes;

@@ -4,7 +4,6 @@ using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.UiTargets;
-using Cops = SELTENIX.Core.Client.Commands.Ops;
 using Csla;
 
 namespace SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy

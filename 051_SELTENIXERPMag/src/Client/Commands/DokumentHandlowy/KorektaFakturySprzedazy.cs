@@ -6,7 +6,6 @@ using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.Simple;
-using Environment = SELTENIX.ERP.Mag.BO.Environment;
 
 namespace SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy
 {

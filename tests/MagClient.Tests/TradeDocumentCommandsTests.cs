@@ -1,0 +1,129 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client.Business.DataSets;
+using SELTENIX.Core.Client.Business.Scopes;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Interfaces;
+using SELTENIX.ERP.Mag.BO;
+
+namespace MagClient.Tests
+{
+    /// <summary>
+    /// 051's trade-document commands (issuing, correcting) through their own code; where a job needs the
+    /// database it ends in the database error.
+    /// </summary>
+    [TestClass]
+    public class TradeDocumentCommandsTests
+    {
+        public class Dokument : IUid
+        {
+            public long IdDokumentu { get; set; }
+            public int IdTypuDokumentu { get; set; }
+            public bool CzyBezDokumentuMagazynowego { get; set; }
+            public object Uid { get { return IdDokumentu; } }
+        }
+
+        static Type MagType(string name)
+        {
+            return typeof(SELTENIX.ERP.Mag.Client.ModuleInit).Assembly.GetType("SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy." + name, true);
+        }
+
+        /// <summary>A browser of trade documents named <paramref name="distinctName"/> showing <paramref name="row"/>, with the provider's commands registered.</summary>
+        static BrowserScope Browser(string provider, string distinctName, Dokument row)
+        {
+            var scope = new BrowserScope(new Scope(null)) { ScopedType = typeof(hanDokumentHandlowy), DistinctName = distinctName };
+            scope.DataSet = new BindingSourceDataSet(scope, new BindingSource { DataSource = new[] { row } });
+            CommandRegistrar.RegisterProviders(scope, new[] { MagType(provider) });
+            return scope;
+        }
+
+        static Exception Run(CommandObject command)
+        {
+            Exception error = null;
+            var done = new ManualResetEvent(false);
+            var cec = command.MakeContext((o, e) => { error = e.Error; done.Set(); });
+            cec.Execute();
+            var end = DateTime.Now.AddSeconds(60);
+            while (!done.WaitOne(20) && DateTime.Now < end)
+                Application.DoEvents();
+            Assert.IsTrue(cec.IsFinished, "the command never finished");
+            return error;
+        }
+
+        [TestMethod]
+        public void Correction_of_the_selected_invoice_is_checked_against_the_correction_type_and_ends_at_the_corrections_count_read()
+        {
+            var scope = Browser("KorektaFakturySprzedazyDoZaznaczonegoDokumentu", "FakturySprzedazy",
+                new Dokument { IdDokumentu = 15, IdTypuDokumentu = (int)TypDokumentuEnum.FakturaMarzaSprzedazy });
+            var command = scope.Commands["DodajKorekteDoZaznaczonegoDokumentuSprzedazy"];
+
+            // The permission read asks for the right to create the correction type of the selected row's type.
+            var permission = command.Permissions.Single();
+            Assert.AreEqual("SELTENIX.ERP.Mag.BO.hanDokumentHandlowy", permission.Context);
+            Assert.AreEqual("Create", permission.Action);
+            Assert.AreEqual((long)TypDokumentuEnum.KorektaFakturyVATmarza, permission.PropertyValue);
+
+            // Counting the document's corrections needs the database.
+            Assert.IsInstanceOfType(Run(command), typeof(Csla.DataPortalException));
+        }
+
+        [TestMethod]
+        public void Issuing_an_invoice_in_a_browser_creates_it_of_the_commands_type_and_hands_it_to_the_browsers_Add()
+        {
+            var scope = Browser("FakturaSprzedazy", "FakturySprzedazy", new Dokument());
+            hanDokumentHandlowy added = null;
+            CommandRegistrar.Register(scope, "Add", null, cec => { added = (hanDokumentHandlowy)cec.Parameter; cec.Finished(); }, null);
+
+            Assert.IsNull(Run(scope.Commands["DodajFaktureSprzedazy"]));
+            Assert.AreEqual((int)TypDokumentuEnum.FakturaSprzedazy, added.IdTypuDokumentu);
+            Assert.IsTrue(added.IsNew);
+        }
+
+        [TestMethod]
+        public void Correction_type_follows_the_side_and_kind_of_the_document()
+        {
+            Assert.AreEqual(TypDokumentuEnum.KorektaFakturySprzedazy, wspTypDokumentu.GetTypKorektyDokumentu(TypDokumentuEnum.FakturaWDT));
+            Assert.AreEqual(TypDokumentuEnum.KorektaDokumentuZakupu, wspTypDokumentu.GetTypKorektyDokumentu(TypDokumentuEnum.FakturaRR));
+            Assert.AreEqual(TypDokumentuEnum.KorektaFakturySprzedazyDetalicznej, wspTypDokumentu.GetTypKorektyDokumentu((int?)(int)TypDokumentuEnum.FakturaSprzedazyDetalicznej));
+            Assert.AreEqual(TypDokumentuEnum.KorektaFakturySprzedazy, wspTypDokumentu.GetTypKorektyDokumentu(TypDokumentuEnum.KorektaFakturySprzedazy));
+            Assert.AreEqual(TypDokumentuEnum.KorektaZaliczkiZakupu, wspTypDokumentu.GetTypKorektyDokumentu(TypDokumentuEnum.FakturaZakupuProforma));
+            Assert.AreEqual(TypDokumentuEnum.ZwrotZkasyDlaKupujacego, wspTypDokumentu.GetTypKorektyDokumentu(TypDokumentuEnum.Paragon));
+            Assert.AreEqual(TypDokumentuEnum.None, wspTypDokumentu.GetTypKorektyDokumentu(TypDokumentuEnum.WZ));
+            Assert.AreEqual(TypDokumentuEnum.None, wspTypDokumentu.GetTypKorektyDokumentu((int?)null));
+        }
+
+        [TestMethod]
+        public void Correction_takes_the_parties_and_the_lines_of_the_corrected_document_and_totals_its_changed_lines()
+        {
+            var faktura = hanDokumentHandlowy.New(new hanDokumentHandlowy.TypDokumentuCriteria(TypDokumentuEnum.FakturaSprzedazy, ""));
+            faktura.IdKontrahenta = 3;
+            faktura.NazwaKontrahenta = "Odbiorca";
+            var pozycja = faktura.hanPozycjaDokumentuHandlowegos.AddNew();
+            pozycja.Nazwa = "Śruba";
+            pozycja.Ilosc = 10;
+            pozycja.CenaNetto = 2.5m;
+            pozycja.IdStawkiVat = 1;
+            pozycja.WartoscStawkiVat = 23;
+
+            var korekta = hanDokumentHandlowy.New(new hanDokumentHandlowy.TypDokumentuCriteria(TypDokumentuEnum.None, ""));
+            korekta.UtworzKorekte(faktura, wspTypDokumentu.GetTypKorektyDokumentu(faktura.IdTypuDokumentu));
+
+            Assert.AreEqual((int)TypDokumentuEnum.KorektaFakturySprzedazy, korekta.IdTypuDokumentu);
+            Assert.AreEqual(faktura.IdDokumentu, korekta.IdDokKorygowanego);
+            Assert.AreEqual(faktura.IdDokumentu, korekta.IdDokOryginalnego);
+            Assert.AreEqual("Odbiorca", korekta.NazwaKontrahenta);
+            var linia = korekta.hanPozycjaDokumentuHandlowegos.Single();
+            Assert.AreEqual("Śruba", linia.Nazwa);
+            Assert.AreEqual(10m, linia.Ilosc);
+            Assert.AreEqual(pozycja.IdPozycji, linia.IdPozKorygowanej);
+
+            linia.Ilosc = 4;
+            korekta.PrzeliczPodsumowania();
+            Assert.AreEqual(10m, korekta.WartoscNetto);
+            Assert.AreEqual(12.3m, korekta.WartoscBrutto);
+        }
+    }
+}
