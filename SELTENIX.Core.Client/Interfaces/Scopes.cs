@@ -33,7 +33,7 @@ namespace SELTENIX.Core.Client.Interfaces
         /// <summary>Nazwa, pod którą zakres zapisuje swoje ustawienia.</summary>
         public string ConfigurationName
         {
-            get { return DistinctName; }
+            get { return ConfigurationNameSuffix == null ? DistinctName : DistinctName + ConfigurationNameSuffix; }
         }
 
         public string ModuleName { get; set; }

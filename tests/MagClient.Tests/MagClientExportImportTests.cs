@@ -60,5 +60,39 @@ namespace MagClient.Tests
                 Ops.Configurations["SystemFK.Program"] = null;
             }
         }
+
+        static object RunAdd(string providerName, string method)
+        {
+            Start();
+            var scope = new Scope(null);
+            object added = null;
+            CommandRegistrar.Register(scope, "Add", null, c => { added = c.Parameter; c.Finished(); }, null);
+            var provider = (RegisteredCommandsProvider)Activator.CreateInstance(MagType("SELTENIX.ERP.Mag.Client.Commands." + providerName), true);
+            provider.Scope = scope;
+            Exception error = null;
+            var done = new System.Threading.ManualResetEvent(false);
+            var cec = new CommandExecutionContext(new CommandObject(method, null), (o, e) => { error = e.GetError(); done.Set(); });
+            provider.GetType().GetMethod("cmd" + method).Invoke(provider, new object[] { cec });
+            var end = DateTime.Now.AddSeconds(30);
+            while (!done.WaitOne(20) && DateTime.Now < end) System.Windows.Forms.Application.DoEvents();
+            Assert.IsTrue(cec.IsFinished, "the command never finished");
+            Assert.IsNull(error);
+            return added;
+        }
+
+        [TestMethod]
+        public void Adding_an_assembly_order_creates_an_order_of_that_type_and_hands_it_to_the_lists_Add()
+        {
+            var added = RunAdd("ZlecenieProdukcyjneKompletacjiCommand", "DodajZlecenieKompletacji");
+            Assert.IsInstanceOfType(added, typeof(SELTENIX.ERP.Mag.BO.prdZlecenie));
+            Assert.AreEqual((int)SELTENIX.ERP.Mag.BO.TypDokumentuEnum.ZlecenieMagazynowe_Kompletacja, ((SELTENIX.ERP.Mag.BO.prdZlecenie)added).IdTypuDokumentu);
+        }
+
+        [TestMethod]
+        public void Adding_a_packaging_settlement_creates_a_document_of_that_type_and_hands_it_to_the_lists_Add()
+        {
+            var added = RunAdd("BrowserRozliczenieOpakowanCommands", "DodajRozliczenieOpakowan");
+            Assert.AreEqual((int)SELTENIX.ERP.Mag.BO.TypDokumentuEnum.RozliczenieOpakowan, ((SELTENIX.ERP.Mag.BO.magRozliczenieOpakowan)added).IdTypuDokumentu);
+        }
     }
 }

@@ -4,6 +4,7 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Business.Interfaces;
+using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.ERP.Par.BO;
 
 namespace SELTENIX.ERP.Mag.Client.Commands
