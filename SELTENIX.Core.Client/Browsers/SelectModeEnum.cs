@@ -19,11 +19,17 @@ namespace SELTENIX.Core.Client.Business.Scopes
         MultiCheck = Multiple,
         Multiply = Multiple,
         MultipleSelect = Multiple,
+        /// <summary>Wybór wielu obiektów biznesowych (= Multiple).</summary>
+        MultipleBusinessObjects = Multiple,
         /// <summary>Wybór jednego obiektu (= SingleObject).</summary>
         ChooseOne = SingleObject,
         /// <summary>Wybór jednego obiektu (= SingleObject).</summary>
         SelectSingle = SingleObject,
         /// <summary>Wybór poleceniem "Select" (= SelectByCommand).</summary>
-        Select = SelectByCommand
+        Select = SelectByCommand,
+        /// <summary>Wybór obiektu samego typu zakresu (lista walut w podpowiedzi walut).</summary>
+        ScopeTargetOnly,
+        /// <summary>Lista wczytuje od razu wszystkie nieanulowane wiersze (lista banków w podpowiedzi banków).</summary>
+        LoadAllUncancelled
     }
 }

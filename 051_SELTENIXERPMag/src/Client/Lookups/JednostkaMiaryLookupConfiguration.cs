@@ -6,6 +6,8 @@ using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using System;
 
+using StandardResultsViewOperator = SELTENIX.Core.Controls.AutoComplete.GridResultsViewOperator;
+
 namespace SELTENIX.ERP.Mag.Client.Lookups
 {
     internal static class JednostkaMiaryLookupConfiguration

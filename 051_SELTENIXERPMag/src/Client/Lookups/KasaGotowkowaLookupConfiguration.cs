@@ -39,7 +39,7 @@ select IdKasy ,Symbol ,Nazwa from [dbo].[finKasa]
                 StaticWhere = " IdTypuKasy = 2 ";
                 WhereColumnNames = new string[] { "Symbol", "Nazwa", };
                 PermissionObjectUidColumnName = "IdKasy";
-                IQueryItem permissions = SELTENIX.Core.Client.Business.Ops.Permissions.Cops.Permissions.GetPermissionsQueryItem( typeof( finKasa ).FullName, "IdKasy", Enum_EntityOperationType.Print.ToString(), null, true, false );
+                IQueryItem permissions = Cops.Permissions.GetPermissionsQueryItem( typeof( finKasa ).FullName, "IdKasy", Enum_EntityOperationType.Print.ToString(), null, true, false );
                 // The permission filter is appended with "and" only when it is non-empty. A user
                 // without restrictions keeps just the type filter.
                 if ( permissions != null && !permissions.Where.IsNullOrEmpty() )
@@ -72,7 +72,7 @@ select IdKasy ,Symbol ,Nazwa from [dbo].[finKasa]
                 WhereColumnNames = new string[] { "Symbol", "Nazwa", };
 
                 PermissionObjectUidColumnName = "IdKasy";
-                IQueryItem permissions = SELTENIX.Core.Client.Business.Ops.Permissions.Cops.Permissions.GetPermissionsQueryItem( typeof( finKasa ).FullName, "IdKasy", Enum_EntityOperationType.Print.ToString(), null, true, false );
+                IQueryItem permissions = Cops.Permissions.GetPermissionsQueryItem( typeof( finKasa ).FullName, "IdKasy", Enum_EntityOperationType.Print.ToString(), null, true, false );
                 if ( permissions != null && !permissions.Where.IsNullOrEmpty() )
                 {
                     StaticWhere += " and " + permissions.Where;

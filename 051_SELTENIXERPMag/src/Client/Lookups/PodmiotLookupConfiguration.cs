@@ -9,6 +9,7 @@ using DevExpress.XtraEditors.Controls;
 using SELTENIX.Core.Controls.Helpers;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
 using SELTENIX.Core.Interfaces;
+using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.WinForms;
 using SELTENIX.ERP.Mag.Client;

@@ -57,8 +57,8 @@ namespace SELTENIX.ERP.Mag.Client.Lookups
 
             var ops = a.Make(bankRepositoryItems);
 
-            bankRepositoryItems.QueryDelay = Ops.Configurations["Lookups.Small.Delay"];
-            bankRepositoryItems.MinimumQueryTextLength = Ops.Configurations["Lookups.Small.MinSigns"];
+            bankRepositoryItems.QueryDelay = (int)Ops.Configurations["Lookups.Small.Delay"];
+            bankRepositoryItems.MinimumQueryTextLength = (int)Ops.Configurations["Lookups.Small.MinSigns"];
             // The add-account action is registered only when the application variant is not
             // Analytics.
             if (Ops.VersionInfo.ApplicationVariant != AppVariantEnum.Analytics)

@@ -4,6 +4,8 @@ using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.ERP.Mag.BO;
 using DevExpress.XtraEditors.Repository;
 
+using magKursWalut = SELTENIX.ERP.Mag.BO.finKursWalut;
+
 namespace SELTENIX.ERP.Mag.Client.Lookups
 {
     /// <summary>

@@ -33,7 +33,7 @@ namespace SELTENIX.ERP.Mag.Client.Lookups
 
             repositoryItem.ExtraActionsOperator.Add(new ExtraActions.SelectInBrowser()
             {
-                OnGetLookupText = o => (string)Extenders.GetPropertyValueAccessor(o)["Symbol"]
+                OnGetLookupText = o => (string)o.GetPropertyValueAccessor()["Symbol"]
             });
 
             repositoryItem.EmptyResultsOperator = new EmptyResultsViewOperator();

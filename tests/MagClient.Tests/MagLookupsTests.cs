@@ -1,0 +1,77 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Controls.AutoComplete;
+using SELTENIX.Core.Interfaces;
+
+namespace MagClient.Tests
+{
+    /// <summary>The warehouse module's lookups (issue 15) as the editors configure them; no database.</summary>
+    [TestClass]
+    public class MagLookupsTests
+    {
+        static Type MagType(string name)
+        {
+            return typeof(SELTENIX.ERP.Mag.Client.ModuleInit).Assembly.GetType(name, true);
+        }
+
+        static bool Wait(WaitHandle done, int ms)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (!done.WaitOne(20))
+            {
+                System.Windows.Forms.Application.DoEvents();
+                if (DateTime.Now > end) return false;
+            }
+            return true;
+        }
+
+        /// <summary>Records the SQL a lookup sends and answers with no rows.</summary>
+        class RecordingProvider : IFreeQueryProvider
+        {
+            public string Sql;
+            public string UidColumnName { get { return "Id"; } }
+            public Guid BeginExecuteSqlQuery(string sqlQuery, EventHandler<EventArgs<object>> callback)
+            {
+                Sql = sqlQuery;
+                callback(this, new EventArgs<object>(new System.Data.DataTable()));
+                return Guid.NewGuid();
+            }
+        }
+
+        static string Query(AutoCompleteRepositoryItem item, string text)
+        {
+            var engine = (FreeQueryEngine)item.QueryOperator.QueryEngine;
+            var provider = new RecordingProvider();
+            engine.FreeQueryProvider = provider;
+            var done = new ManualResetEvent(false);
+            engine.BeginExecuteQuery(text, (o, e) => done.Set());
+            Assert.IsTrue(Wait(done, 10000));
+            return provider.Sql;
+        }
+
+        [TestMethod]
+        public void Employee_lookup_searches_employees_by_first_name_and_surname_and_shows_both()
+        {
+            MagModuleTests_Start();
+            var item = new AutoCompleteRepositoryItem();
+            MagType("SELTENIX.ERP.Mag.Client.Lookups.praPracownikLookupConfiguration")
+                .GetMethod("MakeStandardConfiguration", BindingFlags.Static | BindingFlags.Public)
+                .Invoke(null, new object[] { item });
+            Assert.AreEqual(typeof(SELTENIX.ERP.Mag.BO.praPracownik), item.BusinessBindingOperator.BusinessType);
+            CollectionAssert.AreEqual(new[] { "Imie1", "Nazwisko" },
+                ((GridResultsViewOperator)item.ResultsViewOperator).ColumnSettings.Select(c => c.Name).ToArray());
+            var sql = Query(item, "Kowal");
+            StringAssert.Contains(sql, "from [dbo].[praPracownik]");
+            StringAssert.Contains(sql, "Nazwisko");
+            StringAssert.Contains(sql, "Kowal");
+        }
+
+        static void MagModuleTests_Start()
+        {
+            typeof(MagModuleTests).GetMethod("Start", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+        }
+    }
+}
