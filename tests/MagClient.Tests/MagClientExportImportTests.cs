@@ -94,5 +94,30 @@ namespace MagClient.Tests
             var added = RunAdd("BrowserRozliczenieOpakowanCommands", "DodajRozliczenieOpakowan");
             Assert.AreEqual((int)SELTENIX.ERP.Mag.BO.TypDokumentuEnum.RozliczenieOpakowan, ((SELTENIX.ERP.Mag.BO.magRozliczenieOpakowan)added).IdTypuDokumentu);
         }
+
+        public class Dokument : IUid
+        {
+            public long IdDokumentu { get { return 12L; } }
+            public bool CzyWyeksportowanyDoFK { get { return false; } }
+            public object Uid { get { return IdDokumentu; } }
+        }
+
+        [TestMethod]
+        public void Switching_the_FK_mark_counts_the_marked_documents_on_the_server_first_and_ends_with_the_database_error()
+        {
+            Start();
+            var scope = new Scope(null);
+            scope.DataSet = new SELTENIX.Core.Client.Business.DataSets.BindingSourceDataSet(scope, new System.Windows.Forms.BindingSource { DataSource = new[] { new Dokument() } });
+            var provider = (IRegisteredCommandsProvider)Activator.CreateInstance(MagType("SELTENIX.ERP.Mag.Client.Commands.PrzestawZnacznikEksportuDoFKCommands"), true);
+            provider.Scope = scope;
+            Exception error = null;
+            var done = new System.Threading.ManualResetEvent(false);
+            var cec = new CommandExecutionContext(new CommandObject("PrzestawZnacznikEksportuDokumentowDoFK", null), (o, e) => { error = e.GetError(); done.Set(); });
+            provider.GetType().GetMethod("cmdPrzestawZnacznikEksportuDokumentowDoFK").Invoke(provider, new object[] { cec });
+            var end = DateTime.Now.AddSeconds(60);
+            while (!done.WaitOne(20) && DateTime.Now < end) System.Windows.Forms.Application.DoEvents();
+            Assert.IsTrue(cec.IsFinished, "the command never finished");
+            Assert.IsInstanceOfType(error, typeof(Csla.DataPortalException));
+        }
     }
 }
