@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
@@ -6,6 +7,7 @@ using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Services;
+using SELTENIX.Core.Client.Modules;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.PDC.BO;
 
@@ -43,18 +45,38 @@ namespace CrmEdiPdcModules.Tests
         }
 
         [TestMethod]
-        public void Sending_the_goods_in_focus_to_a_collector_reads_their_ids_and_ends_in_the_error_of_its_send_form()
+        public void Sending_the_goods_in_focus_to_a_collector_opens_its_send_form_with_their_ids_behind_the_price_type_and_warehouse_lookups()
         {
-            var main = EdiModuleTests.StartWithMainScope("SELTENIX.ERP.PDC.Client");
-            var core = GinaCoreService.Instance;
+            // The program loads the warehouse module too (its lookups are the form's); its start ends in
+            // the database error of the company data read, after its registrations.
+            var core = SELTENIX.Client.Program.CreateCore(false);
+            var started = new System.Threading.ManualResetEvent(false);
+            new CoreInitiator(core, new InitialUi()).BeginLoadModules(new[] { "SELTENIX.ERP.PDC.Client", "SELTENIX.ERP.Mag" }, (o, e) => started.Set());
+            var end = System.DateTime.Now.AddSeconds(60);
+            while (!started.WaitOne(20) && System.DateTime.Now < end) Application.DoEvents();
+            // What the configuration module's start gives the modules (the lookups' delays, the commands' settings).
+            Ops.Configurations = core.GetService<IConfigurations>();
+            var main = new FormScope(null, "Main") { IsMainScope = true };
+            core.MainScope = main;
+            main.RegisterCommands();
             core.GetService<IBusinessRegistryService>().Browsers.Set(typeof(SELTENIX.ERP.Mag.BO.towTowar), "", new CreatedControlsCollectionElement { ControlType = typeof(TestList) });
+            var before = Application.OpenForms.Cast<Form>().ToList();
             var list = new BrowserScope(main) { ScopedType = typeof(SELTENIX.ERP.Mag.BO.towTowar) };
             list.BeginRun((o, e) => { });
             list.DataSet = new BindingSourceDataSet(list, new BindingSource { DataSource = new List<Towar> { new Towar { IdTowaru = 7 } } });
+            FormScope form = null;
+            core.ScopeBeginsRunning += (o, e) => form = form ?? o as FormScope;
 
-            var result = EdiModuleTests.Run(list.Commands["WyslijTowaryZaznaczoneNaKolektor"]);
-            StringAssert.Contains(result.Error.Message, "WyslijTowaryNaKolektorEditor");
-            list.ViewForm.GetForm().Close();
+            AsyncArgs result = null;
+            new CommandExecutionContext(list.Commands["WyslijTowaryZaznaczoneNaKolektor"], (o, e) => result = e).Execute();
+            Assert.IsNull(result);
+            var view = (SELTENIX.ERP.PDC.Client.WyslijTowaryNaKolektorEditorControl)form.View;
+            var model = (WyslijTowaryNaKolektor)view.BindingSource.DataSource;
+            CollectionAssert.AreEqual(new List<long> { 7 }, model.IdWybranychTowarow);
+            Assert.AreEqual(typeof(SELTENIX.ERP.Mag.BO.towTypCeny), view.TypCenyControl.Properties.BusinessBindingOperator.BusinessType);
+            Assert.AreEqual(typeof(SELTENIX.ERP.Mag.BO.magLokalizacja), view.MagazynControl.Properties.BusinessBindingOperator.BusinessType);
+            foreach (var window in Application.OpenForms.Cast<Form>().Except(before).ToList())
+                window.Close();
         }
     }
 }
