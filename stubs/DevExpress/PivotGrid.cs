@@ -130,7 +130,7 @@ namespace DevExpress.XtraPivotGrid
         public PivotGridFieldCollection Fields { get; private set; }
         public PivotGridGroupCollection Groups { get; } = new PivotGridGroupCollection();
         public PivotGridOptionsView OptionsView { get; } = new PivotGridOptionsView();
-        public object DataSource { get { return dataSource; } set { dataSource = value; RefreshData(); } }
+        public object DataSource { get { return dataSource; } set { dataSource = value; HookDataSource(value); RefreshData(); } }
         /// <summary>The summed table on show.</summary>
         public DataTable SummaryTable { get; private set; }
 

@@ -40,7 +40,7 @@ namespace MagClient.Tests
         static AsyncArgs startResult;
 
         /// <summary>The client with the warehouse module, started once (its services stay with the first core).</summary>
-        static GinaCoreService Start()
+        internal static GinaCoreService Start()
         {
             lock (RecordingBox.Shown)
             {
@@ -58,7 +58,7 @@ namespace MagClient.Tests
         }
 
         /// <summary>Waits for an event, pumping the window messages the data portal's callbacks are posted through.</summary>
-        static bool Wait(WaitHandle done, int ms)
+        internal static bool Wait(WaitHandle done, int ms)
         {
             var end = DateTime.Now.AddMilliseconds(ms);
             while (!done.WaitOne(20))

@@ -5,6 +5,7 @@ using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.Custom;
 using SELTENIX.ERP.Mag.Client.Lookups;
+using static SELTENIX.ERP.Mag.Client.Cops;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {
@@ -158,7 +159,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                 pobierzDaneAnalizy.Filter = string.Format("PozycjaData >= '{0}' and PozycjaData< '{1}'", dataOd, dataDo);
             } else if (NazwaAnalizy == "AnalizaZakupu") {
                 pobierzDaneAnalizy.Filter = string.Format("PozycjaData >= '{0}' and PozycjaData< '{1}'", dataOd, dataDo);
-            } else if (NazwaAnalizy == "AnalizaZamowienOdOdbiorcow") {
+            } else if (NazwaAnalizy == "AnalizaZamowienOdbiorcow") {
                 pobierzDaneAnalizy.Filter = string.Format("DataWystawienia >= '{0}' and DataWystawienia< '{1}'", dataOd, dataDo);
             }
             if (NazwaAnalizy == "AnalizaSprzedazy" || NazwaAnalizy == "AnalizaZakupu") {
@@ -168,7 +169,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                     var item = Permissions.GetPermissionsQueryItem(typeof(hanDokumentHandlowy).FullName, "IdDokumentu", "Read", null, true, false);
                     pobierzDaneAnalizy.Filter += " and " + item.Where;
                 }
-            } else if (NazwaAnalizy == "AnalizaZamowienOdOdbiorcow") {
+            } else if (NazwaAnalizy == "AnalizaZamowienOdbiorcow") {
                 if (Permissions.HasConditionalContextAccess(typeof(hanZamowienie).FullName)) {
                     var item = Permissions.GetPermissionsQueryItem(typeof(hanZamowienie).FullName, "IdZamowienia", "Read", null, true, false);
                     pobierzDaneAnalizy.Filter += " and " + item.Where;

@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraCharts;
+using DevExpress.XtraPivotGrid;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Interfaces;
+using SELTENIX.ERP.Mag.WinForms;
+
+namespace MagClient.Tests
+{
+    /// <summary>051's analysis (pivot and chart) and price views opened through the client's scopes; no database.</summary>
+    [TestClass]
+    public class MagAnalysisAndPriceViewsTests
+    {
+        /// <summary>A control of the view (the window's layout takes the view's controls over).</summary>
+        static T Field<T>(object view, string name)
+        {
+            return (T)view.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(view);
+        }
+
+        static FormScope OpenAnalysis(string nazwa)
+        {
+            MagModuleTests.Start();
+            var okno = new FormScope(new Scope(null) { IsMainScope = true }, "AnalizaSprzedazyPivotControlView");
+            okno.Elements["NazwaAnalizy"] = nazwa;
+            AsyncArgs run = null;
+            okno.BeginRun((o, e) => run = e);
+            Assert.IsInstanceOfType(okno.View, typeof(AnalizaSprzedazyPivotControlViewControl), run == null ? "not finished" : Convert.ToString(run.Error));
+            return okno;
+        }
+
+        static DataTable Sprzedaz()
+        {
+            var t = new DataTable();
+            t.Columns.Add("PozycjaData", typeof(DateTime));
+            t.Columns.Add("TowarGrupa", typeof(string));
+            t.Columns.Add("PozycjaWartoscNetto", typeof(decimal));
+            t.Rows.Add(new DateTime(2026, 3, 2), "Farby", 100m);
+            t.Rows.Add(new DateTime(2026, 3, 20), "Farby", 50m);
+            t.Rows.Add(new DateTime(2026, 4, 1), "Farby", 7m);
+            t.Rows.Add(new DateTime(2026, 3, 5), "Pędzle", 12m);
+            return t;
+        }
+
+        [TestMethod, Timeout(120000)]
+        public void Sales_analysis_window_sums_the_fetched_rows_by_group_and_month_and_feeds_its_chart()
+        {
+            var okno = OpenAnalysis("AnalizaSprzedazy");
+            var view = (AnalizaSprzedazyPivotControlViewControl)okno.View;
+            PivotGridControl pivot = Field<PivotGridControl>(view, "pivotGridControl1");
+            ChartControl chart = Field<ChartControl>(view, "chartControl1");
+
+            // What the fetch command hands the view: the first table of the data read.
+            view.PivotBindingSource.DataSource = Sprzedaz();
+
+            DataTable t = pivot.SummaryTable;
+            // group | 2026 Q1 March | 2026 Q2 April | grand total; lines: Farby, Pędzle, grand total
+            Assert.AreEqual(3, t.Rows.Count);
+            Assert.AreEqual("Farby", t.Rows[0][0]);
+            Assert.AreEqual(150m, t.Rows[0][1]);
+            Assert.AreEqual(7m, t.Rows[0][2]);
+            Assert.AreEqual(157m, t.Rows[0][3]);
+            Assert.AreEqual(169m, t.Rows[2][3]);
+
+            // The chart takes the pivot as its data: by rows, one series per group, a point per month.
+            List<Series> series = chart.Series;
+            CollectionAssert.AreEqual(new[] { "Farby", "Pędzle" }, series.Select(s => s.Name).ToArray());
+            CollectionAssert.AreEqual(new[] { 150d, 7d }, series[0].Points.Select(p => p.Values[0]).ToArray());
+            Assert.AreEqual(12d, series[1].Points.Single().Values[0]);
+        }
+
+        [TestMethod, Timeout(120000)]
+        public void Chart_data_by_columns_makes_a_series_of_each_month_and_its_labels_follow_the_switch()
+        {
+            var okno = OpenAnalysis("AnalizaSprzedazy");
+            var view = (AnalizaSprzedazyPivotControlViewControl)okno.View;
+            ChartControl chart = Field<ChartControl>(view, "chartControl1");
+            view.PivotBindingSource.DataSource = Sprzedaz();
+
+            Assert.IsTrue(chart.SeriesTemplate.Label.Visible);
+            Field<DevExpress.XtraEditors.CheckEdit>(view, "provideDataByColumnsCheckEdit").Checked = true;
+            Field<DevExpress.XtraEditors.CheckEdit>(view, "showPointLabelsCheckEdit").Checked = false;
+
+            List<Series> series = chart.Series;
+            Assert.AreEqual(2, series.Count);
+            // March: Farby 150, Pędzle 12; April: Farby 7
+            CollectionAssert.AreEqual(new[] { 150d, 12d }, series[0].Points.Select(p => p.Values[0]).ToArray());
+            CollectionAssert.AreEqual(new object[] { "Farby", "Pędzle" }, series[0].Points.Select(p => p.Argument).ToArray());
+            Assert.IsFalse(chart.SeriesTemplate.Label.Visible);
+        }
+    }
+}
