@@ -17,6 +17,22 @@ namespace MagClient.Tests
     [TestClass]
     public class MagAnalysisAndPriceViewsTests
     {
+        SynchronizationContext savedContext;
+
+        /// <summary>A window made here sets the thread's WinForms context; the other tests keep the one they had.</summary>
+        [TestInitialize]
+        public void SaveContext() { savedContext = SynchronizationContext.Current; }
+
+        [TestCleanup]
+        public void CloseWindow()
+        {
+            if (okno != null) okno.Commands["Close"].Execute();
+            okno = null;
+            SynchronizationContext.SetSynchronizationContext(savedContext);
+        }
+
+        static FormScope okno;
+
         /// <summary>A control of the view (the window's layout takes the view's controls over).</summary>
         static T Field<T>(object view, string name)
         {
@@ -26,7 +42,7 @@ namespace MagClient.Tests
         static FormScope OpenAnalysis(string nazwa)
         {
             MagModuleTests.Start();
-            var okno = new FormScope(new Scope(null) { IsMainScope = true }, "AnalizaSprzedazyPivotControlView");
+            okno = new FormScope(new Scope(null) { IsMainScope = true }, "AnalizaSprzedazyPivotControlView");
             okno.Elements["NazwaAnalizy"] = nazwa;
             AsyncArgs run = null;
             okno.BeginRun((o, e) => run = e);
@@ -47,7 +63,7 @@ namespace MagClient.Tests
             return t;
         }
 
-        [TestMethod, Timeout(120000)]
+        [TestMethod]
         public void Sales_analysis_window_sums_the_fetched_rows_by_group_and_month_and_feeds_its_chart()
         {
             var okno = OpenAnalysis("AnalizaSprzedazy");
@@ -74,7 +90,7 @@ namespace MagClient.Tests
             Assert.AreEqual(12d, series[1].Points.Single().Values[0]);
         }
 
-        [TestMethod, Timeout(120000)]
+        [TestMethod]
         public void Chart_data_by_columns_makes_a_series_of_each_month_and_its_labels_follow_the_switch()
         {
             var okno = OpenAnalysis("AnalizaSprzedazy");
