@@ -69,6 +69,38 @@ namespace MagClient.Tests
             StringAssert.Contains(sql, "Kowal");
         }
 
+        [TestMethod]
+        public void Address_tabs_show_the_bound_invoice_address_and_write_typed_changes_back_to_it()
+        {
+            MagModuleTests_Start();
+            var adres = SELTENIX.ERP.Mag.BO.wspAdres.New();
+            adres.Miejscowosc = "Gdańsk";
+            adres.KodPocztowy = "80-001";
+            var argument = new SELTENIX.ERP.Mag.Client.Editors.UserControls.AdresTabUserControl.Argument
+            {
+                AdresDoFaktury = adres,
+                AdresDoKorespondencji = SELTENIX.ERP.Mag.BO.wspAdres.New(),
+                AdresWysylkowy = SELTENIX.ERP.Mag.BO.wspAdres.New()
+            };
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var tabs = new SELTENIX.ERP.Mag.Client.Editors.UserControls.AdresTabUserControl();
+                form.Controls.Add(tabs);
+                tabs.adresTabUserControl_ArgumentBindingSource.DataSource = argument;
+                tabs.Scope = new SELTENIX.Core.Client.Interfaces.FormScope(null, "konKontrahentEditor");
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                Assert.AreEqual("Gdańsk", tabs.adresDoFakturyUC.miejscowoscTextEdit.EditValue);
+                Assert.AreEqual("80-001", tabs.adresDoFakturyUC.kodPocztowyTextEdit.EditValue);
+
+                tabs.adresDoFakturyUC.miejscowoscTextEdit.EditValue = "Sopot";
+                tabs.adresTabUserControl_ArgumentBindingSource.EndEdit();
+                foreach (System.Windows.Forms.Binding b in tabs.adresDoFakturyUC.miejscowoscTextEdit.DataBindings) b.WriteValue();
+                Assert.AreEqual("Sopot", adres.Miejscowosc);
+                form.Close();
+            }
+        }
+
         static void MagModuleTests_Start()
         {
             typeof(MagModuleTests).GetMethod("Start", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);

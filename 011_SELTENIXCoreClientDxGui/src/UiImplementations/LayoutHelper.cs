@@ -25,7 +25,7 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
     }
 
     /// <summary>Przeglądanie i tłumaczenie elementów układu okna zakresu.</summary>
-    public static class LayoutHelper
+    public static partial class LayoutHelper
     {
         /// <summary>Wszystkie elementy drzewa układu (w głąb: grupy, karty, elementy).</summary>
         public static IEnumerable<BaseLayoutItem> FindItems(BaseLayoutItem root)

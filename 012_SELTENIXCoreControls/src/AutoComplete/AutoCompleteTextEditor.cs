@@ -107,7 +107,16 @@ namespace SELTENIX.Core.Controls.AutoComplete
         public ValidationCancelledOperator ValidationCancelledOperator { get; set; }
 
         /// <summary>Whether the text shown is that of an accepted object (not text being typed).</summary>
-        public bool Accepted { get; private set; }
+        public bool Accepted { get; set; }
+
+        /// <summary>Whether the text shown was typed by the user and not yet accepted or restored.</summary>
+        public bool UserModifiedText { get; set; }
+
+        /// <summary>
+        /// Whether the next cancelled validation runs the <see cref="ValidationCancelledOperator"/>; false
+        /// skips it once (the caller has already put the old value back).
+        /// </summary>
+        public bool ShowFollowingValidationCancelledInfo { get; set; } = true;
 
         /// <summary>Set while the editor filters a list (e.g. in a grid's filter row): extra actions do not run.</summary>
         public bool IsFilterMode { get; set; }
@@ -182,6 +191,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
                 HideAll();
                 FoundObject = foundObject;
                 Accepted = true;
+                UserModifiedText = false;
                 SetText(text);
                 BusinessBindingOperator.ApplyData(foundObject);
                 ((IInternalCooperation)Properties).TriggerAccepted();
@@ -223,6 +233,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
             if (Properties.AcceptLookupText) return;
             SetText(acceptedText);
             Accepted = true;
+            UserModifiedText = false;
         }
 
         /// <summary>Called by the query operator when a query has ended with the count of its results.</summary>
@@ -245,6 +256,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
             if (!settingText && !IsUpdatingInner && !Properties.Disabled)
             {
                 Accepted = false;
+                UserModifiedText = true;
                 if (text.Length >= Properties.MinimumQueryTextLength) RunQuery(text, false);
                 else HideAll();
             }
@@ -303,7 +315,11 @@ namespace SELTENIX.Core.Controls.AutoComplete
             try
             {
                 base.OnValidating(e);
-                if (e.Cancel && ValidationCancelledOperator != null) ValidationCancelledOperator.ValidationCancelled();
+                if (e.Cancel && ValidationCancelledOperator != null)
+                {
+                    if (ShowFollowingValidationCancelledInfo) ValidationCancelledOperator.ValidationCancelled();
+                    else ShowFollowingValidationCancelledInfo = true;
+                }
             }
             finally
             {

@@ -15,7 +15,7 @@ namespace SELTENIX.Core.Controls.Helpers
         [DllImport("user32.dll", CharSet = CharSet.Auto, ExactSpelling = true)]
         static extern IntPtr GetFocus();
 
-        public static void CorrectFocus(XtraTabControl tabControl)
+        public static void CorrectFocus(this XtraTabControl tabControl)
         {
             tabControl.Enter += (o, e) =>
             {

@@ -5,6 +5,7 @@ namespace SELTENIX.ERP.Mag.Client.Editors.UserControls
     using DevExpress.XtraLayout;
     using SELTENIX.Core.Client.Interfaces;
     using SELTENIX.Core.Controls.Helpers;
+    using SELTENIX.Core.Client.DxGui.UiImplementations;
 
     partial class AdresUserControl
     {
@@ -35,7 +36,7 @@ namespace SELTENIX.ERP.Mag.Client.Editors.UserControls
 
             layoutControl.Dock = DockStyle.Fill;
 
-            var service = Cops.Core.GetService<Core.Client.LayoutsRepositoryService>();
+            var service = Cops.Core.GetService<LayoutsRepositoryService>();
 
             object o = service.GetResource("SELTENIX.ERP.Mag", "CommonControl", "AdresControl");
             System.IO.Stream stream = o as System.IO.Stream;

@@ -6,6 +6,7 @@ using SELTENIX.Core.Controls.Controls;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Controls.Helpers;
+using SELTENIX.Core.Client.DxGui.UiImplementations;
 using DevExpress.XtraEditors.DXErrorProvider;
 
 namespace SELTENIX.ERP.Mag.Client.Editors.UserControls
@@ -520,7 +521,7 @@ namespace SELTENIX.ERP.Mag.Client.Editors.UserControls
                      + xtraTabControlKontrahenci.DisplayRectangle.Top
                      + this.kontrahentPlusAdresKontrahent.MinimumSize.Height;
             int result;
-            if (controlShowMode == Core.Controls.Controls.ControlShowMode.Small)
+            if (controlShowMode == ControlShowMode.Small)
                 result = height + 4;
             else
                 result = height + kontrahentPlusAdresKontrahent.GetBigHeight();
