@@ -19,5 +19,9 @@ namespace SELTENIX.ERP.Fiskalny {
             get { return GetProperty(RequestTimeoutProperty); }
             set { SetProperty(RequestTimeoutProperty, value); }
         }
+
+        public new void MarkClean() {
+            base.MarkClean();
+        }
     }
 }

@@ -30,6 +30,12 @@ namespace SELTENIX.Core.Client.Business.Scopes
         /// <summary>Wybór obiektu samego typu zakresu (lista walut w podpowiedzi walut).</summary>
         ScopeTargetOnly,
         /// <summary>Lista wczytuje od razu wszystkie nieanulowane wiersze (lista banków w podpowiedzi banków).</summary>
-        LoadAllUncancelled
+        LoadAllUncancelled,
+        /// <summary>Wybór jednego obiektu (= SingleObject).</summary>
+        SelectOne = SingleObject,
+        /// <summary>Wybór z listy otwartej do edycji (jej polecenia edycji zostają).</summary>
+        Editing,
+        /// <summary>Wybór obiektu już zaznaczonego na liście (bieżącego).</summary>
+        OnlyAlreadySelected
     }
 }

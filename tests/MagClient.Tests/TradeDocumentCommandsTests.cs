@@ -7,6 +7,8 @@ using SELTENIX.Core.Client.Business.DataSets;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
+using SELTENIX.ERP.Fiskal.Interfaces;
+using SELTENIX.ERP.Fiskalny;
 using SELTENIX.ERP.Mag.BO;
 
 namespace MagClient.Tests
@@ -28,7 +30,7 @@ namespace MagClient.Tests
 
         static Type MagType(string name)
         {
-            return typeof(SELTENIX.ERP.Mag.Client.ModuleInit).Assembly.GetType("SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy." + name, true);
+            return typeof(SELTENIX.ERP.Mag.Client.ModuleInit).Assembly.GetType("SELTENIX.ERP.Mag.Client.Commands." + name, true);
         }
 
         /// <summary>A browser of trade documents named <paramref name="distinctName"/> showing <paramref name="row"/>, with the provider's commands registered.</summary>
@@ -36,7 +38,7 @@ namespace MagClient.Tests
         {
             var scope = new BrowserScope(new Scope(null)) { ScopedType = typeof(hanDokumentHandlowy), DistinctName = distinctName };
             scope.DataSet = new BindingSourceDataSet(scope, new BindingSource { DataSource = new[] { row } });
-            CommandRegistrar.RegisterProviders(scope, new[] { MagType(provider) });
+            CommandRegistrar.RegisterProviders(scope, new[] { MagType("DokumentHandlowy." + provider) });
             return scope;
         }
 
@@ -124,6 +126,32 @@ namespace MagClient.Tests
             korekta.PrzeliczPodsumowania();
             Assert.AreEqual(10m, korekta.WartoscNetto);
             Assert.AreEqual(12.3m, korekta.WartoscBrutto);
+        }
+    
+        [TestMethod]
+        public void Invoice_to_receipts_is_created_of_its_type_with_its_criteria_and_handed_to_the_browsers_Add()
+        {
+            var scope = Browser("FakturaDoParagonow", "FakturySprzedazy", new Dokument());
+            hanDokumentHandlowy added = null;
+            CommandRegistrar.Register(scope, "Add", null, cec => { added = (hanDokumentHandlowy)cec.Parameter; cec.Finished(); }, null);
+
+            Assert.IsNull(Run(scope.Commands["DodajFaktureDoParagonow"]));
+            Assert.AreEqual((int)TypDokumentuEnum.FakturaDoParagonu, added.IdTypuDokumentu);
+            Assert.AreEqual(0, ((hanDokumentHandlowy.FsDetalCriteria)added.criteria).IdDokumentu.Length);
+        }
+
+        [TestMethod]
+        public void Test_receipt_goes_to_the_selected_printers_driver_and_ends_in_its_port_error()
+        {
+            var fiskal = FiscalService.Instance;
+            fiskal.ProtocolsInfo["Novitus"] = new FiscalProtocolInfo { Name = "Novitus", AssemblyName = typeof(SELTENIX.ERP.Fiskal.Novitus.NovitusService).Assembly.Location, Service = "SELTENIX.ERP.Fiskal.Novitus.NovitusService" };
+            fiskal.Devices["Novitus"] = new FiscalPrinter("Novitus", "Novitus");
+            var scope = new SingleBusinessViewScope(new Scope(null)) { ScopedType = typeof(FiscalPrinterConfiguration) };
+            scope.DataSet = new BindingSourceDataSet(scope, new BindingSource { DataSource = new[] { new FiscalPrinterConfiguration { FiscalPrinterName = "Novitus", PortName = "COM3", BaudRate = 9600 } } });
+            CommandRegistrar.RegisterProviders(scope, new[] { MagType("DrukarkaFiskalnaCommand") });
+
+            // No printer answers on COM3 (stubs/OICFiscalPrinter).
+            Assert.IsInstanceOfType(Run(scope.Commands["FiskalWydrukTestowyParagonu"]), typeof(FiscalPortInUseException));
         }
     }
 }

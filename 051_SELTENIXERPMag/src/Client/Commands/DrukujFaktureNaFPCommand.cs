@@ -189,11 +189,11 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                         };
                         doc.SellerInfo = new SELTENIX.ERP.Fiskal.Interfaces.FiscalCustomer()
                         {
-                            Name = DaneFirmy.Nazwa,
-                            TaxID = DaneFirmy.NIP,
-                            StreetAndNumber = DaneFirmy.AdresFirmy.UlicaLokal,
-                            PostalCode = DaneFirmy.AdresFirmy.KodPocztowy,
-                            CityName = DaneFirmy.AdresFirmy.Miejscowosc,
+                            Name = Ops.DaneFirmy.Nazwa,
+                            TaxID = Ops.DaneFirmy.NIP,
+                            StreetAndNumber = Ops.DaneFirmy.AdresFirmy.UlicaLokal,
+                            PostalCode = Ops.DaneFirmy.AdresFirmy.KodPocztowy,
+                            CityName = Ops.DaneFirmy.AdresFirmy.Miejscowosc,
                         };
 
                         // Each print option is copied from configuration only when the protocol

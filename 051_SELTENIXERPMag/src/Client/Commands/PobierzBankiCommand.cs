@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Client.Business.Interfaces;
+using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.ERP.Mag.BO.Procedures;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;

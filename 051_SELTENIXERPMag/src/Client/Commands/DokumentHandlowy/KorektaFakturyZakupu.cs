@@ -42,7 +42,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy
 			// Only purchase documents that are not themselves corrections and that have a
 			// warehouse document can be picked.
 			x.DataContext["EqualsParam"] = 
-				new SimpleQueryAndContextItem(){ Where = string.Format("hanDokumentHandlowy.[IdTypuDokumentu] <> {0} and hanDokumentHandlowy.CzyBezDokumentuMagazynowego=0", (int)BO.Preloaded.TypDokumentuEnum.KorektaDokumentuZakupu)};
+				new SimpleQueryAndContextItem(){ Where = string.Format("hanDokumentHandlowy.[IdTypuDokumentu] <> {0} and hanDokumentHandlowy.CzyBezDokumentuMagazynowego=0", (int)TypDokumentuEnum.KorektaDokumentuZakupu)};
 			x.DefaultUiTarget = ModalTarget.Main;
 			// Once the selection is confirmed, a correction is added for the current selected
 			// invoice.
