@@ -209,7 +209,10 @@ namespace SELTENIX.ERP.Mag.BO
 			LoadProperty<System.Nullable<decimal>>(MarzaProperty, data.Marza);
 			LoadProperty<System.Nullable<decimal>>(NarzutProperty, data.Narzut);
 			LoadProperty<System.Nullable<decimal>>(KursWalutyProperty, data.KursWaluty);
+			OnFetched(data);
 		}
+
+		partial void OnFetched(DAL.towCenaTowaru data);
 
 		protected override void DataPortal_Insert()
 		{

@@ -14,5 +14,6 @@ namespace SELTENIX.Core.Controls.Controls
         , None = On
         , ReadWrite = On
         , Writable = On
+        , Normal = On
     }
 }

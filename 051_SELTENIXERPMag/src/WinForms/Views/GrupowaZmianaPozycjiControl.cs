@@ -70,7 +70,7 @@ namespace SELTENIX.ERP.Mag.Winforms.Views
             KursControl.Enabled = p;
         }
 
-        internal void Ustaw(DokumentHandlowy.ZmianaParametry zmianaParametry)
+        internal void Ustaw(Client.Commands.DokumentHandlowy.ZmianaParametry zmianaParametry)
         {
             // Date and exchange rate stay editable only for hanDokumentHandlowy; every other
             // document type disables both.

@@ -8,6 +8,7 @@ using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.ERP.Mag.Client;
 using SELTENIX.ERP.Mag.Client.Lookups;
 using SELTENIX.Core.Client;
+using static SELTENIX.ERP.Mag.Client.Cops;
 namespace SELTENIX.ERP.Mag.WinForms.Views {
 	public class KalkulacjaCenControlViewPresenter : IPresenter,IDisposable,IBreakPlaceContainer
 	{

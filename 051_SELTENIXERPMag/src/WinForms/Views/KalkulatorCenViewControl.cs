@@ -15,6 +15,7 @@ using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Controls.Helpers;
 using System.Drawing;
 using System.Collections.Generic;
+using static SELTENIX.ERP.Mag.Client.Cops;
 
 namespace SELTENIX.ERP.Mag.WinForms.Views
 {

@@ -17,7 +17,7 @@ namespace SELTENIX.ERP.Mag.Winforms.Views
     /// Grid for entering returned quantities per product batch; the presenter is named in the
     /// attribute and created in the constructor.
     /// </summary>
-    [FormControl(Name = "ZwrotPartiiTowaru", Description = "FormDescription", Presenter = typeof(SELTENIX.ERP.Mag.Winforms.Presenters.ZwrotPartiiTowaruPresenter), InputElements = "InputFormElements")]
+    [FormControl(Name = "ZwrotPartiiTowaru", Description = "FormDescription", Presenter = typeof(ZwrotPartiiTowaruPresenter), InputElements = "InputFormElements")]
     public class ZwrotPartiiTowaruControl : UserControl, ITransferrableView
     {
         private ZwrotPartiiTowaruPresenter _presenter;
@@ -40,7 +40,7 @@ namespace SELTENIX.ERP.Mag.Winforms.Views
             InitializeComponent();
             // The presenter is created after InitializeComponent, so the grid and BindingSource
             // already exist when it gets this view.
-            _presenter = new Presenters.ZwrotPartiiTowaruPresenter(this);
+            _presenter = new ZwrotPartiiTowaruPresenter(this);
 
             this.InitFormats();
         }
@@ -51,7 +51,7 @@ namespace SELTENIX.ERP.Mag.Winforms.Views
             FormattingHelper.ApplyFormat(null, "n3", this.colIloscPrzedKorekta, this.colIlosc);
             // Neither quantity can go below zero. Only Ilosc is editable; IloscPrzedKorekta is
             // read-only and shown for comparison.
-            ValueLimitHelper.ApplyMinValue<int>(0, this.colIloscPrzedKorekta, this.colIlosc);
+            ValueLimitHelper.ApplyMinValue(0, this.colIloscPrzedKorekta, this.colIlosc);
         }
         #region ITransferrableView Members
 

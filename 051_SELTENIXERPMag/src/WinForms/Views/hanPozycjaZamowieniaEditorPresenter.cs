@@ -1,4 +1,4 @@
-namespace SELTENIX.ERP.Mag.WinForms.Views;
+namespace SELTENIX.ERP.Mag.WinForms.Views {
 
 using System;
 using System.Collections.Generic;
@@ -972,4 +972,5 @@ internal class hanPozycjaZamowieniaEditorPresenter: IPresenter, IDisposable, ISu
 
     #endregion
 
+}
 }
