@@ -5,6 +5,7 @@ using SELTENIX.ERP.Mag.BO.Custom;
 using SELTENIX.Core.Interfaces;
 using Csla;
 using SELTENIX.ERP.Mag.BO.Simple;
+using SELTENIX.ERP.EDI.BO;
 
 namespace SELTENIX.ERP.Mag.Client
 {
