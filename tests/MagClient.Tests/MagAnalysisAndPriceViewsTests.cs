@@ -9,7 +9,9 @@ using DevExpress.XtraPivotGrid;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
+using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.WinForms;
+using SELTENIX.ERP.Mag.WinForms.Views;
 
 namespace MagClient.Tests
 {
@@ -108,6 +110,68 @@ namespace MagClient.Tests
             CollectionAssert.AreEqual(new[] { 150d, 12d }, series[0].Points.Select(p => p.Values[0]).ToArray());
             CollectionAssert.AreEqual(new object[] { "Farby", "Pędzle" }, series[0].Points.Select(p => p.Argument).ToArray());
             Assert.IsFalse(chart.SeriesTemplate.Label.Visible);
+        }
+
+        static towCenaTowaru Cena(string waluta, decimal? kurs, decimal? kursAktualny)
+        {
+            var cena = towCenaTowaru.NewChild();
+            cena.SymbolWaluty = waluta;
+            cena.KursWaluty = kurs;
+            cena.KursWalutyAktualny = kursAktualny;
+            return cena;
+        }
+
+        [TestMethod]
+        public void Price_calculator_recalculates_foreign_currency_prices_at_the_current_rate_only_where_the_rate_changed()
+        {
+            MagModuleTests.Start();
+            var towar = towTowar.New();
+            towCenaTowaru eur = Cena("EUR", 4.20m, 4.35m), usd = Cena("USD", null, 0m), pln = Cena("PLN", 1m, null), czk = Cena("CZK", 0.17m, 0.17m);
+            foreach (var c in new[] { eur, usd, pln, czk }) towar.towCenaTowarus.Add(c);
+            var view = new KalkulatorCenViewControl();
+            IPresenter presenter = ((IView)view).IPresenter;
+            presenter.Scope = new FormScope(new Scope(null) { IsMainScope = true }, "KalkulatorCenView");
+            presenter.Scope.Elements["towar"] = towar;
+
+            AsyncArgs wynik = null;
+            var cec = new CommandExecutionContext(new CommandObject("cmdPrzeliczCenyWalutoweWgAktualnegoKursu", null), (o, e) => wynik = e);
+            presenter.GetType().GetMethod("cmdPrzeliczCenyWalutoweWgAktualnegoKursu").Invoke(presenter, new object[] { cec });
+
+            Assert.IsNotNull(wynik);
+            Assert.AreEqual(4.35m, eur.KursWaluty);
+            // a missing rate counts as 0 on both sides; PLN prices are never touched
+            Assert.IsNull(usd.KursWaluty);
+            Assert.AreEqual(1m, pln.KursWaluty);
+            Assert.AreEqual(0.17m, czk.KursWaluty);
+        }
+
+        [TestMethod]
+        public void Price_update_window_enables_the_inputs_of_the_chosen_base_price_mode_and_its_update_ends_in_the_database_error()
+        {
+            MagModuleTests.Start();
+            okno = new FormScope(new Scope(null) { IsMainScope = true }, "KalkulacjaCenControlView");
+            okno.Elements["DS"] = new List<long> { 7, 9 };
+            okno.BeginRun((o, e) => { });
+            var view = (SELTENIX.ERP.Mag.WinForms.Views.KalkulacjaCenControlViewControl)okno.View;
+            var wybor = (SELTENIX.ERP.Mag.WinForms.Views.KalkulacjaCenBindable)view.BindingSource.DataSource;
+            CollectionAssert.AreEqual(new long[] { 7, 9 }, wybor.IdTowarow);
+            Control cenaNetto = Field<Control>(view, "CenaBazowaNettoControl"), kalkulator = Field<Control>(view, "KalkulatorCenControl");
+            Assert.IsFalse(cenaNetto.Enabled);
+            Assert.IsFalse(kalkulator.Enabled);
+
+            wybor.SposobAktualizacjiCenyBazowej = 2;
+            Assert.IsTrue(cenaNetto.Enabled);
+            Assert.IsFalse(kalkulator.Enabled);
+            wybor.SposobAktualizacjiCenyBazowej = 1;
+            Assert.IsFalse(cenaNetto.Enabled);
+            Assert.IsTrue(kalkulator.Enabled);
+
+            var done = new ManualResetEvent(false);
+            Exception blad = null;
+            var cec = new CommandExecutionContext(new CommandObject("cmdZatwierdz", null), (o, e) => { blad = e.Error; done.Set(); });
+            ((SELTENIX.ERP.Mag.WinForms.Views.KalkulacjaCenControlViewPresenter)okno.Presenter).cmdZatwierdz(cec);
+            Assert.IsTrue(MagModuleTests.Wait(done, 60000));
+            Assert.IsNotNull(blad);
         }
     }
 }
