@@ -101,6 +101,53 @@ namespace MagClient.Tests
             }
         }
 
+        [TestMethod]
+        public void Goods_lookup_searches_products_and_shows_their_name_and_index()
+        {
+            MagModuleTests_Start();
+            var item = new AutoCompleteRepositoryItem();
+            Towar().GetMethod("MakeStandardConfiguration").Invoke(null, new object[] { item, null });
+            Assert.AreEqual(typeof(SELTENIX.ERP.Mag.BO.towTowar), item.BusinessBindingOperator.BusinessType);
+            CollectionAssert.AreEqual(new[] { "Nazwa", "Indeks" },
+                ((GridResultsViewOperator)item.ResultsViewOperator).ColumnSettings.Select(c => c.Name).ToArray());
+            var sql = Query(item, "olej");
+            StringAssert.Contains(sql, "towTowar");
+            StringAssert.Contains(sql, "olej");
+        }
+
+        [TestMethod]
+        public void Goods_stock_filter_applies_only_to_outgoing_documents_without_negative_stock_when_set()
+        {
+            MagModuleTests_Start();
+            var lookups = (string)Towar().GetField("TylkoTowaryZeStanem").GetValue(null);
+            Func<int, string> warunek = id => (string)Towar().GetMethod("WarunekStanTowaru").Invoke(null, new object[] { id });
+            var stanUjemny = Ops.Configurations["Towary.StanUjemny"];
+            var tylkoZeStanem = Ops.Configurations[lookups];
+            try
+            {
+                Ops.Configurations["Towary.StanUjemny"] = false;
+                Ops.Configurations[lookups] = true;
+                // 48 and incoming types are never filtered; an unknown type counts as outgoing.
+                Assert.AreEqual(" 1=1 ", warunek(48));
+                StringAssert.Contains(warunek(999), "s.IloscDostepna>0");
+                Ops.Configurations[lookups] = false;
+                Assert.AreEqual(" 1=1 ", warunek(999));
+                Ops.Configurations[lookups] = true;
+                Ops.Configurations["Towary.StanUjemny"] = true;
+                Assert.AreEqual(" 1=1 ", warunek(999));
+            }
+            finally
+            {
+                Ops.Configurations["Towary.StanUjemny"] = stanUjemny;
+                Ops.Configurations[lookups] = tylkoZeStanem;
+            }
+        }
+
+        static Type Towar()
+        {
+            return MagType("SELTENIX.ERP.Mag.Client.Lookups.TowarLookupConfiguration");
+        }
+
         static void MagModuleTests_Start()
         {
             typeof(MagModuleTests).GetMethod("Start", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);

@@ -16,7 +16,7 @@ namespace SELTENIX.ERP.Mag.Client.Lookups
 			// The column list fixes which batch fields are queried and shown; only the name and
 			// description columns get a custom width.
 			var s = Common.MakeStaticFreeQuery(properties, typeof(magPartia), settings, new[] { "Nazwa", "KodKreskowy", "KodWariantu", "Opis", "Parametry" }, "NazwaLookup",
-				colSetting: cs => {
+				null, cs => {
 					if (cs.FieldName == "Nazwa") cs.Width = 150;
 					if (cs.FieldName == "Opis") cs.Width = 150;
 				});
