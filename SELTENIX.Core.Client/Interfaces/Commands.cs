@@ -213,6 +213,7 @@ namespace SELTENIX.Core.Client.Interfaces
                 case GinaCommandStatus.enmEnables:
                 case GinaCommandStatus.NotFiltered:
                 case GinaCommandStatus.Optional:
+                case GinaCommandStatus.None:
                     return true;
             }
             return false;

@@ -153,5 +153,25 @@ namespace MagClient.Tests
             // No printer answers on COM3 (stubs/OICFiscalPrinter).
             Assert.IsInstanceOfType(Run(scope.Commands["FiskalWydrukTestowyParagonu"]), typeof(FiscalPortInUseException));
         }
+    
+        [TestMethod]
+        public void Purchase_correction_is_offered_for_cost_documents_only_with_a_warehouse_document_and_for_notes_always()
+        {
+            var row = new Dokument { IdDokumentu = 5 };
+            var scope = Browser("KorektaFakturyZakupuDoZaznaczonegoDokumentu", "FakturyZakupu", row);
+            var command = scope.Commands["DodajKorekteDoZaznaczonegoDokumentuZakupu"];
+            Func<TypDokumentuEnum, bool, bool> offered = (typ, bezMagazynowego) =>
+            {
+                row.IdTypuDokumentu = (int)typ;
+                row.CzyBezDokumentuMagazynowego = bezMagazynowego;
+                scope.TriggerEvent(ScopeEvent.BoSelected.ToString());
+                return command.CanExecute;
+            };
+
+            Assert.IsTrue(offered(TypDokumentuEnum.DokumentKosztowyZakupu, false));
+            Assert.IsFalse(offered(TypDokumentuEnum.DokumentKosztowyZakupu, true));
+            Assert.IsTrue(offered(TypDokumentuEnum.NotaKsiegowaZakupu, true));
+            Assert.IsFalse(offered(TypDokumentuEnum.FakturaSprzedazy, false));
+        }
     }
 }

@@ -7,6 +7,7 @@ using Csla;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Client.Business;
+using SELTENIX.Core.Client.Business.Interfaces;
 
 namespace SELTENIX.ERP.Mag.Client.Commands
 {
