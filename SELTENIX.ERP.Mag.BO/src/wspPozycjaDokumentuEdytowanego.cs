@@ -1,7 +1,7 @@
 //--------------------------------------------------------------------------
 // SELTENIX.ERP.Mag.BO.wspPozycjaDokumentuEdytowanego
 // Business object over the [dbo].[wspPozycjaDokumentuEdytowanego] row (the module's pattern: see sloBranza.cs), read-only: the
-// warehouse client browses it (ModuleCommands).
+// warehouse client browses it (BrowserwspDokumentEdytowanyPozycjaCommands).
 //---------------------------------------------------------------------------
 using System;
 using System.Linq;
