@@ -8,6 +8,7 @@ using SELTENIX.Core.Client.Forms;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Client.Business.Scopes;
 using DevExpress.XtraCharts;
 
 using Csla;
