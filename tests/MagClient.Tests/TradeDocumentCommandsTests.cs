@@ -173,5 +173,17 @@ namespace MagClient.Tests
             Assert.IsTrue(offered(TypDokumentuEnum.NotaKsiegowaZakupu, true));
             Assert.IsFalse(offered(TypDokumentuEnum.FakturaSprzedazy, false));
         }
+    
+        [TestMethod]
+        public void Advance_invoice_from_an_order_is_checked_against_the_advance_type_of_the_orders_side_and_ends_at_the_order_read()
+        {
+            var scope = new BrowserScope(new Scope(null)) { ScopedType = typeof(hanZamowienie) };
+            scope.DataSet = new BindingSourceDataSet(scope, new BindingSource { DataSource = new[] { new Dokument { IdDokumentu = 9, IdTypuDokumentu = (int)TypDokumentuEnum.ZamowienieOdbiorcy } } });
+            CommandRegistrar.RegisterProviders(scope, new[] { MagType("BrowserhanZamowienieFakturaZaliczkowaCommands") });
+            var command = scope.Commands["DodajFaktureZaliczkowaCzastkowa"];
+
+            Assert.AreEqual((long)TypDokumentuEnum.FakturaZaliczkowaCz754, command.Permissions.Single().PropertyValue);
+            Assert.IsInstanceOfType(Run(command), typeof(Csla.DataPortalException));
+        }
     }
 }
