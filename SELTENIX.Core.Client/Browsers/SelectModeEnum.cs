@@ -36,6 +36,8 @@ namespace SELTENIX.Core.Client.Business.Scopes
         /// <summary>Wybór z listy otwartej do edycji (jej polecenia edycji zostają).</summary>
         Editing,
         /// <summary>Wybór obiektu już zaznaczonego na liście (bieżącego).</summary>
-        OnlyAlreadySelected
+        OnlyAlreadySelected,
+        /// <summary>Wybór wielu obiektów, po którym lista się zamyka (= Multiple; waluty tabeli kursów).</summary>
+        SelectManyClose = Multiple
     }
 }

@@ -48,21 +48,25 @@ namespace SELTENIX.ERP.Mag.BO
 		public int IdWaluty
 		{
 			get { return GetProperty<int>(IdWalutyProperty); }
+			set { SetProperty<int>(IdWalutyProperty, value); }
 		}
 		public static BusinessPropertyInfo<int> IdWalutyProperty = RegisterBusinessProperty<int>(typeof(finKursWalut), new BusinessPropertyInfo<int>("IdWaluty"));
 		public decimal? KursZakupu
 		{
 			get { return GetProperty<decimal?>(KursZakupuProperty); }
+			set { SetProperty<decimal?>(KursZakupuProperty, value); }
 		}
 		public static BusinessPropertyInfo<decimal?> KursZakupuProperty = RegisterBusinessProperty<decimal?>(typeof(finKursWalut), new BusinessPropertyInfo<decimal?>("KursZakupu"));
 		public decimal? KursSredni
 		{
 			get { return GetProperty<decimal?>(KursSredniProperty); }
+			set { SetProperty<decimal?>(KursSredniProperty, value); }
 		}
 		public static BusinessPropertyInfo<decimal?> KursSredniProperty = RegisterBusinessProperty<decimal?>(typeof(finKursWalut), new BusinessPropertyInfo<decimal?>("KursSredni"));
 		public decimal? KursSprzedazy
 		{
 			get { return GetProperty<decimal?>(KursSprzedazyProperty); }
+			set { SetProperty<decimal?>(KursSprzedazyProperty, value); }
 		}
 		public static BusinessPropertyInfo<decimal?> KursSprzedazyProperty = RegisterBusinessProperty<decimal?>(typeof(finKursWalut), new BusinessPropertyInfo<decimal?>("KursSprzedazy"));
 		protected static BusinessPropertyInfo<P> RegisterBusinessProperty<P>(Type objectType, BusinessPropertyInfo<P> info)
