@@ -46,10 +46,15 @@ namespace SELTENIX.Core.Interfaces
             return MakeWhereString(null);
         }
 
-        /// <summary>The static filter and the given one joined by "and" (each in brackets), or null when both are empty.</summary>
+        /// <summary>
+        /// The static filter, the filters of the settings' <see cref="FormattedWhere"/> fields in use and the
+        /// given one joined by "and" (each in brackets), or null when all are empty.
+        /// </summary>
         public string MakeWhereString(string where)
         {
-            var parts = new[] { StaticWhere, where }.Where(w => !string.IsNullOrEmpty(w) && w.Trim().Length > 0).ToList();
+            var formatted = GetType().GetFields().Where(f => f.FieldType == typeof(FormattedWhere))
+                .Select(f => (FormattedWhere)f.GetValue(this)).Where(f => f != null).Select(f => f.MakeWhere());
+            var parts = new[] { StaticWhere }.Concat(formatted).Concat(new[] { where }).Where(w => !string.IsNullOrEmpty(w) && w.Trim().Length > 0).ToList();
             if (parts.Count == 0) return null;
             return string.Join(" and ", parts.Select(w => "(" + w + ")"));
         }

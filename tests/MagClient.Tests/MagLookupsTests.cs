@@ -143,6 +143,24 @@ namespace MagClient.Tests
             }
         }
 
+        [TestMethod]
+        public void Product_units_lookup_unions_the_products_base_sales_purchase_and_extra_units()
+        {
+            MagModuleTests_Start();
+            var item = new AutoCompleteRepositoryItem();
+            var towar = new SELTENIX.ERP.Mag.BO.TowarSimple { IdTowaru = 12, IdJednostkiPodstawowej = 3, IdJednostkiSprzedazy = 5 };
+            Func<SELTENIX.ERP.Mag.BO.TowarSimple> biezacy = () => towar;
+            MagType("SELTENIX.ERP.Mag.Client.Lookups.JednostkaMiaryLookupConfiguration")
+                .GetMethod("MakeConfigurationJednostkiTowaru", new[] { typeof(AutoCompleteRepositoryItem), typeof(Func<SELTENIX.ERP.Mag.BO.TowarSimple>) })
+                .Invoke(null, new object[] { item, biezacy });
+            var sql = Query(item, "");
+            StringAssert.Contains(sql, "IdJednostkiMiary=3");
+            StringAssert.Contains(sql, "IdJednostkiMiary=5");
+            // No purchase unit: that branch filters on 0 and gives no row.
+            StringAssert.Contains(sql, "IdJednostkiMiary=0");
+            Assert.AreEqual(3, System.Text.RegularExpressions.Regex.Matches(sql, " union ").Count);
+        }
+
         static Type Towar()
         {
             return MagType("SELTENIX.ERP.Mag.Client.Lookups.TowarLookupConfiguration");
