@@ -53,7 +53,7 @@ namespace SELTENIX.ERP.Mag.BO
 						if (!biezaca.CzyStalaCena && cenaBazowa != null)
 						{
 							netto = Math.Round(cenaBazowa.Value * (1 + (cena.Narzut ?? 0m) / 100m) / (kurs ?? 1m), 2);
-							brutto = Math.Round(netto.Value * (1 + vat / 100m), 2);
+							brutto = Helpers.KalkulacjeCen.ObliczBrutto(netto.Value, vat, 2);
 						}
 						ctx.updatetowCenaTowaru(cena.IdTowaru, cena.IdTypuCeny, netto, brutto, cena.Marza, cena.Narzut, kurs, Ops.CurrentSession.UserIdInt);
 					}

@@ -1,12 +1,28 @@
 // Stands in for DevExpress (v14.1) DevExpress.XtraRichEdit.RichEditControl's HTML document: the HTML given is kept
-// and shown as its text (tags dropped, line and paragraph breaks kept, entities decoded).
+// and shown as its text (tags dropped, line and paragraph breaks kept, entities decoded); the view type and the
+// ruler and mail-merge options are kept as set (the text box has no rulers or pages).
 using System.Net;
 using System.Text.RegularExpressions;
 
 namespace DevExpress.XtraRichEdit
 {
+    public enum RichEditViewType { Simple, Draft, PrintLayout }
+    public enum RichEditRulerVisibility { Auto, Visible, Hidden }
+
+    public partial class RulerOptions { public RichEditRulerVisibility Visibility { get; set; } }
+    public partial class RichEditMailMergeOptions { public bool KeepLastParagraph { get; set; } }
+
+    public partial class RichEditControlOptions
+    {
+        public RulerOptions HorizontalRuler { get; } = new RulerOptions();
+        public RulerOptions VerticalRuler { get; } = new RulerOptions();
+        public RichEditMailMergeOptions MailMerge { get; } = new RichEditMailMergeOptions();
+    }
+
     public partial class RichEditControl
     {
+        public RichEditViewType ActiveViewType { get; set; }
+
         string htmlText;
 
         /// <summary>The document as HTML.</summary>

@@ -173,5 +173,18 @@ namespace MagClient.Tests
             Assert.IsTrue(MagModuleTests.Wait(done, 60000));
             Assert.IsNotNull(blad);
         }
+
+        [TestMethod]
+        public void Nip_check_window_warns_of_a_number_with_a_wrong_check_digit_and_takes_one_with_the_country_prefix()
+        {
+            var firma = new WeryfikacjaNIPPresenter.Firma();
+            firma.NIP = "1234563217";
+            var regula = firma.BrokenRulesCollection.Single();
+            Assert.AreEqual(Csla.Validation.RuleSeverity.Warning, regula.Severity);
+            Assert.AreEqual(konKontrahent.lkNipNieprawidlowy.Localize(), regula.Description);
+
+            firma.NIP = "PL1234563218";
+            Assert.AreEqual(0, firma.BrokenRulesCollection.Count);
+        }
     }
 }

@@ -6,6 +6,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
   using SELTENIX.Core.Client.UiTargets;
   using SELTENIX.Core.Interfaces;
   using SELTENIX.ERP.Mag.BO;
+  using SELTENIX.ERP.Mag.BO.Helpers.Validators;
   using Microsoft.Win32;
   using System;
   using System.Collections.Generic;
