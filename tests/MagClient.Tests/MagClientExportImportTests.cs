@@ -119,5 +119,29 @@ namespace MagClient.Tests
             Assert.IsTrue(cec.IsFinished, "the command never finished");
             Assert.IsInstanceOfType(error, typeof(Csla.DataPortalException));
         }
+
+        public class TabelaOdsetek : IUid
+        {
+            public bool CzyUstawowe { get; set; }
+            public object Uid { get { return 3L; } }
+        }
+
+        [TestMethod]
+        public void A_statutory_interest_table_cannot_be_deleted_from_its_list_and_another_can()
+        {
+            Start();
+            var scope = new SELTENIX.Core.Client.Business.Scopes.BrowserScope(null) { ScopedType = typeof(SELTENIX.ERP.Mag.BO.finTabelaOdsetekKarnych) };
+            var delete = CommandRegistrar.Register(scope, "Delete", null, c => c.Finished(), null);
+            var provider = (RegisteredCommandsProvider)Activator.CreateInstance(MagType("SELTENIX.ERP.Mag.Client.BusinessOperationsCommands.CommonCommands"), true);
+            Assert.IsTrue(provider.FitsScope(scope));
+            provider.Scope = scope;
+            provider.AfterCommandsRegistered();
+
+            var rows = new System.Windows.Forms.BindingSource { DataSource = new[] { new TabelaOdsetek { CzyUstawowe = true }, new TabelaOdsetek() } };
+            scope.DataSet = new SELTENIX.Core.Client.Business.DataSets.BindingSourceDataSet(scope, rows);
+            Assert.IsFalse(delete.CanExecute);
+            rows.MoveNext();
+            Assert.IsTrue(delete.CanExecute);
+        }
     }
 }

@@ -23,7 +23,7 @@ namespace SELTENIX.ERP.Mag.Client.Developer
                     Value = value;
                     // Setting the number also refreshes the spelled-out text, so the view shows
                     // both values in step.
-                    WartoscSlownie = Tools.Slownie.Podaj(Convert.ToDouble(WartoscLiczbowa));
+                    WartoscSlownie = SELTENIX.Core.Interfaces.Tools.Slownie.Podaj(Convert.ToDouble(WartoscLiczbowa));
                 }
             }
 
