@@ -4,7 +4,6 @@ using Csla.Data;
 using System.Data.SqlClient;
 using System.Data.Common;
 using SELTENIX.Core.Interfaces;
-using Cops = SELTENIX.ERP.DAL.Cops;
 using SELTENIX.ERP.Mag;
 
 
