@@ -22,6 +22,7 @@ using System.Diagnostics;
 using SELTENIX.ERP.Par.BO;
 using SELTENIX.ERP.CslaExtensions;
 
+using StoredProcedures = SELTENIX.ERP.Mag.BO.StoredProcedures;
 namespace SELTENIX.ERP.Mag
 {
     public class magRemanentEditorPresenter : IPresenter, IDisposable, ISubScopesProvider, ICurrentChangedSubscriber, IAsyncInit, SELTENIX.ERP.PDC.Interfaces.Custom.IDataCollInsertDocument

@@ -21,6 +21,7 @@ namespace SELTENIX.Core.Client.Business.Scopes
         MultipleSelect = Multiple,
         /// <summary>Wybór wielu obiektów biznesowych (= Multiple).</summary>
         MultipleBusinessObjects = Multiple,
+        MultipleRows = Multiple,
         /// <summary>Wybór jednego obiektu (= SingleObject).</summary>
         ChooseOne = SingleObject,
         /// <summary>Wybór jednego obiektu (= SingleObject).</summary>

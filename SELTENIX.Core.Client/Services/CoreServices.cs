@@ -130,6 +130,7 @@ namespace SELTENIX.Core.Client.Services
         public CoreRegistryService(GinaCoreService core)
         {
             this.core = core;
+            Ops.SetService<ICacheRegistry>(this);
         }
 
         public TwoTierDictionary<string, string, CreatedControlsCollectionElement> Forms

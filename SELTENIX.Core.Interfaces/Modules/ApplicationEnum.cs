@@ -14,7 +14,9 @@ namespace SELTENIX.Core.Interfaces
         TAB,
         Fakir,
         Fiskal,
-        Ilup
+        Ilup,
+        /// <summary>Wydanie standardowe (appSettings Application=Standard): bez magazynów zewnętrznych.</summary>
+        Standard
     }
 
     public partial class ApplicationVersionInfo

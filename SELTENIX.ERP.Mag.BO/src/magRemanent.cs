@@ -53,11 +53,13 @@ namespace SELTENIX.ERP.Mag.BO
 		public string Numer
 		{
 			get { return GetProperty<string>(NumerProperty); }
+			set { SetProperty<string>(NumerProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> NumerProperty = RegisterBusinessProperty<string>(typeof(magRemanent), new BusinessPropertyInfo<string>("Numer"));
 		public string Uwagi
 		{
 			get { return GetProperty<string>(UwagiProperty); }
+			set { SetProperty<string>(UwagiProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> UwagiProperty = RegisterBusinessProperty<string>(typeof(magRemanent), new BusinessPropertyInfo<string>("Uwagi"));
 		protected static BusinessPropertyInfo<P> RegisterBusinessProperty<P>(Type objectType, BusinessPropertyInfo<P> info)
