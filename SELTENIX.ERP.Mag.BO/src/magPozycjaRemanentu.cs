@@ -234,6 +234,13 @@ namespace SELTENIX.ERP.Mag.BO
 			get { return GetParentmagRemanent(); }
 		}
 
+		/// <summary>Pozycja remanentu nie ma rabatu.</summary>
+		decimal? IPozycjaDokumentu.Rabat
+		{
+			get { return null; }
+			set { }
+		}
+
 		decimal? IPozycjaDokumentu.WartoscStawkiVat
 		{
 			get { return StawkaVat; }
