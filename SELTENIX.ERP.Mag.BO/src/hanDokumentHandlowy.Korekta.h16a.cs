@@ -116,75 +116,88 @@ namespace SELTENIX.ERP.Mag.BO
 			IdTypuDokumentu = (int)typKorekty;
 			IdDokOryginalnego = korygowany.IdDokOryginalnego ?? korygowany.IdDokumentu;
 			IdDokKorygowanego = korygowany.IdDokumentu;
-			IdKontrahenta = korygowany.IdKontrahenta;
-			IdPlatnika = korygowany.IdPlatnika;
-			IdOdbiorcy = korygowany.IdOdbiorcy;
-			NazwaKontrahenta = korygowany.NazwaKontrahenta;
-			NipKontrahenta = korygowany.NipKontrahenta;
-			RegonKontrahenta = korygowany.RegonKontrahenta;
-			UlicaLokalKontrahenta = korygowany.UlicaLokalKontrahenta;
-			MiejscowoscKontrahenta = korygowany.MiejscowoscKontrahenta;
-			KodPocztowyKontrahenta = korygowany.KodPocztowyKontrahenta;
-			NazwaPlatnika = korygowany.NazwaPlatnika;
-			NipPlatnika = korygowany.NipPlatnika;
-			RegonPlatnika = korygowany.RegonPlatnika;
-			UlicaLokalPlatnika = korygowany.UlicaLokalPlatnika;
-			MiejscowoscPlatnika = korygowany.MiejscowoscPlatnika;
-			KodPocztowyPlatnika = korygowany.KodPocztowyPlatnika;
-			NazwaOdbiorcy = korygowany.NazwaOdbiorcy;
-			UlicaLokalOdbiorcy = korygowany.UlicaLokalOdbiorcy;
-			MiejscowoscOdbiorcy = korygowany.MiejscowoscOdbiorcy;
-			KodPocztowyOdbiorcy = korygowany.KodPocztowyOdbiorcy;
-			TypIdentVATKontrahenta = korygowany.TypIdentVATKontrahenta;
-			TypIdentVATPlatnika = korygowany.TypIdentVATPlatnika;
-			SposobWyliczaniaDokumentu = korygowany.SposobWyliczaniaDokumentu;
-			DataSprzedazy = korygowany.DataSprzedazy;
-			IdWaluty = korygowany.IdWaluty;
-			IdKursu = korygowany.IdKursu;
-			IdKursuVAT = korygowany.IdKursuVAT;
-			KursDoDochodowego = korygowany.KursDoDochodowego;
-			KursDoVAT = korygowany.KursDoVAT;
-			IdLokalizacjiSprzedazy = korygowany.IdLokalizacjiSprzedazy;
-			IdLokalizacjiMagazynu = korygowany.IdLokalizacjiMagazynu;
-			IdRachunkuBankowego = korygowany.IdRachunkuBankowego;
-			IdTypuMarza = korygowany.IdTypuMarza;
-			CzyBezDokumentuMagazynowego = korygowany.CzyBezDokumentuMagazynowego;
+			KopiujNaglowek(korygowany);
 			foreach (hanPozycjaDokumentuHandlowego z in korygowany.hanPozycjaDokumentuHandlowegos)
 			{
-				hanPozycjaDokumentuHandlowego p = hanPozycjaDokumentuHandlowegos.AddNew();
+				hanPozycjaDokumentuHandlowego p = KopiujPozycje(z);
 				p.IdPozOryginalnej = z.IdPozOryginalnej ?? z.IdPozycji;
 				p.IdPozKorygowanej = z.IdPozycji;
-				p.LP = z.LP;
-				p.IdTowaru = z.IdTowaru;
-				p.Nazwa = z.Nazwa;
-				p.Indeks = z.Indeks;
-				p.RodzajTowaru = z.RodzajTowaru;
-				p.Opis = z.Opis;
-				p.IdJednostkiMiary = z.IdJednostkiMiary;
-				p.Przelicznik = z.Przelicznik;
-				p.Ilosc = z.Ilosc;
-				p.IloscWJednostcePodstawowej = z.IloscWJednostcePodstawowej;
-				p.CenaNetto = z.CenaNetto;
-				p.CenaBrutto = z.CenaBrutto;
-				p.Rabat = z.Rabat;
-				p.RabatDokumentu = z.RabatDokumentu;
-				p.CenaNettoPoRabacie = z.CenaNettoPoRabacie;
-				p.CenaBruttoPoRabacie = z.CenaBruttoPoRabacie;
-				p.IdStawkiVat = z.IdStawkiVat;
-				p.WartoscStawkiVat = z.WartoscStawkiVat;
-				p.WartoscNetto = z.WartoscNetto;
-				p.WartoscBrutto = z.WartoscBrutto;
-				p.WartoscNettoBazowa = z.WartoscNettoBazowa;
-				p.WartoscBruttoBazowa = z.WartoscBruttoBazowa;
-				p.IdLokalizacjiMagazynu = z.IdLokalizacjiMagazynu;
-				p.IdPartii = z.IdPartii;
-				p.IdMetodyWydawaniaTowaru = z.IdMetodyWydawaniaTowaru;
-				p.CenaBruttoZakupu = z.CenaBruttoZakupu;
-				p.CzyPozycjaKosztowa = z.CzyPozycjaKosztowa;
-				p.IdFunduszuPromocji = z.IdFunduszuPromocji;
-				p.WagaBrutto = z.WagaBrutto;
-				p.KodPromocji = z.KodPromocji;
 			}
+		}
+
+		/// <summary>Strony, waluta, kursy, miejsca, rachunek i sposób liczenia dokumentu <paramref name="wzor"/> (bez dat i numeru).</summary>
+		internal void KopiujNaglowek(hanDokumentHandlowy wzor)
+		{
+			IdKontrahenta = wzor.IdKontrahenta;
+			IdPlatnika = wzor.IdPlatnika;
+			IdOdbiorcy = wzor.IdOdbiorcy;
+			NazwaKontrahenta = wzor.NazwaKontrahenta;
+			NipKontrahenta = wzor.NipKontrahenta;
+			RegonKontrahenta = wzor.RegonKontrahenta;
+			UlicaLokalKontrahenta = wzor.UlicaLokalKontrahenta;
+			MiejscowoscKontrahenta = wzor.MiejscowoscKontrahenta;
+			KodPocztowyKontrahenta = wzor.KodPocztowyKontrahenta;
+			NazwaPlatnika = wzor.NazwaPlatnika;
+			NipPlatnika = wzor.NipPlatnika;
+			RegonPlatnika = wzor.RegonPlatnika;
+			UlicaLokalPlatnika = wzor.UlicaLokalPlatnika;
+			MiejscowoscPlatnika = wzor.MiejscowoscPlatnika;
+			KodPocztowyPlatnika = wzor.KodPocztowyPlatnika;
+			NazwaOdbiorcy = wzor.NazwaOdbiorcy;
+			UlicaLokalOdbiorcy = wzor.UlicaLokalOdbiorcy;
+			MiejscowoscOdbiorcy = wzor.MiejscowoscOdbiorcy;
+			KodPocztowyOdbiorcy = wzor.KodPocztowyOdbiorcy;
+			TypIdentVATKontrahenta = wzor.TypIdentVATKontrahenta;
+			TypIdentVATPlatnika = wzor.TypIdentVATPlatnika;
+			SposobWyliczaniaDokumentu = wzor.SposobWyliczaniaDokumentu;
+			DataSprzedazy = wzor.DataSprzedazy;
+			IdWaluty = wzor.IdWaluty;
+			IdKursu = wzor.IdKursu;
+			IdKursuVAT = wzor.IdKursuVAT;
+			KursDoDochodowego = wzor.KursDoDochodowego;
+			KursDoVAT = wzor.KursDoVAT;
+			IdLokalizacjiSprzedazy = wzor.IdLokalizacjiSprzedazy;
+			IdLokalizacjiMagazynu = wzor.IdLokalizacjiMagazynu;
+			IdRachunkuBankowego = wzor.IdRachunkuBankowego;
+			IdTypuMarza = wzor.IdTypuMarza;
+			CzyBezDokumentuMagazynowego = wzor.CzyBezDokumentuMagazynowego;
+		}
+
+		/// <summary>Nowa pozycja tego dokumentu o towarze, ilości, cenach, stawce i wartościach pozycji <paramref name="z"/>.</summary>
+		internal hanPozycjaDokumentuHandlowego KopiujPozycje(hanPozycjaDokumentuHandlowego z)
+		{
+			hanPozycjaDokumentuHandlowego p = hanPozycjaDokumentuHandlowegos.AddNew();
+			p.LP = z.LP;
+			p.IdTowaru = z.IdTowaru;
+			p.Nazwa = z.Nazwa;
+			p.Indeks = z.Indeks;
+			p.RodzajTowaru = z.RodzajTowaru;
+			p.Opis = z.Opis;
+			p.IdJednostkiMiary = z.IdJednostkiMiary;
+			p.Przelicznik = z.Przelicznik;
+			p.Ilosc = z.Ilosc;
+			p.IloscWJednostcePodstawowej = z.IloscWJednostcePodstawowej;
+			p.CenaNetto = z.CenaNetto;
+			p.CenaBrutto = z.CenaBrutto;
+			p.Rabat = z.Rabat;
+			p.RabatDokumentu = z.RabatDokumentu;
+			p.CenaNettoPoRabacie = z.CenaNettoPoRabacie;
+			p.CenaBruttoPoRabacie = z.CenaBruttoPoRabacie;
+			p.IdStawkiVat = z.IdStawkiVat;
+			p.WartoscStawkiVat = z.WartoscStawkiVat;
+			p.WartoscNetto = z.WartoscNetto;
+			p.WartoscBrutto = z.WartoscBrutto;
+			p.WartoscNettoBazowa = z.WartoscNettoBazowa;
+			p.WartoscBruttoBazowa = z.WartoscBruttoBazowa;
+			p.IdLokalizacjiMagazynu = z.IdLokalizacjiMagazynu;
+			p.IdPartii = z.IdPartii;
+			p.IdMetodyWydawaniaTowaru = z.IdMetodyWydawaniaTowaru;
+			p.CenaBruttoZakupu = z.CenaBruttoZakupu;
+			p.CzyPozycjaKosztowa = z.CzyPozycjaKosztowa;
+			p.IdFunduszuPromocji = z.IdFunduszuPromocji;
+			p.WagaBrutto = z.WagaBrutto;
+			p.KodPromocji = z.KodPromocji;
+			return p;
 		}
 	}
 }

@@ -185,5 +185,17 @@ namespace MagClient.Tests
             Assert.AreEqual((long)TypDokumentuEnum.FakturaZaliczkowaCz754, command.Permissions.Single().PropertyValue);
             Assert.IsInstanceOfType(Run(command), typeof(Csla.DataPortalException));
         }
+    
+        [TestMethod]
+        public void Duplicating_an_invoice_is_checked_against_its_type_and_ends_at_the_server_copy_reading_it()
+        {
+            var scope = new BrowserScope(new Scope(null)) { ScopedType = typeof(hanDokumentHandlowy), DistinctName = "FakturySprzedazy" };
+            scope.DataSet = new BindingSourceDataSet(scope, new BindingSource { DataSource = new[] { new Dokument { IdDokumentu = 12, IdTypuDokumentu = (int)TypDokumentuEnum.FakturaSprzedazy } } });
+            CommandRegistrar.RegisterProviders(scope, new[] { MagType("Powielenie") });
+            var command = scope.Commands["Powiel"];
+
+            Assert.AreEqual((long)TypDokumentuEnum.FakturaSprzedazy, command.Permissions.Single().PropertyValue);
+            Assert.IsInstanceOfType(Run(command), typeof(Csla.DataPortalException));
+        }
     }
 }
