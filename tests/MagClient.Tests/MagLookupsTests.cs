@@ -161,6 +161,37 @@ namespace MagClient.Tests
             Assert.AreEqual(3, System.Text.RegularExpressions.Regex.Matches(sql, " union ").Count);
         }
 
+        [TestMethod]
+        public void Settlement_lookup_of_a_payment_lists_the_partys_open_settlements_in_its_currency_without_those_already_on_it()
+        {
+            MagModuleTests_Start();
+            var dokument = SELTENIX.ERP.Mag.BO.hanDokumentFinansowy.New();
+            dokument.IdTypuDokumentu = 3;
+            dokument.IdPodmiotu = 7;
+            dokument.IdWaluty = 1;
+            var pozycja = (SELTENIX.ERP.Mag.BO.hanPozycjaDokumentuFinansowego)dokument.hanPozycjaDokumentuFinansowegos.AddNew();
+            pozycja.IdRozrachunku = 41;
+            dokument.hanRozrachunekRozliczenie.PozycjeRozliczenia.Add(new SELTENIX.ERP.Mag.BO.PozycjaRozliczenia { IdRozrachunku = 40 });
+            var item = new AutoCompleteRepositoryItem();
+            Func<SELTENIX.ERP.Mag.BO.hanDokumentFinansowy> biezacy = () => dokument;
+            Func<SELTENIX.ERP.Mag.BO.hanPozycjaDokumentuFinansowego> biezacaPozycja = () => pozycja;
+            MagType("SELTENIX.ERP.Mag.Client.Lookups.RozrachunekPodmiotuLookupConfiguration")
+                .GetMethod("MakeDokumentFinansowyConfiguration", BindingFlags.Static | BindingFlags.Public)
+                .Invoke(null, new object[] { item, biezacy, biezacaPozycja });
+            Assert.AreEqual(typeof(SELTENIX.ERP.Mag.BO.hanRozrachunek), item.BusinessBindingOperator.BusinessType);
+
+            var sql = Query(item, "FV");
+            StringAssert.Contains(sql, "r.IdPodmiotu = 7 and r.Saldo<0  and r.IdWaluty=1");
+            StringAssert.Contains(sql, "r.IdRozrachunku not in (40,41)");
+            // An expense document (even type) looks for the other side's settlements; with none chosen nothing is excluded.
+            dokument.IdTypuDokumentu = 4;
+            pozycja.IdRozrachunku = null;
+            dokument.hanRozrachunekRozliczenie.PozycjeRozliczenia.Clear();
+            sql = Query(item, "FV");
+            StringAssert.Contains(sql, "r.Saldo>0");
+            Assert.IsFalse(sql.Contains("not in"));
+        }
+
         static Type Towar()
         {
             return MagType("SELTENIX.ERP.Mag.Client.Lookups.TowarLookupConfiguration");
