@@ -41,6 +41,47 @@ namespace MagClient.Tests
             return editor.ViewForm.GetForm().Controls.Find(view + ".." + field, true).Single();
         }
 
+        static Control Named(ViewScope editor, string name)
+        {
+            return editor.ViewForm.GetForm().Controls.Find(name, true).Concat(editor.ViewForm.GetForm().Controls.Find("towPozycjaTabeliCenEditorControl.." + name, true)).First();
+        }
+
+        [TestMethod]
+        public void Price_table_line_editor_opens_on_a_new_line_and_enables_the_fixed_price_or_the_price_type_as_the_price_kind_is_chosen()
+        {
+            Start();
+            // As the price table editor adds a line: a new child line edited in an insert scope.
+            var pozycja = towPozycjaTabeliCen.NewChild();
+            pozycja.MarkClean();
+            var editor = new InsertScope(new Scope(null) { IsMainScope = true }) { ScopedType = typeof(towPozycjaTabeliCen), ObjectToEdit = pozycja };
+            AsyncArgs otwarty = null;
+            editor.BeginRun((o, e) => otwarty = e);
+            try
+            {
+                Assert.IsNull(otwarty, "the editor stays open until it is closed");
+                Control cenaStala = Named(editor, "CenaStalaControl"), typCeny = Named(editor, "TypCenyControl"), rabat = Named(editor, "RabatControl");
+                // A new line takes the product's default price and no discount: nothing to type.
+                Assert.IsTrue(pozycja.CzyCenaBrak && pozycja.CzyRabatBrak);
+                Assert.IsFalse(cenaStala.Enabled || typCeny.Enabled || rabat.Enabled);
+
+                pozycja.CzyCenaStala = true;
+                pozycja.CenaStala = 12.5m;
+                pozycja.CzyRabatStaly = true;
+                Assert.IsTrue(cenaStala.Enabled && rabat.Enabled);
+                Assert.IsFalse(typCeny.Enabled);
+
+                // Choosing a price type instead leaves no fixed price behind.
+                pozycja.CzyCenaWybrana = true;
+                Assert.IsTrue(typCeny.Enabled);
+                Assert.IsFalse(cenaStala.Enabled || pozycja.CzyCenaStala);
+                Assert.IsNull(pozycja.CenaStala);
+            }
+            finally
+            {
+                editor.ViewForm.GetForm().Close();
+            }
+        }
+
         [TestMethod]
         public void Index_numbering_editor_reads_the_last_index_given_and_shows_the_next_one_padded_to_its_length()
         {
