@@ -96,8 +96,9 @@ namespace MagClient.Tests
                 var dolar = tabela.finKursWaluts.AddNew();
                 dolar.IdWaluty = 3;
                 var grid = Znajdz<DevExpress.XtraGrid.GridControl>(view, g => true);
-                // Mono's BindingSource over another one resolves its DataMember only when set (then the
-                // table was not bound yet): it is set again, as .NET's related source follows by itself.
+                // Mono's BindingSource over another one resolves its member only when the member is set (then the
+                // table was not bound yet, and the rates' source keeps the table as its list): it is set again here,
+                // as .NET's related source follows by itself.
                 var pozycje = (System.Windows.Forms.BindingSource)grid.DataSource;
                 pozycje.DataMember = "";
                 pozycje.DataMember = "finKursWaluts";

@@ -9,7 +9,6 @@ using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.UiTargets;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.EventArgs;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.Procedures;
 using SELTENIX.ERP.Mag.BO.Simple;
