@@ -52,7 +52,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
             // a refused selection never reaches this stage.
             magazyn.AddCommandHandler(ExecutionStage.Selected, "Select", (o, e) =>
             {
-                idLokalizacji = magazyn.DataSet.CurrentId;
+                idLokalizacji = (long?)magazyn.DataSet.CurrentId;
             });
             // Creation is deferred to Close so it happens after the modal selector is gone;
             // closing without a choice leaves the id null and creates nothing.
