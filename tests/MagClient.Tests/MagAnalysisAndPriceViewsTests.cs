@@ -151,7 +151,9 @@ namespace MagClient.Tests
             MagModuleTests.Start();
             okno = new FormScope(new Scope(null) { IsMainScope = true }, "KalkulacjaCenControlView");
             okno.Elements["DS"] = new List<long> { 7, 9 };
-            okno.BeginRun((o, e) => { });
+            AsyncArgs run = null;
+            okno.BeginRun((o, e) => run = e);
+            Assert.IsNotNull(okno.View, run == null ? "not finished" : Convert.ToString(run.Error));
             var view = (SELTENIX.ERP.Mag.WinForms.Views.KalkulacjaCenControlViewControl)okno.View;
             var wybor = (SELTENIX.ERP.Mag.WinForms.Views.KalkulacjaCenBindable)view.BindingSource.DataSource;
             CollectionAssert.AreEqual(new long[] { 7, 9 }, wybor.IdTowarow);
