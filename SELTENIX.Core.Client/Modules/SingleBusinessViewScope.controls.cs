@@ -37,9 +37,22 @@ namespace SELTENIX.Core.Client.Business.Scopes
             }
             var container = view as IBindingSourceContainer;
             var bindingSource = container != null ? container.BindingSource : new BindingSource();
+            // As under WinForms on .NET, the view's controls take the object's values when the view
+            // stands (its presenter with its scope and commands); Mono would push them at once.
+            bindingSource.SuspendBinding();
             bindingSource.DataSource = ObjectToEdit;
             DataSet = new EditorDataSet { Scope = this, BindingSource = bindingSource, DataType = ScopedType };
-            Run(view, finished);
+            AddHandlerOnce(ScopeEvent.BeforeShow, (o, e) => { bindingSource.ResumeBinding(); bindingSource.ResetBindings(false); });
+            try
+            {
+                Run(view, finished);
+            }
+            catch (Exception ex)
+            {
+                Dispose();
+                if (finished != null) finished(this, AsyncArgs.MakeErrorArgs(ex));
+                return;
+            }
             var subscriber = Presenter as ICurrentChangedSubscriber;
             if (subscriber != null) subscriber.CurrentChanged(true);
         }

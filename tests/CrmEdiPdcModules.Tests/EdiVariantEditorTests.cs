@@ -47,7 +47,7 @@ namespace CrmEdiPdcModules.Tests
             GinaCoreService.Instance.CommandsProviderTypes.Add(typeof(SaveCommand));
             var wariant = ediWariant.New();
             var editor = new UpdateScope(main) { ScopedType = typeof(ediWariant), ObjectToEdit = wariant };
-            editor.BeginRun((o, e) => { });
+            editor.BeginRun((o, e) => { System.Console.WriteLine("DBG " + e.Error); });
             Application.DoEvents();
 
             Assert.AreEqual("ECOD", wariant.Typ);

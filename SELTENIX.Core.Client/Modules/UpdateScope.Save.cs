@@ -1,0 +1,53 @@
+using System;
+using Csla.Core;
+using SELTENIX.Core.Client.Business.DataSets;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Interfaces;
+
+namespace SELTENIX.Core.Client.Business.Scopes
+{
+    public partial class UpdateScope
+    {
+        /// <summary>
+        /// Po poleceniach dostawców zakres edycji dostaje standardowe polecenie Save (gdy żaden dostawca
+        /// nie dał własnego).
+        /// </summary>
+        public override void RegisterCommands()
+        {
+            base.RegisterCommands();
+            if (Commands["Save"] == null)
+                CommandRegistrar.Register(this, "Save", new GinaCommandAttribute(), SaveEditedObject, null);
+        }
+
+        /// <summary>
+        /// Zapisuje edytowany obiekt CSLA (BeginSave przez portal danych); zapisana kopia staje się
+        /// edytowanym obiektem zakresu, a polecenie kończy się na etapie AfterSave. Błąd zapisu kończy
+        /// polecenie.
+        /// </summary>
+        private void SaveEditedObject(CommandExecutionContext cec)
+        {
+            var data = DataSet as EditorDataSet;
+            if (data != null) data.BindingSource.EndEdit();
+            var edited = data != null ? data.Current : ObjectToEdit;
+            var beginSave = edited == null ? null : edited.GetType().GetMethod("BeginSave", new[] { typeof(EventHandler<SavedEventArgs>) });
+            if (beginSave == null)
+            {
+                cec.Finished(new InvalidOperationException("Obiekt edytora nie daje się zapisać: " + (edited == null ? "(brak)" : edited.GetType().FullName)));
+                return;
+            }
+            EventHandler<SavedEventArgs> saved = (o, e) =>
+            {
+                if (e.Error != null)
+                {
+                    cec.Finished(e.Error);
+                    return;
+                }
+                ObjectToEdit = e.NewObject;
+                if (data != null) data.BeginSetEditedObject(e.NewObject, null, null);
+                cec.Stage = ExecutionStage.AfterSave;
+                cec.Finished();
+            };
+            beginSave.Invoke(edited, new object[] { saved });
+        }
+    }
+}
