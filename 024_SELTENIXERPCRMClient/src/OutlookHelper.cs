@@ -55,7 +55,7 @@ namespace SELTENIX.ERP.CRM.Client
                   break;
               case OlRecurrenceType.olRecursWeekly:
                   info.Type = DevExpress.XtraScheduler.RecurrenceType.Weekly;
-                  info.WeekDays = pattern.DayOfWeekMask;
+                  info.WeekDays = (WeekDays)pattern.DayOfWeekMask;
                   break;
               case OlRecurrenceType.olRecursYearly:
                   info.Type = DevExpress.XtraScheduler.RecurrenceType.Yearly;

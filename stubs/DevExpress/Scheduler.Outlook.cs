@@ -1,8 +1,7 @@
 // Stands in for DevExpress XtraScheduler (v14.1): the appointment exchange with Microsoft Outlook
-// (import and export synchronizers, their events, the calendar folder list) and the Outlook
-// interop types the callers name (DevExpress.XtraScheduler.Outlook.Interop). Outlook is a host
-// program that does not run here: reaching it (OutlookHost.Connect) fails with the error a
-// machine without Outlook gives, so the folder list and every synchronization end in that error.
+// (import and export synchronizers, their events, the calendar folder list). Outlook's interop
+// (its calendar item and reaching Outlook, OutlookHost) is the stand-in stubs/Outlook: Outlook does
+// not run here, so the folder list and every synchronization end in its COM error.
 using System;
 using System.Runtime.InteropServices;
 using DevExpress.XtraScheduler.Exchange;
@@ -128,28 +127,6 @@ namespace DevExpress.XtraScheduler.Outlook
         public _AppointmentItem OutlookAppointment { get; private set; }
     }
 
-    /// <summary>The running Outlook, reached through its COM class "Outlook.Application".</summary>
-    public static class OutlookHost
-    {
-        public const string ProgId = "Outlook.Application";
-
-        /// <summary>Starts or attaches to Outlook; where it is not installed (always here) throws the COM error.</summary>
-        public static object Connect()
-        {
-            Type type = null;
-            try
-            {
-                type = Type.GetTypeFromProgID(ProgId);
-            }
-            catch (Exception)
-            {
-            }
-            if (type == null)
-                throw new COMException("Microsoft Outlook is not available: the COM class " + ProgId + " is not registered.", unchecked((int)0x80040154));
-            return Activator.CreateInstance(type);
-        }
-    }
-
     public static partial class OutlookExchangeHelper
     {
         /// <summary>The paths of Outlook's calendar folders.</summary>
@@ -182,41 +159,5 @@ namespace DevExpress.XtraScheduler.Outlook
             OutlookHost.Connect();
             throw new COMException("Microsoft Outlook's calendar '" + CalendarFolderName + "' cannot be written through late binding here.");
         }
-    }
-}
-
-namespace DevExpress.XtraScheduler.Outlook.Interop
-{
-    public enum OlRecurrenceType { olRecursDaily = 0, olRecursWeekly = 1, olRecursMonthly = 2, olRecursMonthNth = 3, olRecursYearly = 5, olRecursYearNth = 6 }
-
-    /// <summary>An Outlook calendar item (the members the callers use).</summary>
-    public interface _AppointmentItem
-    {
-        string EntryID { get; }
-        string Subject { get; set; }
-        string Body { get; set; }
-        string Location { get; set; }
-        DateTime Start { get; set; }
-        DateTime End { get; set; }
-        bool AllDayEvent { get; set; }
-        bool IsRecurring { get; }
-        bool ReminderSet { get; set; }
-        int ReminderMinutesBeforeStart { get; set; }
-        DateTime LastModificationTime { get; }
-        RecurrencePattern GetRecurrencePattern();
-        void Save();
-        void Delete();
-    }
-
-    /// <summary>The repeat rule of an Outlook item.</summary>
-    public interface RecurrencePattern
-    {
-        OlRecurrenceType RecurrenceType { get; set; }
-        WeekDays DayOfWeekMask { get; set; }
-        int Interval { get; set; }
-        DateTime PatternStartDate { get; set; }
-        DateTime PatternEndDate { get; set; }
-        bool NoEndDate { get; set; }
-        int Occurrences { get; set; }
     }
 }
