@@ -58,7 +58,7 @@ namespace SELTENIX.Core.Interfaces
         /// <summary>Przypisanie akcji wykonuje ją w tle, poza wątkiem interfejsu.</summary>
         public static Action ExecUnsafe
         {
-            set { ThreadPool.QueueUserWorkItem(_ => value()); }
+            set { BeginUnsafe(value); }
         }
     }
 }

@@ -8,8 +8,8 @@ namespace SELTENIX.Core.Client.Interfaces
         /// <summary>Blokuje okno główne na czas operacji i wykonuje ją; zdjęcie blokady (UnFreeze) należy do operacji.</summary>
         public static void Freeze(this IUiService ui, LocalizationKey operation, Action action)
         {
-            ui.StartWithinFreeze(action);
             ui.Freeze(operation);
+            action();
         }
     }
 }

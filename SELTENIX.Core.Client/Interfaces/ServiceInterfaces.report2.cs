@@ -23,8 +23,8 @@ namespace SELTENIX.Core.Client.Interfaces
         /// <summary>Zamraża interfejs z podanym opisem operacji i zaczyna pracę, która je odmrozi (FreezeContext.Finished).</summary>
         public static void BeginFreezeRaw(this IUiService ui, string operation, Action<object, FreezeContext> work)
         {
-            ui.StartWithinFreeze(() => work(ui, new FreezeContext(ui)));
             ui.FreezeRaw(operation);
+            work(ui, new FreezeContext(ui));
         }
     }
 }

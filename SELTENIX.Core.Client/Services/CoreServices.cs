@@ -248,7 +248,7 @@ namespace SELTENIX.Core.Client.Services
             FreezeText = operation;
             SELTENIX.Core.Client.Helpers.WaitCursor.Enabled = true;
             if (MainForm != null) MainForm.Enabled = false;
-            WaitForUnFreeze(freezeCount - 1);
+            WaitForUnsafeWork();
         }
 
         public void UnFreeze()

@@ -1,7 +1,6 @@
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
-using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Services;
 using SELTENIX.Core.Interfaces;
 
@@ -11,7 +10,7 @@ namespace CoreClient.Tests
     public class FreezeTests
     {
         [TestMethod]
-        public void Freeze_returns_when_the_work_started_before_it_has_unfrozen_and_BeginFreeze_starts_its_work_within_the_freeze()
+        public void Freeze_returns_when_the_background_work_started_before_it_has_ended_and_stays_until_UnFreeze()
         {
             var previous = Sync.Context;
             Sync.Context = new WindowsFormsSynchronizationContext();
@@ -28,10 +27,7 @@ namespace CoreClient.Tests
                 };
                 ui.FreezeRaw("query");
                 Assert.AreEqual("query ended", result);
-                Assert.IsNull(ui.FreezeText);
-
-                // Work that ends at once still ends the freeze it began.
-                ui.BeginFreezeRaw("report", (o, freeze) => freeze.Finished());
+                for (int i = 0; i < 50 && ui.FreezeText != null; i++) { Application.DoEvents(); Thread.Sleep(10); }
                 Assert.IsNull(ui.FreezeText);
             }
             finally

@@ -72,6 +72,9 @@ namespace CrmEdiPdcModules.Tests
         public void A_new_event_opens_in_its_editor_and_its_standard_Save_ends_in_the_database_error()
         {
             Sessions.Current = new StandardSession { User = new StandardUser { UserId = "1", UserLogin = "jan" } };
+            // Delayed UI work runs on this thread's message loop, as in the program (Program.Main sets Sync.Context).
+            var previous = Sync.Context;
+            Sync.Context = new WindowsFormsSynchronizationContext();
             try
             {
                 var wydarzenie = (crmWydarzenie)business.GetBusinessObjectFactory(typeof(crmWydarzenie)).New();
@@ -91,6 +94,7 @@ namespace CrmEdiPdcModules.Tests
             finally
             {
                 Sessions.Current = null;
+                Sync.Context = previous;
             }
         }
 
@@ -98,6 +102,9 @@ namespace CrmEdiPdcModules.Tests
         public void A_recurring_event_opens_with_its_box_checked_and_an_editor_that_fails_to_open_reports_to_the_callback()
         {
             Sessions.Current = new StandardSession { User = new StandardUser { UserId = "1", UserLogin = "jan" } };
+            // Delayed UI work runs on this thread's message loop, as in the program (Program.Main sets Sync.Context).
+            var previous = Sync.Context;
+            Sync.Context = new WindowsFormsSynchronizationContext();
             try
             {
                 var wydarzenie = (crmWydarzenie)business.GetBusinessObjectFactory(typeof(crmWydarzenie)).New();
@@ -114,6 +121,7 @@ namespace CrmEdiPdcModules.Tests
             finally
             {
                 Sessions.Current = null;
+                Sync.Context = previous;
             }
 
             // A control failing while it takes the object's values ends the open in its callback.
