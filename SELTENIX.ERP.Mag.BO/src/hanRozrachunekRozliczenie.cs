@@ -68,12 +68,12 @@ namespace SELTENIX.ERP.Mag.BO
 		public static BusinessPropertyInfo<long> IdRozrachunkuProperty = RegisterBusinessProperty(new BusinessPropertyInfo<long>("IdRozrachunku"));
 
 		/// <summary>Czy dokument rozlicza ten rozrachunek.</summary>
-		public bool Rozlicz
+		public bool? Rozlicz
 		{
 			get { return GetProperty(RozliczProperty); }
 			set { SetProperty(RozliczProperty, value); }
 		}
-		public static BusinessPropertyInfo<bool> RozliczProperty = RegisterBusinessProperty(new BusinessPropertyInfo<bool>("Rozlicz"));
+		public static BusinessPropertyInfo<bool?> RozliczProperty = RegisterBusinessProperty(new BusinessPropertyInfo<bool?>("Rozlicz"));
 
 		protected override object GetIdValue()
 		{
