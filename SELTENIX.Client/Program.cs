@@ -89,6 +89,7 @@ namespace SELTENIX.Client
             core.RegService<IUiTestsService>(new UiTestsService());
             core.RegService<SELTENIX.Core.Client.Business.Scopes.IExtrasService>(new SELTENIX.Core.Client.Business.Scopes.ExtrasService());
             core.RegisterAssemblyTypes(typeof(SELTENIX.Core.Client.Wizzard.WizzardController).Assembly);
+            core.RegisterAssemblyTypes(typeof(SELTENIX.Core.Client.DxGui.UiImplementations.DxUiService).Assembly);
             core.Forms.Set("Main", "", new CreatedControlsCollectionElement { ControlType = typeof(SELTENIX.Core.Client.DxGui.Forms.RootControl) });
             return core;
         }

@@ -39,12 +39,19 @@ namespace SELTENIX.Core.Client.Services
                         c.Key.Choosen = c.Value.SelectedItem == null ? null : ((ListItem)c.Value.SelectedItem).Element;
                     form.Close();
                 };
+                var environment = new FormPresentationEnvironment(form);
                 foreach (var o in ohs)
                 {
                     var chooser = o as ChooseOneFromList;
                     var html = o as CompositeHtmlInformation;
+                    IPresentationController controller;
                     Control view;
-                    if (chooser != null)
+                    if (o != null && ExactPresentationControllers.TryGetValue(o.GetType(), out controller))
+                    {
+                        view = controller.MakePresentationControl(o, environment);
+                        view.Size = new System.Drawing.Size(560, 400);
+                    }
+                    else if (chooser != null)
                     {
                         var list = new ListBox { Width = 560, Height = 360 };
                         foreach (var element in chooser.Elements ?? new object[0])
@@ -80,6 +87,22 @@ namespace SELTENIX.Core.Client.Services
             var text = Regex.Replace(html ?? "", @"<br\s*/?>|</h\d>|<li>|</div>", "\r\n", RegexOptions.IgnoreCase);
             text = Regex.Replace(text, "<[^>]*>", "");
             return WebUtility.HtmlDecode(text).Trim();
+        }
+
+        /// <summary>Okno, w którym <see cref="ShowObjects"/> pokazuje obiekty.</summary>
+        private class FormPresentationEnvironment : IObjectPresentationEnvironment
+        {
+            private readonly Form form;
+
+            public FormPresentationEnvironment(Form form)
+            {
+                this.form = form;
+            }
+
+            public void Close()
+            {
+                form.Close();
+            }
         }
 
         private class ListItem

@@ -16,7 +16,8 @@ namespace SELTENIX.Core.Interfaces
         Fiskal,
         Ilup,
         /// <summary>Wydanie standardowe (appSettings Application=Standard): bez magazynów zewnętrznych.</summary>
-        Standard
+        Standard,
+        CommerceOptima
     }
 
     public partial class ApplicationVersionInfo

@@ -181,7 +181,8 @@ namespace DevExpress.XtraEditors
             AppearanceObject a = Properties.Appearance;
             if (a.Options.UseFont) inner.Font = a.Font;
             if (a.Options.UseForeColor) inner.ForeColor = a.ForeColor;
-            if (a.Options.UseBackColor) { inner.BackColor = a.BackColor; BackColor = a.BackColor; }
+            // WinForms edit boxes take no transparent colour: a transparent appearance keeps their own background.
+            if (a.Options.UseBackColor && a.BackColor.A == 255) { inner.BackColor = a.BackColor; BackColor = a.BackColor; }
             ApplyReadOnly(Properties.ReadOnly);
             if (Properties.AutoHeight && !(this is MemoEdit) && inner != null && Dock != DockStyle.Fill && Dock != DockStyle.Left && Dock != DockStyle.Right)
             {

@@ -17,10 +17,7 @@ using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.Commands;
 using SELTENIX.Core.Client.Helpers;
 using SELTENIX.Core.Client.Interfaces;
-using SELTENIX.Core.Client.Tools;
-using SELTENIX.Core.Client.UiImplementations;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.Core.Interfaces.Operations;
 
 namespace SELTENIX.Core.Client.DxGui.Commands
 {

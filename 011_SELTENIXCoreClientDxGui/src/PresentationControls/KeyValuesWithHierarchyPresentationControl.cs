@@ -11,7 +11,7 @@ using SELTENIX.Core.Controls;
 
 namespace SELTENIX.Core.Client.DxGui.PresentationControls
 {
-	public class KeyValuesWithHierarchyPresentationControl : UserControl, IAcceptPresentedObject 
+	public partial class KeyValuesWithHierarchyPresentationControl : UserControl, IAcceptPresentedObject 
 	{
 		private DevExpress.XtraVerticalGrid.VGridControl vGridControl1;
 		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit;

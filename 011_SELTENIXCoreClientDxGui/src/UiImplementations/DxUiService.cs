@@ -24,6 +24,15 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
             CommandObject.InvokerOperations[typeof(NavBarItem)] = new NavBarItemInvokerOperations();
             CommandObject.InvokerOperations[typeof(BaseLayoutItem)] = new LayoutItemInvokerOperations();
             CommandObject.InvokerOperations[typeof(LinkLabel)] = new LinkLabelInvokerOperations();
+            // Złamane reguły i drzewa klucz - wartość pokazywane (ShowObjects) w kontrolkach prezentacji.
+            ExactPresentationControllers[typeof(BrokenRulesInfo)] = new SimpleObjectPresentationController
+            {
+                MakePresentationControlFunc = (o, en) => PresentationControls.BrokenRulesInfoPresentationControl.Make((BrokenRulesInfo)o, (IObjectPresentationEnvironment)en)
+            };
+            ExactPresentationControllers[typeof(KeyValuesWithHierarchy)] = new SimpleObjectPresentationController
+            {
+                MakePresentationControlFunc = (o, en) => PresentationControls.KeyValuesWithHierarchyPresentationControl.Make((KeyValuesWithHierarchy)o)
+            };
         }
 
         public override void PlaceView(ViewScope scope)

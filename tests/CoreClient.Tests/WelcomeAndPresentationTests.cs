@@ -1,0 +1,129 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Client.Modules;
+using SELTENIX.Core.Client.Services;
+using SELTENIX.Core.Interfaces;
+
+namespace CoreClient.Tests
+{
+    /// <summary>A business object with one required field (its rule's text says so).</summary>
+    [Serializable]
+    public class WymaganaNazwa : Csla.BusinessBase<WymaganaNazwa>
+    {
+        public static readonly Csla.PropertyInfo<string> NazwaProperty = RegisterProperty(new Csla.PropertyInfo<string>("Nazwa"));
+
+        public string Nazwa
+        {
+            get { return GetProperty(NazwaProperty); }
+            set { SetProperty(NazwaProperty, value); }
+        }
+
+        protected override void AddBusinessRules()
+        {
+            ValidationRules.AddRule((target, e) =>
+            {
+                e.Description = "Nazwa jest wymagana";
+                return !string.IsNullOrEmpty(((WymaganaNazwa)target).Nazwa);
+            }, NazwaProperty);
+        }
+
+        public static WymaganaNazwa New()
+        {
+            var o = new WymaganaNazwa();
+            o.ValidationRules.CheckRules();
+            return o;
+        }
+    }
+
+    [TestClass]
+    public class WelcomeAndPresentationTests
+    {
+        class RecordingBox : IMessageBox
+        {
+            public static readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
+            string message;
+            public string Message { set { message = value; } }
+            public System.Drawing.Font Font { get; set; }
+            public string Title { set { } }
+            public int Buttons { set { } }
+            public int Result { get { return 0; } }
+            public MsgBoxType MessageType { get; set; }
+            public System.Collections.Generic.List<ButtonCustomization> CustomButtons { get; set; }
+            public CustomContentInfo CustomContentInfo { get; set; }
+            public void Show() { Shown.Add(message); }
+        }
+
+        System.Threading.SynchronizationContext previousContext;
+
+        [TestInitialize]
+        public void UseWindowsFormsContext()
+        {
+            previousContext = Sync.Context;
+            Sync.Context = new WindowsFormsSynchronizationContext();
+        }
+
+        [TestCleanup]
+        public void RestoreContext()
+        {
+            Sync.Context = previousContext;
+        }
+
+        static void Pump(Func<bool> done)
+        {
+            for (int i = 0; i < 250 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        }
+
+        [TestMethod]
+        public void The_start_shows_the_welcome_screen_in_the_main_window_once_the_window_is_shown()
+        {
+            var oldMaker = MsgBox.BoxMaker;
+            MsgBox.BoxMaker = () => new RecordingBox();
+            RecordingBox.Shown.Clear();
+            try
+            {
+            var core = SELTENIX.Client.Program.CreateCore(false);
+            new CoreInitiator(core, new InitialUi()).BeginLoadModules(new[] { "SELTENIX.Core.Developer" }, (o, e) => { });
+            Assert.IsNull(SELTENIX.Client.Program.OpenMainScope(core));
+            var main = core.MainScope;
+            Assert.IsNotNull(main.Commands["ShowWelcomeView"]);
+            core.OnAppShown();
+            var tabs = (TabControl)((SELTENIX.Core.Client.GuiPlaces.EqualsPlace)core.Elements["MainEqualsPlace"]).GetEqualsControl();
+            Func<SELTENIX.Core.Client.DxGui.Forms.WelcomeControlControl> welcome = () => tabs.TabPages.Cast<TabPage>()
+                .SelectMany(p => p.Controls.OfType<SELTENIX.Core.Client.DxGui.Forms.WelcomeControlControl>()).FirstOrDefault();
+            Pump(() => welcome() != null || RecordingBox.Shown.Count > 0);
+            Assert.IsNotNull(welcome(), "the welcome screen opens at start in the main window; shown: " + string.Join(" | ", RecordingBox.Shown));
+            Assert.AreSame(main, ((SELTENIX.Core.Client.Interfaces.IView)welcome()).IPresenter.Scope.ParentScope);
+            main.ViewForm.GetForm().Close();
+            }
+            finally { MsgBox.BoxMaker = oldMaker; }
+        }
+
+        [TestMethod]
+        public void A_broken_rule_is_shown_in_the_broken_rules_control_as_a_required_field()
+        {
+            SELTENIX.Client.Program.CreateCore(false);
+            var bo = WymaganaNazwa.New();
+            Assert.AreEqual(1, bo.BrokenRulesCollection.Count);
+            Form shown = null;
+            Application.Idle += Find;
+            void Find(object s, EventArgs e)
+            {
+                shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.Find("gridControl", true).Any());
+                if (shown == null) return;
+                Application.Idle -= Find;
+                var grid = (DevExpress.XtraGrid.GridControl)shown.Controls.Find("gridControl", true).Single();
+                var row = (SELTENIX.Core.Client.DxGui.PresentationControls.BrokenRulesInfoPresentationControl.BrokenRuleInfo)((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).GetRow(0);
+                Assert.AreEqual("Nazwa jest wymagana", row.Opis);
+                Assert.AreEqual("Nazwa", row.Property);
+                Assert.AreEqual(SELTENIX.Core.Client.DxGui.PresentationControls.BrokenRulesInfoPresentationControl.BriSeverity.Required, row.Severity);
+                shown.Close();
+            }
+            GinaCoreService.Instance.GetService<IUiService>().ShowObjects(new object[] { new BrokenRulesInfo { BrokenRules = bo.BrokenRulesCollection } });
+            Assert.IsNotNull(shown, "the broken rules are shown in their control");
+        }
+    }
+}
