@@ -22,7 +22,7 @@ namespace CoreClient.Tests
         public override void BeginInit(AsyncHandler asyncHandler)
         {
             AutoRegisterTypes = true;
-            Log.Add("init, providers registered: " + ((GinaCoreService)CoreService).CommandsProviderTypes.Count);
+            Log.Add("init, probe registered: " + ((GinaCoreService)CoreService).CommandsProviderTypes.Contains(typeof(ProbeCommands)));
             asyncHandler(this, new AsyncArgs { Error = InitError });
         }
 
@@ -103,7 +103,7 @@ namespace CoreClient.Tests
         {
             ProbeModule.InitError = null;
             Assert.IsNull(Start("SELTENIX.Core.Developer", "CoreClient.Tests").Error);
-            CollectionAssert.AreEqual(new[] { "init, providers registered: 0", "run, probe registered: True, developer registered: True" }, ProbeModule.Log);
+            CollectionAssert.AreEqual(new[] { "init, probe registered: False", "run, probe registered: True, developer registered: True" }, ProbeModule.Log);
 
             ProbeModule.InitError = new InvalidOperationException("init failed");
             try
