@@ -15,7 +15,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
 	/// (group\name.extension), for all users (-1), shared (0) or one user, as the repository reads it.
 	/// </summary>
 	[Serializable()]
-	public class konfRepozytorium : BOBase<konfRepozytorium>, IBusinessElement, IUid, IRepositoryItemFile
+	public partial class konfRepozytorium : BOBase<konfRepozytorium>, IBusinessElement, IUid, IRepositoryItemFile
 	{
 		public static PropertyInfo<int> IdElementuProperty = RegisterProperty<int>(typeof(konfRepozytorium), new PropertyInfo<int>("IdElementu"));
 		public static PropertyInfo<string> PelnaSciezkaProperty = RegisterProperty<string>(typeof(konfRepozytorium), new PropertyInfo<string>("PelnaSciezka"));

@@ -10,6 +10,12 @@ namespace SELTENIX.Core.Client.Interfaces
         {
             return Commands.Values.FirstOrDefault(c => c.Invokers.ContainsKey(invoker));
         }
+
+        /// <summary>Polecenie wejściowe widoku tego zakresu (<see cref="ViewScope.AddInputCommand(string, Action{CommandExecutionContext}, GinaCommandAttribute)"/>).</summary>
+        public CommandObject AddInputCommand(string name, Action<CommandExecutionContext> action)
+        {
+            return AsViewScope().AddInputCommand(name, action, null);
+        }
     }
 
     public partial interface IUiService

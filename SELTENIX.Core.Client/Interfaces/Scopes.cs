@@ -283,6 +283,7 @@ namespace SELTENIX.Core.Client.Interfaces
             CommandRegistrar.Register(this, "CloseNoQuery", null, CloseView, null);
             CommandRegistrar.RegisterMethods(this, presenter, null);
             foreach (var name in ResultCommands) AddResultCommand(name);
+            TriggerEvent(ViewScopeEvent.Created);
             presenter.BeforeShow();
             TriggerEvent(ViewScopeEvent.BeforeShow);
             AddHandler("Closed", delegate

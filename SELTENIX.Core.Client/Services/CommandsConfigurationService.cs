@@ -25,13 +25,25 @@ namespace SELTENIX.Core.Client.Services
 
         public ViewToolbarStructure GetCommandBarsConfiguration(ViewScope scope, out bool isExact)
         {
-            isExact = false;
-            var path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Toolbars", scope.ConfigurationName + ".xml");
+            // Plik widoku (dokładny), inaczej ogólny dla typu jego zakresu (Toolbars/<typ zakresu>.xml).
+            isExact = File.Exists(ExactPath(scope));
+            var path = isExact ? ExactPath(scope) : GeneralPath(scope);
             if (!File.Exists(path)) return null;
-            isExact = true;
             var doc = new XmlDocument();
             doc.Load(path);
-            var result = new ViewToolbarStructure();
+            return MakeStructure(scope, doc, path, isExact);
+        }
+
+        private static ViewToolbarStructure MakeStructure(Scope scope, XmlDocument doc, string path, bool isExact)
+        {
+            var result = new ViewToolbarStructure
+            {
+                Node = doc.DocumentElement,
+                FilePath = path,
+                Name = scope.ConfigurationName,
+                ScopeTypeName = scope.GetType().Name,
+                ConfigurationKeyName = isExact ? scope.ConfigurationName : null
+            };
             int size;
             if (int.TryParse(XmlHelper.GetAttributeValue(doc.DocumentElement, "ImageSize", false), out size)) result.ImageSize = size;
             foreach (XmlNode node in doc.DocumentElement.ChildNodes)

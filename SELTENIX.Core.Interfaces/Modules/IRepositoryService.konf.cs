@@ -63,7 +63,9 @@ namespace SELTENIX.Core.Interfaces.Configuration
 
     public enum SaveMode
     {
-        Overwrite
+        Overwrite,
+        /// <summary>Zapis wdrożeniowy (plik dla wszystkich, w bazie produkcyjnej).</summary>
+        Production
     }
 
     /// <summary>Zapis pliku repozytorium: strumień, a po jego wypełnieniu zapis (<see cref="BeginClose"/>).</summary>

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
-using SELTENIX.ERP.Konfiguracje.Client.Editors;
 using SELTENIX.ERP.Konfiguracje.Client.Services;
 
 namespace SELTENIX.ERP.Konfiguracje.WinForms.Editors
