@@ -32,6 +32,11 @@ namespace FiskIntModules.Tests
                 }).ToList();
                 finished(this, new RepositoryItemEventArgs { Resources = resources });
             }
+
+            public RepositoryItemContainer CreateRepositoryFile(string module, string resourceGroup, string configurationName, object ob)
+            {
+                throw new NotSupportedException();
+            }
         }
 
         class Configurations : Dictionary<string, object>, IConfigurations
