@@ -299,6 +299,7 @@ namespace SELTENIX.Core.Client.Interfaces
                 RaiseAfterRun();
             };
             GinaCoreService.Instance.GetService<IUiService>().PlaceView(this);
+            TriggerEvent(ViewScopeEvent.ViewMade);
             // Prezenter IAsyncInit wczytuje dane w umieszczonym już widoku (jego okno jest dostępne); AfterShow, gdy skończy.
             var asyncInit = presenter as IAsyncInit;
             if (asyncInit != null) asyncInit.BeginInit((o, e) => shown());

@@ -58,7 +58,9 @@ namespace SELTENIX.Core.Client.Interfaces
         Enabled,
         Disabled,
         Active,
-        Hidden
+        Hidden,
+        /// <summary>Grupa usunięta z układu (jak Undefined: strona zakładki zdjęta).</summary>
+        Gone = Undefined
     }
 
     /// <summary>Element układu należący do grupy funkcjonalności.</summary>
