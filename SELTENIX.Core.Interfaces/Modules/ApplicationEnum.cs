@@ -17,7 +17,9 @@ namespace SELTENIX.Core.Interfaces
         Ilup,
         /// <summary>Wydanie standardowe (appSettings Application=Standard): bez magazynów zewnętrznych.</summary>
         Standard,
-        CommerceOptima
+        CommerceOptima,
+        /// <summary>Wydanie dla programu zewnętrznego (appSettings Application=EnovaSubiekt): w wariancie lokalnym tylko magazyn główny.</summary>
+        EnovaSubiekt
     }
 
     public partial class ApplicationVersionInfo
