@@ -59,6 +59,7 @@ namespace MagClient.Tests
             try
             {
                 Assert.IsNull(otwarty, "the editor stays open until it is closed");
+                Assert.IsTrue(Until(() => editor.ViewForm != null && editor.ViewForm.GetForm() != null, 10000), "the editor's window never came");
                 Control cenaStala = Named(editor, "CenaStalaControl"), typCeny = Named(editor, "TypCenyControl"), rabat = Named(editor, "RabatControl");
                 // A new line takes the product's default price and no discount: nothing to type.
                 Assert.IsTrue(pozycja.CzyCenaBrak && pozycja.CzyRabatBrak);
@@ -78,7 +79,8 @@ namespace MagClient.Tests
             }
             finally
             {
-                editor.ViewForm.GetForm().Close();
+                if (editor.ViewForm != null && editor.ViewForm.GetForm() != null)
+                    editor.ViewForm.GetForm().Close();
             }
         }
 
@@ -94,13 +96,15 @@ namespace MagClient.Tests
             try
             {
                 Assert.IsNull(otwarty, "the editor stays open until it is closed");
+                Assert.IsTrue(Until(() => editor.ViewForm != null && editor.ViewForm.GetForm() != null, 10000), "the editor's window never came");
                 Assert.IsTrue(Until(() => numeracja.NastepnyNumer == 42, 10000), "the last number was never read");
                 Assert.AreEqual("000042", numeracja.PrzykladNumeru);
                 Assert.IsTrue(Until(() => Field(editor, "NumeracjaIndeksuTowaruEditorControl", "PrzykladNumerControl").Text == "000042", 5000));
             }
             finally
             {
-                editor.ViewForm.GetForm().Close();
+                if (editor.ViewForm != null && editor.ViewForm.GetForm() != null)
+                    editor.ViewForm.GetForm().Close();
             }
         }
     }
