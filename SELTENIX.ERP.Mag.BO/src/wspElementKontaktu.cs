@@ -44,16 +44,19 @@ namespace SELTENIX.ERP.Mag.BO
 		public int IdTypu
 		{
 			get { return GetProperty<int>(IdTypuProperty); }
+			set { SetProperty<int>(IdTypuProperty, value); }
 		}
 		public static BusinessPropertyInfo<int> IdTypuProperty = RegisterBusinessProperty<int>(typeof(wspElementKontaktu), new BusinessPropertyInfo<int>("IdTypu"));
 		public int IdPodtypu
 		{
 			get { return GetProperty<int>(IdPodtypuProperty); }
+			set { SetProperty<int>(IdPodtypuProperty, value); }
 		}
 		public static BusinessPropertyInfo<int> IdPodtypuProperty = RegisterBusinessProperty<int>(typeof(wspElementKontaktu), new BusinessPropertyInfo<int>("IdPodtypu"));
 		public long? IdPodmiotu
 		{
 			get { return GetProperty<long?>(IdPodmiotuProperty); }
+			set { SetProperty<long?>(IdPodmiotuProperty, value); }
 		}
 		public static BusinessPropertyInfo<long?> IdPodmiotuProperty = RegisterBusinessProperty<long?>(typeof(wspElementKontaktu), new BusinessPropertyInfo<long?>("IdPodmiotu"));
 		public string Wartosc
@@ -87,6 +90,9 @@ namespace SELTENIX.ERP.Mag.BO
 			LoadProperty<int>(IdPodtypuProperty, data.IdPodtypu);
 			LoadProperty<long?>(IdPodmiotuProperty, data.IdPodmiotu);
 			LoadProperty<string>(WartoscProperty, data.Wartosc);
+			OnFetched(data);
 		}
+
+		partial void OnFetched(DAL.wspElementKontaktu data);
 	}
 }
