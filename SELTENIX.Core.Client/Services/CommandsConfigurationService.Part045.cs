@@ -35,7 +35,7 @@ namespace SELTENIX.Core.Client.Interfaces
         /// <summary>Własna konfiguracja pasków zakresu (elementy Toolbar w XML), zapisywana przez <see cref="SaveConfiguration"/>.</summary>
         void AddCommandsConfiguration(Scope scope, string toolbarsXml);
 
-        /// <summary>Zapisuje konfiguracje pobrane do edycji i dodane.</summary>
+        /// <summary>Zapisuje konfiguracje dodane i zmienione z pobranych do edycji.</summary>
         void SaveConfiguration();
     }
 }
@@ -46,7 +46,8 @@ namespace SELTENIX.Core.Client.Services
     {
         private const string DefaultToolbars = "<Toolbars><Toolbar Name=\"Main\" Type=\"Toolbar\"><Menu Name=\"FullContextMenu/\" /></Toolbar></Toolbars>";
 
-        private readonly List<ViewToolbarStructure> edited = new List<ViewToolbarStructure>();
+        // Konfiguracje pobrane do edycji i dodane, z treścią, jaką miały (null - dodana, do zapisu).
+        private readonly List<KeyValuePair<ViewToolbarStructure, string>> edited = new List<KeyValuePair<ViewToolbarStructure, string>>();
 
         private static string ToolbarsFolder
         {
@@ -74,7 +75,7 @@ namespace SELTENIX.Core.Client.Services
                 doc.LoadXml(DefaultToolbars);
                 result = MakeStructure(scope, doc, GeneralPath(scope), false);
             }
-            edited.Add(result);
+            edited.Add(new KeyValuePair<ViewToolbarStructure, string>(result, result.Node.OuterXml));
             return result;
         }
 
@@ -84,13 +85,15 @@ namespace SELTENIX.Core.Client.Services
             var root = doc.CreateElement("Toolbars");
             root.InnerXml = toolbarsXml;
             doc.AppendChild(root);
-            edited.Add(MakeStructure(scope, doc, ExactPath(scope), true));
+            edited.Add(new KeyValuePair<ViewToolbarStructure, string>(MakeStructure(scope, doc, ExactPath(scope), true), null));
         }
 
         public void SaveConfiguration()
         {
-            foreach (var structure in edited)
+            foreach (var pair in edited)
             {
+                var structure = pair.Key;
+                if (pair.Value == structure.Node.OuterXml) continue;
                 Directory.CreateDirectory(Path.GetDirectoryName(structure.FilePath));
                 structure.Node.OwnerDocument.Save(structure.FilePath);
             }
