@@ -18,7 +18,7 @@ namespace KonfiguracjeReportClient.Tests
     {
         static GinaCoreService core;
         static ViewScope main;
-        System.Threading.SynchronizationContext previous;
+        System.Threading.SynchronizationContext previous, previousCurrent;
 
         [ClassInitialize]
         public static void Start(TestContext context)
@@ -50,6 +50,7 @@ namespace KonfiguracjeReportClient.Tests
         public void UseWindowsFormsContext()
         {
             previous = Sync.Context;
+            previousCurrent = System.Threading.SynchronizationContext.Current;
             Sync.Context = new WindowsFormsSynchronizationContext();
         }
 
@@ -57,6 +58,8 @@ namespace KonfiguracjeReportClient.Tests
         public void RestoreContext()
         {
             Sync.Context = previous;
+            // (the windows opened here made WinForms' context this thread's current one; later tests wait on other threads)
+            System.Threading.SynchronizationContext.SetSynchronizationContext(previousCurrent);
         }
 
         static void Pump(Func<bool> done)
