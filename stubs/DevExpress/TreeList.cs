@@ -440,6 +440,8 @@ namespace DevExpress.XtraTreeList
             if (h.RowIndex >= 0 && h.RowIndex < rows.Count) hi.Node = rows[h.RowIndex];
             if (h.ColumnIndex >= 0) hi.Column = grid.Columns[h.ColumnIndex].Tag as TreeListColumn;
             if (h.RowIndex >= 0 && h.ColumnIndex >= 0) hi.Bounds = grid.GetCellDisplayRectangle(h.ColumnIndex, h.RowIndex, false);
+            // A row hit has its cells' editors known (CustomNodeCellEdit raised), as in a laid-out tree, even before its first paint.
+            if (hi.Node != null) foreach (DataGridViewColumn c in grid.Columns) GetEditor(hi.Node, (TreeListColumn)c.Tag);
             hi.HitInfoType = h.Type == DataGridViewHitTestType.Cell ? HitInfoType.Cell : h.Type == DataGridViewHitTestType.ColumnHeader ? HitInfoType.Column : h.Type == DataGridViewHitTestType.RowHeader ? HitInfoType.RowIndicator : HitInfoType.Empty;
             return hi;
         }
