@@ -67,7 +67,7 @@ namespace SELTENIX.Core.Client.Services
         {
             ConfigurationElement element;
             if (!elements.TryGetValue(key, out element))
-                elements[key] = element = new ConfigurationElement { Key = key };
+                elements[key] = element = new ConfigurationElement { Key = key, Owner = this };
             return element;
         }
     }
