@@ -2,11 +2,19 @@ namespace SELTENIX.Core.Interfaces
 {
     public partial class ApplicationVersionInfo
     {
-        /// <summary>Aktywna edycja programu (ta, z którą program pracuje: <see cref="ApplicationEdition"/>).</summary>
-        public AppEditionEnum ActiveStatus
+        /// <summary>Stan aktywacji programu (051's location editor compares it with <see cref="ActiveStatusEnum.Aktywna"/>).
+        /// An activation (licence) status: no part of the tree activates the program, so this stand-in always answers
+        /// <see cref="ActiveStatusEnum.Nieaktywna"/>.</summary>
+        public ActiveStatusEnum ActiveStatus
         {
-            get { return ApplicationEdition; }
+            get { return ActiveStatusEnum.Nieaktywna; }
         }
+    }
+
+    public enum ActiveStatusEnum
+    {
+        Nieaktywna = 0,
+        Aktywna = 1
     }
 
     /// <summary>Ustawienia XML czytane po kluczu.</summary>
