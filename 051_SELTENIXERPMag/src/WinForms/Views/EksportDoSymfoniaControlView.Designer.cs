@@ -1,3 +1,4 @@
+using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.ERP.Mag.BO.Custom;
 

@@ -1,0 +1,61 @@
+using System.Windows.Forms;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.ERP.Mag.BO.Custom;
+
+namespace SELTENIX.ERP.Mag.WinForms.Views
+{
+    /// <summary>
+    /// Eksport dokumentów do programu Symfonia (widok EksportDoSymfoniaControlView).
+    /// </summary>
+    public class EksportDoSymfoniaControlViewPresenter : EksportDoFkControlViewPresenterBase
+    {
+        private EksportDoSymfoniaControlView _view;
+
+        public EksportDoSymfoniaControlViewPresenter(IView view)
+        {
+            _view = (EksportDoSymfoniaControlView)view;
+        }
+
+        public override IView View
+        {
+            get { return _view; }
+            set { _view = (EksportDoSymfoniaControlView)value; }
+        }
+
+        protected override string NazwaSystemu
+        {
+            get { return "Symfonia"; }
+        }
+
+        protected override BindingSource BindingSource
+        {
+            get { return _view.BindingSource; }
+        }
+
+        protected override object NowyWybor()
+        {
+            return new EksportDoRamzesaWybor();
+        }
+
+        protected override string WyborPliku(string sciezka)
+        {
+            return _view.WyborPliku(sciezka);
+        }
+
+        protected override string[] WlasciwosciGrupy(string grupa)
+        {
+            switch (grupa)
+            {
+                case Handlowe: return new[] { "IdWybranychDokumentowHandlowych" };
+                case Magazynowe: return new string[] { "IdWybranychDokumentowMagazynowych" };
+                default: return new string[] { "IdWybranychDokumentowFinansowych" };
+            }
+        }
+
+        public override void BeforeShow()
+        {
+            base.BeforeShow();
+            _view.BeforeShow();
+        }
+    }
+}
