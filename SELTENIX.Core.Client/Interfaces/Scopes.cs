@@ -266,7 +266,7 @@ namespace SELTENIX.Core.Client.Interfaces
         }
 
         /// <summary>
-        /// Cykl widoku: prezenter dostaje zakres, Created, (IExtendedPresenter.BeforeRegisterCommands), rejestracja poleceń (dostawców i
+        /// Cykl widoku: prezenter dostaje zakres, zakres swoje okno (UiService.MakeViewForm), Created, (IExtendedPresenter.BeforeRegisterCommands), rejestracja poleceń (dostawców i
         /// prezentera), BeforeShow, umieszczenie widoku, (IAsyncInit.BeginInit), AfterShow, OnAfterRun. <paramref name="finished"/>
         /// dostaje wynik, gdy widok się zamknie.
         /// </summary>
@@ -275,6 +275,7 @@ namespace SELTENIX.Core.Client.Interfaces
             View = view;
             var presenter = view.IPresenter;
             presenter.Scope = this;
+            ((Services.UiService)GinaCoreService.Instance.GetService<IUiService>()).MakeViewForm(this);
             presenter.Created();
             var extended = presenter as IExtendedPresenter;
             if (extended != null) extended.BeforeRegisterCommands();

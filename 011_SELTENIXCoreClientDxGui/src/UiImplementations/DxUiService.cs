@@ -35,6 +35,29 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
             };
         }
 
+        /// <summary>Okno układu zakresu (raz), nim prezenter dostanie Created; PlaceView je umieszcza.</summary>
+        public override void MakeViewForm(ViewScope scope)
+        {
+            if (scope.ViewForm is DxLayoutScopeForm) return;
+            var scopeForm = new DxLayoutScopeForm();
+            scopeForm.Init(scope);
+            scopeForm.Make();
+            scope.ViewForm = scopeForm;
+            // The layout form's own commands (SeltenixCommander, ...) stand in the scope before its
+            // commands are registered and the modules see it initiated.
+            RegisterInputCommands(scope);
+        }
+
+        private static void RegisterInputCommands(ViewScope scope)
+        {
+            foreach (var command in scope.InputCommands.Values)
+            {
+                if (scope.Commands[command.Name] != null) continue;
+                var attr = (GinaCommandAttribute)System.Attribute.GetCustomAttribute(command.InvokedAction.Method, typeof(GinaCommandAttribute));
+                CommandRegistrar.Register(scope, command.Name, attr ?? command.Attribute, command.InvokedAction, null);
+            }
+        }
+
         public override void PlaceView(ViewScope scope)
         {
             // The scope keeps the place it stands in (the layout form reads its UiTarget): without
@@ -62,10 +85,8 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
                     ? scope.CustomUiInfo.HeaderTextFunc()
                     : (scope as SELTENIX.Core.Client.Business.Scopes.SingleBusinessViewScope)?.ObjectNameStringToShowInUi ?? scope.DistinctName
             };
-            var scopeForm = new DxLayoutScopeForm();
-            scopeForm.Init(scope);
-            scopeForm.Make();
-            scope.ViewForm = scopeForm;
+            MakeViewForm(scope);
+            var scopeForm = (DxLayoutScopeForm)scope.ViewForm;
             new StackPlace(form) { ContainerPlace = new FormPlace(form, scope.RootConfigurationName) }.Add(scope);
             form.Controls.Add(scopeForm);
             // Kontrolki dodatkowe widoku (panel boczny) stają po lewej stronie okna.
@@ -77,12 +98,7 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
 
             // The view's input commands (its own and the layout form's cmdXxx) join the scope's
             // commands, with the [GinaCommand] of their method when it has one.
-            foreach (var command in scope.InputCommands.Values)
-            {
-                if (scope.Commands[command.Name] != null) continue;
-                var attr = (GinaCommandAttribute)System.Attribute.GetCustomAttribute(command.InvokedAction.Method, typeof(GinaCommandAttribute));
-                CommandRegistrar.Register(scope, command.Name, attr ?? command.Attribute, command.InvokedAction, null);
-            }
+            RegisterInputCommands(scope);
 
             scopeForm.AddControl((Control)scope.View, scope);
             scopeForm.MakeCommandsControls(scope);
