@@ -33,6 +33,18 @@ namespace KonfiguracjeReportClient.Tests
             return result;
         }
 
+        /// <summary>
+        /// The module's repository files (Repository\<module> next to the program), there before any test class
+        /// starts the module: the process's first fill makes the repository cache.
+        /// </summary>
+        [AssemblyInitialize]
+        public static void WriteModuleRepository(TestContext context)
+        {
+            var folder = Path.Combine(Ops.ExecutionPath, "Repository", Module, "FiscalConfig");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "FiscalConfig.xml"), "<FiscalConfig><Protocols/></FiscalConfig>");
+        }
+
         [ClassInitialize]
         public static void Start(TestContext context)
         {
@@ -40,11 +52,6 @@ namespace KonfiguracjeReportClient.Tests
             Sessions.Current = new StandardSession { User = new StandardUser { UserId = "5" }, DeviceName = "PC1" };
             installation = "Test" + Guid.NewGuid().ToString("N");
             Ops.ZetonInfo.StanZetonu.KodInstalacji = installation;
-
-            // The module's repository files (Repository\<module> next to the program).
-            var folder = Path.Combine(Ops.ExecutionPath, "Repository", Module, "FiscalConfig");
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "FiscalConfig.xml"), "<FiscalConfig><Protocols/></FiscalConfig>");
 
             core = SELTENIX.Client.Program.CreateCore(false);
             core.MainScope = new ViewScope(null) { IsMainScope = true };
