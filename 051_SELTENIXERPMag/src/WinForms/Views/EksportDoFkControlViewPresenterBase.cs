@@ -39,8 +39,17 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
         protected abstract object NowyWybor();
         protected abstract string WyborPliku(string sciezka);
 
-        /// <summary>Nazwy właściwości wyboru z identyfikatorami dokumentów danej grupy.</summary>
-        protected abstract string[] WlasciwosciGrupy(string grupa);
+        /// <summary>Nazwy właściwości wyboru z identyfikatorami dokumentów danej grupy (ta sama para nazw w wyborach
+        /// WF-Fakira, Ramzesa i Symfonii).</summary>
+        protected virtual string[] WlasciwosciGrupy(string grupa)
+        {
+            switch (grupa)
+            {
+                case Handlowe: return new[] { "IdWybranychDokumentowHandlowych" };
+                case Magazynowe: return new string[] { "IdWybranychDokumentowMagazynowych" };
+                default: return new string[] { "IdWybranychDokumentowFinansowych" };
+            }
+        }
 
         public void Created() { }
 

@@ -42,16 +42,6 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
             return _view.WyborPliku(sciezka);
         }
 
-        protected override string[] WlasciwosciGrupy(string grupa)
-        {
-            switch (grupa)
-            {
-                case Handlowe: return new[] { "IdWybranychDokumentowHandlowych" };
-                case Magazynowe: return new string[] { "IdWybranychDokumentowMagazynowych" };
-                default: return new string[] { "IdWybranychDokumentowFinansowych" };
-            }
-        }
-
         public override void BeforeShow()
         {
             base.BeforeShow();
