@@ -296,6 +296,7 @@ namespace SELTENIX.Core.Client.Interfaces
             {
                 presenter.AfterShow();
                 TriggerEvent(ViewScopeEvent.AfterShow);
+                TriggerEvent(ViewScopeEvent.AfterOpen);
                 TriggerEvent(ViewScopeEvent.OpenResult);
                 RaiseAfterRun();
             };

@@ -439,5 +439,26 @@ namespace Developer.Tests
             }
             finally { Close(scope); Directory.Delete(permissions, true); }
         }
+        [TestMethod]
+        public void Text_extension_command_sends_the_saved_code_to_the_server_which_reports_its_compile_errors()
+        {
+            var shown = new List<string>();
+            var oldMaker = MsgBox.BoxMaker;
+            MsgBox.BoxMaker = () => new RecordingBox(shown);
+            // The command finishes before its editor opens.
+            Assert.IsNotNull(Run(main, "TextExtensionCommand"));
+            var scope = Application.OpenForms.OfType<IScopeForm>().Select(f => f.Scope).OfType<FormScope>().Last(s => s.Name == "MultiCodeEditor");
+            try
+            {
+                var grid = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(scope, "gridControl").MainView;
+                grid.FocusedRowHandle = grid.RowCount - 1;
+                Pump();
+                FindAll<GinaHighlightSyntaxControl>((Control)scope.View).Last().BoundString = "class A {";
+                Assert.IsNull(Run(scope, "Save").Error);
+                for (int i = 0; i < 100 && shown.Count == 0; i++) Pump();
+                StringAssert.Contains(shown.Single(), "Compilation errors:");
+            }
+            finally { MsgBox.BoxMaker = oldMaker; Close(scope); }
+        }
     }
 }
