@@ -19,14 +19,14 @@ namespace SELTENIX.Core.Client.Interfaces
     public partial interface ICoreService
     {
         /// <summary>Zakresy widoków pokazanych w interfejsie i jeszcze niezamkniętych.</summary>
-        IEnumerable<Scope> ActiveScopes { get; }
+        IReadOnlyCollection<Scope> ActiveScopes { get; }
     }
 
     public partial class GinaCoreService
     {
         private readonly List<Scope> activeScopes = new List<Scope>();
 
-        public IEnumerable<Scope> ActiveScopes
+        public IReadOnlyCollection<Scope> ActiveScopes
         {
             get { return activeScopes; }
         }
