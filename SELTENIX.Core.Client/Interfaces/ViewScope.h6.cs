@@ -1,0 +1,49 @@
+using System;
+
+namespace SELTENIX.Core.Client.Interfaces
+{
+    public partial class ViewScope
+    {
+        /// <summary>
+        /// Uruchamia przetwarzanie blokujące widok: do wywołania podanego akcji zakończenia widok stoi wyłączony i
+        /// przetwarzanie jest na liście <see cref="Processings"/>.
+        /// </summary>
+        public void BeginExecBlockingProcessing(string nameKey, Action<EventHandler> action)
+        {
+            var processing = new BlockingProcessing(nameKey);
+            processings.Add(processing);
+            if (ViewForm != null) ViewForm.SetEnabled(false, BlockingProcessing.Cause);
+            bool finished = false;
+            EventHandler done = (o, e) =>
+            {
+                if (finished) return;
+                finished = true;
+                processings.Remove(processing);
+                if (ViewForm != null) ViewForm.SetEnabled(true, BlockingProcessing.Cause);
+            };
+            try
+            {
+                action(done);
+            }
+            catch
+            {
+                done(this, EventArgs.Empty);
+                throw;
+            }
+        }
+
+        private class BlockingProcessing : IProcessing
+        {
+            public const string Cause = "BlockingProcessing";
+
+            public BlockingProcessing(string nameKey)
+            {
+                NameKey = nameKey;
+            }
+
+            public string DisplayString { get { return NameKey; } }
+            public string NameKey { get; private set; }
+            public string ImageName { get { return null; } }
+        }
+    }
+}
