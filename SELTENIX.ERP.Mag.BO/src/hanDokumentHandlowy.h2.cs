@@ -1,0 +1,182 @@
+using System;
+using Csla;
+using Csla.Validation;
+using SELTENIX.Core.Interfaces;
+
+namespace SELTENIX.ERP.Mag.BO
+{
+	public partial class hanDokumentHandlowy
+	{
+		/// <summary>Tekst polecenia wyboru domyślnej ceny sprzedaży: {0} nazwa typu ceny dokumentu.</summary>
+		public static LocalizationPattern1 lpDomyslnaCena = new LocalizationPattern1("SELTENIX.ERP.Mag.BO") { PurposeEnum = LocalizationPurposeEnum.UiBusiness, Pattern = "DomyslnaCena{0}", PL = "Cena: {0}" };
+
+		public static LocalizationKey lkSumaPlatnosciPrzekraczaKwoteDoZaplaty = new LocalizationKey("SELTENIX.ERP.Mag.BO") { Key = "SumaPlatnosciPrzekraczaKwoteDoZaplaty", PurposeEnum = LocalizationPurposeEnum.Komunikat, PL = "Suma płatności przekracza kwotę do zapłaty" };
+
+		public static LocalizationKey lkKwotaPlatnosciUjemna = new LocalizationKey("SELTENIX.ERP.Mag.BO") { Key = "KwotaPlatnosciUjemna", PurposeEnum = LocalizationPurposeEnum.Komunikat, PL = "Kwota płatności nie może być ujemna" };
+
+		/// <summary>
+		/// Kurs waluty dokumentu. Dokument handlowy nie ma kolumny KursWaluty: jego kursem rozliczeniowym jest
+		/// kurs do podatku dochodowego (KursDoDochodowego), który ustawia się razem z walutą.
+		/// </summary>
+		public decimal? KursWaluty
+		{
+			get { return KursDoDochodowego; }
+			set
+			{
+				KursDoDochodowego = value;
+				OnPropertyChanged("KursWaluty");
+			}
+		}
+
+		/// <summary>
+		/// Domyślny typ ceny dokumentu z kursami przeliczenia cen na walutę dokumentu (okno wyboru typu ceny);
+		/// nie zapisywany z dokumentem.
+		/// </summary>
+		public TypCenyData TypCenyData
+		{
+			get { return GetProperty(TypCenyDataProperty); }
+			set { SetProperty(TypCenyDataProperty, value); }
+		}
+		public static BusinessPropertyInfo<TypCenyData> TypCenyDataProperty = RegisterBusinessProperty<TypCenyData>(typeof(hanDokumentHandlowy), new BusinessPropertyInfo<TypCenyData>("TypCenyData"));
+
+		/// <summary>
+		/// Przedpłaty (zaliczki) rozliczone na dokumencie: część kwoty do zapłaty już zapłacona, poza gotówką,
+		/// kartą i płatnością późniejszą. Ustawiają ją rozliczenie przedpłat i zaliczki zamówienia.
+		/// </summary>
+		public decimal Przedplaty
+		{
+			get { return GetProperty(PrzedplatyProperty); }
+			set { SetProperty(PrzedplatyProperty, value); }
+		}
+		public static BusinessPropertyInfo<decimal> PrzedplatyProperty = RegisterBusinessProperty<decimal>(typeof(hanDokumentHandlowy), new BusinessPropertyInfo<decimal>("Przedplaty"));
+
+		/// <summary>
+		/// Czy podział płatności może przesuwać kwoty (ustawione przez <see cref="OdblokujWartosciPlatnosci"/>,
+		/// zdejmowane przez pierwsze wyliczenie pozostałej kwoty). Zablokowany podział zostawia gotówkę i kartę jak
+		/// je wpisano, a pozostała kwota pokazuje różnicę (także ujemną: nadpłatę).
+		/// </summary>
+		[NotUndoable]
+		private bool _wartosciPlatnosciOdblokowane;
+
+		/// <summary>Odblokowuje kwoty płatności: następne wyliczenie pozostałej kwoty może zmniejszyć kartę albo gotówkę, by suma płatności nie przekroczyła kwoty do zapłaty.</summary>
+		public void OdblokujWartosciPlatnosci()
+		{
+			_wartosciPlatnosciOdblokowane = true;
+		}
+
+		/// <summary>
+		/// Wylicza kwotę płatną później: do zapłaty bez przedpłat, gotówki, karty i innej płatności. Przy odblokowanych
+		/// kwotach nadpłatę zdejmuje najpierw z karty, potem z gotówki (gotówka wpisana przez kasjera zostaje).
+		/// </summary>
+		public void UstawPozostalo()
+		{
+			UstawPozostalo(false);
+		}
+
+		/// <summary>Jak <see cref="UstawPozostalo()"/>, ale nadpłatę zdejmuje najpierw z gotówki, potem z karty (karta wpisana przez kasjera zostaje).</summary>
+		public void UstawPozostaloFromKarta()
+		{
+			UstawPozostalo(true);
+		}
+
+		private void UstawPozostalo(bool zachowajKarte)
+		{
+			decimal pozostalo = PozostaloDoRozliczenia();
+			if (_wartosciPlatnosciOdblokowane)
+			{
+				_wartosciPlatnosciOdblokowane = false;
+				if (pozostalo < 0)
+				{
+					if (zachowajKarte)
+					{
+						Gotowka = Zmniejsz(Gotowka, ref pozostalo);
+						Karta = Zmniejsz(Karta, ref pozostalo);
+					}
+					else
+					{
+						Karta = Zmniejsz(Karta, ref pozostalo);
+						Gotowka = Zmniejsz(Gotowka, ref pozostalo);
+					}
+					pozostalo = PozostaloDoRozliczenia();
+				}
+			}
+			Pozostalo = pozostalo;
+		}
+
+		private decimal PozostaloDoRozliczenia()
+		{
+			return (DoZaplaty ?? 0m) - Przedplaty - (Gotowka ?? 0m) - (Karta ?? 0m) - (Inny ?? 0m);
+		}
+
+		/// <summary>Zmniejsza kwotę o nadpłatę (ujemne pozostało), najwyżej do zera; nadpłata maleje o zdjętą część.</summary>
+		private static decimal? Zmniejsz(decimal? kwota, ref decimal pozostalo)
+		{
+			decimal k = kwota ?? 0m;
+			if (pozostalo >= 0 || k <= 0)
+				return kwota;
+			decimal zdjete = Math.Min(k, -pozostalo);
+			pozostalo += zdjete;
+			return k - zdjete;
+		}
+
+		/// <summary>Kwota do zapłaty, jak była, gdy dokument wczytano (dla nowego: gdy ją pierwszy raz odczytano do porównania).</summary>
+		public decimal? DoZaplatyOld
+		{
+			get { ZapamietajKwotyPlatnosci(); return _kwotyPlatnosciOld[0]; }
+		}
+
+		public decimal? PozostaloOld
+		{
+			get { ZapamietajKwotyPlatnosci(); return _kwotyPlatnosciOld[1]; }
+		}
+
+		public decimal? GotowkaOld
+		{
+			get { ZapamietajKwotyPlatnosci(); return _kwotyPlatnosciOld[2]; }
+		}
+
+		public decimal? KartaOld
+		{
+			get { ZapamietajKwotyPlatnosci(); return _kwotyPlatnosciOld[3]; }
+		}
+
+		[NotUndoable]
+		private decimal?[] _kwotyPlatnosciOld;
+
+		/// <summary>Zapamiętuje kwoty płatności jak je odczytano pierwszy raz (potwierdzenie płatności pokazuje je obok nowych).</summary>
+		private void ZapamietajKwotyPlatnosci()
+		{
+			if (_kwotyPlatnosciOld == null)
+				_kwotyPlatnosciOld = new decimal?[] { DoZaplaty, Pozostalo, Gotowka, Karta };
+		}
+
+		partial void OnAddBusinessRules()
+		{
+			ValidationRules.AddRule(KwotaPlatnosciNieujemna, GotowkaProperty);
+			ValidationRules.AddRule(KwotaPlatnosciNieujemna, KartaProperty);
+			ValidationRules.AddRule(PozostaloNieujemne, PozostaloProperty);
+			ValidationRules.AddDependentProperty(GotowkaProperty, PozostaloProperty);
+			ValidationRules.AddDependentProperty(KartaProperty, PozostaloProperty);
+		}
+
+		private static bool KwotaPlatnosciNieujemna(object target, RuleArgs e)
+		{
+			decimal? kwota = e.PropertyName == "Karta" ? ((hanDokumentHandlowy)target).Karta : ((hanDokumentHandlowy)target).Gotowka;
+			if ((kwota ?? 0m) >= 0)
+				return true;
+			e.Description = lkKwotaPlatnosciUjemna.Localize();
+			e.Severity = RuleSeverity.Error;
+			return false;
+		}
+
+		/// <summary>Pozostało ujemne: gotówka, karta, inna płatność i przedpłaty przekraczają kwotę do zapłaty.</summary>
+		private static bool PozostaloNieujemne(object target, RuleArgs e)
+		{
+			if ((((hanDokumentHandlowy)target).Pozostalo ?? 0m) >= 0)
+				return true;
+			e.Description = lkSumaPlatnosciPrzekraczaKwoteDoZaplaty.Localize();
+			e.Severity = RuleSeverity.Error;
+			return false;
+		}
+	}
+}
