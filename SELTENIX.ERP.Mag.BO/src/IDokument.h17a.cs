@@ -3,9 +3,9 @@ namespace SELTENIX.ERP.Mag.BO
 	/// <summary>Pozycja dokumentu: towar, jednostka z przelicznikiem, ceny i rabat, jak je czytają i ustawiają edytory (ceny zakupu i indywidualne).</summary>
 	public partial interface IPozycjaDokumentu
 	{
-		long? IdTowaru { get; }
-		int? IdJednostkiMiary { get; }
-		decimal? Przelicznik { get; }
+		long IdTowaru { get; set; }
+		int? IdJednostkiMiary { get; set; }
+		decimal? Przelicznik { get; set; }
 		decimal? CenaNetto { get; set; }
 		decimal? CenaBrutto { get; set; }
 		decimal? Rabat { get; set; }
@@ -21,9 +21,9 @@ namespace SELTENIX.ERP.Mag.BO
 	/// <summary>Dokument sprzedaży: jego waluta i kurs.</summary>
 	public partial interface IDokumentSprzedazy
 	{
-		int? IdWaluty { get; }
-		decimal? KursWaluty { get; }
-		finWaluta finWaluta { get; }
+		int? IdWaluty { get; set; }
+		decimal? KursWaluty { get; set; }
+		finWaluta finWaluta { get; set; }
 	}
 
 	public partial class hanDokumentHandlowy
@@ -49,11 +49,4 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 	}
 
-	public partial class magPozycjaDokumentuMagazynowego
-	{
-		long? IPozycjaDokumentu.IdTowaru
-		{
-			get { return IdTowaru; }
-		}
-	}
 }

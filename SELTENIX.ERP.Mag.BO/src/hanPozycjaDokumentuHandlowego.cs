@@ -523,7 +523,10 @@ namespace SELTENIX.ERP.Mag.BO
 			LoadProperty<System.Nullable<decimal>>(WagaBruttoProperty, data.WagaBrutto);
 			LoadProperty<System.Nullable<long>>(IdGrupyPozycjiProperty, data.IdGrupyPozycji);
 			LoadProperty<string>(KodPromocjiProperty, data.KodPromocji);
+			OnFetched(data);
 		}
+
+		partial void OnFetched(DAL.hanPozycjaDokumentuHandlowego data);
 
 		protected override void DataPortal_Insert()
 		{

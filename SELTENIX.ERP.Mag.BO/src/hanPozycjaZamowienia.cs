@@ -451,7 +451,10 @@ namespace SELTENIX.ERP.Mag.BO
 			LoadProperty<System.Nullable<decimal>>(WartoscBruttoBazowaProperty, data.WartoscBruttoBazowa);
 			LoadProperty<string>(IndeksProperty, data.Indeks);
 			LoadProperty<System.Nullable<decimal>>(WagaBruttoProperty, data.WagaBrutto);
+			OnFetched(data);
 		}
+
+		partial void OnFetched(DAL.hanPozycjaZamowienia data);
 
 		protected override void DataPortal_Insert()
 		{

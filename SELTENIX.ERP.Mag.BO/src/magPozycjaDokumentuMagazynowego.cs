@@ -479,7 +479,10 @@ namespace SELTENIX.ERP.Mag.BO
 			LoadProperty<System.Nullable<decimal>>(WartoscBruttoBazowaProperty, data.WartoscBruttoBazowa);
 			LoadProperty<System.Nullable<decimal>>(WagaBruttoProperty, data.WagaBrutto);
 			LoadProperty<System.Nullable<long>>(IdPozycjiRozliczeniaOpakowanProperty, data.IdPozycjiRozliczeniaOpakowan);
+			OnFetched(data);
 		}
+
+		partial void OnFetched(DAL.magPozycjaDokumentuMagazynowego data);
 
 		protected override void DataPortal_Insert()
 		{
