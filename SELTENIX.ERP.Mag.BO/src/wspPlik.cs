@@ -44,16 +44,19 @@ namespace SELTENIX.ERP.Mag.BO
 		public string Nazwa
 		{
 			get { return GetProperty<string>(NazwaProperty); }
+			set { SetProperty<string>(NazwaProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> NazwaProperty = RegisterBusinessProperty<string>(typeof(wspPlik), new BusinessPropertyInfo<string>("Nazwa"));
 		public string Typ
 		{
 			get { return GetProperty<string>(TypProperty); }
+			set { SetProperty<string>(TypProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> TypProperty = RegisterBusinessProperty<string>(typeof(wspPlik), new BusinessPropertyInfo<string>("Typ"));
 		public string Opis
 		{
 			get { return GetProperty<string>(OpisProperty); }
+			set { SetProperty<string>(OpisProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> OpisProperty = RegisterBusinessProperty<string>(typeof(wspPlik), new BusinessPropertyInfo<string>("Opis"));
 		protected static BusinessPropertyInfo<P> RegisterBusinessProperty<P>(Type objectType, BusinessPropertyInfo<P> info)
@@ -82,6 +85,9 @@ namespace SELTENIX.ERP.Mag.BO
 			LoadProperty<string>(NazwaProperty, data.Nazwa);
 			LoadProperty<string>(TypProperty, data.Typ);
 			LoadProperty<string>(OpisProperty, data.Opis);
+			LoadProperty<string>(SciezkaProperty, data.Sciezka);
+			LoadProperty<byte[]>(DaneProperty, data.Dane == null ? null : data.Dane.ToArray());
+			LoadProperty<DateTime?>(DataDodaniaProperty, data.DataDodania);
 		}
 	}
 }
