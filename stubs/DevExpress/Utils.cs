@@ -192,7 +192,26 @@ namespace DevExpress.Utils
         public void EndInit() { }
     }
 
+    /// <summary>An image collection's images as the designer stores them in a form's resources (read from bytes).</summary>
+    [TypeConverter(typeof(ImageCollectionStreamerConverter))]
     public partial class ImageCollectionStreamer { public ImageCollectionStreamer(ImageCollection owner) { } }
+
+    /// <summary>Reads a stored image stream; only the stream of a collection with no images is known here.</summary>
+    public partial class ImageCollectionStreamerConverter : TypeConverter
+    {
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+        {
+            return sourceType == typeof(byte[]) || base.CanConvertFrom(context, sourceType);
+        }
+
+        public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
+        {
+            var bytes = value as byte[];
+            if (bytes == null) return base.ConvertFrom(context, culture, value);
+            if (bytes.Length > 0) throw new NotSupportedException("Stored images are not read: the stream holds " + bytes.Length + " bytes");
+            return new ImageCollectionStreamer(null);
+        }
+    }
 
     public partial class ErrorInfo
     {

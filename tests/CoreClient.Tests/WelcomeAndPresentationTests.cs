@@ -125,5 +125,32 @@ namespace CoreClient.Tests
             GinaCoreService.Instance.GetService<IUiService>().ShowObjects(new object[] { new BrokenRulesInfo { BrokenRules = bo.BrokenRulesCollection } });
             Assert.IsNotNull(shown, "the broken rules are shown in their control");
         }
+        [TestMethod]
+        public void A_key_values_tree_is_shown_as_categories_with_value_rows_yes_no_values_on_the_check_editor()
+        {
+            SELTENIX.Client.Program.CreateCore(false);
+            var tree = new KeyValuesWithHierarchy { Key = "Dokument", Kvs = new System.Collections.Generic.List<KeyValuesWithHierarchy> {
+                new KeyValuesWithHierarchy { Key = "Numer", Value = "FV 1/2026" },
+                new KeyValuesWithHierarchy { Key = "Zatwierdzony", KeyDisplayString = "Zatwierdzony?", Value = true } } };
+            DevExpress.XtraVerticalGrid.VGridControl grid = null;
+            Application.Idle += Find;
+            void Find(object s, EventArgs e)
+            {
+                var shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.Find("vGridControl1", true).Any());
+                if (shown == null) return;
+                Application.Idle -= Find;
+                grid = (DevExpress.XtraVerticalGrid.VGridControl)shown.Controls.Find("vGridControl1", true).Single();
+                shown.Close();
+            }
+            GinaCoreService.Instance.GetService<IUiService>().ShowObjects(new object[] { tree });
+            Assert.IsNotNull(grid, "the tree is shown in its control");
+            var category = (DevExpress.XtraVerticalGrid.Rows.CategoryRow)grid.Rows.Cast<DevExpress.XtraVerticalGrid.Rows.BaseRow>().Single();
+            Assert.AreEqual("Dokument", category.Properties.Caption);
+            var rows = category.ChildRows.Cast<DevExpress.XtraVerticalGrid.Rows.BaseRow>().ToList();
+            Assert.AreEqual("FV 1/2026", rows[0].Properties.Value);
+            Assert.AreEqual("Zatwierdzony?", rows[1].Properties.Caption);
+            var check = (DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit)rows[1].Properties.RowEdit;
+            Assert.AreEqual(1, ((DevExpress.Utils.ImageCollection)check.Images).Images.Count, "the yes image only");
+        }
     }
 }
