@@ -8,7 +8,7 @@ using Csla;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client;
 using System.ComponentModel;
-using Cops = SELTENIX.ERP.CslaExtensions.CommonServices;
+using Cops = SELTENIX.ERP.Mag.Client.Cops;
 using SELTENIX.Core;
 
 namespace SELTENIX.ERP.Mag.Client.Editors
