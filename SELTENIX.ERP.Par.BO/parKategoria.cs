@@ -111,11 +111,19 @@ namespace SELTENIX.ERP.Par.BO
             return obj;
         }
 
-        /// <summary>Kategoria rekordu z wartościami jego parametrów (jak wyżej), własnym kontekstem danych.</summary>
+        /// <summary>
+        /// Kategoria rekordu z wartościami jego parametrów (jak wyżej), własnym kontekstem danych; jej
+        /// criteria to kryteria odczytu, z ReadOnly ustawionym, gdy parametrów nie można zmieniać.
+        /// </summary>
         public static parKategoria Get(IdRekorduCriteria criteria)
         {
             using (var ctx = ConstantsBusinessEntities.NewLinqDataContext())
-                return Get(criteria, ctx);
+            {
+                parKategoria obj = Get(criteria, ctx);
+                criteria.ReadOnly = CzyParametryTylkoDoOdczytu(ctx, criteria);
+                obj.criteria = criteria;
+                return obj;
+            }
         }
 
         /// <summary>Czy jest kategoria o identyfikatorze.</summary>

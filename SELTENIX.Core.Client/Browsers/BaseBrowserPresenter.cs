@@ -15,8 +15,8 @@ namespace SELTENIX.Core.Client.Business
     /// Prezenter listy ramy: wiersze typu <see cref="BrowserScope.ScopedType"/> czyta zapytaniem
     /// swobodnym fabryki typu (<see cref="IFreeQueryProvider"/>), złożonym z tabeli typu i warunków
     /// kontekstu danych listy (<see cref="SqlQueryMaker"/>); pokazuje kolumny wyświetlane typu z
-    /// dostosowań modułów (<see cref="BusinessDefaults"/>), a przy liście wyboru ustawia się na
-    /// <see cref="SelectScope.UidToSelect"/>. Bieżący wiersz i jego identyfikator (kolumna
+    /// dostosowań modułów (<see cref="BusinessDefaults"/>), a po odczycie ustawia się na
+    /// <see cref="BrowserScope.UidToSelect"/>. Bieżący wiersz i jego identyfikator (kolumna
     /// <see cref="IFreeQueryProvider.UidColumnName"/>) podaje DataSet zakresu.
     /// </summary>
     public partial class BaseBrowserPresenter : IPresenter
@@ -146,7 +146,7 @@ namespace SELTENIX.Core.Client.Business
 
         private void SelectUid()
         {
-            var select = Scope as SelectScope;
+            var select = Scope as BrowserScope;
             var uidColumn = FreeQueryProvider.UidColumnName;
             if (select == null || select.UidToSelect == null || uidColumn == null) return;
             var rows = view.BindingSource.List.OfType<DataRowView>().ToList();

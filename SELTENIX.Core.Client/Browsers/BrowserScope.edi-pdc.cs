@@ -5,13 +5,7 @@ namespace SELTENIX.Core.Client.Business.Scopes
 {
     public partial class BrowserScope
     {
-        private readonly List<string> startupCommands = new List<string>();
-
-        /// <summary>Nazwy poleceń listy uruchamianych, gdy lista startuje.</summary>
-        public List<string> StartupCommands
-        {
-            get { return startupCommands; }
-        }
+        // StartupCommands (nazwy poleceń uruchamianych, gdy lista startuje) ma każdy zakres: Scope.
 
         /// <summary>
         /// Rejestruje polecenia listy, po czym uruchamia jej polecenia startowe (w kolejności

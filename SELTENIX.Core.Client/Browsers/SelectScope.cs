@@ -18,9 +18,6 @@ namespace SELTENIX.Core.Client.Business.Scopes
 
         public SelectModeEnum SelectMode { get; set; }
 
-        /// <summary>Identyfikator obiektu, na którym lista się ustawia po otwarciu.</summary>
-        public object UidToSelect { get; set; }
-
-        // UidsToCheck (obiekty zaznaczone po otwarciu listy) ma każda lista: BrowserScope.
+        // UidToSelect (obiekt, na którym lista się ustawia) i UidsToCheck (obiekty zaznaczone po otwarciu listy) ma każda lista: BrowserScope.
     }
 }

@@ -15,5 +15,8 @@ namespace SELTENIX.Core.Controls.Controls
         , ReadWrite = On
         , Writable = On
         , Normal = On
+        , NO_SPECIAL_COMMENTS = On
+        , Default = On
+        , Authorized = On
     }
 }

@@ -47,7 +47,7 @@ namespace SELTENIX.ERP.Mag.WinForms
             // the contractor id.
             if (firstTime)
             {
-                IBusinessController controller = Business.Controllers.Get<Mag.BO.konKontakt>();
+                IBusinessController controller = Cops.Business.Controllers.Get<Mag.BO.konKontakt>();
                 if (controller != null)
                 {
                     controller.Init((SELTENIX.Core.Client.Business.Scopes.SingleBusinessViewScope) this.Scope);

@@ -61,8 +61,8 @@ namespace SELTENIX.ERP.Mag.Client.Commands
             string filterPozycjeWKartotece = String.Format(
                     "{0}.[IdTowaru]={1} and {0}.[IdLokalizacji]={2}",
                         nameof(wspPozycjaDokumentuEdytowanego),
-                        (long)Extenders.GetPropertyValueAccessor(this.Scope.DataSet.Current)["IdTowaru"],
-                        (long)Extenders.GetPropertyValueAccessor(this.Scope.DataSet.Current)["IdLokalizacji"]
+                        (long)PropertyAccessorExtensions.GetPropertyValueAccessor(this.Scope.DataSet.Current)["IdTowaru"],
+                        (long)PropertyAccessorExtensions.GetPropertyValueAccessor(this.Scope.DataSet.Current)["IdLokalizacji"]
                 );
 
             rozliczenia.DataContext["EqualsParam"]

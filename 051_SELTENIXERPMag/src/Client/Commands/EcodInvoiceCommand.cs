@@ -53,7 +53,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
 			}
 
 			// get ecod export folder path to be used
-			string sciezkaDlaFakturSprzedazy = Ops.Configurations[sciezkaDlaFakturSprzedazyConfigKey];
+			string sciezkaDlaFakturSprzedazy = (string)Ops.Configurations[sciezkaDlaFakturSprzedazyConfigKey];
 
 			// Without a configured target folder no export runs; the user may only abort or open
 			// the settings editor.

@@ -54,7 +54,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                 var objs = Scope.DataSet.ObjectsInFocus.Objects;
                 foreach (var o in objs)
                 {
-                    PropertyAccessor ota = Extenders.GetPropertyValueAccessor(o);
+                    PropertyAccessor ota = PropertyAccessorExtensions.GetPropertyValueAccessor(o);
                     ret.Add((long)ota["IdKontrahenta"]);
                 }
                 return ret;
