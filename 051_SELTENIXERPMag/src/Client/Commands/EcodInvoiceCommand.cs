@@ -138,7 +138,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
 				// The form may already be closing or lack a Close command; then no files are
 				// written and no result is shown.
 				if (!fscope.IsDisposing && fscope.Commands.ContainsKey("Close"))
-					fscope.Commands["Close"].Execute(delegate(object o2, EventArgs<CommandExecutionContext> e2)
+					fscope.Commands["Close"].Execute(delegate(object o2, AsyncArgs<CommandExecutionContext> e2)
 					{
 						if (e.Error != null)
 							e.Process();
