@@ -7,7 +7,7 @@ namespace SELTENIX.Synchro.Interfaces
     /// offline wraca do serwera, gdy wykryje połączenie.
     /// </summary>
     [Serializable]
-    public class KonfiguracjeBazyOffline
+    public partial class KonfiguracjeBazyOffline
     {
         /// <summary>Klucz ustawień, pod którym leży konfiguracja bazy offline.</summary>
         public const string KluczKonfiguracji = "Offline.KonfiguracjeBazyOffline";

@@ -166,7 +166,7 @@ else
         }
     }
 
-    /// <summary>Zapisuje w konfiguracji bazy offline datę ostatniej synchronizacji.</summary>
+    /// <summary>Zapisuje w konfiguracji bazy offline datę ostatniej synchronizacji (i pod jej własnym kluczem, czytanym przez listy).</summary>
     [Serializable]
     public class ZapisDataOstatniejModyfikacji : CommandBase
     {
@@ -186,6 +186,8 @@ else
                 var konf = UstawieniaWBazie.ZXml<KonfiguracjeBazyOffline>(UstawieniaWBazie.Odczytaj(cn, KonfiguracjeBazyOffline.KluczKonfiguracji)) ?? new KonfiguracjeBazyOffline();
                 konf.DataOstatnejSynchronizacji = DataOstatniejSynchronizacji;
                 UstawieniaWBazie.Zapisz(cn, KonfiguracjeBazyOffline.KluczKonfiguracji, UstawieniaWBazie.DoXml(konf));
+                UstawieniaWBazie.Zapisz(cn, KonfiguracjeBazyOffline.KluczDataOstatniejSynchronizacji,
+                    DataOstatniejSynchronizacji.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
             }
         }
     }

@@ -21,6 +21,7 @@ using System.Collections;
 using SELTENIX.ERP.Mag.BO.Custom;
 using SELTENIX.ERP.Mag.BO.Simple;
 using System.Globalization;
+using SELTENIX.Synchro.Interfaces;
 
 namespace SELTENIX.ERP.Mag.Client.Commands
 {
