@@ -277,6 +277,7 @@ namespace SELTENIX.Core.Client.Interfaces
             presenter.Scope = this;
             ((Services.UiService)GinaCoreService.Instance.GetService<IUiService>()).MakeViewForm(this);
             presenter.Created();
+            HookCloseByParentScope();
             var extended = presenter as IExtendedPresenter;
             if (extended != null) extended.BeforeRegisterCommands();
             RegisterCommands();

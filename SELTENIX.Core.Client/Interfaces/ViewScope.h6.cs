@@ -32,6 +32,29 @@ namespace SELTENIX.Core.Client.Interfaces
             }
         }
 
+        private bool closeByParentScope = true;
+
+        /// <summary>Widok zamyka się razem z zakresem rodzica (domyślnie tak).</summary>
+        public bool CloseByParentScope
+        {
+            get { return closeByParentScope; }
+            set { closeByParentScope = value; }
+        }
+
+        /// <summary>Przy uruchomieniu widoku: zamknięcie rodzica (innego niż okno główne) zamyka widok, gdy <see cref="CloseByParentScope"/>.</summary>
+        private void HookCloseByParentScope()
+        {
+            var parent = ParentScope;
+            if (parent == null || parent.IsMainScope) return;
+            parent.AddHandler("Closed", delegate
+            {
+                if (!CloseByParentScope || IsDisposing) return;
+                var form = ViewForm != null ? ViewForm.GetForm() : null;
+                if (form != null && !form.IsDisposed) form.Close();
+                else Dispose();
+            });
+        }
+
         private class BlockingProcessing : IProcessing
         {
             public const string Cause = "BlockingProcessing";

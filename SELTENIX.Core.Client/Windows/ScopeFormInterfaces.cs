@@ -60,7 +60,9 @@ namespace SELTENIX.Core.Client.Interfaces
         Active,
         Hidden,
         /// <summary>Grupa usunięta z układu (jak Undefined: strona zakładki zdjęta).</summary>
-        Gone = Undefined
+        Gone = Undefined,
+        /// <summary>Grupa widoczna, bez edycji (jak Disabled).</summary>
+        Visible = Disabled
     }
 
     /// <summary>Element układu należący do grupy funkcjonalności.</summary>

@@ -36,16 +36,19 @@ namespace SELTENIX.ERP.Mag.BO
 		public string NaglowekNaDokumentach
 		{
 			get { return GetProperty<string>(NaglowekNaDokumentachProperty); }
+			set { SetProperty<string>(NaglowekNaDokumentachProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> NaglowekNaDokumentachProperty = RegisterBusinessProperty<string>(typeof(hanKonfiguracjaLokalizacji), new BusinessPropertyInfo<string>("NaglowekNaDokumentach"));
 		public string StopkaNaDokumentach
 		{
 			get { return GetProperty<string>(StopkaNaDokumentachProperty); }
+			set { SetProperty<string>(StopkaNaDokumentachProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> StopkaNaDokumentachProperty = RegisterBusinessProperty<string>(typeof(hanKonfiguracjaLokalizacji), new BusinessPropertyInfo<string>("StopkaNaDokumentach"));
 		public byte[] LogoGraficzne
 		{
 			get { return GetProperty<byte[]>(LogoGraficzneProperty); }
+			set { SetProperty<byte[]>(LogoGraficzneProperty, value); }
 		}
 		public static BusinessPropertyInfo<byte[]> LogoGraficzneProperty = RegisterBusinessProperty<byte[]>(typeof(hanKonfiguracjaLokalizacji), new BusinessPropertyInfo<byte[]>("LogoGraficzne"));
 		protected static BusinessPropertyInfo<P> RegisterBusinessProperty<P>(Type objectType, BusinessPropertyInfo<P> info)

@@ -30,8 +30,10 @@ namespace SELTENIX.ERP.Mag.BO
 		/// </summary>
 		public bool CzyWlasnaKonfiguracja
 		{
-			get { return IdKonfiguracji != null; }
+			get { return GetProperty<bool>(CzyWlasnaKonfiguracjaProperty); }
+			set { SetProperty<bool>(CzyWlasnaKonfiguracjaProperty, value); }
 		}
+		public static BusinessPropertyInfo<bool> CzyWlasnaKonfiguracjaProperty = RegisterBusinessProperty<bool>(typeof(hanLokalizacja), new BusinessPropertyInfo<bool>("CzyWlasnaKonfiguracja"));
 
 		/// <summary>
 		/// The address and the configuration are read with the row (the data context loads no
@@ -48,6 +50,11 @@ namespace SELTENIX.ERP.Mag.BO
 				var konfiguracja = ctx.hanKonfiguracjaLokalizacjis.SingleOrDefault(k => k.IdKonfiguracji == data.IdKonfiguracji);
 				if (konfiguracja != null)
 					LoadProperty(hanKonfiguracjaLokalizacjiProperty, hanKonfiguracjaLokalizacji.GetChild(konfiguracja));
+				else
+					// Without a row of its own the location gets an empty configuration to edit; it is stored only
+					// when the location is switched to its own configuration.
+					LoadProperty(hanKonfiguracjaLokalizacjiProperty, hanKonfiguracjaLokalizacji.NewChild());
+				LoadProperty<bool>(CzyWlasnaKonfiguracjaProperty, konfiguracja != null);
 			}
 		}
 
@@ -70,6 +77,16 @@ namespace SELTENIX.ERP.Mag.BO
 				row.Regon = Regon;
 				row.KRS = KRS;
 				row.CzyPodatnikUE = CzyPodatnikUE;
+				// Its own configuration is stored and linked; without it the link is dropped (the row stays).
+				hanKonfiguracjaLokalizacji konfiguracja = ReadProperty(hanKonfiguracjaLokalizacjiProperty);
+				if (CzyWlasnaKonfiguracja && konfiguracja != null)
+				{
+					konfiguracja.Save(ctx, IdLokalizacji);
+					row.IdKonfiguracji = konfiguracja.IdKonfiguracji;
+				}
+				else
+					row.IdKonfiguracji = null;
+				LoadProperty<long?>(IdKonfiguracjiProperty, row.IdKonfiguracji);
 				ctx.SubmitChanges();
 			}
 		}
