@@ -19,7 +19,9 @@ namespace SELTENIX.Core.Interfaces
         Standard,
         CommerceOptima,
         /// <summary>Wydanie dla programu zewnętrznego (appSettings Application=EnovaSubiekt): w wariancie lokalnym tylko magazyn główny.</summary>
-        EnovaSubiekt
+        EnovaSubiekt,
+        /// <summary>Konfigurator programu (appSettings Application=Konfigurator).</summary>
+        Konfigurator
     }
 
     public partial class ApplicationVersionInfo

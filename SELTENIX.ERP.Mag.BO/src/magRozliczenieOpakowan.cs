@@ -53,6 +53,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public long? IdKontrahenta
 		{
 			get { return GetProperty<long?>(IdKontrahentaProperty); }
+			set { SetProperty<long?>(IdKontrahentaProperty, value); }
 		}
 		public static BusinessPropertyInfo<long?> IdKontrahentaProperty = RegisterBusinessProperty<long?>(typeof(magRozliczenieOpakowan), new BusinessPropertyInfo<long?>("IdKontrahenta"));
 		protected static BusinessPropertyInfo<P> RegisterBusinessProperty<P>(Type objectType, BusinessPropertyInfo<P> info)

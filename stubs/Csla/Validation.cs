@@ -348,7 +348,7 @@ namespace Csla.Validation
         }
 
         /// <summary>Checks the property's rules and those of its dependent properties; returns the names checked.</summary>
-        internal string[] CheckRules(string propertyName)
+        public string[] CheckRules(string propertyName)
         {
             var names = new List<string> { propertyName };
             foreach (var set in AllRuleSets())
