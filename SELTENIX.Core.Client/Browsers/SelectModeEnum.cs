@@ -39,6 +39,8 @@ namespace SELTENIX.Core.Client.Business.Scopes
         /// <summary>Wybór obiektu już zaznaczonego na liście (bieżącego).</summary>
         OnlyAlreadySelected,
         /// <summary>Wybór wielu obiektów, po którym lista się zamyka (= Multiple; waluty tabeli kursów).</summary>
-        SelectManyClose = Multiple
+        SelectManyClose = Multiple,
+        /// <summary>Tryb domyślny listy (= Inherit).</summary>
+        Default = Inherit
     }
 }

@@ -184,10 +184,6 @@ namespace SELTENIX.Core.Client.Interfaces
 
         public IView View { get; protected set; }
 
-        public IPresenter Presenter
-        {
-            get { return View == null ? null : View.IPresenter; }
-        }
 
         /// <summary>Miejsce widoku (np. <see cref="ModalTarget"/>); brak - okno główne/samodzielne.</summary>
         public SELTENIX.Core.Client.UiTargets.IUiTarget UiTarget { get; set; }

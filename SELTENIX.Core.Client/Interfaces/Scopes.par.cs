@@ -18,7 +18,7 @@ namespace SELTENIX.Core.Client.Interfaces
         void SetFunctionalityGroupState(string groupName, GroupStateEnum state);
     }
 
-    public partial class ViewScope
+    public partial class Scope
     {
         /// <summary>Czy zakres albo któryś z zakresów nadrzędnych jest właśnie zamykany.</summary>
         public bool IsDisposingNow

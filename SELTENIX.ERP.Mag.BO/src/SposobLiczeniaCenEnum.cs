@@ -12,6 +12,10 @@ namespace SELTENIX.ERP.Mag.BO
         Netto = OdNetto,
         Brutto = OdBrutto,
         OdCenyNetto = OdNetto,
-        OdCenyBrutto = OdBrutto
+        OdCenyBrutto = OdBrutto,
+        /// <summary>Dokument liczony od cen netto (= OdNetto).</summary>
+        NettoWDokumencie = OdNetto,
+        /// <summary>Dokument liczony od cen brutto (= OdBrutto).</summary>
+        BruttoWDokumencie = OdBrutto
     }
 }

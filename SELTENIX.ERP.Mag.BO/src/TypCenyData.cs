@@ -17,12 +17,12 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>Typ ceny (towTypCeny).</summary>
-		public int? IdTypuCeny
+		public int IdTypuCeny
 		{
 			get { return GetProperty(IdTypuCenyProperty); }
 			set { SetProperty(IdTypuCenyProperty, value); }
 		}
-		public static BusinessPropertyInfo<int?> IdTypuCenyProperty = RegisterBusinessProperty(new BusinessPropertyInfo<int?>("IdTypuCeny"));
+		public static BusinessPropertyInfo<int> IdTypuCenyProperty = RegisterBusinessProperty(new BusinessPropertyInfo<int>("IdTypuCeny"));
 
 		public string NazwaTypuCeny
 		{

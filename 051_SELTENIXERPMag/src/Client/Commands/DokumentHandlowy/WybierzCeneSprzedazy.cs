@@ -154,7 +154,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy
                 temp.WalutaCeny = DokumentHandlowyCurrent.SymbolWalutyCeny;
                 // Without an issue date the current date is used, shifted from UTC by the session
                 // offset so it matches the user's local day.
-                temp.DataDokumentu = DokumentHandlowyCurrent.DataWystawienia ?? (DateTime.UtcNow + CurrentSession.UtcOffset).Date;
+                temp.DataDokumentu = DokumentHandlowyCurrent.DataWystawienia ?? (DateTime.UtcNow + Ops.CurrentSession.UtcOffset).Date;
                 temp.PrzeliczCenyNaDokumencie = false;
                 DokumentHandlowyCurrent.TypCenyData = temp;
             }
@@ -178,7 +178,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy
             typCeny.IdWalutyDokumentu = DokumentHandlowyCurrent.IdWaluty ?? Konfig.WalutaBazowa.IdWaluty;
             typCeny.IdWalutyCeny = DokumentHandlowyCurrent.IdWalutyDomyslnejCeny ?? Konfig.WalutaBazowa.IdWaluty;
             typCeny.WalutaCeny = DokumentHandlowyCurrent.SymbolWalutyCeny;
-            typCeny.DataDokumentu = DokumentHandlowyCurrent.DataWystawienia ?? (DateTime.UtcNow + CurrentSession.UtcOffset).Date;
+            typCeny.DataDokumentu = DokumentHandlowyCurrent.DataWystawienia ?? (DateTime.UtcNow + Ops.CurrentSession.UtcOffset).Date;
             typCeny.PrzeliczCenyNaDokumencie = false;
             var fs = new FormScope(Scope, "WybierzTypCeny");
             fs.Elements["DS"]= typCeny;
