@@ -18,7 +18,7 @@ namespace SELTENIX.ERP.Mag.Client
 	/// Shared access to client services, caches and converter registries. Lazily filled fields are
 	/// set to null on application reset so the next read fetches them again.
 	/// </summary>
-	static class Cops
+	static partial class Cops
 	{
         static bool resetHooked = false;
         public static Dictionary<string,SELTENIX.ERP.Mag.BO.Custom.IFileConverterProvider> _converterProviders=null;
