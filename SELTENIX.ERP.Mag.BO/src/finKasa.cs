@@ -376,7 +376,10 @@ namespace SELTENIX.ERP.Mag.BO
 			LoadProperty<string>(MetodaPlatnosciProperty, data.MetodaPlatnosci);
 			LoadProperty<System.Nullable<int>>(TypPlatnosciProperty, data.TypPlatnosci);
 			LoadProperty<System.Nullable<long>>(IdLokalizacjiHandlowejProperty, data.IdLokalizacjiHandlowej);
+			OnFetched(data);
 		}
+
+		partial void OnFetched(DAL.finKasa data);
 
 		protected override void DataPortal_Insert()
 		{

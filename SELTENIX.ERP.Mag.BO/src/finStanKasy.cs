@@ -39,6 +39,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public int IdWaluty
 		{
 			get { return GetProperty<int>(IdWalutyProperty); }
+			set { SetProperty<int>(IdWalutyProperty, value); }
 		}
 		public static BusinessPropertyInfo<int> IdWalutyProperty = RegisterBusinessProperty<int>(typeof(finStanKasy), new BusinessPropertyInfo<int>("IdWaluty"));
 		public decimal Wartosc

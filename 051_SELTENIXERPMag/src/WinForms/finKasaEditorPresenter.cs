@@ -96,7 +96,7 @@ namespace SELTENIX.ERP.Mag.WinForms {
                         if (e.FoundObject == null) {
                             dok.konKontrahent = null;
                         } else {
-                            dok.IdKontrahenta = (long?)Core.Interfaces.UnifiedValuesHelper.Get(e.FoundObject, "IdKontrahenta");
+                            dok.IdKontrahenta = (long?)UnifiedValuesHelper.Get(e.FoundObject, "IdKontrahenta");
 
                             if (e.FoundObject is konKontrahent) {
                                 dok.konKontrahent = (konKontrahent)e.FoundObject;
