@@ -48,16 +48,19 @@ namespace SELTENIX.ERP.Mag.BO
 		public long IdDokumentuZakupowego
 		{
 			get { return GetProperty<long>(IdDokumentuZakupowegoProperty); }
+			set { SetProperty<long>(IdDokumentuZakupowegoProperty, value); }
 		}
 		public static BusinessPropertyInfo<long> IdDokumentuZakupowegoProperty = RegisterBusinessProperty<long>(typeof(hanDodatkowyKoszt), new BusinessPropertyInfo<long>("IdDokumentuZakupowego"));
 		public decimal WartoscNetto
 		{
 			get { return GetProperty<decimal>(WartoscNettoProperty); }
+			set { SetProperty<decimal>(WartoscNettoProperty, value); }
 		}
 		public static BusinessPropertyInfo<decimal> WartoscNettoProperty = RegisterBusinessProperty<decimal>(typeof(hanDodatkowyKoszt), new BusinessPropertyInfo<decimal>("WartoscNetto"));
 		public decimal WartoscBrutto
 		{
 			get { return GetProperty<decimal>(WartoscBruttoProperty); }
+			set { SetProperty<decimal>(WartoscBruttoProperty, value); }
 		}
 		public static BusinessPropertyInfo<decimal> WartoscBruttoProperty = RegisterBusinessProperty<decimal>(typeof(hanDodatkowyKoszt), new BusinessPropertyInfo<decimal>("WartoscBrutto"));
 		protected static BusinessPropertyInfo<P> RegisterBusinessProperty<P>(Type objectType, BusinessPropertyInfo<P> info)
