@@ -35,11 +35,13 @@ namespace SELTENIX.ERP.Mag.BO
 		partial void OnInserted(DAL.DaLinqDataContext ctx)
 		{
 			ZapiszSpecyfikacjePartii(ctx);
+			ZapiszDateVAT(ctx);
 		}
 
 		partial void OnUpdated(DAL.DaLinqDataContext ctx)
 		{
 			ZapiszSpecyfikacjePartii(ctx);
+			ZapiszDateVAT(ctx);
 		}
 
 		private void ZapiszSpecyfikacjePartii(DAL.DaLinqDataContext ctx)

@@ -43,6 +43,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public decimal? Kurs
 		{
 			get { return GetProperty<decimal?>(KursProperty); }
+			set { SetProperty<decimal?>(KursProperty, value); }
 		}
 		public static BusinessPropertyInfo<decimal?> KursProperty = RegisterBusinessProperty<decimal?>(typeof(hanPozycjaDokumentuHandlowegoDataVAT), new BusinessPropertyInfo<decimal?>("Kurs"));
 		protected static BusinessPropertyInfo<P> RegisterBusinessProperty<P>(Type objectType, BusinessPropertyInfo<P> info)
