@@ -9,14 +9,16 @@ namespace SELTENIX.Core.Client.Business.Scopes
     public partial class UpdateScope
     {
         /// <summary>
-        /// Po poleceniach dostawców zakres edycji dostaje standardowe polecenie Save (gdy żaden dostawca
-        /// nie dał własnego).
+        /// Po poleceniach dostawców zakres edycji dostaje standardowe polecenia Save i SaveAndClose (gdy
+        /// żaden dostawca nie dał własnych).
         /// </summary>
         public override void RegisterCommands()
         {
             base.RegisterCommands();
             if (Commands["Save"] == null)
                 CommandRegistrar.Register(this, "Save", new GinaCommandAttribute(), SaveEditedObject, null);
+            if (Commands["SaveAndClose"] == null)
+                CommandRegistrar.Register(this, "SaveAndClose", new GinaCommandAttribute(), SaveAndCloseEditedObject, null);
         }
 
         /// <summary>
