@@ -158,12 +158,12 @@ namespace SELTENIX.ERP.Mag.BO
 			set { SetProperty<string>(NazwaTypuCenyProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> NazwaTypuCenyProperty = RegisterBusinessProperty<string>(typeof(towPozycjaTabeliCen), new BusinessPropertyInfo<string>("NazwaTypuCeny"));
-		public bool Wybierz
+		public bool? Wybierz
 		{
-			get { return GetProperty<bool>(WybierzProperty); }
-			set { SetProperty<bool>(WybierzProperty, value); }
+			get { return GetProperty<bool?>(WybierzProperty); }
+			set { SetProperty<bool?>(WybierzProperty, value); }
 		}
-		public static BusinessPropertyInfo<bool> WybierzProperty = RegisterBusinessProperty<bool>(typeof(towPozycjaTabeliCen), new BusinessPropertyInfo<bool>("Wybierz"));
+		public static BusinessPropertyInfo<bool?> WybierzProperty = RegisterBusinessProperty<bool?>(typeof(towPozycjaTabeliCen), new BusinessPropertyInfo<bool?>("Wybierz"));
 
 		[NonSerialized]
 		[Csla.NotUndoable]

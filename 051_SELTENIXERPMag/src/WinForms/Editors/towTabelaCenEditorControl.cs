@@ -30,10 +30,10 @@ namespace SELTENIX.ERP.Mag.WinForms.Editors
 
             // Clicking a select cell toggles Wybierz directly; a null flag counts as false, so the
             // first click sets it true. The 16 is passed as given.
-            BooleanColumnEditHelper.HookColumn(colWybierz, 16, (c, o) => Extenders.SetPropertyValue(o, "Wybierz", !(Extenders.GetPropertyValueAccessor(o).GetNullableValue<bool>("Wybierz") ?? false)));
+            BooleanColumnEditHelper.HookColumn(colWybierz, 16, (c, o) => Extenders.SetPropertyValue(o, "Wybierz", !(PropertyAccessorExtensions.GetPropertyValueAccessor(o).GetNullableValue<bool>("Wybierz") ?? false)));
             // The group grid gets the same toggle, since its select column has no check editor of
             // its own.
-            BooleanColumnEditHelper.HookColumn(colWybierz1, 16, (c, o) => Extenders.SetPropertyValue(o, "Wybierz", !(Extenders.GetPropertyValueAccessor(o).GetNullableValue<bool>("Wybierz") ?? false)));
+            BooleanColumnEditHelper.HookColumn(colWybierz1, 16, (c, o) => Extenders.SetPropertyValue(o, "Wybierz", !(PropertyAccessorExtensions.GetPropertyValueAccessor(o).GetNullableValue<bool>("Wybierz") ?? false)));
         }
         
         private void InitFormats()

@@ -18,6 +18,7 @@ using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.Simple;
 using SELTENIX.ERP.Mag.Client.Lookups;
 using SELTENIX.Core.Client.Business.Scopes;
+using SELTENIX.Core.Client.Business;
 using Csla;
 using SELTENIX.ERP.Mag.BO.Custom;
 using SELTENIX.ERP.Mag.WinForms;
