@@ -11,7 +11,7 @@ namespace SELTENIX.ERP.Mag.BO
 	/// Operacje na pozycji dokumentu w edycji: zapis roboczy pozycji (rezerwacja jej towaru na serwerze)
 	/// i opis towaru pozycji.
 	/// </summary>
-	public static class PozycjaDokumentu
+	public static partial class PozycjaDokumentu
 	{
 		/// <summary>
 		/// Zapisuje roboczo pozycję (wspPozycjaDokumentuEdytowanego jej dokumentu w edycji) z ilością do

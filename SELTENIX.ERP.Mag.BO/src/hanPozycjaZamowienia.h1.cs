@@ -43,6 +43,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public decimal IloscZarezerwowanaOld
 		{
 			get { return IsNew ? 0 : _IloscZarezerwowanaOld; }
+			set { _IloscZarezerwowanaOld = value; }
 		}
 
 		partial void OnFetched(DAL.hanPozycjaZamowienia data)

@@ -1,0 +1,16 @@
+using System;
+
+namespace SELTENIX.ERP.Mag.BO
+{
+	public static partial class PozycjaDokumentu
+	{
+		/// <summary>
+		/// Waga brutto pozycji: waga brutto jednostki razy ilość (bez wagi jednostki - bez zmian).
+		/// </summary>
+		public static void ObliczWagaBrutto(magPozycjaDokumentuMagazynowego pozycja)
+		{
+			if (pozycja.WagaBruttoJednostki != null)
+				pozycja.WagaBrutto = pozycja.WagaBruttoJednostki.Value * (pozycja.Ilosc ?? 0);
+		}
+	}
+}
