@@ -41,11 +41,15 @@ namespace SELTENIX.ERP.Mag.BO
 		/// ilość zapisaną już z dokumentem; ustawienie jej (ilość przyznana przez serwer) zmienia ilość pozycji.
 		/// </summary>
 		decimal IloscDoRezerwacji { get; set; }
+		decimal? IloscWJednostcePodstawowej { get; }
+		decimal? CenaNettoPoRabacie { get; }
+		decimal WartoscNetto { get; }
 	}
 
 	/// <summary>Pozycja dokumentu wyszczególniana na partie: jej specyfikacja partii, towar i przeliczenie wartości.</summary>
 	public partial interface IPozycjaDokumentuPartia
 	{
+		long IdPozycji { get; }
 		bool CzyWyszczegolnicPartie { get; set; }
 		magSpecyfikacjaPartiiDokumentus magSpecyfikacjaPartiiDokumentus { get; set; }
 		towTowar towTowar { get; set; }

@@ -119,6 +119,12 @@ namespace SELTENIX.ERP.Mag.BO
 			set { SetProperty(magSpecyfikacjaPartiiDokumentusProperty, value); }
 		}
 
+		/// <summary>Wartość netto pozycji; bez wyliczonej wartości 0.</summary>
+		decimal IPozycjaDokumentu.WartoscNetto
+		{
+			get { return WartoscNetto ?? 0; }
+		}
+
 		/// <summary>Sprawdza ponownie wszystkie reguły pozycji.</summary>
 		public void Validate()
 		{

@@ -106,6 +106,24 @@ namespace SELTENIX.ERP.Mag.BO
 			set { }
 		}
 
+		/// <summary>Ilość policzona w jednostce podstawowej (ilość stwierdzona razy przelicznik).</summary>
+		decimal? IPozycjaDokumentu.IloscWJednostcePodstawowej
+		{
+			get { return IloscStwierdzona == null ? (decimal?)null : IloscStwierdzona.Value * (Przelicznik ?? 1); }
+		}
+
+		/// <summary>Pozycja remanentu nie ma rabatu: jej cena netto.</summary>
+		decimal? IPozycjaDokumentu.CenaNettoPoRabacie
+		{
+			get { return CenaNetto; }
+		}
+
+		/// <summary>Wartość netto ilości policzonej w cenie wyceny pozycji.</summary>
+		decimal IPozycjaDokumentu.WartoscNetto
+		{
+			get { return Math.Round(IloscPoliczona * CenaWyceny, Konfig.Zaokraglanie, MidpointRounding.AwayFromZero); }
+		}
+
 		/// <summary>Remanent nie rezerwuje towaru: do rezerwacji nie ma nic.</summary>
 		decimal IPozycjaDokumentu.IloscDoRezerwacji
 		{
