@@ -43,6 +43,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public long? IdKasy
 		{
 			get { return GetProperty<long?>(IdKasyProperty); }
+			set { SetProperty<long?>(IdKasyProperty, value); }
 		}
 		public static BusinessPropertyInfo<long?> IdKasyProperty = RegisterBusinessProperty<long?>(typeof(finRaportKasowy), new BusinessPropertyInfo<long?>("IdKasy"));
 		public string Numer

@@ -43,6 +43,7 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			LoadProperty<DateTime?>(DataPoczatkowaProperty, data.DataPoczatkowa);
 			LoadProperty<DateTime?>(DataKoncowaProperty, data.DataKoncowa);
+			WczytajSzczegoly(data);
 		}
 	}
 }
