@@ -1,0 +1,95 @@
+using System;
+using System.Linq;
+using System.Threading;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Interfaces;
+using SELTENIX.ERP.Mag.BO;
+using SELTENIX.ERP.Mag.Client.Editors;
+
+namespace MagClient.Tests
+{
+    /// <summary>
+    /// The trade document's payment confirmation (the form the editor opens before saving a sale) and its payment
+    /// split; no database. The editor itself is still out (see the project file).
+    /// </summary>
+    [TestClass]
+    public class MagTradeDocumentEditorTests
+    {
+        SynchronizationContext savedContext;
+        FormScope okno;
+
+        [TestInitialize]
+        public void SaveContext() { savedContext = SynchronizationContext.Current; }
+
+        [TestCleanup]
+        public void CloseWindow()
+        {
+            if (okno != null) okno.Commands["Close"].Execute();
+            okno = null;
+            SynchronizationContext.SetSynchronizationContext(savedContext);
+        }
+
+        hanDokumentHandlowy OpenPayments(decimal doZaplaty, decimal przedplaty)
+        {
+            MagModuleTests.Start();
+            var dok = hanDokumentHandlowy.New();
+            dok.DoZaplaty = doZaplaty;
+            dok.Przedplaty = przedplaty;
+            dok.Gotowka = doZaplaty - przedplaty;
+            dok.UstawPozostalo();
+            okno = new FormScope(new Scope(null) { IsMainScope = true }, "ZatwierdzPlatnosciDlaDokumentu");
+            okno.Elements["Dokument"] = dok;
+            AsyncArgs run = null;
+            okno.BeginRun((o, e) => run = e);
+            Assert.IsInstanceOfType(okno.View, typeof(ZatwierdzPlatnosciDlaDokumentuControl), run == null ? "not finished" : Convert.ToString(run.Error));
+            return dok;
+        }
+
+        [TestMethod]
+        public void Payment_form_puts_the_whole_amount_due_less_prepayments_on_card_cash_or_later_and_keeps_the_amounts_first_read()
+        {
+            var dok = OpenPayments(200m, 50m);
+
+            okno.Commands["ZaplacWszystkoKarta"].Execute();
+            Assert.AreEqual(150m, dok.Karta);
+            Assert.AreEqual(0m, dok.Gotowka);
+            Assert.AreEqual(0m, dok.Pozostalo);
+
+            okno.Commands["ZaplacWszystkoPozniej"].Execute();
+            Assert.AreEqual(0m, dok.Karta);
+            Assert.AreEqual(150m, dok.Pozostalo);
+
+            okno.Commands["ZaplacWszystkoGotowka"].Execute();
+            Assert.AreEqual(150m, dok.Gotowka);
+            Assert.AreEqual(0m, dok.Pozostalo);
+            // The form shows beside them the amounts as they were when it opened.
+            Assert.AreEqual(150m, dok.GotowkaOld);
+            Assert.AreEqual(200m, dok.DoZaplatyOld);
+        }
+
+        [TestMethod]
+        public void Cash_typed_over_the_amount_due_is_kept_and_the_overpayment_stops_the_confirmation()
+        {
+            var dok = OpenPayments(100m, 0m);
+            dok.Karta = 30m;
+            dok.UstawPozostaloFromKarta();
+            // Without unlocking, the typed card amount is kept: cash is not moved, the rest goes negative.
+            Assert.AreEqual(100m, dok.Gotowka);
+            Assert.AreEqual(-30m, dok.Pozostalo);
+            Assert.IsTrue(dok.BrokenRulesCollection.Any(r => r.Property == "Pozostalo" && r.Severity == Csla.Validation.RuleSeverity.Error));
+
+            AsyncArgs zapis = null;
+            var cec = okno.Commands["SaveAndClose"].MakeContext((o, e) => zapis = e);
+            cec.Execute();
+            Assert.IsTrue(cec.CancelIt, "the overpaid split was confirmed");
+
+            // Unlocked, the same card amount takes the overpayment off the cash.
+            dok.OdblokujWartosciPlatnosci();
+            dok.UstawPozostaloFromKarta();
+            Assert.AreEqual(70m, dok.Gotowka);
+            Assert.AreEqual(0m, dok.Pozostalo);
+            Assert.IsFalse(dok.BrokenRulesCollection.Any(r => r.Property == "Pozostalo"));
+        }
+    }
+}
