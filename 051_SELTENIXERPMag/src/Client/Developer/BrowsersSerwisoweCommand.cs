@@ -19,19 +19,19 @@ namespace SELTENIX.ERP.Mag.Client.Developer
     {
 
       // Browsery 
-      Commands.ModuleCommands.StartBrowse<magStanRezerwacjiTowaru>(Scope, "StanyMagazynoweKontrolne", cec);
+      Client.Commands.ModuleCommands.StartBrowse<magStanRezerwacjiTowaru>(Scope, "StanyMagazynoweKontrolne", cec);
     }
 
     [GinaCommand(RootKey = "Serwis", IsOffline = true, IsService = true)]
     public void cmdZablokowaneDokumenty(CommandExecutionContext cec)
     {
-      Commands.ModuleCommands.StartBrowse<wspDokument>(Scope, "ZablokowaneDokumenty", cec);
+      Client.Commands.ModuleCommands.StartBrowse<wspDokument>(Scope, "ZablokowaneDokumenty", cec);
     }
 
     [GinaCommand(RootKey = "Serwis", IsOffline = true, IsService = true)]
     public void cmdZablokowaneKartoteki(CommandExecutionContext cec)
     {
-      Commands.ModuleCommands.StartBrowse<wspPodmiot>(Scope, "ZablokowaneKartoteki", cec);
+      Client.Commands.ModuleCommands.StartBrowse<wspPodmiot>(Scope, "ZablokowaneKartoteki", cec);
     }
 
     /// <summary>
@@ -44,7 +44,7 @@ namespace SELTENIX.ERP.Mag.Client.Developer
 			// The browser scope is built by hand instead of through StartBrowse so that it can
 			// carry the status repair commands and a fixed filter.
 			BrowserScope magValuesScope = new BrowserScope(Scope);
-			magValuesScope.AddInputCommands(new Commands.NaprawStatusMagazynuCommands { Scope = magValuesScope });
+			magValuesScope.AddInputCommands(new Client.Commands.NaprawStatusMagazynuCommands { Scope = magValuesScope });
 
 			magValuesScope.ScopedType = typeof(SELTENIX.ERP.Mag.BO.magLokalizacja);
 			magValuesScope.DistinctName = "Zablokowane";
