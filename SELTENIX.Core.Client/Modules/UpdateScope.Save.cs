@@ -15,6 +15,10 @@ namespace SELTENIX.Core.Client.Business.Scopes
         public override void RegisterCommands()
         {
             base.RegisterCommands();
+            // Obiekt podrzędny (zapisywany z obiektem nadrzędnym) edytor kończy poleceniem Ok albo Cancel.
+            var child = ObjectToEdit as BusinessBase;
+            if (child != null && child.IsChild && !ResultCommands.Contains("Ok"))
+                ResultCommands.AddRange("Ok", "Cancel");
             if (Commands["Save"] == null)
                 CommandRegistrar.Register(this, "Save", new GinaCommandAttribute(), SaveEditedObject, null);
             if (Commands["SaveAndClose"] == null)

@@ -1,0 +1,100 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client.Business.Scopes;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Interfaces;
+using SELTENIX.ERP.Mag.BO;
+
+namespace MagClient.Tests
+{
+    /// <summary>051's product, price-table and file editors opened through the client's scopes; no database.</summary>
+    [TestClass]
+    public class MagProductEditorTests
+    {
+        SynchronizationContext savedContext;
+        InsertScope editor;
+
+        [TestInitialize]
+        public void SaveContext() { savedContext = SynchronizationContext.Current; }
+
+        [TestCleanup]
+        public void CloseWindow()
+        {
+            if (editor != null && editor.ViewForm != null && editor.ViewForm.GetForm() != null)
+                editor.ViewForm.GetForm().Close();
+            editor = null;
+            SynchronizationContext.SetSynchronizationContext(savedContext);
+        }
+
+        static bool Until(Func<bool> condition, int ms)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (!condition())
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+                if (DateTime.Now > end) return false;
+            }
+            return true;
+        }
+
+        InsertScope Open(Type type, object obj)
+        {
+            MagModuleTests.Start();
+            editor = new InsertScope(new Scope(null) { IsMainScope = true }) { ScopedType = type, ObjectToEdit = obj };
+            AsyncArgs otwarty = null;
+            editor.BeginRun((o, e) => otwarty = e);
+            Assert.IsNull(otwarty, "the editor stays open until it is closed: " + (otwarty == null ? null : otwarty.Error));
+            Assert.IsTrue(Until(() => editor.ViewForm != null && editor.ViewForm.GetForm() != null, 10000), "the editor's window never came");
+            return editor;
+        }
+
+        static towPozycjaTabeliCen Pozycja(towTabelaCen tabela, long idTowaru, string nazwa)
+        {
+            var poz = tabela.towPozycjaTabeliCens.AddNew();
+            poz.IdTowaru = idTowaru;
+            poz.NazwaTowaru = nazwa;
+            poz.Nazwa = nazwa;
+            poz.CzyCenaWybrana = true;
+            poz.IdTypuCeny = 4;
+            return poz;
+        }
+
+        [TestMethod]
+        public void Price_table_editor_rewrites_the_prices_of_the_ticked_lines_from_the_template_and_keeps_their_names()
+        {
+            var tabela = towTabelaCen.New();
+            var zaznaczona = Pozycja(tabela, 1, "Farba");
+            var inna = Pozycja(tabela, 2, "Pędzel");
+            zaznaczona.Wybierz = true;
+            Open(typeof(towTabelaCen), tabela);
+
+            var core = MagModuleTests.Start();
+            editor.Commands["PoprawZaznaczonePozycje"].Execute();
+            InsertScope wzorzec = null;
+            Assert.IsTrue(Until(() => (wzorzec = core.ActiveScopes.OfType<InsertScope>().FirstOrDefault(s => s.DistinctName == "DlaZaznaczonych")) != null
+                && wzorzec.ViewForm != null && wzorzec.ViewForm.GetForm() != null, 10000), "the template line's editor never came");
+            var szablon = (towPozycjaTabeliCen)wzorzec.ObjectToEdit;
+            szablon.Nazwa = "z szablonu";
+            szablon.CzyCenaStala = true;
+            szablon.CenaStala = 12.5m;
+            szablon.CzyRabatStaly = true;
+            szablon.Rabat = 3m;
+            wzorzec.Commands["Ok"].Execute();
+            Until(() => zaznaczona.CenaStala != null, 5000);
+
+            Assert.IsTrue(zaznaczona.CzyCenaStala);
+            Assert.AreEqual(12.5m, zaznaczona.CenaStala);
+            Assert.IsNull(zaznaczona.IdTypuCeny, "a fixed price leaves no price type behind");
+            Assert.AreEqual(3m, zaznaczona.Rabat);
+            Assert.AreEqual("Farba", zaznaczona.Nazwa, "a replaced line keeps its own name");
+            Assert.AreEqual(1L, zaznaczona.IdTowaru);
+            Assert.IsTrue(inna.CzyCenaWybrana, "a line not ticked keeps its price");
+            Assert.AreEqual(4, inna.IdTypuCeny);
+            Assert.AreEqual(2, tabela.towPozycjaTabeliCens.Count);
+        }
+    }
+}
