@@ -3,9 +3,9 @@ namespace SELTENIX.Core.Interfaces
     public partial class AsyncProcessingExecutor
     {
         /// <summary>
-        /// Wynik całego przebiegu ustawiany przez kroki: null, dopóki żaden krok nie zgłosił
-        /// niepowodzenia (false); kroki mogą na nim kończyć pętlę.
+        /// Wynik całego przebiegu ustawiany przez kroki (jak w wykonawcy 080: object): null, dopóki
+        /// żaden krok go nie ustawił, np. niepowodzenie (false) albo identyfikator zapisanego obiektu.
         /// </summary>
-        public bool? OverallResult { get; set; }
+        public object OverallResult { get; set; }
     }
 }

@@ -43,6 +43,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public string Numer
 		{
 			get { return GetProperty<string>(NumerProperty); }
+			set { SetProperty<string>(NumerProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> NumerProperty = RegisterBusinessProperty<string>(typeof(finTabelaKursow), new BusinessPropertyInfo<string>("Numer"));
 		public string Nazwa

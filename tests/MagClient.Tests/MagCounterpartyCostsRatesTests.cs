@@ -115,5 +115,64 @@ namespace MagClient.Tests
             var zerowe = Koszty(0m, 0m).Pozycje.Single();
             CollectionAssert.AreEqual(new[] { 20m, 20m }, zerowe.PozycjeZakupu.Select(z => z.WartoscNetto).ToArray());
         }
+        static readonly Type PobierzKursy = typeof(SELTENIX.ERP.Mag.Client.ModuleInit).Assembly.GetType("SELTENIX.ERP.Mag.Client.Commands.PobierzKursyWalutDoTabeliCommand", true);
+
+        /// <summary>
+        /// NBP's rate tables as files in a folder the rates setting points at (no outside address): the
+        /// tables' list and tables A (average rates) and C (buy and sell rates) of 5 January 2024.
+        /// </summary>
+        static string TabeleKursow()
+        {
+            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "h7-kursy-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "dir.txt"), "a002z240104\r\nc002z240104\r\na003z240105\r\nc003z240105\r\n");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "a003z240105.xml"),
+                "<?xml version=\"1.0\" encoding=\"UTF-8\"?><tabela_kursow typ=\"A\"><numer_tabeli>003/A/NBP/2024</numer_tabeli><data_publikacji>2024-01-05</data_publikacji>" +
+                "<pozycja><nazwa_waluty>dolar amerykański</nazwa_waluty><przelicznik>1</przelicznik><kod_waluty>USD</kod_waluty><kurs_sredni>3,9850</kurs_sredni></pozycja>" +
+                "<pozycja><nazwa_waluty>euro</nazwa_waluty><przelicznik>1</przelicznik><kod_waluty>EUR</kod_waluty><kurs_sredni>4,3550</kurs_sredni></pozycja></tabela_kursow>");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "c003z240105.xml"),
+                "<?xml version=\"1.0\" encoding=\"UTF-8\"?><tabela_kursow typ=\"C\"><numer_tabeli>003/C/NBP/2024</numer_tabeli><data_notowania>2024-01-04</data_notowania>" +
+                "<pozycja><nazwa_waluty>dolar amerykański</nazwa_waluty><przelicznik>1</przelicznik><kod_waluty>USD</kod_waluty><kurs_kupna>3,9400</kurs_kupna><kurs_sprzedazy>4,0196</kurs_sprzedazy></pozycja></tabela_kursow>");
+            // The command keeps the tables' list in the program data folder, as it does on Windows.
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "SELTENIX"));
+            return new Uri(folder + "/").AbsoluteUri;
+        }
+
+        /// <summary>The rate download's steps for a date, as its "Wybierz" runs them; the command and the first error back.</summary>
+        static Tuple<object, Exception> Pobierz(DateTime data)
+        {
+            MagModuleTests.Start();
+            Ops.Configurations[Konfig.AdresTabelKursowNBPKey] = TabeleKursow();
+            var command = Activator.CreateInstance(PobierzKursy, true);
+            var ape = new AsyncProcessingExecutor("test");
+            var done = new ManualResetEvent(false);
+            ape.OnFinished += (o, e) => done.Set();
+            var kroki = (System.Collections.Generic.IEnumerable<int>)PobierzKursy.GetMethod("PobierzTabeleKursowEnum", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(command, new object[] { ape, data });
+            ape.BeginExec(kroki.GetEnumerator());
+            Assert.IsTrue(MagModuleTests.Wait(done, 60000), "the download never finished");
+            return Tuple.Create(command, ape.GetFirstError());
+        }
+
+        [TestMethod]
+        public void Rate_download_reads_the_days_average_and_buy_sell_rates_from_the_tables_the_setting_points_at_then_asks_the_database_for_the_currencies()
+        {
+            var wynik = Pobierz(new DateTime(2024, 1, 5, 14, 30, 0));
+            var tabelaA = (System.Data.DataSet)PobierzKursy.GetField("tabelaA", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wynik.Item1);
+            var tabelaC = (System.Data.DataSet)PobierzKursy.GetField("tabelaC", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wynik.Item1);
+            Assert.AreEqual("003/A/NBP/2024", tabelaA.Tables[0].Rows[0]["numer_tabeli"]);
+            CollectionAssert.AreEqual(new[] { "USD", "EUR" }, tabelaA.Tables[1].Rows.Cast<System.Data.DataRow>().Select(r => (string)r["kod_waluty"]).ToArray());
+            Assert.AreEqual("4,0196", tabelaC.Tables[1].Rows[0]["kurs_sprzedazy"]);
+            // Past the files the currencies are read from the database, which is not here.
+            Assert.IsNotNull(wynik.Item2);
+            StringAssert.DoesNotMatch(wynik.Item2.Message, new System.Text.RegularExpressions.Regex("Nie znaleziono tabeli"));
+        }
+
+        [TestMethod]
+        public void Rate_download_for_a_day_with_no_table_ends_in_the_no_table_error_before_reading_any_table()
+        {
+            var wynik = Pobierz(new DateTime(2024, 1, 6));
+            Assert.AreEqual("Nie znaleziono tabeli kursów z dnia 06-01-2024", wynik.Item2.Message);
+            Assert.IsNull(PobierzKursy.GetField("tabelaA", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wynik.Item1));
+        }
     }
 }

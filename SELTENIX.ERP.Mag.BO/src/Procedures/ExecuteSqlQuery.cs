@@ -6,7 +6,7 @@ using SmartAssembly.Attributes;
 namespace SELTENIX.ERP.Mag.BO.Procedures
 {
     /// <summary>
-    /// Wykonuje polecenie SQL (bez wyniku) na bazie modułu przez data portal.
+    /// Wykonuje polecenie SQL na bazie modułu przez data portal; wiersze, które zwraca, są w DataSet.
     /// </summary>
     [Serializable]
     public partial class ExecuteSqlQuery : CommandBase
@@ -25,7 +25,8 @@ namespace SELTENIX.ERP.Mag.BO.Procedures
             using (var cmd = new SqlCommand(_SqlQuery, conn))
             {
                 conn.Open();
-                cmd.ExecuteNonQuery();
+                DataSet = new System.Data.DataSet();
+                new SqlDataAdapter(cmd).Fill(DataSet);
             }
         }
     }

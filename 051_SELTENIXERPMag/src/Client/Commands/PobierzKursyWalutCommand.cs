@@ -339,7 +339,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
 
             // The listing is saved under CommonApplicationData\SELTENIX; the call fails if that
             // folder does not exist.
-            wc.DownloadFile("http://www.nbp.pl/Kursy/xml/dir.txt", sciezkaDir);
+            wc.DownloadFile(Konfig.AdresTabelKursowNBP + "dir.txt", sciezkaDir);
             string plikXml = string.Empty;
             using (System.IO.StreamReader sr = new System.IO.StreamReader(sciezkaDir))
             {
@@ -362,7 +362,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
         DataTable PobierzTabeleKursowNBP(string plikXml)
         {
             DataSet ds = new DataSet();
-            string xmlUrl = string.Format("http://www.nbp.pl/kursy/xml/{0}.xml", plikXml);
+            string xmlUrl = string.Format(Konfig.AdresTabelKursowNBP + "{0}.xml", plikXml);
             using (XmlReader xr = XmlReader.Create(xmlUrl, new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore }))
             {
                 ds.ReadXml(xr);

@@ -479,7 +479,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
             // DownloadFile fails if that folder does not exist.
             var application_folder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\SELTENIX";
             string zip_path = Path.Combine(application_folder, "dir.txt");
-            client.DownloadFile("https://www.nbp.pl/Kursy/xml/dir.txt", zip_path);
+            client.DownloadFile(Konfig.AdresTabelKursowNBP + "dir.txt", zip_path);
 
             var pliki = new NazwyPlikowXml()
             {
@@ -514,7 +514,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
 
             var application_folder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\SELTENIX";
             string zip_path = Path.Combine(application_folder, "dir.txt");
-            client.DownloadFile("https://www.nbp.pl/Kursy/xml/dir.txt", zip_path);
+            client.DownloadFile(Konfig.AdresTabelKursowNBP + "dir.txt", zip_path);
             string plikXml = string.Empty;
             using (StreamReader reader = new StreamReader(zip_path))
             {
@@ -533,7 +533,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
             DataSet dsKursy = new DataSet();
             // The directory entry is a bare file name, so ".xml" is appended. DTDs are ignored so
             // that a DOCTYPE in the response does not stop the read.
-            string Url = string.Format("https://www.nbp.pl/kursy/xml/{0}.xml", plikXml);
+            string Url = string.Format(Konfig.AdresTabelKursowNBP + "{0}.xml", plikXml);
             var settings = new XmlReaderSettings() { DtdProcessing = DtdProcessing.Ignore };
             using (XmlReader xmlReader = XmlReader.Create(Url, settings))
             {
