@@ -19,7 +19,7 @@ namespace SELTENIX.ERP.Mag.BO
     /// po imporcie klient zapisuje go jako plik tekstowy obok pliku importu.
     /// </summary>
     [Serializable]
-    public class LogImport
+    public partial class LogImport
     {
         private readonly List<Wpis> wpisy = new List<Wpis>();
 
@@ -61,6 +61,7 @@ namespace SELTENIX.ERP.Mag.BO
         public string GenerateLogFlatFileName()
         {
             string katalog = Path.GetDirectoryName(ImportFileName) ?? "";
+            OstatniFolderLogow = katalog;
             return Path.Combine(katalog, Path.GetFileNameWithoutExtension(ImportFileName) + "_" + ImportFileExt + "_log.txt");
         }
 
