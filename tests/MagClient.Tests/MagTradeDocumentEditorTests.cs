@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Client.Services;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.Client.Editors;
@@ -90,6 +91,46 @@ namespace MagClient.Tests
             Assert.AreEqual(70m, dok.Gotowka);
             Assert.AreEqual(0m, dok.Pozostalo);
             Assert.IsFalse(dok.BrokenRulesCollection.Any(r => r.Property == "Pozostalo"));
+        }
+
+        /// <summary>A box answering every question Yes, recording what it was asked.</summary>
+        class YesBox : MagModuleTests.RecordingBox, IMessageBox
+        {
+            public static int Asked;
+            public new int Result { get { return (int)MsgBoxResult.Yes; } }
+            public new void Show() { Asked++; }
+        }
+
+        static decimal? RateChanged(TypDokumentuEnum typ, Func<IMessageBox> box)
+        {
+            var dok = hanDokumentHandlowy.New();
+            dok.IdTypuDokumentu = (int)typ;
+            dok.SposobWyliczaniaDokumentu = 1;
+            var poz = dok.hanPozycjaDokumentuHandlowegos.AddNew();
+            poz.CenaNetto = 110m;
+            dok.KursWalutyPrzedModyfikacja = 4.00m;
+            dok.KursWaluty = 4.40m;
+            var provider = Activator.CreateInstance(typeof(ZatwierdzPlatnosciDlaDokumentuPresenter).Assembly.GetType("SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy.WybierzCeneSprzedazy", true), true);
+            var saved = MsgBox.BoxMaker;
+            MsgBox.BoxMaker = box;
+            try { provider.GetType().GetMethod("PrzeliczCeny").Invoke(provider, new object[] { dok }); }
+            finally { MsgBox.BoxMaker = saved; }
+            return poz.CenaNetto;
+        }
+
+        [TestMethod]
+        public void Document_rate_change_rescales_line_prices_by_old_over_new_rate_once_confirmed_but_not_on_advance_invoices()
+        {
+            MagModuleTests.Start();
+            YesBox.Asked = 0;
+            // 110 at 4.00 becomes 100 at 4.40.
+            Assert.AreEqual(100m, RateChanged(TypDokumentuEnum.FakturaSprzedazy, () => new YesBox()));
+            Assert.AreEqual(1, YesBox.Asked);
+            // Declined, the prices stay.
+            Assert.AreEqual(110m, RateChanged(TypDokumentuEnum.FakturaSprzedazy, () => new MagModuleTests.RecordingBox()));
+            // An advance invoice's lines are amounts: no question, no change.
+            Assert.AreEqual(110m, RateChanged(TypDokumentuEnum.FakturaZaliczkowaSprzedazy, () => new YesBox()));
+            Assert.AreEqual(1, YesBox.Asked);
         }
     }
 }
