@@ -19,7 +19,7 @@ namespace SELTENIX.ERP.Sys.BO
 
         /// <summary>Pobiera postęp podanych zadań (zadań, których brak, nie ma w wyniku).</summary>
         [Serializable]
-        public class PobierzPostepCommand : CommandBase
+        public partial class PobierzPostepCommand : CommandBase
         {
             private readonly Guid[] _idZadan;
 

@@ -1,0 +1,8 @@
+namespace SELTENIX.Core.Client.Interfaces
+{
+    public static partial class ViewScopeEvent
+    {
+        /// <summary>Po zamknięciu widoku (zdarzenie końca zakresu).</summary>
+        public const string AfterClosed = End;
+    }
+}
