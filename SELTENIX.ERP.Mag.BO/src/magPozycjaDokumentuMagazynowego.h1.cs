@@ -106,6 +106,19 @@ namespace SELTENIX.ERP.Mag.BO
 			get { return WartoscNetto ?? 0; }
 		}
 
+		/// <summary>Numer pozycji na dokumencie (LP).</summary>
+		public int? NrPozycji
+		{
+			get { return LP; }
+			set { LP = value; }
+		}
+
+		/// <summary>Kod (indeks) towaru pozycji.</summary>
+		public string KodTowaru
+		{
+			get { return Indeks; }
+		}
+
 		/// <summary>Sprawdza ponownie wszystkie reguły pozycji.</summary>
 		public void Validate()
 		{
