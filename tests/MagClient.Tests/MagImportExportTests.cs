@@ -111,6 +111,33 @@ namespace MagClient.Tests
             StringAssert.Contains(import.Log.GenerateLogFlatFileContens(), "Nieznany rodzaj danych pliku: Faktura");
         }
 
+        [TestMethod]
+        public void The_main_scope_gets_the_modules_lists_with_the_developer_ones_hidden_and_the_date_check_shows_both_sides_times()
+        {
+            var core = MagModuleTests.Start();
+            var main = new Scope(null) { IsMainScope = true };
+            CommandRegistrar.RegisterProviders(main, core.CommandsProviderTypes);
+            Assert.AreEqual(GinaCommandStatus.Enabled, main.Commands["BrowsetowTowars"].Status);
+            Assert.AreEqual(GinaCommandStatus.Enabled, main.Commands["BrowseZamowieniaDoDostawcy"].Status);
+            Assert.AreEqual(GinaCommandStatus.Hidden, main.Commands["BrowsehanTransakcjas"].Status);
+            // The stock control list's repair is offered only on that list.
+            Assert.IsNull(main.Commands["NaprawStanTowaru"]);
+
+            // The developer's date check: a round trip through the data portal, shown as text.
+            var provider = Activator.CreateInstance(MagType("SELTENIX.ERP.Mag.Client.Commands.ModuleCommands"), true);
+            provider.GetType().GetProperty("Scope").SetValue(provider, main, null);
+            int shown = MagModuleTests.RecordingBox.Shown.Count;
+            var done = new ManualResetEvent(false);
+            var cec = new CommandExecutionContext(new CommandObject("TestDat", null), (o, e) => done.Set());
+            provider.GetType().GetMethod("cmdTestDat").Invoke(provider, new object[] { cec });
+            Assert.IsTrue(MagModuleTests.Wait(done, 30000), "the date check never finished");
+            string text;
+            lock (MagModuleTests.RecordingBox.Shown) text = MagModuleTests.RecordingBox.Shown[shown];
+            StringAssert.Contains(text, "===== REQUEST ==========\r\nCzas klienta: ");
+            StringAssert.Contains(text, "===== RESPONSE ==========\r\nCzas klienta odczytany na serwerze: ");
+            StringAssert.Contains(text, "Różnica zegarów (serwer - klient, UTC): ");
+        }
+
         static List<string> closed;
 
         static Scope ActiveScope(GinaCoreService core, string name, bool cancelClose)
