@@ -44,21 +44,25 @@ namespace SELTENIX.ERP.Mag.BO
 		public long? IdPodmiotu
 		{
 			get { return GetProperty<long?>(IdPodmiotuProperty); }
+			set { SetProperty<long?>(IdPodmiotuProperty, value); }
 		}
 		public static BusinessPropertyInfo<long?> IdPodmiotuProperty = RegisterBusinessProperty<long?>(typeof(konKontakt), new BusinessPropertyInfo<long?>("IdPodmiotu"));
 		public string Nazwa
 		{
 			get { return GetProperty<string>(NazwaProperty); }
+			set { SetProperty<string>(NazwaProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> NazwaProperty = RegisterBusinessProperty<string>(typeof(konKontakt), new BusinessPropertyInfo<string>("Nazwa"));
 		public string Imie
 		{
 			get { return GetProperty<string>(ImieProperty); }
+			set { SetProperty<string>(ImieProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> ImieProperty = RegisterBusinessProperty<string>(typeof(konKontakt), new BusinessPropertyInfo<string>("Imie"));
 		public string Nazwisko
 		{
 			get { return GetProperty<string>(NazwiskoProperty); }
+			set { SetProperty<string>(NazwiskoProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> NazwiskoProperty = RegisterBusinessProperty<string>(typeof(konKontakt), new BusinessPropertyInfo<string>("Nazwisko"));
 		protected static BusinessPropertyInfo<P> RegisterBusinessProperty<P>(Type objectType, BusinessPropertyInfo<P> info)
