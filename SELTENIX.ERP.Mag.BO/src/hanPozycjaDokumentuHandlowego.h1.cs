@@ -34,13 +34,11 @@ namespace SELTENIX.ERP.Mag.BO
 			set { _TowarSimple = value; }
 		}
 
-		[NotUndoable]
-		private bool? _CzyPodzielna;
 		/// <summary>Czy jednostka miary pozycji dopuszcza ilości ułamkowe (ustawia je wybór jednostki); bez niej - tak.</summary>
 		public bool CzyPodzielna
 		{
-			get { return _CzyPodzielna ?? true; }
-			set { _CzyPodzielna = value; }
+			get { return FieldManager.FieldExists(CzyPodzielnaProperty) ? ReadProperty(CzyPodzielnaProperty) : true; }
+			set { LoadProperty(CzyPodzielnaProperty, value); }
 		}
 
 		[NotUndoable]
