@@ -37,7 +37,7 @@ namespace SELTENIX.ERP.Mag.BO
 
 		private void DataPortal_Create(TypZleceniaCriteria criteria)
 		{
-			LoadProperty<int?>(IdTypuDokumentuProperty, (int)criteria.Typ);
+			LoadProperty<int>(IdTypuDokumentuProperty, (int)criteria.Typ);
 			ValidationRules.CheckRules();
 		}
 	}

@@ -43,26 +43,31 @@ namespace SELTENIX.ERP.Mag.BO
 		public long IdZlecenia
 		{
 			get { return GetProperty<long>(IdZleceniaProperty); }
+			set { SetProperty<long>(IdZleceniaProperty, value); }
 		}
 		public static BusinessPropertyInfo<long> IdZleceniaProperty = RegisterBusinessProperty<long>(typeof(prdZleceniePozycja), new BusinessPropertyInfo<long>("IdZlecenia"));
 		public long IdProduktu
 		{
 			get { return GetProperty<long>(IdProduktuProperty); }
+			set { SetProperty<long>(IdProduktuProperty, value); }
 		}
 		public static BusinessPropertyInfo<long> IdProduktuProperty = RegisterBusinessProperty<long>(typeof(prdZleceniePozycja), new BusinessPropertyInfo<long>("IdProduktu"));
 		public long IdReceptury
 		{
 			get { return GetProperty<long>(IdRecepturyProperty); }
+			set { SetProperty<long>(IdRecepturyProperty, value); }
 		}
 		public static BusinessPropertyInfo<long> IdRecepturyProperty = RegisterBusinessProperty<long>(typeof(prdZleceniePozycja), new BusinessPropertyInfo<long>("IdReceptury"));
 		public decimal Ilosc
 		{
 			get { return GetProperty<decimal>(IloscProperty); }
+			set { SetProperty<decimal>(IloscProperty, value); }
 		}
 		public static BusinessPropertyInfo<decimal> IloscProperty = RegisterBusinessProperty<decimal>(typeof(prdZleceniePozycja), new BusinessPropertyInfo<decimal>("Ilosc"));
 		public string NumerPartii
 		{
 			get { return GetProperty<string>(NumerPartiiProperty); }
+			set { SetProperty<string>(NumerPartiiProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> NumerPartiiProperty = RegisterBusinessProperty<string>(typeof(prdZleceniePozycja), new BusinessPropertyInfo<string>("NumerPartii"));
 		protected static BusinessPropertyInfo<P> RegisterBusinessProperty<P>(Type objectType, BusinessPropertyInfo<P> info)

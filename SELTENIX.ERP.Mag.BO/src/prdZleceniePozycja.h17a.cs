@@ -13,6 +13,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public int? IdJednostkiMiary
 		{
 			get { return GetProperty<int?>(IdJednostkiMiaryProperty); }
+			set { SetProperty<int?>(IdJednostkiMiaryProperty, value); }
 		}
 		public static BusinessPropertyInfo<int?> IdJednostkiMiaryProperty = RegisterBusinessProperty<int?>(typeof(prdZleceniePozycja), new BusinessPropertyInfo<int?>("IdJednostkiMiary"));
 
@@ -20,6 +21,14 @@ namespace SELTENIX.ERP.Mag.BO
 		public towJednostkaMiary towJednostkaMiary
 		{
 			get { return GetProperty(towJednostkaMiaryProperty); }
+			set
+			{
+				SetProperty(towJednostkaMiaryProperty, value);
+				if (value == null)
+					return;
+				IdJednostkiMiary = value.IdJednostkiMiary;
+				Przelicznik = value.Przelicznik;
+			}
 		}
 		public static BusinessPropertyInfo<towJednostkaMiary> towJednostkaMiaryProperty = RegisterBusinessProperty<towJednostkaMiary>(typeof(prdZleceniePozycja), new BusinessPropertyInfo<towJednostkaMiary>("towJednostkaMiary"));
 
@@ -28,6 +37,7 @@ namespace SELTENIX.ERP.Mag.BO
 			LoadProperty<int?>(IdJednostkiMiaryProperty, data.IdJednostkiMiary);
 			if (data.towJednostkaMiary != null)
 				LoadProperty(towJednostkaMiaryProperty, towJednostkaMiary.GetChild(data.towJednostkaMiary));
+			WczytajKolumny(data);
 		}
 	}
 }
