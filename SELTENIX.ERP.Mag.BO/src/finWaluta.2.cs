@@ -73,6 +73,7 @@ namespace SELTENIX.ERP.Mag.BO
 			using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
 			{
 				DataPortal_Fetch(ctx.finWalutas.Where(w => w.IdWaluty == criteria.IdWaluty).Single());
+				WczytajTypCenyWaluty(ctx);
 				if (CzyWalutaBazowa)
 				{
 					LoadProperty(AktualnyKursProperty, 1M);

@@ -179,7 +179,7 @@ namespace SELTENIX.ERP.Mag.Winforms.Views
                                                                     else
                                                                     {
                                                                        TypCenyData.finWaluta = e2.Object;
-                                                                       TypCenyData.KursDokumentu = e2.Object.AktualnyKurs;
+                                                                       TypCenyData.KursDokumentu = e2.Object.AktualnyKurs ?? 0;
 
 
                                                                        // Compares IdTypuCeny, not a currency ID, with the
@@ -297,7 +297,7 @@ namespace SELTENIX.ERP.Mag.Winforms.Views
             // and so shows the warning.
             if ((int)(accessor["IdWaluty"] ?? 0) != TypCenyData.IdWalutyDokumentu)
             {
-               Scope.Messages.Add(new GinaMessage { Name = "DomyslaCenaJestWInnejWalucie", Message = hanDokumentHandlowyEditorPresenter.lkDomyslaCenaJestWInnejWalucie.Localize() });
+               Scope.Messages.Add(new GinaMessage { Name = "DomyslaCenaJestWInnejWalucie", Message = SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy.WybierzCeneSprzedazy.lkDomyslaCenaJestWInnejWalucie.Localize() });
             }
 
 
