@@ -1,10 +1,14 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client.Business.DataSets;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.Client.Editors.Common;
 
@@ -17,6 +21,10 @@ namespace MagClient.Tests
     [TestClass]
     public class MagStocktakingTests
     {
+        class Remanent : IUid
+        {
+            public object Uid { get { return 12L; } }
+        }
         static hanDokumentHandlowy Faktura()
         {
             return hanDokumentHandlowy.New(new hanDokumentHandlowy.TypDokumentuCriteria(TypDokumentuEnum.FS, ""));
@@ -125,6 +133,30 @@ namespace MagClient.Tests
             {
                 if (!okno.IsDisposing) okno.Commands["Close"].Execute();
             }
+        }
+
+        [TestMethod]
+        public void Approving_a_stocktaking_from_its_list_fits_only_stocktaking_lists_and_ends_with_the_database_error()
+        {
+            MagModuleTests.Start();
+            var provider = (RegisteredCommandsProvider)Activator.CreateInstance(typeof(WalidacjaPozycjiDokumentu).Assembly
+                .GetType("SELTENIX.ERP.Mag.Client.Developer.renrevex.ZatwierdzRemanent"), true);
+            Assert.IsTrue(provider.FitsScope(new MultipleBusinessViewScope(new Scope(null)) { ScopedType = typeof(magRemanent) }));
+            Assert.IsFalse(provider.FitsScope(new MultipleBusinessViewScope(new Scope(null)) { ScopedType = typeof(magDokumentMagazynowy) }));
+
+            var scope = new Scope(null);
+            scope.DataSet = new BindingSourceDataSet(scope, new BindingSource { DataSource = new[] { new Remanent() } });
+            provider.Scope = scope;
+            Exception error = null;
+            var done = new ManualResetEvent(false);
+            var cec = new CommandExecutionContext(new CommandObject("cmdZatwierdzRemanent", null), (o, e) => { error = e.Error; done.Set(); });
+            provider.GetType().GetMethod("cmdZatwierdzRemanent").Invoke(provider, new object[] { cec });
+
+            // The document is read again on the server to be valued and approved: without the database that read fails.
+            var end = DateTime.Now.AddSeconds(60);
+            while (!done.WaitOne(10) && DateTime.Now < end) Application.DoEvents();
+            Assert.IsTrue(cec.IsFinished, "the command never finished");
+            Assert.IsInstanceOfType(error, typeof(Csla.DataPortalException));
         }
     }
 }
