@@ -13,8 +13,8 @@ using SELTENIX.ERP.Mag.BO;
 namespace MagClient.Tests
 {
     /// <summary>
-    /// 051's warehouse-document family: the packaging-settlement editor opened from its browser's add command,
-    /// its lines and deposit values; no database.
+    /// 051's warehouse-document family: the packaging-settlement and production-order editors opened from
+    /// their browsers' add commands, their lines; no database.
     /// </summary>
     [TestClass]
     public class MagWarehouseDocumentEditorTests
@@ -128,6 +128,49 @@ namespace MagClient.Tests
                 pozycje.TrybKliencki = false;
                 pozycje.Remove(zDokumentu);
                 Assert.AreEqual(0, pozycje.Count);
+            }
+            finally
+            {
+                Zamknij(editor);
+            }
+        }
+        [TestMethod]
+        public void Production_order_editor_opens_on_a_new_assembly_order_and_offers_the_line_commands_once_a_line_is_chosen()
+        {
+            Start();
+            var browser = new BrowserScope(new Scope(null) { IsMainScope = true }) { ScopedType = typeof(prdZlecenie) };
+            browser.DataSet = new BindingSourceDataSet(browser, new BindingSource { DataSource = new object[0] });
+            CommandRegistrar.RegisterProviders(browser, new[] { typeof(SELTENIX.ERP.Mag.Client.ModuleInit).Assembly.GetType("SELTENIX.ERP.Mag.Client.Commands.ZlecenieProdukcyjneKompletacjiCommand", true) });
+            InsertScope editor = null;
+            CommandRegistrar.Register(browser, "Add", null, cec =>
+            {
+                editor = new InsertScope(browser) { ScopedType = typeof(prdZlecenie), ObjectToEdit = cec.Parameter };
+                editor.BeginRun((o, e) => { });
+                cec.Finished();
+            }, null);
+            Assert.IsNull(Run(browser, "DodajZlecenieKompletacji"));
+            try
+            {
+                Assert.IsTrue(Until(() => editor != null && editor.ViewForm != null && editor.ViewForm.GetForm() != null, 10000), "the editor's window never came");
+                var zlecenie = (prdZlecenie)editor.DataSet.Current;
+                Assert.AreEqual((int)TypDokumentuEnum.ZlecenieMagazynowe_Kompletacja, zlecenie.IdTypuDokumentu);
+                // No line yet: the line commands wait for one.
+                Assert.IsFalse(editor.Commands["KalkulujKosztyDodatkowe"].CanExecute);
+                Assert.IsFalse(editor.Commands["UsunPozycjeZlecenia"].CanExecute);
+
+                var pozycja = zlecenie.prdZleceniePozycjas.AddNew();
+                pozycja.Ilosc = 3;
+                var form = editor.ViewForm.GetForm();
+                var siatka = (DevExpress.XtraGrid.GridControl)form.Controls.Find("PozycjeGridControl", true).Concat(form.Controls.Find("prdZlecenieEditorControl..PozycjeGridControl", true)).First();
+                Assert.IsTrue(Until(() => ((DevExpress.XtraGrid.Views.Grid.GridView)siatka.MainView).RowCount == 1, 5000), "the new line never showed");
+                ((DevExpress.XtraGrid.Views.Grid.GridView)siatka.MainView).FocusedRowHandle = 0;
+                Assert.IsTrue(Until(() => editor.Commands["UsunPozycjeZlecenia"].CanExecute, 5000), "a chosen line never enabled its commands");
+                Assert.IsTrue(editor.Commands["ObliczIloscDlaReceptury"].CanExecute);
+                // Without a recipe on the line there is nothing to compute.
+                Assert.IsNull(Run(editor, "ObliczIloscDlaReceptury"));
+
+                Assert.IsNull(Run(editor, "UsunPozycjeZlecenia"));
+                Assert.AreEqual(0, zlecenie.prdZleceniePozycjas.Count);
             }
             finally
             {
