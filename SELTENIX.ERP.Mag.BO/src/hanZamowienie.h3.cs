@@ -40,3 +40,45 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 	}
 }
+
+namespace SELTENIX.ERP.Mag.BO
+{
+	public partial class hanZamowienie
+	{
+		/// <summary>
+		/// Zaliczki zamówienia (dokumenty finansowe i faktury zaliczkowe); null, dopóki ich nie pobrano
+		/// (hanZaliczkaZamowienias.BeginGet); nie zapisywane z zamówieniem.
+		/// </summary>
+		public hanZaliczkaZamowienias hanZaliczkaZamowienias
+		{
+			get { return GetProperty(hanZaliczkaZamowieniasProperty); }
+			set { LoadProperty(hanZaliczkaZamowieniasProperty, value); }
+		}
+		public static BusinessPropertyInfo<hanZaliczkaZamowienias> hanZaliczkaZamowieniasProperty = RegisterBusinessProperty<hanZaliczkaZamowienias>(typeof(hanZamowienie), new BusinessPropertyInfo<hanZaliczkaZamowienias>("hanZaliczkaZamowienias"));
+
+		/// <summary>
+		/// Wartość zaliczek zamówienia (Zaliczka) jako suma wartości pobranych zaliczek; bez pobranych -
+		/// bez zmian. Zaliczkę zapisują dokumenty zaliczek, więc zamówienie nie staje się zmienione.
+		/// </summary>
+		public void PrzeliczZaliczki()
+		{
+			hanZaliczkaZamowienias zaliczki = hanZaliczkaZamowienias;
+			if (zaliczki == null)
+				return;
+			decimal suma = 0;
+			foreach (hanZaliczkaZamowienia zaliczka in zaliczki)
+				suma += zaliczka.Wartosc;
+			UstawWartoscZaliczki(suma);
+		}
+
+		/// <summary>
+		/// Ustawia wartość zaliczek zamówienia (zapisaną przez dokumenty zaliczek), bez oznaczania
+		/// zamówienia jako zmienionego.
+		/// </summary>
+		public void UstawWartoscZaliczki(decimal wartosc)
+		{
+			LoadProperty(ZaliczkaProperty, (decimal?)wartosc);
+			OnPropertyChanged(ZaliczkaProperty.Name);
+		}
+	}
+}
