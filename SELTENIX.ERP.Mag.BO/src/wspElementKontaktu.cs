@@ -62,6 +62,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public string Wartosc
 		{
 			get { return GetProperty<string>(WartoscProperty); }
+			set { SetProperty<string>(WartoscProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> WartoscProperty = RegisterBusinessProperty<string>(typeof(wspElementKontaktu), new BusinessPropertyInfo<string>("Wartosc"));
 

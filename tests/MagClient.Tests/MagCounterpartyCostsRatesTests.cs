@@ -174,5 +174,38 @@ namespace MagClient.Tests
             Assert.AreEqual("Nie znaleziono tabeli kursów z dnia 06-01-2024", wynik.Item2.Message);
             Assert.IsNull(PobierzKursy.GetField("tabelaA", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wynik.Item1));
         }
+        [TestMethod]
+        public void Adding_a_contact_from_the_main_scope_opens_the_contact_editor_on_a_new_contact_with_its_fields_and_elements_bound()
+        {
+            var core = MagModuleTests.Start();
+            var main = new Scope(null) { IsMainScope = true };
+            CommandRegistrar.RegisterProviders(main, core.CommandsProviderTypes);
+            AsyncArgs koniec = null;
+            main.Commands["DodajNowyKontakt"].Execute((o, e) => koniec = e);
+            ViewScope editor = null;
+            Assert.IsTrue(Until(() => (editor = core.ActiveScopes.OfType<InsertScope>().FirstOrDefault(s => s.ScopedType == typeof(konKontakt))) != null
+                && editor.ViewForm != null && editor.ViewForm.GetForm() != null, 10000), "the contact editor never opened: " + (koniec == null ? null : koniec.Error));
+            try
+            {
+                var kontakt = (konKontakt)editor.DataSet.Current;
+                Assert.IsTrue(kontakt.IsNew);
+                Assert.AreEqual("konKontaktEditorControl", editor.View.GetType().Name);
+                // The person's fields are bound: what the contact holds shows in the editor.
+                kontakt.Nazwisko = "Kowalska";
+                kontakt.Stanowisko = "Księgowa";
+                var pola = ((Control)editor.View).Controls.Find("NazwiskoControl", true).Concat(editor.ViewForm.GetForm().Controls.Find("konKontaktEditorControl..NazwiskoControl", true));
+                Assert.IsTrue(Until(() => pola.Any(c => c.Text == "Kowalska"), 5000), "the surname never showed");
+                // A contact without a counterparty keeps its counterparty field open.
+                Assert.IsNull(kontakt.Kontrahent);
+                var element = kontakt.wspElementKontaktus.AddNew();
+                element.Wartosc = "600 100 200";
+                Assert.AreEqual(1, kontakt.wspElementKontaktus.Count);
+                Assert.IsTrue(kontakt.IsDirty);
+            }
+            finally
+            {
+                Close(editor);
+            }
+        }
     }
 }
