@@ -44,6 +44,9 @@ namespace MagClient.Tests
             AsyncArgs run = null;
             okno.BeginRun((o, e) => run = e);
             Assert.IsInstanceOfType(okno.View, typeof(ZatwierdzPlatnosciDlaDokumentuControl), run == null ? "not finished" : Convert.ToString(run.Error));
+            // The pay-all commands run from the toolbar, with no amount being typed: no amount editor has the focus.
+            var form = ((System.Windows.Forms.Control)okno.View).FindForm();
+            if (form != null) form.ActiveControl = null;
             return dok;
         }
 
@@ -131,6 +134,44 @@ namespace MagClient.Tests
             // An advance invoice's lines are amounts: no question, no change.
             Assert.AreEqual(110m, RateChanged(TypDokumentuEnum.FakturaZaliczkowaSprzedazy, () => new YesBox()));
             Assert.AreEqual(1, YesBox.Asked);
+        }
+            [TestMethod]
+        public void Price_type_dialog_lets_only_a_foreign_document_currency_take_a_rate_and_closes_keeping_the_choice()
+        {
+            MagModuleTests.Start();
+            var pole = typeof(Konfig).GetField("walutaBazowa", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            var bazowa = pole.GetValue(null);
+            var pln = finWaluta.New();
+            ((IPropertyLoader)pln).LoadProperty(finWaluta.IdWalutyProperty, 1);
+            pln.Symbol = "PLN";
+            Konfig.WalutaBazowa = pln;
+            try
+            {
+                var dane = new TypCenyData { IdWalutyDokumentu = 2, WalutaDokumentu = "EUR", KursDokumentu = 4.3m, IdWalutyCeny = 1, WalutaCeny = "PLN", IdTypuCeny = 1, NazwaTypuCeny = "Detaliczna" };
+                okno = new FormScope(new Scope(null) { IsMainScope = true }, "WybierzTypCeny");
+                okno.Elements["DS"] = dane;
+                AsyncArgs run = null;
+                okno.BeginRun((o, e) => run = e);
+                Assert.IsInstanceOfType(okno.View, typeof(SELTENIX.ERP.Mag.Winforms.Views.WybierzTypCenyControl), run == null ? "not finished" : Convert.ToString(run.Error));
+
+                Assert.AreEqual("Kurs EUR/PLN", okno.Commands["WybierzKursDokumentu"].Text);
+                Assert.AreEqual(GinaCommandStatus.Enabled, okno.Commands["WybierzKursDokumentu"].Status);
+                // A price in the base currency needs no rate of its own.
+                Assert.AreEqual("Kurs waluty", okno.Commands["WybierzKursCeny"].Text);
+                Assert.AreNotEqual(GinaCommandStatus.Enabled, okno.Commands["WybierzKursCeny"].Status);
+
+                dane.KursDokumentu = 4.4m;
+                var zamkniety = okno;
+                okno.Commands["Zatwierdz"].Execute();
+                okno = null;
+                // Confirmed, the dialog closes without asking to save the choice, which stays as set.
+                Assert.IsTrue(zamkniety.IsDisposing);
+                Assert.AreEqual(4.4m, dane.KursDokumentu);
+            }
+            finally
+            {
+                pole.SetValue(null, bazowa);
+            }
         }
     }
 }
