@@ -27,5 +27,33 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			get { return KierunekDokumentuE == KierunekDokumentuEnum.WPLATA ? 0 : WartoscBazowa ?? Wartosc ?? 0; }
 		}
+
+		/// <summary>Pracownik - podmiot dokumentu (IdPodmiotu).</summary>
+		public praPracownik praPracownik
+		{
+			get { return GetProperty(praPracownikProperty); }
+			set { SetProperty(praPracownikProperty, value); if (value != null) IdPodmiotu = value.IdPracownika; }
+		}
+		public static SELTENIX.Core.Interfaces.BusinessPropertyInfo<praPracownik> praPracownikProperty = RegisterBusinessProperty<praPracownik>(typeof(hanDokumentFinansowy), new SELTENIX.Core.Interfaces.BusinessPropertyInfo<praPracownik>("praPracownik"));
+
+		/// <summary>Urząd - podmiot dokumentu (IdPodmiotu).</summary>
+		public sloUrzad sloUrzad
+		{
+			get { return GetProperty(sloUrzadProperty); }
+			set { SetProperty(sloUrzadProperty, value); if (value != null) IdPodmiotu = value.IdUrzedu; }
+		}
+		public static SELTENIX.Core.Interfaces.BusinessPropertyInfo<sloUrzad> sloUrzadProperty = RegisterBusinessProperty<sloUrzad>(typeof(hanDokumentFinansowy), new SELTENIX.Core.Interfaces.BusinessPropertyInfo<sloUrzad>("sloUrzad"));
+
+		public partial class TypDokumentuCriteria
+		{
+			/// <summary>Waluta nowego dokumentu (null - domyślna).</summary>
+			public int? IdWaluty { get; private set; }
+
+			public TypDokumentuCriteria(TypDokumentuEnum typ, string wystawil, int idWaluty)
+				: this(typ, wystawil)
+			{
+				IdWaluty = idWaluty;
+			}
+		}
 	}
 }

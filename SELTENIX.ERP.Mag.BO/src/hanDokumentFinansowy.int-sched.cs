@@ -45,6 +45,8 @@ namespace SELTENIX.ERP.Mag.BO
         {
             DataPortal_Create();
             IdTypuDokumentu = (int)criteria.Typ;
+            if (criteria.IdWaluty.HasValue)
+                IdWaluty = criteria.IdWaluty;
             if (!string.IsNullOrEmpty(criteria.Wystawil))
                 Wystawil = criteria.Wystawil;
         }
