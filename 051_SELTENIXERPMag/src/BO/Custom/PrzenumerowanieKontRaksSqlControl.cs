@@ -1,5 +1,4 @@
-// Stands in for the RaksSQL account-renumbering view's control, which is in no file: the plainest
-// view of its presenter, which uses no control of its own.
+// Stands in for the RaksSQL account-renumbering view's control (in no file): the plainest view of its presenter.
 using System.Collections.Generic;
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Interfaces;
