@@ -27,6 +27,7 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			LoadProperty<string>(Imie1Property, data.Imie1);
 			LoadProperty<string>(NazwiskoProperty, data.Nazwisko);
+			Wczytaj(data);
 		}
 	}
 }

@@ -403,11 +403,11 @@ namespace SELTENIX.ERP.Mag.WinForms
         _view.AdresyControl.SetVisible();
         // Each address panel is enabled from the permission on its own id property of the current
         // employee.
-        bool[] AccessZameldowania = Permissions.CanAccessObjectProperty(
+        bool[] AccessZameldowania = Mag.Client.Cops.Permissions.CanAccessObjectProperty(
          Scope.PermissionContextName, "IdAdresuZameldowania", Scope.DataSet.Current,
                      Scope.DataSet.CurrentPermissionInfo);
 
-        bool[] AccessKorepsondencyjny = Permissions.CanAccessObjectProperty(
+        bool[] AccessKorepsondencyjny = Mag.Client.Cops.Permissions.CanAccessObjectProperty(
          Scope.PermissionContextName, "IdAdresuDoKorespondencji", Scope.DataSet.Current,
                      Scope.DataSet.CurrentPermissionInfo);
        _view.AdresyControl.SetAdresyEnableness(AccessZameldowania, AccessKorepsondencyjny);
