@@ -80,5 +80,59 @@ namespace MagClient.Tests
             Assert.AreEqual(GinaCommandStatus.Disabled, polecenie.Status);
             Assert.IsFalse(polecenie.CanExecute);
         }
+        /// <summary>The check images the picking window draws, from the program's Images folder (not in the tree: drawn here when absent).</summary>
+        static void ObrazkiZaznaczenia()
+        {
+            var katalog = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images");
+            System.IO.Directory.CreateDirectory(katalog);
+            foreach (var nazwa in new[] { "niezaznaczony1", "zaznaczony1", "zaznaczonywpolowie1" })
+            {
+                var plik = System.IO.Path.Combine(katalog, nazwa + ".png");
+                if (!System.IO.File.Exists(plik))
+                    using (var obrazek = new System.Drawing.Bitmap(16, 16))
+                        obrazek.Save(plik, System.Drawing.Imaging.ImageFormat.Png);
+            }
+        }
+
+        [TestMethod]
+        public void Picking_window_selects_all_of_a_customer_order_by_its_reservations()
+        {
+            MagModuleTests.Start();
+            ObrazkiZaznaczenia();
+            var zamowienie = hanZamowienie.NewChild();
+            zamowienie.IdTypuDokumentu = (int)TypDokumentuEnum.ZamowienieOdOdbiorcy;
+            var niezarezerwowany = Pozycja(zamowienie.hanPozycjaZamowienias, 1, 10, 3, 0);
+            niezarezerwowany.RodzajTowaru = 1;
+            var czesciowo = Pozycja(zamowienie.hanPozycjaZamowienias, 2, 10, 3, 4);
+            czesciowo.RodzajTowaru = 1;
+            var usluga = Pozycja(zamowienie.hanPozycjaZamowienias, 3, 5, 1, 0);
+            usluga.RodzajTowaru = 2;
+            var zamowienia = (hanZamowienies)Activator.CreateInstance(typeof(hanZamowienies), true);
+            zamowienia.Add(zamowienie);
+            var wybor = new WybierzZamowieniaDM(magDokumentMagazynowy.New(new magDokumentMagazynowy.TypDokumentuCriteria(TypDokumentuEnum.WZ)), null, null);
+            wybor.hanZamowienies = zamowienia;
+
+            // The window as the picker opens it, with the picker as its data.
+            var okno = new FormScope(new Scope(null) { IsMainScope = true }, "WybierzZamowienia");
+            okno.Elements["DS"] = wybor;
+            AsyncArgs run = null;
+            okno.BeginRun((o, e) => run = e);
+            try
+            {
+                Assert.IsInstanceOfType(okno.View, typeof(SELTENIX.ERP.Mag.WinForms.WybierzZamowieniaControl), run == null ? "not finished" : Convert.ToString(run.Error));
+                okno.Commands["WybierzWszystkie"].Execute();
+
+                // Goods with nothing reserved stay out, partly reserved goods take their reservation,
+                // a service takes all that remains.
+                Assert.AreEqual(false, niezarezerwowany.Wybierz);
+                Assert.AreEqual(4m, czesciowo.IloscDoRealizacji);
+                Assert.AreEqual(true, usluga.Wybierz);
+                Assert.AreEqual(4m, usluga.IloscDoRealizacji);
+            }
+            finally
+            {
+                if (okno.Commands["Close"] != null) okno.Commands["Close"].Execute();
+            }
+        }
     }
 }
