@@ -269,6 +269,7 @@ namespace SELTENIX.Core.Client.Interfaces
         protected void Run(IView view, AsyncHandler finished)
         {
             View = view;
+            TriggerEvent(ViewScopeEvent.Starting);
             var presenter = view.IPresenter;
             presenter.Scope = this;
             ((Services.UiService)GinaCoreService.Instance.GetService<IUiService>()).MakeViewForm(this);

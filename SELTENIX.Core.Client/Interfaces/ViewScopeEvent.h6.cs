@@ -1,0 +1,8 @@
+namespace SELTENIX.Core.Client.Interfaces
+{
+    public static partial class ViewScopeEvent
+    {
+        /// <summary>Start widoku: zakres dostał widok, przed jego oknem i prezenterem (Created).</summary>
+        public const string Starting = "Starting";
+    }
+}
