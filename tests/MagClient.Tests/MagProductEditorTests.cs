@@ -96,5 +96,37 @@ namespace MagClient.Tests
             Assert.AreEqual(4, inna.IdTypuCeny);
             Assert.AreEqual(2, tabela.towPozycjaTabeliCens.Count);
         }
+
+        [TestMethod]
+        public void Price_table_line_definition_form_turns_its_editors_on_by_the_kind_of_price_chosen()
+        {
+            MagModuleTests.Start();
+            var wybor = new SELTENIX.ERP.Mag.BO.Custom.DefinicjaPozycjiTabeliCenWybor();
+            var okno = new FormScope(new Scope(null) { IsMainScope = true }, "DefinicjaPozycjiTabeliCenControlView");
+            okno.Elements["DS"] = wybor;
+            okno.BeginRun((o, e) => { });
+            try
+            {
+                var view = (SELTENIX.ERP.Mag.WinForms.Views.DefinicjaPozycjiTabeliCenControlViewControl)okno.View;
+                Func<string, Control> pole = n => (Control)view.GetType().GetField(n, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(view);
+                Assert.IsFalse(pole("CenaControl").Enabled, "no price kind chosen: every editor off");
+                Assert.IsFalse(pole("RabatControl").Enabled);
+
+                wybor.Rodzaj = 2;
+                Assert.IsTrue(pole("CenaControl").Enabled, "a fixed price is typed with its net or gross kind");
+                Assert.IsTrue(pole("RodzajCenyControl").Enabled);
+                Assert.IsFalse(pole("RabatControl").Enabled);
+                Assert.IsFalse(pole("TypCenyControl").Enabled);
+
+                wybor.Rodzaj = 1;
+                Assert.IsTrue(pole("RabatControl").Enabled, "a discount goes with a price type");
+                Assert.IsTrue(pole("TypCenyControl").Enabled);
+                Assert.IsFalse(pole("CenaControl").Enabled);
+            }
+            finally
+            {
+                okno.Commands["Close"].Execute();
+            }
+        }
     }
 }
