@@ -138,6 +138,21 @@ namespace MagClient.Tests
             StringAssert.Contains(text, "Różnica zegarów (serwer - klient, UTC): ");
         }
 
+        [TestMethod]
+        public void The_XML_API_refuses_a_task_run_the_other_way_and_an_add_goes_on_to_the_database()
+        {
+            MagModuleTests.Start();
+            var naglowek = new XmlDocument();
+            naglowek.LoadXml("<Request><RequestId>1</RequestId><TaskName>AddProducts</TaskName><Version>1_0</Version></Request>");
+            var blad = Assert.ThrowsException<Csla.DataPortalException>(() => Csla.DataPortal.Execute(new ApiXmlCommand(naglowek, "get")));
+            StringAssert.Contains(blad.ToString(), "Nieznane zadanie AddProducts (get)");
+
+            // No SQL Server here: the records' add ends at the data context.
+            var cmd = new ApiXmlCommand(naglowek, "add") { InputData = "<Towary><Towar><Indeks>A</Indeks></Towar></Towary>" };
+            blad = Assert.ThrowsException<Csla.DataPortalException>(() => Csla.DataPortal.Execute(cmd));
+            StringAssert.Contains(blad.ToString(), "DaLinqDataContext");
+        }
+
         static List<string> closed;
 
         static Scope ActiveScope(GinaCoreService core, string name, bool cancelClose)
