@@ -48,6 +48,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public string NazwaOddzialuBanku
 		{
 			get { return GetProperty<string>(NazwaOddzialuBankuProperty); }
+			set { SetProperty<string>(NazwaOddzialuBankuProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> NazwaOddzialuBankuProperty = RegisterBusinessProperty<string>(typeof(finRachunekBankowy), new BusinessPropertyInfo<string>("NazwaOddzialuBanku"));
 		public string NumerKonta

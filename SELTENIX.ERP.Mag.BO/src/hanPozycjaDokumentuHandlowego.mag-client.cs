@@ -15,7 +15,8 @@ namespace SELTENIX.ERP.Mag.BO
 		/// </summary>
 		public string NazwaJednostkiMiary
 		{
-			get { return IdJednostkiMiary.HasValue ? towJednostkaMiary.Get(IdJednostkiMiary.Value).IdS : null; }
+			get { return GetProperty(NazwaJednostkiMiaryProperty) ?? (IdJednostkiMiary.HasValue ? towJednostkaMiary.Get(IdJednostkiMiary.Value).IdS : null); }
+			set { SetProperty(NazwaJednostkiMiaryProperty, value); }
 		}
 	}
 }

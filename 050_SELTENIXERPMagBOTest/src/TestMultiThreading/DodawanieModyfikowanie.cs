@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
-using SELTENIX.ERP.Mag.BO.Transakcje.Handlowe;
-using SELTENIX.ERP.Mag.BO.Transakcje.Magazynowe;
-using SELTENIX.ERP.Mag.BO.Dictionaries;
 using SELTENIX.Core.Interfaces;
 using System.Threading;
 using System.Data;

@@ -5,11 +5,6 @@ using Csla;
 using SELTENIX.Core.Interfaces;
 using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.Mag.BO;
-using SELTENIX.ERP.Mag.BO.Dictionaries;
-using SELTENIX.ERP.Mag.BO.ManagmentLibrary;
-using SELTENIX.ERP.Mag.BO.Transakcje.Magazynowe;
-using SELTENIX.ERP.Mag.BO.Transakcje.Handlowe;
-using SELTENIX.ERP.Mag.BO.Transakcje.Finansowe;
 using SELTENIX.ERP.Mag.BO.Procedures;
 
 namespace SELTENIX.ERP.Mag.BO.Test.TestProsty
