@@ -34,16 +34,19 @@ namespace SELTENIX.ERP.Mag.BO
 		public string Nazwa
 		{
 			get { return GetProperty<string>(NazwaProperty); }
+			set { SetProperty<string>(NazwaProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> NazwaProperty = RegisterBusinessProperty<string>(typeof(offDefinicja), new BusinessPropertyInfo<string>("Nazwa"));
 		public bool? CzyAktywna
 		{
 			get { return GetProperty<bool?>(CzyAktywnaProperty); }
+			set { SetProperty<bool?>(CzyAktywnaProperty, value); }
 		}
 		public static BusinessPropertyInfo<bool?> CzyAktywnaProperty = RegisterBusinessProperty<bool?>(typeof(offDefinicja), new BusinessPropertyInfo<bool?>("CzyAktywna"));
 		public string Opis
 		{
 			get { return GetProperty<string>(OpisProperty); }
+			set { SetProperty<string>(OpisProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> OpisProperty = RegisterBusinessProperty<string>(typeof(offDefinicja), new BusinessPropertyInfo<string>("Opis"));
 		protected static BusinessPropertyInfo<P> RegisterBusinessProperty<P>(Type objectType, BusinessPropertyInfo<P> info)
@@ -70,6 +73,7 @@ namespace SELTENIX.ERP.Mag.BO
 			LoadProperty<string>(NazwaProperty, data.Nazwa);
 			LoadProperty<bool?>(CzyAktywnaProperty, data.CzyAktywna);
 			LoadProperty<string>(OpisProperty, data.Opis);
+			Wczytaj(data);
 		}
 	}
 }

@@ -13,7 +13,6 @@ using SELTENIX.ERP.Mag.Interfaces;
 using SELTENIX.ERP.PDC.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO.Simple;
-using Permissions = SELTENIX.ERP.Mag.Init.Permissions;
 using SELTENIX.Core.Controls.Params;
 using SELTENIX.Core.Controls.AutoComplete;
 using DevExpress.XtraEditors.Repository;
