@@ -177,5 +177,45 @@ namespace MagClient.Tests
                 Zamknij(editor);
             }
         }
+        /// <summary>A warehouse row of the warehouse list, as its query gives it.</summary>
+        public class Magazyn
+        {
+            public long IdLokalizacji { get; set; }
+            public int? IdStatusu { get; set; }
+        }
+
+        static BrowserScope ListaMagazynow(BrowserScope browser, BindingSource wiersze)
+        {
+            browser.ScopedType = typeof(magLokalizacja);
+            browser.DataSet = new BindingSourceDataSet(browser, wiersze);
+            CommandRegistrar.RegisterProviders(browser, new[] { typeof(SELTENIX.ERP.Mag.Client.ModuleInit).Assembly.GetType("SELTENIX.ERP.Mag.Client.Commands.BrowserMakLokalizacjaCommands", true) });
+            return browser;
+        }
+
+        [TestMethod]
+        public void Warehouse_list_offers_new_documents_and_stocktaking_only_for_a_chosen_warehouse_with_no_status_and_never_in_a_choice_window()
+        {
+            Start();
+            var wiersze = new BindingSource { DataSource = new[] { new Magazyn { IdLokalizacji = 1 }, new Magazyn { IdLokalizacji = 2, IdStatusu = 3 } } };
+            var lista = ListaMagazynow(new BrowserScope(new Scope(null) { IsMainScope = true }), wiersze);
+            var pz = lista.Commands["DodajDokumentMagazynowyPZ"];
+            var remanent = lista.Commands["WprowadzRemanent"];
+
+            lista.TriggerEvent(ScopeEvent.BoSelected.ToString());
+            Assert.IsTrue(pz.CanExecute && remanent.CanExecute);
+
+            // A warehouse with a status (e.g. a stocktaking under way) takes no new documents.
+            wiersze.Position = 1;
+            lista.TriggerEvent(ScopeEvent.BoSelected.ToString());
+            Assert.IsFalse(pz.CanExecute || remanent.CanExecute);
+
+            wiersze.Position = 0;
+            lista.TriggerEvent(ScopeEvent.BoSelected.ToString());
+            Assert.IsTrue(pz.CanExecute);
+
+            var wybor = ListaMagazynow(new SelectScope(new Scope(null) { IsMainScope = true }), new BindingSource { DataSource = new[] { new Magazyn { IdLokalizacji = 1 } } });
+            wybor.TriggerEvent(ScopeEvent.BoSelected.ToString());
+            Assert.IsFalse(wybor.Commands["DodajDokumentMagazynowyPZ"].CanExecute);
+        }
     }
 }
