@@ -116,6 +116,7 @@ namespace MagClient.Tests
             var okno = new FormScope(new Scope(null) { IsMainScope = true }, "WybierzZamowienia");
             okno.Elements["DS"] = wybor;
             AsyncArgs run = null;
+            var kontekst = System.Threading.SynchronizationContext.Current;
             okno.BeginRun((o, e) => run = e);
             try
             {
@@ -132,6 +133,8 @@ namespace MagClient.Tests
             finally
             {
                 if (okno.Commands["Close"] != null) okno.Commands["Close"].Execute();
+                // A window made here sets the thread's WinForms context; the other tests keep the one they had.
+                System.Threading.SynchronizationContext.SetSynchronizationContext(kontekst);
             }
         }
     }
