@@ -99,13 +99,17 @@ namespace SELTENIX.Core.Interfaces
         }
     }
 
-    /// <summary>Reads an object's properties by name (a DataRowView's columns too).</summary>
+    /// <summary>Reads an object's properties by name (a DataRowView's or a DataRow's columns too).</summary>
     public partial class PropertyAccessor
     {
         readonly object target;
 
         public PropertyAccessor(object target)
         {
+            // A data row is read through its row view, whose properties are the table's columns.
+            var row = target as System.Data.DataRow;
+            if (row != null)
+                target = new System.Data.DataView(row.Table).Cast<System.Data.DataRowView>().First(v => v.Row == row);
             this.target = target;
             Properties = TypeDescriptor.GetProperties(target).Cast<PropertyDescriptor>().ToList();
         }

@@ -19,13 +19,19 @@ namespace SELTENIX.ERP.Mag.BO
 
 	public partial class hanPozycjaDokumentuFinansowego
 	{
-		/// <summary>Dokument pozycji edytowanej poza jego listą pozycji; nie zapisywany.</summary>
+		/// <summary>
+		/// Dokument pozycji edytowanej poza jego listą pozycji; nie zapisywany. A plain reference, not a child of
+		/// the line: the document holds the line in its list, so a managed child here would pass change events
+		/// back and forth between them.
+		/// </summary>
 		public hanDokumentFinansowy DokumentFinansowy
 		{
-			get { return GetProperty<hanDokumentFinansowy>(DokumentFinansowyProperty); }
-			set { SetProperty<hanDokumentFinansowy>(DokumentFinansowyProperty, value); }
+			get { return dokumentFinansowy; }
+			set { dokumentFinansowy = value; }
 		}
-		public static BusinessPropertyInfo<hanDokumentFinansowy> DokumentFinansowyProperty = RegisterBusinessProperty<hanDokumentFinansowy>(typeof(hanPozycjaDokumentuFinansowego), new BusinessPropertyInfo<hanDokumentFinansowy>("DokumentFinansowy"));
+		[System.NonSerialized]
+		[Csla.NotUndoable]
+		private hanDokumentFinansowy dokumentFinansowy;
 
 		/// <summary>Dokument, do którego listy pozycji należy pozycja; null poza listą.</summary>
 		public hanDokumentFinansowy GetParenthanDokumentFinansowy()

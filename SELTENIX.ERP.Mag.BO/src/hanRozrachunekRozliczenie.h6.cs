@@ -41,6 +41,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public hanRozrachunek Rozrachunek
 		{
 			get { return GetProperty(RozrachunekProperty); }
+			set { SetProperty(RozrachunekProperty, value); }
 		}
 		public static BusinessPropertyInfo<hanRozrachunek> RozrachunekProperty = RegisterBusinessProperty(new BusinessPropertyInfo<hanRozrachunek>("Rozrachunek"));
 

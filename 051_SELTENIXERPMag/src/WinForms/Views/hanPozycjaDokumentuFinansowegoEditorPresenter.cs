@@ -93,11 +93,6 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
         {
             _view.BindingSource.EndEdit();
             var pozycja = Pozycja;
-            if (!pozycja.IsValid)
-            {
-                cec.Finished(new Csla.Validation.ValidationException(((System.ComponentModel.IDataErrorInfo)pozycja).Error));
-                return;
-            }
             var oryginalna = Scope.Elements.ContainsKey("PozycjaOryginalna") ? Scope.Elements["PozycjaOryginalna"] as hanPozycjaDokumentuFinansowego : null;
             if (oryginalna != null)
                 oryginalna.PrzepiszZ(pozycja);
