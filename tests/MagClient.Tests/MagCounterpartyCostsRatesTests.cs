@@ -207,5 +207,30 @@ namespace MagClient.Tests
                 Close(editor);
             }
         }
+        [TestMethod]
+        public void Offer_definition_editor_opens_a_new_definition_active_and_keeps_a_changed_parameter_as_its_items()
+        {
+            var editor = Open(typeof(offDefinicja), Csla.DataPortal.Create<offDefinicja>(), p => new InsertScope(p));
+            try
+            {
+                var definicja = (offDefinicja)editor.DataSet.Current;
+                Assert.IsTrue(definicja.IsNew);
+                Assert.IsTrue(Until(() => definicja.CzyAktywna == true, 5000), "a new definition is active");
+                Assert.AreEqual(GinaCommandStatus.Enabled, editor.Commands["Save"].Status);
+                var presenter = editor.Presenter;
+                var pars = (System.Collections.IEnumerable)presenter.GetType().GetField("pars", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(presenter);
+                Until(() => false, 300); // the parameters' values are loaded after the window shows
+                var rozrachunki = pars.Cast<SELTENIX.Core.Interfaces.IParamOperator>().Single(o => o.Name == "Rozrachunki");
+                ((SELTENIX.Core.Interfaces.Params.ParamOperatorBase)rozrachunki).Value = true;
+                // Every parameter becomes an item of the definition, the changed one with its value.
+                CollectionAssert.AreEquivalent(new[] { "PunktyHandlowe", "Magazyny", "Rozrachunki" }, definicja.offPozycjaDefinicjis.Select(p => p.Nazwa).ToArray());
+                Assert.AreEqual(rozrachunki.SerializeValue(), definicja.offPozycjaDefinicjis.Single(p => p.Nazwa == "Rozrachunki").Wartosc);
+                Assert.IsFalse(string.IsNullOrEmpty(definicja.offPozycjaDefinicjis.Single(p => p.Nazwa == "Rozrachunki").Wartosc));
+            }
+            finally
+            {
+                Close(editor);
+            }
+        }
     }
 }

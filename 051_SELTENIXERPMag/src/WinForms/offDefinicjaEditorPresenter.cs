@@ -15,7 +15,7 @@ namespace SELTENIX.ERP.Mag.WinForms
 	/// Presenter for the document definition editor; parameters are stored as definition items
 	/// matched to operators by Name.
 	/// </summary>
-	class offDefinicjaEditorPresenter : IPresenter
+	class offDefinicjaEditorPresenter : IPresenter, ICurrentChangedSubscriber
 	{
 		private offDefinicjaEditorControl _view;
 		private ViewScope __Scope;
