@@ -39,11 +39,13 @@ namespace SELTENIX.Core.Client.Interfaces
             get { var vs = this as ViewScope; return vs == null ? null : vs.ViewForm; }
         }
 
-        /// <summary>Nazwa konfiguracji uprawnień do właściwości (nazwa konfiguracji zakresu).</summary>
+        /// <summary>Nazwa konfiguracji uprawnień do właściwości (domyślnie nazwa konfiguracji zakresu).</summary>
         public string PermissionPropertiesConfigurationName
         {
-            get { return ConfigurationName; }
+            get { return permissionPropertiesConfigurationName ?? ConfigurationName; }
+            set { permissionPropertiesConfigurationName = value; }
         }
+        private string permissionPropertiesConfigurationName;
 
         /// <summary>Funkcje zakresu wg nazwy (element "Function.&lt;nazwa&gt;"), null - brak.</summary>
         public object ComputerFunction(string name)

@@ -101,7 +101,7 @@ namespace SELTENIX.Core.Client.Interfaces
     /// <summary>Widok z własnymi etykietami kontrolek.</summary>
     public partial interface ICustomPromptsProvider
     {
-        IEnumerable<KeyValuePair<Control, string>> CustomPrompts { get; }
+        Dictionary<Control, string> CustomPrompts { get; }
     }
 
     /// <summary>Prezenter z parametrami (edytory parametrów na pasku).</summary>

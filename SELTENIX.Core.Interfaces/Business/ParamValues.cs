@@ -9,7 +9,7 @@ namespace SELTENIX.Core.Interfaces
         string Name { get; }
 
         /// <summary>The type of <see cref="Value"/>.</summary>
-        System.Type ValueType { get; }
+        System.Type ValueType { get; set; }
 
         /// <summary>The value; with a <see cref="MetaValue"/> set, the value that meta name gives now.</summary>
         object Value { get; set; }

@@ -24,12 +24,12 @@ namespace SELTENIX.ERP.Mag.BO
 			set { SetProperty<string>(RodzajRaportuProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> RodzajRaportuProperty = RegisterBusinessProperty<string>(typeof(RaportKasaBank), new BusinessPropertyInfo<string>("RodzajRaportu"));
-		public int IdKasyBanku
+		public long IdKasyBanku
 		{
-			get { return GetProperty<int>(IdKasyBankuProperty); }
-			set { SetProperty<int>(IdKasyBankuProperty, value); }
+			get { return GetProperty<long>(IdKasyBankuProperty); }
+			set { SetProperty<long>(IdKasyBankuProperty, value); }
 		}
-		public static BusinessPropertyInfo<int> IdKasyBankuProperty = RegisterBusinessProperty<int>(typeof(RaportKasaBank), new BusinessPropertyInfo<int>("IdKasyBanku"));
+		public static BusinessPropertyInfo<long> IdKasyBankuProperty = RegisterBusinessProperty<long>(typeof(RaportKasaBank), new BusinessPropertyInfo<long>("IdKasyBanku"));
 		public string NazwaKasyBanku
 		{
 			get { return GetProperty<string>(NazwaKasyBankuProperty); }

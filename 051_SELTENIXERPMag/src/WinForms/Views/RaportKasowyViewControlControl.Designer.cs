@@ -112,7 +112,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
             this.hanDokumentFinansowyGridControl.Location = new System.Drawing.Point(195, 119);
             this.hanDokumentFinansowyGridControl.MainView = this.gridView1;
             this.hanDokumentFinansowyGridControl.Name = "hanDokumentFinansowyGridControl";
-            this.hanDokumentFinansowyGridControl.PermissionStatus = SELTENIX.Core.Controls.Controls.PermissionStatusEnum.Pelne;
+            this.hanDokumentFinansowyGridControl.PermissionStatus = SELTENIX.Core.Controls.Controls.PermissionStatusEnum.On;
             this.hanDokumentFinansowyGridControl.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.repositoryItemWartosc});
             this.hanDokumentFinansowyGridControl.Size = new System.Drawing.Size(300, 220);

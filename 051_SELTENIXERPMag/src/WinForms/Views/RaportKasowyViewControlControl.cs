@@ -135,7 +135,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
         private void InitFormats()
         {
             // Every amount column, in both grids, shares the two-decimal format.
-            Helpers.FormattingHelper.ApplyFormat(null, "n2", colWplata, colWplataBazowa, colWplaty, colWplatyBazowa, colWyplata, colWyplataBazowa, colWyplaty, colWyplatyBazowa, colStanPoczatkowy, colStanPoczatkowyBazowy, colStanKoncowy, colStanKoncowyBazowy);
+            SELTENIX.Core.Controls.Helpers.FormattingHelper.ApplyFormat(null, "n2", colWplata, colWplataBazowa, colWplaty, colWplatyBazowa, colWyplata, colWyplataBazowa, colWyplaty, colWyplatyBazowa, colStanPoczatkowy, colStanPoczatkowyBazowy, colStanKoncowy, colStanKoncowyBazowy);
         }
 
         public IList<Control> TransferrableControls

@@ -74,7 +74,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
             ds.BindingSource.DataSource = dok;
             // Users with the ExecuteForAll right start with all cash points (id 0). Everyone else
             // must pick one, which is marked by -1 and blocked in cmdWyliczRaportKasowy.
-            bool uprawnionyDoTransakcjiGrupowych = Permissions.CanAccessContext("SELTENIX.ERP.Mag.BO.RaportKasaBank", "ExecuteForAll").Can;
+            bool uprawnionyDoTransakcjiGrupowych = Ops.Permissions.CanAccessContext("SELTENIX.ERP.Mag.BO.RaportKasaBank", "ExecuteForAll").Can;
             if (uprawnionyDoTransakcjiGrupowych)
             {
                 dok.IdKasyBanku = 0;
