@@ -52,7 +52,7 @@ namespace SELTENIX.ERP.Mag.BO
 
 		/// <summary>
 		/// Czy podział płatności może przesuwać kwoty (ustawione przez <see cref="OdblokujWartosciPlatnosci"/>,
-		/// zdejmowane przez pierwsze wyliczenie pozostałej kwoty). Zablokowany podział zostawia gotówkę i kartę jak
+		/// zdejmowane przez pierwsze wyliczenie pozostałej kwoty, które zdjęło nadpłatę). Zablokowany podział zostawia gotówkę i kartę jak
 		/// je wpisano, a pozostała kwota pokazuje różnicę (także ujemną: nadpłatę).
 		/// </summary>
 		[NotUndoable]
@@ -84,9 +84,9 @@ namespace SELTENIX.ERP.Mag.BO
 			decimal pozostalo = PozostaloDoRozliczenia();
 			if (_wartosciPlatnosciOdblokowane)
 			{
-				_wartosciPlatnosciOdblokowane = false;
 				if (pozostalo < 0)
 				{
+					_wartosciPlatnosciOdblokowane = false;
 					if (zachowajKarte)
 					{
 						Gotowka = Zmniejsz(Gotowka, ref pozostalo);
