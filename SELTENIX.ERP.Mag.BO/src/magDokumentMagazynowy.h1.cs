@@ -121,6 +121,16 @@ namespace SELTENIX.ERP.Mag.BO
 			set { }
 		}
 
+		/// <summary>Typ dokumentu (wiersz wspTypDokumentu wczytany do pamięci modułu).</summary>
+		public wspTypDokumentu wspTypDokumentu
+		{
+			get
+			{
+				wspTypDokumentu typ;
+				return IdTypuDokumentu.HasValue && wspTypDokumentu.Typy.TryGetValue(IdTypuDokumentu.Value, out typ) ? typ : null;
+			}
+		}
+
 		/// <summary>Magazyn dokumentu (IdLokalizacji).</summary>
 		long? IDokumentSprzedazy.IdLokalizacjiMagazynu
 		{

@@ -13,6 +13,14 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 		public static BusinessPropertyInfo<decimal?> IloscProperty = RegisterBusinessProperty<decimal?>(typeof(wspPozycjaDokumentuEdytowanego), new BusinessPropertyInfo<decimal?>("Ilosc"));
 
+		/// <summary>Nowy zapis roboczy pozycji (po stronie klienta, przed zapisem roboczym pozycji).</summary>
+		public static wspPozycjaDokumentuEdytowanego New()
+		{
+			wspPozycjaDokumentuEdytowanego obj = new wspPozycjaDokumentuEdytowanego();
+			obj.MarkNew();
+			return obj;
+		}
+
 		/// <summary>Zapis roboczy pozycji z odczytanego wiersza (z ilością).</summary>
 		internal static wspPozycjaDokumentuEdytowanego Get(DAL.wspPozycjaDokumentuEdytowanego data)
 		{
