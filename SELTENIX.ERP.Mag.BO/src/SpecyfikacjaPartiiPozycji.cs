@@ -12,6 +12,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public magSpecyfikacjaPartiiDokumentus magSpecyfikacjaPartiiDokumentus
 		{
 			get { return ChildList(magSpecyfikacjaPartiiDokumentusProperty, magSpecyfikacjaPartiiDokumentus.NewChild, ctx => magSpecyfikacjaPartiiDokumentus.GetChild(ctx.magSpecyfikacjaPartiiDokumentus.Where(s => s.IdPozycji == IdPozycji && s.IdDokumentu == IdDokumentu))); }
+			set { SetProperty(magSpecyfikacjaPartiiDokumentusProperty, value); }
 		}
 		public static BusinessPropertyInfo<magSpecyfikacjaPartiiDokumentus> magSpecyfikacjaPartiiDokumentusProperty = RegisterBusinessProperty<magSpecyfikacjaPartiiDokumentus>(typeof(hanPozycjaDokumentuHandlowego), new BusinessPropertyInfo<magSpecyfikacjaPartiiDokumentus>("magSpecyfikacjaPartiiDokumentus"));
 
@@ -66,6 +67,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public magSpecyfikacjaPartiiDokumentus magSpecyfikacjaPartiiDokumentus
 		{
 			get { return ChildList(magSpecyfikacjaPartiiDokumentusProperty, magSpecyfikacjaPartiiDokumentus.NewChild, ctx => magSpecyfikacjaPartiiDokumentus.GetChild(ctx.magSpecyfikacjaPartiiDokumentus.Where(s => s.IdPozycji == IdPozycji && s.IdDokumentu == IdZamowienia))); }
+			set { SetProperty(magSpecyfikacjaPartiiDokumentusProperty, value); }
 		}
 		public static BusinessPropertyInfo<magSpecyfikacjaPartiiDokumentus> magSpecyfikacjaPartiiDokumentusProperty = RegisterBusinessProperty<magSpecyfikacjaPartiiDokumentus>(typeof(hanPozycjaZamowienia), new BusinessPropertyInfo<magSpecyfikacjaPartiiDokumentus>("magSpecyfikacjaPartiiDokumentus"));
 
@@ -118,6 +120,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public magSpecyfikacjaPartiiDokumentus magSpecyfikacjaPartiiDokumentus
 		{
 			get { return ChildList(magSpecyfikacjaPartiiDokumentusProperty, magSpecyfikacjaPartiiDokumentus.NewChild, ctx => magSpecyfikacjaPartiiDokumentus.GetChild(ctx.magSpecyfikacjaPartiiDokumentus.Where(s => s.IdPozycji == IdPozycji && s.IdDokumentu == IdDokumentuMagazynowego))); }
+			set { SetProperty(magSpecyfikacjaPartiiDokumentusProperty, value); }
 		}
 		public static BusinessPropertyInfo<magSpecyfikacjaPartiiDokumentus> magSpecyfikacjaPartiiDokumentusProperty = RegisterBusinessProperty<magSpecyfikacjaPartiiDokumentus>(typeof(magPozycjaDokumentuMagazynowego), new BusinessPropertyInfo<magSpecyfikacjaPartiiDokumentus>("magSpecyfikacjaPartiiDokumentus"));
 

@@ -76,6 +76,9 @@ namespace SELTENIX.ERP.Mag.BO
 			LoadProperty<string>(NumerPartiiProperty, data.NumerPartii);
 			LoadProperty<DateTime?>(DataWaznosciProperty, data.DataWaznosci);
 			LoadProperty<decimal?>(CenaNettoZakupuProperty, data.CenaNettoZakupu);
+			OnFetched(data);
 		}
+
+		partial void OnFetched(DAL.magPartia data);
 	}
 }
