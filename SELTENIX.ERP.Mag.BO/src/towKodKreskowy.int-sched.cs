@@ -25,7 +25,7 @@ namespace SELTENIX.ERP.Mag.BO
 			public string KodKreskowy { get; private set; }
 			public string ScopeType { get; set; }
 			public long? IdWariantu { get; set; }
-			public int IdTypuDokumentu { get; set; }
+			public int? IdTypuDokumentu { get; set; }
 			public SELTENIX.ERP.Par.BO.parKategoria parKategoria { get; set; }
 		}
 
