@@ -50,6 +50,7 @@ namespace SELTENIX.ERP.Mag.BO
 
 		partial void OnSaving(DAL.DaLinqDataContext ctx)
 		{
+			_CzyWyszczegolnicPartieOld = CzyWyszczegolnicPartie;
 			_IloscWJednostcePodstawowejOld = ReadProperty<decimal?>(IloscWJednostcePodstawowejProperty) ?? 0;
 		}
 

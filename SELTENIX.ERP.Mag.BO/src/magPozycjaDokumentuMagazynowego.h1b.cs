@@ -1,3 +1,4 @@
+using System;
 using Csla;
 using SELTENIX.Core.Interfaces;
 
@@ -36,6 +37,35 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			get { return _PozycjaEdytowana; }
 			set { _PozycjaEdytowana = value; }
+		}
+	
+		[NotUndoable]
+		private bool _CzyWyszczegolnicPartieOld;
+		/// <summary>Czy pozycja wyszczególniała partie, gdy ją ostatnio zapisano (nowa i odczytana: nie).</summary>
+		public bool CzyWyszczegolnicPartieOld
+		{
+			get { return _CzyWyszczegolnicPartieOld; }
+		}
+
+		/// <summary>Nowa pozycja dokumentu magazynowego (poza jego listą pozycji, do edycji w oknie pozycji).</summary>
+		[Serializable]
+		public class DokumentMagazynowyCriteria
+		{
+			public DokumentMagazynowyCriteria(magDokumentMagazynowy dokument)
+			{
+				Dokument = dokument;
+			}
+
+			public magDokumentMagazynowy Dokument { get; private set; }
+		}
+
+		/// <summary>Nowa pozycja-dziecko dokumentu: wskazuje dokument (i jego identyfikator), nie należąc jeszcze do jego listy pozycji.</summary>
+		public static magPozycjaDokumentuMagazynowego NewChild(DokumentMagazynowyCriteria criteria)
+		{
+			magPozycjaDokumentuMagazynowego obj = NewChild();
+			obj.LoadProperty<long>(IdDokumentuMagazynowegoProperty, criteria.Dokument.IdDokumentu);
+			obj.LoadProperty<magDokumentMagazynowy>(DokumentMagazynowyProperty, criteria.Dokument);
+			return obj;
 		}
 	}
 }
