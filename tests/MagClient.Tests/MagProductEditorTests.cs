@@ -128,5 +128,40 @@ namespace MagClient.Tests
                 okno.Commands["Close"].Execute();
             }
         }
+
+        [TestMethod]
+        public void Bar_code_entered_for_a_counterparty_is_handed_back_and_an_empty_one_keeps_the_form_open()
+        {
+            var core = MagModuleTests.Start();
+            // What the program's start gives the forms: its main window's scope (the form reads the keys buffered there).
+            var glowny = core.MainScope;
+            if (glowny == null) core.MainScope = new FormScope(null, "Main") { IsMainScope = true };
+            var kontrahent = new InsertScope(new Scope(null) { IsMainScope = true }) { ScopedType = typeof(konKontrahent) };
+            var okno = new FormScope(kontrahent, "WprowadzKodEanTowaruView");
+            bool zamkniete = false;
+            okno.AfterClose += delegate { zamkniete = true; };
+            okno.BeginRun((o, e) => { });
+            try
+            {
+                var view = (SELTENIX.ERP.Mag.WinForms.Views.WprowadzKodEanTowaruViewControl)okno.View;
+                int komunikaty;
+                lock (MagModuleTests.RecordingBox.Shown) komunikaty = MagModuleTests.RecordingBox.Shown.Count;
+                okno.Commands["OkEan"].Execute();
+                Until(() => MagModuleTests.RecordingBox.Shown.Count > komunikaty, 5000);
+                Assert.IsFalse(zamkniete, "without a code the form stays");
+                Assert.IsTrue(MagModuleTests.RecordingBox.Shown.Count > komunikaty, "the user is told no code was entered");
+                Assert.IsFalse(okno.Elements.ContainsKey("KodKreskowy"));
+
+                view.KodKreskowy = "5901234123457";
+                okno.Commands["OkEan"].Execute();
+                Assert.IsTrue(Until(() => zamkniete, 5000), "the entered code closes the form");
+                Assert.AreEqual("5901234123457", okno.Elements["KodKreskowy"]);
+            }
+            finally
+            {
+                if (!zamkniete) okno.Commands["Close"].Execute();
+                core.MainScope = glowny;
+            }
+        }
     }
 }
