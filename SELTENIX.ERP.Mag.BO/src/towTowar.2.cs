@@ -232,6 +232,7 @@ namespace SELTENIX.ERP.Mag.BO
 					c.IdTowaru = IdTowaru;
 				ceny.Save(ctx);
 			}
+			ZapiszMagazyny(ctx);
 		}
 
 		/// <summary>
