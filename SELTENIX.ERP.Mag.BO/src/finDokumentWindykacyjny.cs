@@ -53,11 +53,13 @@ namespace SELTENIX.ERP.Mag.BO
 		public DateTime DataWystawienia
 		{
 			get { return GetProperty<DateTime>(DataWystawieniaProperty); }
+			set { SetProperty<DateTime>(DataWystawieniaProperty, value); }
 		}
 		public static BusinessPropertyInfo<DateTime> DataWystawieniaProperty = RegisterBusinessProperty<DateTime>(typeof(finDokumentWindykacyjny), new BusinessPropertyInfo<DateTime>("DataWystawienia"));
 		public long? IdKontrahenta
 		{
 			get { return GetProperty<long?>(IdKontrahentaProperty); }
+			set { SetProperty<long?>(IdKontrahentaProperty, value); }
 		}
 		public static BusinessPropertyInfo<long?> IdKontrahentaProperty = RegisterBusinessProperty<long?>(typeof(finDokumentWindykacyjny), new BusinessPropertyInfo<long?>("IdKontrahenta"));
 		protected static BusinessPropertyInfo<P> RegisterBusinessProperty<P>(Type objectType, BusinessPropertyInfo<P> info)

@@ -39,7 +39,10 @@ namespace SELTENIX.ERP.Mag.BO
 		private void DataPortal_Create(TypDokumentuCriteria criteria)
 		{
 			LoadProperty<int>(IdTypuDokumentuProperty, (int)criteria.Typ);
+			OnCreate(criteria);
 			ValidationRules.CheckRules();
 		}
+
+		partial void OnCreate(TypDokumentuCriteria criteria);
 	}
 }

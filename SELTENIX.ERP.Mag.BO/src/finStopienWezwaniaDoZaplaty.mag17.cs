@@ -58,6 +58,7 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			LoadProperty<int?>(IdTresciNadProperty, data.IdTresciNad);
 			LoadProperty<int?>(IdTresciPodProperty, data.IdTresciPod);
+			LoadProperty<string>(TrescNaglowkaProperty, data.TrescNaglowka);
 			if (data.finTrescDokumentuWindykacyjnego != null)
 			{
 				_trescNad = finTrescDokumentuWindykacyjnego.GetChild(data.finTrescDokumentuWindykacyjnego);
