@@ -21,7 +21,11 @@ namespace SELTENIX.Core.Interfaces
         /// <summary>Wydanie dla programu zewnętrznego (appSettings Application=EnovaSubiekt): w wariancie lokalnym tylko magazyn główny.</summary>
         EnovaSubiekt,
         /// <summary>Konfigurator programu (appSettings Application=Konfigurator).</summary>
-        Konfigurator
+        Konfigurator,
+        /// <summary>Program Dalnerix (appSettings Application=Dalnerix).</summary>
+        Dalnerix,
+        /// <summary>Program Simple (appSettings Application=Simple).</summary>
+        Simple
     }
 
     public partial class ApplicationVersionInfo

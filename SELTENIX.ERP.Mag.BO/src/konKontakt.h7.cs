@@ -48,6 +48,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public konKontrahent Kontrahent
 		{
 			get { return konKontrahent; }
+			set { konKontrahent = value; }
 		}
 
 		/// <summary>Elementy kontaktu (telefony, adresy...).</summary>
@@ -59,6 +60,7 @@ namespace SELTENIX.ERP.Mag.BO
 					LoadProperty(wspElementKontaktusProperty, wspElementKontaktus.NewChild());
 				return GetProperty<wspElementKontaktus>(wspElementKontaktusProperty);
 			}
+			set { SetProperty<wspElementKontaktus>(wspElementKontaktusProperty, value); }
 		}
 		public static BusinessPropertyInfo<wspElementKontaktus> wspElementKontaktusProperty = RegisterBusinessProperty<wspElementKontaktus>(typeof(konKontakt), new BusinessPropertyInfo<wspElementKontaktus>("wspElementKontaktus"));
 

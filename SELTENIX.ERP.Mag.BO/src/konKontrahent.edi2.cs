@@ -37,6 +37,7 @@ namespace SELTENIX.ERP.Mag.BO
 
 		partial void OnInserted(DAL.DaLinqDataContext ctx)
 		{
+			ZapiszKontakty(ctx);
 			finRachunekBankowys rachunki = ReadProperty(finRachunekBankowysProperty);
 			if (rachunki == null)
 				return;

@@ -6,7 +6,7 @@ using System.Net;
 
 namespace SELTENIX.ERP.Mag.BO.Helpers
 {
-    public static class GoogleMapsHelper
+    public static partial class GoogleMapsHelper
     {
         /// <summary>Link to the route from one address to another: the map service is unreachable.</summary>
         public static string GenerujLinkTrasy(string ulicaZ, string kodZ, string miejscowoscZ, string ulicaDo, string kodDo, string miejscowoscDo)

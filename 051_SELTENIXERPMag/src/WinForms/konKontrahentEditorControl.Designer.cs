@@ -27,6 +27,7 @@ using SELTENIX.Core.Controls.FixedProps;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using SELTENIX.Core.Client.Business.Interfaces;
+using SELTENIX.Core.Client.DxGui.UiImplementations;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {
