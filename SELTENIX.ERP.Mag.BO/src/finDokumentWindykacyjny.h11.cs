@@ -245,9 +245,6 @@ namespace SELTENIX.ERP.Mag.BO
 			LoadProperty<DateTime>(DataWystawieniaProperty, DateTime.Today);
 			LoadProperty<System.Nullable<DateTime>>(TerminPlatnosciProperty, DateTime.Today);
 			LoadProperty<string>(WystawilProperty, criteria.Wystawil);
-			finWaluta waluta = Konfig.WalutaBazowa;
-			LoadProperty<System.Nullable<int>>(IdWalutyProperty, waluta.IdWaluty);
-			LoadProperty<string>(SymbolWalutyProperty, waluta.Symbol);
 			LoadProperty(finPozycjaDokumentuWindykacyjnegosProperty, finPozycjaDokumentuWindykacyjnegos.NewChild());
 			UstawSposobNumeracji();
 		}
