@@ -14,39 +14,14 @@ namespace SELTENIX.ERP.Mag.BO
     /// z pozycjami w układzie hanDokumentHandlowySimple.
     /// </summary>
     [Serializable]
-    public class ExportDokumentHandlowyDoXmlCommand : CommandBase
+    public class ExportDokumentHandlowyDoXmlCommand : ExportDokumentowDoXmlCommandBase
     {
         internal const string ElementGlowny = "DokumentyHandlowe";
         internal const string ElementPozycji = "FK_hanPozycjaDokumentuHandlowego_hanDokumentHandlowy";
 
-        private readonly string _name;
-        private readonly string _description;
-        private readonly List<long> _idDokumentow;
-        private readonly Guid _idZadania;
-        private string _documentXMLText;
-        [NonSerialized]
-        private XmlDocument _documentXML;
-
         public ExportDokumentHandlowyDoXmlCommand(string name, string description, List<long> idDokumentow, Guid idZadania)
+            : base(name, description, idDokumentow, idZadania)
         {
-            _name = name;
-            _description = description;
-            _idDokumentow = idDokumentow;
-            _idZadania = idZadania;
-        }
-
-        /// <summary>Plik wyniku (odtwarzany z tekstu, który wraca przez portal danych).</summary>
-        public XmlDocument DocumentXML
-        {
-            get
-            {
-                if (_documentXML == null && !string.IsNullOrEmpty(_documentXMLText))
-                {
-                    _documentXML = new XmlDocument();
-                    _documentXML.LoadXml(_documentXMLText);
-                }
-                return _documentXML;
-            }
         }
 
         protected override void DataPortal_Execute()

@@ -14,39 +14,14 @@ namespace SELTENIX.ERP.Mag.BO
     /// wczytuje <see cref="ImportDokumentMagazynowyZXmlCommand"/>.
     /// </summary>
     [Serializable]
-    public class ExportDokumentMagazynyDoXmlCommand : CommandBase
+    public class ExportDokumentMagazynyDoXmlCommand : ExportDokumentowDoXmlCommandBase
     {
         internal const string ElementGlowny = "DokumentyMagazynowe";
         internal const string ElementPozycji = "FK_magPozycjaDokumentuMagazynowego_magDokumentMagazynowy";
 
-        private readonly string _name;
-        private readonly string _description;
-        private readonly List<long> _idDokumentow;
-        private readonly Guid _idZadania;
-        private string _documentXMLText;
-        [NonSerialized]
-        private XmlDocument _documentXML;
-
         public ExportDokumentMagazynyDoXmlCommand(string name, string description, List<long> idDokumentow, Guid idZadania)
+            : base(name, description, idDokumentow, idZadania)
         {
-            _name = name;
-            _description = description;
-            _idDokumentow = idDokumentow;
-            _idZadania = idZadania;
-        }
-
-        /// <summary>Plik wyniku (odtwarzany z tekstu, który wraca przez portal danych).</summary>
-        public XmlDocument DocumentXML
-        {
-            get
-            {
-                if (_documentXML == null && !string.IsNullOrEmpty(_documentXMLText))
-                {
-                    _documentXML = new XmlDocument();
-                    _documentXML.LoadXml(_documentXMLText);
-                }
-                return _documentXML;
-            }
         }
 
         protected override void DataPortal_Execute()
