@@ -27,16 +27,4 @@ namespace SELTENIX.Core.Client.Interfaces
             service.EvaluateAdapter(scope, service.GetElementByAdapter(adapter), dataObject, adapter, force);
         }
     }
-
-    public static partial class PermissionsServiceExtenders
-    {
-        /// <summary>
-        /// Prawo odczytu ("Read") albo zapisu ("Write") właściwości obiektu w kontekście, z informacją o uprawnieniach wiersza.
-        /// </summary>
-        public static AccessResult CanAccessObjectProperty(this IPermissionsService permissions, string contextName, string actionName, string propertyActionName, string propertyNameToAccess, object obj, object permissionInfo)
-        {
-            bool[] access = permissions.CanAccessObjectProperty(contextName, propertyNameToAccess, obj, permissionInfo);
-            return new AccessResult { Can = propertyActionName == "Read" ? access[0] : access[1] };
-        }
-    }
 }

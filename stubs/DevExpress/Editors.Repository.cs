@@ -203,7 +203,12 @@ namespace DevExpress.XtraEditors.Repository
         {
             if (string.IsNullOrEmpty(format.FormatString) && !string.IsNullOrEmpty(Mask.EditMask) && editValue is IFormattable
                 && (Mask.MaskType == MaskType.Numeric || Mask.MaskType == MaskType.DateTime))
+            {
+                // A numeric mask "d" (integer digits) takes a decimal or floating value as its whole part.
+                if (Mask.MaskType == MaskType.Numeric && char.ToUpperInvariant(Mask.EditMask[0]) == 'D' && (editValue is decimal || editValue is double || editValue is float))
+                    return Convert.ToInt64(Math.Truncate(Convert.ToDecimal(editValue))).ToString(Mask.EditMask, Mask.Culture);
                 return ((IFormattable)editValue).ToString(Mask.EditMask, Mask.Culture);
+            }
             return base.GetDisplayText(format, editValue);
         }
     }
