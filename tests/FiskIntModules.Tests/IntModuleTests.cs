@@ -13,6 +13,8 @@ namespace FiskIntModules.Tests
         internal static GinaCoreService Start(params string[] modules)
         {
             var core = SELTENIX.Client.Program.CreateCore(false);
+            // Delayed UI work runs on this thread's message loop, as in the program (Program.Main sets Sync.Context).
+            Sync.Context = new System.Windows.Forms.WindowsFormsSynchronizationContext();
             AsyncArgs result = null;
             new CoreInitiator(core, new InitialUi()).BeginLoadModules(modules, (o, e) => result = e);
             Assert.IsNull(result.Error);
