@@ -97,7 +97,12 @@ namespace BibStaParModules.Tests
                 if (view == null) Thread.Sleep(100);
             }
             Assert.IsNotNull(view, "the category manager did not open");
-            // No database here: the table's categories fail to load and the view says why.
+            // No database here: the table's categories fail to load and the view says why (once the load has failed).
+            for (int i = 0; i < 100 && RecordingBox.Shown.Count <= shown; i++)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(100);
+            }
             Assert.IsTrue(RecordingBox.Shown.Count > shown);
             view.Presenter.Scope.Commands["Close"].Execute();
             Assert.IsTrue(done.WaitOne(10000), "closing the category manager did not end the command");
