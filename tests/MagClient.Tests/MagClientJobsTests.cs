@@ -22,7 +22,7 @@ namespace MagClient.Tests
             Exception error = null;
             var done = new ManualResetEvent(false);
             DaneFirmyController.BeginGetDaneFirmy(null, (o, e) => { error = e.Error; done.Set(); });
-            Assert.IsTrue(done.WaitOne(60000), "the read never finished");
+            Assert.IsTrue(MagModuleTests.Wait(done, 60000), "the read never finished");
             Assert.IsNotNull(error);
         }
 

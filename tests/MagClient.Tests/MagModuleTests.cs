@@ -47,6 +47,8 @@ namespace MagClient.Tests
                 if (core != null) return core;
                 MsgBox.BoxMaker = () => new RecordingBox();
                 core = SELTENIX.Client.Program.CreateCore(false);
+                // Delayed UI work runs on this thread's message loop, as in the program (Program.Main sets Sync.Context).
+                Sync.Context = new System.Windows.Forms.WindowsFormsSynchronizationContext();
                 var done = new ManualResetEvent(false);
                 new CoreInitiator(core, new InitialUi()).BeginLoadModules(new[] { "SELTENIX.ERP.Mag" }, (o, e) => { startResult = e; done.Set(); });
                 Assert.IsTrue(Wait(done, 60000), "the module start never finished");
