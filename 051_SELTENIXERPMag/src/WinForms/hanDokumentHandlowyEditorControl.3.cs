@@ -77,7 +77,7 @@ namespace SELTENIX.ERP.Mag.WinForms {
         /// <summary>
         /// Only the error provider is exposed as an extended component.
         /// </summary>
-        public IEnumerable<System.ComponentModel.Component> ExtendedComponents {
+        public IEnumerable<System.ComponentModel.Component> ErrorProviders {
             [System.Diagnostics.DebuggerStepThrough()]
             get {
                 yield return this.extendedErrorProvider;

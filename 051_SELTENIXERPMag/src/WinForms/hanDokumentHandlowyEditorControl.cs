@@ -15,7 +15,6 @@ using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.CslaExtensions;
 using SELTENIX.ERP.Mag.Interfaces;
 using SELTENIX.ERP.Sys.BO;
-using SELTENIX.ERP.Par.Client.Cops.Win;
 using SELTENIX.ERP.Par.Interfaces;
 
 using SELTENIX.Core.Interfaces;
@@ -32,7 +31,6 @@ using SELTENIX.Core.Controls.GridControlHelpers;
 
 using SELTENIX.ERP.Fiskal.Interfaces;
 using Ops = SELTENIX.ERP.Mag.BO;
-using TypyDok = SELTENIX.ERP.Mag.Consts.TypyDok;
 
 using SELTENIX.ERP.PDC.Interfaces;
 using System.ComponentModel;

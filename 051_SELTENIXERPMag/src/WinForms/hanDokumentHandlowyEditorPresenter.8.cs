@@ -182,29 +182,6 @@ namespace SELTENIX.ERP.Mag.WinForms
         }
 
 
-        /// <summary>
-        /// Hands the new lines to DodajPozycje. When the callback reports success equal to 1, one
-        /// more line with quantity 1 is appended.
-        /// </summary>
-        void DodajPartie(List<object> list)
-        {
-            WybierzTowaryUslugi.DodajPozycje(list, this, (cs, success) =>
-            {
-                List<object> innerList = list;
-                try
-                {
-                    if (success == 1)
-                    {
-                        innerList.Add(DokumentHandlowyCurrent.DodajHanPozycjaDokumentuHandlowego((decimal)1));
-                    }
-                    EvaluatePozycjeCommands();
-                }
-                finally
-                {
-                    innerList = default(List<object>);
-                }
-            });
-        }
 
         #endregion
 

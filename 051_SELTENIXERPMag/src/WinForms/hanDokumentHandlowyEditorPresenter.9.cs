@@ -23,7 +23,6 @@ using SELTENIX.ERP.PDC.Interfaces.Custom;
 using SELTENIX.ERP.Par.BO;
 using SELTENIX.ERP.PDC.Interfaces;
 using SELTENIX.ERP.Sys.BO;
-using Platnik = SELTENIX.ERP.Mag.BO.DaneAplikacjiEx.Platnik;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {

@@ -13,14 +13,12 @@ using SELTENIX.ERP.Mag.Client.Editors;
 using SELTENIX.ERP.PDC.Interfaces;
 using SELTENIX.ERP.PDC.Interfaces.Custom;
 using SELTENIX.ERP.Fiskal.Interfaces;
-using MesArgs = SELTENIX.Core.Interfaces.EventArgs<SELTENIX.Core.Controls.MessageBoxEx.MesResult>;
 using DevExpress.XtraEditors.Controls;
 using SELTENIX.ERP.Mag.Client.Editors.Common;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO.Procedures;
 using System.Data.SqlClient;
 using System.Drawing;
-using Lang = SELTENIX.ERP.Mag.Client.Editors.lkLang;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {
@@ -285,7 +283,6 @@ order by k.IdLokalizacjiHandlowej desc,k.IdKasy
             string str = string.Format("{2} ({0}/{1})", e.Key.X, e.Key.Y, lkWybraneDokMagMsg.Localize());
             this.Scope.Commands[cmdWybierzDokumentyMagazynoweKontrahenta].Text = str;
         }
-        Dictionary<string, hanPozycjaDokumentuHandlowego> pozycjedict;
 
         #region IPresenter Members
 
