@@ -149,7 +149,7 @@ namespace SELTENIX.ERP.Mag.WinForms
         /// </summary>
         public class ccc
         {
-            public SpecyfikacjaPartii sp;
+            public SpecyfikacjePartiiPozycjiDokumentuPresenter.SpecyfikacjaPartii sp;
             public Action save;
 
             [GinaCommand(Paralell = false, UsesCheckedState = true, CheckedStateHintKey = "DataWasModifed", Tags = new string[] { "DisableWhenObjectIsBusy", "StatusPendingWhenDirty" })]
