@@ -117,6 +117,7 @@ namespace SELTENIX.ERP.Mag.BO
 					p.IdDokumentu = IdDokumentu;
 				podsumowania.Save(ctx);
 			}
+			ZapiszPrzedplaty(ctx);
 		}
 
 		/// <summary>

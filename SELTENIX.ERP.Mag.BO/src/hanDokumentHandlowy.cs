@@ -752,10 +752,18 @@ namespace SELTENIX.ERP.Mag.BO
 			if (_Ctx == null)
 			{
 				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
-					DataPortal_Fetch(ctx.hanDokumentHandlowys.Where(p => p.IdDokumentu == criteria.Value).Single());
+				{
+					DAL.hanDokumentHandlowy data = ctx.hanDokumentHandlowys.Where(p => p.IdDokumentu == criteria.Value).Single();
+					DataPortal_Fetch(data);
+					WczytajDaneDodatkowe(ctx, data);
+				}
 			}
 			else
-				DataPortal_Fetch(_Ctx.hanDokumentHandlowys.Where(p => p.IdDokumentu == criteria.Value).Single());
+			{
+				DAL.hanDokumentHandlowy data = _Ctx.hanDokumentHandlowys.Where(p => p.IdDokumentu == criteria.Value).Single();
+				DataPortal_Fetch(data);
+				WczytajDaneDodatkowe(_Ctx, data);
+			}
 		}
 
 		private void DataPortal_Fetch(DAL.hanDokumentHandlowy data)

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Csla;
 using Csla.Validation;
 using SELTENIX.Core.Interfaces;
@@ -178,5 +179,162 @@ namespace SELTENIX.ERP.Mag.BO
 			e.Severity = RuleSeverity.Error;
 			return false;
 		}
+	}
+
+	public partial class hanDokumentHandlowy
+	{
+		/// <summary>
+		/// Przedpłaty (zaliczki) rozliczone na dokumencie; zapisywane z dokumentem.
+		/// </summary>
+		public hanPrzedplataDokumentuHandlowegos hanPrzedplataDokumentuHandlowegos
+		{
+			get { return ChildList(hanPrzedplataDokumentuHandlowegosProperty, hanPrzedplataDokumentuHandlowegos.NewChild, ctx => hanPrzedplataDokumentuHandlowegos.GetChild(ctx.hanPrzedplataDokumentuHandlowegos.Where(p => p.IdDokumentu == IdDokumentu).ToList())); }
+			set { SetProperty(hanPrzedplataDokumentuHandlowegosProperty, value); }
+		}
+		public static BusinessPropertyInfo<hanPrzedplataDokumentuHandlowegos> hanPrzedplataDokumentuHandlowegosProperty = RegisterBusinessProperty<hanPrzedplataDokumentuHandlowegos>(typeof(hanDokumentHandlowy), new BusinessPropertyInfo<hanPrzedplataDokumentuHandlowegos>("hanPrzedplataDokumentuHandlowegos"));
+
+		private void ZapiszPrzedplaty(DAL.DaLinqDataContext ctx)
+		{
+			hanPrzedplataDokumentuHandlowegos przedplaty = ReadProperty(hanPrzedplataDokumentuHandlowegosProperty);
+			if (przedplaty != null)
+				przedplaty.Zapisz(ctx, IdDokumentu);
+		}
+
+		/// <summary>
+		/// Identyfikator ostatniej korekty dokumentu (najnowszej korekty jego dokumentu oryginalnego); 0 - dokument nie ma korekt.
+		/// Odczytywany z dokumentem.
+		/// </summary>
+		public long IdOstatniejKorekty
+		{
+			get { return GetProperty(IdOstatniejKorektyProperty); }
+		}
+		public static BusinessPropertyInfo<long> IdOstatniejKorektyProperty = RegisterBusinessProperty<long>(typeof(hanDokumentHandlowy), new BusinessPropertyInfo<long>("IdOstatniejKorekty"));
+
+		/// <summary>
+		/// Wczytuje z bazy to, czego wiersz dokumentu nie ma: ostatnią korektę oraz nazwy kas i numer rachunku pokazywane w ich polach.
+		/// </summary>
+		private void WczytajDaneDodatkowe(DAL.DaLinqDataContext ctx, DAL.hanDokumentHandlowy data)
+		{
+			long idOryginalu = data.IdDokOryginalnego ?? data.IdDokumentu;
+			LoadProperty(IdOstatniejKorektyProperty, ctx.hanDokumentHandlowys.Where(d => d.IdDokOryginalnego == idOryginalu).Select(d => (long?)d.IdDokumentu).Max() ?? 0L);
+			if (data.KasaGotowkowa != null)
+				LoadProperty(KasaGotowkaLookupProperty, data.KasaGotowkowa.Nazwa);
+			if (data.KasaKarta != null)
+				LoadProperty(OperatorKartLookupProperty, data.KasaKarta.Nazwa);
+			if (data.RachunekBankowy != null)
+				LoadProperty(RachunekBankowyLookupProperty, data.RachunekBankowy.NumerKonta);
+		}
+
+		[NotUndoable]
+		private System.Collections.Generic.List<long> _IdRozrachunkowSemaforowanych;
+		/// <summary>
+		/// Rozrachunki zablokowane (semaforami) przez edycję dokumentu, np. przy rozliczaniu przedpłat; zwalniane przy
+		/// zamknięciu edytora. Nie zapisywane.
+		/// </summary>
+		public System.Collections.Generic.List<long> IdRozrachunkowSemaforowanych
+		{
+			get { return _IdRozrachunkowSemaforowanych; }
+			set { _IdRozrachunkowSemaforowanych = value; }
+		}
+
+		/// <summary>Czy typ dokumentu jest korektą faktury zaliczkowej (sprzedaży albo zakupu).</summary>
+		public static bool CzyKorektaZaliczkowa(int? idTypuDokumentu)
+		{
+			return idTypuDokumentu == (int)TypDokumentuEnum.KorektaZaliczkiSprzedazy || idTypuDokumentu == (int)TypDokumentuEnum.KorektaZaliczkiZakupu
+				|| idTypuDokumentu == 77 || idTypuDokumentu == 78;
+		}
+
+		/// <summary>Czy dokument jest korektą faktury zaliczkowej (sprzedaży albo zakupu).</summary>
+		public bool CzyKorektaZaliczkowa()
+		{
+			return CzyKorektaZaliczkowa(IdTypuDokumentu);
+		}
+
+		[NotUndoable]
+		private System.Collections.Generic.List<hanDokumentHandlowy> _hanDokumentHandlowy_Deleted_List = new System.Collections.Generic.List<hanDokumentHandlowy>();
+		/// <summary>
+		/// Dokumenty powiązane z tym dokumentem (np. paragony do faktury), które odłączono od niego w edytorze przed zapisem.
+		/// </summary>
+		public System.Collections.Generic.List<hanDokumentHandlowy> hanDokumentHandlowy_Deleted_List
+		{
+			get { return _hanDokumentHandlowy_Deleted_List; }
+		}
+
+		/// <summary>Czy zapis dokumentu ma przepisać dane kontrahenta z dokumentu do jego kartoteki; nie zapisywane.</summary>
+		public bool AktualizujDaneKontrahenta
+		{
+			get { return GetProperty(AktualizujDaneKontrahentaProperty); }
+			set { SetProperty(AktualizujDaneKontrahentaProperty, value); }
+		}
+		public static BusinessPropertyInfo<bool> AktualizujDaneKontrahentaProperty = RegisterBusinessProperty<bool>(typeof(hanDokumentHandlowy), new BusinessPropertyInfo<bool>("AktualizujDaneKontrahenta"));
+
+		/// <summary>Czy zapis dokumentu ma przepisać dane płatnika z dokumentu do jego kartoteki; nie zapisywane.</summary>
+		public bool AktualizujDanePlatnika
+		{
+			get { return GetProperty(AktualizujDanePlatnikaProperty); }
+			set { SetProperty(AktualizujDanePlatnikaProperty, value); }
+		}
+		public static BusinessPropertyInfo<bool> AktualizujDanePlatnikaProperty = RegisterBusinessProperty<bool>(typeof(hanDokumentHandlowy), new BusinessPropertyInfo<bool>("AktualizujDanePlatnika"));
+
+		/// <summary>Nazwa kasy gotówkowej (IdKasyGotowkowej) pokazana w jej polu; nie zapisywana.</summary>
+		public string KasaGotowkaLookup
+		{
+			get { return GetProperty(KasaGotowkaLookupProperty); }
+			set { SetProperty(KasaGotowkaLookupProperty, value); }
+		}
+		public static BusinessPropertyInfo<string> KasaGotowkaLookupProperty = RegisterBusinessProperty<string>(typeof(hanDokumentHandlowy), new BusinessPropertyInfo<string>("KasaGotowkaLookup"));
+
+		/// <summary>Nazwa kasy (operatora) kart płatniczych (IdKasyKarty) pokazana w jej polu; nie zapisywana.</summary>
+		public string OperatorKartLookup
+		{
+			get { return GetProperty(OperatorKartLookupProperty); }
+			set { SetProperty(OperatorKartLookupProperty, value); }
+		}
+		public static BusinessPropertyInfo<string> OperatorKartLookupProperty = RegisterBusinessProperty<string>(typeof(hanDokumentHandlowy), new BusinessPropertyInfo<string>("OperatorKartLookup"));
+
+		/// <summary>Numer rachunku bankowego (IdRachunkuBankowego) pokazany w jego polu; nie zapisywany.</summary>
+		public string RachunekBankowyLookup
+		{
+			get { return GetProperty(RachunekBankowyLookupProperty); }
+			set { SetProperty(RachunekBankowyLookupProperty, value); }
+		}
+		public static BusinessPropertyInfo<string> RachunekBankowyLookupProperty = RegisterBusinessProperty<string>(typeof(hanDokumentHandlowy), new BusinessPropertyInfo<string>("RachunekBankowyLookup"));
+
+		/// <summary>Tekst pola domyślnej ceny sprzedaży (typ ceny dokumentu); nie zapisywany.</summary>
+		public string DomyslnaCenaLookup
+		{
+			get { return GetProperty(DomyslnaCenaLookupProperty); }
+			set { SetProperty(DomyslnaCenaLookupProperty, value); }
+		}
+		public static BusinessPropertyInfo<string> DomyslnaCenaLookupProperty = RegisterBusinessProperty<string>(typeof(hanDokumentHandlowy), new BusinessPropertyInfo<string>("DomyslnaCenaLookup"));
+
+		/// <summary>Typ ceny dokumentu (IdTypuCeny), którym wybór towaru pokazuje ceny.</summary>
+		public int? IdCeny
+		{
+			get { return IdTypuCeny; }
+		}
+
+		/// <summary>Lokalizacja magazynu wybrana na dokumencie (IdLokalizacjiMagazynu).</summary>
+		public long? IdMagazynuWybranego
+		{
+			get { return IdLokalizacjiMagazynu; }
+		}
+
+		/// <summary>
+		/// Punkt sprzedaży dokumentu (IdLokalizacjiSprzedazy), odczytywany przy pierwszym użyciu; ustawia go wybór punktu sprzedaży.
+		/// </summary>
+		public hanLokalizacja hanLokalizacja
+		{
+			get
+			{
+				return Related(hanLokalizacjaProperty, IdLokalizacjiSprzedazy, () =>
+				{
+					using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+						return hanLokalizacja.GetChild(ctx.hanLokalizacjas.Single(l => l.IdLokalizacji == IdLokalizacjiSprzedazy.Value));
+				});
+			}
+			set { SetProperty(hanLokalizacjaProperty, value); }
+		}
+		public static BusinessPropertyInfo<hanLokalizacja> hanLokalizacjaProperty = RegisterBusinessProperty<hanLokalizacja>(typeof(hanDokumentHandlowy), new BusinessPropertyInfo<hanLokalizacja>("hanLokalizacja"));
 	}
 }
