@@ -25,7 +25,6 @@ namespace SELTENIX.ERP.Mag.WinForms.Editors
     [DifferInAppVars(Settings = "name:BiznesStart,app:SELTENIX.Biznes,vars:START")]
     [DifferInAppVars(Settings = "name:FakturaStart,app:SELTENIX.Faktura,vars:START")]
     [DifferInAppVars(Settings = "name:FakturaKomfortPlus,app:SELTENIX.Faktura,vars:KOMFORT,PREMIUM,ULTIMA")]
-    [EditorControl(ScopedType = typeof(towTowar))]
     public partial class towTowarEditorControl : UserControl, ITransferrableView, IView, IBindingSourceContainer, IErrorProviderContainer, SELTENIX.Core.Controls.FixedProps.IFixedPropertiesProvider
     {
         Dictionary<towTowar, GinaPanel> panels;
@@ -33,22 +32,12 @@ namespace SELTENIX.ERP.Mag.WinForms.Editors
         private bool canChangeControlIsCheckedState;
         private bool firstTime = false;
 
-        public towTowarEditorControl()
-        {
-            InitializeComponent();
-        }
-
         #region Publiczne wlasciwosci
 
-        public BindingSource BindingSource { get; set; }
 
         #endregion
 
         #region Zdarzenia
-
-        private void pKWiUTextEdit_EditValueChanged(object sender, EventArgs e)
-        {
-        }
 
         private void StawkaVatSprzedazyControl_EditValueChanged(object sender, EventArgs e)
         {

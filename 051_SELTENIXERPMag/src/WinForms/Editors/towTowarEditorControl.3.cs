@@ -27,7 +27,6 @@ namespace SELTENIX.ERP.Mag.WinForms.Editors
 	/// Control edytujący towTowar
 	/// </summary>
 	[DifferInAppVars(Settings = "name:BiznesStart,app:SELTENIX.Biznes,vars:START")]
-	[EditorControl(ScopedType = typeof(towTowar))]
 	[DifferInAppVars(Settings = "name:FakturaStart,app:SELTENIX.Faktura,vars:START")]
     [DifferInAppVars(Settings = "name:FakturaKomfortPlus,app:SELTENIX.Faktura,vars:KOMFORT,PREMIUM,ULTIMA")]
 	public partial class towTowarEditorControl : UserControl, ITransferrableView, IBindingSourceContainer, IFixedPropertiesProvider, IErrorProviderContainer

@@ -462,10 +462,6 @@ namespace SELTENIX.ERP.Mag.WinForms.Editors
             };
         }
 
-        private void StawkaVatSprzedazyControl_EditValueChanged(object sender, EventArgs e)
-        {
-        }
-
 
 
 

@@ -20,7 +20,7 @@ using SELTENIX.ERP.PDC.Interfaces;
 using SELTENIX.ERP.Sys.BO;
 using SELTENIX.Core.Controls.Helpers;
 using SELTENIX.Core.Controls.FixedProps;
-using Res = SELTENIX.ERP.Mag.WinForms.Properties.Resources;
+using Res = SELTENIX.ERP.Mag.Client.Properties.Resources;
 
 namespace SELTENIX.ERP.Mag.WinForms.Editors
 {
@@ -40,7 +40,6 @@ namespace SELTENIX.ERP.Mag.WinForms.Editors
         private towTowarEditorPresenter _presenter;
         private Control[] _towControls;
         private static Action<FixedGridProperties> bhb;
-        private System.ComponentModel.IContainer components;
         private TextEdit NazwaControl;
         private MemoEdit OpisControl;
         private TextEdit PkwiuControl;
