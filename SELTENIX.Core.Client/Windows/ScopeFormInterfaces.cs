@@ -62,7 +62,9 @@ namespace SELTENIX.Core.Client.Interfaces
         /// <summary>Grupa usunięta z układu (jak Undefined: strona zakładki zdjęta).</summary>
         Gone = Undefined,
         /// <summary>Grupa widoczna, bez edycji (jak Disabled).</summary>
-        Visible = Disabled
+        Visible = Disabled,
+        /// <summary>Grupa tylko do odczytu (jak Disabled).</summary>
+        Read = Disabled
     }
 
     /// <summary>Element układu należący do grupy funkcjonalności.</summary>

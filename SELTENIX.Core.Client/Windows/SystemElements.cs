@@ -107,7 +107,11 @@ namespace SELTENIX.Core.Client.Interfaces
         ForbiddenImplicite,
         Off,
         /// <summary>Funkcjonalność niedostępna w tej instalacji.</summary>
-        Unavailable
+        Unavailable,
+        /// <summary>Funkcjonalność wyłączona (jak Off).</summary>
+        Disabled = Off,
+        /// <summary>Funkcjonalność zabroniona (jak ForbiddenExplicite).</summary>
+        Denied = ForbiddenExplicite
     }
 
     /// <summary>Funkcjonalność programu (nazwa).</summary>

@@ -25,7 +25,9 @@ namespace SELTENIX.Core.Interfaces
         /// <summary>Program Dalnerix (appSettings Application=Dalnerix).</summary>
         Dalnerix,
         /// <summary>Program Simple (appSettings Application=Simple).</summary>
-        Simple
+        Simple,
+        /// <summary>Program SfbER (appSettings Application=SfbER).</summary>
+        SfbER
     }
 
     public partial class ApplicationVersionInfo

@@ -60,11 +60,13 @@ namespace SELTENIX.ERP.Mag.BO
 		partial void OnFetched(DAL.hanPozycjaDokumentuHandlowego data)
 		{
 			_IloscWJednostcePodstawowejOld = data.IloscWJednostcePodstawowej ?? 0;
+			_CenaBruttoPoRabacieOld = data.CenaBruttoPoRabacie;
 		}
 
 		partial void OnSaving(DAL.DaLinqDataContext ctx)
 		{
 			_IloscWJednostcePodstawowejOld = ReadProperty<decimal?>(IloscWJednostcePodstawowejProperty) ?? 0;
+			_CenaBruttoPoRabacieOld = ReadProperty<decimal?>(CenaBruttoPoRabacieProperty);
 		}
 
 		/// <summary>

@@ -18,5 +18,7 @@ namespace SELTENIX.Core.Controls.Controls
         , NO_SPECIAL_COMMENTS = On
         , Default = On
         , Authorized = On
+        , NotSet = On
+        , FullAccess = On
     }
 }

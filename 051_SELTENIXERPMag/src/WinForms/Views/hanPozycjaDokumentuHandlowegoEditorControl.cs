@@ -500,7 +500,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
         internal void UstawSpecyfikacjePartii()
         {
             if (SELTENIX.ERP.Mag.Client.Cops.Core.GetService<SELTENIX.Core.Client.Interfaces.IFunctionalityService>().GetFunctionalityState("ZarzadzajPartiamiTowarow").Effective
-                == SELTENIX.Core.Interfaces.FunctionalityStatus.Disabled)
+                == FunctionalityStatus.Disabled)
             {
                 _presenter.Scope.ViewForm.SetFunctionalityGroupState("SpecyfikacjePartii", GroupStateEnum.Disabled);
                 if (_presenter.Scope.Commands.ContainsKey("DodajPartie"))

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Business.Interfaces;
+using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client;
 using DevExpress.XtraGrid.Columns;
 using SELTENIX.Core.Controls.AutoComplete;

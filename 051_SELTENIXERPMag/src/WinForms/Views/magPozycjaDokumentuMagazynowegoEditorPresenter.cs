@@ -797,7 +797,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
                                             // so the last batch added is carried from that action
                                             // to the focus calls.
                                             magSpecyfikacjaPartiiDokumentu sp = null;
-                                            ((Scope) vs).InputCommands.Add(new CommandObject()
+                                            ((ViewScope) vs).InputCommands.Add(new CommandObject()
                                                                                {
                                                                                    Name = "Zatwierdz",
                                                                                    Attribute = new GinaCommandAttribute(),

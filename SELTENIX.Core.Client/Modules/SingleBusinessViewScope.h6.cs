@@ -1,6 +1,6 @@
 namespace SELTENIX.Core.Client.Business.Scopes
 {
-    public partial class UpdateScope
+    public partial class SingleBusinessViewScope
     {
         /// <summary>
         /// Klucz edytora zarejestrowanego dla typu (EditorControlAttribute.Key); edytor jest szukany
