@@ -16,6 +16,12 @@ namespace SELTENIX.ERP.Mag.BO
         /// <summary>Dokument liczony od cen netto (= OdNetto).</summary>
         NettoWDokumencie = OdNetto,
         /// <summary>Dokument liczony od cen brutto (= OdBrutto).</summary>
-        BruttoWDokumencie = OdBrutto
+        BruttoWDokumencie = OdBrutto,
+        /// <summary>Cena netto pozycji jest podstawą (= OdNetto).</summary>
+        CenaNetto = OdNetto,
+        /// <summary>Ceny pozycji liczone domyślnie: wg sposobu wyliczania dokumentu.</summary>
+        Domyslna = 0,
+        /// <summary>Sprzedaż po cenie po rabacie: podstawą jest cena netto po rabacie pozycji.</summary>
+        CenaPoRabacie = 3
     }
 }

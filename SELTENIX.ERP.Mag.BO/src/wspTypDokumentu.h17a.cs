@@ -9,6 +9,8 @@ namespace SELTENIX.ERP.Mag.BO
     public enum KategoriaTypuDokumentuEnum
     {
         Zewnetrzny = 0,
+        /// <summary>Dokument sprzedaży (kategoria 0: jedyna z kierunkiem rozchodu).</summary>
+        HandelSprzedaz = Zewnetrzny,
     }
 
     public partial class wspTypDokumentu

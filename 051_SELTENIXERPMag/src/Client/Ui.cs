@@ -15,6 +15,16 @@ namespace SELTENIX.ERP.Mag
             Client.Cops.Ui.Freeze(operation);
         }
 
+        public static void Freeze(string operation)
+        {
+            Client.Cops.Ui.FreezeRaw(operation);
+        }
+
+        public static void Freeze()
+        {
+            Client.Cops.Ui.FreezeRaw(string.Empty);
+        }
+
         public static void FreezeRaw(string operation)
         {
             Client.Cops.Ui.FreezeRaw(operation);

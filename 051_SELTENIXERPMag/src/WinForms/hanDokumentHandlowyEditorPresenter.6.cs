@@ -37,7 +37,7 @@ namespace SELTENIX.ERP.Mag.WinForms
             // Every category other than sales is treated as incoming goods. Only HandelSprzedaz is
             // outgoing.
             KierunekDokumentuEnum kierunekDokumentu = 
-                wspTypDokumentu.GetKodKategorii(dok.IdTypuDokumentu) != KategoriaDokumentuEnum.HandelSprzedaz 
+                wspTypDokumentu.GetKodKategorii(dok.IdTypuDokumentu) != KategoriaTypuDokumentuEnum.HandelSprzedaz 
                 ? KierunekDokumentuEnum.Przychod 
                 : KierunekDokumentuEnum.Rozchod;
 
