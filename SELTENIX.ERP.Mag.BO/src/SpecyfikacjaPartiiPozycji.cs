@@ -20,13 +20,20 @@ namespace SELTENIX.ERP.Mag.BO
 		public string IndeksTowaru
 		{
 			get { return Indeks; }
+			set { Indeks = value; }
 		}
 
-		/// <summary>Nazwa towaru pozycji (z kartoteki; nazwa pozycji może się od niej różnić).</summary>
+		/// <summary>Nazwa towaru pozycji (nadana, inaczej z kartoteki; nazwa pozycji może się od niej różnić); ustawienie nadaje ją też pozycji.</summary>
 		public string NazwaTowaru
 		{
-			get { return towTowar == null ? null : towTowar.Nazwa; }
+			get { return GetProperty(NazwaTowaruProperty) ?? (towTowar == null ? null : towTowar.Nazwa); }
+			set
+			{
+				SetProperty(NazwaTowaruProperty, value);
+				Nazwa = value;
+			}
 		}
+		public static BusinessPropertyInfo<string> NazwaTowaruProperty = RegisterBusinessProperty<string>(typeof(hanPozycjaDokumentuHandlowego), new BusinessPropertyInfo<string>("NazwaTowaru"));
 
 		partial void OnCreate()
 		{

@@ -45,6 +45,14 @@ namespace SELTENIX.ERP.Mag.BO
 			return list;
 		}
 
+		/// <summary>
+		/// Przedpłaty zdjęte z dokumentu, do usunięcia przy jego zapisie.
+		/// </summary>
+		public new List<hanPrzedplataDokumentuHandlowego> DeletedList
+		{
+			get { return base.DeletedList; }
+		}
+
 		protected override object AddNewCore()
 		{
 			hanPrzedplataDokumentuHandlowego item = hanPrzedplataDokumentuHandlowego.NewChild();
