@@ -19,12 +19,14 @@ namespace SELTENIX.ERP.Mag.BO
         PrzyjecieMagazynowe = PZ,
         PrzychodZewn = PZ,
         PZ_Handlowe = PZ,
+        PrzychodTowarow = PZ,
         /// <summary>WZ - wydanie zewnętrzne (magazynowy, rozchód)</summary>
         WZ = 2,
         WydanieZewnetrzne = WZ,
         WydanieZewnętrzne = WZ,
         Wydanie = WZ,
         WydanieMagazynowe = WZ,
+        RozchodTowarow = WZ,
         /// <summary>KP - kasa przyjmie (finansowy, przychód)</summary>
         KP = 3,
         KasaPrzyjecie = KP,
@@ -34,6 +36,7 @@ namespace SELTENIX.ERP.Mag.BO
         KwitPrzyjeciaGotowki = KP,
         PrzyjeciePrzedplatyOtrzymane_KP = KP,
         KOMPENSATE = KP,
+        dokWplataKP = KP,
         /// <summary>KW - kasa wyda (finansowy, rozchód)</summary>
         KW = 4,
         KasaWyplata = KW,
@@ -41,6 +44,7 @@ namespace SELTENIX.ERP.Mag.BO
         KwitDokonaniaPlatnosci = KW,
         InnyNiepodatkowyWydatek_KW = KW,
         KOMPENSAT = KW,
+        dokWyplataKW = KW,
         /// <summary>PP - przelew przychodzący (finansowy, przychód)</summary>
         PP = 5,
         BankWpłata = PP,
@@ -48,17 +52,23 @@ namespace SELTENIX.ERP.Mag.BO
         BankPrzychodzacy = PP,
         PLAC_POW = PP,
         KartaPrzyjmie = PP,
+        /// <summary>KP do płatności kartą: dokument finansowy bez wyboru kursu waluty (jak bankowe)</summary>
+        dokKPDlaWFinansowe = PP,
         /// <summary>przelew wychodzący (finansowy, rozchód)</summary>
         BankWypłata = 6,
         PrzelewWychodzacy = BankWypłata,
         BankWychodzacy = BankWypłata,
         PLAC_WYPL = BankWypłata,
+        /// <summary>KW do płatności kartą: dokument finansowy bez wyboru kursu waluty (jak bankowe)</summary>
+        dokKWDlaWFinansowe = BankWypłata,
         /// <summary>FZ - faktura zakupu (handlowy, przychód)</summary>
         FZ = 9,
         FakturaZakupu = FZ,
         FakturaVatZakupu = FZ,
         ZakupFaktura = FZ,
         FakturaZakupuPozostalaMagazynowa = FZ,
+        /// <summary>dokument handlowy przyjęcia towaru, do którego wybiera się przyjęcia (PZ) kontrahenta</summary>
+        PrzychodPW = FZ,
         /// <summary>FS - faktura sprzedaży (handlowy, rozchód)</summary>
         FS = 10,
         FakturaSprzedazy = FS,
@@ -68,6 +78,9 @@ namespace SELTENIX.ERP.Mag.BO
         Faktura = FS,
         RozchodFaktura = FS,
         FakturaSprzedazyPozostalaMagazynowa = FS,
+        /// <summary>faktura towarowa: dokument handlowy wydania towaru, do którego wybiera się wydania (WZ) kontrahenta</summary>
+        FakturaTowarowa = FS,
+        RozchodWZ = FS,
         /// <summary>korekta faktury zakupu</summary>
         KorektaDokumentuZakupu = 13,
         /// <summary>korekta faktury sprzedaży</summary>
@@ -82,12 +95,14 @@ namespace SELTENIX.ERP.Mag.BO
         WplataBank = BP,
         BankPrzyjmie = BP,
         BANK_POW = BP,
+        dokBankWplata = BP,
         WplataZagraniczna_BW = BP,
         /// <summary>BW - bank wyda (finansowy, rozchód)</summary>
         BW = 22,
         BankWypłata_PlanPlatności = BW,
         WyplataBank = BW,
         BANK_WYPL = BW,
+        dokBankWyplata = BW,
         /// <summary>ZD - zamówienie do dostawcy</summary>
         ZD = 23,
         ZamowienieDo = ZD,
@@ -142,6 +157,9 @@ namespace SELTENIX.ERP.Mag.BO
         FakturaDoParagonu = 34,
         /// <summary>zwrot od odbiorcy adnotacyjny</summary>
         ZwrotOdOdbiorcyAdnotacyjny = 35,
+        /// <summary>zwrot towaru od odbiorcy (przychód zwrotny)</summary>
+        PrzychodZwrotny = ZwrotOdOdbiorcyAdnotacyjny,
+        ZwrotOWZ = ZwrotOdOdbiorcyAdnotacyjny,
         /// <summary>zwrot do paragonu</summary>
         ZwrotZkasyDlaKupujacego = 36,
         /// <summary>dokument inwentaryzacyjny</summary>
@@ -188,6 +206,8 @@ namespace SELTENIX.ERP.Mag.BO
         FakturaSprzedazyEksportowa = FakturaEksportowa,
         FSEksportowa = FakturaEksportowa,
         FakturaVatEksportTowarow = FakturaEksportowa,
+        /// <summary>wydanie towaru na zewnątrz (poza kraj)</summary>
+        RozchodNaZewnatrz = FakturaEksportowa,
         /// <summary>inny dokument zakupu</summary>
         InnyDokumentZakupu = 59,
         /// <summary>faktura sprzedaży detalicznej</summary>

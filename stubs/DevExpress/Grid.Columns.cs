@@ -53,7 +53,7 @@ namespace DevExpress.XtraGrid.Columns
         {
             OptionsColumn = new OptionsColumn(); OptionsFilter = new OptionsColumnFilter();
             AppearanceCell = new AppearanceObject(); AppearanceHeader = new AppearanceObject();
-            DisplayFormat = new FormatInfo(); SummaryItem = new GridColumnSummaryItem(); Summary = new List<GridColumnSummaryItem>();
+            DisplayFormat = new FormatInfo(); SummaryItem = new GridColumnSummaryItem(); Summary = new GridColumnSummaryItemCollection();
             GroupIndex = -1; SortIndex = -1; MinWidth = 20;
         }
 
@@ -107,7 +107,7 @@ namespace DevExpress.XtraGrid.Columns
         public int ImageIndex { get; set; }
         public ShowButtonModeEnum ShowButtonMode { get; set; }
         public GridColumnSummaryItem SummaryItem { get; private set; }
-        public List<GridColumnSummaryItem> Summary { get; private set; }
+        public GridColumnSummaryItemCollection Summary { get; private set; }
         public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
         public ColumnView View { get; internal set; }
         public bool IsUnbound { get { return UnboundType != UnboundColumnType.Bound; } }

@@ -24,7 +24,7 @@ namespace SELTENIX.Core.Controls.Helpers
         /// </summary>
         static object linkHelperIdentifier = new object();
 
-        public static ConfigurationLinkController LinkToConfiguration(ButtonEdit editor, string configurationKey)
+        public static ConfigurationLinkController LinkToConfiguration(this ButtonEdit editor, string configurationKey)
         {
             var r = new ConfigurationLinkController();
             r.ConfigurationKey = configurationKey;
@@ -38,7 +38,7 @@ namespace SELTENIX.Core.Controls.Helpers
         /// Always returns null, because repository items get a permanent button at once and need no
         /// hover controller.
         /// </summary>
-        public static ConfigurationLinkController LinkToConfiguration(RepositoryItemButtonEdit repo, string configurationKey, Action<FormScope> scopeTunning)
+        public static ConfigurationLinkController LinkToConfiguration(this RepositoryItemButtonEdit repo, string configurationKey, Action<FormScope> scopeTunning)
         {
             MakeForRepo(repo, configurationKey, scopeTunning);
             return null;

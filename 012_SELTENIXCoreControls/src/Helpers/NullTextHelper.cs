@@ -11,12 +11,12 @@ namespace SELTENIX.Core.Controls.Helpers
     public static class NullTextHelper
     {
 
-        public static void ApplyNullText(LocalizationKey textKey, params object[] objectsToBeFormatted)
+        public static void ApplyNullText(this LocalizationKey textKey, params object[] objectsToBeFormatted)
         {
             FormattedElements.AplyNullText(textKey, objectsToBeFormatted);
         }
 
-        public static void ApplyNullText(string text, params object[] objectsToBeFormatted)
+        public static void ApplyNullText(this string text, params object[] objectsToBeFormatted)
         {
             FormattedElements.AplyNullText(text,  objectsToBeFormatted);
 

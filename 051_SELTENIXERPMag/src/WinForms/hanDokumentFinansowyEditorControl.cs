@@ -16,6 +16,7 @@ using SELTENIX.Core.Controls.Helpers;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.Client.Editors.UserControls;
+using Localizator = SELTENIX.Core.Interfaces.Ops.Localizator;
 
 #pragma warning disable 1591
 

@@ -16,6 +16,7 @@ using SELTENIX.Core.Client.UiTargets;
 using System.ComponentModel;
 using Csla;
 using SELTENIX.Core.Client.Business.Interfaces;
+using TypDokumentu = SELTENIX.ERP.Mag.BO.TypDokumentuEnum;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {

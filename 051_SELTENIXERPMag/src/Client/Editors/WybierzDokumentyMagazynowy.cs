@@ -18,6 +18,9 @@ using System.Drawing;
 using SELTENIX.ERP.Mag.Client.Editors;
 using SELTENIX.ERP.Fiskalny.Client;
 using SELTENIX.ERP.Mag.WinForms;
+using TypDokumentu = SELTENIX.ERP.Mag.BO.TypDokumentuEnum;
+using TypDokumentuHandlowego = SELTENIX.ERP.Mag.BO.TypDokumentuEnum;
+using SposobWyliczania = SELTENIX.ERP.Mag.BO.SposobWyliczaniaDokumentuEnum;
 
 namespace SELTENIX.ERP.Mag.Client.Editors
 {
