@@ -10,7 +10,7 @@ namespace SELTENIX.ERP.Mag.WinForms {
     
     
     [global::SELTENIX.Core.Client.Business.Interfaces.EditorControlAttribute(ScopedType=typeof(global::SELTENIX.ERP.Mag.BO.magDokumentMagazynowy))]
-    public class magDokumentMagazynowyEditorControl : UserControl, global::SELTENIX.Core.Client.Interfaces.ITransferrableView, global::SELTENIX.Core.Client.Interfaces.IView, global::SELTENIX.Core.Client.Interfaces.IBindingSourceContainer, global::SELTENIX.Core.Controls.FixedProps.IFixedPropertiesProvider {
+    public partial class magDokumentMagazynowyEditorControl : UserControl, global::SELTENIX.Core.Client.Interfaces.ITransferrableView, global::SELTENIX.Core.Client.Interfaces.IView, global::SELTENIX.Core.Client.Interfaces.IBindingSourceContainer, global::SELTENIX.Core.Controls.FixedProps.IFixedPropertiesProvider {
         
         public static global::SELTENIX.Core.Interfaces.LocalizationKey lkWpiszUwagiLubWybierzZeSlownika = new global::SELTENIX.Core.Interfaces.LocalizationKey("SELTENIX.ERP.Mag") { PurposeEnum= global::SELTENIX.Core.Interfaces.LocalizationPurposeEnum.Widok, Key="WpiszUwagiLubWybierzZeSlownika", PL="Wpisz uwagi lub wybierz ze słownika uwag" };
         

@@ -22,7 +22,6 @@ using MessageBox = System.Windows.Forms.MessageBox;
 using Csla;
 using System.ComponentModel.Design;
 using System.Windows.Forms;
-using ModifierKeys = SELTENIX.Core.Client.Interfaces.ModifierKeys;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {
@@ -255,7 +254,7 @@ namespace SELTENIX.ERP.Mag.WinForms
 
         #region cmdPokazPartiePozycji
 
-        [GinaCommand(RootKey = magDokumentMagazynowyEditorControl.PozycjeDokumentu, IsDsEditable = true, Paralell = false)]
+        [GinaCommand(RootKey = "PozycjeDokumentu", IsDsEditable = true, Paralell = false)]
         public void cmdPokazPartiePozycji(CommandExecutionContext cec) 
         {
             // Showing the batches reuses the position-correction path, with the true argument
@@ -316,7 +315,7 @@ namespace SELTENIX.ERP.Mag.WinForms
 			};
         }
 
-        [GinaCommand(RootKey = magDokumentMagazynowyEditorControl.PozycjeRozliczeniaOpakowan)]
+        [GinaCommand(RootKey = "PozycjeRozliczeniaOpakowan")]
         public void cmdDodajPozycjeRozliczeniaOpakowan(CommandExecutionContext cec)
         {
             var pos = DokumentMagazynowyCurrent.RozliczenieOpakowan.magPozycjaRozliczeniaOpakowans.AddNew();
@@ -327,7 +326,7 @@ namespace SELTENIX.ERP.Mag.WinForms
             cec.Finished();
         }
 
-        [GinaCommand(RootKey = magDokumentMagazynowyEditorControl.PozycjeRozliczeniaOpakowan, IsDsCurrent = true)]
+        [GinaCommand(RootKey = "PozycjeRozliczeniaOpakowan", IsDsCurrent = true)]
         public void cmdUsunPozycjeRozliczeniaOpakowan(CommandExecutionContext cec)
         {
             var pos = _view.PozycjeRozliczeniaOpakowan.Current;

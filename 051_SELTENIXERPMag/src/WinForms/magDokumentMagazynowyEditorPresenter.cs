@@ -13,14 +13,12 @@ using DevExpress.XtraEditors;
 using SELTENIX.ERP.Mag.Client.Editors.Common;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
-using fsProxy = SELTENIX.ERP.Fiskalny.BO.fskFunctionalityService;
 using SELTENIX.ERP.Sys.BO;
 using DevExpress.XtraPivotGrid;
 using SELTENIX.ERP.Par.Interfaces;
 using SELTENIX.ERP.PDC.Interfaces.Custom;
 using SELTENIX.Core.Controls;
 using SELTENIX.Core.Controls.AutoComplete;
-using SELTENIX.ERP.Par.BO.Simple;
 using SELTENIX.ERP.Mag.Client.Lookups;
 
 namespace SELTENIX.ERP.Mag.WinForms
