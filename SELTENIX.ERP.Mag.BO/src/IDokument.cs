@@ -11,6 +11,7 @@ namespace SELTENIX.ERP.Mag.BO
 		Sprzedażowy = Rozchod,
 		WYPLATA = Rozchod,
 		Przychod = 1,
+		Zakup = Przychod,
 		WPLATA = Przychod,
 	}
 

@@ -15,17 +15,7 @@ namespace SELTENIX.ERP.Mag.BO
     {
         public long IdTowaru { get; set; }
         public long IdKontrahenta { get; set; }
-        public CenaIndywidualnaInfo CenaIndywidualna { get; private set; }
-
-        /// <summary>Znaleziona cena: netto, brutto i rabat.</summary>
-        [Serializable]
-        public class CenaIndywidualnaInfo
-        {
-            public bool CzyZnalezionoCene { get; set; }
-            public decimal? CenaNetto { get; set; }
-            public decimal? CenaBrutto { get; set; }
-            public decimal? Rabat { get; set; }
-        }
+        public CenaIndywidualnaWynik CenaIndywidualna { get; private set; }
 
         private class CenyKontrahenta
         {
@@ -52,7 +42,9 @@ namespace SELTENIX.ERP.Mag.BO
                 bool? czyZnaleziono = null;
                 decimal? netto = null, brutto = null, rabat = null;
                 ctx.towPrPobierzCeneSprzedazyKontrahenta(IdTowaru, IdKontrahenta, ref czyZnaleziono, ref netto, ref brutto, ref rabat);
-                CenaIndywidualna = new CenaIndywidualnaInfo { CzyZnalezionoCene = czyZnaleziono == true, CenaNetto = netto, CenaBrutto = brutto, Rabat = rabat };
+                // The individual price is in the base currency.
+                CenaIndywidualna = new CenaIndywidualnaWynik { CzyZnalezionoCene = czyZnaleziono == true, CenaNetto = netto, CenaBrutto = brutto, Rabat = rabat, CzyZnalezionoRabat = rabat != null,
+                    IdWaluty = ctx.finWalutas.Where(w => w.CzyWalutaBazowa).Select(w => (int?)w.IdWaluty).FirstOrDefault(), KursWaluty = 1 };
             }
         }
 
@@ -63,12 +55,16 @@ namespace SELTENIX.ERP.Mag.BO
             {
                 var kontrahent = ctx.ExecuteQuery<CenyKontrahenta>("select IdTypuCeny, DomyslnyRabat from dbo.konKontrahent where IdKontrahenta = {0}", IdKontrahenta).Single();
                 var cena = ctx.towCenaTowarus.FirstOrDefault(c => c.IdTowaru == IdTowaru && c.IdTypuCeny == kontrahent.IdTypuCeny);
-                CenaIndywidualna = new CenaIndywidualnaInfo
+                CenaIndywidualna = new CenaIndywidualnaWynik
                 {
                     CzyZnalezionoCene = cena != null,
                     CenaNetto = cena == null ? null : cena.CenaNetto,
                     CenaBrutto = cena == null ? null : cena.CenaBrutto,
-                    Rabat = kontrahent.DomyslnyRabat
+                    Rabat = kontrahent.DomyslnyRabat,
+                    CzyZnalezionoRabat = kontrahent.DomyslnyRabat != null,
+                    // The price of the counterparty's price type is in that type's currency, at its current rate.
+                    IdWaluty = kontrahent.IdTypuCeny == null ? null : ctx.towTypCenys.Where(t => t.IdTypuCeny == kontrahent.IdTypuCeny).Select(t => t.IdWaluty).FirstOrDefault(),
+                    KursWaluty = kontrahent.IdTypuCeny == null ? 1 : DataPortal.Execute(new AktualnyKursDoKalkulacjiCen(kontrahent.IdTypuCeny.Value)).KursWaluty
                 };
             }
         }

@@ -82,12 +82,14 @@ namespace SELTENIX.ERP.Mag.BO
 		public string IndeksTowaru
 		{
 			get { return Indeks; }
+			set { Indeks = value; }
 		}
 
 		/// <summary>Nazwa towaru pozycji (z kartoteki; nazwa pozycji może się od niej różnić).</summary>
 		public string NazwaTowaru
 		{
 			get { return towTowar == null ? null : towTowar.Nazwa; }
+			set { Nazwa = value; }
 		}
 
 		partial void OnCreate()

@@ -33,7 +33,7 @@ namespace SELTENIX.ERP.Mag.BO
 		/// <summary>Czy jednostka miary pozycji dopuszcza ilości ułamkowe (ustawia je wybór jednostki); bez niej - tak.</summary>
 		public bool CzyPodzielna
 		{
-			get { return _CzyPodzielna ?? true; }
+			get { return _CzyPodzielna ?? ReadProperty(CzyPodzielnaProperty) ?? true; }
 			set { _CzyPodzielna = value; }
 		}
 
@@ -79,7 +79,7 @@ namespace SELTENIX.ERP.Mag.BO
 		/// <summary>Nazwa stawki VAT pozycji (ze stawki); ustawienie jej nie zmienia niczego poza stawką.</summary>
 		public string NazwaStawkiVat
 		{
-			get { return sloStawkaVat == null ? null : sloStawkaVat.Nazwa; }
+			get { return sloStawkaVat == null ? ReadProperty(NazwaStawkiVatProperty) : sloStawkaVat.Nazwa; }
 			set { }
 		}
 

@@ -76,6 +76,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public SposobLiczeniaCenEnum SposobLiczeniaCenTyp
 		{
 			get { return (SposobLiczeniaCenEnum)SposobWyliczaniaDokumentu; }
+			set { SposobWyliczaniaDokumentu = (byte)value; OnPropertyChanged(SposobLiczeniaCenTypProperty.Name); }
 		}
 
 		/// <summary>

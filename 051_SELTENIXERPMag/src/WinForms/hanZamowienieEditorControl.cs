@@ -26,7 +26,7 @@ namespace SELTENIX.ERP.Mag.WinForms
         public static LocalizationKey lkIloscZarezerwowanaWiekszaNizZamowiona = new LocalizationKey("SELTENIX.ERP.Mag") { PurposeEnum = LocalizationPurposeEnum.Komunikat, Key = "IloscZarezerwowanaWiekszaNizZamowiona", PL = "Ilość zarezerwowana nie może być większa niż ilość zamówiona" };
 
         private hanZamowienieEditorPresenter _presenter;
-        private ICurrencyProvider<hanPozycjaZamowienia> _PozycjeDokumentu;
+        private CurrentChildGridHelper<hanPozycjaZamowienia> _PozycjeDokumentu;
         private List<string> currentInvalids;
 
         public hanZamowienieEditorControl()
@@ -66,7 +66,7 @@ namespace SELTENIX.ERP.Mag.WinForms
         }
 
         /// <summary>Pozycje zamówienia: bieżąca pozycja siatki.</summary>
-        public ICurrencyProvider<hanPozycjaZamowienia> PozycjeDokumentu
+        public CurrentChildGridHelper<hanPozycjaZamowienia> PozycjeDokumentu
         {
             get
             {
