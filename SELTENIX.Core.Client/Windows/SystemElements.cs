@@ -111,7 +111,9 @@ namespace SELTENIX.Core.Client.Interfaces
         /// <summary>Funkcjonalność wyłączona (jak Off).</summary>
         Disabled = Off,
         /// <summary>Funkcjonalność zabroniona (jak ForbiddenExplicite).</summary>
-        Denied = ForbiddenExplicite
+        Denied = ForbiddenExplicite,
+        /// <summary>Funkcjonalność nieaktywna (jak Off).</summary>
+        Inactive = Off
     }
 
     /// <summary>Funkcjonalność programu (nazwa).</summary>

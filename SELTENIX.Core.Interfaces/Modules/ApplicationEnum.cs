@@ -27,7 +27,9 @@ namespace SELTENIX.Core.Interfaces
         /// <summary>Program Simple (appSettings Application=Simple).</summary>
         Simple,
         /// <summary>Program SfbER (appSettings Application=SfbER).</summary>
-        SfbER
+        SfbER,
+        /// <summary>Program Faktura (appSettings Application=Faktura): fakturowanie z kartoteki towarów, bez stanów.</summary>
+        Faktura
     }
 
     public partial class ApplicationVersionInfo

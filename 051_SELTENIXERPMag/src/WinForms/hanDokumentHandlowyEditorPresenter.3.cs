@@ -33,6 +33,7 @@ using System.Windows.Forms;
 using System.Web.Services;
 using DevExpress.XtraPivotGrid;
 using SELTENIX.ERP.Fiskalny.Client;
+using SELTENIX.ERP.Mag.Client;
 using SELTENIX.ERP.Mag.Interfaces;
 using SELTENIX.ERP.Konfiguracje.BO;
 
@@ -79,7 +80,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                             Scope.Commands[cmdWybierzParagonyKontrahenta].SetStatus(lkAutomatycznaFDOP.Key, GinaCommandStatus.NotApplicable);
                         }
                     };
-                StoredProcedures.BeginExecuteDataSetQuery(query, callb);
+                SELTENIX.ERP.Mag.BO.StoredProcedures.BeginExecuteDataSetQuery(query, callb);
             }
             UstawKorektyLabel();
             _view.UstawCenaNettoBrutto();

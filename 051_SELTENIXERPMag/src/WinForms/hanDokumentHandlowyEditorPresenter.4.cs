@@ -152,7 +152,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                 {
                     SELTENIX.ERP.Mag.BO.konKontrahent.BeginGet(new konKontrahent.DokumentHandlowyCriteria((long)pr), (sender, e) =>
                     {
-                        handler(sender, e);
+                        handler(sender, new AsyncArgs { Argument = e.Object, Error = e.Error });
                     });
                     SELTENIX.ERP.Mag.Client.Cops.Ui.Freeze(lkTrwaPobieranieDanychKontrahenta);
                 }
