@@ -19,7 +19,7 @@ namespace SELTENIX.ERP.Mag.BO
 		/// <summary>
 		/// Pusta lista jako dziecko obiektu nadrzędnego.
 		/// </summary>
-		internal static magSpecyfikacjaPartiiDokumentus NewChild()
+		public static magSpecyfikacjaPartiiDokumentus NewChild()
 		{
 			magSpecyfikacjaPartiiDokumentus list = new magSpecyfikacjaPartiiDokumentus();
 			list.MarkAsChild();

@@ -37,6 +37,7 @@ namespace SELTENIX.ERP.Mag.BO
 					? ctx.towKodKreskowys.Single(p => p.IdKodu == criteria.IdWariantu.Value)
 					: ctx.towKodKreskowys.Single(p => p.KodKreskowy == criteria.KodKreskowy);
 				DataPortal_Fetch(row);
+				UzupelnijKryteria(ctx, criteria);
 			}
 			criteria.parKategoria = SELTENIX.ERP.Par.BO.parKategoria.Get(new SELTENIX.ERP.Par.BO.parKategoria.IdRekorduCriteria(SELTENIX.ERP.Par.BO.TablicaEnum.TowaryKodyKreskowe, IdKodu));
 			this.criteria = criteria;
