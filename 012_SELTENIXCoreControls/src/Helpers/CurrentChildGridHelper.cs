@@ -9,7 +9,7 @@ namespace SELTENIX.Core.Controls.Helpers {
     /// Exposes the focused row of a grid view as the current item and raises CurrentChanged when
     /// focus or the data source changes.
     /// </summary>
-    public class CurrentChildGridHelper<T> : ICurrencyProvider<T>, IAsyncCurrencyProvider<T> where T : class {
+    public partial class CurrentChildGridHelper<T> : ICurrencyProvider<T>, IAsyncCurrencyProvider<T> where T : class {
         GridView gridView;
         /// <summary>
         /// Bursts of focus and data-source events are coalesced here into one CurrentChanged call

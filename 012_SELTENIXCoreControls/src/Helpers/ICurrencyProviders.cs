@@ -16,7 +16,7 @@ namespace SELTENIX.Core.Controls.Helpers
     /// <summary>
     /// Provider of currency within the editor
     /// </summary>
-    public interface ICurrencyProvider<T> where T : class
+    public partial interface ICurrencyProvider<T> where T : class
     {
         /// <summary>
         /// Currently set limit value 

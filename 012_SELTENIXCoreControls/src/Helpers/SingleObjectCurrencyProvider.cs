@@ -5,7 +5,7 @@ namespace SELTENIX.Core.Controls.Helpers
     /// <summary>
     /// Currency provider for exactly one object; it cannot remove the object or search for one.
     /// </summary>
-    public class SingleObjectCurrencyProvider<T> : ICurrencyProvider<T> where T : class
+    public partial class SingleObjectCurrencyProvider<T> : ICurrencyProvider<T> where T : class
     {
         #region ICurrencyProvider<T> Members
 

@@ -11,6 +11,7 @@ using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.WinForms.Views;
+using SELTENIX.ERP.Mag.Client;
 using SELTENIX.ERP.Mag.Client.Editors;
 using SELTENIX.ERP.Mag.Client.Editors.Common;
 using SELTENIX.ERP.Mag.Client.Lookups;
