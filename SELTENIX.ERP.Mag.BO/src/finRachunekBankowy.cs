@@ -43,6 +43,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public long? IdPodmiotu
 		{
 			get { return GetProperty<long?>(IdPodmiotuProperty); }
+			set { SetProperty<long?>(IdPodmiotuProperty, value); }
 		}
 		public static BusinessPropertyInfo<long?> IdPodmiotuProperty = RegisterBusinessProperty<long?>(typeof(finRachunekBankowy), new BusinessPropertyInfo<long?>("IdPodmiotu"));
 		public string NazwaOddzialuBanku

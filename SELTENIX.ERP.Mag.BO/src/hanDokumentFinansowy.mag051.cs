@@ -27,6 +27,12 @@ namespace SELTENIX.ERP.Mag.BO
 		public string SymbolWaluty
 		{
 			get { return finWaluta == null ? null : finWaluta.Symbol; }
+			set
+			{
+				if (value == SymbolWaluty)
+					return;
+				finWaluta = value == null ? null : finWalutas.Get().FirstOrDefault(w => w.Symbol == value);
+			}
 		}
 		public static BusinessPropertyInfo<string> SymbolWalutyProperty = RegisterBusinessProperty<string>(typeof(hanDokumentFinansowy), new BusinessPropertyInfo<string>("SymbolWaluty"));
 

@@ -108,6 +108,8 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			LoadProperty<int?>(IdWalutyProperty, data.IdWaluty);
 			LoadProperty<long?>(IdLokalizacjiProperty, data.IdLokalizacji);
+			LoadProperty<DateTime?>(DataWystawieniaProperty, data.DataWystawienia);
+			LoadProperty<decimal?>(KursWalutyProperty, data.KursWaluty);
 		}
 	}
 }

@@ -11,6 +11,8 @@ using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Par.WinForms;
+using VersionInfo = SELTENIX.Core.Client.VersionInfo;
+using EventArgsExt = SELTENIX.Core.Interfaces.Extenders;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {
