@@ -29,7 +29,11 @@ namespace SELTENIX.Core.Interfaces
         /// <summary>Program SfbER (appSettings Application=SfbER).</summary>
         SfbER,
         /// <summary>Program Faktura (appSettings Application=Faktura): fakturowanie z kartoteki towarów, bez stanów.</summary>
-        Faktura
+        Faktura,
+        /// <summary>Program ERP (appSettings Application=ERP).</summary>
+        ERP,
+        /// <summary>Program punktu sprzedaży (appSettings Application=POS).</summary>
+        POS
     }
 
     public partial class ApplicationVersionInfo

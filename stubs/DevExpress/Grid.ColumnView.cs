@@ -543,7 +543,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!rowModified || !IsValidRowHandle(rowHandle)) return true;
             ValidateRowEventArgs e = new ValidateRowEventArgs(rowHandle, GetRow(rowHandle));
             if (ValidateRow != null) ValidateRow(this, e);
-            if (e.Valid) { rowModified = false; return true; }
+            if (e.Valid) { rowModified = false; OnRowUpdated(rowHandle, e.Row); return true; }
             InvalidRowExceptionEventArgs ie = new InvalidRowExceptionEventArgs(rowHandle, e.Row, e.ErrorText, null);
             if (InvalidRowException != null) InvalidRowException(this, ie);
             if (ie.ExceptionMode == XtraEditors.Controls.ExceptionMode.Ignore) { rowModified = false; return true; }

@@ -20,5 +20,6 @@ namespace SELTENIX.Core.Controls.Controls
         , Authorized = On
         , NotSet = On
         , FullAccess = On
+        , Full = On
     }
 }

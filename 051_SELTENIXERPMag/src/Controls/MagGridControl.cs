@@ -14,7 +14,7 @@ namespace SELTENIX.ERP.Mag.Controls
     /// Grid control whose default view is MagGridView, created by name through the registrator
     /// added in RegisterAvailableViewsCore.
     /// </summary>
-    public class MagGridControl : SELTENIX.Core.Controls.Controls.GinaGridControl
+    public partial class MagGridControl : SELTENIX.Core.Controls.Controls.GinaGridControl
     {
         protected override void RegisterAvailableViewsCore(DevExpress.XtraGrid.Registrator.InfoCollection collection)
         {

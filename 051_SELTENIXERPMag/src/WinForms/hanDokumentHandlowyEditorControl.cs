@@ -19,6 +19,7 @@ using SELTENIX.ERP.Par.Interfaces;
 
 using SELTENIX.Core.Interfaces;
 
+using SELTENIX.Core.Client;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Helpers;
 using SELTENIX.Core.Client.Interfaces;
