@@ -41,4 +41,33 @@ namespace SELTENIX.ERP.Mag.BO
 				|| idTypuDokumentu == (int)TypDokumentuEnum.KorektaZaliczkiZakupu;
 		}
 	}
+
+	/// <summary>Dokument sprzedaży: jego opiekun (pracownik) i nazwa opiekuna pokazana w jego polu.</summary>
+	public partial interface IDokumentSprzedazy
+	{
+		long? IdOpiekuna { get; set; }
+		string NazwaOpiekuna { get; set; }
+	}
+
+	public partial class hanZamowienie
+	{
+		/// <summary>Imię i nazwisko opiekuna zamówienia (IdOpiekuna) pokazane w jego polu; nie zapisywane.</summary>
+		public string NazwaOpiekuna
+		{
+			get { return GetProperty(NazwaOpiekunaProperty); }
+			set { SetProperty(NazwaOpiekunaProperty, value); }
+		}
+		public static SELTENIX.Core.Interfaces.BusinessPropertyInfo<string> NazwaOpiekunaProperty = RegisterBusinessProperty<string>(typeof(hanZamowienie), new SELTENIX.Core.Interfaces.BusinessPropertyInfo<string>("NazwaOpiekuna"));
+	}
+
+	public partial class magDokumentMagazynowy
+	{
+		/// <summary>Imię i nazwisko opiekuna dokumentu (IdOpiekuna) pokazane w jego polu; nie zapisywane.</summary>
+		public string NazwaOpiekuna
+		{
+			get { return GetProperty(NazwaOpiekunaProperty); }
+			set { SetProperty(NazwaOpiekunaProperty, value); }
+		}
+		public static SELTENIX.Core.Interfaces.BusinessPropertyInfo<string> NazwaOpiekunaProperty = RegisterBusinessProperty<string>(typeof(magDokumentMagazynowy), new SELTENIX.Core.Interfaces.BusinessPropertyInfo<string>("NazwaOpiekuna"));
+	}
 }

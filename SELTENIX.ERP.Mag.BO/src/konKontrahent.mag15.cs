@@ -28,6 +28,7 @@ namespace SELTENIX.ERP.Mag.BO
 		private void DataPortal_Fetch(DokumentHandlowyCriteria criteria)
 		{
 			DataPortal_Fetch(new SingleCriteria<konKontrahent, long>(criteria.IdKontrahenta));
+			WczytajNazweOpiekuna();
 		}
 	}
 }

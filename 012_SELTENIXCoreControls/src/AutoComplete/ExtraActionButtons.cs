@@ -30,6 +30,8 @@ namespace SELTENIX.Core.Controls.AutoComplete
         Ok=Down, AcceptWithArrow=Down, DropDown=Down,
         ContextMenu=Menu, ActionsAndBrowser=Menu|Lookup,
         ExecQueryButton=GetData, Copy=GetData,
+        // the button of bit 4 (the list), as the trade document editor's lookups name it
+        Element4=Down,
         All=Menu|Lookup|Down|Cancel|Edit|GetData
     }
 }
