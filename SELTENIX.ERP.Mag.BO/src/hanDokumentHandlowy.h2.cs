@@ -223,6 +223,7 @@ namespace SELTENIX.ERP.Mag.BO
 				LoadProperty(OperatorKartLookupProperty, data.KasaKarta.Nazwa);
 			if (data.RachunekBankowy != null)
 				LoadProperty(RachunekBankowyLookupProperty, data.RachunekBankowy.NumerKonta);
+			WczytajPodsumowaniaVatKorygowanych(ctx, data);
 		}
 
 		[NotUndoable]
