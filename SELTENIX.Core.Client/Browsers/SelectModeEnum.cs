@@ -22,6 +22,7 @@ namespace SELTENIX.Core.Client.Business.Scopes
         /// <summary>Wybór wielu obiektów biznesowych (= Multiple).</summary>
         MultipleBusinessObjects = Multiple,
         MultipleRows = Multiple,
+        Multile = Multiple,
         MultiSelect = Multiple,
         /// <summary>Wybór jednego obiektu (= SingleObject).</summary>
         ChooseOne = SingleObject,

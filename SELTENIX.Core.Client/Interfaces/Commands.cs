@@ -134,7 +134,7 @@ namespace SELTENIX.Core.Client.Interfaces
         /// <summary>Podpowiedź polecenia: nagłówek to jego nazwa, treść to tłumaczenie CmdToolTipKey (gdy jest).</summary>
         public HintSettings HintSettings
         {
-            get { return new HintSettings { HeaderText = Text, ContentText = Ops.Localizator.LocalizeStringOrNull(LocalizationPurposeEnum.CmdToolTipKey.ToString(), null, Name) }; }
+            get { return new HintSettings { HeaderText = Text, ContentText = StatusDescription ?? Ops.Localizator.LocalizeStringOrNull(LocalizationPurposeEnum.CmdToolTipKey.ToString(), null, Name) }; }
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.Core.Client.Interfaces
@@ -30,6 +31,72 @@ namespace SELTENIX.Core.Client.Interfaces
         public bool Cancelled
         {
             get { return CancelIt; }
+        }
+    }
+
+    public partial class CommandObject
+    {
+        private readonly Dictionary<string, string> statusDescriptions = new Dictionary<string, string>();
+
+        /// <summary>
+        /// Ustawia stan polecenia z danej przyczyny wraz z opisem tej przyczyny dla użytkownika
+        /// (<see cref="StatusDescription"/>).
+        /// </summary>
+        public void SetStatus(string cause, GinaCommandStatus status, string description)
+        {
+            statusDescriptions[cause ?? ""] = description;
+            SetStatus(cause, status);
+        }
+
+        /// <summary>Zdejmuje stan ustawiony z danej przyczyny (i jej opis).</summary>
+        public void SetStatus(string cause)
+        {
+            statusDescriptions.Remove(cause ?? "");
+            if (statuses.Remove(cause ?? ""))
+            {
+                SyncInvokers();
+                if (StatusCauseChanged != null) StatusCauseChanged(this, new EventArgs<string>(cause ?? ""));
+            }
+        }
+
+        /// <summary>Opis przyczyny, która wyłącza polecenie (null, gdy jest dostępne albo przyczyna nie ma opisu).</summary>
+        public string StatusDescription
+        {
+            get
+            {
+                foreach (var s in statuses)
+                {
+                    string opis;
+                    if (!IsEnabledStatus(s.Value) && statusDescriptions.TryGetValue(s.Key, out opis) && opis != null) return opis;
+                }
+                return null;
+            }
+        }
+    }
+
+    public partial class RegisteredCommandsProvider
+    {
+        /// <summary>Komunikat budowany krok po kroku: <c>MBox.LocalizationKey(lk).BoxType(...).Show()</c>.</summary>
+        protected MsgBoxBuilder MBox
+        {
+            get { return new MsgBoxBuilder(); }
+        }
+    }
+
+    public partial class MsgBoxBuilder
+    {
+        /// <summary>Treść komunikatu z klucza tłumaczenia.</summary>
+        public MsgBoxBuilder LocalizationKey(LocalizationKey key)
+        {
+            box.LocalizationKey = key;
+            return this;
+        }
+
+        /// <summary>Rodzaj komunikatu (ostrzeżenie, błąd, ...).</summary>
+        public MsgBoxBuilder BoxType(MsgBoxType type)
+        {
+            box.BoxType = type;
+            return this;
         }
     }
 }

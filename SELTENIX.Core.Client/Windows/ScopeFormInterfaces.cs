@@ -64,7 +64,13 @@ namespace SELTENIX.Core.Client.Interfaces
         /// <summary>Grupa widoczna, bez edycji (jak Disabled).</summary>
         Visible = Disabled,
         /// <summary>Grupa tylko do odczytu (jak Disabled).</summary>
-        Read = Disabled
+        Read = Disabled,
+        /// <summary>Grupa wyłączona (= Disabled).</summary>
+        Disable = Disabled,
+        /// <summary>Grupa włączona (= Enabled).</summary>
+        Enable = Enabled,
+        /// <summary>Grupa wyłączona na swoim miejscu, widoczna bez edycji (= Disabled).</summary>
+        DisableInPlace = Disabled
     }
 
     /// <summary>Element układu należący do grupy funkcjonalności.</summary>

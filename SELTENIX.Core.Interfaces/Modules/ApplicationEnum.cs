@@ -26,6 +26,8 @@ namespace SELTENIX.Core.Interfaces
         Dalnerix,
         /// <summary>Program Simple (appSettings Application=Simple).</summary>
         Simple,
+        /// <summary>Program fakturujący XlErpFaktura (appSettings Application=XlErpFaktura).</summary>
+        XlErpFaktura,
         /// <summary>Program SfbER (appSettings Application=SfbER).</summary>
         SfbER,
         /// <summary>Program Faktura (appSettings Application=Faktura): fakturowanie z kartoteki towarów, bez stanów.</summary>

@@ -38,6 +38,12 @@ namespace SELTENIX.ERP.Mag.BO
 				ZPozycjami = zPozycjami;
 			}
 
+			/// <summary>Kryteria faktury z pozycjami zamówienia.</summary>
+			public FakturaZaliczkowaCriteria(long idZamowienia, string wystawil, int idTypuDokumentu)
+				: this(idZamowienia, wystawil, idTypuDokumentu, true)
+			{
+			}
+
 			public long IdZamowienia { get; private set; }
 			public string Wystawil { get; private set; }
 			public int IdTypuDokumentu { get; private set; }

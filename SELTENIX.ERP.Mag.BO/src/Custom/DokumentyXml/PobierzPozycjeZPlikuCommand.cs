@@ -47,6 +47,9 @@ namespace SELTENIX.ERP.Mag.BO
 		/// <summary>Wynik (<see cref="StatusPobieraniaPozycji"/>).</summary>
 		public int StatusPobierania { get; private set; }
 
+		/// <summary>Czy pominięto pozycje pliku (bez towaru tej bazy).</summary>
+		public bool Pominiete { get; private set; }
+
 		/// <summary>Pozycje dokumentów handlowych pliku.</summary>
 		public List<hanPozycjaDokumentuHandlowego> PozycjeDokumentuHandlowego { get; private set; }
 
@@ -103,7 +106,7 @@ namespace SELTENIX.ERP.Mag.BO
 					foreach (var z in dok.hanPozycjaDokumentuHandlowegoList ?? new List<hanPozycjaDokumentuHandlowegoSimple>())
 					{
 						TowarBazy t = towar(z.Indeks);
-						if (t == null) continue;
+						if (t == null) { Pominiete = true; continue; }
 						var p = DokumentXml.Kopiuj<IhanPozycjaDokumentuHandlowegoDal, hanPozycjaDokumentuHandlowego>(z, hanPozycjaDokumentuHandlowego.NewChild(),
 							"IdPozycji", "IdDokumentu", "IdTowaru", "IdPozOryginalnej", "IdPozKorygowanej", "IdPozOstatniej", "IdPartii", "IdParagonu", "IdGrupyPozycji", "IdFunduszuPromocji", "IdLokalizacjiMagazynu");
 						p.IdTowaru = t.IdTowaru;
@@ -124,7 +127,7 @@ namespace SELTENIX.ERP.Mag.BO
 					foreach (var z in dok.magPozycjaDokumentuMagazynowegoList ?? new List<magPozycjaDokumentuMagazynowegoSimple>())
 					{
 						TowarBazy t = towar(z.Indeks);
-						if (t == null) continue;
+						if (t == null) { Pominiete = true; continue; }
 						var p = DokumentXml.Kopiuj<ImagPozycjaDokumentuMagazynowegoDal, magPozycjaDokumentuMagazynowego>(z, magPozycjaDokumentuMagazynowego.NewChild(),
 							"IdPozycji", "IdDokumentuMagazynowego", "IdTowaru", "IdPozycjiDoZwrotu", "IdPozycjiDokumentuHandlowego", "IdPozycjiRemanentu", "IdPartii", "IdPozycjiPrzesuniecia", "IdPozycjiRozliczeniaOpakowan");
 						p.IdTowaru = t.IdTowaru;
