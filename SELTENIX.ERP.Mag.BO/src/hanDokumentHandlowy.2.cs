@@ -118,6 +118,7 @@ namespace SELTENIX.ERP.Mag.BO
 				podsumowania.Save(ctx);
 			}
 			ZapiszPrzedplaty(ctx);
+			ZapiszRozliczenieOpakowan(ctx);
 		}
 
 		/// <summary>

@@ -22,5 +22,37 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			get { return ((IBusinessElement)this).Uid; }
 		}
+
+		/// <summary>Rozliczenie opakowań zwrotnych dokumentu (null: jeszcze nie pobrane); zapisywane z dokumentem.</summary>
+		public magRozliczenieOpakowan RozliczenieOpakowan
+		{
+			get { return GetProperty<magRozliczenieOpakowan>(RozliczenieOpakowanProperty); }
+			set { SetProperty<magRozliczenieOpakowan>(RozliczenieOpakowanProperty, value); }
+		}
+		public static BusinessPropertyInfo<magRozliczenieOpakowan> RozliczenieOpakowanProperty = RegisterBusinessProperty<magRozliczenieOpakowan>(typeof(hanDokumentHandlowy), new BusinessPropertyInfo<magRozliczenieOpakowan>("RozliczenieOpakowan"));
+
+		/// <summary>Nowe rozliczenie opakowań dokumentu (z jego kontrahentem, datą i magazynem).</summary>
+		public magRozliczenieOpakowan DodajRozliczenieOpakowan()
+		{
+			return magRozliczenieOpakowan.NowyDlaDokumentu(this);
+		}
+
+		/// <summary>
+		/// Zapisuje rozliczenie opakowań z dokumentem: pozycjom opakowań należącym do pozycji dokumentu nadaje ich identyfikatory.
+		/// </summary>
+		private void ZapiszRozliczenieOpakowan(DAL.DaLinqDataContext ctx)
+		{
+			magRozliczenieOpakowan rozliczenie = ReadProperty(RozliczenieOpakowanProperty);
+			if (rozliczenie == null)
+				return;
+			hanPozycjaDokumentuHandlowegos pozycje = ReadProperty(hanPozycjaDokumentuHandlowegosProperty);
+			if (pozycje != null)
+				foreach (hanPozycjaDokumentuHandlowego p in pozycje)
+					if (p.PozycjeRozliczeniaOpakowan != null)
+						foreach (magPozycjaRozliczeniaOpakowan o in p.PozycjeRozliczeniaOpakowan)
+							if (o.IdPozycjiDokumentuHandlowego != p.IdPozycji)
+								o.IdPozycjiDokumentuHandlowego = p.IdPozycji;
+			rozliczenie.ZapiszZDokumentem(ctx, IdDokumentu);
+		}
 	}
 }
