@@ -38,6 +38,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public decimal KwotaPierwotna
 		{
 			get { return GetProperty(KwotaPierwotnaProperty); }
+			set { SetProperty(KwotaPierwotnaProperty, value); }
 		}
 		public static BusinessPropertyInfo<decimal> KwotaPierwotnaProperty = RegisterBusinessProperty(new BusinessPropertyInfo<decimal>("KwotaPierwotna"));
 		/// <summary>Saldo rozrachunku (wartość bezwzględna).</summary>

@@ -15,9 +15,9 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		[NotUndoable]
-		private long? _IdDokumentuMagazynowego;
+		private long _IdDokumentuMagazynowego;
 		/// <summary>Dokument, z którego pozycję przepisano (-1: dokument jeszcze nie zapisany); nie zapisywany z pozycją.</summary>
-		public long? IdDokumentuMagazynowego
+		public long IdDokumentuMagazynowego
 		{
 			get { return _IdDokumentuMagazynowego; }
 			set { _IdDokumentuMagazynowego = value; }

@@ -16,6 +16,9 @@ using SELTENIX.ERP.Par.BO;
 using SELTENIX.ERP.Par.WinForms;
 using DevExpress.XtraGrid.Views.Base;
 using System.Linq;
+using static SELTENIX.Core.Interfaces.Ops;
+using StoredProcedures = SELTENIX.ERP.Mag.BO.StoredProcedures;
+using Cops = SELTENIX.ERP.Mag.Client.Cops;
 
 namespace SELTENIX.ERP.Mag.WinForms
 {

@@ -22,6 +22,8 @@ using SELTENIX.ERP.CslaExtensions;
 
 
 
+using Context = SELTENIX.Core.Client.Interfaces.CommandExecutionContext;
+
 namespace SELTENIX.ERP.Mag.Client.Editors
 {
     public class ParagonyPowiazaneZFaktura
