@@ -35,6 +35,11 @@ namespace SELTENIX.ERP.Mag
             Client.Cops.Ui.UnFreeze();
         }
 
+        public static void UnFreeze(LocalizationKey operation)
+        {
+            Client.Cops.Ui.UnFreeze(operation);
+        }
+
         public static void MsgException(Exception exception)
         {
             Client.Cops.Ui.MsgException(exception);
