@@ -70,7 +70,11 @@ namespace SELTENIX.Core.Client.Interfaces
         /// <summary>Grupa włączona (= Enabled).</summary>
         Enable = Enabled,
         /// <summary>Grupa wyłączona na swoim miejscu, widoczna bez edycji (= Disabled).</summary>
-        DisableInPlace = Disabled
+        DisableInPlace = Disabled,
+        /// <summary>Grupa niewidoczna (jak Hidden).</summary>
+        Invisible = Hidden,
+        /// <summary>Grupa zabroniona: zdjęta z układu (jak Gone).</summary>
+        Forbidden = Gone
     }
 
     /// <summary>Element układu należący do grupy funkcjonalności.</summary>

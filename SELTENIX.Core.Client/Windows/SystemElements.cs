@@ -113,7 +113,13 @@ namespace SELTENIX.Core.Client.Interfaces
         /// <summary>Funkcjonalność zabroniona (jak ForbiddenExplicite).</summary>
         Denied = ForbiddenExplicite,
         /// <summary>Funkcjonalność nieaktywna (jak Off).</summary>
-        Inactive = Off
+        Inactive = Off,
+        /// <summary>Funkcjonalność włączona (jak Switched).</summary>
+        Activated = Switched,
+        /// <summary>Funkcjonalność zabroniona wprost (jak ForbiddenExplicite).</summary>
+        Forbidden = ForbiddenExplicite,
+        /// <summary>Funkcjonalność zablokowana przez zabronioną funkcjonalność, od której zależy (jak ForbiddenImplicite).</summary>
+        Blocked = ForbiddenImplicite
     }
 
     /// <summary>Funkcjonalność programu (nazwa).</summary>

@@ -35,7 +35,9 @@ namespace SELTENIX.Core.Interfaces
         /// <summary>Program ERP (appSettings Application=ERP).</summary>
         ERP,
         /// <summary>Program punktu sprzedaży (appSettings Application=POS).</summary>
-        POS
+        POS,
+        /// <summary>Program Biznes (appSettings Application=Biznes).</summary>
+        Biznes
     }
 
     public partial class ApplicationVersionInfo

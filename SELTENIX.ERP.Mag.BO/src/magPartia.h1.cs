@@ -38,6 +38,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public string KodKreskowy
 		{
 			get { return GetProperty<string>(KodKreskowyProperty); }
+			set { SetProperty<string>(KodKreskowyProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> KodKreskowyProperty = RegisterBusinessProperty<string>(typeof(magPartia), new BusinessPropertyInfo<string>("KodKreskowy"));
 
@@ -48,6 +49,7 @@ namespace SELTENIX.ERP.Mag.BO
 			LoadProperty<string>(Tekst1Property, data.Tekst1);
 			LoadProperty<string>(Tekst2Property, data.Tekst2);
 			LoadProperty<string>(KodKreskowyProperty, data.KodKreskowy);
+			LoadProperty<long?>(IdKoduProperty, data.IdKodu);
 		}
 	}
 }

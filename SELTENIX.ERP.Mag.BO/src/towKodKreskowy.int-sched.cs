@@ -38,6 +38,7 @@ namespace SELTENIX.ERP.Mag.BO
 					: ctx.towKodKreskowys.Single(p => p.KodKreskowy == criteria.KodKreskowy);
 				DataPortal_Fetch(row);
 				UzupelnijKryteria(ctx, criteria);
+				UzupelnijKryteriaDokumentu(ctx, row, criteria);
 			}
 			criteria.parKategoria = SELTENIX.ERP.Par.BO.parKategoria.Get(new SELTENIX.ERP.Par.BO.parKategoria.IdRekorduCriteria(SELTENIX.ERP.Par.BO.TablicaEnum.TowaryKodyKreskowe, IdKodu));
 			this.criteria = criteria;

@@ -134,7 +134,7 @@ namespace SELTENIX.ERP.Mag.WinForms
 
 			// This check runs on every current-record change, not only the first, so categories
 			// are reloaded for each batch that has none loaded.
-			if(sParametryFunctionalityRef.Value.Effective == SELTENIX.Core.Interfaces.FunctionalityStatus.Activated)
+			if(sParametryFunctionalityRef.Value.Effective == FunctionalityStatus.Activated)
 			{			
 				
 				if(magPartia.parKategoria == null)

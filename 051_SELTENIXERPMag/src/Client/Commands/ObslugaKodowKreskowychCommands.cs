@@ -121,7 +121,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                                         // For single-batch products, when the setting says batch
                                         // numbers follow the barcode, an existing row is matched
                                         // by batch number. Otherwise it is matched by barcode.
-                                        if (poz.TowarSimple.CzyPojedynczaPartia && Cops.Configurations["Towary.NumeracjaPartii.TakJakKodKreskowy"])
+                                        if (poz.TowarSimple.CzyPojedynczaPartia && (bool)Cops.Configurations["Towary.NumeracjaPartii.TakJakKodKreskowy"])
                                         {
                                             if (i.NumerPartii == (string)form.Elements["Kod"])
                                             {
@@ -144,7 +144,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                                             magSpecyfikacjaPartiiDokumentu biezaca = presenter.Current();
                                             if (biezaca != null)
                                             {
-                                                if (Cops.Configurations["Towary.NumeracjaPartii.TakJakKodKreskowy"])
+                                                if ((bool)Cops.Configurations["Towary.NumeracjaPartii.TakJakKodKreskowy"])
                                                 {
                                                     // An empty batch number or the "<auto>" placeholder
                                                     // counts as unassigned, so the scanned code may fill
@@ -180,7 +180,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                                         // The batch number is the scanned code only under
                                         // barcode-style numbering for single-batch products.
                                         // Otherwise it gets the "<auto>" placeholder.
-                                        if (poz.TowarSimple.CzyPojedynczaPartia && Cops.Configurations["Towary.NumeracjaPartii.TakJakKodKreskowy"])
+                                        if (poz.TowarSimple.CzyPojedynczaPartia && (bool)Cops.Configurations["Towary.NumeracjaPartii.TakJakKodKreskowy"])
                                             magSpecyfikacjaPartiiDokumentu.NumerPartiiProperty.Load(sp, sp.KodKreskowy);
                                         else
                                             magSpecyfikacjaPartiiDokumentu.NumerPartiiProperty.Load(sp, "<auto>");
@@ -192,7 +192,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                                         //tutaj aktualizuj
                                         if (poz.TowarSimple.CzyPojedynczaPartia == false)
                                         {
-                                            TrybEnum tryb = Cops.Configurations["Towary.EAN.TrybNaDokumentach"];
+                                            TrybEnum tryb = (TrybEnum)Cops.Configurations["Towary.EAN.TrybNaDokumentach"];
                                             switch (tryb)
                                             {
                                                 case TrybEnum.Inkrementacja:
@@ -329,7 +329,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                                                     // repeated scan.
                                                     if(poz.TowarSimple.CzyPojedynczaPartia == false)
                                                     {
-                                                        TrybEnum tryb = Cops.Configurations["Towary.EAN.TrybNaDokumentach"];
+                                                        TrybEnum tryb = (TrybEnum)Cops.Configurations["Towary.EAN.TrybNaDokumentach"];
                                                         switch (tryb)
                                                         {
                                                             case TrybEnum.Inkrementacja:
@@ -454,7 +454,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                                                 // Both branches load the "<auto>" placeholder, so a
                                                 // new row here never takes its batch number from the
                                                 // barcode.
-                                                if (poz.TowarSimple.CzyPojedynczaPartia && Cops.Configurations["Towary.NumeracjaPartii.TakJakKodKreskowy"])
+                                                if (poz.TowarSimple.CzyPojedynczaPartia && (bool)Cops.Configurations["Towary.NumeracjaPartii.TakJakKodKreskowy"])
                                                     magSpecyfikacjaPartiiDokumentu.NumerPartiiProperty.Load(sp, "<auto>");
                                                 else
                                                     magSpecyfikacjaPartiiDokumentu.NumerPartiiProperty.Load(sp, "<auto>");
@@ -462,7 +462,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                                             else
                                             {
                                                 //tutaj aktualizuj
-                                                TrybEnum tryb = Cops.Configurations["Towary.EAN.TrybNaDokumentach"];
+                                                TrybEnum tryb = (TrybEnum)Cops.Configurations["Towary.EAN.TrybNaDokumentach"];
                                                 switch (tryb)
                                                 {
                                                     case TrybEnum.Inkrementacja:
@@ -553,7 +553,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
             foreach(magPozycjaRemanentu mpr in rem.magPozycjaRemanentus)
                 if(mpr.IdTowaru == kk.IdTowaru)
                 {
-                    TrybEnum tryb = Cops.Configurations["Towary.EAN.TrybNaRemanentach"];
+                    TrybEnum tryb = (TrybEnum)Cops.Configurations["Towary.EAN.TrybNaRemanentach"];
 
                     if (tryb == TrybEnum.Inkrementacja)
                     {
@@ -644,7 +644,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
 
             // Reached only when no position on the stocktake has the scanned product. Search mode
             // reports this. Decrement mode silently ignores it.
-            TrybEnum tryb1 = Cops.Configurations["Towary.EAN.TrybNaRemanentach"];
+            TrybEnum tryb1 = (TrybEnum)Cops.Configurations["Towary.EAN.TrybNaRemanentach"];
 
             if (tryb1 == TrybEnum.Szukanie)
             {
@@ -751,7 +751,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
         /// </summary>
         private static void ObsluzDokument(SingleBusinessViewScope scope, IDokumentHandlowoMagazynowy dok, towKodKreskowy kk, towTowar towar)
         {
-            TrybEnum tryb = Cops.Configurations["Towary.EAN.TrybNaDokumentach"];
+            TrybEnum tryb = (TrybEnum)Cops.Configurations["Towary.EAN.TrybNaDokumentach"];
 
             IPozycjaDokumentu nasza = null;
 
@@ -1287,7 +1287,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                     }
                     else
                     {
-                        TrybEnum tryb = Cops.Configurations["Towary.EAN.TrybNaRemanentach"];
+                        TrybEnum tryb = (TrybEnum)Cops.Configurations["Towary.EAN.TrybNaRemanentach"];
                         if (tryb == TrybEnum.Inkrementacja)
                         {
                             if(!poz.TowarSimple.CzyPojedynczaPartia)
@@ -1394,9 +1394,9 @@ namespace SELTENIX.ERP.Mag.Client.Commands
 
                         scope.DataSet.BeginSetCurrentById(idKon, (o2, e2) =>
                         {
-                            // A false Key means the record exists but is outside the list's
-                            // current filter.
-                            if (!e2.Key)
+                            // An error means the record is not in the list (outside its
+                            // current filter).
+                            if (e2.Error != null)
                             {
                                 var yy = new MsgBox() { LocalizationKey = lkZnalezionyKontrahentPozaZakresemFiltrowania, BoxType = MsgBoxType.OkOnly };
                                 yy.Show();
@@ -1435,7 +1435,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
 
                         scope.DataSet.BeginSetCurrentById(idTowaru, (o2, e2) =>
                         {
-                            if (!e2.Key)
+                            if (e2.Error != null)
                             {
                                 var yy = new MsgBox() { LocalizationKey = lkZnalezionoTowarPozaZakresemFiltrowania, BoxType = MsgBoxType.OkOnly };
                                 yy.Show();
