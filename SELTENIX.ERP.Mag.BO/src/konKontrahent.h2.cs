@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Csla;
 using SELTENIX.Core.Interfaces;
@@ -27,6 +28,42 @@ namespace SELTENIX.ERP.Mag.BO
 				if (opiekun != null)
 					LoadProperty(NazwaOpiekunaProperty, ((opiekun.Imie1 ?? "") + " " + (opiekun.Nazwisko ?? "")).Trim());
 			}
+		}
+
+		/// <summary>
+		/// Liczy paragony, które można zafakturować fakturą do paragonów (jak je pokazuje okno wyboru paragonów):
+		/// paragony w walucie i punkcie sprzedaży dokumentu, jeszcze bez faktury.
+		/// </summary>
+		[Serializable]
+		public class IloscParagonowDoFakturyCommand : CommandBase
+		{
+			public int IdWaluty { get; private set; }
+			public int IdLokalizacjiSprzedazy { get; private set; }
+
+			/// <summary>Liczba paragonów bez faktury.</summary>
+			public int IloscParagonow { get; private set; }
+
+			public IloscParagonowDoFakturyCommand(int idWaluty, int idLokalizacjiSprzedazy)
+			{
+				IdWaluty = idWaluty;
+				IdLokalizacjiSprzedazy = idLokalizacjiSprzedazy;
+			}
+
+			protected override void DataPortal_Execute()
+			{
+				int paragon = (int)TypDokumentuEnum.Paragon;
+				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+					IloscParagonow = ctx.hanDokumentHandlowys.Count(d => d.IdTypuDokumentu == paragon && d.IdWaluty == IdWaluty
+						&& d.IdFakturyDoParagonu == null && d.IdLokalizacjiSprzedazy == IdLokalizacjiSprzedazy);
+			}
+		}
+
+		/// <summary>
+		/// Liczy asynchronicznie paragony do zafakturowania w walucie i punkcie sprzedaży (<see cref="IloscParagonowDoFakturyCommand"/>).
+		/// </summary>
+		public void PobierzIloscParagonowDoFaktury(int idWaluty, int idLokalizacjiSprzedazy, EventHandler<DataPortalResult<IloscParagonowDoFakturyCommand>> handler)
+		{
+			DataPortal.BeginExecute(new IloscParagonowDoFakturyCommand(idWaluty, idLokalizacjiSprzedazy), handler);
 		}
 	}
 }

@@ -79,7 +79,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                                                                                          // gets the count in every case.
                                                                                          if (ilosc > 0)
                                                                                              WmZaWydanieAsync.GenerujDokumentyDlaDokumentu(DokumentHandlowyCurrent);
-                                                                                         handler(ilosc);
+                                                                                         handler(this, new AsyncArgs { Argument = ilosc });
                                                                                      });
         }
 

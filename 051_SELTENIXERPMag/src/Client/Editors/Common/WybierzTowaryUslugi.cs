@@ -8,7 +8,7 @@ using SELTENIX.ERP.Mag.BO;
 
 namespace SELTENIX.ERP.Mag.Client.Editors.Common
 {
-    static class WybierzTowaryUslugi
+    static partial class WybierzTowaryUslugi
     {
         /// <summary>
         /// Opens a multi-select stock browser on a new SelectScope under the presenter's scope;
