@@ -51,5 +51,17 @@ namespace SELTENIX.ERP.Mag.BO
 			get { return _PozycjeRozliczeniaOpakowan; }
 			set { _PozycjeRozliczeniaOpakowan = value; }
 		}
+
+		/// <summary>Po zmianie stawki VAT: przelicza ceny i wartości pozycji z nową stawką.</summary>
+		public void ZmianaStawkiVat()
+		{
+			ObliczWartosciPozycji();
+		}
+
+		/// <summary>Po zmianie rabatu: przelicza ceny po rabacie i wartości pozycji.</summary>
+		public void ZmianaRabatu()
+		{
+			ObliczWartosciPozycji();
+		}
 	}
 }

@@ -23,7 +23,7 @@ using SELTENIX.ERP.PDC.Interfaces;
 using SELTENIX.ERP.Mag.Client.Editors.Helpers;
 namespace SELTENIX.ERP.Mag.Client.Lookups
 {
-    static class TowarLookupConfiguration
+    static partial class TowarLookupConfiguration
     {
         public static void MakeStandardConfigurationForKodyKreskowe(AutoCompleteRepositoryItem lookupItem, Scope scope)
         {
