@@ -395,6 +395,8 @@ namespace SELTENIX.ERP.Mag.WinForms
 
 		private void hanPozycjaDokumentuHandlowegosBindingSource_CurrentChanged(object sender, EventArgs e)
 		{
+			// The binding source is bound in InitializeComponent, before the presenter exists.
+			if (_presenter == null || _presenter.Scope == null) return;
 			_presenter.UstawWybierzPartieDlaPozycji(hanPozycjaDokumentuHandlowegosBindingSource.Current as IPozycjaDokumentu);
 		}
 
@@ -439,7 +441,7 @@ namespace SELTENIX.ERP.Mag.WinForms
 			var pozycja = pozycjeGridView.GetRow(e.RowHandle) as hanPozycjaDokumentuHandlowego;
 			if (pozycja == null || !CzyPozycjaPowiazana(pozycja)) return;
 			// A line taken from an order, a warehouse document or a receipt keeps its goods: those cells are greyed.
-			if (e.Column.FieldName.Equals("Nazwa") || e.Column.FieldName.Equals("LP") || e.Column.FieldName.Equals("NazwaJednostkiMiary") || e.Column.FieldName.Equals("Indeks"))
+			if (e.Column == colNazwa || e.Column == colLP || e.Column == colNazwaJednostki || e.Column == colIndeks)
 			{
 				e.Appearance.ForeColor = Color.Black;
 				e.Appearance.BackColor = Color.Silver;
@@ -467,22 +469,22 @@ namespace SELTENIX.ERP.Mag.WinForms
 		{
 			var pozycja = pozycjeGridView.GetFocusedRow() as hanPozycjaDokumentuHandlowego;
 			if (pozycja == null || pozycjeGridView.FocusedColumn == null) return;
-			string pole = pozycjeGridView.FocusedColumn.FieldName;
+			var kolumna = pozycjeGridView.FocusedColumn;
 			// The goods of a saved line are not changed in the grid.
-			if (pole.Equals("Nazwa") && !pozycja.IsNew)
+			if (kolumna == colNazwa && !pozycja.IsNew)
 			{
 				e.Cancel = true;
 				return;
 			}
 			// A line taken from an order, a warehouse document or a receipt keeps its goods and unit.
-			if ((pole.Equals("Nazwa") || pole.Equals("LP") || pole.Equals("NazwaJednostkiMiary") || pole.Equals("RodzajTowaru") || pole.Equals("Indeks"))
+			if ((kolumna == colNazwa || kolumna == colLP || kolumna == colNazwaJednostki || kolumna == colRodzajTowaru || kolumna == colIndeks)
 				&& CzyPozycjaPowiazana(pozycja))
 			{
 				e.Cancel = true;
 				return;
 			}
 			// The quantity of a line issued by a warehouse document, taken from a receipt or spread over batches is changed there.
-			if ((pole.Equals("Ilosc") || pole.Equals("IloscWJednostceMiary") || pole.Equals("NazwaJednostkiMiary"))
+			if ((kolumna == colIloscWJednostceMiary || kolumna == colNazwaJednostki)
 				&& (pozycja.IdPozycjiDokumentuMagazynowego.HasValue || pozycja.IdParagonu.HasValue
 					|| (pozycja.magSpecyfikacjaPartiiDokumentus != null && pozycja.magSpecyfikacjaPartiiDokumentus.Count > 0)))
 			{
@@ -531,6 +533,7 @@ namespace SELTENIX.ERP.Mag.WinForms
 
 		private void pozycjeGridView_RowCountChanged(object sender, EventArgs e)
 		{
+			if (_presenter == null || _presenter.Scope == null) return;
 			// With the first line the "without a warehouse document" choice is fixed.
 			UstawCzyBezDokMag(DokumentHandlowyCurrent);
 		}
@@ -734,7 +737,7 @@ namespace SELTENIX.ERP.Mag.WinForms
 		private void PozycjaRozliczeniaGridView_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
 		{
 			var opakowanie = PozycjaRozliczeniaGridView.GetFocusedRow() as magPozycjaRozliczeniaOpakowan;
-			if (opakowanie == null || !_presenter.Scope.Commands.ContainsKey("UsunPozycjeRozliczeniaOpakowan")) return;
+			if (opakowanie == null || _presenter == null || _presenter.Scope == null || !_presenter.Scope.Commands.ContainsKey("UsunPozycjeRozliczeniaOpakowan")) return;
 			// Packaging tied to a document line goes with that line, not on its own.
 			_presenter.Scope.Commands["UsunPozycjeRozliczeniaOpakowan"].SetStatus(lkOpakowaniePowiazaneZPozycjaDokumentu.Key,
 				opakowanie.CzyPowiazanaZPozycjaDokumentu ? GinaCommandStatus.Disabled : GinaCommandStatus.Visible);
