@@ -526,7 +526,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                     var settings = engine.QueryStringMaker as SqlQueryStringMaker;
                     // Before every query, the settings are replaced so that cash registers are
                     // offered as bank accounts.
-                    settings.Settings = new KasaJakoRachunekBankowyQuery();
+                    settings.Settings = new hanDokumentFinansowyEditorPresenter.KasaJakoRachunekBankowyQuery();
                 };
         }
         public void MakeKontoConfiguration(AutoCompleteRepositoryItem bankRepositoryItems)
