@@ -173,6 +173,7 @@ namespace SELTENIX.ERP.Mag.WinForms
             // 
             // PunktSprzedazyControl
             // 
+            this.PunktSprzedazyControl.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.BindingSource, "PunktSprzedazyLookup", true));
             this.PunktSprzedazyControl.DataBindings.Add(new System.Windows.Forms.Binding("UniqueId", this.BindingSource, "IdLokalizacji", true));
             this.PunktSprzedazyControl.Location = new System.Drawing.Point(630, 70);
             this.PunktSprzedazyControl.Name = "PunktSprzedazyControl";
@@ -197,6 +198,7 @@ namespace SELTENIX.ERP.Mag.WinForms
             // 
             // RachunekBankowyControl
             // 
+            this.RachunekBankowyControl.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.BindingSource, "RachunekBankowyLookup", true));
             this.RachunekBankowyControl.DataBindings.Add(new System.Windows.Forms.Binding("UniqueId", this.BindingSource, "IdRachunkuBankowego", true));
             this.RachunekBankowyControl.Location = new System.Drawing.Point(430, 100);
             this.RachunekBankowyControl.Name = "RachunekBankowyControl";

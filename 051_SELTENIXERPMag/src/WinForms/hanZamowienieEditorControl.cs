@@ -37,6 +37,15 @@ namespace SELTENIX.ERP.Mag.WinForms
             FormattingHelper.ApplyFormat(null, "n3", colIlosc, colIloscZarezerwowana, colIloscZrealizowana, colWagaBrutto, WagaBruttoControl);
             FormattingHelper.ApplyFormat(null, "n4", KursWalutyControl);
             hanPozycjaZamowieniasGridView.OptionsSelection.MultiSelect = true;
+            // Mono drops a child source's member set while its parent holds only the type: it is set again
+            // once the parent holds the order.
+            BindingSource.DataSourceChanged += (o, e) =>
+            {
+                if (BindingSource.DataSource is Type)
+                    return;
+                hanPozycjaZamowieniasBindingSource.DataMember = "";
+                hanPozycjaZamowieniasBindingSource.DataMember = "hanPozycjaZamowienias";
+            };
         }
 
         public IList<Control> TransferrableControls
@@ -270,7 +279,7 @@ namespace SELTENIX.ERP.Mag.WinForms
         {
             hanPozycjaZamowienia poz = PozycjeDokumentu.Current;
             if (poz == null) return;
-            hanZamowienie dok = (hanZamowienie)BindingSource.DataSource;
+            hanZamowienie dok = _presenter.ZamowienieCurrent;
             dok.hanPozycjaZamowienias.Remove(poz);
             dok.PrzeliczPodsumowania();
         }
