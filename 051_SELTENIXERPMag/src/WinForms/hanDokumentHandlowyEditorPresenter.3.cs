@@ -98,7 +98,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                 IBusinessController sc = Cops.Business.Controllers.Get<hanDokumentHandlowy>();
 
                 if (sc != null)
-                    sc.Init(Scope);
+                    sc.Init((SELTENIX.Core.Client.Business.Scopes.SingleBusinessViewScope)Scope);
 
                 _view.SetNumerNullText();
                 // The handler is attached only on the first call, so it is subscribed once per

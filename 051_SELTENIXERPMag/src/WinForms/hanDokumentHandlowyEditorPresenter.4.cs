@@ -14,6 +14,7 @@ using SELTENIX.ERP.Mag.Client;
 using SELTENIX.Core.Controls.AutoComplete;
 using DevExpress.XtraEditors.Repository;
 using Csla;
+using SELTENIX.Core.Controls.AutoComplete.Validate;
 
 
 namespace SELTENIX.ERP.Mag.WinForms
