@@ -712,8 +712,8 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
             var selectScope = new SelectScope(Scope);
             // The category and table 47 are passed on so the stock picker can filter batches by
             // their parameters.
-            selectScope.DataSet.CustomSelection["parKategoria"] = PozycjaCurrent.TowarSimple.parKategoria;
-            selectScope.DataSet.CustomSelection["IdTabeli"] = 47;
+            selectScope.Elements["parKategoria"] = PozycjaCurrent.TowarSimple.parKategoria;
+            selectScope.Elements["IdTabeli"] = 47;
             selectScope.ScopedType = typeof(magStanMagazynu);
             selectScope.SelectMode = SelectModeEnum.Multi;
             selectScope.DistinctName = "StanPartiiTowaruDoWydania";
