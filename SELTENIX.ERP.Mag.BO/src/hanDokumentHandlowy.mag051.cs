@@ -56,6 +56,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public int IloscPozycjiDokumentu
 		{
 			get { return hanPozycjaDokumentuHandlowegos.Count; }
+			set { OnPropertyChanged(IloscPozycjiDokumentuProperty.Name); }
 		}
 		public static BusinessPropertyInfo<int> IloscPozycjiDokumentuProperty = RegisterBusinessProperty<int>(typeof(hanDokumentHandlowy), new BusinessPropertyInfo<int>("IloscPozycjiDokumentu"));
 

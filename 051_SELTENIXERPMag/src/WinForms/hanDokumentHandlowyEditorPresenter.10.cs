@@ -384,7 +384,7 @@ namespace SELTENIX.ERP.Mag.WinForms
 				}
 
 				ustawWariant.NazwaTowaru = nazwa;
-				ustawWariant.Indeks = pozycja.Indeks;
+				ustawWariant.Indeks = pozycja.IndeksTowaru;
 
 				var wariantScope = new FormScope(scope, "UstawWariantTowaruView");
 				((ExtendedDictionary<string, object>)wariantScope.Elements)["DS"] = ustawWariant;

@@ -299,7 +299,7 @@ namespace SELTENIX.ERP.Mag.WinForms
 
                 foreach (var poz in DokumentHandlowyCurrent.hanPozycjaDokumentuHandlowegos)
                 {
-                    if (poz.RodzajTowaru == (byte)RodzajeTowarow.Usługa)
+                    if (poz.RodzajTowaru == (byte)RodzajTowaruEnum.Usługa)
                         continue;
 
                     decimal cena = 0;

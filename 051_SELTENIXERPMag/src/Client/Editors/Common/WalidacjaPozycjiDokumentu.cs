@@ -16,7 +16,7 @@ using Csla.Validation;
 
 namespace SELTENIX.ERP.Mag.Client.Editors.Common
 {
-    public static class WalidacjaPozycjiDokumentu
+    public static partial class WalidacjaPozycjiDokumentu
     {
         public static LocalizationPattern lpIloscZadanaWiekszaOdDostepnejZostanieZmniejszona = new LocalizationPattern("SELTENIX.ERP.Mag")
         {
