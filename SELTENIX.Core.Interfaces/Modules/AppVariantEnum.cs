@@ -7,6 +7,7 @@ namespace SELTENIX.Core.Interfaces
         Analytics, CommandLine, Desktop, Developer, EditionToGo, Full, GabinetLekarski, Govany,
         KomfortWin, Light, Lite, Local, MagPremier, MagSynchroClient, MagUltima, Mobile, POSFirmowy,
         PSNet, Przedszkole, Small, St, Staff, Start, SubiektContrahent, Trial, Web, World, XmlRpcApi,
+        Govany2,
     }
 
     public partial class ApplicationVersionInfo

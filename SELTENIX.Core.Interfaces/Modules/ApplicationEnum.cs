@@ -37,7 +37,13 @@ namespace SELTENIX.Core.Interfaces
         /// <summary>Program punktu sprzedaży (appSettings Application=POS).</summary>
         POS,
         /// <summary>Program Biznes (appSettings Application=Biznes).</summary>
-        Biznes
+        Biznes,
+        /// <summary>Program Consolidator (appSettings Application=Consolidator): bez konfiguracji stanów towaru w wyborze towaru.</summary>
+        Consolidator,
+        /// <summary>Program OperatorBufor (appSettings Application=OperatorBufor).</summary>
+        OperatorBufor,
+        /// <summary>Program Handel (appSettings Application=Handel).</summary>
+        Handel
     }
 
     public partial class ApplicationVersionInfo

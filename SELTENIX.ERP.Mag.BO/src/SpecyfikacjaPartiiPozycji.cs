@@ -137,6 +137,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public string IndeksTowaru
 		{
 			get { return Indeks; }
+			set { Indeks = value; }
 		}
 
 		/// <summary>Nazwa towaru pozycji (z kartoteki; nazwa pozycji może się od niej różnić).</summary>

@@ -19,6 +19,10 @@ namespace SELTENIX.ERP.Mag.BO
         BruttoWDokumencie = OdBrutto,
         /// <summary>Cena netto pozycji jest podstawą (= OdNetto).</summary>
         CenaNetto = OdNetto,
+        /// <summary>Dokument liczony od cen netto (= OdNetto).</summary>
+        CenyNetto = OdNetto,
+        /// <summary>Dokument liczony od cen brutto (= OdBrutto).</summary>
+        CenyBrutto = OdBrutto,
         /// <summary>Ceny pozycji liczone domyślnie: wg sposobu wyliczania dokumentu.</summary>
         Domyslna = 0,
         /// <summary>Sprzedaż po cenie po rabacie: podstawą jest cena netto po rabacie pozycji.</summary>

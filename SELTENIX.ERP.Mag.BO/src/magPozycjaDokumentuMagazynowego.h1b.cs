@@ -45,6 +45,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public bool CzyWyszczegolnicPartieOld
 		{
 			get { return _CzyWyszczegolnicPartieOld; }
+			set { _CzyWyszczegolnicPartieOld = value; }
 		}
 
 		/// <summary>Nowa pozycja dokumentu magazynowego (poza jego listą pozycji, do edycji w oknie pozycji).</summary>

@@ -261,7 +261,7 @@ namespace SELTENIX.ERP.Mag.WinForms
             {
                 ParentScope = scope,
                 GetId = () => GetPozycja() == null ? null : (long?)GetPozycja().IdDokumentu,
-                GetIdCeny = () => GetDokument() == null ? null : GetDokument().TypCenyData != null ? (int?)GetDokument().TypCenyData.IdTypuceny : null,
+                GetIdCeny = () => GetDokument() == null ? null : GetDokument().TypCenyData != null ? (int?)GetDokument().TypCenyData.IdTypuCeny : null,
                 GetIdLokalizacji = () => GetDokument() == null ? null : GetDokument().IdLokalizacji,
                 GetIdTypuDokumentu = () => GetDokument() == null ? null : (int?)GetDokument().IdTypuDokumentu,
                 GetSymbolMagazynu = () => GetDokument() == null ? null : (GetDokument().magLokalizacja == null ? null : GetDokument().magLokalizacja.Symbol)
@@ -291,7 +291,7 @@ namespace SELTENIX.ERP.Mag.WinForms
 
                     bag.GetArgument("idDokumentu", () => GetDokument().IdDokumentu);
                     bag.GetArgument("idSposobWyl", () => GetDokument().SposobWyliczaniaDokumentu);
-                    bag.GetArgument("idTypuCeny", () => GetDokument().TypCenyData == null ? new int?() : GetDokument().TypCenyData.IdTypuceny);
+                    bag.GetArgument("idTypuCeny", () => GetDokument().TypCenyData == null ? new int?() : GetDokument().TypCenyData.IdTypuCeny);
                     bag.GetArgument("priceDecimals", () => GetDokument().TypCenyData == null ? new int?() : GetDokument().TypCenyData.Precyzja);
                     bag.GetArgument("pokazMarkeTowaru", () =>
                     {
@@ -338,7 +338,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                 GetCurrent = () => GetPozycja(),
                 ApplyObject = (dm, towar) =>
                 {
-                    var idTypuCeny = GetDokument().TypCenyData != null ? (int?)GetDokument().TypCenyData.IdTypuceny: null;
+                    var idTypuCeny = GetDokument().TypCenyData != null ? (int?)GetDokument().TypCenyData.IdTypuCeny: null;
                     // The product must be set on the line first, because the customer price lookup
                     // that follows reads IdTowaru from the line.
                     dm.SetTowarInPozycja(towar, idTypuCeny);
@@ -404,7 +404,7 @@ namespace SELTENIX.ERP.Mag.WinForms
 
                         if (cena != null)
                         {
-                            Int32 idTypuCeny = dokument.TypCenyData != null ? dokument.TypCenyData.IdTypuceny : (int)TypyCen.Sprzedazy;
+                            Int32 idTypuCeny = dokument.TypCenyData != null ? dokument.TypCenyData.IdTypuCeny : (int)TypyCen.Sprzedazy;
 
                             // When the price comes from an individual price entry, the rate and
                             // price type of the line's own price type replace those of the
@@ -414,7 +414,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                                 if (poz.finTypCenyData != null)
                                     kursCeny = (poz.finTypCenyData.KursCeny == 0 ? 1 : poz.finTypCenyData.KursCeny) / (poz.finTypCenyData.PrzelicznikKursuCeny == 0 ? 1 : poz.finTypCenyData.PrzelicznikKursuCeny);
 
-                                idTypuCeny = poz.finTypCenyData.IdTypuceny;
+                                idTypuCeny = poz.finTypCenyData.IdTypuCeny;
                             }
 
 

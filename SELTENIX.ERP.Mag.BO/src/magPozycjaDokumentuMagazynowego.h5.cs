@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Csla;
+using SELTENIX.ERP.Mag.Interfaces;
+
+namespace SELTENIX.ERP.Mag.BO
+{
+	public partial class magPozycjaDokumentuMagazynowego
+	{
+		/// <summary>Dokument pozycji (IdDokumentuMagazynowego).</summary>
+		public long IdDokumentu
+		{
+			get { return IdDokumentuMagazynowego; }
+		}
+
+		[NotUndoable]
+		private List<magPozycjaRozliczeniaOpakowan> _PozycjeRozliczeniaOpakowan;
+
+		/// <summary>Pozycje rozliczenia opakowań dokumentu utworzone dla tej pozycji (opakowania zwrotne jej jednostki); null - jeszcze nie rozliczona.</summary>
+		public List<magPozycjaRozliczeniaOpakowan> PozycjeRozliczeniaOpakowan
+		{
+			get { return _PozycjeRozliczeniaOpakowan; }
+			set { _PozycjeRozliczeniaOpakowan = value; }
+		}
+
+		/// <summary>Po zmianie rabatu przelicza ceny po rabacie i wartości pozycji.</summary>
+		public void ZmianaRabatu()
+		{
+			ObliczWartosciPozycji();
+		}
+
+		/// <summary>Usuwa partie wybrane dla pozycji (specyfikację partii i jej partię).</summary>
+		public void WyczyscPartie()
+		{
+			if (magSpecyfikacjaPartiiDokumentus != null)
+				magSpecyfikacjaPartiiDokumentus.Clear();
+			IdPartii = null;
+			NumerPartii = null;
+			DataWaznosci = null;
+		}
+
+		/// <summary>Wczytuje na pozycję kolumny innej pozycji (bez jej identyfikatora i dokumentu).</summary>
+		public void LoadProperties(magPozycjaDokumentuMagazynowego zrodlo)
+		{
+			foreach (var kolumna in typeof(ImagPozycjaDokumentuMagazynowegoDal).GetProperties().Where(p => p.CanRead && p.CanWrite && p.Name != "IdPozycji" && p.Name != "IdDokumentuMagazynowego"))
+				Set(kolumna.Name, kolumna.GetValue(zrodlo, null));
+		}
+	}
+
+	public partial class magPozycjaDokumentuMagazynowegos
+	{
+		/// <summary>Przesuwa pozycję z miejsca from na miejsce to i numeruje pozycje (LP) od nowa.</summary>
+		public void MovePos(int from, int to)
+		{
+			if (from < 0 || to < 0 || from >= Count || to >= Count || from == to)
+				return;
+			magPozycjaDokumentuMagazynowego poz = this[from];
+			bool raise = RaiseListChangedEvents;
+			RaiseListChangedEvents = false;
+			Items.RemoveAt(from);
+			Items.Insert(to, poz);
+			RaiseListChangedEvents = raise;
+			for (int i = 0; i < Count; i++)
+				if (this[i].LP != i + 1)
+					this[i].LP = i + 1;
+			ResetBindings();
+		}
+	}
+}
