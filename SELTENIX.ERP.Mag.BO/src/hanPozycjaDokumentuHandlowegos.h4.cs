@@ -7,24 +7,31 @@ namespace SELTENIX.ERP.Mag.BO
 	public partial class hanPozycjaDokumentuHandlowegos
 	{
 		/// <summary>
-		/// Usuwanie pozycji powiązanych z dokumentem źródłowym (pozycją dokumentu magazynowego albo paragonem):
-		/// takie pozycje schodzą z dokumentu tylko razem ze swoim dokumentem (okna wyboru dokumentów i paragonów).
+		/// Usuwanie pozycji także z listy, z której usuwać nie wolno (AllowRemove = false, np. faktura do paragonów:
+		/// jej pozycje schodzą tylko razem z paragonem w oknie wyboru paragonów). Na czas włączenia lista pozwala usuwać;
+		/// po wyłączeniu wraca jej poprzednie AllowRemove.
 		/// </summary>
-		[NotUndoable]
-		private bool _ForceRemove;
 		public bool ForceRemove
 		{
 			get { return _ForceRemove; }
-			set { _ForceRemove = value; }
+			set
+			{
+				if (value == _ForceRemove)
+					return;
+				_ForceRemove = value;
+				if (value)
+				{
+					_AllowRemovePrzedForceRemove = AllowRemove;
+					AllowRemove = true;
+				}
+				else
+					AllowRemove = _AllowRemovePrzedForceRemove;
+			}
 		}
-
-		protected override void RemoveItem(int index)
-		{
-			hanPozycjaDokumentuHandlowego poz = this[index];
-			if (!ForceRemove && (poz.IdPozycjiDokumentuMagazynowego.HasValue || poz.IdParagonu.HasValue))
-				throw new InvalidOperationException("Pozycja pochodzi z dokumentu magazynowego albo z paragonu: usuwa się ją razem z tym dokumentem.");
-			base.RemoveItem(index);
-		}
+		[NotUndoable]
+		private bool _ForceRemove;
+		[NotUndoable]
+		private bool _AllowRemovePrzedForceRemove;
 
 		/// <summary>Pozycje jednego dokumentu handlowego.</summary>
 		[Serializable]
