@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Csla;
-using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.ERP.Mag.BO
 {
@@ -44,9 +43,11 @@ namespace SELTENIX.ERP.Mag.BO
 		/// <summary>Podsumowania VAT faktur zaliczkowych zamówienia (pobrane <see cref="PobierzVatFakturZaliczkowych"/>); nie zapisywane.</summary>
 		public hanPodsumowaniaVatDokumentuHandlowegos VatFakturZaliczkowych
 		{
-			get { return GetProperty(VatFakturZaliczkowychProperty); }
+			get { return _VatFakturZaliczkowych; }
 		}
-		public static BusinessPropertyInfo<hanPodsumowaniaVatDokumentuHandlowegos> VatFakturZaliczkowychProperty = RegisterBusinessProperty<hanPodsumowaniaVatDokumentuHandlowegos>(typeof(hanZamowienie), new BusinessPropertyInfo<hanPodsumowaniaVatDokumentuHandlowegos>("VatFakturZaliczkowych"));
+		[NonSerialized]
+		[NotUndoable]
+		private hanPodsumowaniaVatDokumentuHandlowegos _VatFakturZaliczkowych;
 
 		/// <summary>
 		/// Pobiera asynchronicznie podsumowania VAT faktur zaliczkowych zamówienia do <see cref="VatFakturZaliczkowych"/>,
@@ -57,7 +58,7 @@ namespace SELTENIX.ERP.Mag.BO
 			hanPodsumowaniaVatDokumentuHandlowegos.BeginGet(new hanPodsumowaniaVatDokumentuHandlowegos.FakturyZaliczkoweZamowieniaCriteria(IdZamowienia), (o, e) =>
 			{
 				if (e.Error == null)
-					LoadProperty(VatFakturZaliczkowychProperty, e.Object);
+					_VatFakturZaliczkowych = e.Object;
 				handler(o, e);
 			});
 		}

@@ -92,7 +92,10 @@ namespace SELTENIX.ERP.Mag.BO
 		public static BusinessPropertyInfo<towJednostkaMiary> towJednostkaMiaryProperty = RegisterBusinessProperty<towJednostkaMiary>(typeof(hanPozycjaZamowienia), new BusinessPropertyInfo<towJednostkaMiary>("towJednostkaMiary"));
 
 		/// <summary>Indeks towaru pozycji (<see cref="Indeks"/>), pod nazwą pola pozycji dokumentu.</summary>
-		public static BusinessPropertyInfo<string> IndeksTowaruProperty = IndeksProperty;
+		public static BusinessPropertyInfo<string> IndeksTowaruProperty
+		{
+			get { return IndeksProperty; }
+		}
 
 		/// <summary>Nazwa stawki VAT pozycji, gdy ją podano wprost (bez stawki ze słownika); nie zapisywana.</summary>
 		public static BusinessPropertyInfo<string> NazwaStawkiVatProperty = RegisterBusinessProperty<string>(typeof(hanPozycjaZamowienia), new BusinessPropertyInfo<string>("NazwaStawkiVat"));
