@@ -137,7 +137,7 @@ namespace SELTENIX.ERP.Mag.WinForms
 		{
 			var dok = _presenter.Scope.DataSet.Current as hanDokumentHandlowy;
 			if (dok == null) return;
-			if (_presenter.Scope is SELTENIX.Core.Client.Business.Scopes.UpdateScope)
+			if (_presenter.Scope is SELTENIX.Core.Client.Business.Scopes.UpdateScope && !(_presenter.Scope is SELTENIX.Core.Client.Business.Scopes.InsertScope))
 				_presenter.Scope.ViewForm.StartupControl = hanPozycjaDokumentuHandlowegosGridControl;
 			else if (dok.SposobNumeracji == SposobNadawaniaNumeruEnum.Reczny)
 				_presenter.Scope.ViewForm.StartupControl = NumerControl;
