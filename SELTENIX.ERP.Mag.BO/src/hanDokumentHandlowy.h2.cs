@@ -211,7 +211,8 @@ namespace SELTENIX.ERP.Mag.BO
 		public static BusinessPropertyInfo<long> IdOstatniejKorektyProperty = RegisterBusinessProperty<long>(typeof(hanDokumentHandlowy), new BusinessPropertyInfo<long>("IdOstatniejKorekty"));
 
 		/// <summary>
-		/// Wczytuje z bazy to, czego wiersz dokumentu nie ma: ostatnią korektę oraz nazwy kas i numer rachunku pokazywane w ich polach.
+		/// Wczytuje z bazy to, czego wiersz dokumentu nie ma: ostatnią korektę, nazwy kas i numer rachunku pokazywane w ich polach
+		/// oraz przedpłaty rozliczone na dokumencie.
 		/// </summary>
 		private void WczytajDaneDodatkowe(DAL.DaLinqDataContext ctx, DAL.hanDokumentHandlowy data)
 		{
@@ -223,6 +224,7 @@ namespace SELTENIX.ERP.Mag.BO
 				LoadProperty(OperatorKartLookupProperty, data.KasaKarta.Nazwa);
 			if (data.RachunekBankowy != null)
 				LoadProperty(RachunekBankowyLookupProperty, data.RachunekBankowy.NumerKonta);
+			LoadProperty(hanPrzedplataDokumentuHandlowegosProperty, hanPrzedplataDokumentuHandlowegos.GetChild(ctx.hanPrzedplataDokumentuHandlowegos.Where(p => p.IdDokumentu == data.IdDokumentu).ToList()));
 			WczytajPodsumowaniaVatKorygowanych(ctx, data);
 		}
 
