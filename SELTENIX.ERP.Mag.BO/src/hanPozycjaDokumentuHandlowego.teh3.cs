@@ -63,5 +63,59 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			ObliczWartosciPozycji();
 		}
+
+		/// <summary>Czy pozycja sprzedaje poniżej kosztu: jej wartość netto jest mniejsza od kosztu (wartości zakupu) jej partii.</summary>
+		public bool CzyCenaPonizejKosztu()
+		{
+			return Koszt.HasValue && (WartoscNetto ?? 0) < Koszt.Value;
+		}
+
+		/// <summary>Usuwa specyfikację partii pozycji i jej partię (np. po zmianie towaru pozycji).</summary>
+		public void WyczyscPartie()
+		{
+			magSpecyfikacjaPartiiDokumentus specyfikacja = ReadProperty(magSpecyfikacjaPartiiDokumentusProperty);
+			if (specyfikacja != null)
+				specyfikacja.Clear();
+			IdPartii = null;
+			NumerPartii = null;
+			DataWaznosci = null;
+		}
+
+		/// <summary>
+		/// Wczytuje do pozycji kolumny towaru, ilości, cen i wartości innej pozycji (bez jej identyfikatorów, dokumentu,
+		/// numeru i powiązań z innymi pozycjami), bez sprawdzania reguł.
+		/// </summary>
+		public void LoadProperties(hanPozycjaDokumentuHandlowego zrodlo)
+		{
+			LoadProperty(IdTowaruProperty, zrodlo.ReadProperty(IdTowaruProperty));
+			LoadProperty(NazwaProperty, zrodlo.ReadProperty(NazwaProperty));
+			LoadProperty(RodzajTowaruProperty, zrodlo.ReadProperty(RodzajTowaruProperty));
+			LoadProperty(OpisProperty, zrodlo.ReadProperty(OpisProperty));
+			LoadProperty(CenaNettoProperty, zrodlo.ReadProperty(CenaNettoProperty));
+			LoadProperty(CenaBruttoProperty, zrodlo.ReadProperty(CenaBruttoProperty));
+			LoadProperty(RabatProperty, zrodlo.ReadProperty(RabatProperty));
+			LoadProperty(RabatDokumentuProperty, zrodlo.ReadProperty(RabatDokumentuProperty));
+			LoadProperty(CenaNettoPoRabacieProperty, zrodlo.ReadProperty(CenaNettoPoRabacieProperty));
+			LoadProperty(CenaBruttoPoRabacieProperty, zrodlo.ReadProperty(CenaBruttoPoRabacieProperty));
+			LoadProperty(IdStawkiVatProperty, zrodlo.ReadProperty(IdStawkiVatProperty));
+			LoadProperty(WartoscStawkiVatProperty, zrodlo.ReadProperty(WartoscStawkiVatProperty));
+			LoadProperty(IdJednostkiMiaryProperty, zrodlo.ReadProperty(IdJednostkiMiaryProperty));
+			LoadProperty(IloscProperty, zrodlo.ReadProperty(IloscProperty));
+			LoadProperty(PrzelicznikProperty, zrodlo.ReadProperty(PrzelicznikProperty));
+			LoadProperty(IloscWJednostcePodstawowejProperty, zrodlo.ReadProperty(IloscWJednostcePodstawowejProperty));
+			LoadProperty(IdLokalizacjiMagazynuProperty, zrodlo.ReadProperty(IdLokalizacjiMagazynuProperty));
+			LoadProperty(IdPartiiProperty, zrodlo.ReadProperty(IdPartiiProperty));
+			LoadProperty(IdMetodyWydawaniaTowaruProperty, zrodlo.ReadProperty(IdMetodyWydawaniaTowaruProperty));
+			LoadProperty(CenaBruttoZakupuProperty, zrodlo.ReadProperty(CenaBruttoZakupuProperty));
+			LoadProperty(IndeksProperty, zrodlo.ReadProperty(IndeksProperty));
+			LoadProperty(WartoscNettoProperty, zrodlo.ReadProperty(WartoscNettoProperty));
+			LoadProperty(WartoscBruttoProperty, zrodlo.ReadProperty(WartoscBruttoProperty));
+			LoadProperty(WartoscNettoBazowaProperty, zrodlo.ReadProperty(WartoscNettoBazowaProperty));
+			LoadProperty(WartoscBruttoBazowaProperty, zrodlo.ReadProperty(WartoscBruttoBazowaProperty));
+			LoadProperty(CzyPozycjaKosztowaProperty, zrodlo.ReadProperty(CzyPozycjaKosztowaProperty));
+			LoadProperty(IdFunduszuPromocjiProperty, zrodlo.ReadProperty(IdFunduszuPromocjiProperty));
+			LoadProperty(WagaBruttoProperty, zrodlo.ReadProperty(WagaBruttoProperty));
+			LoadProperty(KodPromocjiProperty, zrodlo.ReadProperty(KodPromocjiProperty));
+		}
 	}
 }
