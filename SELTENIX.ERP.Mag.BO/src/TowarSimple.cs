@@ -6,7 +6,7 @@ namespace SELTENIX.ERP.Mag.BO
 	/// Lekki opis towaru pozycji dokumentu: identyfikator, nazwa, jednostki i cechy partii, bez pobierania całego towTowar.
 	/// </summary>
 	[Serializable]
-	public class TowarSimple
+	public partial class TowarSimple
 	{
 		public long IdTowaru { get; set; }
 		public string Nazwa { get; set; }

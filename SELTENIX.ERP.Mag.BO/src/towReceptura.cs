@@ -48,6 +48,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public string NazwaReceptury
 		{
 			get { return GetProperty<string>(NazwaRecepturyProperty); }
+			set { SetProperty<string>(NazwaRecepturyProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> NazwaRecepturyProperty = RegisterBusinessProperty<string>(typeof(towReceptura), new BusinessPropertyInfo<string>("NazwaReceptury"));
 		protected static BusinessPropertyInfo<P> RegisterBusinessProperty<P>(Type objectType, BusinessPropertyInfo<P> info)

@@ -46,6 +46,7 @@ namespace SELTENIX.ERP.Mag.BO
 		partial void OnFetched(DAL.towReceptura data)
 		{
 			LoadProperty<decimal?>(IloscProperty, data.Ilosc);
+			WczytajKolumnyEdycji(data);
 		}
 
 		/// <summary>Pozycje receptury; null, dopóki nie zostaną pobrane (BeginGettowRecepturaPozycjas).</summary>

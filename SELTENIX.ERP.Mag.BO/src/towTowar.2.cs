@@ -19,6 +19,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public towCenaTowarus towCenaTowarus
 		{
 			get { return ChildList(towCenaTowarusProperty, towCenaTowarus.NewChild, ctx => towCenaTowarus.GetChild(ctx.towCenaTowarus.Where(c => c.IdTowaru == IdTowaru))); }
+			set { SetProperty(towCenaTowarusProperty, value); }
 		}
 		public static BusinessPropertyInfo<towCenaTowarus> towCenaTowarusProperty = RegisterBusinessProperty<towCenaTowarus>(typeof(towTowar), new BusinessPropertyInfo<towCenaTowarus>("towCenaTowarus"));
 
@@ -233,6 +234,7 @@ namespace SELTENIX.ERP.Mag.BO
 				ceny.Save(ctx);
 			}
 			ZapiszMagazyny(ctx);
+			ZapiszReceptury(ctx);
 		}
 
 		/// <summary>

@@ -42,5 +42,23 @@ namespace SELTENIX.ERP.Mag.BO
 			set { SetProperty(towGrupaTowaruProperty, value); IdGrupy = value == null ? (int?)null : value.IdGrupy; }
 		}
 		public static BusinessPropertyInfo<towGrupaTowaru> towGrupaTowaruProperty = RegisterBusinessProperty<towGrupaTowaru>(typeof(towTowar), new BusinessPropertyInfo<towGrupaTowaru>("towGrupaTowaru"));
+
+		/// <summary>Receptury towaru; zapisywane z nim (z pobranymi pozycjami).</summary>
+		public towRecepturas towRecepturas
+		{
+			get { return ChildList(towRecepturasProperty, towRecepturas.NewChild, ctx => towRecepturas.GetChild(ctx, IdTowaru)); }
+		}
+		public static BusinessPropertyInfo<towRecepturas> towRecepturasProperty = RegisterBusinessProperty<towRecepturas>(typeof(towTowar), new BusinessPropertyInfo<towRecepturas>("towRecepturas"));
+
+		/// <summary>Zmienione receptury zapisywane z identyfikatorem towaru.</summary>
+		private void ZapiszReceptury(DAL.DaLinqDataContext ctx)
+		{
+			towRecepturas receptury = ReadProperty(towRecepturasProperty);
+			if (receptury == null)
+				return;
+			foreach (towReceptura r in receptury)
+				r.UstawTowar(IdTowaru);
+			receptury.Save(ctx);
+		}
 	}
 }
