@@ -7,7 +7,7 @@ namespace SELTENIX.Core.Controls.FixedProps
     /// marks an option that is written back even when only fixed options are restored (e.g. after
     /// a saved layout was loaded).
     /// </summary>
-    public class FixedGridProperties : FixedProperties
+    public partial class FixedGridProperties : FixedProperties
     {
         public bool ColumnAutoWidth { get; set; }
         public bool RowAutoHeight { get; set; }
