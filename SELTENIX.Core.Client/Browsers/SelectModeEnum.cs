@@ -24,6 +24,8 @@ namespace SELTENIX.Core.Client.Business.Scopes
         MultipleRows = Multiple,
         Multile = Multiple,
         MultiSelect = Multiple,
+        /// <summary>Wybór wielu obiektów (zaznaczonych albo bieżącego; = Multiple).</summary>
+        ExtendedSelect = Multiple,
         /// <summary>Wybór jednego obiektu (= SingleObject).</summary>
         ChooseOne = SingleObject,
         /// <summary>Wybór jednego obiektu (= SingleObject).</summary>

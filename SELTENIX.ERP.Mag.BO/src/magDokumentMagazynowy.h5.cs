@@ -54,7 +54,13 @@ namespace SELTENIX.ERP.Mag.BO
 		public magRozliczenieOpakowan RozliczenieOpakowan
 		{
 			get { return _rozliczenieOpakowan; }
-			set { _rozliczenieOpakowan = value; OnPropertyChanged("RozliczenieOpakowan"); }
+			set
+			{
+				_rozliczenieOpakowan = value;
+				if (value != null)
+					value.DokumentMagazynowy = this;
+				OnPropertyChanged("RozliczenieOpakowan");
+			}
 		}
 
 		/// <summary>Nowe rozliczenie opakowań dla dokumentu: jego kontrahent, magazyn, data i dokument magazynowy.</summary>

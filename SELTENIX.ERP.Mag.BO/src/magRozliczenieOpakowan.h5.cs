@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Csla;
 
@@ -46,6 +47,52 @@ namespace SELTENIX.ERP.Mag.BO
 			LoadProperty<long?>(IdDokumentuMagazynowegoProperty, criteria.IdDokumentuMagazynowego);
 			MarkNew();
 			ValidationRules.CheckRules();
+		}
+	}
+}
+
+namespace SELTENIX.ERP.Mag.BO
+{
+	public partial class magRozliczenieOpakowan
+	{
+		[NotUndoable]
+		private magDokumentMagazynowy _dokumentMagazynowy;
+
+		/// <summary>Dokument magazynowy, którego pozycje rozlicza (ustawiany, gdy rozliczenie dostaje dokument).</summary>
+		public magDokumentMagazynowy DokumentMagazynowy
+		{
+			get { return _dokumentMagazynowy; }
+			set { _dokumentMagazynowy = value; }
+		}
+
+		/// <summary>
+		/// Dodaje pozycje opakowań zwrotnych dla pozycji dokumentu magazynowego jeszcze nierozliczonych (z jednostką miary):
+		/// po pozycji na każde opakowanie jej jednostki, powiązanej z pozycją dokumentu; ilość opakowań (mnożnik razy ilość
+		/// pozycji) idzie jako wydana na dokumentach o parzystym typie, a jako przyjęta na pozostałych.
+		/// </summary>
+		public void RozliczPozycje(List<magPozycjaRozliczeniaOpakowans.DALOpakowanie> opakowania)
+		{
+			if (DokumentMagazynowy == null)
+				return;
+			foreach (magPozycjaDokumentuMagazynowego pozycja in DokumentMagazynowy.magPozycjaDokumentuMagazynowegos)
+			{
+				if (!pozycja.IdJednostkiMiary.HasValue || pozycja.PozycjeRozliczeniaOpakowan != null)
+					continue;
+				pozycja.PozycjeRozliczeniaOpakowan = new List<magPozycjaRozliczeniaOpakowan>();
+				foreach (var opakowanie in opakowania.Where(o => o.IdJednostkiMiaryTowaru == pozycja.IdJednostkiMiary))
+				{
+					magPozycjaRozliczeniaOpakowan poz = magPozycjaRozliczeniaOpakowans.DodajPozycjeRozliczeniaOpakowan(opakowanie);
+					if (!pozycja.IsNew)
+						poz.IdPozycjiDokumentuMagazynowego = pozycja.IdPozycji;
+					poz.IdLokalizacjiMagazynu = pozycja.IdLokalizacjiMagazynu ?? DokumentMagazynowy.IdLokalizacji;
+					decimal ilosc = (poz.Mnoznik ?? 1) * (pozycja.Ilosc ?? 0);
+					if (DokumentMagazynowy.IdTypuDokumentu % 2 == 0)
+						poz.Wydano = ilosc;
+					else
+						poz.Przyjeto = ilosc;
+					pozycja.PozycjeRozliczeniaOpakowan.Add(poz);
+				}
+			}
 		}
 	}
 }

@@ -143,17 +143,17 @@ namespace SELTENIX.ERP.Mag.WinForms
                 selectScope.UidToSelect = DokumentMagazynowyCurrent.IdKursy.Value;
 
             // The InAfter handler runs after the browser's Select has been handled. CurrentEntity
-            // is then the chosen row, or null if the row is not a finKursy.
+            // is then the chosen row, or null if the row is not a finKursWalut.
             selectScope.AddCommandHandler(ExecutionStage.InAfter, BaseBrowserPresenter.Select, delegate
                                                                                                   {
-                                                                                                      finKursy kurs = selectScope.CurrentEntity as finKursy;
+                                                                                                      finKursWalut kurs = selectScope.CurrentEntity as finKursWalut;
                                                                                                       if(kurs!= null)
                                                                                                       {
-                                                                                                          DokumentMagazynowyCurrent.IdKursy = kurs.IdKursy;
+                                                                                                          DokumentMagazynowyCurrent.IdKursy = kurs.IdKursu;
                                                                                                           // The result of GetWaluta is not stored here.
                                                                                                           // DataWystawienia must have a value, because .Value
                                                                                                           // throws if it is null.
-                                                                                                          finWaluta.GetWaluta(kurs.IdWaluty, kurs.IdKursTabeli, DokumentMagazynowyCurrent.DataWystawienia.Value);
+                                                                                                          finWaluta.GetWaluta(kurs.IdWaluty, kurs.IdTabeli, DokumentMagazynowyCurrent.DataWystawienia.Value);
                                                                                                       }
                                                                                                   });
             
@@ -170,7 +170,7 @@ namespace SELTENIX.ERP.Mag.WinForms
             BrowserScope selectScope = hanDokumentHandlowyEditorPresenter.BrowserKursow(Scope, DokumentMagazynowyCurrent.IdWaluty.Value, DokumentMagazynowyCurrent.SymbolWaluty);
             selectScope.AddCommandHandler(ExecutionStage.InAfter, BaseBrowserPresenter.Select, delegate
             {
-                var finKurs = selectScope.CurrentEntity as finKursy;
+                var finKurs = selectScope.CurrentEntity as finKursWalut;
                 if (finKurs != null)
                 {
                 }
