@@ -18,33 +18,39 @@ namespace SELTENIX.ERP.Mag.Client.Editors.Zamowienie
         public static void UstawPozycje(this hanPozycjaZamowienia poz, PropertyAccessor dr, KierunekDokumentuEnum kierunek, SposobLiczeniaCenEnum sposobLiczenia)
         {
             bool sprzedaz = kierunek == KierunekDokumentuEnum.Sprzedaz;
-
-            poz.IdTowaru = (long)dr["IdTowaru"];
-            poz.Nazwa = Wartosc<string>(dr, "Nazwa");
-            poz.Indeks = Wartosc<string>(dr, "Indeks");
-            poz.RodzajTowaru = Wartosc<byte?>(dr, "Rodzaj");
-            int? metoda = Wartosc<int?>(dr, "IdMetodyWydawaniaTowaru");
-            if (metoda.HasValue) poz.IdMetodyWydawaniaTowaru = metoda.Value;
-
             string vat = sprzedaz ? "vatSprzedaz" : "vatZakup";
-            poz.IdStawkiVat = Wartosc<int?>(dr, vat + "IdStawkiVat");
-            poz.WartoscStawkiVat = Wartosc<decimal?>(dr, vat + "Wartosc");
+            string jm = sprzedaz ? "jmSprzedaz" : "jmZakup";
+
+            // Only the columns the row has are taken; the line keeps its other values.
+            poz.IdTowaru = (long)dr["IdTowaru"];
+            Ustaw<string>(dr, "Nazwa", v => poz.Nazwa = v);
+            Ustaw<string>(dr, "Indeks", v => poz.Indeks = v);
+            Ustaw<byte?>(dr, "Rodzaj", v => poz.RodzajTowaru = v);
+            Ustaw<int?>(dr, "IdMetodyWydawaniaTowaru", v => { if (v.HasValue) poz.IdMetodyWydawaniaTowaru = v.Value; });
+            Ustaw<int?>(dr, vat + "IdStawkiVat", v => poz.IdStawkiVat = v);
+            Ustaw<decimal?>(dr, vat + "Wartosc", v => poz.WartoscStawkiVat = v);
 
             // The unit of the direction (sales or purchase), or the basic unit when the product has none.
-            string jm = sprzedaz ? "jmSprzedaz" : "jmZakup";
-            poz.IdJednostkiMiary = Wartosc<int?>(dr, sprzedaz ? "IdJednostkiSprzedazy" : "IdJednostkiZakupu") ?? Wartosc<int?>(dr, "IdJednostkiPodstawowej");
-            poz.NazwaJednostkiMiary = Wartosc<string>(dr, "NazwaJednostkiMiary");
-            poz.Przelicznik = Wartosc<decimal?>(dr, "Przelicznik");
+            Ustaw<int?>(dr, sprzedaz ? "IdJednostkiSprzedazy" : "IdJednostkiZakupu", v => poz.IdJednostkiMiary = v ?? Wartosc<int?>(dr, "IdJednostkiPodstawowej"));
+            Ustaw<string>(dr, "NazwaJednostkiMiary", v => poz.NazwaJednostkiMiary = v);
+            Ustaw<decimal?>(dr, "Przelicznik", v => poz.Przelicznik = v);
             bool? podzielna = Wartosc<bool?>(dr, jm + "CzyPodzielna") ?? Wartosc<bool?>(dr, "jmCzyPodzielna");
             if (podzielna.HasValue) poz.CzyPodzielna = podzielna.Value;
 
+            // The price the document counts from (net or gross).
             if (sposobLiczenia == SposobLiczeniaCenEnum.Netto)
-                poz.CenaNetto = Wartosc<decimal?>(dr, "CenaNetto") ?? 0m;
+                Ustaw<decimal?>(dr, "CenaNetto", v => poz.CenaNetto = v ?? 0m);
             else
-                poz.CenaBrutto = Wartosc<decimal?>(dr, "CenaBrutto") ?? 0m;
+                Ustaw<decimal?>(dr, "CenaBrutto", v => poz.CenaBrutto = v ?? 0m);
 
-            poz.IdLokalizacjiMagazynu = Wartosc<long?>(dr, "IdLokalizacji");
-            poz.SymbolMagazynu = Wartosc<string>(dr, "Magazyn");
+            Ustaw<long?>(dr, "IdLokalizacji", v => poz.IdLokalizacjiMagazynu = v);
+            Ustaw<string>(dr, "Magazyn", v => poz.SymbolMagazynu = v);
+        }
+
+        /// <summary>Przekazuje wartość kolumny, gdy wiersz ją ma.</summary>
+        private static void Ustaw<T>(PropertyAccessor dr, string nazwa, Action<T> ustaw)
+        {
+            if (dr.HasProperty(nazwa)) ustaw(Wartosc<T>(dr, nazwa));
         }
 
         /// <summary>Wartość kolumny wiersza; brak kolumny albo DBNull daje wartość domyślną typu.</summary>
