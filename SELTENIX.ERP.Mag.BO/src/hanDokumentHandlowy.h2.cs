@@ -263,7 +263,7 @@ namespace SELTENIX.ERP.Mag.BO
 			get { return _hanDokumentHandlowy_Deleted_List; }
 		}
 
-		/// <summary>Czy zapis dokumentu ma przepisać dane kontrahenta z dokumentu do jego kartoteki; nie zapisywane.</summary>
+		/// <summary>Stan pola edytora "aktualizuj dane kontrahenta przy zapisie dokumentu" (zmiana kontrahenta je zdejmuje); nie zapisywany.</summary>
 		public bool AktualizujDaneKontrahenta
 		{
 			get { return GetProperty(AktualizujDaneKontrahentaProperty); }
@@ -271,7 +271,7 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 		public static BusinessPropertyInfo<bool> AktualizujDaneKontrahentaProperty = RegisterBusinessProperty<bool>(typeof(hanDokumentHandlowy), new BusinessPropertyInfo<bool>("AktualizujDaneKontrahenta"));
 
-		/// <summary>Czy zapis dokumentu ma przepisać dane płatnika z dokumentu do jego kartoteki; nie zapisywane.</summary>
+		/// <summary>Stan pola edytora "aktualizuj dane płatnika przy zapisie dokumentu" (zmiana płatnika je zdejmuje); nie zapisywany.</summary>
 		public bool AktualizujDanePlatnika
 		{
 			get { return GetProperty(AktualizujDanePlatnikaProperty); }
