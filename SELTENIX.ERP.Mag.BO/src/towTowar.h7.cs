@@ -43,6 +43,14 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 		public static BusinessPropertyInfo<towGrupaTowaru> towGrupaTowaruProperty = RegisterBusinessProperty<towGrupaTowaru>(typeof(towTowar), new BusinessPropertyInfo<towGrupaTowaru>("towGrupaTowaru"));
 
+		/// <summary>Fundusz promocji towaru (IdFunduszuPromocji); ustawienie zmienia IdFunduszuPromocji.</summary>
+		public sloFunduszPromocji FunduszPromocji
+		{
+			get { return Related(FunduszPromocjiProperty, IdFunduszuPromocji, () => DataPortal.Fetch<sloFunduszPromocji>(new SingleCriteria<sloFunduszPromocji, int>(IdFunduszuPromocji.Value))); }
+			set { SetProperty(FunduszPromocjiProperty, value); IdFunduszuPromocji = value == null ? (int?)null : value.IdFunduszu; }
+		}
+		public static BusinessPropertyInfo<sloFunduszPromocji> FunduszPromocjiProperty = RegisterBusinessProperty<sloFunduszPromocji>(typeof(towTowar), new BusinessPropertyInfo<sloFunduszPromocji>("FunduszPromocji"));
+
 		/// <summary>Receptury towaru; zapisywane z nim (z pobranymi pozycjami).</summary>
 		public towRecepturas towRecepturas
 		{
