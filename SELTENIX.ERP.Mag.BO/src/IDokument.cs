@@ -10,6 +10,7 @@ namespace SELTENIX.ERP.Mag.BO
 		Sprzedaz = Rozchod,
 		Sprzedażowy = Rozchod,
 		WYPLATA = Rozchod,
+		Ujemny = Rozchod,
 		Przychod = 1,
 		Zakup = Przychod,
 		WPLATA = Przychod,

@@ -121,12 +121,14 @@ namespace SELTENIX.ERP.Mag.BO
 			set { }
 		}
 
-		/// <summary>Typ dokumentu (wiersz wspTypDokumentu wczytany do pamięci modułu).</summary>
+		/// <summary>Typ dokumentu: wczytany na dokument (wspTypDokumentuProperty), inaczej wiersz wspTypDokumentu wczytany do pamięci modułu.</summary>
 		public wspTypDokumentu wspTypDokumentu
 		{
 			get
 			{
-				wspTypDokumentu typ;
+				wspTypDokumentu typ = ReadProperty(wspTypDokumentuProperty);
+				if (typ != null && typ.IdTypuDokumentu == IdTypuDokumentu)
+					return typ;
 				return IdTypuDokumentu.HasValue && wspTypDokumentu.Typy.TryGetValue(IdTypuDokumentu.Value, out typ) ? typ : null;
 			}
 		}

@@ -9,6 +9,9 @@ namespace SELTENIX.ERP.Mag.BO
 		/// <summary>Powód blokady edycji: dokument powiązany z dokumentem handlowym (jego pozycje i ceny ustala tamten dokument).</summary>
 		public static LocalizationKey DokumentPowiazanyZDokumentemHandlowym = new LocalizationKey("SELTENIX.ERP.Mag") { PurposeEnum = LocalizationPurposeEnum.CommandStatus, Key = "DokumentPowiazanyZDokumentemHandlowym", PL = "Dokument powiązany z dokumentem handlowym" };
 
+		/// <summary>Typ dokumentu wczytany na dokument (kopia typu z pamięci podręcznej klienta).</summary>
+		public static BusinessPropertyInfo<wspTypDokumentu> wspTypDokumentuProperty = RegisterBusinessProperty<wspTypDokumentu>(typeof(magDokumentMagazynowy), new BusinessPropertyInfo<wspTypDokumentu>("wspTypDokumentu"));
+
 		/// <summary>Kurs waluty (finKursWalut.IdKursu) wybrany z przeglądarki kursów; nie zapisywany.</summary>
 		public long? IdKursy
 		{

@@ -111,8 +111,8 @@ namespace SELTENIX.ERP.Mag.WinForms
             {
                 DokumentMagazynowyCurrent.magPozycjaDokumentuMagazynowegos.ResetBindings();
                 // The handler is called only after the bindings are reset, so the caller sees the
-                // full list; false is always passed here.
-                handler(false);
+                // full list; false is always passed here (as the result's argument).
+                handler(this, new AsyncArgs { Argument = false });
             });            
         }
 
