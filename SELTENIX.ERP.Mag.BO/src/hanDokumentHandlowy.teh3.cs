@@ -54,5 +54,44 @@ namespace SELTENIX.ERP.Mag.BO
 								o.IdPozycjiDokumentuHandlowego = p.IdPozycji;
 			rozliczenie.ZapiszZDokumentem(ctx, IdDokumentu);
 		}
+
+		/// <summary>
+		/// Dopisuje do dokumentu pozycje <paramref name="zrodlo"/>: pozycja handlowa przenosi wszystkie swoje kolumny (poza kluczami),
+		/// inna pozycja - towar, jednostkę, ilość, ceny, rabat, stawkę VAT i magazyn; wartości pozycji liczy się wg dokumentu.
+		/// </summary>
+		public void CopyFrom(DokumentHandlowyToCopy zrodlo)
+		{
+			foreach (IPozycjaDokumentu z in zrodlo.Pozycje)
+			{
+				hanPozycjaDokumentuHandlowego poz = hanPozycjaDokumentuHandlowegos.AddNew();
+				hanPozycjaDokumentuHandlowego handlowa = z as hanPozycjaDokumentuHandlowego;
+				if (handlowa != null)
+					PozycjaDokumentu.PrzeniesDanePozycji(handlowa, poz);
+				else
+				{
+					poz.IdTowaru = z.IdTowaru;
+					poz.Nazwa = z.NazwaTowaru;
+					poz.Indeks = z.IndeksTowaru;
+					poz.RodzajTowaru = z.RodzajTowaru;
+					poz.Opis = z.Opis;
+					poz.IdJednostkiMiary = z.IdJednostkiMiary;
+					poz.NazwaJednostkiMiary = z.NazwaJednostkiMiary;
+					poz.Przelicznik = z.Przelicznik;
+					poz.Ilosc = z.Ilosc;
+					poz.CenaNetto = z.CenaNetto;
+					poz.CenaBrutto = z.CenaBrutto;
+					poz.Rabat = z.Rabat;
+					poz.IdStawkiVat = z.IdStawkiVat;
+					poz.WartoscStawkiVat = z.WartoscStawkiVat;
+					poz.IdLokalizacjiMagazynu = z.IdLokalizacjiMagazynu;
+					poz.SymbolMagazynu = z.SymbolMagazynu;
+					poz.IdMetodyWydawaniaTowaru = z.IdMetodyWydawaniaTowaru;
+					poz.WagaBrutto = z.WagaBrutto;
+					poz.CzyPodzielna = z.CzyPodzielna;
+					poz.TowarSimple = z.TowarSimple;
+				}
+				poz.ObliczWartosciPozycji();
+			}
+		}
 	}
 }
