@@ -118,7 +118,7 @@ namespace SELTENIX.ERP.Mag.WinForms
 
 					if (e.Error != null)
 					{
-						SELTENIX.ERP.Mag.Client.Cops.Ui.Messages.ShowMessage(e.Error);
+						SELTENIX.ERP.Mag.Client.Cops.Ui.MsgException(e.Error);
 					}
 
 
@@ -409,7 +409,7 @@ namespace SELTENIX.ERP.Mag.WinForms
 							if (cec != null)
 								cec.Finished();
 							{
-								SELTENIX.ERP.Mag.Client.Cops.Ui.Messages.ShowMessage(e.Error);
+								SELTENIX.ERP.Mag.Client.Cops.Ui.MsgException(e.Error);
 							}
 							return;
 						}
