@@ -19,9 +19,9 @@ namespace SELTENIX.ERP.Mag.BO
 		#region Ctor
 
 		/// <summary>
-		/// Prywatny konstruktor - obiekty tworzone są przez metody fabrykujące.
+		/// Konstruktor - obiekty zapisywane tworzą metody fabrykujące; wprost tworzy się jednostkę do pokazania (np. na liście jednostek pozycji).
 		/// </summary>
-		private towJednostkaMiary()
+		public towJednostkaMiary()
 		{
 		}
 
@@ -165,6 +165,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public int IdJednostkiMiary
 		{
 			get { return GetProperty<int>(IdJednostkiMiaryProperty); }
+			set { SetProperty<int>(IdJednostkiMiaryProperty, value); }
 		}
 		public static BusinessPropertyInfo<int> IdJednostkiMiaryProperty = RegisterBusinessProperty<int>(typeof(towJednostkaMiary), new BusinessPropertyInfo<int>("IdJednostkiMiary"));
 		public System.Nullable<long> IdTowaru
