@@ -24,6 +24,33 @@ namespace SELTENIX.ERP.Mag.BO
 			set { _PozycjeRozliczeniaOpakowan = value; }
 		}
 
+		/// <summary>
+		/// Ustawia pozycji towar wybrany w podpowiedzi: jego identyfikator, nazwę, indeks, rodzaj, jednostkę podstawową
+		/// (przelicznik 1) i metodę wydawania, a z ceną typu <paramref name="idTypuCeny"/> w cenach towaru - cenę netto
+		/// i brutto tego typu.
+		/// </summary>
+		public void SetTowarInPozycja(towTowar towar, int? idTypuCeny)
+		{
+			this.towTowar = towar;
+			if (towar == null)
+				return;
+			RodzajTowaru = towar.Rodzaj;
+			if (towar.IdJednostkiPodstawowej.HasValue)
+			{
+				IdJednostkiMiary = towar.IdJednostkiPodstawowej;
+				Przelicznik = 1;
+			}
+			if (towar.IdMetodyWydawaniaTowaru.HasValue)
+				IdMetodyWydawaniaTowaru = towar.IdMetodyWydawaniaTowaru.Value;
+			if (!idTypuCeny.HasValue)
+				return;
+			towCenaTowaru cena = towar.towCenaTowarus.FirstOrDefault(c => c.IdTypuCeny == idTypuCeny.Value);
+			if (cena == null)
+				return;
+			CenaNetto = cena.CenaNetto;
+			CenaBrutto = cena.CenaBrutto;
+		}
+
 		/// <summary>Po zmianie rabatu przelicza ceny po rabacie i wartości pozycji.</summary>
 		public void ZmianaRabatu()
 		{

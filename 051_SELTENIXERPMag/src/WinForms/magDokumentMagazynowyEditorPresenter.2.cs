@@ -333,6 +333,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                 () => (IPozycjaDokumentu)GetPozycja());
 
 
+            var kontekst = new PozycjaTowaruContext { GetDokument = GetDokument, GetPozycja = GetPozycja, scope = scope };
             CurrentApplier<magPozycjaDokumentuMagazynowego, towTowar> b = new CurrentApplier<magPozycjaDokumentuMagazynowego, towTowar>()
             {
                 GetCurrent = () => GetPozycja(),
@@ -345,15 +346,9 @@ namespace SELTENIX.ERP.Mag.WinForms
 
                     PobierzCeneDlaKontrahenta(dm, GetDokument(), (KierunekDokumentuEnum)GetDokument().Kierunek, (SposobLiczeniaCenEnum)GetDokument().SposobWyliczaniaDokumentu);
                 },
-                ApplyDataRow = (dm, btp) =>
-                {
-                    TowarWerificator._LastAppliedTowarRow = btp;
-                    dm.SetTowarInPozycja((Int64)btp["id_towaru"], btp, GetDokument().TypCenyData);
-
-                    // Returning false leaves further processing of the selected row to the
-                    // binding.
-                    return false;
-                }
+                // The row fills the line through the product context; it returns false, which leaves
+                // further processing of the selected row to the binding.
+                ApplyDataRow = kontekst.UstawTowarZWiersza
             };
 
             b.MakeOnApplyHandler(lookupItem.BusinessBindingOperator);
@@ -368,13 +363,13 @@ namespace SELTENIX.ERP.Mag.WinForms
                 if (result is towTowar)
                 {
                     var towar = (towTowar)result;
-                    return towar.Uid;
+                    return towar.IdTowaru;
                 }
 
                 if (result is DataRow)
                 {
                     var row = (DataRow)result;
-                    return TowarBase.GetTowarBaseUidFromParameters(row);
+                    return row[towTowar.IdTowaruProperty.Name];
                 }
 
                 throw new Exception("Nie wiem jak to przetworzyć");
@@ -388,7 +383,7 @@ namespace SELTENIX.ERP.Mag.WinForms
             // else leaves the line untouched.
             if (kierunek == SELTENIX.ERP.Mag.BO.KierunekDokumentuEnum.Ujemny && (dokument.IdKontrahenta > 0 && dokument.konKontrahent != null && dokument.konKontrahent.IdTabeliCen != null) && poz.IdTowaru != -2L)
             {
-                Int64 idWalutyCeny = dokument.IdWalutyDomyslnejCeny;
+                int? idWalutyCeny = dokument.IdWalutyDomyslnejCeny;
                 decimal kursCeny = 1;
 
                 // A zero rate or a zero multiplier counts as 1, so the division never fails. For
@@ -398,86 +393,9 @@ namespace SELTENIX.ERP.Mag.WinForms
 
                 SELTENIX.ERP.Mag.Client.Editors.Common.IndywidualneCenySprzedazyController.PobierzCeneDlaKontrahenta(
                     dokument.IdKontrahenta.Value, poz.IdTowaru,
-                    (cena, ceaId) =>
-                    {
-                        decimal? cenaToWstaw = null;
-
-                        if (cena != null)
-                        {
-                            Int32 idTypuCeny = dokument.TypCenyData != null ? dokument.TypCenyData.IdTypuCeny : (int)TypyCen.Sprzedazy;
-
-                            // When the price comes from an individual price entry, the rate and
-                            // price type of the line's own price type replace those of the
-                            // document.
-                            if (ceaId != null)
-                            {
-                                if (poz.finTypCenyData != null)
-                                    kursCeny = (poz.finTypCenyData.KursCeny == 0 ? 1 : poz.finTypCenyData.KursCeny) / (poz.finTypCenyData.PrzelicznikKursuCeny == 0 ? 1 : poz.finTypCenyData.PrzelicznikKursuCeny);
-
-                                idTypuCeny = poz.finTypCenyData.IdTypuCeny;
-                            }
-
-
-                            // A price is computed only when there is no entry id, or when the
-                            // effective price type is the sales type. Otherwise cenaToWstaw stays
-                            // null.
-                            if (ceaId == null || idTypuCeny == (int)TypyCen.Sprzedazy)
-                            {
-                                // The currency rate is applied only to prices that came with an
-                                // entry id. A price without one is taken as it stands.
-                                cena = ceaId == null ? cena : cena * kursCeny;
-
-                                cenaToWstaw = cena;
-
-                                // ClientCena and SystemBazowa reduce the price by the customer's
-                                // bonus points, and only when those are above zero. Every other
-                                // method reduces it by the customer's discount percentage.
-                                if (sposobliczenia.In(SposobLiczeniaCenEnum.ClientCena, SposobLiczeniaCenEnum.SystemBazowa))
-                                {
-                                    if (dokument.konKontrahent.BonusPunkty != null && dokument.konKontrahent.BonusPunkty.Value > 0)
-                                    {
-                                        cenaToWstaw *= (100 - dokument.konKontrahent.BonusPunkty.Value) / 100;
-                                    }
-                                }
-                                else
-                                {
-                                    cenaToWstaw *= (100 - dokument.konKontrahent.Rabat) / 100;
-                                }
-
-                                // The result is rounded to two decimal places after the reduction.
-                                cenaToWstaw = Math.Round(cenaToWstaw.Value, 2);
-                            }
-                        }
-
-                        // The line is filled only while it has no price yet, so a price the user
-                        // already typed is never overwritten. Which fields count as "empty"
-                        // depends on the pricing method: netto, VAT and brutto for ClientCena and
-                        // SystemBazowa, and netto and percentage for the rest.
-                        if ((sposobliczenia.In(SposobLiczeniaCenEnum.ClientCena, SposobLiczeniaCenEnum.SystemBazowa) &&
-                                poz.finNetto == 0 && poz.finVat == 0 && poz.finBrutto == 0) ||
-                            (!sposobliczenia.In(SposobLiczeniaCenEnum.ClientCena, SposobLiczeniaCenEnum.SystemBazowa) &&
-                                poz.finNetto == 0 && poz.finCenaProc == 0))
-                        {
-                            if (ceaId == null)
-                            {
-                                // Without a customer price id, netto is worked back from brutto.
-                                // For example, brutto 123 with VAT 0.23 gives 123 / 1.23 = 100.00,
-                                // rounded to two places.
-                                poz.finNetto = poz.finNettoSystemowe = Math.Round((poz.finBrutto / (1 + poz.finVat)).GetValueOrDefault(0), 2);
-
-                                // If the back-calculated netto comes out as zero, the customer
-                                // price is used instead, and zero if there is none.
-                                if (poz.finNettoSystemowe == 0)
-                                    poz.finNetto = poz.finNettoSystemowe = cenaToWstaw ?? 0;
-                            }
-                            else
-                            {
-                                // With a customer price id, the customer price is written to netto
-                                // alone, and the system netto is left as it was.
-                                poz.finNetto = cenaToWstaw ?? 0;
-                            }
-                        }
-                    });
+                    // The found price and discount are set on the line by the customer price
+                    // context (its price for the line's unit, in the document's price mode).
+                    new CenaKontrahentaContext { parametry = new CenaKontrahentaParams { poz = poz, sposobliczenia = sposobliczenia }, idWalutyCeny = idWalutyCeny, kursCeny = kursCeny }.UstawCeneKontrahenta);
             }
         }
     }
