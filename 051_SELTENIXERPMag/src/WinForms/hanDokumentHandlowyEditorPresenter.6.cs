@@ -450,7 +450,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                             adGrid.RefreshCell(_view.PozycjeDokumentu.ItemView.GetVisibleRowHandle(_view.PozycjeDokumentu.ItemView.FocusedRowHandle), "CenaNetto", true);
                             adGrid.RefreshCell(_view.PozycjeDokumentu.ItemView.GetVisibleRowHandle(_view.PozycjeDokumentu.ItemView.FocusedRowHandle), "CenaBrutto", true);
                         }
-                        catch (BusinessRuleException brEx)
+                        catch (BussinesException brEx)
                         {
                             // Only this one business-rule message is turned into a user dialog.
                             // Any other BusinessRuleException is rethrown unchanged.
