@@ -84,10 +84,14 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
-		/// Zapisuje rozliczenie w kontekście zapisu dokumentu handlowego <paramref name="idDokumentuHandlowego"/>.
+		/// Zapisuje rozliczenie w kontekście zapisu dokumentu handlowego <paramref name="idDokumentuHandlowego"/>; nowe
+		/// rozliczenie bez pozycji nie jest zapisywane.
 		/// </summary>
 		internal void ZapiszZDokumentem(DAL.DaLinqDataContext ctx, long idDokumentuHandlowego)
 		{
+			magPozycjaRozliczeniaOpakowans pozycje = ReadProperty(magPozycjaRozliczeniaOpakowansProperty);
+			if (IsNew && (pozycje == null || pozycje.Count == 0))
+				return;
 			if (IdDokumentuHandlowego != idDokumentuHandlowego)
 				IdDokumentuHandlowego = idDokumentuHandlowego;
 			if (!IsDirty)
