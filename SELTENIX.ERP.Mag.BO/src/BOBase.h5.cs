@@ -16,12 +16,6 @@ namespace SELTENIX.ERP.Mag.BO
             OnPropertyChanged(nazwa);
         }
 
-        /// <summary>Wpisuje wartość pola rekordu o nazwie (kolumny) jak jego seter, z regułami i oznaczeniem zmiany.</summary>
-        public void SetFieldInRecord(string nazwa, object wartosc)
-        {
-            SetProperty(WlasciwoscONazwie(nazwa), wartosc);
-        }
-
         private Csla.Core.IPropertyInfo WlasciwoscONazwie(string nazwa)
         {
             for (Type t = GetType(); t != null; t = t.BaseType)

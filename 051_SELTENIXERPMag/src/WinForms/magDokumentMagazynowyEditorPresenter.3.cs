@@ -91,12 +91,8 @@ namespace SELTENIX.ERP.Mag.WinForms
         {
             var settings = new LokalizacjaDocelowaMMPobierzMagazynyQuery();
             magLokalizacjaLookupConfiguration.PobierzMagazynyDocelowyConfiguration(properties, settings);
-            properties.QueryOperator.QueryEngine.OnBeforeQueryStarted += (o, args) =>
-                {
-                    // -1 stands for no centre and is sent to the query as null, so target
-                    // warehouses are not filtered by centre.
-                    settings.setIdCentrum(DokumentMagazynowyCurrent.IdCentrum == -1 ? (int?) null : DokumentMagazynowyCurrent.IdCentrum);
-                };
+            // The target-location query leaves out the document's own location.
+            properties.QueryOperator.QueryEngine.OnBeforeQueryStarted += new LokalizacjaDocelowaContext { settings = settings, presenter = this }.WykluczLokalizacjeDokumentu;
             properties.BusinessBindingOperator.OnGetUid = delegate(Object fo, Object uid)
             {
                 if (fo != null) return fo.Get("IdLokalizacji");
@@ -180,34 +176,10 @@ namespace SELTENIX.ERP.Mag.WinForms
                                 // The UI is frozen until the callback unfreezes it on both success
                                 // and error.
                                 var kryterium = new konKontrahent.DokumentHandlowyCriteria(dok.IdKontrahenta.Value);
+                                // The loaded contractor is set on the document by the contractor context (its
+                                // message, default price type, dependent commands and caretaker).
                                 if (callback == null)
-                                    callback = (o1, args) =>
-                                    {
-                                        if (args.Error != null)
-                                        {
-                                            ClientOps.MsgException(args.Error);
-                                        }
-                                        else
-                                        {
-                                            var saveObject = args.Object;
-                                            // Set is used instead of the property setter. The name
-                                            // and code are then written into the record so the
-                                            // bound editor fields show the loaded contractor.
-                                            dok.Set("konKontrahent", saveObject);
-                                            hanDokumentHandlowyEditorPresenter.UstawOpiekuna(dok,dok.konKontrahent as konKontrahent);
-                                            dok.SetFieldInRecord(FieldCodes.GetFieldName("NazwaKontrahenta"), dok.konKontrahent.Nazwa);
-                                            dok.konKontrahent.Nazwa = dok.konKontrahent.Nazwa;
-                                            dok.SetFieldInRecord("NazwaKontrahenta", dok.konKontrahent.Nazwa);
-                                            dok.konKontrahent.Kod = dok.konKontrahent.Kod;
-                                            dok.SetFieldInRecord("KodKontrahenta", dok.konKontrahent.Kod);
-                                            if (!string.IsNullOrEmpty(dok.konKontrahent.KomunikatPrzyWyborzeNaDokument()))
-                                            {
-                                                dok.konKontrahent.KomunikatPrzyWyborzeNaDokument().ShowIt();
-                                            }
-                                            UstawcmdWybierzDM();
-                                        }
-                                        Ui.UnFreeze(lkTrwaPobieranieDanychKontrahenta);
-                                    };
+                                    callback = new KontrahentContext { dok = dok, presenter = this }.UstawKontrahenta;
                                 konKontrahent.BeginGet(kryterium, callback);
                                 Ui.Freeze(lkTrwaPobieranieDanychKontrahenta);
                             }
@@ -391,9 +363,8 @@ namespace SELTENIX.ERP.Mag.WinForms
                 }
                 else
                 {
-                    var wiadomosc = new SynchronizacjaZakonczenie();
-                    wiadomosc.Message = Resources.ZakonczenieOperacji + idZadania;
-                    Communicator.Track(null, 0, wiadomosc);
+                    // The file's task ends here: its record is deleted (the result is not awaited).
+                    Csla.DataPortal.BeginExecute(new SELTENIX.ERP.Sys.BO.sysZadanie.UsunZadanCommand(new[] { idZadania }), (ou, eu) => { });
 
                     // The imported lines replace every existing line on the document; they are not
                     // appended.
@@ -580,19 +551,10 @@ namespace SELTENIX.ERP.Mag.WinForms
                 }
                 return;
             }
-            var continued = new Action(delegate
-                {
-                    var editScope = new MagazynOutMainEditorScope(Scope, cec, poz)
-                    {
-                        ContextType = ScopedType.ParentRecord,
-                        ExecuteCommandKey = "MagazynOut.cmdShowMagazynOutMainEditor",
-                        MandatoryPermission = "Module.Mag.Dokument.Pozycja.Poprawa",
-                        wybierzPartie = wybierzPartie
-                    };
-            
-                    editScope.Run();
-                    return;
-                });
+            // The line is edited as a copy in the line editor, opened by the edit context.
+            var edycja = new EdycjaPozycjiContext { poz = poz, presenter = this, cec = cec, wybierzPartie = wybierzPartie };
+            var continued = new Action(edycja.EdytujKopie);
+            edycja.continued = continued;
             // When the batch specification is not loaded, it is fetched together with related
             // batches before the editor opens. The Old flag records whether it was already
             // present.
