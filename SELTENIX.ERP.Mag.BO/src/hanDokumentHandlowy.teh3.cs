@@ -93,5 +93,32 @@ namespace SELTENIX.ERP.Mag.BO
 				poz.ObliczWartosciPozycji();
 			}
 		}
+
+		/// <summary>
+		/// Nowa pozycja (poza listą pozycji dokumentu, do dodania przez okno wyboru towarów) z towarem <paramref name="towar"/>
+		/// w magazynie dokumentu.
+		/// </summary>
+		public hanPozycjaDokumentuHandlowego DodajHanPozycjaDokumentuHandlowego(towTowar towar)
+		{
+			hanPozycjaDokumentuHandlowego poz = NowaPozycjaWMagazynieDokumentu();
+			poz.towTowar = towar;
+			return poz;
+		}
+
+		/// <summary>Nowa pozycja (poza listą pozycji dokumentu) w magazynie dokumentu, z ilością <paramref name="ilosc"/>.</summary>
+		public hanPozycjaDokumentuHandlowego DodajHanPozycjaDokumentuHandlowego(decimal ilosc)
+		{
+			hanPozycjaDokumentuHandlowego poz = NowaPozycjaWMagazynieDokumentu();
+			poz.Ilosc = ilosc;
+			return poz;
+		}
+
+		private hanPozycjaDokumentuHandlowego NowaPozycjaWMagazynieDokumentu()
+		{
+			hanPozycjaDokumentuHandlowego poz = hanPozycjaDokumentuHandlowego.NewChild();
+			poz.IdLokalizacjiMagazynu = IdLokalizacjiMagazynu;
+			poz.SymbolMagazynu = SymbolMagazynu;
+			return poz;
+		}
 	}
 }
