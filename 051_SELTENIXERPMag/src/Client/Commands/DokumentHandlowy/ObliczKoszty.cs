@@ -280,10 +280,12 @@ GROUP BY magPozW.IdPozycjiDokumentuHandlowego
 
                         decimal WartoscZakupuNetto = 0;
                         decimal WartoscZakupuBrutto = 0;
+                        List<KeyValuePair<hanPozycjaDokumentuHandlowego, decimal>> kosztyPozycji = new List<KeyValuePair<hanPozycjaDokumentuHandlowego, decimal>>();
                         // Real costs of items already linked to warehouse items are added up
                         // before the estimates.
                         foreach (DataRow item in e.Key.DataSet.Tables[1].Rows)
                         {
+                            DodajKosztPozycji(kosztyPozycji, DokumentHandlowy, p => p.IdPozycjiDokumentuMagazynowego == (long)item["IdPozycji"], (decimal)item["WartoscNettoZakupu"]);
                             WartoscZakupuNetto += (decimal)item["WartoscNettoZakupu"];
                             WartoscZakupuBrutto += (decimal)item["WartoscBruttoZakupu"];
                         }
@@ -329,6 +331,7 @@ GROUP BY magPozW.IdPozycjiDokumentuHandlowego
                                 // counted from the query.
                                 WartoscZakupuNetto += item.Koszt ?? 0;
                                 WartoscZakupuBrutto += item.KosztBrutto ?? 0;
+                                DodajKosztPozycji(kosztyPozycji, DokumentHandlowy, p => p == item, item.Koszt ?? 0);
                             }
 
                         }
@@ -338,6 +341,7 @@ GROUP BY magPozW.IdPozycjiDokumentuHandlowego
                         // BilansFaktury converts the purchase values by Przelicznik. Sales values
                         // are taken as they stand, in the document currency.
                         var bilans = new BilansFaktury(WartoscZakupuNetto, WartoscZakupuBrutto, DokumentHandlowy.WartoscNetto.Value, DokumentHandlowy.WartoscBrutto.Value, Przelicznik, DokumentHandlowy.SymbolWaluty);
+                        bilans.ZbierzRealizacjePonizejCen(kosztyPozycji, Przelicznik);
                         if (cec != null)
                             bilans.BeginShowEx("BilansFaktury", (of, ef) => cec.Finished(ef));
                         else
@@ -388,10 +392,12 @@ GROUP BY magPozW.IdPozycjiDokumentuHandlowego
                     {
                         decimal WartoscZakupuNetto = 0;
                         decimal WartoscZakupuBrutto = 0;
+                        List<KeyValuePair<hanPozycjaDokumentuHandlowego, decimal>> kosztyPozycji = new List<KeyValuePair<hanPozycjaDokumentuHandlowego, decimal>>();
                         // One row per sales item that has transactions. Items without any add
                         // nothing.
                         foreach (DataRow item in e.Key.DataSet.Tables[0].Rows)
                         {
+                            DodajKosztPozycji(kosztyPozycji, DokumentHandlowy, p => p.IdPozycji == (long)item["IdPozycjiDokumentuHandlowego"], (decimal)item["WartoscNettoZakupu"]);
                             WartoscZakupuNetto += (decimal)item["WartoscNettoZakupu"];
                             WartoscZakupuBrutto += (decimal)item["WartoscBruttoZakupu"];
                         }
@@ -401,6 +407,7 @@ GROUP BY magPozW.IdPozycjiDokumentuHandlowego
                             Przelicznik = Przelicznik / DokumentHandlowy.finWaluta.Przelicznik.Value;
 
                         var bilans = new BilansFaktury(WartoscZakupuNetto, WartoscZakupuBrutto, DokumentHandlowy.WartoscNetto.Value, DokumentHandlowy.WartoscBrutto.Value, Przelicznik, DokumentHandlowy.SymbolWaluty);
+                        bilans.ZbierzRealizacjePonizejCen(kosztyPozycji, Przelicznik);
                         if (cec != null)
                             bilans.BeginShowEx("BilansFaktury", (of, ef) => cec.Finished(ef));
                         else
@@ -408,6 +415,17 @@ GROUP BY magPozW.IdPozycjiDokumentuHandlowego
                     }
                 });
             }
+        }
+
+        /// <summary>
+        /// Zapisuje koszt netto zakupu (w walucie bazowej) przy pozycji dokumentu spełniającej warunek, do sprawdzenia
+        /// realizacji poniżej cen.
+        /// </summary>
+        private static void DodajKosztPozycji(List<KeyValuePair<hanPozycjaDokumentuHandlowego, decimal>> kosztyPozycji, hanDokumentHandlowy dokument, Predicate<hanPozycjaDokumentuHandlowego> pozycja, decimal kosztNetto)
+        {
+            foreach (hanPozycjaDokumentuHandlowego p in dokument.hanPozycjaDokumentuHandlowegos)
+                if (pozycja(p))
+                    kosztyPozycji.Add(new KeyValuePair<hanPozycjaDokumentuHandlowego, decimal>(p, kosztNetto));
         }
 
         /// <summary>
@@ -506,6 +524,31 @@ GROUP BY magPozW.IdPozycjiDokumentuHandlowego
             public decimal? Marza { get { return _Marza; } private set { _Marza = value; } }
             [SELTENIX.Core.Interfaces.Bind(ReadOnly = true, PropertyEditor = SELTENIX.Core.Interfaces.BindAttribute.Editor.TextEdit)]
             public string SymbolWaluty { get { return _SymbolWaluty; } private set { _SymbolWaluty = value; } }
+            /// <summary>
+            /// Pozycje sprzedane poniżej cen zakupu: wartość netto pozycji mniejsza od jej kosztu netto zakupu (w walucie
+            /// dokumentu).
+            /// </summary>
+            [Browsable(false)]
+            public List<PozycjaPonizejCen> RealizacjaPonizejCen { get { return _RealizacjaPonizejCen; } }
+            private readonly List<PozycjaPonizejCen> _RealizacjaPonizejCen = new List<PozycjaPonizejCen>();
+
+            /// <summary>
+            /// Zbiera pozycje sprzedane poniżej cen zakupu: koszt pozycji (w walucie bazowej) przeliczony kursem, jak
+            /// wartość zakupu bilansu, większy od wartości netto pozycji.
+            /// </summary>
+            internal void ZbierzRealizacjePonizejCen(List<KeyValuePair<hanPozycjaDokumentuHandlowego, decimal>> kosztyPozycji, decimal kursWalut)
+            {
+                foreach (KeyValuePair<hanPozycjaDokumentuHandlowego, decimal> koszt in kosztyPozycji)
+                    if ((koszt.Key.WartoscNetto ?? 0) < Math.Round(koszt.Value / (kursWalut == 0 ? 1 : kursWalut), Konfig.Zaokraglanie, MidpointRounding.AwayFromZero))
+                        _RealizacjaPonizejCen.Add(new PozycjaPonizejCen { Lp = koszt.Key.LP });
+            }
+
+            /// <summary>Pozycja sprzedana poniżej cen zakupu (jej liczba porządkowa na dokumencie).</summary>
+            public class PozycjaPonizejCen
+            {
+                public int? Lp { get; set; }
+            }
+
             public BilansFaktury(decimal wartoscZakupuNetto, decimal wartoscZakupuBrutto, decimal wartoscSprzedazyNetto, decimal wartscSprzedazyBrutto, decimal kursWalut, string symbolWaluty)
             {
                 SymbolWaluty = symbolWaluty;
