@@ -44,11 +44,13 @@ namespace SELTENIX.ERP.Mag.BO
 		partial void OnInserted(DAL.DaLinqDataContext ctx)
 		{
 			ZapiszPozycje(ctx);
+			ZapiszRozliczenieOpakowan(ctx);
 		}
 
 		partial void OnUpdated(DAL.DaLinqDataContext ctx)
 		{
 			ZapiszPozycje(ctx);
+			ZapiszRozliczenieOpakowan(ctx);
 		}
 
 		private void ZapiszPozycje(DAL.DaLinqDataContext ctx)

@@ -50,20 +50,35 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 		public static BusinessPropertyInfo<string> DomyslnaCenaLookupProperty = RegisterBusinessProperty<string>(typeof(magDokumentMagazynowy), new BusinessPropertyInfo<string>("DomyslnaCenaLookup"));
 
-		[NotUndoable]
-		private magRozliczenieOpakowan _rozliczenieOpakowan;
-
-		/// <summary>Rozliczenie opakowań zwrotnych pozycji dokumentu (pobrane z bazy albo dodane); zapisywane osobno.</summary>
+		/// <summary>Rozliczenie opakowań zwrotnych pozycji dokumentu (pobrane z bazy albo dodane); zapisywane z dokumentem.</summary>
 		public magRozliczenieOpakowan RozliczenieOpakowan
 		{
-			get { return _rozliczenieOpakowan; }
+			get { return GetProperty<magRozliczenieOpakowan>(RozliczenieOpakowanProperty); }
 			set
 			{
-				_rozliczenieOpakowan = value;
+				SetProperty<magRozliczenieOpakowan>(RozliczenieOpakowanProperty, value);
 				if (value != null)
 					value.DokumentMagazynowy = this;
-				OnPropertyChanged("RozliczenieOpakowan");
 			}
+		}
+		public static BusinessPropertyInfo<magRozliczenieOpakowan> RozliczenieOpakowanProperty = RegisterBusinessProperty<magRozliczenieOpakowan>(typeof(magDokumentMagazynowy), new BusinessPropertyInfo<magRozliczenieOpakowan>("RozliczenieOpakowan"));
+
+		/// <summary>
+		/// Zapisuje rozliczenie opakowań z dokumentem: pozycjom opakowań należącym do pozycji dokumentu nadaje ich identyfikatory.
+		/// </summary>
+		private void ZapiszRozliczenieOpakowan(DAL.DaLinqDataContext ctx)
+		{
+			magRozliczenieOpakowan rozliczenie = ReadProperty(RozliczenieOpakowanProperty);
+			if (rozliczenie == null)
+				return;
+			magPozycjaDokumentuMagazynowegos pozycje = ReadProperty(magPozycjaDokumentuMagazynowegosProperty);
+			if (pozycje != null)
+				foreach (magPozycjaDokumentuMagazynowego p in pozycje)
+					if (p.PozycjeRozliczeniaOpakowan != null)
+						foreach (magPozycjaRozliczeniaOpakowan o in p.PozycjeRozliczeniaOpakowan)
+							if (o.IdPozycjiDokumentuMagazynowego != p.IdPozycji)
+								o.IdPozycjiDokumentuMagazynowego = p.IdPozycji;
+			rozliczenie.ZapiszZDokumentemMagazynowym(ctx, IdDokumentu);
 		}
 
 		/// <summary>Nowe rozliczenie opakowań dla dokumentu: jego kontrahent, magazyn, data i dokument magazynowy.</summary>

@@ -66,6 +66,26 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
+		/// Zapisuje rozliczenie w kontekście zapisu dokumentu magazynowego <paramref name="idDokumentuMagazynowego"/>; nowe
+		/// rozliczenie bez pozycji nie jest zapisywane.
+		/// </summary>
+		internal void ZapiszZDokumentemMagazynowym(DAL.DaLinqDataContext ctx, long idDokumentuMagazynowego)
+		{
+			magPozycjaRozliczeniaOpakowans pozycje = ReadProperty(magPozycjaRozliczeniaOpakowansProperty);
+			if (IsNew && (pozycje == null || pozycje.Count == 0))
+				return;
+			if (IdDokumentuMagazynowego != idDokumentuMagazynowego)
+				IdDokumentuMagazynowego = idDokumentuMagazynowego;
+			if (!IsDirty)
+				return;
+			if (IsNew)
+				Insert(ctx);
+			else
+				Update(ctx);
+			MarkOld();
+		}
+
+		/// <summary>
 		/// Dodaje pozycje opakowań zwrotnych dla pozycji dokumentu magazynowego jeszcze nierozliczonych (z jednostką miary):
 		/// po pozycji na każde opakowanie jej jednostki, powiązanej z pozycją dokumentu; ilość opakowań (mnożnik razy ilość
 		/// pozycji) idzie jako wydana na dokumentach o parzystym typie, a jako przyjęta na pozostałych.
