@@ -7,7 +7,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
     /// Connects the editor to business data: gives the display text, works out the current uid, and
     /// raises OnApplyData.
     /// </summary>
-    public class BusinessBindingOperator
+    public partial class BusinessBindingOperator
     {
         public Func<string> OnGetString;
 

@@ -11,7 +11,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
     /// Runs read-only SQL on a background thread and reports the result on the synchronized side.
     /// Cancelling only drops the result.
     /// </summary>
-    class DirectReadOnlyFreeQueryProvider : IFreeQueryProvider, ICancelQueryProvider
+    partial class DirectReadOnlyFreeQueryProvider : IFreeQueryProvider, ICancelQueryProvider
     {
         public string UidColumnName
         {
@@ -25,7 +25,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
         /// </summary>
         List<Guid> currentQueries = new List<Guid>();
 
-        public Guid BeginExecuteSqlQuery(string queryString, EventHandler<EventArgs<object>> finished)
+        public Guid BeginExecuteSqlQuery(string queryString, IDictionary<string, object> parameters, EventHandler<EventArgs<object>> finished)
         {
             var guid = Guid.NewGuid();
             currentQueries.Add(guid);
@@ -42,6 +42,9 @@ namespace SELTENIX.Core.Controls.AutoComplete
                     cst = Ops.ConnectionsProvider.GetConnectionString("Main.ConnectionString", "DirectSqlRead");
                     var conn = new SqlConnection(cst);
                     var cmd = new SqlCommand(queryString, conn);
+                    if (parameters != null)
+                        foreach (var parameter in parameters)
+                            cmd.Parameters.AddWithValue(parameter.Key, parameter.Value ?? DBNull.Value);
                     var sda = new SqlDataAdapter(cmd);
                     var ds = new DataSet();
                     conn.Open();

@@ -15,7 +15,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
     /// Runs queries asynchronously and discards results of a query that a newer call has
     /// superseded.
     /// </summary>
-    public class FreeQueryEngine : IAsyncQueryEngine, IDebugInfoProvider
+    public partial class FreeQueryEngine : IAsyncQueryEngine, IDebugInfoProvider
     {
         public bool IsLocateEngine;
         public event CancelEventHandler OnBeforeQueryStarted;
@@ -70,6 +70,8 @@ namespace SELTENIX.Core.Controls.AutoComplete
                     IsDuringExecution = true;
                 }
 
+                // The handlers add their conditions to a query of this run only.
+                Query = new SELTENIX.Core.Client.Lookups.LookupQuery();
                 // A handler that cancels still receives a callback, with null results and
                 // Cancelled set, so callers always hear back.
                 if (OnBeforeQueryStarted != null)
@@ -95,8 +97,9 @@ namespace SELTENIX.Core.Controls.AutoComplete
                     queryObject = QueryHelper.ProcessInjection(queryObject as string);
                 }
 
+                PassQueryToMaker();
                 lastQuery = MakeQueryString(queryObject);
-                currentQueryGuid = FreeQueryProvider.BeginExecuteSqlQuery(lastQuery, (o, e) =>
+                EventHandler<EventArgs<object>> finished = (o, e) =>
                 {
                     if (e.Error != null)
                     {
@@ -125,7 +128,8 @@ namespace SELTENIX.Core.Controls.AutoComplete
                         }
                         processResults(this, new ProcessResultsArgs { Results = resultsTable });
                     }
-                });
+                };
+                currentQueryGuid = BeginExecuteSqlQuery(lastQuery, finished);
             }
             catch (Exception ex)
             {

@@ -134,6 +134,9 @@ namespace SELTENIX.Core.Controls.AutoComplete
 
                 // The callback handles hiding and showing views and updating IsQuerying after the
                 // query.
+                // The engine's query handlers see the lookup's item as the query's EditItem.
+                if (QueryEngine is FreeQueryEngine)
+                    ((FreeQueryEngine)QueryEngine).EditItem = Editor.Properties;
                 QueryEngine.BeginExecuteQuery(queryString, (o, e) =>
                 {
                     // Only a query that was both requested to cancel and reported as cancelled is

@@ -10,7 +10,7 @@ using SELTENIX.Core.Interfaces.Params;
 
 namespace SELTENIX.Core.Controls.AutoComplete
 {
-   public class SqlQueryStringMaker : IQueryStringMaker
+   public partial class SqlQueryStringMaker : IQueryStringMaker
    {
       public FullTextQuerySettings Settings { get; set; }
 
@@ -34,6 +34,10 @@ namespace SELTENIX.Core.Controls.AutoComplete
          var additionalWhere = Settings.AdditionalWhereFunc == null ? null : Settings.AdditionalWhereFunc();
          if (!additionalWhere.IsNullOrEmpty())
             wb.AddWhere(additionalWhere);
+
+         var queryWhere = Query == null ? null : Query.MakeWhere(Settings.PermissionObjectUidColumnName);
+         if (!queryWhere.IsNullOrEmpty())
+            wb.AddWhere(queryWhere);
 
          if (wb.Wheres.Count > 0)
          {

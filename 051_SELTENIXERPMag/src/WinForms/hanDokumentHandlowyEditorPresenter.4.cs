@@ -604,16 +604,9 @@ namespace SELTENIX.ERP.Mag.WinForms
         public static void UstawWariantyTowaru(IPozycjaDokumentuPartia poz, Scope scope, string nazwa)
         {
             // A null location is sent as 0.
-            SELTENIX.ERP.Mag.BO.UstawWartianTowaru.BeginGet(new SELTENIX.ERP.Mag.BO.UstawWartianTowaru.PozycjaCriteria(poz.IdTowaru, poz.IdLokalizacjiMagazynu ?? 0, null), (sender, e) =>
-            {
-                IList<SELTENIX.ERP.Mag.BO.UstawWartianTowaru> v = e.Object;
-                SELTENIX.Core.Client.Interfaces.IZawiadywaczRaportowBazowych zr = new SELTENIX.ERP.Mag.Client.Common.Lookups.factZawiadywaczUstawWartosciTowaru(scope, nazwa,poz.IdTowaru);
-                NavigatorView<UstawWartianTowaru> nv = new NavigatorView<UstawWartianTowaru>(zr, v);
-                // The unfreeze happens inside the callback, matching the freeze issued after
-                // BeginGet returns.
-                SELTENIX.ERP.Mag.Client.Cops.Ui.Unfreeze();
-                nv.Open();
-            });
+            // The handler unfreezes inside the callback, matching the freeze issued after
+            // BeginGet returns, and opens the variants' quantities form.
+            SELTENIX.ERP.Mag.BO.UstawWartianTowaru.BeginGet(new SELTENIX.ERP.Mag.BO.UstawWartianTowaru.PozycjaCriteria(poz.IdTowaru, poz.IdLokalizacjiMagazynu ?? 0, null), new WariantyTowaruHandler { poz = poz, scope = scope, nazwa = nazwa }.OnWariantyPobrane);
             SELTENIX.ERP.Mag.Client.Cops.Ui.Freeze(SELTENIX.ERP.Mag.Client.Cops.lkTrwaPobieranieDanych);
         }
 
