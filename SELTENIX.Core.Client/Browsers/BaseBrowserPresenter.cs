@@ -90,10 +90,16 @@ namespace SELTENIX.Core.Client.Business
             BeginRefresh(cec.CompletedAsyncHandler);
         }
 
-        /// <summary>Zapytanie listy: tabela typu z warunkami kontekstu danych listy.</summary>
+        /// <summary>
+        /// Zapytanie listy: tabela typu z warunkami kontekstu danych listy i warunkami zapytania zakresu
+        /// (<see cref="MultipleBusinessViewScope.Query"/>, z jego porządkiem wierszy).
+        /// </summary>
         public string MakeQuery()
         {
-            return SqlQueryMaker.MakeQuery(BrowserScope.ScopedType, BrowserScope.DataContext, null, false, false, 0, false, null);
+            var query = BrowserScope.Query;
+            string sql = SqlQueryMaker.MakeQuery(BrowserScope.ScopedType, BrowserScope.DataContext, query.MakeWhere(), false, false, 0, false, null);
+            string orderBy = query.MakeOrderBy();
+            return orderBy == null ? sql : sql + " " + orderBy;
         }
 
         /// <summary>
@@ -109,7 +115,21 @@ namespace SELTENIX.Core.Client.Business
                 return;
             }
             view.InfoLabel.Text = "...";
-            provider.BeginExecuteSqlQuery(MakeQuery(), (o, e) => Sync.Synchronize(() => ShowResult(e.Key as DataTable, e.Error, finished)));
+            EventHandler<EventArgs<object>> read = (o, e) => Sync.Synchronize(() => ShowResult(e.Key as DataTable, e.Error, finished));
+            var parameters = BrowserScope.Query.Parameters;
+            if (parameters.Count == 0)
+            {
+                provider.BeginExecuteSqlQuery(MakeQuery(), read);
+                return;
+            }
+            // Wartości warunków zapytania zakresu idą jako parametry polecenia SQL.
+            var parameterized = provider as IParameterizedFreeQueryProvider;
+            if (parameterized == null)
+            {
+                ShowResult(null, new NotSupportedException("Fabryka typu " + BrowserScope.ScopedType.FullName + " nie wykonuje zapytań z parametrami"), finished);
+                return;
+            }
+            parameterized.BeginExecuteSqlQuery(MakeQuery(), parameters, read);
         }
 
         private void ShowResult(DataTable table, Exception error, AsyncHandler finished)
@@ -127,6 +147,7 @@ namespace SELTENIX.Core.Client.Business
                     SelectUid();
                 }
             }
+            BrowserScope.UnFreezeAfterFetch();
             if (finished != null) finished(this, error == null ? AsyncArgs.Empty : AsyncArgs.MakeErrorArgs(error));
         }
 

@@ -26,17 +26,20 @@ namespace SELTENIX.Core.Controls.AutoComplete
         }
 
         /// <summary>
-        /// Runs the query at the provider; the conditions' values go as parameters, which only a
-        /// provider that takes parameters can run.
+        /// Runs the query at the provider; the conditions' values and the engine's
+        /// <see cref="Parameters"/> go as parameters, which only a provider that takes parameters can run.
         /// </summary>
         private Guid BeginExecuteSqlQuery(string query, EventHandler<EventArgs<object>> finished)
         {
-            if (Query.Parameters.Count == 0)
+            var allParameters = new System.Collections.Generic.Dictionary<string, object>(Query.Parameters);
+            foreach (var parameter in Parameters)
+                allParameters[parameter.Key] = parameter.Value;
+            if (allParameters.Count == 0)
                 return FreeQueryProvider.BeginExecuteSqlQuery(query, finished);
             var parameterized = FreeQueryProvider as IParameterizedFreeQueryProvider;
             if (parameterized == null)
                 throw new NotSupportedException("Dostawca zapytań " + FreeQueryProvider.GetType().Name + " nie przyjmuje parametrów zapytania.");
-            return parameterized.BeginExecuteSqlQuery(query, Query.Parameters, finished);
+            return parameterized.BeginExecuteSqlQuery(query, allParameters, finished);
         }
     }
 }
