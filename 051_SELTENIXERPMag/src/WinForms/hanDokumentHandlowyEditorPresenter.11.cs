@@ -163,7 +163,7 @@ namespace SELTENIX.ERP.Mag.WinForms
 			if (poz.CzyWyszczegolnicPartie && !Captions.Visible(captionSpecyfikacjaPartii))
 			{
 				poz.CzyWyszczegolnicPartie = false;
-				var cmdScope = new ViewScope(Scope, "ListaCenPartiaZmiana", ModalTarget.Main);
+				var cmdScope = new FormScope(Scope, "ListaCenPartiaZmiana") { UiTarget = ModalTarget.Main };
 				cmdScope.Elements["DokumentHandlowy"] = this.DokumentHandlowyCurrent;
 				cmdScope.Elements["PozycjaDokumentu"] = poz;
 				cmdScope.BeginRun(delegate(object o, SELTENIX.Core.Interfaces.AsyncArgs e)
@@ -180,7 +180,7 @@ namespace SELTENIX.ERP.Mag.WinForms
 			}
 			else
 			{
-				Csla.DataPortal.BeginFetch<magSpecyfikacjaPartiiDokumentus>(new magSpecyfikacjaPartiiDokumentuFillerFilterByDokumentHandlowyIds(this.DokumentHandlowyCurrent, this.towaryPrez), delegate(object o, Csla.DataPortalResult<magSpecyfikacjaPartiiDokumentus> e)
+				Csla.DataPortal.BeginFetch<magSpecyfikacjaPartiiDokumentus>(new magSpecyfikacjaPartiiDokumentus.PozycjaDokumentuCriteria(poz.IdDokumentu, poz.IdPozycji, this.DokumentHandlowyCurrent.IdTypuDokumentu) { PobierzPartiiPowiazane = true }, delegate(object o, Csla.DataPortalResult<magSpecyfikacjaPartiiDokumentus> e)
 				{
 					if (e.Error != null)
 					{

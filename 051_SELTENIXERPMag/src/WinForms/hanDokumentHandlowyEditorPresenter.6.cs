@@ -79,35 +79,32 @@ namespace SELTENIX.ERP.Mag.WinForms
                 && poz.IdTowaru != -2) 
                 IndywidualneCenySprzedazyController.PobierzCeneDlaKontrahenta(dok.IdKontrahenta, poz.IdTowaru.Value, 
                     new AsyncHandler(
-                        (r, o, ev, u) => 
+                        (o, r) => 
                         {
                             if (r.Error != null)
                                 throw r.Error;
 
-                            List<cenTowarIndywidualna> tariff = r.Data as List<cenTowarIndywidualna>;
+                            // The controller answers the customer's individual price (CenaIndywidualnaWynik).
+                            // If there is none, or the line has no product object, the line keeps its
+                            // current price. A found price is taken for the line's unit (with the
+                            // after-discount method the net price, otherwise the gross price) with its
+                            // currency and rate; a found discount also when no price was found.
+                            CenaIndywidualnaWynik ceny = r.Argument as CenaIndywidualnaWynik;
 
-                            // A tariff is used only when its earliest validity date has not passed
-                            // and its lowest currency id matches the document's default price
-                            // currency. If there is none, or the line has no product object, the
-                            // line keeps its current price.
-                            cenTowarIndywidualna ceny = tariff.Where(c =>
-                                        c.cenTowarIndywidualnaZasady.Min(w => (DateTime)w["dataWaznosci"]) >= DateTime.Now &&
-                                        c.cenTowarIndywidualnaZasady.Min(w => (int)w["IdWaluty"]) == idWalutyCeny
-                                        ).FirstOrDefault();
-
-                            if (ceny == null || poz.sloTowar == null)
+                            if (ceny == null || poz.towTowar == null)
                                 return;
 
-                            ((cenTowarIndywidualnaCenaTowaru)
-                                ((potRabatyNarzuty)
-                                        (ceny.cenTowarIndywidualnaCenaTowarus
-                                            .Where(c => c.TowarId == poz.IdTowaru && c.IdWaluty == idWalutyCeny)
-                                            .FirstOrDefault()))
-                                    .potRabatyNarzutyPromocjas
-                                        .OrderByDescending(d => d.Ilosc.Value >= poz.Ilosc)
-                                        .FirstOrDefault())
-                                .ObliczenieCeny(poz, ceny, sposobliczenia, kursCeny);
-
+                            if (ceny.CzyZnalezionoCene)
+                            {
+                                if (sposobliczenia == SposobLiczeniaCenEnum.CenaPoRabacie)
+                                    poz.CenaNetto = ceny.CenaNetto * poz.Przelicznik;
+                                else
+                                    poz.CenaBrutto = ceny.CenaBrutto * poz.Przelicznik;
+                                idWalutyCeny = ceny.IdWaluty;
+                                kursCeny = ceny.KursWaluty;
+                            }
+                            if (ceny.CzyZnalezionoRabat)
+                                poz.Rabat = ceny.Rabat;
                         }));
 
             // The price is rescaled only when the document currency equals the price currency.
@@ -200,8 +197,8 @@ namespace SELTENIX.ERP.Mag.WinForms
             {
                 Action continued = () =>
                 {
-                    PozycjeDokumentu pozycjeDokumentu = ((PozycjeDokumentu)_view.SubScope(0));
-                    pozycjeDokumentu.PokazPoprawePozycji(Scope, cec, wybierzPartie);
+                    // The line is edited in the line editor (its batches loaded first when it itemises none).
+                    continueWybierzPartie(poz, cec, wybierzPartie);
                 };
                  // Batch details are loaded only once per line. The loaded entries are marked old
                  // so they are not treated as new inserts. CzyWyszczegolnicPartieOld records
@@ -309,20 +306,18 @@ namespace SELTENIX.ERP.Mag.WinForms
             {
                 if (dp.Error != null)
                     throw dp.Error;
-                hanDokumentHandlowyEditorPresenter presenter = new hanDokumentHandlowyEditorPresenter() { Scope = this.Scope.ChildScope("DokumentHandlowy") };
-                presenter.Scope.UiTarget = SELTENIX.Core.Client.UiTargets.DocTarget.New;
-                presenter.Scope.DataSet.Clear();
-                presenter.Scope.DataSet.Add(dp.Object);
-                presenter.Scope.DataSet.CurrentId = dp.Object.UID;
+                // The correction opens in the trade document editor of its type, beside the other documents.
+                UpdateScope korektaScope = new UpdateScope(this.Scope) { DistinctName = "DokumentHandlowy", ScopedType = typeof(hanDokumentHandlowy), ObjectToEdit = dp.Object };
+                korektaScope.UiTarget = EqualsTarget.Main;
 
                 // Saving the correction in the child editor finishes that save command with the
                 // loaded correction object.
-                presenter.Scope.AddCommandHandler(ExecutionStage.Before, "Save", delegate(object sender, EventArgs ea)
+                korektaScope.AddCommandHandler(ExecutionStage.Before, "Save", delegate(object sender, EventArgs ea)
                 {
-                    CommandExecutionContext subCec = (CommandExecutionContext)((ScopeEventArgs)ea).Sender;
+                    CommandExecutionContext subCec = (CommandExecutionContext)sender;
                     subCec.Finished(dp);
                 });
-                presenter.Scope.BeginRun(delegate (AsyncResult ar, object se2, EventArgs ea, object args) { cec.Finished(ar.Error); });
+                korektaScope.BeginRun(delegate (object se2, AsyncArgs ar) { cec.Finished(ar.Error); });
             });
         }
 
@@ -458,7 +453,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                             {
                                     new MsgBox
                                     {
-                                        MessageText = this.Scope.LocalizationProxy["BusinessException.rabatNiedozwolony"],
+                                        MessageText = Localization.LocalizeString("BusinessException", "rabatNiedozwolony"),
                                         BoxType = MsgBoxType.OK
                                     }.Show();
 
@@ -628,7 +623,7 @@ namespace SELTENIX.ERP.Mag.WinForms
             selectScope.UidToSelect = DokumentHandlowyCurrent.IdKursu;
             selectScope.AddCommandHandler(ExecutionStage.After, "Select", (se, ga) =>
             {
-                var poz = (finKursWalut)_view.SubScopeInterfacePresenters.OfType<KursyWalut>().FirstOrDefault().Scope.DataSet.CurrentElement;
+                var poz = (finKursWalut)selectScope.DataSet.Current;
                 decimal przelicznikDocumentu=1;
                 decimal przelicznikWaluty=1;
 
