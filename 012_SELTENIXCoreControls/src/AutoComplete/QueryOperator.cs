@@ -14,7 +14,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
     /// Owns the query lifecycle for one AutoCompleteTextEditor: debounces typing, runs QueryEngine,
     /// and routes results to the results or empty-results view.
     /// </summary>
-    public class QueryOperator : SELTENIX.Core.Interfaces.IDebugInfoProvider
+    public partial class QueryOperator : SELTENIX.Core.Interfaces.IDebugInfoProvider
     {
         public AutoCompleteTextEditor editor;
         public AutoCompleteTextEditor Editor
