@@ -25,6 +25,8 @@ namespace SELTENIX.Client
             Application.SetCompatibleTextRenderingDefault(false);
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Sync.Context = SynchronizationContext.Current;
+            // Przerwanie zadania w tle (oknem postępu) zapisuje jego wiersz sysZadanie.
+            Sync.BackgroundWorkCancelCheck = SELTENIX.ERP.Sys.BO.sysZadanie.CzyPrzerwane;
             MsgBox.BoxMaker = () => new SELTENIX.Core.Client.DxGui.DxMessageBox();
 
             var core = CreateCore(ConfigurationManager.AppSettings["DeveloperMode"] == "true");
