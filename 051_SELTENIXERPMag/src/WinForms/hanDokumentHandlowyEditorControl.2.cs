@@ -51,8 +51,8 @@ namespace SELTENIX.ERP.Mag.WinForms
 						// the document; any other answer just runs the presenter's after-shown
 						// step.
 						scope.ViewForm.FormClosing += (o, ea) => {
-							SELTENIX.Core.Client.Application.AppFacade.ProcessAction(this, () => {
-								if (SELTENIX.Core.Client.Application.AppFacade.DisplayQuestion(
+							AppFacade.ProcessAction(this, () => {
+								if (AppFacade.DisplayQuestion(
 										"Dodano kontrahenta w module kartotek handlowych.".Localize() + "\n" +
 										"Czy chcesz pobrać dane z karty kontrahenta do dokumentu?".Localize()) ==
 								    DialogResult.Yes) {
