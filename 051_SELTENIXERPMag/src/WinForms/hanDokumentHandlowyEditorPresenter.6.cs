@@ -634,7 +634,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                 if (DokumentHandlowyCurrent.finWaluta != null && DokumentHandlowyCurrent.finWaluta.Przelicznik != null && DokumentHandlowyCurrent.finWaluta.Przelicznik != 0)
                     przelicznikWaluty = (decimal)DokumentHandlowyCurrent.finWaluta.Przelicznik;
 
-                DokumentHandlowyCurrent.SetKursFromSprzedaz();
+                DokumentHandlowyCurrent.SetKursFromSprzedaz(poz);
                 //sprawdź czy kurs nie jest poza określonym zakresem
                 try
                 {
