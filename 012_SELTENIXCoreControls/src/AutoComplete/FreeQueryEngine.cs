@@ -76,13 +76,14 @@ namespace SELTENIX.Core.Controls.AutoComplete
                 // Cancelled set, so callers always hear back.
                 if (OnBeforeQueryStarted != null)
                 {
-                    CancelEventArgs cancelArgs = new CancelEventArgs(false);
+                    var cancelArgs = new BeforeQueryStartedEventArgs();
                     OnBeforeQueryStarted(this, cancelArgs);
                     if (cancelArgs.Cancel)
                     {
                         processResults(this, new ProcessResultsArgs { Results = null, Cancelled = true });
                         return;
                     }
+                    AddCommandArguments(cancelArgs);
                 }
 
                 // MakeQueryString takes priority; QueryStringMaker is only a fallback and, once

@@ -298,7 +298,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                         // Variants are always requested. Product charges are added only for types
                         // other than WydanieBO and PrzyjecieBO, and the brand is shown only for
                         // those two types.
-                        var czyWZ = new[] { Dokumenty.WydanieBO.Wartosc, Dokumenty.PrzyjecieBO.Wartosc }.Contains(GetDokument().IdTypuDokumentu ?? 0);
+                        var czyWZ = new[] { (int)TypDokumentuEnum.Wydanie, (int)TypDokumentuEnum.Przyjecie }.Contains(GetDokument().IdTypuDokumentu ?? 0);
 
                         var polePodrzędnePozycjeCzy = czyWZ ? Pozycjepodrzedne.WezWarianty : Pozycjepodrzedne.WezWarianty | Pozycjepodrzedne.dochargesTowaru;
 
