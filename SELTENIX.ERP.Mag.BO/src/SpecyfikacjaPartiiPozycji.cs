@@ -26,7 +26,7 @@ namespace SELTENIX.ERP.Mag.BO
 		/// <summary>Nazwa towaru pozycji (nadana, inaczej z kartoteki; nazwa pozycji może się od niej różnić); ustawienie nadaje ją też pozycji.</summary>
 		public string NazwaTowaru
 		{
-			get { return GetProperty(NazwaTowaruProperty) ?? (towTowar == null ? null : towTowar.Nazwa); }
+			get { var nadana = GetProperty(NazwaTowaruProperty); return !string.IsNullOrEmpty(nadana) ? nadana : (towTowar == null ? null : towTowar.Nazwa); }
 			set
 			{
 				SetProperty(NazwaTowaruProperty, value);

@@ -7,7 +7,7 @@ namespace SELTENIX.ERP.Mag.BO
 		/// </summary>
 		public string NazwaStawkiVat
 		{
-			get { return GetProperty(NazwaStawkiVatProperty) ?? (IdStawkiVat.HasValue ? sloStawkaVat.Get(IdStawkiVat.Value).Nazwa : null); }
+			get { var nadana = GetProperty(NazwaStawkiVatProperty); return !string.IsNullOrEmpty(nadana) ? nadana : (IdStawkiVat.HasValue ? sloStawkaVat.Get(IdStawkiVat.Value).Nazwa : null); }
 			set { SetProperty(NazwaStawkiVatProperty, value); }
 		}
 
