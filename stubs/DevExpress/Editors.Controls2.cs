@@ -70,8 +70,10 @@ namespace DevExpress.XtraEditors
     public partial class XtraPanel : Panel { }
 
     /// <summary>A panel with a caption.</summary>
-    public partial class GroupControl : GroupBox
+    public partial class GroupControl : GroupBox, ISupportInitialize
     {
+        public void BeginInit() { SuspendLayout(); }
+        public void EndInit() { ResumeLayout(); }
         public GroupControl() { LookAndFeel = new UserLookAndFeel(this); Appearance = new AppearanceObject(); AppearanceCaption = new AppearanceObject(); ShowCaption = true; }
         public UserLookAndFeel LookAndFeel { get; private set; }
         public AppearanceObject Appearance { get; private set; }
