@@ -52,6 +52,47 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 		public static BusinessPropertyInfo<string> NazwaPlatnikaLookupProperty = RegisterBusinessProperty<string>(typeof(hanDokumentHandlowy), new BusinessPropertyInfo<string>("NazwaPlatnikaLookup"));
 
+		// Wartości, które okno dokumentu pokazuje w swoich polach (jego powiązania je czytają); bez nich okno nie powstaje.
+		/// <summary>Wartość zamówienia, do którego wystawiono fakturę zaliczkową.</summary>
+		public decimal? WartoscZamowienia
+		{
+			get { return GetProperty(WartoscZamowieniaProperty); }
+			set { SetProperty(WartoscZamowieniaProperty, value); }
+		}
+		public static BusinessPropertyInfo<decimal?> WartoscZamowieniaProperty = RegisterBusinessProperty<decimal?>(typeof(hanDokumentHandlowy), new BusinessPropertyInfo<decimal?>("WartoscZamowienia"));
+
+		/// <summary>Suma zaliczek rozliczanych dokumentem.</summary>
+		public decimal? SumaZaliczek
+		{
+			get { return GetProperty(SumaZaliczekProperty); }
+			set { SetProperty(SumaZaliczekProperty, value); }
+		}
+		public static BusinessPropertyInfo<decimal?> SumaZaliczekProperty = RegisterBusinessProperty<decimal?>(typeof(hanDokumentHandlowy), new BusinessPropertyInfo<decimal?>("SumaZaliczek"));
+
+		/// <summary>Wartość brutto dokumentu korygowanego (przed korektą).</summary>
+		public decimal? WartoscBruttoPrzedKorekta
+		{
+			get { return GetProperty(WartoscBruttoPrzedKorektaProperty); }
+			set { SetProperty(WartoscBruttoPrzedKorektaProperty, value); }
+		}
+		public static BusinessPropertyInfo<decimal?> WartoscBruttoPrzedKorektaProperty = RegisterBusinessProperty<decimal?>(typeof(hanDokumentHandlowy), new BusinessPropertyInfo<decimal?>("WartoscBruttoPrzedKorekta"));
+
+		/// <summary>Opis wartości korekty pokazywany obok niej.</summary>
+		public string WartoscKorektyTekst
+		{
+			get { return GetProperty(WartoscKorektyTekstProperty); }
+			set { SetProperty(WartoscKorektyTekstProperty, value); }
+		}
+		public static BusinessPropertyInfo<string> WartoscKorektyTekstProperty = RegisterBusinessProperty<string>(typeof(hanDokumentHandlowy), new BusinessPropertyInfo<string>("WartoscKorektyTekst"));
+
+		/// <summary>Suma kwot potrąceń na fundusze (faktura VAT RR).</summary>
+		public decimal? SumaKwotPotracenNaFundusze
+		{
+			get { return GetProperty(SumaKwotPotracenNaFunduszeProperty); }
+			set { SetProperty(SumaKwotPotracenNaFunduszeProperty, value); }
+		}
+		public static BusinessPropertyInfo<decimal?> SumaKwotPotracenNaFunduszeProperty = RegisterBusinessProperty<decimal?>(typeof(hanDokumentHandlowy), new BusinessPropertyInfo<decimal?>("SumaKwotPotracenNaFundusze"));
+
 		/// <summary>Liczba pozycji dokumentu.</summary>
 		public int IloscPozycjiDokumentu
 		{

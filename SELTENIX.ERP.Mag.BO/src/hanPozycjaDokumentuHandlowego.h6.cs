@@ -61,7 +61,7 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			hanPozycjaDokumentuHandlowego obj = NewChild();
 			obj.LoadProperty<long>(IdDokumentuProperty, criteria.Dokument.IdDokumentu);
-			obj.LoadProperty<hanDokumentHandlowy>(DokumentHandlowyProperty, criteria.Dokument);
+			obj.DokumentHandlowy = criteria.Dokument;
 			return obj;
 		}
 	}

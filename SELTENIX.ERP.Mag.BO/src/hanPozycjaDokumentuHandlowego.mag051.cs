@@ -59,12 +59,15 @@ namespace SELTENIX.ERP.Mag.BO
 		public static BusinessPropertyInfo<decimal?> WartoscZakupuBruttoProperty = RegisterBusinessProperty<decimal?>(typeof(hanPozycjaDokumentuHandlowego), new BusinessPropertyInfo<decimal?>("WartoscZakupuBrutto"));
 
 		/// <summary>Dokument pozycji edytowanej poza jego listą pozycji; nie zapisywany.</summary>
+		/// <remarks>A plain field, not a managed property: held there the document became the line's child, and a line put
+		/// on its document's list passed every change round the document and the line without end.</remarks>
 		public hanDokumentHandlowy DokumentHandlowy
 		{
-			get { return GetProperty<hanDokumentHandlowy>(DokumentHandlowyProperty); }
-			set { SetProperty<hanDokumentHandlowy>(DokumentHandlowyProperty, value); }
+			get { return _dokumentHandlowy; }
+			set { _dokumentHandlowy = value; }
 		}
-		public static BusinessPropertyInfo<hanDokumentHandlowy> DokumentHandlowyProperty = RegisterBusinessProperty<hanDokumentHandlowy>(typeof(hanPozycjaDokumentuHandlowego), new BusinessPropertyInfo<hanDokumentHandlowy>("DokumentHandlowy"));
+		[NonSerialized]
+		private hanDokumentHandlowy _dokumentHandlowy;
 
 		/// <summary>Dokument, do którego listy pozycji należy pozycja; null poza listą.</summary>
 		public hanDokumentHandlowy GetParenthanDokumentHandlowy()
