@@ -235,7 +235,8 @@ namespace SELTENIX.Core.Client.Interfaces
 
         private void AddResultCommand(string name)
         {
-            AddInputCommand(name, cec =>
+            // A result command is also one of the scope's commands (presenters hide it: Commands["Ok"].ShowInUi).
+            var command = AddInputCommand(name, cec =>
             {
                 Result = name;
                 TriggerCommandHandlers(ExecutionStage.Completing, name);
@@ -247,6 +248,7 @@ namespace SELTENIX.Core.Client.Interfaces
                 else
                     cec.Finished();
             });
+            if (Commands[name] == null) Commands.Add(command);
         }
 
         /// <summary>Dodaje jako polecenia wejściowe metody cmdXxx obiektu oznaczone [GinaCommand].</summary>

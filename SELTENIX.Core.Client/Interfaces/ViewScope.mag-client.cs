@@ -8,9 +8,11 @@ namespace SELTENIX.Core.Client.Interfaces
         /// </summary>
         public void TriggerUiInfoChanged()
         {
-            if (ViewForm == null) return;
+            // A view form whose window is not made yet (a layout form until it is placed) has no title to set.
+            var form = ViewForm == null ? null : ViewForm.GetForm();
+            if (form == null) return;
             var sbs = this as SELTENIX.Core.Client.Business.Scopes.SingleBusinessViewScope;
-            ViewForm.GetForm().Text = CustomUiInfo != null && CustomUiInfo.HeaderTextFunc != null
+            form.Text = CustomUiInfo != null && CustomUiInfo.HeaderTextFunc != null
                 ? CustomUiInfo.HeaderTextFunc()
                 : sbs != null && sbs.ObjectNameStringToShowInUi != null ? sbs.ObjectNameStringToShowInUi : DistinctName;
         }
