@@ -7,6 +7,22 @@ namespace SELTENIX.ERP.Mag.BO
 {
 	public partial class hanDokumentFinansowy : IDokument
 	{
+		/// <summary>Liczba pozycji dokumentu (edytor wiąże z nią siatkę pozycji).</summary>
+		public int IloscPozycjiDokumentu
+		{
+			get { return hanPozycjaDokumentuFinansowegos.Count; }
+			set { OnPropertyChanged(IloscPozycjiDokumentuProperty.Name); }
+		}
+		public static BusinessPropertyInfo<int> IloscPozycjiDokumentuProperty = RegisterBusinessProperty<int>(typeof(hanDokumentFinansowy), new BusinessPropertyInfo<int>("IloscPozycjiDokumentu"));
+
+		/// <summary>Nazwa rodzaju operacji (IdRodzajuOperacji), pokazywana w polu jego wyboru; nie zapisywana.</summary>
+		public string NazwaRodzajuOperacji
+		{
+			get { return GetProperty<string>(NazwaRodzajuOperacjiProperty); }
+			set { SetProperty<string>(NazwaRodzajuOperacjiProperty, value); }
+		}
+		public static BusinessPropertyInfo<string> NazwaRodzajuOperacjiProperty = RegisterBusinessProperty<string>(typeof(hanDokumentFinansowy), new BusinessPropertyInfo<string>("NazwaRodzajuOperacji"));
+
 		/// <summary>Waluta (po IdWaluty).</summary>
 		public finWaluta finWaluta
 		{

@@ -1,0 +1,106 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client.Business.DataSets;
+using SELTENIX.Core.Client.Business.Scopes;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Interfaces;
+using SELTENIX.ERP.Mag.BO;
+
+namespace MagClient.Tests
+{
+    /// <summary>
+    /// 051's finance document editor, the settlement editors and the invoice's choice windows, opened as the
+    /// program opens them; no database.
+    /// </summary>
+    [TestClass]
+    public class MagFinanceSettlementWindowTests
+    {
+        static bool Until(Func<bool> condition, int ms)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (!condition())
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+                if (DateTime.Now > end) return false;
+            }
+            return true;
+        }
+
+        static Exception Run(Scope scope, string command)
+        {
+            Exception error = null;
+            bool done = false;
+            scope.Commands[command].MakeContext((o, e) => { error = e.Error; done = true; }).Execute();
+            Assert.IsTrue(Until(() => done, 30000), command + " never finished");
+            return error;
+        }
+
+        static void Zamknij(ViewScope editor)
+        {
+            if (editor != null && editor.ViewForm != null && editor.ViewForm.GetForm() != null)
+                editor.ViewForm.GetForm().Close();
+        }
+
+        [TestMethod]
+        public void Finance_document_editor_opens_on_a_new_cash_receipt_takes_a_line_and_shows_its_amount()
+        {
+            MagModuleTests.Start();
+            // The cash browser's add command (DodajKP) makes the document through the database (its currency):
+            // here it is made in memory, in PLN (1), and handed to the editor as Add hands it.
+            // The base currency the configuration module reads from the database: PLN (1).
+            var pole = typeof(Konfig).GetField("walutaBazowa", BindingFlags.Static | BindingFlags.NonPublic);
+            var bazowa = pole.GetValue(null);
+            var pln = finWaluta.New();
+            ((IPropertyLoader)pln).LoadProperty(finWaluta.IdWalutyProperty, 1);
+            pln.Symbol = "PLN";
+            Konfig.WalutaBazowa = pln;
+            var browser = new BrowserScope(new Scope(null) { IsMainScope = true }) { ScopedType = typeof(hanDokumentFinansowy), DistinctName = "DokumentyKasowe" };
+            browser.DataSet = new BindingSourceDataSet(browser, new BindingSource { DataSource = new object[0] });
+            var editor = new InsertScope(browser) { ScopedType = typeof(hanDokumentFinansowy), ObjectToEdit = hanDokumentFinansowy.New(new hanDokumentFinansowy.TypDokumentuCriteria(TypDokumentuEnum.KP, "", 1)) };
+            AsyncArgs otwarcie = null;
+            try
+            {
+                editor.BeginRun((o, e) => otwarcie = e);
+                Assert.IsTrue(Until(() => editor.ViewForm != null && editor.ViewForm.GetForm() != null, 10000), "the editor's window never came: " + (otwarcie == null ? "" : (otwarcie.Error == null ? "" : otwarcie.Error.GetBaseException().ToString())));
+                var dokument = (hanDokumentFinansowy)editor.DataSet.Current;
+                Assert.AreEqual((int)TypDokumentuEnum.KP, dokument.IdTypuDokumentu);
+                Assert.IsTrue(editor.Commands["DodajPozycjeDokumentuFinansowego"].CanExecute);
+
+                // The add command opens the line editor; its save puts the line on the document.
+                Exception error = null;
+                bool done = false;
+                editor.Commands["DodajPozycjeDokumentuFinansowego"].MakeContext((o, e) => { error = e.Error; done = true; }).Execute();
+                ViewScope linia = null;
+                Assert.IsTrue(Until(() => (linia = Okno(typeof(hanPozycjaDokumentuFinansowego))) != null || done, 10000), "the line editor never came");
+                Assert.IsNotNull(linia, "finished without a line editor: " + error);
+                var pozycja = (hanPozycjaDokumentuFinansowego)linia.DataSet.Current;
+                pozycja.IdRozrachunku = 7;
+                pozycja.Wartosc = 120m;
+                Assert.IsNull(Run(linia, "SaveAndClose"));
+                Assert.IsTrue(Until(() => done, 10000), "the add command never finished");
+                Assert.IsNull(error);
+
+                Assert.AreEqual(1, dokument.hanPozycjaDokumentuFinansowegos.Count);
+                Assert.AreEqual(120m, dokument.hanPozycjaDokumentuFinansowegos[0].Wartosc);
+                Assert.AreEqual(120m, dokument.SumaRozliczenia);
+            }
+            finally
+            {
+                Zamknij(editor);
+                pole.SetValue(null, bazowa);
+            }
+        }
+
+        /// <summary>The open editor window of a business type (its layout form holds the scope).</summary>
+        static ViewScope Okno(Type typ)
+        {
+            return Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<SELTENIX.Core.Client.DxGui.UiImplementations.DxLayoutScopeForm>())
+                .Select(f => f.Scope).FirstOrDefault(s => s is SingleBusinessViewScope && ((SingleBusinessViewScope)s).ScopedType == typ);
+        }
+    }
+}
