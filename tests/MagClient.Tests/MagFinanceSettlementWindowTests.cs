@@ -96,6 +96,49 @@ namespace MagClient.Tests
             }
         }
 
+        static PropertyAccessor Rozrachunek(long id, decimal saldo)
+        {
+            var table = new System.Data.DataTable();
+            foreach (var c in new[] { "IdRozrachunku:Int64", "Numer:String", "TerminPlatnosci:DateTime", "DataWystawienia:DateTime", "Saldo:Decimal", "Kwota:Decimal", "CzyZablokowany:Int32", "LoginUzytkownika:String", "DataZakladaniaSemafor:DateTime" })
+                table.Columns.Add(c.Split(':')[0], Type.GetType("System." + c.Split(':')[1]));
+            return table.Rows.Add(id, "FS/" + id, DateTime.Today, DateTime.Today, saldo, Math.Abs(saldo), 0, null, DBNull.Value).GetPropertyValueAccessor();
+        }
+
+        [TestMethod]
+        public void Settlement_editor_spreads_the_payment_over_its_items_in_order()
+        {
+            MagModuleTests.Start();
+            // A payment of 150 against three open items (100, 80 and 30), put in by hand (nothing settled yet).
+            hanRozrachunek platnosc = null;
+            hanRozrachunek.BeginNew((o, e) => platnosc = e.Object);
+            Assert.IsTrue(Until(() => platnosc != null, 10000), "no new settlement");
+            ((IPropertyLoader)platnosc).LoadProperty(hanRozrachunek.SaldoProperty, -150m);
+            var rozliczenie = new hanRozrachunekRozliczenie { Rozrachunek = platnosc };
+            var i = 0;
+            foreach (var saldo in new[] { 100m, -80m, 30m })
+                SELTENIX.ERP.Mag.Client.Commands.RozliczBaseCommands.UstawPozycje(rozliczenie, Rozrachunek(++i, saldo), rozliczenie.PozycjeRozliczenia.AddNew(), false);
+
+            // The check images from the program's Images folder, as the picking window's test lays them.
+            typeof(MagOrdersTests).GetMethod("ObrazkiZaznaczenia", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            var editor = new UpdateScope(new Scope(null) { IsMainScope = true }) { ScopedType = typeof(hanRozrachunekRozliczenie), ObjectToEdit = rozliczenie };
+            AsyncArgs otwarcie = null;
+            try
+            {
+                editor.BeginRun((o, e) => otwarcie = e);
+                Assert.IsTrue(Until(() => editor.ViewForm != null && editor.ViewForm.GetForm() != null, 10000), "the editor's window never came: " + (otwarcie == null || otwarcie.Error == null ? "" : otwarcie.Error.GetBaseException().ToString()));
+                Assert.AreEqual(150m, rozliczenie.Pozostalo);
+
+                Assert.IsNull(Run(editor, "RozliczRozrachunki"));
+                CollectionAssert.AreEqual(new[] { 100m, 50m, 0m }, rozliczenie.PozycjeRozliczenia.Select(p => p.KwotaRozliczenia).ToArray());
+                Assert.AreEqual(0m, rozliczenie.Pozostalo);
+
+            }
+            finally
+            {
+                Zamknij(editor);
+            }
+        }
+
         /// <summary>The open editor window of a business type (its layout form holds the scope).</summary>
         static ViewScope Okno(Type typ)
         {
