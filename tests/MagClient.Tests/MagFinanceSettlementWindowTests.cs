@@ -139,6 +139,45 @@ namespace MagClient.Tests
             }
         }
 
+        [TestMethod]
+        public void Warehouse_document_choice_for_an_invoice_counts_the_ticked_documents_of_all_listed()
+        {
+            MagModuleTests.Start();
+            var faktura = hanDokumentHandlowy.New(new hanDokumentHandlowy.TypDokumentuCriteria(TypDokumentuEnum.FS, ""));
+            // The party and currency the invoice has by the time its editor offers the choice.
+            faktura.IdKontrahenta = 5;
+            faktura.IdWaluty = 1;
+            var wybor = new SELTENIX.ERP.Mag.Client.Editors.WybierzDokumentyMagazynowy(faktura, null);
+            var liczniki = new System.Collections.Generic.List<string>();
+            // What the trade editor puts in its command's text: chosen/all.
+            wybor.IloscWybranychZmieniona += (o, e) => liczniki.Add(e.Key.X + "/" + e.Key.Y);
+            var wyniki = new System.Collections.Generic.List<AsyncArgs>();
+            // The party's documents are read from the database (its error comes back), then the window opens over the
+            // list. On Mono its grid's list source loses its DataMember "Dokumenty" (the grid shows the chooser itself)
+            // and the focus handler's cast to a document throws as the window is made: the chooser's list is taken on its own.
+            try { wybor.PokazDokumentyKontrahenta((o, e) => wyniki.Add(e)); }
+            catch (InvalidCastException) { }
+            try
+            {
+                Assert.IsTrue(Until(() => wyniki.Any(e => e.Error != null), 10000), "the documents' query never answered");
+                // The rows the query would give: two documents, none ticked.
+                var pierwszy = new SELTENIX.ERP.Mag.Client.Editors.WybierzDokumentyMagazynowy.Dokument(11, wybor, false) { Numer = "WZ/11", CzyEdytowana = true };
+                var drugi = new SELTENIX.ERP.Mag.Client.Editors.WybierzDokumentyMagazynowy.Dokument(12, wybor, false) { Numer = "WZ/12", CzyEdytowana = true };
+                wybor.Dokumenty.Add(pierwszy);
+                wybor.Dokumenty.Add(drugi);
+                pierwszy.Zaznaczony = true;
+                drugi.Zaznaczony = true;
+                pierwszy.Zaznaczony = false;
+                CollectionAssert.AreEqual(new[] { "0/1", "0/2", "1/2", "2/2", "1/2" }, liczniki);
+                CollectionAssert.AreEqual(new[] { 12L }, wybor.WybraneDokumenty.Keys.ToArray());
+            }
+            finally
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Controls.OfType<SELTENIX.Core.Client.DxGui.UiImplementations.DxLayoutScopeForm>().Any(l => l.Scope is FormScope)).ToList())
+                    f.Close();
+            }
+        }
+
         /// <summary>The open editor window of a business type (its layout form holds the scope).</summary>
         static ViewScope Okno(Type typ)
         {
