@@ -141,7 +141,7 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
-		/// A new product comes with its lists and one unit (converter 1), which callers make its base unit.
+		/// A new product comes with its lists, one unit (converter 1), which callers make its base unit, and its e-shop row (read only by the server otherwise, so the client's new product had none).
 		/// </summary>
 		partial void OnCreate()
 		{
@@ -149,6 +149,7 @@ namespace SELTENIX.ERP.Mag.BO
 			LoadProperty(towCenaTowarusProperty, towCenaTowarus.NewChild());
 			LoadProperty(towJednostkaMiaryDodatkowasProperty, towJednostkaMiarys.NewChild());
 			towJednostkaMiaryDodatkowas.AddNew().Przelicznik = 1;
+			LoadProperty(towTowarEcProperty, towTowarEc.NewChild());
 		}
 
 		/// <summary>
