@@ -23,15 +23,6 @@ namespace SELTENIX.ERP.Mag.BO
 			}
 		}
 
-		/// <summary>
-		/// Pobiera asynchronicznie rozliczenie opakowań dokumentu magazynowego; dokument bez rozliczenia dostaje nowe
-		/// (niezapisane) rozliczenie z tym dokumentem.
-		/// </summary>
-		public static void BeginGet(DokumentMagazynowyCriteria criteria, EventHandler<DataPortalResult<magRozliczenieOpakowan>> handlercompleted)
-		{
-			DataPortal.BeginFetch<magRozliczenieOpakowan>(criteria, handlercompleted);
-		}
-
 		private void DataPortal_Fetch(DokumentMagazynowyCriteria criteria)
 		{
 			using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
@@ -45,7 +36,6 @@ namespace SELTENIX.ERP.Mag.BO
 			}
 			LoadProperty<int?>(IdTypuDokumentuProperty, (int)TypDokumentuEnum.RozliczenieOpakowan);
 			LoadProperty<long?>(IdDokumentuMagazynowegoProperty, criteria.IdDokumentuMagazynowego);
-			MarkNew();
 			ValidationRules.CheckRules();
 		}
 	}
