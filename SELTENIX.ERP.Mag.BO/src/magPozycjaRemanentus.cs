@@ -92,16 +92,7 @@ namespace SELTENIX.ERP.Mag.BO
 		/// <summary>Przesuwa pozycję z miejsca from na miejsce to i numeruje pozycje od nowa.</summary>
 		public void MovePos(int from, int to)
 		{
-			if (from < 0 || to < 0 || from >= Count || to >= Count || from == to)
-				return;
-			magPozycjaRemanentu poz = this[from];
-			bool raise = RaiseListChangedEvents;
-			RaiseListChangedEvents = false;
-			Items.RemoveAt(from);
-			Items.Insert(to, poz);
-			RaiseListChangedEvents = raise;
-			Numeruj();
-			ResetBindings();
+			PrzesunElement(from, to, (poz, lp) => { if (poz.LP != lp) poz.LP = lp; });
 		}
 
 		private void Numeruj()

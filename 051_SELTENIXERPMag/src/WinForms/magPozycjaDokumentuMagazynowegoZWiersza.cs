@@ -19,41 +19,31 @@ namespace SELTENIX.ERP.Mag.WinForms
             bool rozchod = kierunek == KierunekDokumentuEnum.Rozchod;
 
             poz.IdTowaru = Convert.ToInt64(dr["IdTowaru"]);
-            poz.Nazwa = Wartosc<string>(dr, "Nazwa");
-            poz.Indeks = Wartosc<string>(dr, "Indeks");
-            poz.RodzajTowaru = Wartosc<byte?>(dr, "Rodzaj");
-            int? metoda = Wartosc<int?>(dr, "IdMetodyWydawaniaTowaru");
+            poz.Nazwa = dr.GetValueOrDefault<string>("Nazwa");
+            poz.Indeks = dr.GetValueOrDefault<string>("Indeks");
+            poz.RodzajTowaru = dr.GetValueOrDefault<byte?>("Rodzaj");
+            int? metoda = dr.GetValueOrDefault<int?>("IdMetodyWydawaniaTowaru");
             if (metoda.HasValue) poz.IdMetodyWydawaniaTowaru = metoda.Value;
 
             string vat = rozchod ? "vatSprzedaz" : "vatZakup";
-            poz.IdStawkiVat = Wartosc<int?>(dr, vat + "IdStawkiVat") ?? Wartosc<int?>(dr, "IdStawkiVat");
-            poz.WartoscStawkiVat = Wartosc<decimal?>(dr, vat + "Wartosc") ?? Wartosc<decimal?>(dr, "WartoscStawkiVat");
+            poz.IdStawkiVat = dr.GetValueOrDefault<int?>(vat + "IdStawkiVat") ?? dr.GetValueOrDefault<int?>("IdStawkiVat");
+            poz.WartoscStawkiVat = dr.GetValueOrDefault<decimal?>(vat + "Wartosc") ?? dr.GetValueOrDefault<decimal?>("WartoscStawkiVat");
 
             // The unit of the direction, or the basic unit when the product has none.
             string jm = rozchod ? "jmSprzedaz" : "jmZakup";
-            poz.IdJednostkiMiary = Wartosc<int?>(dr, rozchod ? "IdJednostkiSprzedazy" : "IdJednostkiZakupu") ?? Wartosc<int?>(dr, "IdJednostkiPodstawowej");
-            poz.NazwaJednostkiMiary = Wartosc<string>(dr, "NazwaJednostkiMiary");
-            poz.Przelicznik = Wartosc<decimal?>(dr, "Przelicznik");
-            bool? podzielna = Wartosc<bool?>(dr, jm + "CzyPodzielna") ?? Wartosc<bool?>(dr, "jmCzyPodzielna");
+            poz.IdJednostkiMiary = dr.GetValueOrDefault<int?>(rozchod ? "IdJednostkiSprzedazy" : "IdJednostkiZakupu") ?? dr.GetValueOrDefault<int?>("IdJednostkiPodstawowej");
+            poz.NazwaJednostkiMiary = dr.GetValueOrDefault<string>("NazwaJednostkiMiary");
+            poz.Przelicznik = dr.GetValueOrDefault<decimal?>("Przelicznik");
+            bool? podzielna = dr.GetValueOrDefault<bool?>(jm + "CzyPodzielna") ?? dr.GetValueOrDefault<bool?>("jmCzyPodzielna");
             if (podzielna.HasValue) poz.CzyPodzielna = podzielna.Value;
 
             if (sposobLiczenia == SposobLiczeniaCenEnum.Netto)
-                poz.CenaNetto = Wartosc<decimal?>(dr, "CenaNetto") ?? 0m;
+                poz.CenaNetto = dr.GetValueOrDefault<decimal?>("CenaNetto") ?? 0m;
             else
-                poz.CenaBrutto = Wartosc<decimal?>(dr, "CenaBrutto") ?? 0m;
+                poz.CenaBrutto = dr.GetValueOrDefault<decimal?>("CenaBrutto") ?? 0m;
 
-            poz.IdLokalizacjiMagazynu = Wartosc<long?>(dr, "IdLokalizacji");
-            poz.SymbolMagazynu = Wartosc<string>(dr, "Magazyn");
-        }
-
-        /// <summary>Wartość kolumny wiersza; brak kolumny albo DBNull daje wartość domyślną typu.</summary>
-        private static T Wartosc<T>(PropertyAccessor dr, string nazwa)
-        {
-            if (!dr.HasProperty(nazwa)) return default(T);
-            object v = dr[nazwa];
-            if (v == null || v == DBNull.Value) return default(T);
-            Type t = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
-            return (T)Convert.ChangeType(v, t);
+            poz.IdLokalizacjiMagazynu = dr.GetValueOrDefault<long?>("IdLokalizacji");
+            poz.SymbolMagazynu = dr.GetValueOrDefault<string>("Magazyn");
         }
     }
 }

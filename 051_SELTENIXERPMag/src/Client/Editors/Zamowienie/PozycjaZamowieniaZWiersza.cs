@@ -31,10 +31,10 @@ namespace SELTENIX.ERP.Mag.Client.Editors.Zamowienie
             Ustaw<decimal?>(dr, vat + "Wartosc", v => poz.WartoscStawkiVat = v);
 
             // The unit of the direction (sales or purchase), or the basic unit when the product has none.
-            Ustaw<int?>(dr, sprzedaz ? "IdJednostkiSprzedazy" : "IdJednostkiZakupu", v => poz.IdJednostkiMiary = v ?? Wartosc<int?>(dr, "IdJednostkiPodstawowej"));
+            Ustaw<int?>(dr, sprzedaz ? "IdJednostkiSprzedazy" : "IdJednostkiZakupu", v => poz.IdJednostkiMiary = v ?? dr.GetValueOrDefault<int?>("IdJednostkiPodstawowej"));
             Ustaw<string>(dr, "NazwaJednostkiMiary", v => poz.NazwaJednostkiMiary = v);
             Ustaw<decimal?>(dr, "Przelicznik", v => poz.Przelicznik = v);
-            bool? podzielna = Wartosc<bool?>(dr, jm + "CzyPodzielna") ?? Wartosc<bool?>(dr, "jmCzyPodzielna");
+            bool? podzielna = dr.GetValueOrDefault<bool?>(jm + "CzyPodzielna") ?? dr.GetValueOrDefault<bool?>("jmCzyPodzielna");
             if (podzielna.HasValue) poz.CzyPodzielna = podzielna.Value;
 
             // The price the document counts from (net or gross).
@@ -50,17 +50,7 @@ namespace SELTENIX.ERP.Mag.Client.Editors.Zamowienie
         /// <summary>Przekazuje wartość kolumny, gdy wiersz ją ma.</summary>
         private static void Ustaw<T>(PropertyAccessor dr, string nazwa, Action<T> ustaw)
         {
-            if (dr.HasProperty(nazwa)) ustaw(Wartosc<T>(dr, nazwa));
-        }
-
-        /// <summary>Wartość kolumny wiersza; brak kolumny albo DBNull daje wartość domyślną typu.</summary>
-        private static T Wartosc<T>(PropertyAccessor dr, string nazwa)
-        {
-            if (!dr.HasProperty(nazwa)) return default(T);
-            object v = dr[nazwa];
-            if (v == null || v == DBNull.Value) return default(T);
-            Type t = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
-            return (T)Convert.ChangeType(v, t);
+            if (dr.HasProperty(nazwa)) ustaw(dr.GetValueOrDefault<T>(nazwa));
         }
     }
 
