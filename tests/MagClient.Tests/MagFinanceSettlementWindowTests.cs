@@ -105,7 +105,7 @@ namespace MagClient.Tests
         }
 
         [TestMethod]
-        public void Settlement_editor_spreads_the_payment_over_its_items_in_order()
+        public void Settlement_editor_spreads_the_payment_over_its_items_in_order_and_clears_it()
         {
             MagModuleTests.Start();
             // A payment of 150 against three open items (100, 80 and 30), put in by hand (nothing settled yet).
@@ -131,7 +131,10 @@ namespace MagClient.Tests
                 Assert.IsNull(Run(editor, "RozliczRozrachunki"));
                 CollectionAssert.AreEqual(new[] { 100m, 50m, 0m }, rozliczenie.PozycjeRozliczenia.Select(p => p.KwotaRozliczenia).ToArray());
                 Assert.AreEqual(0m, rozliczenie.Pozostalo);
-
+                // The ticks follow the amounts: whole, part, none; the clear command unticks and so frees the amounts.
+                CollectionAssert.AreEqual(new bool?[] { true, null, false }, rozliczenie.PozycjeRozliczenia.Select(p => p.Rozlicz).ToArray());
+                Assert.IsNull(Run(editor, "RozlaczRozrachunki"));
+                Assert.AreEqual(150m, rozliczenie.Pozostalo);
             }
             finally
             {
