@@ -43,7 +43,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
         public override bool FitsScope(Scope scope)
         {
             return scope.EvalAs<MultipleBusinessViewScope>(s => s.ScopedType == typeof(hanDokumentHandlowy))
-                && Cops.Core.GetService<IExtrasService>().IsModuleEnabled("EksportKamsoft");
+                && Cops.Core.GetService<IExtrasService>().IsModuleAvailableForCurrentUser("EksportKamsoft");
 
         }
 

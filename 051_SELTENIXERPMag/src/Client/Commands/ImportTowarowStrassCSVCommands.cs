@@ -24,7 +24,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
         {
             return scope is BrowserScope
                 && (scope as IBusinessScope).ScopedType == typeof(towTowar)
-                && Cops.Core.GetService<IExtrasService>().IsModuleEnabled("ImportStrass");
+                && Cops.Core.GetService<IExtrasService>().IsModuleAvailableForCurrentUser("ImportStrass");
         }
 
         private FieldOperatorsDictionary _fieldOperators;
@@ -112,7 +112,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
             dp.ExecuteCompleted += (o, e) =>
             {
                 fscope.Commands["Close"].Execute(
-                    delegate(object senderClose, EventArgs<CommandExecutionContext> eClose)
+                    delegate(object senderClose, AsyncArgs<CommandExecutionContext> eClose)
                     {
                         if (e.Error != null)
                             cec.Finished(e.Error);

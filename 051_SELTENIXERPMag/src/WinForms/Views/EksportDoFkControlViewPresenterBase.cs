@@ -225,6 +225,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
                 PominJuzWyeksportowane = (Wartosc("PominJuzWyeksportowane") as bool?) ?? false,
                 DataTransakcji = Wartosc("DataTransakcji") as DateTime?,
                 OpisTransakcji = Wartosc("OpisTransakcji") as string,
+                WersjaPliku = Wartosc("WersjaPliku") as string,
             };
             eksport.BeginExecute((o, e) =>
             {

@@ -46,6 +46,8 @@ namespace SELTENIX.ERP.Mag.BO.Custom
                     eksport.Add(new XAttribute("DataTransakcji", DataTransakcji.Value.ToString("yyyy-MM-dd")));
                 if (!string.IsNullOrEmpty(OpisTransakcji))
                     eksport.Add(new XAttribute("OpisTransakcji", OpisTransakcji));
+                if (!string.IsNullOrEmpty(WersjaPliku))
+                    eksport.Add(new XAttribute("WersjaPliku", WersjaPliku));
                 DateTime teraz = DateTime.Now;
                 foreach (var d in dokumenty)
                 {
