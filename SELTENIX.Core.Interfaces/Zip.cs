@@ -38,7 +38,7 @@ namespace SELTENIX.Core.Interfaces.Zip
         {
             using (var zip = ZipFile.OpenRead(zipPath))
                 return zip.Entries
-                    .Where(e => e.Name.Length > 0 && e.FullName.Replace('\\', '/').StartsWith(folder.TrimEnd('/') + "/"))
+                    .Where(e => e.Name.Length > 0 && (folder.Length == 0 || e.FullName.Replace('\\', '/').StartsWith(folder.TrimEnd('/') + "/")))
                     .Select(e => (IFileStructureFileItem)new FileStructureFileItem { RepositoryPath = e.FullName.Replace('\\', '/'), ModifiedTime = e.LastWriteTime.DateTime })
                     .ToList();
         }

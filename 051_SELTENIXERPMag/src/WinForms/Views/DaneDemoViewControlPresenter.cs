@@ -218,7 +218,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
 			DataPortal.BeginExecute<SELTENIX.ERP.Sys.BO.sysZadanie.PobierzPostepCommand>(cmd, (o, ec) =>
 			{
 				if (null != ec.Error) { timer.Start(); return; }
-                SELTENIX.ERP.Sys.BO.sysZadanie.PobierzPostepCommand.PostepZadania result = ec.Object.Zadania[0];
+                SELTENIX.ERP.Sys.BO.sysZadanie.Postep result = ec.Object.Zadania[0];
 				// A MaxWartosc of 0 leaves the previous percentage and status in place, avoiding a
 				// division by zero. Example: 30 of 120 gives 25.
 				if (result.MaxWartosc > 0)

@@ -7,6 +7,7 @@ using System.Drawing;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
+using SELTENIX.ERP.Mag.BO.SnapshotDB.DataSync;
 
 namespace SELTENIX.ERP.Mag.Winforms.Views
 {
