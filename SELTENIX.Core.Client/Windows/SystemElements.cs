@@ -116,6 +116,8 @@ namespace SELTENIX.Core.Client.Interfaces
         Inactive = Off,
         /// <summary>Funkcjonalność włączona (jak Switched).</summary>
         Activated = Switched,
+        /// <summary>Funkcjonalność aktywna (jak Switched).</summary>
+        Active = Switched,
         /// <summary>Funkcjonalność zabroniona wprost (jak ForbiddenExplicite).</summary>
         Forbidden = ForbiddenExplicite,
         /// <summary>Funkcjonalność zablokowana przez zabronioną funkcjonalność, od której zależy (jak ForbiddenImplicite).</summary>

@@ -4,6 +4,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
     using System.Collections.Generic;
     using SELTENIX.Core.Client.Business.Scopes;
     using SELTENIX.Core.Client.Interfaces;
+    using SELTENIX.Core.Client.Business.Interfaces;
     using SELTENIX.Core.Interfaces;
     using SELTENIX.ERP.Mag.BO;
     using SysDialog = System.Windows.Forms.SaveFileDialog;

@@ -14,10 +14,10 @@ using SELTENIX.Core.Interfaces;
 using Csla;
 using csla = Csla.Core;
 
-using Cops = SELTENIX.Core.Client.Operations;
-using Cdis = SELTENIX.Core.Client.Interfaces.Dialogs;
+using Cops = SELTENIX.Core.Client.DxGui.Cops;
+using Cdis = SELTENIX.Core.Client.Interfaces;
 using syncho=SELTENIX.Synchro.Interfaces;
-using injectables=SELTENIX.Core.Client.Interfaces.Injectables;
+using injectables=SELTENIX.Core.Client.Interfaces;
 
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
