@@ -9,7 +9,7 @@ namespace SELTENIX.ERP.Mag.BO
 	/// Kryteria pobrania dokumentu z założeniem semafora (blokady) sesji na wierszu wspDokument.
 	/// </summary>
 	[Serializable]
-	public class SemaforCriteria : CriteriaBase
+	public partial class SemaforCriteria : CriteriaBase
 	{
 		private System.Guid _SessionId;
 		private String _Owner;

@@ -1,0 +1,22 @@
+using System;
+using Csla;
+
+namespace SELTENIX.ERP.Mag.BO
+{
+	public partial class magDokumentMagazynowy
+	{
+		/// <summary>
+		/// Pobiera asynchronicznie dokument, zakładając na nim semafor sesji z kryteriów.
+		/// </summary>
+		public static void BeginGet(SemaforCriteria criteria, EventHandler<DataPortalResult<magDokumentMagazynowy>> handlercompleted)
+		{
+			DataPortal.BeginFetch<magDokumentMagazynowy>(criteria, handlercompleted);
+		}
+
+		private void DataPortal_Fetch(SemaforCriteria criteria)
+		{
+			criteria.ZalozSemaforDokumentu();
+			DataPortal_Fetch(new SingleCriteria<magDokumentMagazynowy, long>(Convert.ToInt64(criteria.UID)));
+		}
+	}
+}
