@@ -16,7 +16,7 @@ namespace SELTENIX.Core.Client.Business
     /// swobodnym fabryki typu (<see cref="IFreeQueryProvider"/>), złożonym z tabeli typu i warunków
     /// kontekstu danych listy (<see cref="SqlQueryMaker"/>); pokazuje kolumny wyświetlane typu z
     /// dostosowań modułów (<see cref="BusinessDefaults"/>), a po odczycie ustawia się na
-    /// <see cref="BrowserScope.UidToSelect"/>. Bieżący wiersz i jego identyfikator (kolumna
+    /// <see cref="BrowserScope.UidToSelect"/> i zgłasza ScopeEvent.DataSetLoaded. Bieżący wiersz i jego identyfikator (kolumna
     /// <see cref="IFreeQueryProvider.UidColumnName"/>) podaje DataSet zakresu.
     /// </summary>
     public partial class BaseBrowserPresenter : IPresenter
@@ -145,6 +145,7 @@ namespace SELTENIX.Core.Client.Business
                     view.InfoLabel.Text = table == null ? "" : table.Rows.Count.ToString();
                     ShowDisplayColumns();
                     SelectUid();
+                    Scope.TriggerEvent(ScopeEvent.DataSetLoaded.ToString());
                 }
             }
             BrowserScope.UnFreezeAfterFetch();

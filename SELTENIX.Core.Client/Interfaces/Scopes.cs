@@ -42,7 +42,7 @@ namespace SELTENIX.Core.Client.Interfaces
 
         public bool IsDisposing { get; private set; }
 
-        /// <summary>Dane zakresu (bieżący obiekt); ustawienie zgłasza ScopeEvent.DataSetChanged, zmiana ich bieżącego obiektu - ScopeEvent.CurrentChanged; po obu - ScopeEvent.Changed.</summary>
+        /// <summary>Dane zakresu (bieżący obiekt); ustawienie zgłasza ScopeEvent.DataSetChanged i ScopeEvent.OnDataSetSet, zmiana ich bieżącego obiektu - ScopeEvent.CurrentChanged; po obu - ScopeEvent.Changed.</summary>
         public IDataSet DataSet
         {
             get { return dataSet; }
@@ -52,6 +52,7 @@ namespace SELTENIX.Core.Client.Interfaces
                 dataSet = value;
                 if (dataSet != null) dataSet.CurrentChanged += DataSetCurrentChanged;
                 TriggerEvent(ScopeEvent.DataSetChanged.ToString());
+                TriggerEvent(ScopeEvent.OnDataSetSet.ToString());
                 TriggerEvent(ScopeEvent.Changed.ToString());
             }
         }
