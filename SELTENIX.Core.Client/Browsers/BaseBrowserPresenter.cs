@@ -64,10 +64,12 @@ namespace SELTENIX.Core.Client.Business
         public void Created()
         {
             var provider = FreeQueryProvider;
-            Scope.DataSet = new BrowserDataSet(Scope, view.BindingSource, provider == null ? null : provider.UidColumnName)
+            var dataSet = new BrowserDataSet(Scope, view.BindingSource, provider == null ? null : provider.UidColumnName)
             {
                 DataType = BrowserScope.ScopedType
             };
+            Scope.DataSet = dataSet;
+            AddCheckColumn(dataSet);
         }
 
         public void BeforeShow()
@@ -138,12 +140,16 @@ namespace SELTENIX.Core.Client.Business
             if (!Scope.IsDisposing && !view.IsDisposed)
             {
                 view.BindingSource.DataSource = error == null ? (object)table : null;
+                // Siatka Mono nie układa kolumn na nowo po zmianie źródła BindingSource: wiąże się z nim ponownie.
+                view.Grid.DataSource = null;
+                view.Grid.DataSource = view.BindingSource;
                 if (error != null)
                     view.InfoLabel.Text = error.Message;
                 else
                 {
                     view.InfoLabel.Text = table == null ? "" : table.Rows.Count.ToString();
                     ShowDisplayColumns();
+                    ShowCheckColumn();
                     SelectUid();
                     Scope.TriggerEvent(ScopeEvent.DataSetLoaded.ToString());
                 }
