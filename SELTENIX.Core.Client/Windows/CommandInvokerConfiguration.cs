@@ -10,7 +10,9 @@ namespace SELTENIX.Core.Client.Interfaces
     public enum ShowModeEnum
     {
         GlyphAndText, GlypphOnly, Graphic, GraphicOnly, IconOnly, ImageAndText, ShowGraphicOnly,
-        ShowTextOnly, Text, TextOnly, TextWhenFirstGlyph
+        ShowTextOnly, Text, TextOnly, TextWhenFirstGlyph,
+        /// <summary>Zawsze tekst i obrazek (jak domyślnie).</summary>
+        Always
     }
 
     /// <summary>Zakres synchronizacji wywoływacza z poleceniem.</summary>
