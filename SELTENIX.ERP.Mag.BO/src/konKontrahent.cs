@@ -555,10 +555,16 @@ namespace SELTENIX.ERP.Mag.BO
 			if (_Ctx == null)
 			{
 				using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
+				{
 					DataPortal_Fetch(ctx.getkonKontrahent(criteria.Value).Single());
+					WczytajDaneFK(ctx);
+				}
 			}
 			else
+			{
 				DataPortal_Fetch(_Ctx.getkonKontrahent(criteria.Value).Single());
+				WczytajDaneFK(_Ctx);
+			}
 		}
 
 		private void DataPortal_Fetch(DAL.getkonKontrahentResult data)

@@ -38,6 +38,7 @@ namespace SELTENIX.ERP.Mag.BO
 		partial void OnInserted(DAL.DaLinqDataContext ctx)
 		{
 			ZapiszKontakty(ctx);
+			ZapiszDaneFK(ctx);
 			finRachunekBankowys rachunki = ReadProperty(finRachunekBankowysProperty);
 			if (rachunki == null)
 				return;

@@ -120,6 +120,7 @@ namespace SELTENIX.ERP.Mag.BO
 		partial void OnUpdated(DAL.DaLinqDataContext ctx)
 		{
 			ZapiszKontakty(ctx);
+			ZapiszDaneFK(ctx);
 		}
 
 		/// <summary>Zapisuje kontakty kontrahenta (dodane, zmienione i usunięte).</summary>

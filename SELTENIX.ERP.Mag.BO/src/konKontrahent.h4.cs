@@ -98,5 +98,44 @@ namespace SELTENIX.ERP.Mag.BO
 				}
 			}
 		}
+
+		/// <summary>
+		/// Konto odbiorcy w systemie FK RaksSQL: 048's dbo.konKontrahentDaneFK.RaksKontoOdbiorcy (the row the
+		/// accounts' renumbering PrzenumerujKontaRaks writes), read with the counterparty and written with it
+		/// through the row's add/update procedures when it changed.
+		/// </summary>
+		public string FkRaksKontoOdbiorcy
+		{
+			get { return GetProperty(FkRaksKontoOdbiorcyProperty); }
+			set { SetProperty(FkRaksKontoOdbiorcyProperty, value); }
+		}
+		public static SELTENIX.Core.Interfaces.BusinessPropertyInfo<string> FkRaksKontoOdbiorcyProperty = RegisterBusinessProperty<string>(typeof(konKontrahent), new SELTENIX.Core.Interfaces.BusinessPropertyInfo<string>("FkRaksKontoOdbiorcy"));
+
+		/// <summary>Whether the counterparty has its konKontrahentDaneFK row, the row's supplier account and the customer account read.</summary>
+		private bool _CzyDaneFK;
+		private string _RaksKontoDostawcy;
+		private string _RaksKontoOdbiorcyOdczytane;
+
+		private void WczytajDaneFK(DAL.DaLinqDataContext ctx)
+		{
+			var dane = ctx.getkonKontrahentDaneFK(IdKontrahenta).SingleOrDefault();
+			_CzyDaneFK = dane != null;
+			_RaksKontoDostawcy = dane == null ? null : dane.RaksKontoDostawcy;
+			_RaksKontoOdbiorcyOdczytane = dane == null ? null : dane.RaksKontoOdbiorcy;
+			LoadProperty(FkRaksKontoOdbiorcyProperty, _RaksKontoOdbiorcyOdczytane);
+		}
+
+		private void ZapiszDaneFK(DAL.DaLinqDataContext ctx)
+		{
+			string konto = ReadProperty(FkRaksKontoOdbiorcyProperty);
+			if ((konto ?? "") == (_RaksKontoOdbiorcyOdczytane ?? ""))
+				return;
+			if (_CzyDaneFK)
+				ctx.updatekonKontrahentDaneFK(IdKontrahenta, konto, _RaksKontoDostawcy, SELTENIX.Core.Interfaces.Ops.CurrentSession.UserIdInt);
+			else
+				ctx.addkonKontrahentDaneFK(IdKontrahenta, konto, null, SELTENIX.Core.Interfaces.Ops.CurrentSession.UserIdInt);
+			_CzyDaneFK = true;
+			_RaksKontoOdbiorcyOdczytane = konto;
+		}
 	}
 }
