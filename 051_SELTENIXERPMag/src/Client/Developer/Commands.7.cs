@@ -44,6 +44,7 @@ namespace SELTENIX.ERP.Mag.Client.Developer
     using Point = System.Drawing.Point;
     using Brushes = System.Drawing.Brushes;
     using System.Xml.Serialization;
+    using SELTENIX.ERP.Mag.Init;
 
     public partial class Commands
     {

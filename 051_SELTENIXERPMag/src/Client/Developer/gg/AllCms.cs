@@ -2,6 +2,7 @@ using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.Core.Client.Business.Scopes;
+using SELTENIX.Core.Client.Modules;
 using SELTENIX.ERP.Mag.BO;
 using System;
 

@@ -25,7 +25,7 @@ namespace SELTENIX.ERP.Mag.Client.Developer.gg
         [GinaCommand(RootKey = "Developer", IsDeveloper = true, CategoryKey = "TestyGG")]
         public void cmdGGKomenda(CommandExecutionContext cec)
         {
-            SELTENIX.Core.Client.Cops.Ui.MsgRaw("Komenda1", MsgBoxType.MsgType_OK, "Title1");
+            SELTENIX.Core.Client.DxGui.Cops.Ui.MsgRaw("Komenda1", MsgBoxType.MsgType_OK, "Title1");
             // Completed must be called so the command execution does not stay open after the
             // message is shown.
             cec.Completed();

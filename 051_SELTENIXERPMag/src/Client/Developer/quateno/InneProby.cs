@@ -8,6 +8,9 @@ using SELTENIX.Core.Interfaces.Params;
 using System.Data;
 using SELTENIX.Core.Client.Business;
 using SELTENIX.ERP.Mag.BO;
+using SELTENIX.ERP.Mag.Init;
+using SELTENIX.Core.Client.Modules;
+using static SELTENIX.ERP.Mag.Client.Cops;
 using Csla;
 using System.Windows.Forms;
 
