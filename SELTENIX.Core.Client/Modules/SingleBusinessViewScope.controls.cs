@@ -16,7 +16,7 @@ namespace SELTENIX.Core.Client.Business.Scopes
         /// Tworzy edytor zarejestrowany dla typu (pod kluczem <see cref="Scope.DistinctName"/>, a gdy
         /// go brak - pod kluczem pustym) i uruchamia go z obiektem jako bieżącym; gdy edytora nie
         /// zarejestrowano, <paramref name="finished"/> dostaje błąd. Obiekt trafia do źródła widoku
-        /// (IBindingSourceContainer) i dane edytora (EditorDataSet); gdy widok stoi, zakres zgłasza ScopeEvent.OnDataSetSet,
+        /// (IBindingSourceContainer) i dane edytora (EditorDataSet); gdy widok stoi, zakres zgłasza ScopeEvent.OnDataSetSet i ScopeEvent.Loaded,
         /// a prezenter (ICurrentChangedSubscriber) dostaje pierwszy bieżący.
         /// </summary>
         public void BeginRun(AsyncHandler finished)
@@ -55,6 +55,7 @@ namespace SELTENIX.Core.Client.Business.Scopes
             }
             // The editor's data set was set before its presenter stood: the presenter, with its commands, hears of it now.
             TriggerEvent(ScopeEvent.OnDataSetSet.ToString());
+            TriggerEvent(ScopeEvent.Loaded.ToString());
             var subscriber = Presenter as ICurrentChangedSubscriber;
             if (subscriber != null) subscriber.CurrentChanged(true);
         }
