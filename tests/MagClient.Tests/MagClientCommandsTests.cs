@@ -40,7 +40,10 @@ namespace MagClient.Tests
 
             provider.GetType().GetMethod("cmdDodajKP").Invoke(provider, new object[] { cec });
 
-            Assert.IsTrue(done.WaitOne(60000), "the command never finished");
+            // The answer may come through this thread's message loop (another test's window context): pump while waiting.
+            var sw = System.Diagnostics.Stopwatch.StartNew();
+            while (!done.WaitOne(10) && sw.ElapsedMilliseconds < 60000) Application.DoEvents();
+            Assert.IsTrue(done.WaitOne(0), "the command never finished");
             Assert.IsNotNull(error);
             Assert.IsTrue(cec.IsFinished);
             Assert.IsInstanceOfType(error, typeof(Csla.DataPortalException));
