@@ -96,6 +96,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
             {
                 if (e.Error != null)
                 {
+                    Cops.Ui.UnFreeze();
                     cec.Finished(e.Error);
                     return;
                 }
@@ -109,8 +110,8 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                 // recalculated prices.
                 Scope.Commands["Refresh"].Execute();
             });
-            // The UI is frozen only after the asynchronous request has been started; the success
-            // callback above lifts the freeze.
+            // The UI is frozen only after the asynchronous request has been started; the callback
+            // above lifts the freeze.
             Cops.Ui.Freeze(lkTrwaPrzeliczanieCen);
 
 
