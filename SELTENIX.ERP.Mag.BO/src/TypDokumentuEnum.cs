@@ -190,7 +190,7 @@ namespace SELTENIX.ERP.Mag.BO
         /// <summary>faktura VAT marża zakupu</summary>
         FakturaKosztuMarza = 53,
         /// <summary>faktura VAT marża zbiorcza</summary>
-        FakturaVATmarzaZbiorcza = 54,
+        FakturaVATmarzaZbiorcza = 64,
         /// <summary>faktura WDT</summary>
         FakturaWewnetrznaDostawaUE = 56,
         FakturaWDT = FakturaWewnetrznaDostawaUE,
@@ -283,10 +283,10 @@ namespace SELTENIX.ERP.Mag.BO
         /// <summary>nota odsetkowa (windykacja)</summary>
         NotaOdsetkowa = 122,
         /// <summary>zlecenie produkcji: kompletacja</summary>
-        ZleceniaProdukcjiKompletacji = 131,
+        ZleceniaProdukcjiKompletacji = 54,
         ZlecenieMagazynowe_Kompletacja = ZleceniaProdukcjiKompletacji,
         /// <summary>zlecenie produkcji: dekompletacja</summary>
-        ZleceniaProdukcjiDekompletacji = 133,
+        ZleceniaProdukcjiDekompletacji = 55,
         PrzyjecieIloscZPNOZ = ZleceniaProdukcjiDekompletacji
     }
 }
