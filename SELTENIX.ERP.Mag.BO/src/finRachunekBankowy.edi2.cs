@@ -23,7 +23,7 @@ namespace SELTENIX.ERP.Mag.BO
 			LoadProperty<long?>(IdPodmiotuProperty, idPodmiotu);
 			System.Nullable<long> idRachunku = null;
 			System.Data.Linq.Binary wersjaRekordu = null;
-			ctx.addfinRachunekBankowy(ref idRachunku, idPodmiotu, ReadProperty<string>(NazwaOddzialuBankuProperty), ReadProperty<string>(NumerKontaProperty), null, ref wersjaRekordu, null, Ops.CurrentSession.UserIdInt);
+			ctx.addfinRachunekBankowy(ref idRachunku, idPodmiotu, ReadProperty<string>(NazwaOddzialuBankuProperty), ReadProperty<string>(NumerKontaProperty), ReadProperty<bool?>(CzyIBANProperty), ref wersjaRekordu, ReadProperty<string>(SWIFTProperty), Ops.CurrentSession.UserIdInt);
 			LoadProperty<long>(IdRachunkuProperty, idRachunku.Value);
 			MarkOld();
 		}

@@ -42,6 +42,8 @@ namespace SELTENIX.ERP.Mag.BO
 		partial void OnFetched(DAL.hanLokalizacja data)
 		{
 			LoadProperty<string>(SymbolProperty, data.Symbol);
+			LoadProperty<string>(KodProperty, data.Kod);
+			LoadProperty<string>(NumerGLNProperty, data.NumerGLN);
 			using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
 			{
 				var adres = ctx.wspAdress.SingleOrDefault(a => a.IdAdresu == data.IdAdresu);
@@ -77,6 +79,8 @@ namespace SELTENIX.ERP.Mag.BO
 				row.Regon = Regon;
 				row.KRS = KRS;
 				row.CzyPodatnikUE = CzyPodatnikUE;
+				row.Kod = Kod;
+				row.NumerGLN = NumerGLN;
 				// Its own configuration is stored and linked; without it the link is dropped (the row stays).
 				hanKonfiguracjaLokalizacji konfiguracja = ReadProperty(hanKonfiguracjaLokalizacjiProperty);
 				if (CzyWlasnaKonfiguracja && konfiguracja != null)

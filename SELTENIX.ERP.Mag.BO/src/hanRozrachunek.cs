@@ -100,6 +100,9 @@ namespace SELTENIX.ERP.Mag.BO
 			LoadProperty<string>(NumerProperty, data.Numer);
 			LoadProperty<decimal?>(KwotaProperty, data.Kwota);
 			LoadProperty<decimal?>(SaldoProperty, data.Saldo);
+			LoadProperty<int>(TypProperty, data.Typ);
+			LoadProperty<DateTime?>(TerminPlatnosciProperty, data.TerminPlatnosci);
+			LoadProperty<string>(UwagiProperty, data.Uwagi);
 			OnFetched(data);
 		}
 
