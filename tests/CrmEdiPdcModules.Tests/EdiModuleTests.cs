@@ -14,9 +14,11 @@ using SELTENIX.ERP.EDI.BO;
 namespace CrmEdiPdcModules.Tests
 {
     /// <summary>A list view a module would register for its type.</summary>
-    public class TestList : UserControl, IView, IPresenter
+    public class TestList : UserControl, IView, IPresenter, IInjectedControlsHost
     {
         public TestList() { View = this; }
+        // As the program's list view: commands put their panels (the products' filter) in its zones.
+        public ControlZone GetZoneByName(string name) { return new ControlZone(name, new Panel()); }
         public IPresenter IPresenter { get { return this; } }
         public IView View { get; set; }
         public ViewScope Scope { get; set; }

@@ -47,9 +47,13 @@ namespace MagClient.Tests
         [TestMethod]
         public void Price_recalculation_of_the_chosen_products_ends_with_the_database_error_and_unfreezes_the_window()
         {
+            // The program's one window service counts freezes: the command's own is released (other tests may hold theirs).
+            var ui = (UiService)MagModuleTests.Start().GetService<IUiService>();
+            var licznik = typeof(UiService).GetField("freezeCount", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            var przed = (int)licznik.GetValue(ui);
             var error = Run(typeof(towTowar), "KalkulacjaCenTowarowCommands", "KalkulacjaCenTowarow");
             Assert.AreEqual("fileOrServerOrConnection", ((ArgumentNullException)error.InnerException).ParamName);
-            Assert.IsNull(((UiService)MagModuleTests.Start().GetService<IUiService>()).FreezeText);
+            Assert.AreEqual(przed, (int)licznik.GetValue(ui));
         }
     }
 }
