@@ -80,6 +80,7 @@ namespace SELTENIX.ERP.Mag.BO
 			{
 				var bank = ctx.sloBanks.FirstOrDefault(b => b.IdBanku == criteria.IdBanku);
 				LoadProperty<string>(NazwaBankuProperty, bank == null ? null : bank.Nazwa);
+				LoadProperty<string>(NumerProperty, ctx.finTabelaKursows.Where(t => t.IdBanku == criteria.IdBanku && t.Data == data).Select(t => t.Numer).FirstOrDefault());
 				var kursy = finKursWaluts.GetChild(ctx.finKursWaluts.Where(k => k.IdBanku == criteria.IdBanku && k.Data == data));
 				foreach (finKursWalut kurs in kursy)
 					kurs.UstawNumer(ctx);
@@ -107,7 +108,7 @@ namespace SELTENIX.ERP.Mag.BO
 					kurs.IdBanku = IdBanku;
 					kurs.Data = Data;
 					if (kurs.IsNew)
-						kurs.UstawTabele(finKursWalut.TabelaBankuZDnia(ctx, IdBanku, Data, kurs.Numer));
+						kurs.UstawTabele(finKursWalut.TabelaBankuZDnia(ctx, IdBanku, Data, Numer));
 				}
 				finKursWaluts.Zapisz(ctx);
 			}

@@ -236,6 +236,7 @@ namespace SELTENIX.ERP.Mag.BO
 			}
 			ZapiszMagazyny(ctx);
 			ZapiszReceptury(ctx);
+			ZapiszPozycjeTabeliCen(ctx);
 		}
 
 		/// <summary>
