@@ -171,9 +171,14 @@ namespace MagClient.Tests
             var done = new ManualResetEvent(false);
             Exception blad = null;
             var cec = new CommandExecutionContext(new CommandObject("cmdZatwierdz", null), (o, e) => { blad = e.Error; done.Set(); });
+            var ui = (SELTENIX.Core.Client.Services.UiService)MagModuleTests.Start().GetService<IUiService>();
+            var licznik = typeof(SELTENIX.Core.Client.Services.UiService).GetField("freezeCount", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            var przed = (int)licznik.GetValue(ui);
             ((SELTENIX.ERP.Mag.WinForms.Views.KalkulacjaCenControlViewPresenter)okno.Presenter).cmdZatwierdz(cec);
             Assert.IsTrue(MagModuleTests.Wait(done, 60000));
             Assert.IsNotNull(blad);
+            // The failed update leaves the window usable: its freeze is released.
+            Assert.AreEqual(przed, (int)licznik.GetValue(ui));
         }
 
         [TestMethod]

@@ -85,9 +85,10 @@ namespace SELTENIX.ERP.Mag.WinForms.Views {
             // placed after this call is already in effect by the time it can be lifted.
             parametry.BeginExecute((o, e) =>
             {
-                // On failure the scope is left open and the frozen state is not lifted here.
+                // On failure the scope is left open and the interface unfrozen.
                 if (e.Error != null)
                 {
+                    Ui.UnFreeze();
                     cec.Finished(e.Error);
                 }
                 else
