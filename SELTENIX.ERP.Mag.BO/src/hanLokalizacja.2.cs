@@ -57,6 +57,7 @@ namespace SELTENIX.ERP.Mag.BO
 					// when the location is switched to its own configuration.
 					LoadProperty(hanKonfiguracjaLokalizacjiProperty, hanKonfiguracjaLokalizacji.NewChild());
 				LoadProperty<bool>(CzyWlasnaKonfiguracjaProperty, konfiguracja != null);
+				LoadProperty(hanLokalizacjaHistoriasProperty, hanLokalizacjaHistorias.GetChild(ctx, data.IdLokalizacji));
 			}
 		}
 

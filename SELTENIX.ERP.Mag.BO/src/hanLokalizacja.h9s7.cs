@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.ERP.Mag.BO
@@ -20,5 +21,27 @@ namespace SELTENIX.ERP.Mag.BO
 			set { SetProperty<string>(NumerGLNProperty, value); }
 		}
 		public static BusinessPropertyInfo<string> NumerGLNProperty = RegisterBusinessProperty<string>(typeof(hanLokalizacja), new BusinessPropertyInfo<string>("NumerGLN"));
+
+		/// <summary>Historia danych lokalizacji (od najnowszych), czytana z lokalizacją.</summary>
+		public hanLokalizacjaHistorias hanLokalizacjaHistorias
+		{
+			get
+			{
+				if (IsNew && ReadProperty(hanLokalizacjaHistoriasProperty) == null)
+					LoadProperty(hanLokalizacjaHistoriasProperty, hanLokalizacjaHistorias.NewChild());
+				return GetProperty(hanLokalizacjaHistoriasProperty);
+			}
+		}
+		public static BusinessPropertyInfo<hanLokalizacjaHistorias> hanLokalizacjaHistoriasProperty = RegisterBusinessProperty<hanLokalizacjaHistorias>(typeof(hanLokalizacja), new BusinessPropertyInfo<hanLokalizacjaHistorias>("hanLokalizacjaHistorias"));
+
+		/// <summary>Data, od której obowiązują obecne dane lokalizacji: data najnowszego wiersza jej historii (brak historii: null).</summary>
+		public DateTime? ObowiazujeOd
+		{
+			get
+			{
+				hanLokalizacjaHistorias historia = hanLokalizacjaHistorias;
+				return historia == null || historia.Count == 0 ? (DateTime?)null : historia.Max(h => h.Data);
+			}
+		}
 	}
 }
