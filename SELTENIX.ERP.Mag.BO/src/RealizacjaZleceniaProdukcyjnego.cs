@@ -197,6 +197,23 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>Ustawia zleceniu status o roli <paramref name="kodStatusu"/>; bez takiego statusu tabeli - bez zmian.</summary>
+		/// <summary>
+		/// Wydaje (RW) dane ruchy zlecenia, gdy niczego nie brakuje: zlecenie dostaje datę i wartość wydania i status wydanego.
+		/// Zwraca braki (puste, gdy wydano); null, gdy nie było czego wydać.
+		/// </summary>
+		internal static List<BrakiResult> Wydaj(DAL.DaLinqDataContext ctx, DAL.prdZlecenie zlecenie, List<Ruch> wydanie)
+		{
+			if (wydanie.Count == 0)
+				return null;
+			List<BrakiResult> braki = Braki(ctx, wydanie);
+			if (braki.Count > 0)
+				return braki;
+			var dokumenty = ZapiszDokumenty(zlecenie, TypDokumentuEnum.RW, wydanie, r => null);
+			ZapiszWydanie(ctx, zlecenie.IdZlecenia, Wartosc(ctx, dokumenty));
+			UstawStatus(ctx, zlecenie.IdZlecenia, KodStatusuWydane);
+			return braki;
+		}
+
 		internal static void UstawStatus(DAL.DaLinqDataContext ctx, long idZlecenia, string kodStatusu)
 		{
 			IdStatusuRow status = ctx.ExecuteQuery<IdStatusuRow>(@"select top 1 IdStatusu from dbo.staStatus

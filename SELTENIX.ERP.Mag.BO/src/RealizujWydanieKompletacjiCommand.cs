@@ -30,19 +30,10 @@ namespace SELTENIX.ERP.Mag.BO
 			using (DAL.DaLinqDataContext ctx = ConstantsBusinessEntities.NewLinqDataContext())
 			{
 				DAL.prdZlecenie zlecenie = RealizacjaZleceniaProdukcyjnego.PobierzZlecenie(ctx, IdZlecenia);
-				var wydanie = RealizacjaZleceniaProdukcyjnego.Skladniki(ctx, zlecenie);
-				if (wydanie.Count == 0)
-					return;
-				List<BrakiResult> braki = RealizacjaZleceniaProdukcyjnego.Braki(ctx, wydanie);
-				if (braki.Count > 0)
-				{
+				List<BrakiResult> braki = RealizacjaZleceniaProdukcyjnego.Wydaj(ctx, zlecenie, RealizacjaZleceniaProdukcyjnego.Skladniki(ctx, zlecenie));
+				Wykonano = braki != null && braki.Count == 0;
+				if (braki != null && braki.Count > 0)
 					Braki = braki;
-					return;
-				}
-				var dokumenty = RealizacjaZleceniaProdukcyjnego.ZapiszDokumenty(zlecenie, TypDokumentuEnum.RW, wydanie, r => null);
-				RealizacjaZleceniaProdukcyjnego.ZapiszWydanie(ctx, IdZlecenia, RealizacjaZleceniaProdukcyjnego.Wartosc(ctx, dokumenty));
-				RealizacjaZleceniaProdukcyjnego.UstawStatus(ctx, IdZlecenia, RealizacjaZleceniaProdukcyjnego.KodStatusuWydane);
-				Wykonano = true;
 			}
 		}
 	}

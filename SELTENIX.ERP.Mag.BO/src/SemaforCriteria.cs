@@ -52,16 +52,22 @@ namespace SELTENIX.ERP.Mag.BO
 		/// </summary>
 		internal void ZalozSemaforDokumentu()
 		{
+			ZalozSemafor("wspDokument", "IdDokumentu");
+		}
+
+		/// <summary>Semafor sesji na wierszu <paramref name="tabela"/> o kluczu <paramref name="klucz"/> równym UID.</summary>
+		private void ZalozSemafor(string tabela, string klucz)
+		{
 			long id = Convert.ToInt64(UID);
 			using (var conn = new SqlConnection(ConstantsBusinessEntities.ConnectionString))
-			using (var cmd = new SqlCommand(@"declare @date datetime, @datetimeout datetime
+			using (var cmd = new SqlCommand(string.Format(@"declare @date datetime, @datetimeout datetime
 set @date=getutcdate()
 if @timeout>0
   set @datetimeout = dateadd(ss,@timeout,@date)
-update wspDokument set UIDSesjiZakladaSemafor=@sesja,DataZakladaniaSemafor=@date,DataWygasnieciaSemafor=@datetimeout
-where IdDokumentu=@id and (UIDSesjiZakladaSemafor is null or UIDSesjiZakladaSemafor=@sesja)
+update {0} set UIDSesjiZakladaSemafor=@sesja,DataZakladaniaSemafor=@date,DataWygasnieciaSemafor=@datetimeout
+where {1}=@id and (UIDSesjiZakladaSemafor is null or UIDSesjiZakladaSemafor=@sesja)
 if @@rowcount=0
-  select s.LoginUzytkownika from wspDokument o left join sysAktywnaSesja s on s.UIDSesji=o.UIDSesjiZakladaSemafor where o.IdDokumentu=@id", conn))
+  select s.LoginUzytkownika from {0} o left join sysAktywnaSesja s on s.UIDSesji=o.UIDSesjiZakladaSemafor where o.{1}=@id", tabela, klucz), conn))
 			{
 				cmd.Parameters.AddWithValue("@timeout", TimeOut);
 				cmd.Parameters.AddWithValue("@sesja", SessionId);
