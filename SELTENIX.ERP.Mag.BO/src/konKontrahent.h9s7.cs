@@ -5,11 +5,11 @@ namespace SELTENIX.ERP.Mag.BO
 {
 	public partial class konKontrahent
 	{
-		/// <summary>Czy kontrahent jest aktywny: kolumna Aktywny pusta albo nieujemna (jak filtr listy kontrahentów); nieaktywny ma -1.</summary>
+		/// <summary>Czy kontrahent jest aktywny: kolumna Aktywny pusta albo nieujemna (jak filtr listy kontrahentów); zaznaczony zapisuje 1, odznaczony -1.</summary>
 		public bool CzyAktywny
 		{
 			get { return (Aktywny ?? 0) >= 0; }
-			set { Aktywny = value ? 0 : -1; }
+			set { Aktywny = value ? 1 : -1; }
 		}
 
 		/// <summary>Czy ceny pobierać z ostatniej sprzedaży kontrahentowi: SposobPobieraniaCen = 1.</summary>

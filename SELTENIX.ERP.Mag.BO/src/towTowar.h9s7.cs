@@ -6,11 +6,11 @@ namespace SELTENIX.ERP.Mag.BO
 {
 	public partial class towTowar
 	{
-		/// <summary>Czy towar jest aktywny: kolumna Aktywny pusta albo nieujemna (jak filtr listy towarów); nieaktywny ma -1.</summary>
+		/// <summary>Czy towar jest aktywny: kolumna Aktywny pusta albo nieujemna (jak filtr listy towarów); zaznaczony zapisuje 1 (jak nowy towar importu; sklep bierze Aktywny &gt; 0), odznaczony -1.</summary>
 		public bool CzyAktywny
 		{
 			get { return (Aktywny ?? 0) >= 0; }
-			set { Aktywny = value ? 0 : -1; }
+			set { Aktywny = value ? 1 : -1; }
 		}
 
 		/// <summary>Czy jednostka podstawowa towaru jest podzielna.</summary>

@@ -48,7 +48,7 @@ namespace SELTENIX.ERP.Mag.BO.Custom
 			kolumna(Wybor.CzyZmianaKarta, "PlatnoscKarta", Wybor.PlatnoscKarta);
 			kolumna(Wybor.CzyZmianaOdroczona, "PlatnoscOdroczona", Wybor.PlatnoscOdroczona);
 			kolumna(Wybor.CzyZmianaPlatnoscDoyslna, "PlatnoscDomyslna", Wybor.PlatnoscDomyslna);
-			kolumna(Wybor.CzyZmianaCzyAktywny, "Aktywny", Wybor.CzyAktywny ? 1L : 0L);
+			kolumna(Wybor.CzyZmianaCzyAktywny, "Aktywny", Wybor.CzyAktywny ? 1L : -1L);
 			kolumna(Wybor.CzyZmianaCzyPobieracOstatniaCeneSprzedazy, "SposobPobieraniaCen", Wybor.CzyPobieracOstatniaCeneSprzedazy ? 1 : 0);
 			return kolumny;
 		}
