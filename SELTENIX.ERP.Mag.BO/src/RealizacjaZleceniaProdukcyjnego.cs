@@ -15,7 +15,7 @@ namespace SELTENIX.ERP.Mag.BO
 	internal static class RealizacjaZleceniaProdukcyjnego
 	{
 		/// <summary>Typ zlecenia kompletacji, jak w poleceniach i edytorze zlecenia klienta.</summary>
-		internal const int TypZleceniaKompletacji = 54;
+		internal const int TypZleceniaKompletacji = (int)TypDokumentuEnum.ZleceniaProdukcjiKompletacji;
 
 		internal const string KodStatusuWydane = "2";
 		internal const string KodStatusuZrealizowane = "3";
