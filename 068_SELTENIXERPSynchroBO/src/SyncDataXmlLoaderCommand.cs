@@ -76,24 +76,8 @@ namespace SELTENIX.ERP.Synchro.BO
         /// </summary>
         public List<Rekord> OdczytajRekordy()
         {
-            var result = new List<Rekord>();
-            var doc = DocumentXML;
-            if (doc == null || doc.DocumentElement == null) return result;
-            var data = doc.DocumentElement["Data"];
-            if (data == null) return result;
-            foreach (var sekcja in new[] { "Slowniki", "Kartoteki" })
-            {
-                var node = data[sekcja];
-                if (node == null) continue;
-                foreach (XmlElement tabela in node.ChildNodes.OfType<XmlElement>())
-                    foreach (XmlElement rekord in tabela.ChildNodes.OfType<XmlElement>())
-                        result.Add(new Rekord { Tabela = tabela.Name, DaneXML = rekord.OuterXml });
-            }
-            var dokumenty = data["Dokumenty"];
-            if (dokumenty != null)
-                foreach (XmlElement rekord in dokumenty.ChildNodes.OfType<XmlElement>())
-                    result.Add(new Rekord { Tabela = rekord.Name, DaneXML = rekord.OuterXml });
-            return result;
+            // The layout is the snapshots' one: Mag.BO reads it for both.
+            return SnapshotDataXmlLoaderCommand.Rekordy(DocumentXML).Select(r => new Rekord { Tabela = r.Key, DaneXML = r.Value }).ToList();
         }
 
         [DoNotObfuscate]

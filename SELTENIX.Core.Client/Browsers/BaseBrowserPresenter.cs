@@ -197,11 +197,20 @@ namespace SELTENIX.Core.Client.Business
         {
             get
             {
-                var row = Current as DataRowView;
-                if (row == null || uidColumnName == null || !row.Row.Table.Columns.Contains(uidColumnName)) return base.CurrentId;
-                var uid = row[uidColumnName];
-                return uid == DBNull.Value ? null : uid;
+                object uid;
+                return TryColumnUid(Current, out uid) ? uid : base.CurrentId;
             }
+        }
+
+        /// <summary>Identyfikator wiersza z kolumny identyfikatora (DBNull - null); false, gdy wiersz jej nie ma.</summary>
+        private bool TryColumnUid(object row, out object uid)
+        {
+            uid = null;
+            var view = row as DataRowView;
+            if (view == null || uidColumnName == null || !view.Row.Table.Columns.Contains(uidColumnName)) return false;
+            uid = view[uidColumnName];
+            if (uid == DBNull.Value) uid = null;
+            return true;
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
@@ -129,14 +128,10 @@ namespace SELTENIX.Core.Client.Business
         /// <summary>Identyfikator wiersza: jego wartość w kolumnie identyfikatora, jak <see cref="CurrentId"/>.</summary>
         private object UidOf(object row)
         {
-            var view = row as DataRowView;
-            if (view == null || uidColumnName == null || !view.Row.Table.Columns.Contains(uidColumnName))
-            {
-                var element = row as IUid;
-                return element == null ? null : element.Uid;
-            }
-            var uid = view[uidColumnName];
-            return uid == DBNull.Value ? null : uid;
+            object uid;
+            if (TryColumnUid(row, out uid)) return uid;
+            var element = row as IUid;
+            return element == null ? null : element.Uid;
         }
 
         private void OnCheckedChanged()

@@ -214,7 +214,7 @@ namespace SELTENIX.ERP.Mag.BO
 		public void PobierzOstatniNumer(AsyncHandler finished)
 		{
 			string klucz = KluczOstatniegoNumeru(Rok, Miesiac, Parametr);
-			Asynchronicznie(() => OstatniNumer(klucz), numer => NastepnyNumer = numer + 1, finished);
+			Asynchronicznie(this, () => OstatniNumer(klucz), numer => NastepnyNumer = numer + 1, finished);
 		}
 
 		/// <summary>Zapisuje NastepnyNumer - 1 jako ostatni numer okresu Rok/Miesiac (i parametru); kończy się asynchronicznie.</summary>
@@ -222,23 +222,23 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			string klucz = KluczOstatniegoNumeru(Rok, Miesiac, Parametr);
 			int ostatni = NastepnyNumer - 1;
-			Asynchronicznie(() => { Konfiguracja[klucz] = ostatni; return ostatni; }, numer => { }, finished);
+			Asynchronicznie(this, () => { Konfiguracja[klucz] = ostatni; return ostatni; }, numer => { }, finished);
 		}
 
-		/// <summary>Praca w wątku roboczym, wynik i zakończenie w kontekście wołającego (wątek UI).</summary>
-		private void Asynchronicznie(Func<int> praca, Action<int> wynik, AsyncHandler finished)
+		/// <summary>Praca w wątku roboczym, wynik i zakończenie (z nadawcą <paramref name="nadawca"/>) w kontekście wołającego (wątek UI).</summary>
+		internal static void Asynchronicznie<T>(object nadawca, Func<T> praca, Action<T> wynik, AsyncHandler finished)
 		{
 			var kontekst = System.Threading.SynchronizationContext.Current;
 			System.Threading.ThreadPool.QueueUserWorkItem(_ =>
 			{
 				Exception error = null;
-				int numer = 0;
+				T numer = default(T);
 				try { numer = praca(); }
 				catch (Exception ex) { error = ex; }
 				System.Threading.SendOrPostCallback koniec = __ =>
 				{
 					if (error == null) wynik(numer);
-					finished(this, new AsyncArgs { Error = error });
+					finished(nadawca, new AsyncArgs { Error = error });
 				};
 				if (kontekst != null) kontekst.Post(koniec, null);
 				else koniec(null);

@@ -72,27 +72,13 @@ namespace SELTENIX.ERP.Mag.BO
 		/// </summary>
 		public void PobierzOstatniNumer(AsyncHandler finished)
 		{
-			var kontekst = System.Threading.SynchronizationContext.Current;
-			System.Threading.ThreadPool.QueueUserWorkItem(_ =>
+			Numeracja.Asynchronicznie(this, () =>
 			{
-				Exception error = null;
-				int numer = 0;
-				try
-				{
-					if (Ops.Configurations == null)
-						throw new InvalidOperationException("Numeracja indeksów wymaga usługi konfiguracji (Ops.Configurations), której nie zarejestrowano.");
-					object v = Ops.Configurations[KluczOstatniegoNumeru];
-					numer = v == null ? 0 : Convert.ToInt32(v);
-				}
-				catch (Exception ex) { error = ex; }
-				System.Threading.SendOrPostCallback koniec = __ =>
-				{
-					if (error == null) NastepnyNumer = numer + 1;
-					finished(this, new AsyncArgs { Error = error });
-				};
-				if (kontekst != null) kontekst.Post(koniec, null);
-				else koniec(null);
-			});
+				if (Ops.Configurations == null)
+					throw new InvalidOperationException("Numeracja indeksów wymaga usługi konfiguracji (Ops.Configurations), której nie zarejestrowano.");
+				object v = Ops.Configurations[KluczOstatniegoNumeru];
+				return v == null ? 0 : Convert.ToInt32(v);
+			}, numer => NastepnyNumer = numer + 1, finished);
 		}
 	}
 }
