@@ -182,6 +182,8 @@ namespace Developer.Tests
                 Assert.AreEqual("Wystąpiły błędy kompilacji", failed.Error.Message);
                 var errors = (System.CodeDom.Compiler.CompilerErrorCollection)scope.DataSet.Current.GetType().GetProperty("Errors").GetValue(scope.DataSet.Current, null);
                 Assert.IsTrue(errors.HasErrors);
+                var grid = Find<DataGridView>(scope, "compilationResultsGrid");
+                Assert.AreEqual(errors[0].ErrorText + "|" + errors.Count, grid.Rows[0].Cells["errorTextDataGridViewTextBoxColumn"].Value + "|" + grid.Rows.Count, "the errors are listed");
             }
             finally { Close(scope); }
         }
