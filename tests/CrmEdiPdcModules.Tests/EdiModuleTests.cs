@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
@@ -131,6 +132,33 @@ namespace CrmEdiPdcModules.Tests
             var result = Run(list.Commands["UsunZaznaczoneDokumenty"]);
             Assert.IsNull(result.Error);
             Assert.AreEqual(1, DeleteCommand.Ran);
+        }
+
+        [TestMethod]
+        public void A_badly_formed_ECOD_file_ends_the_invoice_import_with_its_error_and_lifts_the_freeze()
+        {
+            var main = StartWithMainScope("SELTENIX.ERP.EDI");
+            BrowserScope list = null;
+            GinaCoreService.Instance.ScopeBeginsRunning += (o, e) => list = list ?? o as BrowserScope;
+            main.Commands["BrowseediDokumentHandlowys"].Execute((o, e) => { });
+            var plik = Path.Combine(Path.GetTempPath(), "ecod-uciety.xml");
+            File.WriteAllText(plik, "<Document-Invoice><Invoice-Header>");
+            // The user types the file's name in the file dialog and clicks Open.
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.AcceptButton != null && f.Controls.OfType<ComboBox>().Any());
+                if (dialog == null) return;
+                timer.Stop();
+                dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
+                ((Button)dialog.AcceptButton).PerformClick();
+            };
+            timer.Start();
+
+            var result = Run(list.Commands["PobierzFakturyECOD"]);
+            Assert.IsInstanceOfType(result.Error, typeof(System.Xml.XmlException));
+            Assert.IsNull(((UiService)GinaCoreService.Instance.GetService<IUiService>()).FreezeText);
+            list.ViewForm.GetForm().Close();
         }
     }
 }

@@ -62,5 +62,20 @@ namespace FiskIntModules.Tests
             StringAssert.Contains(finished.Error.ToString(), "intDefinicja.DataPortal_Fetch");
             Ops.ServerType = default(ServerTypeEnum);
         }
+
+        [TestMethod]
+        public void The_list_shows_the_scheduler_stopped_where_the_services_cannot_be_listed()
+        {
+            IntModuleTests.Start("SELTENIX.ERP.Int.Client");
+            var main = new Scope(null) { IsMainScope = true };
+            var list = new BrowserScope(main) { ScopedType = typeof(intDefinicja) };
+            list.DataSet = new BindingSourceDataSet(list, new BindingSource { DataSource = new List<Definicja>() });
+            // A local installation: the list polls the scheduler service on a pool thread.
+            list.RegisterCommands();
+            var konfigurator = list.Commands["UruchomKonfiguratorSchedulera"];
+            for (int i = 0; i < 100 && konfigurator.ImageName != "synchronizacja_zatrzymana"; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            Assert.AreEqual("synchronizacja_zatrzymana", konfigurator.ImageName);
+            list.Dispose();
+        }
     }
 }

@@ -29,7 +29,16 @@ namespace SELTENIX.Tools
         {
             // Matching is exact and case-sensitive on the service name, not the display name.
             // Returns null if no service matches.
-            ServiceController[] services = ServiceController.GetServices();
+            ServiceController[] services;
+            try
+            {
+                services = ServiceController.GetServices();
+            }
+            catch (Exception ex) when (ex is NotImplementedException || ex is PlatformNotSupportedException)
+            {
+                // Without the service control manager (Mono) there is no such service.
+                return null;
+            }
             foreach (var svc in services)
             {
                

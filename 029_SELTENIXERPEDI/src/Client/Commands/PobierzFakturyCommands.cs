@@ -41,8 +41,7 @@ namespace SELTENIX.ERP.EDI.Client.Commands
                 return;
             }
 
-            // The freeze is lifted only in ExecuteCompleted. On a read error below, it is not
-            // lifted here.
+            // The freeze is lifted in ExecuteCompleted, or on a read error below.
             Sync.Synchronize(() => Cops.Ui.Freeze(lkTrwaOdczytFaktur));
 
             //odczyt plikow na kliencie
@@ -67,6 +66,7 @@ namespace SELTENIX.ERP.EDI.Client.Commands
             }
             catch (Exception ex)
             {
+                Cops.Ui.UnFreeze();
                 cec.Finished(ex);
                 return;
             }
@@ -159,6 +159,7 @@ namespace SELTENIX.ERP.EDI.Client.Commands
             }
             catch (Exception ex)
             {
+                Cops.Ui.UnFreeze();
                 cec.Finished(ex);
                 return;
             }
