@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
 using System.Threading;
@@ -33,7 +34,6 @@ namespace SELTENIX.Client
             var modules = (ConfigurationManager.AppSettings["Modules"] ?? "")
                 .Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(m => m.Trim());
 
-            Exception startError = null;
             var initialUi = new InitialUi { Form = new Form() };
             var initiator = new CoreInitiator(core, initialUi);
             // Wejście do systemu (moduł wejścia) na formularzu startowym, po BeginInit modułów, przed ich
@@ -51,19 +51,34 @@ namespace SELTENIX.Client
                 Application.Run(initialUi.Form);
                 done(enter, result ?? new EventArgs<bool>(false));
             };
-            initiator.BeginLoadModules(modules, (o, e) => startError = e.Error);
-            if (startError == null && initiator.Loader.EnterRefused) return 0;
-            if (startError == null)
-                startError = OpenMainScope(core);
-            if (startError != null)
+            // Start modułów kończy się wywołaniem zwrotnym (BeginRun może czekać na odpowiedź z pętli komunikatów):
+            // okno główne albo błąd startu dopiero wtedy, w tej samej pętli.
+            var loop = new ApplicationContext();
+            int? exitCode = null;
+            BeginStart(initiator, modules, startError =>
             {
-                core.GetService<IUiService>().MsgException(startError);
-                return 1;
-            }
-            var mainForm = core.GetService<IUiService>().MainForm;
-            mainForm.Shown += (o, e) => core.OnAppShown();
-            Application.Run(mainForm);
-            return 0;
+                if (startError == null && !initiator.Loader.EnterRefused)
+                {
+                    loop.MainForm = core.GetService<IUiService>().MainForm;
+                    loop.MainForm.Shown += (o, e) => core.OnAppShown();
+                    loop.MainForm.Show();
+                    return;
+                }
+                if (startError != null) core.GetService<IUiService>().MsgException(startError);
+                exitCode = startError == null ? 0 : 1;
+                loop.ExitThread();
+            });
+            if (exitCode == null) Application.Run(loop);
+            return exitCode ?? 0;
+        }
+
+        /// <summary>
+        /// Wczytuje i uruchamia moduły; gdy ich start się skończy i użytkownik wszedł do systemu, otwiera zakres główny.
+        /// <paramref name="started"/> dostaje błąd startu albo otwarcia zakresu głównego (null - bez błędu).
+        /// </summary>
+        public static void BeginStart(CoreInitiator initiator, IEnumerable<string> modules, Action<Exception> started)
+        {
+            initiator.BeginLoadModules(modules, (o, e) => started(e.Error ?? (initiator.Loader.EnterRefused ? null : OpenMainScope(initiator.Core))));
         }
 
         /// <summary>Rdzeń z usługami klienta.</summary>

@@ -16,6 +16,8 @@ namespace CoreClient.Tests
     {
         public static readonly List<string> Log = new List<string>();
         public static Exception InitError;
+        /// <summary>BeginRun answers later, from the message loop (as a start that reads the database).</summary>
+        public static bool AnswerLater;
 
         public override string GetName() { return "CoreClient.Tests"; }
 
@@ -31,7 +33,8 @@ namespace CoreClient.Tests
             var types = ((GinaCoreService)CoreService).CommandsProviderTypes;
             Log.Add("run, probe registered: " + types.Contains(typeof(ProbeCommands))
                 + ", developer registered: " + types.Any(t => t.Name == "ServiceRootCommands"));
-            asyncHandler(this, AsyncArgs.Empty);
+            if (AnswerLater) Sync.SyncDelayed = () => asyncHandler(this, AsyncArgs.Empty);
+            else asyncHandler(this, AsyncArgs.Empty);
         }
     }
 
@@ -127,6 +130,23 @@ namespace CoreClient.Tests
             for (int i = 0; i < 250 && ProbeCommands.Runs == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
             Assert.AreEqual(1, ProbeCommands.Runs);
             main.ViewForm.GetForm().Close();
+        }
+
+        [TestMethod]
+        public void The_main_scope_opens_only_when_a_module_whose_run_answers_later_has_ended_the_start()
+        {
+            ProbeModule.AnswerLater = true;
+            var core = SELTENIX.Client.Program.CreateCore(false);
+            bool ended = false;
+            try
+            {
+                SELTENIX.Client.Program.BeginStart(new CoreInitiator(core, new InitialUi()), new[] { "CoreClient.Tests" }, e => ended = e == null);
+                Assert.IsNull(core.MainScope, "the probe's run has not answered yet");
+                for (int i = 0; i < 250 && !ended; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            }
+            finally { ProbeModule.AnswerLater = false; }
+            Assert.IsTrue(ended);
+            core.MainScope.ViewForm.GetForm().Close();
         }
 
         [TestMethod]
