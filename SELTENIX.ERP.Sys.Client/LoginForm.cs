@@ -20,7 +20,7 @@ namespace SELTENIX.ERP.Sys.Client
         public readonly TextBox UserName = new TextBox { Dock = DockStyle.Fill };
         public readonly TextBox Password = new TextBox { Dock = DockStyle.Fill, UseSystemPasswordChar = true };
         /// <summary>Komunikat ostatniej nieudanej próby.</summary>
-        public readonly Label Message = new Label { Dock = DockStyle.Fill, AutoSize = false, Height = 40 };
+        public readonly Label Message = new Label { Dock = DockStyle.Fill, AutoSize = false };
         public readonly Button LoginButton = new Button { Dock = DockStyle.Right, AutoSize = true };
 
         /// <summary>Wynik udanego logowania.</summary>
@@ -41,6 +41,9 @@ namespace SELTENIX.ERP.Sys.Client
             var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, RowCount = 4, Padding = new Padding(8) };
             table.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
             table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+            table.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            table.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            table.RowStyles.Add(new RowStyle(SizeType.Percent, 100));
             table.Controls.Add(new Label { Text = lkUzytkownik.Localize(), AutoSize = true, Anchor = AnchorStyles.Left }, 0, 0);
             table.Controls.Add(UserName, 1, 0);
             table.Controls.Add(new Label { Text = lkHaslo.Localize(), AutoSize = true, Anchor = AnchorStyles.Left }, 0, 1);

@@ -86,6 +86,7 @@ namespace ClientModules.Tests
             form.LoginButton.PerformClick();
             WaitFor(() => form.Message.Text != "" && form.LoginButton.Enabled);
             StringAssert.Contains(form.Message.Text, "DataPortal");
+            Assert.IsTrue(form.Message.GetPreferredSize(new System.Drawing.Size(form.Message.Width, 0)).Height <= form.Message.Height, "the whole message shows");
             Assert.IsTrue(form.Visible);
             Assert.IsNull(finished);
             Assert.AreEqual("", form.Password.Text);
