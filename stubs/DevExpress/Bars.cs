@@ -783,10 +783,14 @@ namespace DevExpress.XtraBars
         public string MenuCaption { get; set; }
     }
 
-    /// <summary>A panel shown as a drop-down at a point.</summary>
-    public partial class PopupControl : Panel, IDropDownPopup
+    /// <summary>
+    /// A panel shown at a point on a popup form of its own (the form its controls' FindForm finds), sized to the
+    /// panel; the form hides on Esc, when it loses the focus and on a mouse click outside it (the last two unless a
+    /// container's CloseOnLostFocus / CloseOnOuterMouseClick is off).
+    /// </summary>
+    public partial class PopupControl : Panel, IDropDownPopup, IMessageFilter
     {
-        ToolStripDropDown dropDown;
+        Form popupForm;
         public BarManager Manager { get; set; }
         public event EventHandler Popup;
         public event EventHandler CloseUp;
@@ -794,15 +798,37 @@ namespace DevExpress.XtraBars
         public void ShowPopup(BarManager manager, Point screenPoint)
         {
             HidePopup();
-            dropDown = new ToolStripDropDown { Padding = System.Windows.Forms.Padding.Empty };
-            if (Parent != null) Parent.Controls.Remove(this);
+            if (popupForm == null || popupForm.IsDisposed)
+            {
+                popupForm = new Form { FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, KeyPreview = true };
+                if (manager != null && manager.Form != null) popupForm.Owner = manager.Form.FindForm();
+                popupForm.KeyDown += (o, e) => { if (e.KeyCode == Keys.Escape) HidePopup(); };
+                popupForm.Deactivate += delegate { PopupControlContainer c = this as PopupControlContainer; if (c == null || c.CloseOnLostFocus) HidePopup(); };
+                // Closed by others (the program's end): the panel leaves the form, which disposes only itself.
+                popupForm.FormClosing += delegate { Application.RemoveMessageFilter(this); if (Parent == popupForm) { popupForm.Controls.Remove(this); Visible = false; } };
+            }
+            if (Parent != popupForm) { if (Parent != null) Parent.Controls.Remove(this); popupForm.Controls.Add(this); }
+            Location = Point.Empty;
             Visible = true;
-            dropDown.Items.Add(new ToolStripControlHost(this) { AutoSize = false, Size = Size, Margin = System.Windows.Forms.Padding.Empty, Padding = System.Windows.Forms.Padding.Empty });
-            dropDown.Closed += delegate { if (CloseUp != null) CloseUp(this, EventArgs.Empty); };
-            dropDown.Show(screenPoint);
+            popupForm.ClientSize = Size;
+            popupForm.Location = screenPoint;
+            popupForm.Show();
+            Application.AddMessageFilter(this);
             if (Popup != null) Popup(this, EventArgs.Empty);
         }
-        public void HidePopup() { if (dropDown != null) { dropDown.Close(); dropDown = null; } }
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (popupForm != null && Parent == popupForm) popupForm.ClientSize = new Size(Right, Bottom);
+        }
+        public void HidePopup() { Application.RemoveMessageFilter(this); if (popupForm != null && popupForm.Visible) { popupForm.Hide(); if (CloseUp != null) CloseUp(this, EventArgs.Empty); } }
+        bool IMessageFilter.PreFilterMessage(ref Message m)
+        {
+            bool buttonDown = m.Msg == 0x201 || m.Msg == 0x204 || m.Msg == 0x207 || m.Msg == 0xA1 || m.Msg == 0xA4 || m.Msg == 0xA7;
+            PopupControlContainer c = this as PopupControlContainer;
+            if (buttonDown && (c == null || c.CloseOnOuterMouseClick) && popupForm != null && !popupForm.Bounds.Contains(MousePosition)) HidePopup();
+            return false;
+        }
     }
     public partial class PopupControlContainer : PopupControl, ISupportInitialize
     {

@@ -690,6 +690,13 @@ namespace DevExpress.XtraGrid.Views.Base
             else
             {
                 e.Value = GetRowCellDisplayText(e.RowIndex, col);
+                // An HTML rich-text cell shows its document's text, a line for each break.
+                RepositoryItemRichTextEdit rt = col.ColumnEdit as RepositoryItemRichTextEdit;
+                if (rt != null && rt.DocumentFormat == DevExpress.XtraRichEdit.DocumentFormat.Html)
+                {
+                    e.Value = DevExpress.XtraRichEdit.RichEditControl.PlainText((string)e.Value);
+                    e.CellStyle.WrapMode = DataGridViewTriState.True;
+                }
                 e.FormattingApplied = true;
             }
             AppearanceObject app = GetCellAppearance(e.RowIndex, col);

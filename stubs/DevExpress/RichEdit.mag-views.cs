@@ -32,10 +32,16 @@ namespace DevExpress.XtraRichEdit
             set
             {
                 htmlText = value;
-                string text = Regex.Replace(value ?? "", @"<\s*(br|/p|/div|/tr|/li|/h[1-6])\b[^>]*>", "\n", RegexOptions.IgnoreCase);
-                text = Regex.Replace(text, @"<script\b.*?</script>|<style\b.*?</style>", "", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                Text = WebUtility.HtmlDecode(Regex.Replace(text, "<[^>]*>", ""));
+                Text = PlainText(value);
             }
+        }
+
+        /// <summary>The text of HTML (the grid's HTML cells show it too): tags dropped, line and paragraph breaks kept, entities decoded.</summary>
+        internal static string PlainText(string html)
+        {
+            string text = Regex.Replace(html ?? "", @"<\s*(br|/p|/div|/tr|/li|/h[1-6])\b[^>]*>", "\n", RegexOptions.IgnoreCase);
+            text = Regex.Replace(text, @"<script\b.*?</script>|<style\b.*?</style>", "", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            return WebUtility.HtmlDecode(Regex.Replace(text, "<[^>]*>", ""));
         }
     }
 }

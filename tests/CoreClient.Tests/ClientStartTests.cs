@@ -173,26 +173,23 @@ namespace CoreClient.Tests
         }
 
         [TestMethod]
-        public void Navigator_search_finds_a_main_scope_command_by_a_word_of_its_name()
+        public void Navigator_search_on_the_toolbar_panel_finds_a_main_scope_command_by_a_word_of_its_name()
         {
             Start("SELTENIX.Core.Developer");
             Assert.IsNull(SELTENIX.Client.Program.OpenMainScope(GinaCoreService.Instance));
             var main = GinaCoreService.Instance.MainScope;
-            var places = ((SELTENIX.Core.Client.DxGui.UiImplementations.DxLayoutScopeForm)main.ViewForm).mainCommandsPlacesController;
-            using (var form = new Form())
-            {
-                SELTENIX.Core.Client.DxGui.UiImplementations.SystemNavigator.Make(form, main, places);
-                form.Show();
-                var search = form.Controls.OfType<SELTENIX.Core.Client.DxGui.UiImplementations.NavigatorControl>().Single().searchEdit;
-                search.RunQuery("kod", true);
+            ((SELTENIX.Core.Client.DxGui.UiImplementations.DxLayoutScopeForm)main.ViewForm).mainCommandsPlacesController.ShowSeltenixCommander();
+            // (The toolbar's SeltenixCommander button holds the navigator's panel, as CommandsPlacesController gives it.)
+            var panel = (Control)main.Commands["SeltenixCommander"].Invokers.Keys.OfType<DevExpress.XtraBars.BarButtonItem>().Single().DropDownControl;
+            var search = panel.Controls.OfType<SELTENIX.Core.Client.DxGui.UiImplementations.NavigatorControl>().Single().searchEdit;
+            search.RunQuery("kod", true);
 
-                var results = (SELTENIX.Core.Controls.AutoComplete.GridResultsViewOperator)search.ResultsViewOperator;
-                Assert.IsTrue(results.IsShowingResults, "the search shows its results");
-                var found = Enumerable.Range(0, results.gridView.RowCount)
-                    .Select(i => ((CompositeQueryResultElement)results.gridView.GetRow(results.gridView.GetRowHandle(i))).ResultObject)
-                    .OfType<CommandObject>().Select(c => c.Name).ToList();
-                CollectionAssert.Contains(found, "UruchomKod");
-            }
+            var results = (SELTENIX.Core.Controls.AutoComplete.GridResultsViewOperator)search.ResultsViewOperator;
+            Assert.IsTrue(results.IsShowingResults, "the search shows its results");
+            var found = Enumerable.Range(0, results.gridView.RowCount)
+                .Select(i => ((CompositeQueryResultElement)results.gridView.GetRow(results.gridView.GetRowHandle(i))).ResultObject)
+                .OfType<CommandObject>().Select(c => c.Name).ToList();
+            CollectionAssert.Contains(found, "UruchomKod");
             main.ViewForm.GetForm().Close();
         }
 

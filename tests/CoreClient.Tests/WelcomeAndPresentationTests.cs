@@ -103,6 +103,25 @@ namespace CoreClient.Tests
         }
 
         [TestMethod]
+        public void The_welcome_search_shows_its_result_rows_as_text_without_the_formatting_tags()
+        {
+            var core = SELTENIX.Client.Program.CreateCore(false);
+            new CoreInitiator(core, new InitialUi()).BeginLoadModules(new[] { "SELTENIX.Core.Developer" }, (o, e) => { });
+            Assert.IsNull(SELTENIX.Client.Program.OpenMainScope(core));
+            core.OnAppShown();
+            SELTENIX.Core.Controls.AutoComplete.AutoCompleteTextEditor search = null;
+            Pump(() => (search = core.MainScope.ViewForm.GetForm().Controls.Find("lookupControl", true)
+                .OfType<SELTENIX.Core.Controls.AutoComplete.AutoCompleteTextEditor>().FirstOrDefault()) != null);
+            search.RunQuery("kod", true);
+
+            // (The results grid's cells as the stand-in's DataGridView shows them.)
+            var grid = ((SELTENIX.Core.Controls.AutoComplete.GridResultsViewOperator)search.ResultsViewOperator).gridControl.Controls.OfType<DataGridView>().Single();
+            var shown = grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => c.FormattedValue as string).ToList();
+            Assert.IsTrue(shown.Any(t => t != null && t.StartsWith("UruchomKod\n")), string.Join(" | ", shown));
+            core.MainScope.ViewForm.GetForm().Close();
+        }
+
+        [TestMethod]
         public void A_broken_rule_is_shown_in_the_broken_rules_control_as_a_required_field()
         {
             SELTENIX.Client.Program.CreateCore(false);
