@@ -24,7 +24,7 @@ namespace SELTENIX.ERP.Sys.Client
         /// <summary>
         /// Pokazuje na oknie startowym ekran inicjalizacji systemu: łączy się z serwerem
         /// (<see cref="ConnectCommand"/>). Po połączeniu ekran znika, a użytkownik się loguje (<see cref="BeginLogin"/>);
-        /// błąd połączenia zostaje na ekranie, a finished dostaje Success = false.
+        /// błąd połączenia zostaje na ekranie, a finished dostaje Success = false, gdy użytkownik zamknie okno.
         /// </summary>
         public static void BeginShowSystemInitUi(InitialUi initialUi, EventHandler<SystemInitEventArgs> finished)
         {
@@ -36,7 +36,7 @@ namespace SELTENIX.ERP.Sys.Client
                 if (e.Error != null)
                 {
                     status.Text = e.Error.Message;
-                    finished(initialUi, new SystemInitEventArgs { Success = false });
+                    initialUi.Form.FormClosed += (f, c) => finished(initialUi, new SystemInitEventArgs { Success = false });
                     return;
                 }
                 initialUi.Form.Controls.Remove(status);

@@ -185,9 +185,11 @@ namespace Csla.Core
             OnChildChanged(e);
         }
 
+        /// <summary>A copy made in a process that never built an object of its type sets the type's rules up.</summary>
         [OnDeserialized]
         private void OnDeserializedHandler(StreamingContext context)
         {
+            ValidationRules.InitializeTypeRules(AddBusinessRules);
             foreach (var child in FieldManager.GetChildren())
                 Hook(child);
         }

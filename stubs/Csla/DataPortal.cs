@@ -1,5 +1,6 @@
 // Stand-in for CSLA .NET 3.8: the data portal (Csla.DataPortal, DataPortal<T>, DataPortalResult<T>, DataPortalException,
-// RunLocal/Transactional attributes). It runs every call in this process, on the "server" side of the logical location.
+// RunLocal/Transactional attributes). It runs every call in this process, on the "server" side of the logical location,
+// or, when appSettings CslaDataPortalProxy names the WCF proxy, on the server CslaDataPortalUrl names (WcfProxy.cs).
 using System;
 using System.Collections.Specialized;
 using System.Reflection;
@@ -66,16 +67,16 @@ namespace Csla
     /// <summary>Static entry points of the data portal: sync, async (Begin...) and child calls.</summary>
     public static partial class DataPortal
     {
-        public static T Create<T>() { return (T)LocalPortal.Run("Create", () => LocalPortal.Create(typeof(T), null, false)); }
-        public static T Create<T>(object criteria) { return (T)LocalPortal.Run("Create", () => LocalPortal.Create(typeof(T), criteria, true)); }
-        public static T Fetch<T>() { return (T)LocalPortal.Run("Fetch", () => LocalPortal.Fetch(typeof(T), null, false)); }
-        public static T Fetch<T>(object criteria) { return (T)LocalPortal.Run("Fetch", () => LocalPortal.Fetch(typeof(T), criteria, true)); }
-        public static T Update<T>(T obj) { return (T)LocalPortal.Run("Update", () => LocalPortal.Update(ObjectCloner.Clone(obj))); }
+        public static T Create<T>() { return (T)LocalPortal.Run("Create", () => LocalPortal.Create(typeof(T), null, false), p => p.Create(typeof(T), null)); }
+        public static T Create<T>(object criteria) { return (T)LocalPortal.Run("Create", () => LocalPortal.Create(typeof(T), criteria, true), p => p.Create(typeof(T), criteria)); }
+        public static T Fetch<T>() { return (T)LocalPortal.Run("Fetch", () => LocalPortal.Fetch(typeof(T), null, false), p => p.Fetch(typeof(T), null)); }
+        public static T Fetch<T>(object criteria) { return (T)LocalPortal.Run("Fetch", () => LocalPortal.Fetch(typeof(T), criteria, true), p => p.Fetch(typeof(T), criteria)); }
+        public static T Update<T>(T obj) { return (T)LocalPortal.Run("Update", () => LocalPortal.Update(ObjectCloner.Clone(obj)), p => p.Update(obj)); }
         public static T Execute<T>(T obj) where T : CommandBase { return Update(obj); }
-        public static void Delete<T>(object criteria) { LocalPortal.Run("Delete", () => LocalPortal.Delete(typeof(T), criteria)); }
+        public static void Delete<T>(object criteria) { LocalPortal.Run("Delete", () => { LocalPortal.Delete(typeof(T), criteria); return null; }, p => p.Delete(typeof(T), criteria)); }
 
         /// <summary>Deletes through the type the criteria names (CriteriaBase.ObjectType, the class a nested criteria sits in, or the object's own type).</summary>
-        public static void Delete(object criteria) { LocalPortal.Run("Delete", () => LocalPortal.Delete(LocalPortal.ObjectTypeOf(criteria), criteria)); }
+        public static void Delete(object criteria) { LocalPortal.Run("Delete", () => { LocalPortal.Delete(LocalPortal.ObjectTypeOf(criteria), criteria); return null; }, p => p.Delete(LocalPortal.ObjectTypeOf(criteria), criteria)); }
 
         public static void BeginCreate<T>(EventHandler<DataPortalResult<T>> callback) { BeginCreate(callback, null); }
         public static void BeginCreate<T>(EventHandler<DataPortalResult<T>> callback, object userState) { var dp = new DataPortal<T>(); dp.CreateCompleted += callback; dp.BeginCreate(null, userState, false); }
@@ -120,7 +121,7 @@ namespace Csla
         public void BeginCreate(object criteria, object userState) { BeginCreate(criteria, userState, true); }
         internal void BeginCreate(object criteria, object userState, bool hasCriteria)
         {
-            LocalPortal.RunAsync("Create", () => LocalPortal.Create(typeof(T), criteria, hasCriteria), r => CreateCompleted, this, userState);
+            LocalPortal.RunAsync("Create", () => LocalPortal.Create(typeof(T), criteria, hasCriteria), p => p.Create(typeof(T), criteria), r => CreateCompleted, this, userState);
         }
 
         public void BeginFetch() { BeginFetch(null, null, false); }
@@ -128,25 +129,25 @@ namespace Csla
         public void BeginFetch(object criteria, object userState) { BeginFetch(criteria, userState, true); }
         internal void BeginFetch(object criteria, object userState, bool hasCriteria)
         {
-            LocalPortal.RunAsync("Fetch", () => LocalPortal.Fetch(typeof(T), criteria, hasCriteria), r => FetchCompleted, this, userState);
+            LocalPortal.RunAsync("Fetch", () => LocalPortal.Fetch(typeof(T), criteria, hasCriteria), p => p.Fetch(typeof(T), criteria), r => FetchCompleted, this, userState);
         }
 
         public void BeginUpdate(T obj) { BeginUpdate(obj, null); }
         public void BeginUpdate(T obj, object userState)
         {
-            LocalPortal.RunAsync("Update", () => LocalPortal.Update(ObjectCloner.Clone(obj)), r => UpdateCompleted, this, userState);
+            LocalPortal.RunAsync("Update", () => LocalPortal.Update(ObjectCloner.Clone(obj)), p => p.Update(obj), r => UpdateCompleted, this, userState);
         }
 
         public void BeginDelete(object criteria) { BeginDelete(criteria, null); }
         public void BeginDelete(object criteria, object userState)
         {
-            LocalPortal.RunAsync("Delete", () => { LocalPortal.Delete(typeof(T), criteria); return null; }, r => DeleteCompleted, this, userState);
+            LocalPortal.RunAsync("Delete", () => { LocalPortal.Delete(typeof(T), criteria); return null; }, p => p.Delete(typeof(T), criteria), r => DeleteCompleted, this, userState);
         }
 
         public void BeginExecute(T command) { BeginExecute(command, null); }
         public void BeginExecute(T command, object userState)
         {
-            LocalPortal.RunAsync("Execute", () => LocalPortal.Update(ObjectCloner.Clone(command)), r => ExecuteCompleted, this, userState);
+            LocalPortal.RunAsync("Execute", () => LocalPortal.Update(ObjectCloner.Clone(command)), p => p.Update(command), r => ExecuteCompleted, this, userState);
         }
     }
 
@@ -166,14 +167,9 @@ namespace Csla
             }
         }
 
-        internal static void Run(string operation, Action call)
-        {
-            Run(operation, () => { call(); return null; });
-        }
-
         /// <summary>Runs the call on a worker thread with the caller's user and client context, and raises the
         /// completed event on the caller's synchronization context when it has one.</summary>
-        internal static void RunAsync<T>(string operation, Func<object> call, Func<object, EventHandler<DataPortalResult<T>>> completed, object sender, object userState)
+        internal static void RunAsync<T>(string operation, Func<object> call, Func<DataPortalClient.WcfProxy, object> remote, Func<object, EventHandler<DataPortalResult<T>>> completed, object sender, object userState)
         {
             SynchronizationContext context = SynchronizationContext.Current;
             var principal = Thread.CurrentPrincipal;
@@ -186,7 +182,7 @@ namespace Csla
                 Exception error = null;
                 try
                 {
-                    result = (T)Run(operation, call);
+                    result = (T)Run(operation, call, remote);
                 }
                 catch (Exception ex)
                 {
