@@ -1,21 +1,31 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 
 namespace SELTENIX.Core.Interfaces
 {
     public static partial class Sync
     {
-        private static int unsafeRunning;
+        private static long unsafeStarted;
+        private static readonly HashSet<long> unsafeRunning = new HashSet<long>();
 
-        /// <summary>Liczba prac w tle (<see cref="ExecUnsafe"/>), które jeszcze trwają.</summary>
-        public static int UnsafeRunning
+        /// <summary>Numer ostatniej pracy w tle (<see cref="ExecUnsafe"/>) zaczętej dotąd.</summary>
+        public static long UnsafeStarted
         {
-            get { return Volatile.Read(ref unsafeRunning); }
+            get { return Interlocked.Read(ref unsafeStarted); }
+        }
+
+        /// <summary>Czy trwa jeszcze praca w tle zaczęta po pracy o numerze <paramref name="after"/>.</summary>
+        public static bool UnsafeRunningAfter(long after)
+        {
+            lock (unsafeRunning) return unsafeRunning.Any(n => n > after);
         }
 
         private static void BeginUnsafe(Action action)
         {
-            Interlocked.Increment(ref unsafeRunning);
+            long number = Interlocked.Increment(ref unsafeStarted);
+            lock (unsafeRunning) unsafeRunning.Add(number);
             ThreadPool.QueueUserWorkItem(_ =>
             {
                 try
@@ -24,7 +34,7 @@ namespace SELTENIX.Core.Interfaces
                 }
                 finally
                 {
-                    Interlocked.Decrement(ref unsafeRunning);
+                    lock (unsafeRunning) unsafeRunning.Remove(number);
                 }
             });
         }

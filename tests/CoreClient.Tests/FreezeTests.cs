@@ -18,6 +18,9 @@ namespace CoreClient.Tests
             {
                 var ui = new UiService();
                 string result = null;
+                // Work started before the UI thread last idled (a list's endless service check) does not hold it.
+                Sync.ExecUnsafe = () => Thread.Sleep(5000);
+                Application.RaiseIdle(System.EventArgs.Empty);
                 // As the callers do: the query goes to the background, its end unfreezes on the UI thread.
                 Sync.ExecUnsafe = () =>
                 {
@@ -25,7 +28,9 @@ namespace CoreClient.Tests
                     result = "query ended";
                     Sync.SyncDelayed = () => ui.UnFreeze();
                 };
+                var watch = System.Diagnostics.Stopwatch.StartNew();
                 ui.FreezeRaw("query");
+                Assert.IsTrue(watch.ElapsedMilliseconds < 3000, "the earlier work held the freeze");
                 Assert.AreEqual("query ended", result);
                 for (int i = 0; i < 50 && ui.FreezeText != null; i++) { Application.DoEvents(); Thread.Sleep(10); }
                 Assert.IsNull(ui.FreezeText);
