@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -81,8 +82,9 @@ namespace SELTENIX.Core.Client.Scopes
             Control content;
             if (data is DataTable || (data is IEnumerable && !(data is string)))
             {
-                var grid = new DataGridView { AllowUserToAddRows = false };
-                grid.DataSource = data is DataTable ? data : ((IEnumerable)data).Cast<object>().ToList();
+                // Lista jest wiązana sama: jej typ elementu daje kolumny, a gdy pozwala dopisywać - wiersz nowy.
+                var grid = new ListGrid { AllowUserToAddRows = data is IBindingList && ((IBindingList)data).AllowNew };
+                grid.DataSource = data is DataTable || data is IList ? data : ((IEnumerable)data).Cast<object>().ToList();
                 content = grid;
             }
             else
@@ -113,6 +115,48 @@ namespace SELTENIX.Core.Client.Scopes
         }
     }
 
+    /// <summary>
+    /// Siatka listy widoku danych. Mono nie dopisuje do wiązanej listy wiersza wpisanego w wierszu nowym
+    /// (wpisany wiersz zostaje poza listą, a nowy obiekt dodaje przy wejściu w wiersz nowy): wpisane
+    /// wartości trafiają tu do obiektu dodanego do listy (AddNew), gdy siatka uzna wiersz za dodany.
+    /// </summary>
+    internal partial class ListGrid : DataGridView
+    {
+        private readonly Dictionary<int, string> typed = new Dictionary<int, string>();
+
+        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
+        {
+            base.OnCellValidating(e);
+            if (Rows[e.RowIndex].DataBoundItem == null && !string.IsNullOrEmpty(e.FormattedValue as string))
+                typed[e.ColumnIndex] = (string)e.FormattedValue;
+        }
+
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            if (typed.Count == 0)
+            {
+                if (Type.GetType("Mono.Runtime") == null) base.OnUserAddedRow(e);
+                return;
+            }
+            var list = (IBindingList)DataSource;
+            var item = list.AddNew();
+            foreach (var value in typed)
+            {
+                var property = TypeDescriptor.GetProperties(item)[Columns[value.Key].DataPropertyName];
+                property.SetValue(item, property.Converter.ConvertFromString(value.Value));
+            }
+            typed.Clear();
+            // Wiersz wpisany (poza listą) znika, gdy siatka wiąże listę na nowo; bieżąca zostaje kolumna.
+            BeginInvoke((MethodInvoker)(() =>
+            {
+                var column = Math.Max(CurrentCellAddress.X, 0);
+                DataSource = null;
+                DataSource = list;
+                CurrentCell = Rows[list.IndexOf(item)].Cells[column];
+            }));
+        }
+    }
+
     internal partial class DataViewPresenter : IPresenter
     {
         public IView View { get; set; }
@@ -130,7 +174,7 @@ namespace SELTENIX.Core.Client.Interfaces
     {
         /// <summary>
         /// Pokazuje obiekt w widoku danych o nazwie <paramref name="name"/> (okno nad oknem
-        /// głównym); <paramref name="init"/> dostaje zakres widoku (np. by dodać polecenia),
+        /// głównym); <paramref name="init"/> dostaje zakres widoku, nim ten ruszy (np. by dodać polecenia),
         /// <paramref name="finished"/> - wynik po zamknięciu widoku.
         /// </summary>
         public static ViewScope BeginShowEx(this object value, string name, AsyncHandler finished, Action<ViewScope> init = null)
@@ -141,8 +185,8 @@ namespace SELTENIX.Core.Client.Interfaces
                 UiTarget = ModalTarget.Main,
                 BoundObject = value
             };
-            scope.BeginRun(finished ?? AsyncArgs.EmptyHandler);
             if (init != null) init(scope);
+            scope.BeginRun(finished ?? AsyncArgs.EmptyHandler);
             return scope;
         }
     }

@@ -214,7 +214,7 @@ namespace CoreClient.Tests
         }
 
         [TestMethod]
-        public void Translation_editor_saves_the_edited_target_language_file()
+        public void Translation_editor_adds_a_language_and_saves_its_edited_file()
         {
             Start("SELTENIX.Core.Developer");
             GinaCoreService.Instance.IsDeveloperMode = true;
@@ -222,15 +222,21 @@ namespace CoreClient.Tests
             System.IO.Directory.CreateDirectory(folder);
             System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "Localization.Pl.xml"),
                 "<Localization Symbol='Pl' NativeName='polski' EnglishName='Polish'><Purpose Name='Msg'><Translation Key='Menu\\Open' Value='Otwórz'/><Translation Key='Empty' Value=''/></Purpose></Localization>");
-            System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "Localization.En.xml"),
-                "<Localization Symbol='En' NativeName='English' EnglishName='English'/>");
+            System.IO.File.Delete(System.IO.Path.Combine(folder, "Localization.En.xml"));
             AsyncArgs finished = null;
             MainScope().Commands["DefiniujTlumaczenia"].Execute((o, e) => finished = e);
             Assert.IsNull(finished.Error, "" + finished.Error);
 
             var grid = OpenGrid("Localizations");
+            // The language is typed into the grid's new row; leaving the row adds it to the list.
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["Symbol"];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "En";
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+            Application.DoEvents();
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Prop(r.DataBoundItem, "Symbol") == "En").Cells[0];
-            RunInput("Localizations", "Edytuj");
+            // Edytuj runs from the window's menu, which holds the scope's commands.
+            OpenScope("Localizations").Commands["Edytuj"].Execute();
 
             var keys = OpenGrid("LocalizeKeys");
             Assert.AreEqual(1, keys.Rows.Count, "a source key without text gives no row");
