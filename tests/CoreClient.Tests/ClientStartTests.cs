@@ -322,7 +322,7 @@ namespace CoreClient.Tests
             TypeDescriptor.GetProperties(row("A"))["LocalizedCustom"].SetValue(row("A"), "Save");
             Assert.AreEqual("Save|Save|Inne", Ops.Localizator.LocalizeString("Msg", "", "A") + "|" + Ops.Localizator.LocalizeString("Msg", "", "B") + "|" + Ops.Localizator.LocalizeString("Msg", "", "C"));
 
-            RunInput("CustomLocalizationKeysSpecialized", "ChangeAllWithTheSameLocalization");
+            OpenScope("CustomLocalizationKeysSpecialized").Commands["ChangeAllWithTheSameLocalization"].Execute(); // as its menu item
             TypeDescriptor.GetProperties(row("A"))["LocalizedCustom"].SetValue(row("A"), "Store");
             Assert.AreEqual("Store|Save", Ops.Localizator.LocalizeString("Msg", "", "A") + "|" + Ops.Localizator.LocalizeString("Msg", "", "B"));
             Ops.Localizator.ClearCustom();

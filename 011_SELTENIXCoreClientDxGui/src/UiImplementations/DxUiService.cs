@@ -54,7 +54,7 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
             {
                 if (scope.Commands[command.Name] != null) continue;
                 var attr = (GinaCommandAttribute)System.Attribute.GetCustomAttribute(command.InvokedAction.Method, typeof(GinaCommandAttribute));
-                CommandRegistrar.Register(scope, command.Name, attr ?? command.Attribute, command.InvokedAction, null);
+                CommandRegistrar.Register(scope, command.Name, attr ?? command.Attribute, command.InvokedAction, null).CheckedState = command.CheckedState;
             }
         }
 
