@@ -24,10 +24,17 @@ namespace Csla
             get { return _onServer ? LogicalExecutionLocations.Server : LogicalExecutionLocations.Client; }
         }
 
-        /// <summary>The data portal runs in this process, so the physical location is the client's.</summary>
+        private static ExecutionLocations _executionLocation = ExecutionLocations.Client;
+
+        /// <summary>Server in a process that serves the remote data portal (the application server), else Client.</summary>
         public static ExecutionLocations ExecutionLocation
         {
-            get { return ExecutionLocations.Client; }
+            get { return _executionLocation; }
+        }
+
+        internal static void SetExecutionLocation(ExecutionLocations location)
+        {
+            _executionLocation = location;
         }
 
         internal static bool SetServer(bool onServer)

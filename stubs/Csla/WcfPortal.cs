@@ -40,6 +40,8 @@ namespace Csla.Server.Hosts
             {
                 if (context != null)
                 {
+                    if (context.IsRemotePortal)
+                        ApplicationContext.SetExecutionLocation(ApplicationContext.ExecutionLocations.Server);
                     if (context.Principal != null)
                         Thread.CurrentPrincipal = context.Principal;
                     ApplicationContext.SetClientContext(context.ClientContext);
