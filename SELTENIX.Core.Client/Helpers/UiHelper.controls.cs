@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using SELTENIX.Core.Client.Interfaces;
 
@@ -14,6 +15,24 @@ namespace SELTENIX.Core.Client.Helpers
                 if (sf != null) return sf.Scope;
             }
             return null;
+        }
+
+        /// <summary>
+        /// Mono drops a child source's member set while its parent holds only the type: it is set again once the
+        /// parent holds its object (then <paramref name="afterSet"/> runs). Returns that step, for other moments.
+        /// </summary>
+        public static Action KeepChildMember(BindingSource parent, BindingSource child, string member, Action afterSet = null)
+        {
+            Action set = () =>
+            {
+                if (parent.DataSource is Type)
+                    return;
+                child.DataMember = "";
+                child.DataMember = member;
+                if (afterSet != null) afterSet();
+            };
+            parent.DataSourceChanged += (o, e) => set();
+            return set;
         }
     }
 }

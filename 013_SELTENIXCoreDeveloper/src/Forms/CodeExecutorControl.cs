@@ -17,19 +17,14 @@ namespace SELTENIX.Core.Developer.Forms
             InitializeComponent();
             _presenter = new CodeExecutorPresenter(this);
             // Mono drops a child source's member set while its parent holds only the type, and neither the
-            // source nor the grid's columns follow the parent's object when its Errors change: the member
-            // and the grid's binding are set again once the parent holds the object and at each change.
-            EventHandler setErrorsMember = (o, e) =>
+            // source nor the grid's columns follow the parent's object when its Errors change: the member and
+            // the grid's binding are set again once the parent holds the object and at each change.
+            Action setErrorsMember = SELTENIX.Core.Client.Helpers.UiHelper.KeepChildMember(BindingSource, errorsBindingSource, "Errors", () =>
             {
-                if (BindingSource.DataSource is Type)
-                    return;
-                errorsBindingSource.DataMember = "";
-                errorsBindingSource.DataMember = "Errors";
                 compilationResultsGrid.DataSource = null;
                 compilationResultsGrid.DataSource = errorsBindingSource;
-            };
-            BindingSource.DataSourceChanged += setErrorsMember;
-            BindingSource.ListChanged += (o, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemChanged) setErrorsMember(o, e); };
+            });
+            BindingSource.ListChanged += (o, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemChanged) setErrorsMember(); };
         }
 
         #endregion

@@ -22,15 +22,7 @@ namespace SELTENIX.ERP.Mag.WinForms
             _presenter = new finDokumentWindykacyjnyEditorPresenter(this);
             FormattingHelper.ApplyFormat(null, "n2", colKwotaRozrachunku, colKwotaWplaty, colSaldo, colOdsetki);
             FormattingHelper.ApplyFormat(null, "n4", colStopa);
-            // Mono drops a child source's member set while its parent holds only the type: it is set again
-            // once the parent holds the document.
-            BindingSource.DataSourceChanged += (o, e) =>
-            {
-                if (BindingSource.DataSource is System.Type)
-                    return;
-                finPozycjaDokumentuWindykacyjnegosBindingSource.DataMember = "";
-                finPozycjaDokumentuWindykacyjnegosBindingSource.DataMember = "finPozycjaDokumentuWindykacyjnegos";
-            };
+            SELTENIX.Core.Client.Helpers.UiHelper.KeepChildMember(BindingSource, finPozycjaDokumentuWindykacyjnegosBindingSource, "finPozycjaDokumentuWindykacyjnegos");
         }
 
         public IList<Control> TransferrableControls

@@ -37,15 +37,7 @@ namespace SELTENIX.ERP.Mag.WinForms
             FormattingHelper.ApplyFormat(null, "n3", colIlosc, colIloscZarezerwowana, colIloscZrealizowana, colWagaBrutto, WagaBruttoControl);
             FormattingHelper.ApplyFormat(null, "n4", KursWalutyControl);
             hanPozycjaZamowieniasGridView.OptionsSelection.MultiSelect = true;
-            // Mono drops a child source's member set while its parent holds only the type: it is set again
-            // once the parent holds the order.
-            BindingSource.DataSourceChanged += (o, e) =>
-            {
-                if (BindingSource.DataSource is Type)
-                    return;
-                hanPozycjaZamowieniasBindingSource.DataMember = "";
-                hanPozycjaZamowieniasBindingSource.DataMember = "hanPozycjaZamowienias";
-            };
+            SELTENIX.Core.Client.Helpers.UiHelper.KeepChildMember(BindingSource, hanPozycjaZamowieniasBindingSource, "hanPozycjaZamowienias");
         }
 
         public IList<Control> TransferrableControls

@@ -24,15 +24,7 @@ namespace SELTENIX.ERP.Mag.WinForms
             FormattingHelper.ApplyFormat(null, "n2", colKaucja, colWartoscKaucji);
             FormattingHelper.ApplyFormat(null, "n3", colWydano, colPrzyjeto);
             ValueLimitHelper.ApplyMinValue(0, colKaucja, colWydano, colPrzyjeto);
-            // Mono drops a child source's member set while its parent holds only the type: it is set again
-            // once the parent holds the settlement.
-            BindingSource.DataSourceChanged += (o, e) =>
-            {
-                if (BindingSource.DataSource is System.Type)
-                    return;
-                magPozycjaRozliczeniaOpakowansBindingSource.DataMember = "";
-                magPozycjaRozliczeniaOpakowansBindingSource.DataMember = "magPozycjaRozliczeniaOpakowans";
-            };
+            SELTENIX.Core.Client.Helpers.UiHelper.KeepChildMember(BindingSource, magPozycjaRozliczeniaOpakowansBindingSource, "magPozycjaRozliczeniaOpakowans");
         }
 
         public IList<Control> TransferrableControls

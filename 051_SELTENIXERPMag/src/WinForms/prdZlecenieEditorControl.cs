@@ -25,15 +25,7 @@ namespace SELTENIX.ERP.Mag.WinForms
             FormattingHelper.ApplyFormat(null, "n3", colIlosc);
             FormattingHelper.ApplyFormat(null, "n2", colKosztDodatkowy);
             ValueLimitHelper.ApplyMinValue(0, colIlosc, colKosztDodatkowy);
-            // Mono drops a child source's member set while its parent holds only the type: it is set again
-            // once the parent holds the order.
-            BindingSource.DataSourceChanged += (o, e) =>
-            {
-                if (BindingSource.DataSource is System.Type)
-                    return;
-                prdZleceniePozycjaBindingSource.DataMember = "";
-                prdZleceniePozycjaBindingSource.DataMember = "prdZleceniePozycjas";
-            };
+            SELTENIX.Core.Client.Helpers.UiHelper.KeepChildMember(BindingSource, prdZleceniePozycjaBindingSource, "prdZleceniePozycjas");
         }
 
         public IList<Control> TransferrableControls
