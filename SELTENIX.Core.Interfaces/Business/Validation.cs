@@ -6,7 +6,8 @@ namespace SELTENIX.Core.Interfaces
 {
     /// <summary>
     /// Runs the checks of async validation rules on a worker thread, off the thread that changed the
-    /// property.
+    /// property; the data portal calls they begin end on that thread's synchronization context (the
+    /// bound views hear the rule's end on the UI thread).
     /// </summary>
     public partial class ValidationScheduler
     {
@@ -15,8 +16,10 @@ namespace SELTENIX.Core.Interfaces
         /// </summary>
         public void Check(AsyncValidationRuleContext context, Action<AsyncValidationRuleContext> check)
         {
+            var caller = SynchronizationContext.Current;
             ThreadPool.QueueUserWorkItem(state =>
             {
+                SynchronizationContext.SetSynchronizationContext(caller);
                 try
                 {
                     check(context);
@@ -26,7 +29,12 @@ namespace SELTENIX.Core.Interfaces
                     context.OutArgs.Description = ex.Message;
                     context.OutArgs.Severity = RuleSeverity.Error;
                     context.OutArgs.Result = false;
-                    context.Complete();
+                    if (caller != null) caller.Post(_ => context.Complete(), null);
+                    else context.Complete();
+                }
+                finally
+                {
+                    SynchronizationContext.SetSynchronizationContext(null);
                 }
             });
         }

@@ -54,6 +54,42 @@ namespace IntBO.Tests
             StringAssert.StartsWith(broken.Description, intDefinicja.lpBladPrzySprawdzaniuUnikalnosciNazwy.Localize("").TrimEnd('\''));
         }
 
+        /// <summary>The UI thread's synchronization context: what is posted waits for this thread.</summary>
+        private class UiThreadContext : SynchronizationContext
+        {
+            public readonly System.Collections.Concurrent.BlockingCollection<Action> Posted = new System.Collections.Concurrent.BlockingCollection<Action>();
+            public override void Post(SendOrPostCallback d, object state) { Posted.Add(() => d(state)); }
+        }
+
+        [TestMethod]
+        public void Definicja_UniqueNameCheck_EndsOnTheThreadThatChangedTheName()
+        {
+            var ui = new UiThreadContext();
+            var previous = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(ui);
+            try
+            {
+                var def = Definicja("Sklep");
+                var threads = new System.Collections.Generic.List<int>();
+                def.PropertyChanged += (o, e) => { if (e.PropertyName == "Nazwa") threads.Add(Thread.CurrentThread.ManagedThreadId); };
+                def.Nazwa = "Inny sklep";
+                threads.Clear();
+                // The check ran on a worker; its end waits for this thread, as a bound grid needs.
+                Action end;
+                Assert.IsTrue(ui.Posted.TryTake(out end, 10000));
+                Assert.IsTrue(def.IsBusy);
+                Assert.AreEqual(0, threads.Count);
+                end();
+                Assert.IsFalse(def.IsBusy);
+                CollectionAssert.AreEqual(new[] { Thread.CurrentThread.ManagedThreadId }, threads);
+                Assert.IsNotNull(def.BrokenRulesCollection.GetFirstMessage("Nazwa"));
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
+        }
+
         [TestMethod]
         public void Definicja_ClientHookRefusesTheShopType()
         {
