@@ -67,8 +67,8 @@ namespace Csla
     /// <summary>Static entry points of the data portal: sync, async (Begin...) and child calls.</summary>
     public static partial class DataPortal
     {
-        public static T Create<T>() { return (T)LocalPortal.Run("Create", () => LocalPortal.Create(typeof(T), null, false), p => p.Create(typeof(T), null)); }
-        public static T Create<T>(object criteria) { return (T)LocalPortal.Run("Create", () => LocalPortal.Create(typeof(T), criteria, true), p => p.Create(typeof(T), criteria)); }
+        public static T Create<T>() { return (T)LocalPortal.Run("Create", () => LocalPortal.Create(typeof(T), null, false), LocalPortal.UnlessRunLocal(typeof(T), false, p => p.Create(typeof(T), null))); }
+        public static T Create<T>(object criteria) { return (T)LocalPortal.Run("Create", () => LocalPortal.Create(typeof(T), criteria, true), LocalPortal.UnlessRunLocal(typeof(T), true, p => p.Create(typeof(T), criteria))); }
         public static T Fetch<T>() { return (T)LocalPortal.Run("Fetch", () => LocalPortal.Fetch(typeof(T), null, false), p => p.Fetch(typeof(T), null)); }
         public static T Fetch<T>(object criteria) { return (T)LocalPortal.Run("Fetch", () => LocalPortal.Fetch(typeof(T), criteria, true), p => p.Fetch(typeof(T), criteria)); }
         public static T Update<T>(T obj) { return (T)LocalPortal.Run("Update", () => LocalPortal.Update(ObjectCloner.Clone(obj)), p => p.Update(obj)); }
@@ -121,7 +121,7 @@ namespace Csla
         public void BeginCreate(object criteria, object userState) { BeginCreate(criteria, userState, true); }
         internal void BeginCreate(object criteria, object userState, bool hasCriteria)
         {
-            LocalPortal.RunAsync("Create", () => LocalPortal.Create(typeof(T), criteria, hasCriteria), p => p.Create(typeof(T), criteria), r => CreateCompleted, this, userState);
+            LocalPortal.RunAsync("Create", () => LocalPortal.Create(typeof(T), criteria, hasCriteria), LocalPortal.UnlessRunLocal(typeof(T), hasCriteria, p => p.Create(typeof(T), criteria)), r => CreateCompleted, this, userState);
         }
 
         public void BeginFetch() { BeginFetch(null, null, false); }

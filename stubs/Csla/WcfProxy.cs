@@ -3,6 +3,7 @@
 // and CslaDataPortalUrl names the server (e.g. net.tcp://host:port/IBSvc).
 using System;
 using System.Configuration;
+using System.Reflection;
 using System.ServiceModel;
 using System.Threading;
 using Csla.DataPortalClient;
@@ -73,14 +74,24 @@ namespace Csla
 {
     internal static partial class LocalPortal
     {
+        /// <summary>No remote call (null) for a create whose type's DataPortal_Create is marked [RunLocal]: it runs in this process.</summary>
+        internal static Func<WcfProxy, object> UnlessRunLocal(Type type, bool hasCriteria, Func<WcfProxy, object> remote)
+        {
+            for (Type t = type; t != null; t = t.BaseType)
+                foreach (var m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (m.Name == "DataPortal_Create" && m.GetParameters().Length == (hasCriteria ? 1 : 0))
+                        return m.IsDefined(typeof(RunLocalAttribute), false) ? null : remote;
+            return remote;
+        }
+
         /// <summary>
-        /// Runs a client call: in this process (call) when CslaDataPortalProxy is "Local", else on the server through
+        /// Runs a client call: in this process (call) when CslaDataPortalProxy is "Local" or there is no remote call, else on the server through
         /// the proxy it names (remote). The server's failure comes back as DataPortalException, as a local one.
         /// </summary>
         internal static object Run(string operation, Func<object> call, Func<WcfProxy, object> remote)
         {
             string proxy = ApplicationContext.DataPortalProxy;
-            if (proxy == "Local")
+            if (proxy == "Local" || remote == null)
                 return Run(operation, call);
             object result = remote((WcfProxy)Activator.CreateInstance(Type.GetType(proxy, true)));
             var error = result as Exception;

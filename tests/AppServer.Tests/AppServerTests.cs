@@ -144,6 +144,14 @@ namespace AppServer.Tests
     public class StartTests
     {
         [TestMethod]
+        public void RunLocalCreate_RunsHereWhileTheServerIsOutOfReach()
+        {
+            // tagTags' DataPortal_Create is [RunLocal]; tagTag's is not, so its create needs the server.
+            Assert.AreEqual(0, tagTags.New().Count);
+            Assert.ThrowsException<System.Net.Sockets.SocketException>(() => tagTag.New());
+        }
+
+        [TestMethod]
         public void Connect_ServerOutOfReach_KeepsItsErrorOnTheStartWindowUntilItIsClosed()
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
