@@ -12,6 +12,7 @@ namespace SELTENIX.Core.Interfaces
         public GinaCommandAttribute()
         {
             InUi = true;
+            ReportUsage = true;
         }
 
         public string RootKey { get; set; }
@@ -34,6 +35,7 @@ namespace SELTENIX.Core.Interfaces
         public bool InUi { get; set; }
         public bool MakesProcessing { get; set; }
         public bool Paralell { get; set; }
+        /// <summary>Uruchomienie polecenia trafia do ostatnich poleceń nawigatora.</summary>
         public bool ReportUsage { get; set; }
         public bool UsesCheckedState { get; set; }
         public float Frequency { get; set; }

@@ -161,7 +161,11 @@ namespace SELTENIX.Core.Client.Scopes
     {
         public IView View { get; set; }
         public ViewScope Scope { get; set; }
-        public void Created() { Scope.DataSet = (IDataSet)View; }
+        public void Created()
+        {
+            if (((Control)View).Controls.Count == 0) ((DataView)View).ShowMatrix(Scope);
+            Scope.DataSet = (IDataSet)View;
+        }
         public void BeforeShow() { }
         public void AfterShow() { }
         public void Dispose() { }
