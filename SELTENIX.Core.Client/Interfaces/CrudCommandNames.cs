@@ -5,5 +5,9 @@ namespace SELTENIX.Core.Client.Interfaces
     {
         public const string Add = "Add";
         public const string Select = "Select";
+        /// <summary>Dodanie kopii bieżącego obiektu.</summary>
+        public const string AddCopy = "AddCopy";
+        public const string Update = "Update";
+        public const string Delete = "Delete";
     }
 }

@@ -89,6 +89,8 @@ namespace SELTENIX.Core.Client.Interfaces
                     null);
             }
             core.OnScopeInitiated(this);
+            // Obsługi zakresu po jego inicjacji (np. moduł włącza polecenie, które rama zarejestrowała wyłączone).
+            TriggerEvent(ScopeEvent.PostInitScope.ToString());
         }
 
         /// <summary>Dodaje obsługę zdarzenia zakresu o podanej nazwie (np. "Closed").</summary>
