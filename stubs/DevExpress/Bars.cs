@@ -811,7 +811,9 @@ namespace DevExpress.XtraBars
             Location = Point.Empty;
             Visible = true;
             popupForm.ClientSize = Size;
-            popupForm.Location = screenPoint;
+            // Kept inside the screen's working area, as DevExpress keeps its popups.
+            Rectangle area = Screen.GetWorkingArea(screenPoint);
+            popupForm.Location = new Point(Math.Max(area.Left, Math.Min(screenPoint.X, area.Right - popupForm.Width)), Math.Max(area.Top, Math.Min(screenPoint.Y, area.Bottom - popupForm.Height)));
             popupForm.Show();
             Application.AddMessageFilter(this);
             if (Popup != null) Popup(this, EventArgs.Empty);

@@ -144,7 +144,13 @@ namespace DevExpress.XtraGrid
         public void BeginUpdate() { grid.SuspendLayout(); }
         public void EndUpdate() { grid.ResumeLayout(); grid.Invalidate(); }
         public void ForceInitialize() { if (MainView != null) MainView.Attach(); }
-        public void ShowPrintPreview() { }
+        /// <summary>The printing system's document of the grid (column captions, a line per row) in the print preview.</summary>
+        public void ShowPrintPreview()
+        {
+            var ps = new DevExpress.XtraPrinting.PrintingSystem();
+            ps.Links.Add(new DevExpress.XtraPrinting.PrintableComponentLink { Component = this });
+            using (var dlg = new PrintPreviewDialog { Document = ps.CreatePrintDocument() }) dlg.ShowDialog(FindForm());
+        }
         public void Print() { }
 
         public void BeginInit() { initCount++; }

@@ -207,7 +207,8 @@ namespace DevExpress.XtraLayout
         public void BeginInit() { initCount++; }
         public void EndInit() { if (--initCount <= 0) { initCount = 0; OnLayoutChanged(); } }
         public void BestFit() { OnLayoutChanged(); }
-        public void ShowPrintPreview() { }
+        /// <summary>The layout as it looks on screen in the print preview.</summary>
+        public void ShowPrintPreview() { new DevExpress.XtraPrinting.PrintableComponentLink { Component = this }.ShowPreviewDialog(); }
 
         internal void OnLayoutChanged()
         {

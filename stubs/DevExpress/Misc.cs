@@ -199,12 +199,24 @@ namespace DevExpress.XtraPrinting
                 using (Bitmap bmp = new Bitmap(c.Width, c.Height))
                 {
                     c.DrawToBitmap(bmp, new Rectangle(Point.Empty, c.Size));
+                    DrawChildren(c, c, bmp);
                     Rectangle m = e.MarginBounds;
                     float scale = Math.Min(1f, Math.Min((float)m.Width / bmp.Width, (float)m.Height / bmp.Height));
                     e.Graphics.DrawImage(bmp, m.X, m.Y, bmp.Width * scale, bmp.Height * scale);
                 }
             };
             return doc;
+        }
+        /// <summary>Draws the visible child controls over the snapshot, back to front (Mono's DrawToBitmap draws the control alone).</summary>
+        static void DrawChildren(Control top, Control parent, Bitmap bmp)
+        {
+            for (int i = parent.Controls.Count - 1; i >= 0; i--)
+            {
+                Control child = parent.Controls[i];
+                if (!child.Visible || child.Width <= 0 || child.Height <= 0) continue;
+                child.DrawToBitmap(bmp, new Rectangle(top.PointToClient(parent.PointToScreen(child.Location)), child.Size));
+                DrawChildren(top, child, bmp);
+            }
         }
         public override void ShowPreviewDialog()
         {
