@@ -67,6 +67,9 @@ namespace SELTENIX.Client
                 if (startError != null) core.GetService<IUiService>().MsgException(startError);
                 exitCode = startError == null ? 0 : 1;
                 loop.ExitThread();
+                // Pod Mono ExitThread w pętli modalnej innego okna (komunikat modułu otwarty przy starcie) ginie;
+                // powtórzone w Idle kończy pętlę, gdy sterowanie do niej wróci.
+                Application.Idle += (o, e) => loop.ExitThread();
             });
             if (exitCode == null) Application.Run(loop);
             return exitCode ?? 0;

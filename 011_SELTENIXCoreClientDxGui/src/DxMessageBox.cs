@@ -641,6 +641,9 @@ namespace SELTENIX.Core.Client.DxGui
         /// </summary>
         private void linkClickedAction(object sender)
         {
+            // Mono closes a modal form on a set DialogResult with CloseReason.UserClosing, which fe cancels as
+            // it cancels the close box; a chosen link therefore enables the close first.
+            if (fe != null) fe.FormCloseEnabled(this, true);
             if (sender == linkOk) DialogResult = DialogResult.OK;
             if (sender == linkYes) DialogResult = DialogResult.Yes;
             if (sender == linkNo) DialogResult = DialogResult.No;
