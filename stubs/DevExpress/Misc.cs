@@ -191,19 +191,18 @@ namespace DevExpress.XtraPrinting
         PrintDocument CreatePrintDocument()
         {
             Control c = Component as Control;
+            // The snapshot is taken now: the preview's dialog, once shown, disables (greys) the control's window.
+            Bitmap bmp = c == null || c.Width <= 0 || c.Height <= 0 ? null : new Bitmap(c.Width, c.Height);
+            if (bmp != null) { c.DrawToBitmap(bmp, new Rectangle(Point.Empty, c.Size)); DrawChildren(c, c, bmp); }
             PrintDocument doc = new PrintDocument();
             doc.DefaultPageSettings.Landscape = Landscape;
+            doc.Disposed += delegate { if (bmp != null) bmp.Dispose(); };
             doc.PrintPage += delegate(object s, PrintPageEventArgs e)
             {
-                if (c == null || c.Width <= 0 || c.Height <= 0) return;
-                using (Bitmap bmp = new Bitmap(c.Width, c.Height))
-                {
-                    c.DrawToBitmap(bmp, new Rectangle(Point.Empty, c.Size));
-                    DrawChildren(c, c, bmp);
-                    Rectangle m = e.MarginBounds;
-                    float scale = Math.Min(1f, Math.Min((float)m.Width / bmp.Width, (float)m.Height / bmp.Height));
-                    e.Graphics.DrawImage(bmp, m.X, m.Y, bmp.Width * scale, bmp.Height * scale);
-                }
+                if (bmp == null) return;
+                Rectangle m = e.MarginBounds;
+                float scale = Math.Min(1f, Math.Min((float)m.Width / bmp.Width, (float)m.Height / bmp.Height));
+                e.Graphics.DrawImage(bmp, m.X, m.Y, bmp.Width * scale, bmp.Height * scale);
             };
             return doc;
         }
@@ -220,7 +219,8 @@ namespace DevExpress.XtraPrinting
         }
         public override void ShowPreviewDialog()
         {
-            using (PrintPreviewDialog d = new PrintPreviewDialog { Document = CreatePrintDocument() }) d.ShowDialog();
+            using (PrintDocument doc = CreatePrintDocument())
+            using (PrintPreviewDialog d = new PrintPreviewDialog { Document = doc }) d.ShowDialog();
         }
         public override void Print(string printerName)
         {
