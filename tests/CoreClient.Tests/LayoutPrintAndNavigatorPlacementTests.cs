@@ -45,6 +45,13 @@ namespace CoreClient.Tests
             return main;
         }
 
+        /// <summary>Closes the main window; its end (the main scope's) is done before the next test's start.</summary>
+        static void CloseMain(Form form)
+        {
+            form.Close();
+            for (int i = 0; i < 500 && !form.IsDisposed; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        }
+
         static IEnumerable<Control> Descendants(Control c)
         {
             return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
@@ -91,7 +98,7 @@ namespace CoreClient.Tests
                 for (int y = 0; y < page.Height && !magenta; y += 2) magenta = page.GetPixel(x, y).ToArgb() == Color.Magenta.ToArgb();
             Assert.IsTrue(magenta, "the layout's editor is on the page");
             executor.ViewForm.GetForm().Close();
-            main.ViewForm.GetForm().Close();
+            CloseMain(main.ViewForm.GetForm());
         }
 
         [TestMethod]
@@ -112,7 +119,7 @@ namespace CoreClient.Tests
             var popup = ((Control)main.Commands["SeltenixCommander"].Invokers.Keys.OfType<DevExpress.XtraBars.BarButtonItem>().Single().DropDownControl).FindForm();
             Assert.IsTrue(popup.Visible, "the navigator shows");
             Assert.IsTrue(area.Contains(popup.Bounds), popup.Bounds + " inside " + area);
-            form.Close();
+            CloseMain(form);
         }
     }
 }
