@@ -45,15 +45,20 @@ namespace SELTENIX.Core.Client.GuiPlaces
         public void Add(ViewScope viewScope)
         {
             CacheIt();
-            var control = (Control)viewScope.View;
+            // Widok stoi w karcie w swoim oknie układu (jak w oknie własnym), na stosie karty.
+            var control = viewScope.ViewForm as Control ?? (Control)viewScope.View;
             control.Dock = DockStyle.Fill;
             var page = new TabPage(viewScope.DistinctName);
             page.Controls.Add(control);
+            new StackPlace(page) { ContainerPlace = this }.Add(viewScope);
             tabs.TabPages.Add(page);
             tabs.SelectedTab = page;
             viewScope.AddHandler("Closed", delegate
             {
+                // Mono keeps the index of a removed selected page holding the focus (the tabs' paint then fails).
+                if (page.ContainsFocus) tabs.Focus();
                 tabs.TabPages.Remove(page);
+                page.Dispose();
                 if (ElementRemoved != null) ElementRemoved(this, EventArgs.Empty);
             });
             if (ElementAdded != null) ElementAdded(this, EventArgs.Empty);

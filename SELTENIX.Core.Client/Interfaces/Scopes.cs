@@ -311,11 +311,21 @@ namespace SELTENIX.Core.Client.Interfaces
             else shown();
         }
 
+        /// <summary>Okno własne widoku; null, gdy go nie ma albo widok stoi w karcie lub miejscu cudzego okna (<see cref="GuiPlaces.EqualsPlace"/>).</summary>
+        internal Form OwnForm
+        {
+            get
+            {
+                var stack = StackUiPlace as GuiPlaces.StackPlace;
+                return ViewForm == null || stack != null && stack.ContainerPlace is GuiPlaces.EqualsPlace ? null : ViewForm.GetForm();
+            }
+        }
+
         /// <summary>Zamyka widok (jego okno albo sam zakres).</summary>
         private void CloseView(CommandExecutionContext cec)
         {
             cec.Finished();
-            var form = ViewForm != null ? ViewForm.GetForm() : null;
+            var form = OwnForm;
             if (form != null) form.Close();
             else Dispose();
         }

@@ -49,7 +49,7 @@ namespace SELTENIX.Core.Client.Interfaces
             parent.AddHandler("Closed", delegate
             {
                 if (!CloseByParentScope || IsDisposing) return;
-                var form = ViewForm != null ? ViewForm.GetForm() : null;
+                var form = OwnForm;
                 if (form != null && !form.IsDisposed) form.Close();
                 else Dispose();
             });

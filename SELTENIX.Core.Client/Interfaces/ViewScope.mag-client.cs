@@ -8,8 +8,9 @@ namespace SELTENIX.Core.Client.Interfaces
         /// </summary>
         public void TriggerUiInfoChanged()
         {
-            // A view form whose window is not made yet (a layout form until it is placed) has no title to set.
-            var form = ViewForm == null ? null : ViewForm.GetForm();
+            // A view form whose window is not made yet (a layout form until it is placed) has no title to set;
+            // a view in a tab (of the main window or inside its parent's) titles its tab.
+            var form = (System.Windows.Forms.Control)OwnForm ?? (ViewForm as System.Windows.Forms.Control)?.Parent as System.Windows.Forms.TabPage;
             if (form == null) return;
             var sbs = this as SELTENIX.Core.Client.Business.Scopes.SingleBusinessViewScope;
             form.Text = CustomUiInfo != null && CustomUiInfo.HeaderTextFunc != null

@@ -93,7 +93,8 @@ namespace CoreClient.Tests
             core.OnAppShown();
             var tabs = (TabControl)((SELTENIX.Core.Client.GuiPlaces.EqualsPlace)core.Elements["MainEqualsPlace"]).GetEqualsControl();
             Func<SELTENIX.Core.Client.DxGui.Forms.WelcomeControlControl> welcome = () => tabs.TabPages.Cast<TabPage>()
-                .SelectMany(p => p.Controls.OfType<SELTENIX.Core.Client.DxGui.Forms.WelcomeControlControl>()).FirstOrDefault();
+                .SelectMany(p => p.Controls.OfType<SELTENIX.Core.Client.DxGui.UiImplementations.DxLayoutScopeForm>())
+                .Select(f => f.Scope.View).OfType<SELTENIX.Core.Client.DxGui.Forms.WelcomeControlControl>().FirstOrDefault();
             Pump(() => welcome() != null || RecordingBox.Shown.Count > 0);
             Assert.IsNotNull(welcome(), "the welcome screen opens at start in the main window; shown: " + string.Join(" | ", RecordingBox.Shown));
             Assert.AreSame(main, ((SELTENIX.Core.Client.Interfaces.IView)welcome()).IPresenter.Scope.ParentScope);

@@ -69,14 +69,13 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
                 stackTarget.PlaceFor(scope).Show(scope);
                 return;
             }
-            var place = GinaCoreService.Instance.Elements["MainEqualsPlace"] as EqualsPlace;
-            if (place != null && (scope.UiTarget ?? scope.DefaultUiTarget) is UiTargets.EqualsTarget)
-            {
-                place.Add(scope);
-                return;
-            }
+            // Widok "obok" (EqualsTarget.Main) staje w karcie okna głównego, widok wewnątrz rodzica
+            // (InsideParentBelow / InsideParentOnRight) - w miejscu okna rodzica; oba jak widok w oknie.
+            var parentForm = scope.IsSubScope && scope.ParentScope is ViewScope ? ((ViewScope)scope.ParentScope).ViewForm as DxLayoutScopeForm : null;
+            var place = parentForm != null ? (EqualsPlace)parentForm.GetInsideParentPlace(scope.UiTarget.ToString())
+                : scope.UiTarget is UiTargets.EqualsTarget ? GinaCoreService.Instance.Elements["MainEqualsPlace"] as EqualsPlace : null;
 
-            var form = new DevExpress.XtraEditors.XtraForm
+            var form = place != null ? null : new DevExpress.XtraEditors.XtraForm
             {
                 Width = 1000,
                 Height = 700,
@@ -87,13 +86,10 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
             };
             MakeViewForm(scope);
             var scopeForm = (DxLayoutScopeForm)scope.ViewForm;
-            new StackPlace(form) { ContainerPlace = new FormPlace(form, scope.RootConfigurationName) }.Add(scope);
-            form.Controls.Add(scopeForm);
-            // Kontrolki dodatkowe widoku (panel boczny) stają po lewej stronie okna.
-            foreach (var extension in scope.ViewExtensions)
+            if (place == null)
             {
-                extension.Control.Dock = DockStyle.Left;
-                form.Controls.Add(extension.Control);
+                new StackPlace(form) { ContainerPlace = new FormPlace(form, scope.RootConfigurationName) }.Add(scope);
+                form.Controls.Add(scopeForm);
             }
 
             // The view's input commands (its own and the layout form's cmdXxx) join the scope's
@@ -103,8 +99,23 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
             scopeForm.AddControl((Control)scope.View, scope);
             scopeForm.MakeCommandsControls(scope);
             scopeForm.EndInit();
+            // W karcie (miejscu) widok staje gotowy, jak w oknie, które pokazuje się po EndInit.
+            if (place != null) place.Add(scope);
+            // Kontrolki dodatkowe widoku (panel boczny) stają po lewej stronie okna (karty).
+            foreach (var extension in scope.ViewExtensions)
+            {
+                extension.Control.Dock = DockStyle.Left;
+                scopeForm.Parent.Controls.Add(extension.Control);
+            }
 
             GinaCoreService.Instance.AddActiveScope(scope);
+            if (place != null)
+            {
+                // Tytuł karty jak tytuł okna; zamknięcie widoku (Close) zamyka zakres, a ten - kartę.
+                scope.TriggerUiInfoChanged();
+                scopeForm.WhenShown(scopeForm.Parent);
+                return;
+            }
             form.Shown += delegate { scopeForm.WhenShown(form); };
             form.FormClosed += delegate { scope.Dispose(); };
             if (scope.IsMainScope)

@@ -41,8 +41,9 @@ namespace SELTENIX.Core.Controls.Controls
         protected override void OnMove(EventArgs e)
         {
             // Recreating the handle on every move makes the overlay pick up what is now
-            // underneath.
-            RecreateHandle();
+            // underneath. It is recreated once the move has ended: Mono's move goes on with the
+            // window it moves and failed (NullReferenceException) when that was recreated in it.
+            if (IsHandleCreated) BeginInvoke((MethodInvoker)delegate { if (!IsDisposed) RecreateHandle(); });
         }
 
         private bool _drawBackground = false;

@@ -1,0 +1,88 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client.DxGui.UiImplementations;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Client.Modules;
+using SELTENIX.Core.Client.Services;
+using SELTENIX.Core.Client.UiTargets;
+using SELTENIX.Core.Interfaces;
+
+namespace CoreClient.Tests
+{
+    /// <summary>Views placed "equal" (EqualsTarget): in the main window's tabs and inside their parent's window.</summary>
+    [TestClass]
+    public class EqualsPlaceTests
+    {
+        System.Threading.SynchronizationContext previousContext;
+
+        [TestInitialize]
+        public void UseWindowsFormsContext()
+        {
+            previousContext = Sync.Context;
+            Sync.Context = new WindowsFormsSynchronizationContext();
+        }
+
+        [TestCleanup]
+        public void RestoreContext()
+        {
+            Sync.Context = previousContext;
+        }
+
+        static ViewScope OpenMain()
+        {
+            var core = SELTENIX.Client.Program.CreateCore(false);
+            new CoreInitiator(core, new InitialUi()).BeginLoadModules(new[] { "SELTENIX.Core.Developer" }, (o, e) => { });
+            core.IsDeveloperMode = true;
+            Assert.IsNull(SELTENIX.Client.Program.OpenMainScope(core));
+            return core.MainScope;
+        }
+
+        static ViewScope OpenScope(string name)
+        {
+            return GinaCoreService.Instance.ActiveScopes.OfType<ViewScope>().Last(s => s.DistinctName == name);
+        }
+
+        [TestMethod]
+        public void A_view_placed_in_the_main_windows_tabs_has_its_command_bar_and_active_scope_and_its_Close_removes_the_tab()
+        {
+            var main = OpenMain();
+            main.ViewForm.GetForm().Show();
+            var tabs = (TabControl)((SELTENIX.Core.Client.GuiPlaces.EqualsPlace)GinaCoreService.Instance.Elements["MainEqualsPlace"]).GetEqualsControl();
+            var before = tabs.TabPages.Count;
+            main.Commands["CodeGeneratorView"].Execute(); // (013's command opens its view with UiTarget = EqualsTarget.Main)
+
+            var generator = OpenScope("CodeGenerator");
+            var page = tabs.TabPages[before];
+            Assert.AreSame(generator.ViewForm, page.Controls.OfType<DxLayoutScopeForm>().Single(), "the view stands in a new tab in its layout form");
+            var bar = ((DxLayoutScopeForm)generator.ViewForm).mainCommandsPlacesController.commandButtons[generator.Commands["GenerateForm"]];
+            Assert.IsTrue(bar.Links.Count > 0, "the view's command stands in its bar");
+
+            page.SelectNextControl(page, true, true, true, true); // (the user works in the view)
+            generator.Commands["Close"].Execute();
+            Assert.AreEqual(before, tabs.TabPages.Count, "Close removes the tab");
+            tabs.Refresh();
+            Assert.IsFalse(GinaCoreService.Instance.ActiveScopes.Contains(generator));
+            Assert.IsFalse(main.ViewForm.GetForm().IsDisposed, "the main window stays");
+            main.ViewForm.GetForm().Close();
+        }
+
+        [TestMethod]
+        public void A_view_placed_inside_its_parent_below_stands_in_the_bottom_place_of_the_parents_window()
+        {
+            var main = OpenMain();
+            main.Commands["UruchomKod"].Execute();
+            var executor = OpenScope("CodeExecutor");
+            new FormScope(executor, "CodeGenerator") { UiTarget = EqualsTarget.InsideParentBelow }.BeginRun(AsyncArgs.EmptyHandler);
+
+            var generator = OpenScope("CodeGenerator");
+            var below = (TabControl)((SELTENIX.Core.Client.GuiPlaces.EqualsPlace)((DxLayoutScopeForm)executor.ViewForm).GetInsideParentPlace("InsideParentBelow")).GetEqualsControl();
+            Assert.AreSame(generator.ViewForm, below.TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<DxLayoutScopeForm>()).Single());
+            Assert.AreSame(executor.ViewForm.GetForm(), generator.ViewForm.GetForm());
+            executor.ViewForm.GetForm().Close();
+            Assert.IsFalse(GinaCoreService.Instance.ActiveScopes.Contains(generator), "it closes with its parent's window");
+            main.ViewForm.GetForm().Close();
+        }
+    }
+}
