@@ -61,6 +61,11 @@ namespace SELTENIX.Client
                 {
                     loop.MainForm = core.GetService<IUiService>().MainForm;
                     loop.MainForm.Shown += (o, e) => core.OnAppShown();
+                    // Zamknięcie aplikacji poleceniem (GinaCoreService.BeginClose zgłasza Disposed) zamyka okno główne, a z nim
+                    // pętlę; okna już zamykanego (przycisk zamknięcia, BeforeCloseApplication) nie zamyka drugi raz.
+                    bool closing = false;
+                    loop.MainForm.FormClosing += (o, e) => closing = true;
+                    core.Disposed += () => { if (!closing) loop.MainForm.Close(); };
                     loop.MainForm.Show();
                     return;
                 }

@@ -142,11 +142,7 @@ namespace SELTENIX.Core.Client.Interfaces
         public void BeginClose(EventHandler<EventArgs<bool>> finished)
         {
             IsClosing = true;
-            // Z otwartym oknem zakresu głównego (polecenie zamknięcia) zamyka to okno: jego zamknięcie kończy zakres
-            // i pętlę programu; zakres bez okna (albo już zamykany) kończy się sam.
-            var form = _mainScope != null && !_mainScope.IsDisposing && _mainScope.ViewForm != null ? _mainScope.ViewForm.GetForm() : null;
-            if (form != null) form.Close();
-            else if (_mainScope != null) _mainScope.Dispose();
+            if (_mainScope != null) _mainScope.Dispose();
             if (Disposed != null) Disposed();
             finished(this, new EventArgs<bool> { Key = true });
         }

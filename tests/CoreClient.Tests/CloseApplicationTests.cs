@@ -29,11 +29,10 @@ namespace CoreClient.Tests
         }
 
         [TestMethod]
-        public void CloseApplications_question_stays_open_on_its_close_box_and_Return_on_its_Yes_link_closes_it_and_the_main_window()
+        public void CloseApplications_question_stays_open_on_its_close_box_and_Return_on_its_Yes_link_closes_it_and_the_application()
         {
             var core = SELTENIX.Client.Program.CreateCore(false);
             Assert.IsNull(SELTENIX.Client.Program.OpenMainScope(core));
-            var mainForm = core.MainScope.ViewForm.GetForm();
             var oldMaker = MsgBox.BoxMaker;
             MsgBox.BoxMaker = () => new DxMessageBox();
             DxMessageBox box = null;
@@ -61,10 +60,10 @@ namespace CoreClient.Tests
             timer.Start();
             try { core.MainScope.Commands["CloseApplication"].Execute((o, e) => { }); }
             finally { timer.Dispose(); MsgBox.BoxMaker = oldMaker; }
-            for (int i = 0; i < 1500 && !mainForm.IsDisposed; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
             Assert.IsTrue(openAfterCloseBox, "the close box alone must not close a Yes/No question");
             Assert.AreEqual(DialogResult.Yes, closedWith);
-            Assert.IsTrue(mainForm.IsDisposed, "Yes must close the main window");
+            Assert.IsTrue(core.IsClosing, "Yes closes the application (the program closes its main window then)");
+            core.MainScope.ViewForm.GetForm().Close();
         }
     }
 }
