@@ -48,12 +48,11 @@ namespace CoreClient.Tests
         public override bool FitsScope(Scope scope) { return scope.IsMainScope; }
     }
 
-    [TestClass]
-    public class ClientStartTests
+    /// <summary>Delayed UI work runs on the test thread's message loop, as in the program (Program.Main sets Sync.Context).</summary>
+    public abstract class WindowsFormsContextTests
     {
         System.Threading.SynchronizationContext previousContext;
 
-        /// <summary>Delayed UI work runs on this thread's message loop, as in the program (Program.Main sets Sync.Context).</summary>
         [TestInitialize]
         public void UseWindowsFormsContext()
         {
@@ -67,6 +66,24 @@ namespace CoreClient.Tests
             Sync.Context = previousContext;
         }
 
+        /// <summary>The program's core with 013 loaded and its main scope open, as the program has them before its loop.</summary>
+        internal static GinaCoreService StartWithDeveloperModule(bool developerMode = false)
+        {
+            var core = SELTENIX.Client.Program.CreateCore(developerMode);
+            new CoreInitiator(core, new InitialUi()).BeginLoadModules(new[] { "SELTENIX.Core.Developer" }, (o, e) => { });
+            Assert.IsNull(SELTENIX.Client.Program.OpenMainScope(core));
+            return core;
+        }
+
+        internal static ViewScope OpenScope(string name)
+        {
+            return GinaCoreService.Instance.ActiveScopes.OfType<ViewScope>().Last(s => s.DistinctName == name);
+        }
+    }
+
+    [TestClass]
+    public class ClientStartTests : WindowsFormsContextTests
+    {
         static AsyncArgs Start(params string[] modules)
         {
             ProbeModule.Log.Clear();
@@ -327,11 +344,6 @@ namespace CoreClient.Tests
             Assert.AreEqual("Store|Save", Ops.Localizator.LocalizeString("Msg", "", "A") + "|" + Ops.Localizator.LocalizeString("Msg", "", "B"));
             Ops.Localizator.ClearCustom();
             CloseAll();
-        }
-
-        static ViewScope OpenScope(string name)
-        {
-            return GinaCoreService.Instance.ActiveScopes.OfType<ViewScope>().Last(s => s.DistinctName == name);
         }
 
         static Form OpenForm(string name)

@@ -11,23 +11,8 @@ using SELTENIX.Core.Interfaces;
 namespace CoreClient.Tests
 {
     [TestClass]
-    public class CloseApplicationTests
+    public class CloseApplicationTests : WindowsFormsContextTests
     {
-        System.Threading.SynchronizationContext previousContext;
-
-        [TestInitialize]
-        public void UseWindowsFormsContext()
-        {
-            previousContext = Sync.Context;
-            Sync.Context = new WindowsFormsSynchronizationContext();
-        }
-
-        [TestCleanup]
-        public void RestoreContext()
-        {
-            Sync.Context = previousContext;
-        }
-
         [TestMethod]
         public void CloseApplications_question_stays_open_on_its_close_box_and_Return_on_its_Yes_link_closes_it_and_the_application()
         {

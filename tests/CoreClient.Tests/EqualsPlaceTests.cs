@@ -13,41 +13,12 @@ namespace CoreClient.Tests
 {
     /// <summary>Views placed "equal" (EqualsTarget): in the main window's tabs and inside their parent's window.</summary>
     [TestClass]
-    public class EqualsPlaceTests
+    public class EqualsPlaceTests : WindowsFormsContextTests
     {
-        System.Threading.SynchronizationContext previousContext;
-
-        [TestInitialize]
-        public void UseWindowsFormsContext()
-        {
-            previousContext = Sync.Context;
-            Sync.Context = new WindowsFormsSynchronizationContext();
-        }
-
-        [TestCleanup]
-        public void RestoreContext()
-        {
-            Sync.Context = previousContext;
-        }
-
-        static ViewScope OpenMain()
-        {
-            var core = SELTENIX.Client.Program.CreateCore(false);
-            new CoreInitiator(core, new InitialUi()).BeginLoadModules(new[] { "SELTENIX.Core.Developer" }, (o, e) => { });
-            core.IsDeveloperMode = true;
-            Assert.IsNull(SELTENIX.Client.Program.OpenMainScope(core));
-            return core.MainScope;
-        }
-
-        static ViewScope OpenScope(string name)
-        {
-            return GinaCoreService.Instance.ActiveScopes.OfType<ViewScope>().Last(s => s.DistinctName == name);
-        }
-
         [TestMethod]
         public void A_view_placed_in_the_main_windows_tabs_has_its_command_bar_and_active_scope_and_its_Close_removes_the_tab()
         {
-            var main = OpenMain();
+            var main = StartWithDeveloperModule(true).MainScope;
             main.ViewForm.GetForm().Show();
             var tabs = (TabControl)((SELTENIX.Core.Client.GuiPlaces.EqualsPlace)GinaCoreService.Instance.Elements["MainEqualsPlace"]).GetEqualsControl();
             var before = tabs.TabPages.Count;
@@ -71,7 +42,7 @@ namespace CoreClient.Tests
         [TestMethod]
         public void A_view_placed_inside_its_parent_below_stands_in_the_bottom_place_of_the_parents_window()
         {
-            var main = OpenMain();
+            var main = StartWithDeveloperModule(true).MainScope;
             main.Commands["UruchomKod"].Execute();
             var executor = OpenScope("CodeExecutor");
             new FormScope(executor, "CodeGenerator") { UiTarget = EqualsTarget.InsideParentBelow }.BeginRun(AsyncArgs.EmptyHandler);

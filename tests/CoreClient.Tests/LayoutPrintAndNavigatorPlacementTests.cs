@@ -16,30 +16,12 @@ namespace CoreClient.Tests
 {
     /// <summary>The layout form's print preview (PrintLayout) and the navigator opened from the main menu.</summary>
     [TestClass]
-    public class LayoutPrintAndNavigatorPlacementTests
+    public class LayoutPrintAndNavigatorPlacementTests : WindowsFormsContextTests
     {
-        System.Threading.SynchronizationContext previousContext;
-
-        [TestInitialize]
-        public void UseWindowsFormsContext()
-        {
-            previousContext = Sync.Context;
-            Sync.Context = new WindowsFormsSynchronizationContext();
-        }
-
-        [TestCleanup]
-        public void RestoreContext()
-        {
-            Sync.Context = previousContext;
-        }
-
         static Scope OpenMain()
         {
-            var core = SELTENIX.Client.Program.CreateCore(false);
-            new CoreInitiator(core, new InitialUi()).BeginLoadModules(new[] { "SELTENIX.Core.Developer" }, (o, e) => { });
-            Assert.IsNull(SELTENIX.Client.Program.OpenMainScope(GinaCoreService.Instance));
             // (The program's message loop shows the main window.)
-            var main = GinaCoreService.Instance.MainScope;
+            var main = StartWithDeveloperModule().MainScope;
             main.ViewForm.GetForm().Show();
             Application.DoEvents();
             return main;

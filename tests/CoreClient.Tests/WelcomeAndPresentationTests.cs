@@ -40,7 +40,7 @@ namespace CoreClient.Tests
     }
 
     [TestClass]
-    public class WelcomeAndPresentationTests
+    public class WelcomeAndPresentationTests : WindowsFormsContextTests
     {
         class RecordingBox : IMessageBox
         {
@@ -57,21 +57,6 @@ namespace CoreClient.Tests
             public void Show() { Shown.Add(message); }
         }
 
-        System.Threading.SynchronizationContext previousContext;
-
-        [TestInitialize]
-        public void UseWindowsFormsContext()
-        {
-            previousContext = Sync.Context;
-            Sync.Context = new WindowsFormsSynchronizationContext();
-        }
-
-        [TestCleanup]
-        public void RestoreContext()
-        {
-            Sync.Context = previousContext;
-        }
-
         static void Pump(Func<bool> done)
         {
             for (int i = 0; i < 250 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
@@ -85,9 +70,7 @@ namespace CoreClient.Tests
             RecordingBox.Shown.Clear();
             try
             {
-            var core = SELTENIX.Client.Program.CreateCore(false);
-            new CoreInitiator(core, new InitialUi()).BeginLoadModules(new[] { "SELTENIX.Core.Developer" }, (o, e) => { });
-            Assert.IsNull(SELTENIX.Client.Program.OpenMainScope(core));
+            var core = StartWithDeveloperModule();
             var main = core.MainScope;
             Assert.IsNotNull(main.Commands["ShowWelcomeView"]);
             core.OnAppShown();
@@ -106,9 +89,7 @@ namespace CoreClient.Tests
         [TestMethod]
         public void The_welcome_search_shows_its_result_rows_as_text_without_the_formatting_tags()
         {
-            var core = SELTENIX.Client.Program.CreateCore(false);
-            new CoreInitiator(core, new InitialUi()).BeginLoadModules(new[] { "SELTENIX.Core.Developer" }, (o, e) => { });
-            Assert.IsNull(SELTENIX.Client.Program.OpenMainScope(core));
+            var core = StartWithDeveloperModule();
             core.OnAppShown();
             SELTENIX.Core.Controls.AutoComplete.AutoCompleteTextEditor search = null;
             Pump(() => (search = core.MainScope.ViewForm.GetForm().Controls.Find("lookupControl", true)
