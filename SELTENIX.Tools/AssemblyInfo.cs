@@ -3,4 +3,4 @@ using System.Runtime.CompilerServices;
 // ProcessTools and ServicesController.GetRunTypeName are internal in the parts' sources; the
 // configurator programs that call them see them through this.
 [assembly: InternalsVisibleTo("KonfiguratorSerweraApi")]
-[assembly: InternalsVisibleTo("KonfiguratorScheduleraIntegracji")]
+[assembly: InternalsVisibleTo("SELTENIX.KonfiguratorScheduleraIntegracji")]
