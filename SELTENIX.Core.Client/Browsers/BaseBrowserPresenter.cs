@@ -16,7 +16,8 @@ namespace SELTENIX.Core.Client.Business
     /// swobodnym fabryki typu (<see cref="IFreeQueryProvider"/>), złożonym z tabeli typu i warunków
     /// kontekstu danych listy (<see cref="SqlQueryMaker"/>); pokazuje kolumny wyświetlane typu z
     /// dostosowań modułów (<see cref="BusinessDefaults"/>), a po odczycie ustawia się na
-    /// <see cref="BrowserScope.UidToSelect"/> i zgłasza ScopeEvent.DataSetLoaded. Bieżący wiersz i jego identyfikator (kolumna
+    /// <see cref="BrowserScope.UidToSelect"/> i zgłasza ScopeEvent.DataSetLoaded (AfterRefresh, RefreshData); przed pierwszym
+    /// odczytem zgłasza BeforeFirstFetch, przed każdym EnterUninteruptibleSection. Bieżący wiersz i jego identyfikator (kolumna
     /// <see cref="IFreeQueryProvider.UidColumnName"/>) podaje DataSet zakresu.
     /// </summary>
     public partial class BaseBrowserPresenter : IPresenter
@@ -76,9 +77,10 @@ namespace SELTENIX.Core.Client.Business
         {
         }
 
-        /// <summary>Lista czyta wiersze, gdy już stoi.</summary>
+        /// <summary>Lista czyta wiersze, gdy już stoi; przed tym pierwszym odczytem obsługi BeforeFirstFetch ustawiają jej filtry.</summary>
         public void AfterShow()
         {
+            Scope.TriggerEvent(ScopeHandlerNames.BeforeFirstFetch);
             BeginRefresh(null);
         }
 
@@ -117,6 +119,7 @@ namespace SELTENIX.Core.Client.Business
                 return;
             }
             view.InfoLabel.Text = "...";
+            Scope.TriggerEvent(ScopeEvent.EnterUninteruptibleSection);
             EventHandler<EventArgs<object>> read = (o, e) => Sync.Synchronize(() => ShowResult(e.Key as DataTable, e.Error, finished));
             var parameters = BrowserScope.Query.Parameters;
             if (parameters.Count == 0)
@@ -151,7 +154,7 @@ namespace SELTENIX.Core.Client.Business
                     ShowDisplayColumns();
                     ShowCheckColumn();
                     SelectUid();
-                    Scope.TriggerEvent(ScopeEvent.DataSetLoaded.ToString());
+                    Scope.TriggerEvent(ScopeEvent.DataSetLoaded, ScopeEvent.AfterRefresh, ScopeEvent.RefreshData);
                 }
             }
             BrowserScope.UnFreezeAfterFetch();

@@ -7,8 +7,8 @@ namespace SELTENIX.Core.Client.Business.DataSets
 {
     /// <summary>
     /// Dane edytora: edytowany obiekt w <see cref="BindingSource"/>; ustawienie nowego obiektu
-    /// (<see cref="BeginSetEditedObject"/>) zgłasza zakresowi ObjectToEditInitialized i
-    /// BusinessObjectChanged.
+    /// (<see cref="BeginSetEditedObject"/>) zgłasza zakresowi ObjectToEditInitialized,
+    /// BusinessObjectChanged i OnBindingCompleted.
     /// </summary>
     public partial class EditorDataSet : IDataSet
     {
@@ -58,6 +58,7 @@ namespace SELTENIX.Core.Client.Business.DataSets
             {
                 Scope.TriggerEvent(ScopeEvent.ObjectToEditInitialized.ToString());
                 Scope.TriggerEvent(ScopeEvent.BusinessObjectChanged.ToString());
+                Scope.TriggerEvent(ScopeEvent.OnBindingCompleted);
             }
             if (finished != null) finished(this, new AsyncArgs { UserState = userState });
         }

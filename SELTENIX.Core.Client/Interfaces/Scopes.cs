@@ -140,11 +140,21 @@ namespace SELTENIX.Core.Client.Interfaces
                 foreach (var h in list.ToList()) h(this, EventArgs.Empty);
         }
 
+        /// <summary>Wywołuje po kolei obsługi zdarzeń, pod których nazwami moduły słuchają jednej chwili zakresu.</summary>
+        public void TriggerEvent(params ScopeEvent[] scopeEvents)
+        {
+            foreach (var scopeEvent in scopeEvents) TriggerEvent(scopeEvent.ToString());
+        }
+
+        /// <summary>Zamyka zakres: SaveConfigBeforeClose i Closing (okno układu zapisuje ustawienia, ekran powitalny "Moje polecenia"), Closed, ScopeClosed.</summary>
         public virtual void Dispose()
         {
             if (IsDisposing) return;
             IsDisposing = true;
+            TriggerEvent("SaveConfigBeforeClose");
+            TriggerEvent("Closing");
             TriggerEvent("Closed");
+            TriggerEvent(ScopeEvent.ScopeClosed, ScopeEvent.INSERT_DoCloseScope);
         }
     }
 
@@ -268,7 +278,8 @@ namespace SELTENIX.Core.Client.Interfaces
 
         /// <summary>
         /// Cykl widoku: prezenter dostaje zakres, zakres swoje okno (UiService.MakeViewForm), Created, (IExtendedPresenter.BeforeRegisterCommands), rejestracja poleceń (dostawców i
-        /// prezentera), BeforeShow, umieszczenie widoku, (IAsyncInit.BeginInit), AfterShow, OnAfterRun. <paramref name="finished"/>
+        /// prezentera; potem Created i CommandsCreated), BeforeShow, umieszczenie widoku (odtąd wejście fokusu do widoku zgłasza FocusGiven), (IAsyncInit.BeginInit),
+        /// AfterShow (z nim AfterInitializing, Initiated, View, Opened, OnShow), OnAfterRun (z nim AfterRun, PostRun, EndExecute). <paramref name="finished"/>
         /// dostaje wynik, gdy widok się zamknie.
         /// </summary>
         protected void Run(IView view, AsyncHandler finished)
@@ -288,6 +299,7 @@ namespace SELTENIX.Core.Client.Interfaces
             CommandRegistrar.RegisterMethods(this, presenter, null);
             foreach (var name in ResultCommands) AddResultCommand(name);
             TriggerEvent(ViewScopeEvent.Created);
+            TriggerEvent(ScopeEvent.CommandsCreated, ScopeEvent.AfterCommandsRegistered, ScopeEvent.AfterCommandsEvaluated);
             presenter.BeforeShow();
             TriggerEvent(ViewScopeEvent.BeforeShow);
             AddHandler("Closed", delegate
@@ -301,9 +313,13 @@ namespace SELTENIX.Core.Client.Interfaces
                 TriggerEvent(ViewScopeEvent.AfterShow);
                 TriggerEvent(ViewScopeEvent.AfterOpen);
                 TriggerEvent(ViewScopeEvent.OpenResult);
+                TriggerEvent(ScopeEvent.AfterInitializing, ScopeEvent.Initiated, ScopeEvent.View, ScopeEvent.Opened);
+                TriggerEvent("OnShow");
                 RaiseAfterRun();
+                TriggerEvent(ScopeEvent.AfterRun, ScopeEvent.PostRun, ScopeEvent.EndExecute);
             };
             GinaCoreService.Instance.GetService<IUiService>().PlaceView(this);
+            ((Control)view).Enter += delegate { TriggerEvent(ScopeEvent.FocusGiven); };
             TriggerEvent(ViewScopeEvent.ViewMade);
             // Prezenter IAsyncInit wczytuje dane w umieszczonym już widoku (jego okno jest dostępne); AfterShow, gdy skończy.
             var asyncInit = presenter as IAsyncInit;

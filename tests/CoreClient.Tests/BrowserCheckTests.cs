@@ -35,6 +35,8 @@ namespace CoreClient.Tests
     public class MagazynFactory : IBusinessObjectFactory, IFreeQueryProvider
     {
         public static readonly List<Magazyn> Rows = new List<Magazyn>();
+        /// <summary>The queries of the fetches, in order.</summary>
+        public static readonly List<string> Queries = new List<string>();
         public Type FactorizedType { get { return typeof(Magazyn); } }
         public IBusinessElement New() { return new Magazyn(); }
         public void BeginFetch(object uid, EventHandler<DataPortalResult<IBusinessElement>> handler)
@@ -46,6 +48,7 @@ namespace CoreClient.Tests
         public string UidColumnName { get { return "Id"; } }
         public Guid BeginExecuteSqlQuery(string sqlQuery, EventHandler<EventArgs<object>> callback)
         {
+            Queries.Add(sqlQuery);
             var table = new DataTable();
             table.Columns.Add("Id", typeof(long));
             table.Columns.Add("Guid", typeof(Guid));

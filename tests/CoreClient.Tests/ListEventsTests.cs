@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.Core.Client.Business.DataSets;
+using SELTENIX.Core.Client.Business.Interfaces;
+using SELTENIX.Core.Client.Business.Scopes;
+using SELTENIX.Core.Client.Interfaces;
+using SELTENIX.Core.Client.Modules;
+
+namespace CoreClient.Tests
+{
+    /// <summary>The scope events that modules listen to, raised by the framework's list of warehouses.</summary>
+    [TestClass]
+    public class ListEventsTests : WindowsFormsContextTests
+    {
+        /// <summary>Runs the list of warehouses 7, 8, 9 in its window, with the module's handlers added before, and waits for its rows.</summary>
+        static BrowserScope RunList(Action<BrowserScope> addHandlers)
+        {
+            var core = SELTENIX.Client.Program.CreateCore(false);
+            var business = core.GetService<IBusinessRegistryService>();
+            business.RegBusinessType<Magazyn>();
+            business.Factories[typeof(Magazyn)] = new MagazynFactory();
+            MagazynFactory.Rows.Clear();
+            MagazynFactory.Queries.Clear();
+            for (int i = 7; i <= 9; i++) MagazynFactory.Rows.Add(new Magazyn { Id = i, Guid = Guid.NewGuid() });
+            var list = new BrowserScope(null) { ScopedType = typeof(Magazyn) };
+            addHandlers(list);
+            list.BeginRun(null);
+            var sw = Stopwatch.StartNew();
+            while (list.DataSet.Current == null && sw.ElapsedMilliseconds < 3000) { Application.DoEvents(); Thread.Sleep(10); }
+            return list;
+        }
+
+        [TestMethod]
+        public void A_filter_set_by_a_BeforeFirstFetch_handler_is_in_the_lists_first_fetch()
+        {
+            var list = RunList(l => l.AddHandler(ScopeHandlerNames.BeforeFirstFetch, (o, e) => l.DataContext["Tylko8"] = new SimpleQueryAndContextItem { Where = "Magazyn.Id = 8" }));
+            Assert.AreEqual(1, MagazynFactory.Queries.Count);
+            StringAssert.Contains(MagazynFactory.Queries[0], "where (Magazyn.Id = 8)");
+            list.Commands["Close"].Execute();
+        }
+
+        [TestMethod]
+        public void Moving_the_lists_current_row_raises_the_current_row_events_with_the_new_row_current()
+        {
+            var seen = new List<object>();
+            var list = RunList(l => l.AddHandler(ScopeEvent.AfterDataSetCurrentChanged, (o, e) => seen.Add(((DataRowView)l.DataSet.Current)["Id"])));
+            seen.Clear();
+            ((BindingSourceDataSet)list.DataSet).BindingSource.Position = 2;
+            // (Mono's BindingSource, its data source set again at each fetch, tells one move twice.)
+            CollectionAssert.AreEqual(new object[] { 9L }, seen.Distinct().ToList());
+            list.Commands["Close"].Execute();
+        }
+    }
+}
