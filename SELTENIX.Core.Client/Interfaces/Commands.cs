@@ -287,7 +287,11 @@ namespace SELTENIX.Core.Client.Interfaces
             get { return (o, e) => Finished(e); }
         }
 
-        /// <summary>Wywołuje metodę polecenia; wyjątek rzucony wprost kończy polecenie błędem.</summary>
+        /// <summary>
+        /// Wywołuje metodę polecenia po obsługach "przed" (etapów i zdarzeń "Before.&lt;polecenie&gt;" / "Before.AllCommands"):
+        /// CancelIt albo obsługa asynchroniczna zakończona błędem lub przerwaniem (nadawca true) ją pomija;
+        /// wyjątek rzucony wprost kończy polecenie błędem.
+        /// </summary>
         public void Execute()
         {
             if (!Command.CanExecute)
@@ -296,11 +300,26 @@ namespace SELTENIX.Core.Client.Interfaces
                 return;
             }
             if (Command.Scope != null) Command.Scope.RunningContexts.Add(this);
-            try
+            Guarded(() =>
             {
                 TriggerStageHandlers(true);
-                if (CancelIt) { Finished(); return; }
-                Command.InvokedAction(this);
+                if (CancelIt) Finished();
+                else if (Command.Scope == null) Command.InvokedAction(this);
+                else Command.Scope.BeginTriggerCommandEvent("Before.", Command.Name, this, AsyncArgs.Empty, (o, e) => Guarded(() =>
+                {
+                    if (e.Error != null || true.Equals(o)) CancelIt = true;
+                    if (CancelIt) Finished(e);
+                    else Command.InvokedAction(this);
+                }));
+            });
+        }
+
+        /// <summary>Wykonuje krok polecenia; wyjątek rzucony wprost kończy polecenie błędem.</summary>
+        private void Guarded(Action step)
+        {
+            try
+            {
+                step();
             }
             catch (Exception ex)
             {
@@ -317,16 +336,17 @@ namespace SELTENIX.Core.Client.Interfaces
         };
 
         /// <summary>
-        /// Obsługi zakresu dodane dla polecenia (Scope.AddCommandHandler; nadawca: ten kontekst): etapy
-        /// "przed" - przed metodą polecenia (CancelIt ją pomija), pozostałe - po udanym zakończeniu
-        /// (Completing wołają polecenia wynikowe same).
+        /// Obsługi zakresu dodane dla polecenia i dla wszystkich poleceń ("AllCommands"; Scope.AddCommandHandler;
+        /// nadawca: ten kontekst): etapy "przed" - przed metodą polecenia (CancelIt ją pomija), pozostałe - po
+        /// udanym zakończeniu (Completing wołają polecenia wynikowe same).
         /// </summary>
         private void TriggerStageHandlers(bool before)
         {
             if (Command.Scope == null) return;
             foreach (ExecutionStage stage in Enum.GetValues(typeof(ExecutionStage)))
                 if (stage != ExecutionStage.Completing && stagesBefore.Contains(stage) == before)
-                    Command.Scope.TriggerCommandHandlers(stage, Command.Name, this);
+                    foreach (var name in new[] { Command.Name, "AllCommands" })
+                        Command.Scope.TriggerCommandHandlers(stage, name, this);
         }
 
         /// <summary>Kontekst innego polecenia, którego zakończenie kończy też to polecenie (z jego wynikiem).</summary>
@@ -390,6 +410,14 @@ namespace SELTENIX.Core.Client.Interfaces
             if (Command.Scope != null) Command.Scope.RunningContexts.Remove(this);
             if (args == null) args = AsyncArgs.Empty;
             if (args.Error == null && !CancelIt) TriggerStageHandlers(false);
+            // Obsługi "After.<polecenie>" / "After.AllCommands" (asynchroniczne dostają też błąd polecenia); wynik czeka na nie.
+            if (Command.Scope == null || CancelIt) Complete(args);
+            else Command.Scope.BeginTriggerCommandEvent("After.", Command.Name, this, args, (o, e) => Complete(args.Error == null && e.Error != null ? e : args));
+        }
+
+        /// <summary>Przekazuje wynik polecenia obsłudze zakończenia (bez niej błąd pokazuje interfejs), potem AfterExecutionCompleted.</summary>
+        private void Complete(AsyncArgs args)
+        {
             if (args.Error != null) Stage = ExecutionStage.ErrorInManager;
             if (args.Error != null && OnException != null)
                 OnException(this, args);

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.Core.Client.Interfaces
@@ -29,6 +30,30 @@ namespace SELTENIX.Core.Client.Interfaces
             if (!asyncHandlers.TryGetValue(eventName, out list))
                 asyncHandlers[eventName] = list = new List<AsyncEventHandler>();
             list.Add(handler);
+        }
+
+        /// <summary>
+        /// Zgłasza zdarzenia polecenia <paramref name="prefix"/> + jego nazwa i <paramref name="prefix"/> + "AllCommands"
+        /// (np. "Before.Ok", "Before.AllCommands"; nadawca: kontekst polecenia): najpierw obsługi zwykłe (gdy
+        /// <paramref name="args"/> nie niesie błędu), potem po kolei asynchroniczne, każda po zakończeniu poprzedniej.
+        /// Zakończenie z błędem albo z nadawcą true (przerwanie) pomija pozostałe; <paramref name="finished"/> dostaje
+        /// nadawcę i wynik ostatniego zakończenia.
+        /// </summary>
+        internal void BeginTriggerCommandEvent(string prefix, string commandName, object sender, AsyncArgs args, AsyncHandler finished)
+        {
+            var names = new[] { prefix + commandName, prefix + "AllCommands" };
+            List<System.EventHandler> list;
+            foreach (var name in names)
+                if (args.Error == null && handlers.TryGetValue(name, out list))
+                    foreach (var h in list.ToList()) h(sender, args);
+            var queue = new Queue<AsyncEventHandler>(names.Where(asyncHandlers.ContainsKey).SelectMany(n => asyncHandlers[n].ToList()));
+            AsyncHandler next = null;
+            next = (o, e) =>
+            {
+                if (queue.Count == 0 || e.Error != null || true.Equals(o)) finished(o, e);
+                else queue.Dequeue()(sender, args, next);
+            };
+            next(sender, AsyncArgs.Empty);
         }
     }
 }

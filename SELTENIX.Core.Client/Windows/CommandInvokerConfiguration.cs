@@ -21,9 +21,14 @@ namespace SELTENIX.Core.Client.Interfaces
         Full
     }
 
-    /// <summary>Ustawienia wywoływacza polecenia: co synchronizować z poleceniem i jak pokazać.</summary>
+    /// <summary>Ustawienia wywoływacza polecenia: co synchronizować z poleceniem (domyślnie tekst i obrazek) i jak pokazać.</summary>
     public partial class CommandInvokerConfiguration
     {
+        public CommandInvokerConfiguration()
+        {
+            SyncText = SyncGraphic = true;
+        }
+
         public ShowModeEnum ShowMode { get; set; }
         public int ImageSize { get; set; }
         public bool SyncText { get; set; }

@@ -128,6 +128,7 @@ namespace DevExpress.XtraEditors
             if (Appearance.Options.UseFont) Font = Appearance.Font;
             if (Appearance.Options.UseForeColor) ForeColor = Appearance.ForeColor;
             if (Appearance.Options.UseBackColor) BackColor = Appearance.BackColor;
+            if (Appearance.Image != null) Image = Appearance.Image;
             switch (Appearance.TextOptions.HAlignment)
             {
                 case HorzAlignment.Center: TextAlign = ContentAlignment.MiddleCenter; break;

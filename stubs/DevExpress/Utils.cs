@@ -67,6 +67,7 @@ namespace DevExpress.Utils
     {
         Font font;
         Color foreColor, backColor, backColor2, borderColor;
+        Image image;
         public event EventHandler Changed;
         public AppearanceObject() { Options = new AppearanceOptions(); TextOptions = new TextOptions(); }
         public static Font DefaultFont { get { return Control.DefaultFont; } set { } }
@@ -77,7 +78,7 @@ namespace DevExpress.Utils
         public Color BackColor { get { return backColor; } set { backColor = value; Options.UseBackColor = !value.IsEmpty; OnChanged(); } }
         public Color BackColor2 { get { return backColor2; } set { backColor2 = value; OnChanged(); } }
         public Color BorderColor { get { return borderColor; } set { borderColor = value; Options.UseBorderColor = !value.IsEmpty; OnChanged(); } }
-        public Image Image { get; set; }
+        public Image Image { get { return image; } set { image = value; OnChanged(); } }
         public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
         public Color GetBackColor() { return backColor; }
         public Color GetForeColor() { return foreColor.IsEmpty ? SystemColors.ControlText : foreColor; }

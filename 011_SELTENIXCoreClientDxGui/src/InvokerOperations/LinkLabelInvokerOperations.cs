@@ -8,6 +8,7 @@ using SELTENIX.Core.Interfaces;
 
 namespace SELTENIX.Core.Client.DxGui.InvokerOperations
 {
+	/// <summary>Link labels as invokers: a LinkLabel, or the DevExpress label GinaLinkLabel of the welcome screen's link bars.</summary>
 	class LinkLabelInvokerOperations : IInvokerOperations
 	{
 		/// <summary>
@@ -17,24 +18,24 @@ namespace SELTENIX.Core.Client.DxGui.InvokerOperations
 		static System.WeakReference wasDown = new System.WeakReference(null);
 		public void Tag(CommandObject c, object o, bool isPermissions, bool isFunctionality)
 		{
-			((LinkLabel)o).BackColor = System.Drawing.Color.LimeGreen;
+			((Control)o).BackColor = System.Drawing.Color.LimeGreen;
 		}
 
 		public void SetText(object o, string text)
 		{
-			((LinkLabel)o).Text = text;
+			((Control)o).Text = text;
 		}
 
 		public string GetText(object o)
 		{
-			return ((LinkLabel)o).Text;
+			return ((Control)o).Text;
 		}
 		
 		
 
 		public void SetAccessibility(CommandObject c, object o, bool visible, bool enabled)
 		{
-			LinkLabel l = (LinkLabel)o;
+			Control l = (Control)o;
 			// A hidden label is collapsed to zero width and taken out of the tab order instead of
 			// having Visible set. AutoSize marks the shown state.
 			if (!visible && l.AutoSize)
@@ -74,20 +75,27 @@ namespace SELTENIX.Core.Client.DxGui.InvokerOperations
 			var img = Cops.Ui.GetSizedImage(name, imgDim);
 
 
-			LinkLabel tb = (LinkLabel)o;
+			Control tb = (Control)o;
 			if (img != null)
 			{
-				tb.Image = img;
+				SetLabelImage(tb, img);
 				// Leaves room on the left for the 16-pixel image, scaled, so it does not overlap
 				// the text.
 				tb.Padding = new Padding() { Left = 20 };
-				tb.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+				if (tb is LinkLabel) ((LinkLabel)tb).ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			}
+		}
+
+		/// <summary>A LinkLabel holds its image itself, a DevExpress label in its appearance (beside the text, by ImageAlignToText).</summary>
+		static void SetLabelImage(Control label, Image img)
+		{
+			if (label is LinkLabel) ((LinkLabel)label).Image = img;
+			else ((DevExpress.XtraEditors.LabelControl)label).Appearance.Image = img;
 		}
 
 		public void AssignExecutionEvents(object o, CommandObject c)
 		{
-			((LinkLabel)o).MouseUp += (object ob, MouseEventArgs e) =>
+			((Control)o).MouseUp += (object ob, MouseEventArgs e) =>
 			{
 				// Fires only when the left button is released on the same label that got the
 				// press, so a drag released here does nothing.
@@ -97,8 +105,8 @@ namespace SELTENIX.Core.Client.DxGui.InvokerOperations
 					Sync.SyncDelayed = () => c.ExecuteFromUi(o);
 				}
 			};
-			((LinkLabel)o).MouseDown += (ob, e) => wasDown.Target = ob;
-			((LinkLabel)o).PreviewKeyDown += (ob, e) =>
+			((Control)o).MouseDown += (ob, e) => wasDown.Target = ob;
+			((Control)o).PreviewKeyDown += (ob, e) =>
 			{
 				// Space triggers the command through PreviewKeyDown; the call is deferred, not
 				// made inside the key handler.
@@ -115,7 +123,7 @@ namespace SELTENIX.Core.Client.DxGui.InvokerOperations
 		public void SyncWithCommand(object o, CommandInvokerConfiguration cic, CommandObject c, SyncModeEnum syncMode)
 		{
 
-			LinkLabel tb = (LinkLabel)o;
+			Control tb = (Control)o;
 			if (cic.SyncText && cic.ShowMode != ShowModeEnum.ShowGraphicOnly)
 			{
 				string add = null;
@@ -150,7 +158,7 @@ namespace SELTENIX.Core.Client.DxGui.InvokerOperations
 				if (c.ImageName != null)
 				{
 					var img = Cops.Ui.GetSizedImage(c.ImageName, cic.ImageSize);
-					tb.Image = img;
+					SetLabelImage(tb, img);
 					// Left padding is the image width plus a 5-pixel gap, e.g. 16 gives 21.
 					tb.Padding = new Padding() { Left = cic.ImageSize + 5 };
 				}

@@ -23,7 +23,7 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
             CommandObject.InvokerOperations[typeof(BarCheckItem)] = new BarCheckItemInvokerOperations();
             CommandObject.InvokerOperations[typeof(NavBarItem)] = new NavBarItemInvokerOperations();
             CommandObject.InvokerOperations[typeof(BaseLayoutItem)] = new LayoutItemInvokerOperations();
-            CommandObject.InvokerOperations[typeof(LinkLabel)] = new LinkLabelInvokerOperations();
+            CommandObject.InvokerOperations[typeof(LinkLabel)] = CommandObject.InvokerOperations[typeof(SELTENIX.Core.Controls.Controls.GinaLinkLabel)] = new LinkLabelInvokerOperations();
             // Złamane reguły i drzewa klucz - wartość pokazywane (ShowObjects) w kontrolkach prezentacji.
             ExactPresentationControllers[typeof(BrokenRulesInfo)] = new SimpleObjectPresentationController
             {
