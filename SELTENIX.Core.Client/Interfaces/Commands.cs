@@ -115,7 +115,13 @@ namespace SELTENIX.Core.Client.Interfaces
         /// <summary>Dostawca, który zarejestrował polecenie (ocenia jego stan).</summary>
         public IRegisteredCommandsProvider Provider { get; set; }
 
-        public bool ShowInUi { get; set; }
+        /// <summary>Polecenie pokazywane w interfejsie; zmiana odświeża jego wywoływacze, jak zmiana stanu.</summary>
+        public bool ShowInUi
+        {
+            get { return showInUi; }
+            set { showInUi = value; SyncInvokers(); }
+        }
+        private bool showInUi;
 
         /// <summary>Nazwa polecenia w interfejsie (klucz CmdNameKey, a gdy brak tłumaczenia - nazwa).</summary>
         public string Text

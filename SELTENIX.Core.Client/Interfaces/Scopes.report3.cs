@@ -1,3 +1,5 @@
+using SELTENIX.Core.Interfaces;
+
 namespace SELTENIX.Core.Client.Interfaces
 {
     public partial class ViewScope
@@ -11,10 +13,22 @@ namespace SELTENIX.Core.Client.Interfaces
 
     public partial class CustomScopeInfo
     {
-        /// <summary>Nagłówek zakresu (jak tytuł jego okna): z <see cref="HeaderTextFunc"/>, bez niej nazwa zakresu.</summary>
+        /// <summary>
+        /// Nagłówek zakresu (tytuł jego okna i karty): z <see cref="HeaderTextFunc"/>, bez niej nazwa rodzaju obiektu
+        /// widoku jednego obiektu, nazwa zakresu, a zakres biznesowy bez nazwy - zlokalizowana nazwa swojego typu
+        /// (BusinessTypeName1 edytora, BusinessTypeNameN listy).
+        /// </summary>
         public string HeaderText
         {
-            get { return HeaderTextFunc != null ? HeaderTextFunc() : Scope.DistinctName; }
+            get
+            {
+                if (HeaderTextFunc != null) return HeaderTextFunc();
+                var sbs = Scope as SELTENIX.Core.Client.Business.Scopes.SingleBusinessViewScope;
+                if (sbs != null && sbs.ObjectNameStringToShowInUi != null) return sbs.ObjectNameStringToShowInUi;
+                var business = Scope as SELTENIX.Core.Client.Business.Interfaces.IBusinessScope;
+                if (!string.IsNullOrEmpty(Scope.DistinctName) || business == null || business.ScopedType == null) return Scope.DistinctName;
+                return Ops.Localizator.LocalizeString(sbs != null ? "BusinessTypeName1" : "BusinessTypeNameN", null, business.ScopedType.Name);
+            }
         }
     }
 }

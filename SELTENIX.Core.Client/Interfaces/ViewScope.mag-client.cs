@@ -3,8 +3,7 @@ namespace SELTENIX.Core.Client.Interfaces
     public partial class ViewScope
     {
         /// <summary>
-        /// Odświeża tytuł okna widoku po zmianie opisu zakresu: nagłówek z <see cref="CustomUiInfo"/>, nazwa rodzaju
-        /// obiektu widoku jednego obiektu albo nazwa zakresu.
+        /// Odświeża tytuł okna (karty) widoku po zmianie opisu zakresu: jego nagłówek, <see cref="CustomScopeInfo.HeaderText"/>.
         /// </summary>
         public void TriggerUiInfoChanged()
         {
@@ -12,10 +11,7 @@ namespace SELTENIX.Core.Client.Interfaces
             // a view in a tab (of the main window or inside its parent's) titles its tab.
             var form = (System.Windows.Forms.Control)OwnForm ?? (ViewForm as System.Windows.Forms.Control)?.Parent as System.Windows.Forms.TabPage;
             if (form == null) return;
-            var sbs = this as SELTENIX.Core.Client.Business.Scopes.SingleBusinessViewScope;
-            form.Text = CustomUiInfo != null && CustomUiInfo.HeaderTextFunc != null
-                ? CustomUiInfo.HeaderTextFunc()
-                : sbs != null && sbs.ObjectNameStringToShowInUi != null ? sbs.ObjectNameStringToShowInUi : DistinctName;
+            form.Text = UiInfo.HeaderText;
         }
     }
 }

@@ -280,8 +280,7 @@ namespace SELTENIX.Core.Client.Services
                 return;
             }
             var form = new ScopeForm(scope);
-            form.Text = scope.CustomUiInfo != null && scope.CustomUiInfo.HeaderTextFunc != null
-                ? scope.CustomUiInfo.HeaderTextFunc() : scope.DistinctName;
+            form.Text = scope.UiInfo.HeaderText;
             scope.ViewForm = form;
             GinaCoreService.Instance.AddActiveScope(scope);
             form.FormClosed += delegate { scope.Dispose(); };

@@ -109,5 +109,21 @@ namespace BibStaParModules.Tests
             Assert.AreEqual(3, plik.RozmiarPliku);
             Assert.AreEqual(TypElementuEnum.PlikBinarny, plik.TypElementu);
         }
+
+        [TestMethod]
+        public void The_library_lists_Delete_hidden_after_its_bar_is_built_leaves_the_bar()
+        {
+            Start("SELTENIX.ERP.Biblioteka");
+            var list = new BrowserScope(new Scope(null) { IsMainScope = true }) { ScopedType = typeof(bibElement) };
+            bool run = false;
+            list.OnAfterRun += (o, e) => run = true;
+            list.BeginRun((o, e) => { });
+            for (int i = 0; i < 200 && !run; i++) { Application.DoEvents(); Thread.Sleep(50); }
+            // 019 hides Delete once the list has run; its bar was built before, with a button for it.
+            var buttons = list.Commands["Delete"].Invokers.Keys.OfType<DevExpress.XtraBars.BarItem>().ToList();
+            Assert.IsTrue(run && buttons.Count > 0, "the list has run with Delete in its bar");
+            Assert.IsTrue(buttons.All(b => b.Visibility == DevExpress.XtraBars.BarItemVisibility.Never), "Delete stays in the bar");
+            list.ViewForm.GetForm().Close();
+        }
     }
 }

@@ -40,6 +40,21 @@ namespace CoreClient.Tests
         }
 
         [TestMethod]
+        public void A_list_with_no_title_of_its_own_is_titled_in_its_tab_with_its_business_types_localized_name()
+        {
+            var main = StartWithDeveloperModule(true).MainScope;
+            var business = GinaCoreService.Instance.GetService<SELTENIX.Core.Client.Business.Interfaces.IBusinessRegistryService>();
+            business.RegBusinessType<Magazyn>();
+            business.Factories[typeof(Magazyn)] = new MagazynFactory();
+            Ops.Localizator.SetLocalizationValue("BusinessTypeNameN", null, "Magazyn", "Magazyny");
+            var list = new SELTENIX.Core.Client.Business.Scopes.BrowserScope(main) { ScopedType = typeof(Magazyn), DefaultUiTarget = EqualsTarget.Main };
+            list.BeginRun(AsyncArgs.EmptyHandler);
+
+            Assert.AreEqual("Magazyny", ((Control)list.ViewForm).Parent.Text);
+            main.ViewForm.GetForm().Close();
+        }
+
+        [TestMethod]
         public void A_view_placed_inside_its_parent_below_stands_in_the_bottom_place_of_the_parents_window()
         {
             var main = StartWithDeveloperModule(true).MainScope;

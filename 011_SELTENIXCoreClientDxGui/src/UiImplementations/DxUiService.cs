@@ -80,9 +80,7 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
                 Width = 1000,
                 Height = 700,
                 StartPosition = FormStartPosition.CenterScreen,
-                Text = scope.CustomUiInfo != null && scope.CustomUiInfo.HeaderTextFunc != null
-                    ? scope.CustomUiInfo.HeaderTextFunc()
-                    : (scope as SELTENIX.Core.Client.Business.Scopes.SingleBusinessViewScope)?.ObjectNameStringToShowInUi ?? scope.DistinctName
+                Text = scope.UiInfo.HeaderText
             };
             MakeViewForm(scope);
             var scopeForm = (DxLayoutScopeForm)scope.ViewForm;
