@@ -78,6 +78,21 @@ namespace DevExpress.XtraEditors
             Size = DefaultSize;
             Properties.SetOwnerEdit(this);
             OnPropertiesChanged();
+            DataBindings.CollectionChanged += delegate(object s, CollectionChangeEventArgs e)
+            {
+                Binding b = e.Element as Binding;
+                if (e.Action == CollectionChangeAction.Add && b != null) b.Parse += ParseNullValue;
+            };
+        }
+
+        /// <summary>
+        /// An empty editor (null or DBNull) writes null to a property that takes null (a reference or Nullable type), as on
+        /// .NET: Mono's Binding writes its DataSourceNullValue (DBNull), the property refuses it and the failed validation
+        /// keeps the form open.
+        /// </summary>
+        static void ParseNullValue(object sender, ConvertEventArgs e)
+        {
+            if ((e.Value == null || e.Value is DBNull) && e.DesiredType != null && (!e.DesiredType.IsValueType || Nullable.GetUnderlyingType(e.DesiredType) != null)) e.Value = null;
         }
 
         protected override Size DefaultSize { get { return new Size(100, 20); } }

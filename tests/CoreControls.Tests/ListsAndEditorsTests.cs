@@ -2,11 +2,13 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Services;
+using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.XmlEditor;
 using SELTENIX.Core.Interfaces;
 
@@ -35,9 +37,43 @@ namespace CoreControls.Tests
         public void Dispose() { }
     }
 
+    /// <summary>An edited object with nullable values (as a calendar's colour and account).</summary>
+    public class NullableThing
+    {
+        public int? Kolor { get; set; }
+        public int? IdKonta { get; set; }
+    }
+
     [TestClass]
     public class ListsAndEditorsTests
     {
+        /// <summary>
+        /// Emptied editors bound to int? values (a colour stored as an integer, a lookup's id) validate and write
+        /// null, so their form closes (Mono's close validates every control and stops at a failed one).
+        /// </summary>
+        [TestMethod]
+        public void EmptyEditorsBoundToNullableValuesWriteNullAndTheirFormCloses()
+        {
+            var thing = new NullableThing { Kolor = 5, IdKonta = 7 };
+            var form = new Form();
+            var color = new ColorEdit();
+            color.Properties.StoreColorAsInteger = true;
+            color.DataBindings.Add(new Binding("EditValue", thing, "Kolor", true));
+            var lookup = new AutoCompleteTextEditor { Top = 30 };
+            lookup.DataBindings.Add(new Binding("UniqueId", thing, "IdKonta", true));
+            form.Controls.Add(color);
+            form.Controls.Add(lookup);
+            form.Show();
+            Assert.AreEqual(5, color.EditValue);
+
+            color.EditValue = null;
+            lookup.EditValue = null;
+            form.Close();
+            Assert.IsTrue(form.IsDisposed);
+            Assert.IsNull(thing.Kolor);
+            Assert.IsNull(thing.IdKonta);
+        }
+
         [TestMethod]
         public void BrowserScopeOpensTheListRegisteredForItsTypeAndReportsAMissingOne()
         {
