@@ -1,54 +1,46 @@
-using System.Windows.Forms;
+using System.Linq;
+using DevExpress.Data;
+using DevExpress.XtraGrid.Columns;
 
 namespace SELTENIX.Core.Client.Business
 {
     public partial class BaseBrowserPresenter
     {
-        private DataGridViewCheckBoxColumn checkColumn;
+        private GridColumn checkColumn;
 
         /// <summary>
-        /// Kolumna zaznaczenia na początku siatki: kliknięcie jej komórki zaznacza albo odznacza wiersz w danych listy,
+        /// Kolumna zaznaczenia na początku siatki (niezwiązana): kliknięcie jej komórki zaznacza albo odznacza wiersz w danych listy,
         /// a komórki pokazują zaznaczenie danych (też po ponownym odczycie wierszy). Lista zaznacza po otwarciu
         /// <see cref="Scopes.BrowserScope.UidsToCheck"/>.
         /// </summary>
         private void AddCheckColumn(BrowserDataSet dataSet)
         {
-            checkColumn = new DataGridViewCheckBoxColumn { Name = "colZaznaczony", HeaderText = "", Width = 24 };
-            view.Grid.Columns.Insert(0, checkColumn);
-            view.Grid.CellClick += (o, e) =>
+            checkColumn = new GridColumn { Name = "colZaznaczony", FieldName = "Zaznaczony", UnboundType = UnboundColumnType.Boolean, Width = 24, Visible = true };
+            checkColumn.OptionsColumn.ShowCaption = false;
+            view.GridView.Columns.Add(checkColumn);
+            view.GridView.CustomUnboundColumnData += (o, e) =>
             {
-                if (e.ColumnIndex == checkColumn.Index && e.RowIndex >= 0)
-                {
-                    var row = view.Grid.Rows[e.RowIndex].DataBoundItem;
-                    dataSet.SetChecked(row, !dataSet.IsChecked(row));
-                }
+                if (e.Column != checkColumn) return;
+                if (e.IsGetData) e.Value = dataSet.IsChecked(e.Row);
+                else dataSet.SetChecked(e.Row, Equals(e.Value, true));
             };
-            view.Grid.DataBindingComplete += (o, e) => ShowChecks(dataSet);
-            // Siatka Mono po sortowaniu buduje wiersze od nowa bez DataBindingComplete.
-            view.BindingSource.ListChanged += (o, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.Reset) ShowChecks(dataSet); };
-            dataSet.CheckedChanged += (o, e) => ShowChecks(dataSet);
+            dataSet.CheckedChanged += (o, e) => { if (!view.IsDisposed) view.GridView.Invalidate(); };
             if (BrowserScope.UidsToCheck != null)
                 dataSet.BeginCheckUids(BrowserScope.UidsToCheck, null);
         }
 
-        /// <summary>Kolumna zaznaczenia zostaje widoczna i pierwsza, gdy lista ułożyła kolumny wyświetlane typu.</summary>
+        /// <summary>
+        /// Kolumna zaznaczenia staje pierwsza przed kolumnami wyświetlanymi (dodana znowu, gdy siatka ułożyła kolumny wierszy od nowa);
+        /// tylko ją można zmieniać.
+        /// </summary>
         private void ShowCheckColumn()
         {
-            checkColumn.Visible = true;
-            checkColumn.DisplayIndex = 0;
-            ShowChecks((BrowserDataSet)Scope.DataSet);
-        }
-
-        private void ShowChecks(BrowserDataSet dataSet)
-        {
-            if (view.IsDisposed) return;
-            foreach (DataGridViewRow row in view.Grid.Rows)
-            {
-                bool value = dataSet.IsChecked(row.DataBoundItem);
-                var cell = row.Cells[checkColumn.Index];
-                if (!Equals(cell.Value, value)) cell.Value = value;
-            }
-            view.Grid.InvalidateColumn(checkColumn.Index);
+            var columns = view.GridView.Columns;
+            if (!columns.Contains(checkColumn)) columns.Insert(0, checkColumn);
+            var shown = view.GridView.VisibleColumns.Cast<GridColumn>().Where(c => c != checkColumn).ToList();
+            checkColumn.VisibleIndex = 0;
+            for (int i = 0; i < shown.Count; i++) shown[i].VisibleIndex = i + 1;
+            foreach (GridColumn column in columns) column.OptionsColumn.AllowEdit = column == checkColumn;
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraGrid.Columns;
 using SELTENIX.Core.Client.Business.DataSets;
 using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
@@ -143,7 +144,7 @@ namespace SELTENIX.Core.Client.Business
             if (!Scope.IsDisposing && !view.IsDisposed)
             {
                 view.BindingSource.DataSource = error == null ? (object)table : null;
-                // Siatka Mono nie układa kolumn na nowo po zmianie źródła BindingSource: wiąże się z nim ponownie.
+                // Siatka czyta kolumny wiązanej listy, gdy się z nią wiąże: po zmianie źródła BindingSource wiąże się z nim ponownie.
                 view.Grid.DataSource = null;
                 view.Grid.DataSource = view.BindingSource;
                 if (error != null)
@@ -151,8 +152,12 @@ namespace SELTENIX.Core.Client.Business
                 else
                 {
                     view.InfoLabel.Text = table == null ? "" : table.Rows.Count.ToString();
+                    view.GridView.BeginUpdate();
+                    // Widok z samą kolumną zaznaczenia nie układa sam kolumn wierszy: układa je z pierwszej tabeli.
+                    if (view.GridView.Columns.Count == 1) view.GridView.PopulateColumns();
                     ShowDisplayColumns();
                     ShowCheckColumn();
+                    view.GridView.EndUpdate();
                     SelectUid();
                     Scope.TriggerEvent(ScopeEvent.DataSetLoaded, ScopeEvent.AfterRefresh, ScopeEvent.RefreshData);
                 }
@@ -167,11 +172,11 @@ namespace SELTENIX.Core.Client.Business
             LookupSpecification spec;
             if (!Business.Defaults.LookupDefaults.TryGetValue(BrowserScope.ScopedType, out spec) || spec.PropertyNames.Count == 0)
                 return;
-            foreach (DataGridViewColumn column in view.Grid.Columns)
+            foreach (GridColumn column in view.GridView.Columns)
             {
-                int index = spec.PropertyNames.IndexOf(column.DataPropertyName);
-                column.Visible = index >= 0;
-                if (index >= 0) column.DisplayIndex = Math.Min(index, view.Grid.Columns.Count - 1);
+                int index = spec.PropertyNames.IndexOf(column.FieldName);
+                if (index >= 0) column.VisibleIndex = index;
+                else column.Visible = false;
             }
         }
 

@@ -1,4 +1,6 @@
 using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using SELTENIX.Core.Client.Interfaces;
 
 namespace SELTENIX.Core.Client.Business
@@ -15,17 +17,11 @@ namespace SELTENIX.Core.Client.Business
         public BrowserControl()
         {
             BindingSource = new BindingSource();
-            Grid = new DataGridView
-            {
-                Name = "gridControl",
-                Dock = DockStyle.Fill,
-                ReadOnly = true,
-                AllowUserToAddRows = false,
-                AllowUserToDeleteRows = false,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect,
-                AutoGenerateColumns = true,
-                DataSource = BindingSource
-            };
+            Grid = new GridControl { Name = "gridControl", Dock = DockStyle.Fill };
+            GridView = new GridView(Grid) { Name = "gridView" };
+            GridView.OptionsView.ColumnAutoWidth = false;
+            Grid.MainView = GridView;
+            Grid.DataSource = BindingSource;
             InfoLabel = new Label { Name = "labelInfo", Dock = DockStyle.Bottom, Height = 20, AutoEllipsis = true };
             Controls.Add(Grid);
             Controls.Add(InfoLabel);
@@ -37,7 +33,11 @@ namespace SELTENIX.Core.Client.Business
         /// <summary>Źródło wierszy listy (tabela wyniku zapytania).</summary>
         public BindingSource BindingSource { get; private set; }
 
-        public DataGridView Grid { get; private set; }
+        /// <summary>Siatka listy (DevExpress), na której działają polecenia siatek (Configuration/Grid, GridUserCommands).</summary>
+        public GridControl Grid { get; private set; }
+
+        /// <summary>Widok siatki: kolumny wierszy listy i wiersz bieżący (za pozycją <see cref="BindingSource"/>).</summary>
+        public GridView GridView { get; private set; }
 
         /// <summary>Liczba wierszy albo treść błędu ostatniego zapytania.</summary>
         public Label InfoLabel { get; private set; }

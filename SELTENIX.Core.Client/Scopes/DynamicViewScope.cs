@@ -103,6 +103,8 @@ namespace SELTENIX.Core.Client.Scopes
         {
             get
             {
+                var matrix = Controls[0] as DevExpress.XtraGrid.GridControl;
+                if (matrix != null) return ((DevExpress.XtraGrid.Views.Base.ColumnView)matrix.MainView).GetFocusedRow();
                 var grid = Controls[0] as DataGridView;
                 if (grid == null) return data;
                 return grid.CurrentRow == null ? null : grid.CurrentRow.DataBoundItem;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Csla;
@@ -100,14 +99,13 @@ namespace CoreClient.Tests
                 edit.PerformClick(edit.Properties.Buttons[0]);
                 Pump(() => picker != null && picker.DataSet != null && picker.DataSet.Current != null);
 
-                // The user ticks the first and the last row in the grid's check column.
-                var grid = ((BrowserControl)picker.View).Grid;
-                var click = typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance);
-                var column = grid.Columns["colZaznaczony"].Index;
+                // The user ticks the first and the last row in the grid's check column (a click on its cell flips its value).
+                var grid = ((BrowserControl)picker.View).GridView;
+                var column = grid.Columns.ColumnByName("colZaznaczony");
                 foreach (var row in new[] { 0, 2, 1, 1 })
-                    click.Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
-                Assert.AreEqual(true, grid.Rows[2].Cells[column].Value);
-                Assert.AreEqual(false, grid.Rows[1].Cells[column].Value);
+                    grid.SetRowCellValue(row, column, !(bool)grid.GetRowCellValue(row, column));
+                Assert.AreEqual(true, grid.GetRowCellValue(2, column));
+                Assert.AreEqual(false, grid.GetRowCellValue(1, column));
 
                 picker.InputCommands.Values.Single(c => c.Name == "Select").Execute();
                 Pump(() => op.Value != null);
@@ -119,6 +117,35 @@ namespace CoreClient.Tests
             {
                 Sync.Context = previous;
             }
+        }
+    }
+
+    /// <summary>011's and 013's grid commands on the framework's list.</summary>
+    [TestClass]
+    public class BrowserGridCommandsTests : WindowsFormsContextTests
+    {
+        [TestMethod]
+        public void ConfigureGridColumns_on_a_list_opens_on_the_columns_of_its_grid()
+        {
+            var core = StartWithDeveloperModule(true);
+            var business = core.GetService<IBusinessRegistryService>();
+            business.RegBusinessType<Magazyn>();
+            business.Factories[typeof(Magazyn)] = new MagazynFactory();
+            var list = new BrowserScope(core.MainScope) { ScopedType = typeof(Magazyn) };
+            list.BeginRun((o, e) => { });
+            var grid = ((BrowserControl)list.View).GridView;
+            for (int i = 0; i < 300 && grid.Columns.Count < 2; i++) { Application.DoEvents(); Thread.Sleep(10); }
+
+            // (With no grid found the command says so in a box, which would wait for the user.)
+            var boxMaker = MsgBox.BoxMaker;
+            MsgBox.BoxMaker = () => { throw new AssertFailedException("the command found no grid"); };
+            try { list.Commands["ConfigureGridColumns"].Execute((o, e) => { }); }
+            finally { MsgBox.BoxMaker = boxMaker; }
+            var columns = (SELTENIX.Core.Client.Scopes.DynamicViewScope)OpenScope("GridColumnsConfiguration");
+            Assert.AreSame(grid.Columns, columns.BoundObject);
+            CollectionAssert.AreEqual(new[] { "Zaznaczony", "Id", "Guid" }, grid.VisibleColumns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Select(c => c.FieldName).ToList());
+            columns.ViewForm.GetForm().Close();
+            list.ViewForm.GetForm().Close();
         }
     }
 }

@@ -35,10 +35,15 @@ namespace Developer.Tests
                 main.Commands["RegisteredServices"].Execute((o, e) => finished = e);
                 Assert.IsNull(finished, "the view opens and stays open: " + (finished == null ? null : finished.Error));
                 var scope = Application.OpenForms.OfType<IScopeForm>().Select(f => f.Scope).OfType<FormScope>().Last(s => s.Name == "DataMatrix");
-                var grid = ((Control)scope.View).Controls.OfType<DataGridView>().Single();
+                var grid = (DevExpress.XtraGrid.Views.Grid.GridView)((Control)scope.View).Controls.OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
                 CollectionAssert.AreEquivalent(core.GetRegisteredServices().Select(p => p.Key).ToList(),
-                    grid.Rows.Cast<DataGridViewRow>().Select(r => ((KeyValuePair<Type, object>)r.DataBoundItem).Key).ToList());
+                    Enumerable.Range(0, grid.RowCount).Select(r => ((KeyValuePair<Type, object>)grid.GetRow(r)).Key).ToList());
                 Assert.AreEqual("Usługi", scope.ViewForm.GetForm().Text);
+                // The scope's current object follows the grid's focused row.
+                int changes = 0;
+                scope.DataSet.CurrentChanged += (o, e) => changes++;
+                grid.FocusedRowHandle = 1;
+                Assert.AreEqual(grid.GetRow(1) + "|1", scope.DataSet.Current + "|" + changes);
                 scope.ViewForm.GetForm().Close();
             }
             finally { Ops.Localizator.SetLocalizationValue(LocalizationPurposeEnum.WindowCaption.ToString(), null, "RegisteredServices", null); }
