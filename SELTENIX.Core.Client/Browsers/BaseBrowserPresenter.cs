@@ -78,11 +78,10 @@ namespace SELTENIX.Core.Client.Business
         {
         }
 
-        /// <summary>Lista czyta wiersze, gdy już stoi; przed tym pierwszym odczytem obsługi BeforeFirstFetch ustawiają jej filtry.</summary>
+        /// <summary>Lista czyta wiersze, gdy już stoi, po obsługach BeforeFirstFetch (także asynchronicznych), które ustawiają jej filtry; błąd obsługi pokazuje zamiast odczytu.</summary>
         public void AfterShow()
         {
-            Scope.TriggerEvent(ScopeHandlerNames.BeforeFirstFetch);
-            BeginRefresh(null);
+            Scope.BeginTriggerEvent(ScopeHandlerNames.BeforeFirstFetch, (o, e) => { if (!e.WhenErrorThenShow()) BeginRefresh(null); });
         }
 
         public void Dispose()

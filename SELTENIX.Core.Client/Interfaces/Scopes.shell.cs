@@ -59,7 +59,10 @@ namespace SELTENIX.Core.Client.Interfaces
             foreach (var list in handlers.Values) list.Remove(handler);
         }
 
-        /// <summary>Zgłasza zdarzenie zakresu z argumentem; <paramref name="finished"/> dostaje wynik.</summary>
+        /// <summary>
+        /// Zgłasza zdarzenie zakresu z argumentem: obsługi zwykłe, potem po kolei asynchroniczne (AddAsyncEventHandler),
+        /// każda po zakończeniu poprzedniej; <paramref name="finished"/> dostaje wynik (błąd obsługi albo ostatnie zakończenie).
+        /// </summary>
         public void BeginTriggerEvent(string eventName, object sender, object argument, AsyncHandler finished)
         {
             try
@@ -73,7 +76,15 @@ namespace SELTENIX.Core.Client.Interfaces
                 if (finished != null) finished(this, AsyncArgs.MakeErrorArgs(ex));
                 return;
             }
-            if (finished != null) finished(this, AsyncArgs.Empty);
+            List<AsyncEventHandler> asyncList;
+            var queue = new Queue<AsyncEventHandler>(asyncHandlers.TryGetValue(eventName, out asyncList) ? asyncList.ToList() : new List<AsyncEventHandler>());
+            AsyncHandler next = null;
+            next = (o, e) =>
+            {
+                if (queue.Count > 0 && e.Error == null) queue.Dequeue()(sender, new AsyncArgs { Argument = argument }, next);
+                else if (finished != null) finished(this, e);
+            };
+            next(this, AsyncArgs.Empty);
         }
     }
 

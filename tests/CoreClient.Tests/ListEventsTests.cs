@@ -11,6 +11,7 @@ using SELTENIX.Core.Client.Business.Interfaces;
 using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Modules;
+using SELTENIX.Core.Interfaces;
 
 namespace CoreClient.Tests
 {
@@ -37,11 +38,20 @@ namespace CoreClient.Tests
         }
 
         [TestMethod]
-        public void A_filter_set_by_a_BeforeFirstFetch_handler_is_in_the_lists_first_fetch()
+        public void Filters_set_by_BeforeFirstFetch_handlers_plain_and_async_are_in_the_lists_first_fetch()
         {
-            var list = RunList(l => l.AddHandler(ScopeHandlerNames.BeforeFirstFetch, (o, e) => l.DataContext["Tylko8"] = new SimpleQueryAndContextItem { Where = "Magazyn.Id = 8" }));
+            var list = RunList(l =>
+            {
+                l.AddHandler(ScopeHandlerNames.BeforeFirstFetch, (o, e) => l.DataContext["Od7"] = new SimpleQueryAndContextItem { Where = "Magazyn.Id >= 7" });
+                // The async handler ends later (it reads its filter's data first): the fetch waits for it.
+                l.AddAsyncEventHandler(ScopeHandlerNames.BeforeFirstFetch, (o, e, finished) => Sync.SyncDelayed = () =>
+                {
+                    l.DataContext["Tylko8"] = new SimpleQueryAndContextItem { Where = "Magazyn.Id = 8" };
+                    finished(o, AsyncArgs.Empty);
+                });
+            });
             Assert.AreEqual(1, MagazynFactory.Queries.Count);
-            StringAssert.Contains(MagazynFactory.Queries[0], "where (Magazyn.Id = 8)");
+            StringAssert.Contains(MagazynFactory.Queries[0], "where (Magazyn.Id >= 7) and (Magazyn.Id = 8)");
             list.Commands["Close"].Execute();
         }
 
