@@ -6,7 +6,7 @@ namespace SELTENIX.Core.Client.Interfaces
     {
         /// <summary>
         /// Uruchamia przetwarzanie blokujące widok: do wywołania podanego akcji zakończenia widok stoi wyłączony i
-        /// przetwarzanie jest na liście <see cref="Processings"/>.
+        /// przetwarzanie jest na liście <see cref="Processings"/>; jego koniec zgłasza ScopeEvent.ProcessFinished.
         /// </summary>
         public void BeginExecBlockingProcessing(string nameKey, Action<EventHandler> action)
         {
@@ -20,6 +20,7 @@ namespace SELTENIX.Core.Client.Interfaces
                 finished = true;
                 processings.Remove(processing);
                 if (ViewForm != null) ViewForm.SetEnabled(true, BlockingProcessing.Cause);
+                TriggerEvent(ScopeEvent.ProcessFinished);
             };
             try
             {

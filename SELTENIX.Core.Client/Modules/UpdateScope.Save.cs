@@ -27,8 +27,8 @@ namespace SELTENIX.Core.Client.Business.Scopes
 
         /// <summary>
         /// Zapisuje edytowany obiekt CSLA (BeginSave przez portal danych); zapisana kopia staje się
-        /// edytowanym obiektem zakresu, a polecenie kończy się na etapie AfterSave. Błąd zapisu kończy
-        /// polecenie.
+        /// edytowanym obiektem zakresu (zakres zgłasza AfterSaveChildObjects i SaveScopeEnd), a polecenie kończy się na etapie
+        /// AfterSave. Błąd zapisu kończy polecenie.
         /// </summary>
         private void SaveEditedObject(CommandExecutionContext cec)
         {
@@ -50,6 +50,7 @@ namespace SELTENIX.Core.Client.Business.Scopes
                 }
                 ObjectToEdit = e.NewObject;
                 if (data != null) data.BeginSetEditedObject(e.NewObject, null, null);
+                TriggerEvent(ScopeEvent.AfterSaveChildObjects, ScopeEvent.SaveScopeEnd);
                 cec.Stage = ExecutionStage.AfterSave;
                 cec.Finished();
             };
