@@ -62,7 +62,7 @@ namespace CoreClient.Tests
             var list = RunList(l => l.AddHandler(ScopeEvent.AfterDataSetCurrentChanged, (o, e) => seen.Add(((DataRowView)l.DataSet.Current)["Id"])));
             seen.Clear();
             ((BindingSourceDataSet)list.DataSet).BindingSource.Position = 2;
-            // (Mono's BindingSource, its data source set again at each fetch, tells one move twice.)
+            // (Mono's BindingSource tells one move of its position twice: its currency manager raises its CurrentChanged from two subscriptions.)
             CollectionAssert.AreEqual(new object[] { 9L }, seen.Distinct().ToList());
             list.Commands["Close"].Execute();
         }
