@@ -50,6 +50,8 @@ namespace DevExpress.XtraEditors.Controls
         public SerializableAppearanceObject Appearance { get; } = new SerializableAppearanceObject();
         public int Index { get { return Collection == null ? -1 : Collection.IndexOf(this); } }
         internal EditorButtonCollection Collection { get; set; }
+        /// <summary>A button the repository item made itself; the buttons a designer adds (AddRange) replace it.</summary>
+        internal bool IsDefault { get; set; }
 
         /// <summary>Text drawn on the button for its kind.</summary>
         internal protected string GetText()
@@ -76,7 +78,11 @@ namespace DevExpress.XtraEditors.Controls
         public event CollectionChangeEventHandler CollectionChanged;
         public EditorButton this[int index] { get { return (EditorButton)List[index]; } }
         public int Add(EditorButton button) { return List.Add(button); }
-        public void AddRange(EditorButton[] buttons) { foreach (EditorButton b in buttons) Add(b); }
+        public void AddRange(EditorButton[] buttons)
+        {
+            for (int i = Count - 1; i >= 0; i--) if (this[i].IsDefault) RemoveAt(i);
+            foreach (EditorButton b in buttons) Add(b);
+        }
         public void Insert(int index, EditorButton button) { List.Insert(index, button); }
         public void Remove(EditorButton button) { List.Remove(button); }
         public int IndexOf(EditorButton button) { return List.IndexOf(button); }

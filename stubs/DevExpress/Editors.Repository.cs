@@ -230,7 +230,7 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemButtonEdit()
         {
             Buttons = new EditorButtonCollection();
-            Buttons.Add(new EditorButton());
+            Buttons.Add(new EditorButton { IsDefault = true });
             Buttons.CollectionChanged += delegate { OnPropertiesChanged(); };
         }
         public override string EditorTypeName { get { return "ButtonEdit"; } }
@@ -256,7 +256,7 @@ namespace DevExpress.XtraEditors.Repository
     public partial class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         static readonly object queryPopUp = new object(), popup = new object(), closed = new object(), closeUp = new object(), queryCloseUp = new object();
-        public RepositoryItemPopupBase() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo)); ShowDropDown = ShowDropDown.SingleClick; }
+        public RepositoryItemPopupBase() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo) { IsDefault = true }); ShowDropDown = ShowDropDown.SingleClick; }
         public ShowDropDown ShowDropDown { get; set; }
         public Size PopupFormSize { get; set; }
         public bool CloseOnOuterMouseClick { get; set; }
