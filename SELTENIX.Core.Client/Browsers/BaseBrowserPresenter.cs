@@ -95,13 +95,14 @@ namespace SELTENIX.Core.Client.Business
         }
 
         /// <summary>
-        /// Zapytanie listy: tabela typu z warunkami kontekstu danych listy i warunkami zapytania zakresu
-        /// (<see cref="MultipleBusinessViewScope.Query"/>, z jego porządkiem wierszy).
+        /// Zapytanie listy: tabela typu z warunkami kontekstu danych listy, warunkami zapytania zakresu
+        /// (<see cref="MultipleBusinessViewScope.Query"/>, z jego porządkiem wierszy) i warunkami użytych parametrów listy.
         /// </summary>
         public string MakeQuery()
         {
             var query = BrowserScope.Query;
-            string sql = SqlQueryMaker.MakeQuery(BrowserScope.ScopedType, BrowserScope.DataContext, query.MakeWhere(), false, false, 0, false, null);
+            string where = string.Join(" and ", new[] { query.MakeWhere(), MakeParamsWhere() }.Where(w => !string.IsNullOrEmpty(w)));
+            string sql = SqlQueryMaker.MakeQuery(BrowserScope.ScopedType, BrowserScope.DataContext, where, false, false, 0, false, null);
             string orderBy = query.MakeOrderBy();
             return orderBy == null ? sql : sql + " " + orderBy;
         }
@@ -121,20 +122,21 @@ namespace SELTENIX.Core.Client.Business
             view.InfoLabel.Text = "...";
             Scope.TriggerEvent(ScopeEvent.EnterUninteruptibleSection);
             EventHandler<EventArgs<object>> read = (o, e) => Sync.Synchronize(() => ShowResult(e.Key as DataTable, e.Error, finished));
-            var parameters = BrowserScope.Query.Parameters;
+            string sql = MakeQuery();
+            // Wartości warunków zapytania zakresu i parametrów listy idą jako parametry polecenia SQL.
+            var parameters = BrowserScope.Query.Parameters.Concat(paramValues).ToDictionary(p => p.Key, p => p.Value);
             if (parameters.Count == 0)
             {
-                provider.BeginExecuteSqlQuery(MakeQuery(), read);
+                provider.BeginExecuteSqlQuery(sql, read);
                 return;
             }
-            // Wartości warunków zapytania zakresu idą jako parametry polecenia SQL.
             var parameterized = provider as IParameterizedFreeQueryProvider;
             if (parameterized == null)
             {
                 ShowResult(null, new NotSupportedException("Fabryka typu " + BrowserScope.ScopedType.FullName + " nie wykonuje zapytań z parametrami"), finished);
                 return;
             }
-            parameterized.BeginExecuteSqlQuery(MakeQuery(), parameters, read);
+            parameterized.BeginExecuteSqlQuery(sql, parameters, read);
         }
 
         private void ShowResult(DataTable table, Exception error, AsyncHandler finished)

@@ -24,6 +24,9 @@ namespace SELTENIX.Core.Client.Business
 
         public Type ScopedType { get; set; }
 
+        /// <summary>Gdy podane, warunki filtrów <see cref="DefaultParamOperator"/> piszą nim wartości (np. jako parametry zapytania), nie jako literały SQL.</summary>
+        public Func<object, string> ValueSql { get; set; }
+
         /// <summary>Elementy zapytania według nazwy (warunki filtrów i inne, np. "Permissions").</summary>
         public Dictionary<string, object> DataContext { get; private set; }
 
@@ -79,7 +82,9 @@ namespace SELTENIX.Core.Client.Business
                 }
                 var maker = oper as ISqlFilterStringMaker;
                 if (maker == null) continue;
-                string where = maker.MakeFilterString(fieldName, oper.Specification != null ? oper.Specification.FilterModifier : null);
+                string modifier = oper.Specification != null ? oper.Specification.FilterModifier : null;
+                var plain = oper as DefaultParamOperator;
+                string where = ValueSql != null && plain != null ? plain.MakeFilterString(fieldName, modifier, ValueSql) : maker.MakeFilterString(fieldName, modifier);
                 if (!string.IsNullOrEmpty(where))
                     DataContext[oper.Name] = new SimpleQueryAndContextItem { Where = where };
             }

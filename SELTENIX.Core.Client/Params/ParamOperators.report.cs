@@ -75,6 +75,12 @@ namespace SELTENIX.Core.Interfaces.Params
         /// </summary>
         public string MakeFilterString(string fieldName, string modifier)
         {
+            return MakeFilterString(fieldName, modifier, SqlLiteral);
+        }
+
+        /// <summary>As <see cref="MakeFilterString(string, string)"/>, each value written by <paramref name="valueSql"/> (e.g. as a query parameter).</summary>
+        public string MakeFilterString(string fieldName, string modifier, Func<object, string> valueSql)
+        {
             object v = Value;
             if (v == null) return null;
             bool onField = !string.IsNullOrEmpty(fieldName);
@@ -88,22 +94,22 @@ namespace SELTENIX.Core.Interfaces.Params
 
             if (isRange)
             {
-                if (modifier == "From") return SqlLiteral(from);
-                if (modifier == "To") return SqlLiteral(to);
-                if (!onField) return SqlLiteral(from) + ", " + SqlLiteral(to);
+                if (modifier == "From") return valueSql(from);
+                if (modifier == "To") return valueSql(to);
+                if (!onField) return valueSql(from) + ", " + valueSql(to);
                 var parts = new List<string>();
-                if (from != null) parts.Add(fieldName + " >= " + SqlLiteral(from));
-                if (toExclusive != null) parts.Add(fieldName + " < " + SqlLiteral(toExclusive));
-                else if (to != null) parts.Add(fieldName + " <= " + SqlLiteral(to));
+                if (from != null) parts.Add(fieldName + " >= " + valueSql(from));
+                if (toExclusive != null) parts.Add(fieldName + " < " + valueSql(toExclusive));
+                else if (to != null) parts.Add(fieldName + " <= " + valueSql(to));
                 return parts.Count == 0 ? "1=1" : string.Join(" and ", parts);
             }
             if (v is IList)
             {
-                var items = ((IList)v).Cast<object>().Select(SqlLiteral).ToList();
+                var items = ((IList)v).Cast<object>().Select(valueSql).ToList();
                 if (!onField) return string.Join(", ", items);
                 return items.Count == 0 ? "1=0" : fieldName + " in (" + string.Join(", ", items) + ")";
             }
-            return onField ? fieldName + " = " + SqlLiteral(v) : SqlLiteral(v);
+            return onField ? fieldName + " = " + valueSql(v) : valueSql(v);
         }
 
         static string SqlLiteral(object value)

@@ -31,11 +31,13 @@ namespace CoreClient.Tests
     }
 
     /// <summary>A module's factory of warehouses: the list's query reads the rows the test holds.</summary>
-    public class MagazynFactory : IBusinessObjectFactory, IFreeQueryProvider
+    public class MagazynFactory : IBusinessObjectFactory, IFreeQueryProvider, IParameterizedFreeQueryProvider
     {
         public static readonly List<Magazyn> Rows = new List<Magazyn>();
         /// <summary>The queries of the fetches, in order.</summary>
         public static readonly List<string> Queries = new List<string>();
+        /// <summary>The parameters of the last query that had any.</summary>
+        public static IDictionary<string, object> Parameters;
         public Type FactorizedType { get { return typeof(Magazyn); } }
         public IBusinessElement New() { return new Magazyn(); }
         public void BeginFetch(object uid, EventHandler<DataPortalResult<IBusinessElement>> handler)
@@ -54,6 +56,11 @@ namespace CoreClient.Tests
             foreach (var row in Rows) table.Rows.Add(row.Id, row.Guid);
             callback(this, new EventArgs<object> { Key = table });
             return Guid.NewGuid();
+        }
+        public Guid BeginExecuteSqlQuery(string sqlQuery, IDictionary<string, object> parameters, EventHandler<EventArgs<object>> callback)
+        {
+            Parameters = parameters;
+            return BeginExecuteSqlQuery(sqlQuery, callback);
         }
     }
 

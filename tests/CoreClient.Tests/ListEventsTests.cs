@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using SELTENIX.Core.Client.Business.DataSets;
 using SELTENIX.Core.Client.Business.Interfaces;
@@ -12,6 +13,7 @@ using SELTENIX.Core.Client.Business.Scopes;
 using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Client.Modules;
 using SELTENIX.Core.Interfaces;
+using SELTENIX.Core.Interfaces.FreeQuery;
 
 namespace CoreClient.Tests
 {
@@ -52,6 +54,32 @@ namespace CoreClient.Tests
             });
             Assert.AreEqual(1, MagazynFactory.Queries.Count);
             StringAssert.Contains(MagazynFactory.Queries[0], "where (Magazyn.Id >= 7) and (Magazyn.Id = 8)");
+            list.Commands["Close"].Execute();
+        }
+
+        [TestMethod]
+        public void A_filter_of_the_types_free_query_specification_set_by_a_BeforeFirstFetch_handler_is_in_the_lists_first_query_with_its_value_as_a_parameter()
+        {
+            var list = RunList(l =>
+            {
+                var filter = new XmlDocument();
+                filter.LoadXml("<Param Name=\"Od\" ValueType=\"System.Int64\" FieldName=\"Magazyn.Id\"/>");
+                var specification = new FreeQuerySpecification { Filters = new ExtendedDictionary<string, XmlNode>() };
+                specification.Filters["Od"] = filter.DocumentElement;
+                GinaCoreService.Instance.GetService<IBusinessRegistryService>().Defaults.FreeQueryBrowserSpecifications.Set(typeof(Magazyn), "Magazyn", specification);
+                // As 051's pickers do: the parameter's value set before the first fetch.
+                l.AddHandler(ScopeHandlerNames.BeforeFirstFetch, (o, e) =>
+                {
+                    var paramsUser = l.Presenter as IParamsUser;
+                    IParamOperator od = paramsUser.GetParamOperator("Od");
+                    od.Value = 8L;
+                    od.UseValue = true;
+                    paramsUser.RefreshParamsView();
+                });
+            });
+            Assert.AreEqual(1, MagazynFactory.Queries.Count);
+            StringAssert.Contains(MagazynFactory.Queries[0], "where ((Magazyn.Id = @fq0))");
+            Assert.AreEqual(8L, MagazynFactory.Parameters["@fq0"]);
             list.Commands["Close"].Execute();
         }
 
