@@ -26,12 +26,14 @@ namespace SELTENIX.Core.Client.Business.Scopes
         }
 
         /// <summary>
-        /// Zapisuje edytowany obiekt CSLA (BeginSave przez portal danych); zapisana kopia staje się
+        /// Zapisuje edytowany obiekt CSLA z wartościami wpisanymi w oknie edytora (BeginSave przez portal danych); zapisana kopia staje się
         /// edytowanym obiektem zakresu (zakres zgłasza AfterSaveChildObjects i SaveScopeEnd), a polecenie kończy się na etapie
         /// AfterSave. Błąd zapisu kończy polecenie.
         /// </summary>
         private void SaveEditedObject(CommandExecutionContext cec)
         {
+            // Kontrolki okna oddają wpisane wartości: wiązanie pisze je przy walidacji, a polecenie z paska nie zabiera fokusu kontrolce.
+            if (ViewForm != null) ViewForm.GetForm().ValidateChildren();
             var data = DataSet as EditorDataSet;
             if (data != null) data.BindingSource.EndEdit();
             var edited = data != null ? data.Current : ObjectToEdit;

@@ -69,7 +69,7 @@ namespace CrmEdiPdcModules.Tests
         }
 
         [TestMethod]
-        public void A_new_event_opens_in_its_editor_and_its_standard_Save_ends_in_the_database_error()
+        public void A_new_event_opens_in_its_editor_and_its_standard_Save_takes_the_typed_subject_and_ends_in_the_database_error()
         {
             Sessions.Current = new StandardSession { User = new StandardUser { UserId = "1", UserLogin = "jan" } };
             // Delayed UI work runs on this thread's message loop, as in the program (Program.Main sets Sync.Context).
@@ -84,9 +84,13 @@ namespace CrmEdiPdcModules.Tests
                 Assert.IsInstanceOfType(editor.View, typeof(crmWydarzenieEditorControl));
                 Assert.AreSame(wydarzenie, editor.DataSet.Current);
 
-                wydarzenie.Temat = "Spotkanie";
+                // Typed into the subject box of the shown editor, not yet validated (a command from the bar leaves the focus there): the save takes it.
+                var temat = editor.ViewForm.GetForm().Controls.Find("crmWydarzenieEditorControl..TematControl", true)[0];
+                Wait(() => temat.Visible ? temat : null).Focus();
+                temat.Text = "Spotkanie";
                 AsyncArgs saved = null;
                 editor.Commands["Save"].Execute((o, e) => saved = e);
+                Assert.AreEqual("Spotkanie", wydarzenie.Temat);
                 Assert.IsInstanceOfType(Wait(() => saved).Error.GetBaseException(), typeof(System.Data.SqlClient.SqlException), "" + saved.Error);
                 Assert.AreSame(wydarzenie, editor.ObjectToEdit, "a failed save keeps the edited event");
                 editor.ViewForm.GetForm().Close();
