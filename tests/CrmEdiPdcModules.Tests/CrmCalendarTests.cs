@@ -139,6 +139,9 @@ namespace CrmEdiPdcModules.Tests
         public void The_calendar_editor_offers_the_outlook_calendar_list_only_while_outlook_sync_is_on()
         {
             var kalendarz = (crmKalendarz)business.GetBusinessObjectFactory(typeof(crmKalendarz)).New();
+            // The editor's delayed work runs on this thread's message loop, as in the program (Program.Main sets Sync.Context).
+            var previous = Sync.Context;
+            Sync.Context = new WindowsFormsSynchronizationContext();
             var editor = new UpdateScope(main) { ScopedType = typeof(crmKalendarz), ObjectToEdit = kalendarz };
             editor.BeginRun((o, e) => { });
             var outlookList = editor.Commands["WyswietlDostepneKalendarzeOutlook"];
@@ -152,6 +155,7 @@ namespace CrmEdiPdcModules.Tests
             }
             finally
             {
+                Sync.Context = previous;
                 editor.ViewForm.GetForm().Close();
             }
         }

@@ -139,11 +139,11 @@ namespace CrmEdiPdcModules.Tests
         public void The_calendar_editors_outlook_list_waits_for_its_query_and_ends_in_outlooks_error()
         {
             var kalendarz = (crmKalendarz)business.GetBusinessObjectFactory(typeof(crmKalendarz)).New();
-            var editor = new UpdateScope(main) { ScopedType = typeof(crmKalendarz), ObjectToEdit = kalendarz };
-            editor.BeginRun((o, e) => { });
-            // The query's end comes back to this thread's message loop, as in the program (Program.Main sets Sync.Context).
+            // The editor's delayed work and the query's end come back to this thread's message loop, as in the program (Program.Main sets Sync.Context).
             var previous = Sync.Context;
             Sync.Context = new WindowsFormsSynchronizationContext();
+            var editor = new UpdateScope(main) { ScopedType = typeof(crmKalendarz), ObjectToEdit = kalendarz };
+            editor.BeginRun((o, e) => { });
             try
             {
                 kalendarz.SynchroOutlook = true;
