@@ -137,11 +137,12 @@ namespace SELTENIX.Core.Client.Interfaces
         }
 
         /// <summary>
-        /// Zamyka aplikację: kończy zakres główny i zwalnia rdzeń.
+        /// Zamyka aplikację: otwarte widoki zapisują ustawienia (SaveConfigBeforeClose), potem kończy zakres główny i zwalnia rdzeń.
         /// </summary>
         public void BeginClose(EventHandler<EventArgs<bool>> finished)
         {
             IsClosing = true;
+            foreach (var scope in ActiveScopes.ToList()) scope.TriggerEvent("SaveConfigBeforeClose");
             if (_mainScope != null) _mainScope.Dispose();
             if (Disposed != null) Disposed();
             finished(this, new EventArgs<bool> { Key = true });

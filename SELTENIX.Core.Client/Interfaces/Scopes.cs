@@ -146,12 +146,11 @@ namespace SELTENIX.Core.Client.Interfaces
             foreach (var scopeEvent in scopeEvents) TriggerEvent(scopeEvent.ToString());
         }
 
-        /// <summary>Zamyka zakres: SaveConfigBeforeClose i Closing (okno układu zapisuje ustawienia, ekran powitalny "Moje polecenia"), Closed, ScopeClosed.</summary>
+        /// <summary>Zamyka zakres: Closing (okno układu zapisuje ustawienia, ekran powitalny "Moje polecenia"), Closed, ScopeClosed.</summary>
         public virtual void Dispose()
         {
             if (IsDisposing) return;
             IsDisposing = true;
-            TriggerEvent("SaveConfigBeforeClose");
             TriggerEvent("Closing");
             TriggerEvent("Closed");
             TriggerEvent(ScopeEvent.ScopeClosed, ScopeEvent.INSERT_DoCloseScope);

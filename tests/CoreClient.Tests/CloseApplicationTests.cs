@@ -14,7 +14,7 @@ namespace CoreClient.Tests
     public class CloseApplicationTests : WindowsFormsContextTests
     {
         [TestMethod]
-        public void CloseApplications_question_stays_open_on_its_close_box_and_Return_on_its_Yes_link_closes_it_and_the_application()
+        public void CloseApplications_question_stays_open_on_its_close_box_and_Return_on_its_Yes_link_closes_it_and_the_application_after_its_views_save_their_configuration()
         {
             var core = SELTENIX.Client.Program.CreateCore(false);
             Assert.IsNull(SELTENIX.Client.Program.OpenMainScope(core));
@@ -43,11 +43,14 @@ namespace CoreClient.Tests
                 else if (DateTime.Now - answered > TimeSpan.FromSeconds(30) && !box.IsDisposed) box.Dispose();
             };
             timer.Start();
+            int configsSaved = 0;
+            core.MainScope.AddHandler("SaveConfigBeforeClose", (o, e) => configsSaved++);
             try { core.MainScope.Commands["CloseApplication"].Execute((o, e) => { }); }
             finally { timer.Dispose(); MsgBox.BoxMaker = oldMaker; }
             Assert.IsTrue(openAfterCloseBox, "the close box alone must not close a Yes/No question");
             Assert.AreEqual(DialogResult.Yes, closedWith);
             Assert.IsTrue(core.IsClosing, "Yes closes the application (the program closes its main window then)");
+            Assert.AreEqual(1, configsSaved, "an open view saves its configuration once, before the application closes");
             core.MainScope.ViewForm.GetForm().Close();
         }
     }
