@@ -35,9 +35,7 @@ namespace SELTENIX.Core.Client.Interfaces
         /// <summary>
         /// Zgłasza zdarzenia polecenia <paramref name="prefix"/> + jego nazwa i <paramref name="prefix"/> + "AllCommands"
         /// (np. "Before.Ok", "Before.AllCommands"; nadawca: kontekst polecenia): najpierw obsługi zwykłe (gdy
-        /// <paramref name="args"/> nie niesie błędu), potem po kolei asynchroniczne, każda po zakończeniu poprzedniej.
-        /// Zakończenie z błędem albo z nadawcą true (przerwanie) pomija pozostałe; <paramref name="finished"/> dostaje
-        /// nadawcę i wynik ostatniego zakończenia.
+        /// <paramref name="args"/> nie niesie błędu), potem asynchroniczne (<see cref="BeginRunAsyncHandlers"/>).
         /// </summary>
         internal void BeginTriggerCommandEvent(string prefix, string commandName, object sender, AsyncArgs args, AsyncHandler finished)
         {
@@ -46,7 +44,17 @@ namespace SELTENIX.Core.Client.Interfaces
             foreach (var name in names)
                 if (args.Error == null && handlers.TryGetValue(name, out list))
                     foreach (var h in list.ToList()) h(sender, args);
-            var queue = new Queue<AsyncEventHandler>(names.Where(asyncHandlers.ContainsKey).SelectMany(n => asyncHandlers[n].ToList()));
+            BeginRunAsyncHandlers(names, sender, args, finished);
+        }
+
+        /// <summary>
+        /// Woła po kolei obsługi asynchroniczne zdarzeń o podanych nazwach (AddAsyncEventHandler), każdą po zakończeniu
+        /// poprzedniej; zakończenie z błędem albo z nadawcą true (przerwanie) pomija pozostałe; <paramref name="finished"/>
+        /// dostaje nadawcę i wynik ostatniego zakończenia.
+        /// </summary>
+        private void BeginRunAsyncHandlers(IEnumerable<string> eventNames, object sender, AsyncArgs args, AsyncHandler finished)
+        {
+            var queue = new Queue<AsyncEventHandler>(eventNames.Where(asyncHandlers.ContainsKey).SelectMany(n => asyncHandlers[n].ToList()));
             AsyncHandler next = null;
             next = (o, e) =>
             {

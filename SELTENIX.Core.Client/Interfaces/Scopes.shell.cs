@@ -76,15 +76,7 @@ namespace SELTENIX.Core.Client.Interfaces
                 if (finished != null) finished(this, AsyncArgs.MakeErrorArgs(ex));
                 return;
             }
-            List<AsyncEventHandler> asyncList;
-            var queue = new Queue<AsyncEventHandler>(asyncHandlers.TryGetValue(eventName, out asyncList) ? asyncList.ToList() : new List<AsyncEventHandler>());
-            AsyncHandler next = null;
-            next = (o, e) =>
-            {
-                if (queue.Count > 0 && e.Error == null) queue.Dequeue()(sender, new AsyncArgs { Argument = argument }, next);
-                else if (finished != null) finished(this, e);
-            };
-            next(this, AsyncArgs.Empty);
+            BeginRunAsyncHandlers(new[] { eventName }, sender, new AsyncArgs { Argument = argument }, (o, e) => { if (finished != null) finished(this, e); });
         }
     }
 
