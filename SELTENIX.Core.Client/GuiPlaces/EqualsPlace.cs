@@ -58,6 +58,7 @@ namespace SELTENIX.Core.Client.GuiPlaces
                 // Mono keeps the index of a removed selected page holding the focus (the tabs' paint then fails).
                 if (page.ContainsFocus) tabs.Focus();
                 tabs.TabPages.Remove(page);
+                if (tabs.SelectedTab != null) tabs.SelectedTab.Show(); // (Mono leaves hidden the page that takes a removed selected page's place)
                 page.Dispose();
                 if (ElementRemoved != null) ElementRemoved(this, EventArgs.Empty);
             });

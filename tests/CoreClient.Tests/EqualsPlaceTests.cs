@@ -40,6 +40,22 @@ namespace CoreClient.Tests
         }
 
         [TestMethod]
+        public void Closing_the_selected_tab_before_the_last_shows_the_tab_selected_after_it()
+        {
+            var main = StartWithDeveloperModule(true).MainScope;
+            main.ViewForm.GetForm().Show();
+            var tabs = (TabControl)((SELTENIX.Core.Client.GuiPlaces.EqualsPlace)GinaCoreService.Instance.Elements["MainEqualsPlace"]).GetEqualsControl();
+            main.Commands["CodeGeneratorView"].Execute();
+            var first = OpenScope("CodeGenerator");
+            main.Commands["CodeGeneratorView"].Execute();
+            tabs.SelectedTab = (TabPage)((Control)first.ViewForm).Parent;
+
+            first.Commands["Close"].Execute();
+            Assert.IsTrue(tabs.SelectedTab.Visible, "the tab selected after the closed one shows its view");
+            main.ViewForm.GetForm().Close();
+        }
+
+        [TestMethod]
         public void A_list_with_no_title_of_its_own_is_titled_in_its_tab_with_its_business_types_localized_name()
         {
             var main = StartWithDeveloperModule(true).MainScope;
