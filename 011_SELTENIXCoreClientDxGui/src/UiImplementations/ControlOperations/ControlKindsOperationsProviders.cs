@@ -1,4 +1,6 @@
+using System.IO;
 using System.Windows.Forms;
+using SELTENIX.Core.Client.Interfaces;
 
 namespace SELTENIX.Core.Client.DxGui.UiImplementations.ControlOperations
 {
@@ -43,6 +45,16 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations.ControlOperations
         {
             return c is SELTENIX.Core.Controls.Controls.GinaPanel;
         }
+
+        public override void LoadConfiguration(Control c, object configurationObject, string parentConfigurationName, ISimpleControlConfigurationProvider cp, Scope scope, string nameAlias)
+        {
+            ((SELTENIX.Core.Controls.Controls.GinaPanel)c).TriggerOnLoadConfiguration(configurationObject);
+        }
+
+        public override bool SaveControlConfiguration(Control control, bool force, string parentConfigurationName, ISimpleControlConfigurationProvider cp, Scope scope, string nameAlias)
+        {
+            return ((SELTENIX.Core.Controls.Controls.GinaPanel)control).TriggerOnSaveConfiguration(force, cp, parentConfigurationName);
+        }
     }
 
     /// <summary>Siatka danych: dostępność to edycja w siatce.</summary>
@@ -51,6 +63,22 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations.ControlOperations
         public override bool FitsControl(Control c)
         {
             return c is DevExpress.XtraGrid.GridControl;
+        }
+
+        public override void LoadConfiguration(Control c, object configurationObject, string parentConfigurationName, ISimpleControlConfigurationProvider cp, Scope scope, string nameAlias)
+        {
+            var strm = configurationObject as Stream;
+            if (strm == null || strm.Length == 0) return;
+            strm.Position = 0;
+            ((DevExpress.XtraGrid.GridControl)c).MainView.RestoreLayoutFromStream(strm);
+        }
+
+        public override bool SaveControlConfiguration(Control control, bool force, string parentConfigurationName, ISimpleControlConfigurationProvider cp, Scope scope, string nameAlias)
+        {
+            var memStream = new MemoryStream();
+            ((DevExpress.XtraGrid.GridControl)control).MainView.SaveLayoutToStream(memStream);
+            cp.SetConfigurationObject(parentConfigurationName, nameAlias ?? control.Name, memStream);
+            return true;
         }
     }
 
