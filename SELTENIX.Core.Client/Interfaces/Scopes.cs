@@ -284,6 +284,7 @@ namespace SELTENIX.Core.Client.Interfaces
         protected void Run(IView view, AsyncHandler finished)
         {
             View = view;
+            if (ModuleName == null) ModuleName = GetModuleName(view.GetType());
             TriggerEvent(ViewScopeEvent.Starting);
             var presenter = view.IPresenter;
             presenter.Scope = this;
