@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace SELTENIX.Core.Client.Services
@@ -30,11 +31,15 @@ namespace SELTENIX.Core.Client
     /// <summary>Operacje na oknach.</summary>
     public static partial class WinHelpers
     {
-        /// <summary>Wysuwa okno o podanym uchwycie na wierzch.</summary>
+        /// <summary>
+        /// Wysuwa okno o podanym uchwycie na wierzch i je aktywuje. Okno pokazywane bez aktywacji
+        /// (ShowWithoutActivation, np. lista wyników podpowiedzi) zostaje bez zmian: wysunięcie okna
+        /// (BringToFront) też by je aktywowało, a nad swoim właścicielem stoi i tak.
+        /// </summary>
         public static void BringWindow(IntPtr handle)
         {
             var form = Control.FromHandle(handle) as Form;
-            if (form == null) return;
+            if (form == null || (bool)typeof(Form).GetProperty("ShowWithoutActivation", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)) return;
             form.BringToFront();
             form.Activate();
         }

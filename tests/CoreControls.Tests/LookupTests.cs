@@ -60,5 +60,31 @@ namespace CoreControls.Tests
                 Assert.AreEqual(2, results.gridView.RowCount);
             }
         }
+
+        /// <summary>
+        /// Typed text opens the result list without taking the keyboard focus from the editor (Mono
+        /// gives a shown form's first control the focus), and the text stays when the focus does go
+        /// to the list.
+        /// </summary>
+        [TestMethod]
+        public void TypedTextKeepsTheFocusAndStaysWhenTheResultListOpens()
+        {
+            var item = new AutoCompleteRepositoryItem();
+            LookupConfigurator.MakeSelectFromIdsWithNames(item, new List<IdWithName> { new IdWithName { Key = 1, Value = "Kowalski Jan" } });
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var edit = (AutoCompleteTextEditor)item.CreateEditor();
+                form.Controls.Add(edit);
+                form.Show();
+                edit.MaskBox.Focus();
+                edit.MaskBox.Text = "jan";
+
+                var results = (GridResultsViewOperator)item.ResultsViewOperator;
+                Assert.IsTrue(results.IsShowingResults);
+                Assert.IsTrue(edit.MaskBox.Focused);
+                results.gridControl.Focus();
+                Assert.AreEqual("jan", edit.Text);
+            }
+        }
     }
 }

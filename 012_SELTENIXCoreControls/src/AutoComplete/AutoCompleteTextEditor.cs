@@ -265,7 +265,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
 
         protected override string GetEditText()
         {
-            return acceptedText ?? "";
+            return UserModifiedText ? Text : acceptedText ?? "";
         }
 
         /// <summary>A value set from outside (data binding) shows its text, then its object's text once located.</summary>

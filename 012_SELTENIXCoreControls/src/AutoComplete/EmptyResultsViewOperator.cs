@@ -367,7 +367,9 @@ namespace SELTENIX.Core.Controls.AutoComplete
             KillHook();
             if (popup != null)
             {
-                popup.Close();
+                // Disposed, not closed: Mono's Form.Close then selects the active form's active
+                // control, which takes the focus from the editor.
+                popup.Dispose();
                 popup = null;
             }
         }

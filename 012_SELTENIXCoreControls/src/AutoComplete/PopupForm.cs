@@ -28,6 +28,19 @@ namespace SELTENIX.Core.Controls.AutoComplete
             get { return true; }
         }
 
+        /// <summary>
+        /// Mono's Form.SetVisibleCore gives the keyboard focus to the shown form's first control
+        /// (or to the form) even when it shows without activation: the popup is shown disabled,
+        /// so it takes no focus and the editor keeps it.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            bool enabled = Enabled;
+            if (value) Enabled = false;
+            base.SetVisibleCore(value);
+            Enabled = enabled;
+        }
+
         protected override void WndProc(ref Message m)
         {
             if (m.Msg == WM_MOUSEACTIVATE && OnMouseActivate != null)
