@@ -517,7 +517,7 @@ namespace DevExpress.XtraEditors
             if (ce.Cancel) return;
             Control content = CreatePopupContent();
             if (content == null) return;
-            dropDown = new ToolStripDropDown { AutoClose = true, Padding = Padding.Empty, Font = Font };
+            dropDown = new PopupDropDown { AutoClose = true, Padding = Padding.Empty, Font = Font };
             ToolStripControlHost host = new ToolStripControlHost(content) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty, Font = Font };
             Size size = content.Size;
             if (!Properties.PopupFormSize.IsEmpty) size = Properties.PopupFormSize;
@@ -575,9 +575,21 @@ namespace DevExpress.XtraEditors
             Properties.Raise(RepositoryItemPopupBase.KeyClosed, this, ce);
             if (Closed != null) Closed(this, ce);
             if (dd != null)
+            {
                 foreach (ToolStripItem it in dd.Items) { ToolStripControlHost h = it as ToolStripControlHost; if (h != null) DetachPopupContent(h.Control); }
+                // Disposed with its host and content after this event (and the content's own, e.g. the calendar's click) returns,
+                // so Mono does not finalize their controls once the display is gone.
+                dd.BeginInvoke((MethodInvoker)dd.Dispose);
+            }
         }
         protected virtual void DetachPopupContent(Control content) { }
+
+        /// <summary>Mono keeps a drop-down shut by Close as the message loop's keyboard capture, whose Handle the loop reads
+        /// at the next click; it lets go as on Esc before it is disposed.</summary>
+        partial class PopupDropDown : ToolStripDropDown
+        {
+            protected override void Dispose(bool disposing) { if (disposing) ProcessDialogKey(Keys.Escape); base.Dispose(disposing); }
+        }
     }
 
     /// <summary>A drop-down list of Properties.Items; the chosen item is the EditValue.</summary>
@@ -818,9 +830,14 @@ namespace DevExpress.XtraEditors
             pc.OwnerEdit = this;
             if (pc.Parent != null) pc.Parent.Controls.Remove(pc);
             pc.Visible = true;
-            return pc;
+            // Mono's ToolStripControlHost disposes the control it holds: the reused PopupControl sits in a holder of this
+            // opening and leaves it on closing.
+            pc.Dock = DockStyle.Fill;
+            Panel holder = new Panel { Size = pc.Size };
+            holder.Controls.Add(pc);
+            return holder;
         }
-        protected override void DetachPopupContent(Control content) { }
+        protected override void DetachPopupContent(Control content) { content.Controls.Clear(); }
         protected override object GetPopupResult()
         {
             QueryResultValueEventArgs e = new QueryResultValueEventArgs { Value = EditValue };
