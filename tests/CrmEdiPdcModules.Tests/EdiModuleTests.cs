@@ -71,6 +71,9 @@ namespace CrmEdiPdcModules.Tests
         internal static Scope StartWithMainScope(params string[] modules)
         {
             var core = SELTENIX.Client.Program.CreateCore(false);
+            // Delayed UI work runs on this thread's message loop, as in the program (Program.Main sets Sync.Context);
+            // unset, it would run on a timer's thread and touch the windows there.
+            Sync.Context = new WindowsFormsSynchronizationContext();
             AsyncArgs result = null;
             new CoreInitiator(core, new InitialUi()).BeginLoadModules(modules, (o, e) => result = e);
             Assert.IsNull(result.Error);

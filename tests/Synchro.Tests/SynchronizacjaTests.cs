@@ -103,7 +103,9 @@ namespace Synchro.Tests
         [TestMethod, Timeout(60000)]
         public void Station_configuration_window_saves_the_offline_database_for_the_station()
         {
-            Sync.Context = new SynchronizationContext();
+            // The window's delayed work runs on this thread's message loop, as in the program (a plain context would run it,
+            // and so touch the window, on the thread pool).
+            Sync.Context = new System.Windows.Forms.WindowsFormsSynchronizationContext();
             string plik = Synchronizacja.Plik(null);
             File.Delete(plik);
             try
