@@ -58,6 +58,8 @@ namespace Developer.Tests
         {
             // The developer's module repository (FQMT reads <module>/RepositoryPath/FreeQuery/*.xml).
             File.WriteAllText(devSettings, "<DevSettings><SELTENIX.Core.Developer><RepositoryPath>" + repository + "</RepositoryPath></SELTENIX.Core.Developer></DevSettings>");
+            // The views' delayed work runs on this thread's message loop, as in the program (Program.Main sets Sync.Context).
+            Sync.Context = new WindowsFormsSynchronizationContext();
             core = new GinaCoreService { IsDeveloperMode = true };
             core.RegService<IUiService>(new UiService());
             core.RegService<ILocalizationService>(new LocalizationService());
