@@ -84,7 +84,8 @@ namespace SELTENIX.Core.Client.Scopes
             {
                 // Lista jest wiązana sama: jej typ elementu daje kolumny, a gdy pozwala dopisywać - wiersz nowy.
                 var grid = new ListGrid { AllowUserToAddRows = data is IBindingList && ((IBindingList)data).AllowNew };
-                grid.DataSource = data is DataTable || data is IList ? data : ((IEnumerable)data).Cast<object>().ToList();
+                // Mono's DataGridView edits a list that is no IBindingList only through a BindingSource.
+                grid.DataSource = data is DataTable || data is IBindingList ? data : data is IList ? new BindingSource(data, null) : (object)((IEnumerable)data).Cast<object>().ToList();
                 content = grid;
             }
             else

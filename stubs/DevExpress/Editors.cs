@@ -721,10 +721,28 @@ namespace DevExpress.XtraEditors
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); if (DateTimeChanged != null) DateTimeChanged(this, EventArgs.Empty); }
         protected override Control CreatePopupContent()
         {
-            calendar = new MonthCalendar { MaxSelectionCount = 1 };
-            if (EditValue is DateTime) calendar.SetDate((DateTime)EditValue);
+            calendar = new Calendar { MaxSelectionCount = 1 };
+            // A date outside the calendar's range (e.g. DateTime.MinValue) is not set: it opens on its own month.
+            if (EditValue is DateTime && (DateTime)EditValue >= calendar.MinDate && (DateTime)EditValue <= calendar.MaxDate) calendar.SetDate((DateTime)EditValue);
             calendar.DateSelected += delegate { ClosePopup(); };
             return calendar;
+        }
+        /// <summary>Mono's MonthCalendar draws its day names and days only where a line of its font, measured as it draws
+        /// it, fits the font's Height; it takes the nearest smaller size that does.</summary>
+        class Calendar : MonthCalendar
+        {
+            public override Font Font
+            {
+                get { return base.Font; }
+                set
+                {
+                    using (Bitmap b = new Bitmap(1, 1))
+                    using (Graphics g = Graphics.FromImage(b))
+                        while (value.Size > 6 && g.MeasureString("30", value, PointF.Empty, StringFormat.GenericTypographic).Height > value.Height)
+                            value = new Font(value.FontFamily, value.Size - 0.25f, value.Style);
+                    base.Font = value;
+                }
+            }
         }
         protected override object GetPopupResult()
         {

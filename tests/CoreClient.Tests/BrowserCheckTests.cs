@@ -151,6 +151,14 @@ namespace CoreClient.Tests
             var columns = (SELTENIX.Core.Client.Scopes.DynamicViewScope)OpenScope("GridColumnsConfiguration");
             Assert.AreSame(grid.Columns, columns.BoundObject);
             CollectionAssert.AreEqual(new[] { "Zaznaczony", "Id", "Guid" }, grid.VisibleColumns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Select(c => c.FieldName).ToList());
+
+            // The user unticks Guid's Visible: the column leaves the grid.
+            var edit = ((Control)columns.View).Controls.OfType<DataGridView>().Single();
+            edit.CurrentCell = edit.Rows[2].Cells["Visible"];
+            Assert.IsTrue(edit.BeginEdit(true), "the columns' list takes an edit");
+            ((IDataGridViewEditingCell)edit.CurrentCell).EditingCellFormattedValue = false;
+            edit.EndEdit();
+            CollectionAssert.AreEqual(new[] { "Zaznaczony", "Id" }, grid.VisibleColumns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Select(c => c.FieldName).ToList());
             columns.ViewForm.GetForm().Close();
             list.ViewForm.GetForm().Close();
         }

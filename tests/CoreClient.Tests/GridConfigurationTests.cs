@@ -25,7 +25,7 @@ namespace CoreClient.Tests
         }
 
         [TestMethod]
-        public void A_grids_columns_saved_by_the_layout_form_are_loaded_when_its_view_opens_again()
+        public void A_grids_columns_saved_by_the_layout_form_at_close_are_loaded_when_its_view_opens_again()
         {
             StartWithDeveloperModule(true);
             DxLayoutScopeForm form;
@@ -33,7 +33,7 @@ namespace CoreClient.Tests
             var column = ((GridView)grid.MainView).Columns["Name"];
             Assert.IsTrue(column.Visible);
             column.Visible = false;
-            form.SaveControlConfiguration(grid, null);
+            // (The form saves the changed grid as it closes.)
             form.GetForm().Close();
 
             grid = OpenMultiCodeEditor(out form);

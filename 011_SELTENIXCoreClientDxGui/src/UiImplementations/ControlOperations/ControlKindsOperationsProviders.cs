@@ -65,6 +65,17 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations.ControlOperations
             return c is DevExpress.XtraGrid.GridControl;
         }
 
+        /// <summary>A change of the main view's columns marks the grid modified, so the form saves it at close.</summary>
+        public override void Init(Control c, DevExpress.XtraLayout.LayoutControlItem lci, DxLayoutScopeForm scopeForm, GestureController gestureController, ControlExpansionController expansionController)
+        {
+            base.Init(c, lci, scopeForm, gestureController, expansionController);
+            var view = ((DevExpress.XtraGrid.GridControl)c).MainView as DevExpress.XtraGrid.Views.Base.ColumnView;
+            if (view == null) return;
+            view.ColumnChanged += (o, e) => scopeForm.SetModifiedStatus(c, true);
+            view.ColumnWidthChanged += (o, e) => scopeForm.SetModifiedStatus(c, true);
+            view.ColumnPositionChanged += (o, e) => scopeForm.SetModifiedStatus(c, true);
+        }
+
         public override void LoadConfiguration(Control c, object configurationObject, string parentConfigurationName, ISimpleControlConfigurationProvider cp, Scope scope, string nameAlias)
         {
             var strm = configurationObject as Stream;
