@@ -55,8 +55,9 @@ namespace SELTENIX.Core.Client.GuiPlaces
             tabs.SelectedTab = page;
             viewScope.AddHandler("Closed", delegate
             {
-                // Mono keeps the index of a removed selected page holding the focus (the tabs' paint then fails).
-                if (page.ContainsFocus) tabs.Focus();
+                // The view goes first, so the focus leaves the page while it is still in the tabs: Mono's
+                // TabControl, removing a page that holds the focus, reads its removed index (the paint then fails).
+                control.Dispose();
                 tabs.TabPages.Remove(page);
                 if (tabs.SelectedTab != null) tabs.SelectedTab.Show(); // (Mono leaves hidden the page that takes a removed selected page's place)
                 page.Dispose();

@@ -40,6 +40,27 @@ namespace CoreClient.Tests
         }
 
         [TestMethod]
+        public void Closing_the_last_tab_while_a_cell_of_its_grid_is_edited_keeps_the_main_window()
+        {
+            var main = StartWithDeveloperModule(true).MainScope;
+            main.ViewForm.GetForm().Show();
+            var tabs = (TabControl)((SELTENIX.Core.Client.GuiPlaces.EqualsPlace)GinaCoreService.Instance.Elements["MainEqualsPlace"]).GetEqualsControl();
+            var before = tabs.TabPages.Count;
+            main.Commands["FormScopesView"].Execute();
+            var matrix = OpenScope("DataMatrix");
+            var grid = (DevExpress.XtraGrid.Views.Grid.GridView)((Control)matrix.View).Controls.OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+            grid.GridControl.Select();
+            grid.FocusedRowHandle = 0;
+            grid.ShowEditor(); // (a click on a focused cell)
+            Assert.IsTrue(grid.IsEditing);
+
+            matrix.Commands["Close"].Execute();
+            Assert.AreEqual(before, tabs.TabPages.Count, "Close removes the tab");
+            tabs.Refresh();
+            main.ViewForm.GetForm().Close();
+        }
+
+        [TestMethod]
         public void Closing_the_selected_tab_before_the_last_shows_the_tab_selected_after_it()
         {
             var main = StartWithDeveloperModule(true).MainScope;
