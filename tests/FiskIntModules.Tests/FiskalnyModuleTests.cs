@@ -63,6 +63,8 @@ namespace FiskIntModules.Tests
         public static void Start(TestContext context)
         {
             core = SELTENIX.Client.Program.CreateCore(false);
+            // Delayed UI work runs on this thread's message loop, as in the program (Program.Main sets Sync.Context).
+            Sync.Context = new WindowsFormsSynchronizationContext();
             core.RegService<IRepositoryService>(new Repository());
             core.RegService<IConfigurations>(configurations);
             core.MainScope = new ViewScope(null) { IsMainScope = true };
