@@ -309,13 +309,15 @@ namespace API_ServerTerm
         }
 
         /// <summary>
-        /// ilosc_zeskan is never filled from the row, so it reads 0 for every line.
+        /// ilosc_zeskan is read from the row; a missing or DBNull value gives 0.
         /// </summary>
         protected override void SetFields()
         {
             _ean = DT.Rows[RowIndex]["ean"].ToString();
             _ilosc = Convert.ToDouble(DT.Rows[RowIndex]["ilosc"]);
             _cena = Convert.ToDouble(DT.Rows[RowIndex]["cena"]);
+            try { _ilosc_zeskan = Convert.ToDouble(DT.Rows[RowIndex]["ilosc_zeskan"]); }
+            catch { _ilosc_zeskan = 0; }
             _pid = (int)DT.Rows[RowIndex]["pid"];
             // A missing uwagi column gives an empty string, while a DBNull value gives whatever
             // ToString returns for it.
