@@ -230,8 +230,10 @@ namespace API_ServerTerm
             {
                 is_active.DisposeVar();
                 flags.DisposeVar();
-                s_refresh_bazy.DisposeVar();
-                s_stop_server.DisposeVar();
+                if (s_refresh_bazy != null)
+                    s_refresh_bazy.DisposeVar();
+                if (s_stop_server != null)
+                    s_stop_server.DisposeVar();
                 is_api.DisposeVar();
                 if(BT != null)
                     BT.Dispose(X);
