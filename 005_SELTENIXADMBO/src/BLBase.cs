@@ -125,6 +125,9 @@ namespace SELTENIX.ADM.BO
             {
 
                 Console.WriteLine("Commpleted");
+                // Stored deletes are done once the sequence succeeds, so they are not sent again.
+                if (e.Error == null)
+                    this.DeletedList.Clear();
                 // Reports this list, not a copy, along with any error from the sequence.
                 dp_UpdateCompleted(o, new Csla.DataPortalResult<T>(this as T, e.Error, e.UserState));
            
