@@ -95,8 +95,8 @@ namespace SELTENIX.ADM.BO
         {
             bool value = true;
 
-            if (this.enabledStatuses != null)
-                this.enabledStatuses.TryGetValue(propertyName, out value);
+            if (this.enabledStatuses != null && !this.enabledStatuses.TryGetValue(propertyName, out value))
+                value = true;
 
             return value;
         }
@@ -260,14 +260,14 @@ namespace SELTENIX.ADM.BO
         {
             // While async rules are still running, IsValid cannot yet be trusted, so this blocks
             // until ValidationComplete fires. The timeout is 6000000 ms, which is 100 minutes.
+            var manualEvent = new System.Threading.ManualResetEvent(false);
+            EventHandler validationHandler = (o, e) => manualEvent.Set();
+            ValidationComplete += validationHandler;
             if (this.IsBusy)
             {
-                var manualEvent = new System.Threading.ManualResetEvent(false);
-
-                ValidationComplete += (o, e) => manualEvent.Set();
-
                 manualEvent.WaitOne(6000000, false);
             }
+            ValidationComplete -= validationHandler;
 
             // Errors from this object and from each invalid direct child, or each invalid item in
             // a child list, are gathered one per line into a single ValidationException. Only one
