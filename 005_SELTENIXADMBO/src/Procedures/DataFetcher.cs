@@ -150,10 +150,13 @@ namespace SELTENIX.ADM.BO.Procedures
             if (Cancel)
             {
                 SqlCommand command = null;
-                if (Commands.TryGetValue(this.Uid, out command))
+                lock (commandsLocker)
                 {
-                    command.Cancel();
-                    Commands.Remove(this.Uid);
+                    if (Commands.TryGetValue(this.Uid, out command))
+                    {
+                        command.Cancel();
+                        Commands.Remove(this.Uid);
+                    }
                 }
             }
             else
@@ -166,6 +169,10 @@ namespace SELTENIX.ADM.BO.Procedures
                 connection.Open();
                 try
                 {
+                    lock (commandsLocker)
+                    {
+                        Commands[this.Uid] = command;
+                    }
                     int count = adapter.Fill(ds);
                     _DataSet = new DataSet("DataSet");
                     _DataSet = ds;
@@ -173,6 +180,12 @@ namespace SELTENIX.ADM.BO.Procedures
                 }
                 finally
                 {
+                    lock (commandsLocker)
+                    {
+                        SqlCommand registered;
+                        if (Commands.TryGetValue(this.Uid, out registered) && registered == command)
+                            Commands.Remove(this.Uid);
+                    }
                     connection.Close();
                 }
             }
