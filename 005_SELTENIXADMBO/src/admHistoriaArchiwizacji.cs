@@ -407,6 +407,7 @@ namespace SELTENIX.ADM.BO
             {
                 if (result.Object != null)
                 {
+                    result.Object.MarkAsChild();
                     result.Object.MarkOld();
                 }
                 handlercompleted(sender, result);
