@@ -54,7 +54,7 @@ namespace SELTENIX.ADM.BO
             #region ICacheDependency
             public string GetCacheDepedencyCommand()
             {
-                return "select [RowVersion] from [dbo].[admHistoriaArchiwizacji] where  IdPodmiotu=" + IdPodmiotu.ToString();
+                return "select [RowVersion] from [dbo].[admHistoriaArchiwizacji] where  IdPodmiotu='" + IdPodmiotu.ToString() + "'";
             }
             #endregion
             #region Mobile Object
