@@ -84,7 +84,10 @@ namespace SELTENIX.ADM.BO
                 out_admHistoriaArchiwizacjis.MarkAsChild();
             }
             else
+            {
                 out_admHistoriaArchiwizacjis = DataPortal.Fetch<admHistoriaArchiwizacjis>(value);
+                out_admHistoriaArchiwizacjis.MarkAsChild();
+            }
             return out_admHistoriaArchiwizacjis;
         }
 
@@ -99,7 +102,10 @@ namespace SELTENIX.ADM.BO
                 out_admHistoriaArchiwizacjis.MarkAsChild();
             }
             else
+            {
                 out_admHistoriaArchiwizacjis = DataPortal.Fetch<admHistoriaArchiwizacjis>(value);
+                out_admHistoriaArchiwizacjis.MarkAsChild();
+            }
             return out_admHistoriaArchiwizacjis;
         }
 
