@@ -996,6 +996,7 @@ namespace SELTENIX.ADM.BO {
             DataPortal<admPodmiot> dp = new DataPortal<admPodmiot>();
             dp.FetchCompleted += (sender, result) => {
                 if (result.Object != null) {
+                    result.Object.MarkAsChild();
                     result.Object.MarkOld();
                 }
                 handlercompleted(sender, result);
