@@ -41,8 +41,8 @@ namespace SELTENIX.API.Services
                             var watcher = new FileSystemWatcher(Path.GetDirectoryName(filePath), Path.GetFileName(filePath));
                             // Each change or creation of the watched file reloads the whole
                             // account list.
-                            watcher.Changed += delegate { LoadFile(); };
-                            watcher.Created += delegate { LoadFile(); };
+                            watcher.Changed += delegate { try { LoadFile(); } catch (Exception) { } };
+                            watcher.Created += delegate { try { LoadFile(); } catch (Exception) { } };
                             watcher.EnableRaisingEvents = true;
                         }
                     }
