@@ -54,14 +54,18 @@ namespace SELTENIX.Biznes.SchedulerIntegracji
         /// </summary>
         public string GetConnectionString(string connectionName, string usage)
         {
-            var aId = ConnectionThreadKeyDict[Thread.CurrentThread];
+            int aId;
+            lock (locker)
+                aId = ConnectionThreadKeyDict[Thread.CurrentThread];
             var cd = ConnectionDataDict[aId];
             return cd.ConnectionString;
         }
 
         public string GetConnectionString(string connectionName)
         {
-            var aId = ConnectionThreadKeyDict[Thread.CurrentThread];
+            int aId;
+            lock (locker)
+                aId = ConnectionThreadKeyDict[Thread.CurrentThread];
             var cd = ConnectionDataDict[aId];
             return cd.ConnectionString;
         }
@@ -71,7 +75,7 @@ namespace SELTENIX.Biznes.SchedulerIntegracji
         }
 
         /// <summary>
-        /// Keys are the zero-based position of each child of the Connections element, so reordering
+        /// Keys are the zero-based position of each element child of the Connections element, so reordering
         /// the config file changes which key a job's ConnectionId refers to.
         /// </summary>
         public void ReadConnectionsInfo()
@@ -83,6 +87,8 @@ namespace SELTENIX.Biznes.SchedulerIntegracji
             var connections = XmlHelper.GetChildWithName(doc.DocumentElement, "Connections").ChildNodes;
             foreach (XmlNode connection in connections)
             {
+                if (connection.NodeType != XmlNodeType.Element)
+                    continue;
                 var cs = XmlHelper.GetAttributeValue(connection, "ConnectionString", false);
                 var activeNode = XmlHelper.GetChildWithName(connection, "IsActive");
                 var active = true;
