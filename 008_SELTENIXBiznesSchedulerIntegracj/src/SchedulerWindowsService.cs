@@ -256,7 +256,10 @@ namespace SELTENIX.Biznes.SchedulerIntegracji
                            select x;
 
                 int index = 0;
+                var scheduledKeys = new List<JobKey>();
 
+                try
+                {
                 foreach (var def in defs)
                 {
                     // Offsets the start times of each definition by 5 more seconds. For the first
@@ -270,7 +273,7 @@ namespace SELTENIX.Biznes.SchedulerIntegracji
                     if (!String.IsNullOrEmpty(value))
                     {
                         // A non-numeric value throws here. TryStart treats that as a failed
-                        // connection, and any jobs already scheduled stay in the scheduler.
+                        // connection, and jobs already scheduled by this call are removed.
                         var intervalInMin = int.Parse(value);
 
                         // Job and trigger names depend only on def.Nazwa, not on the connection.
@@ -291,6 +294,7 @@ namespace SELTENIX.Biznes.SchedulerIntegracji
                             .Build();
 
                         scheduler.ScheduleJob(job, trigger);
+                        scheduledKeys.Add(job.Key);
 
                     }
 
@@ -317,6 +321,7 @@ namespace SELTENIX.Biznes.SchedulerIntegracji
                                 .Build();
 
                             scheduler.ScheduleJob(job, trigger);
+                            scheduledKeys.Add(job.Key);
 
                         }
 
@@ -343,6 +348,7 @@ namespace SELTENIX.Biznes.SchedulerIntegracji
                             .Build();
 
                         scheduler.ScheduleJob(job, trigger);
+                        scheduledKeys.Add(job.Key);
 
                     }
 
@@ -376,9 +382,19 @@ namespace SELTENIX.Biznes.SchedulerIntegracji
                                 .Build();
 
                             scheduler.ScheduleJob(job, trigger);
+                            scheduledKeys.Add(job.Key);
                         }
                     }
 
+                }
+                }
+                catch
+                {
+                    // Jobs added by this call before the error are removed so that a later
+                    // pass can add them again.
+                    foreach (var key in scheduledKeys)
+                        scheduler.DeleteJob(key);
+                    throw;
                 }
 
             }
