@@ -715,6 +715,7 @@ namespace SELTENIX.ERP.API.Server.Services
             item.IdPlatnika = kontrahent.IdPlatnika;
             item.IdTypuCeny = kontrahent.IdTypuCeny;
             item.Uwagi = kontrahent.Uwagi;
+            item.DomyslnyRabat = kontrahent.DomyslnyRabat;
 
             item.KomunikatPokaz = false;
 
@@ -942,6 +943,7 @@ namespace SELTENIX.ERP.API.Server.Services
                 pz.Rabat = p.Rabat;
                 pz.Ilosc = p.Ilosc;
                     pz.Opis = p.Opis;
+                pz.IdLokalizacjiMagazynu = (long)p.IdMagazynu;
              
             }
 
