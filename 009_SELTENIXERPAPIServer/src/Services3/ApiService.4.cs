@@ -383,7 +383,7 @@ namespace SELTENIX.ERP.API.Server.Services3
                     CenaBrutto = elementBO.CenaBruttoPoRabacie ?? 0,
                     CenaNetto = elementBO.CenaNettoPoRabacie ?? 0,
                     IdJednostkiMiary = elementBO.IdJednostkiMiary ?? 0,
-                    IdMagazynu = (int)(elementBO.IdLokalizacjiMagazynu.Value),
+                    IdMagazynu = (int)(elementBO.IdLokalizacjiMagazynu ?? 0),
                     IdPozycji = elementBO.IdPozycji,
                     IndeksTowaru = elementBO.IndeksTowaru,
                     IdStawkiVat = elementBO.IdStawkiVat ?? 0,
