@@ -117,10 +117,13 @@ namespace SELTENIX.ERP.API.Server.Services3
             nowa.Nazwa = kategoria.Nazwa;
             // The path is the parent's path followed by the parent's id and a backslash, e.g.
             // parent path "1\" and parent id 5 give "1\5\".
-            nowa.Sciezka = dodKategoria.Sciezka + dodKategoria.IdKategorii + @"\";
-            // Level is one deeper than the parent, so a child of the level 0 category 1 gets level
-            // 1.
-            nowa.Poziom = dodKategoria.Poziom + 1;
+            if (dodKategoria != null)
+            {
+                nowa.Sciezka = dodKategoria.Sciezka + dodKategoria.IdKategorii + @"\";
+                // Level is one deeper than the parent, so a child of the level 0 category 1 gets level
+                // 1.
+                nowa.Poziom = dodKategoria.Poziom + 1;
+            }
             nowa.IdTabeli = kategoria.IdTabeli;
             nowa.IdNadKategorii = kategoria.IdNadKategorii;
 
@@ -156,7 +159,7 @@ namespace SELTENIX.ERP.API.Server.Services3
             // this one save of the root object.
             nowa.Save();
 
-            return kategoria.IdKategorii;
+            return nowa.IdKategorii;
         }
 
         /// <summary>
