@@ -84,9 +84,8 @@ namespace SELTENIX.ERP.API.Server.Services3
                 typtowaru = SELTENIX.ERP.Mag.BO.towTypTowaru.GetChild(towar.IdTypuTowaru.Value);
                 towtowar.towTypTowaru = typtowaru;
             }
-            // Unlike the fields around it, the group is copied even when null, so leaving it out
-            // clears the group.
-            towtowar.IdGrupy = towar.IdGrupy;
+            // Like the fields around it, the group is copied only when supplied.
+            if (towar.IdGrupy != null) towtowar.IdGrupy = towar.IdGrupy;
 
             
             if (towar.IdStawkiVatZakupu.HasValue) towtowar.IdStawkiVatZakupu = towar.IdStawkiVatZakupu;
