@@ -223,7 +223,7 @@ group by ms.IdTowaru, tt.Indeks,mp.idkodu, kk.KodKreskowy, kk.kodwariantu
                     if (r["KodWariantu"] != DBNull.Value)
                         z.KodWariantu = (string)r["KodWariantu"];
                     if (r["KodKreskowy"] != DBNull.Value)
-                        z.KodWariantu = (string)r["KodKreskowy"];
+                        z.KodKreskowy = (string)r["KodKreskowy"];
 
                     lista.Add(z);
                 }
@@ -279,7 +279,7 @@ where ms.IdLokalizacji = {0} and ms.IdTowaru = {1} and mp.IdKodu = {2} ";
 
             string cmd = @"select sum(ilosc), sum(ilosczablokowana), sum(ilosczarezerwowana), sum(iloscwedycji) from magstanmagazynu ms
 left join magpartia mp on mp.idPartii = ms.IdPartii
-where ms.IdLokalizacji = {0} and mp.IdKodu = (select IdKodu from towKodKreskowy where idTowaru= (select idTowaru from towTowar where Indeks='{1}')  and KodWariantu= '{2}' or KodKreskowy='{2}')";
+where ms.IdLokalizacji = {0} and mp.IdKodu = (select IdKodu from towKodKreskowy where idTowaru= (select idTowaru from towTowar where Indeks='{1}')  and (KodWariantu= '{2}' or KodKreskowy='{2}'))";
 
             // Both text arguments are escaped, and the variant code fills both the variant-code
             // and barcode comparisons.
@@ -504,7 +504,7 @@ where ms.IdLokalizacji = {0} and mp.IdKodu = (select IdKodu from towKodKreskowy 
                 p.CenaBrutto = pozycja.CenaBruttoPoRabacie ?? new decimal(0.0);
                 p.CenaNetto = pozycja.CenaNettoPoRabacie ?? new decimal(0.0);
                 p.IdJednostkiMiary = pozycja.IdJednostkiMiary ?? 0;
-                p.IdMagazynu = (Int32)pozycja.IdLokalizacjiMagazynu.Value;
+                p.IdMagazynu = (Int32)(pozycja.IdLokalizacjiMagazynu ?? 0);
                 p.IdPozycji = pozycja.IdPozycji;
                 p.IndeksTowaru = pozycja.IndeksTowaru;
                 p.IdStawkiVat = pozycja.IdStawkiVat ?? 0;
