@@ -41,17 +41,19 @@ namespace SELTENIX.Biznes.Wcf.Server.Service
         var tcpBinding = new NetTcpBinding(SecurityMode.None);
         serviceHost.AddServiceEndpoint(typeof(Csla.Server.Hosts.IWcfPortal), ServiceCommon.BindingUtil.CreateBinding(), ServiceAddress);
         serviceHost.Description.Behaviors.Remove<ServiceDebugBehavior>();
-        serviceHost.Description.Behaviors.Add(new ServiceDebugBehavior { IncludeExceptionDetailInFaults = true });
+        serviceHost.Description.Behaviors.Add(new ServiceDebugBehavior { IncludeExceptionDetailInFaults = false });
         serviceHost.Open();
         Trace.WriteLine("The service is ready.");
       }
       catch (System.TimeoutException timeoutException)
       {
         Trace.WriteLine(timeoutException.Message);
+        throw;
       }
       catch (CommunicationException communicationException)
       {
         Trace.WriteLine(communicationException.Message);
+        throw;
       }
     }
   }
