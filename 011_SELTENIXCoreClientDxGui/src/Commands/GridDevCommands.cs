@@ -335,6 +335,7 @@ namespace SELTENIX.Core.Client.DxGui.Commands
 						if (p.ConfObject is System.IO.MemoryStream)
 							filename += ".MemoryStream_Xml";
 
+						System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filename));
 						var fs = new System.IO.FileStream(filename, System.IO.FileMode.OpenOrCreate);
 						// OpenOrCreate does not truncate, so the length is reset; otherwise a
 						// shorter save would keep the tail of the old file.
