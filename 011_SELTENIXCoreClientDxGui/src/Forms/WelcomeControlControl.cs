@@ -264,9 +264,9 @@ namespace SELTENIX.Core.Client.DxGui.Forms
                 Rectangle bounds = screen.Bounds;
                 
                 // Fills the space from just under the search box down to 20 px above the screen
-                // bottom. E.g. bounds 0..1080 with the popup starting at Y 300 gives 1080 - 0 -
+                // bottom. E.g. bounds 0..1080 with the popup starting at Y 300 gives 1080 -
                 // 300 - 20 = 760. Without a form, a fixed 300 is used.
-                height = bounds.Bottom - bounds.Top - popupStartLoc.Y - 20;
+                height = bounds.Bottom - popupStartLoc.Y - 20;
             }
 
             // The popup width follows the search panel.
