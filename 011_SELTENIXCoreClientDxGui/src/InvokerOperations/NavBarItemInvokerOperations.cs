@@ -46,7 +46,7 @@ namespace SELTENIX.Core.Client.DxGui.InvokerOperations {
           ((NavBarItem)o).Caption = pref + c.Text;
       }
 
-      if(cic.SyncGraphic && cic.ShowMode != ShowModeEnum.GraphicOnly) {
+      if(cic.SyncGraphic && cic.ShowMode != ShowModeEnum.TextOnly) {
         if(c.ImageName != null) {
           ((NavBarItem)o).LargeImage = Cops.Ui.GetSizedImage(c.ImageName, cic.ImageSize);
           ((NavBarItem)o).SmallImage = Cops.Ui.GetSizedImage(c.ImageName, cic.ImageSize);
