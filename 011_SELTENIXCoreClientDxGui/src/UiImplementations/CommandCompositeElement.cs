@@ -25,7 +25,7 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
             {
                 // The cast assumes ResultObject is a CommandObject; any other result type throws
                 // InvalidCastException here.
-                string imagename = ((CommandObject)ResultObject).Configuration.GraphicName;
+                string imagename = ((CommandObject)ResultObject).Configuration != null ? ((CommandObject)ResultObject).Configuration.GraphicName : null;
                 // Scales 32 pixels to the screen's DPI.
                 var size = UiHelper.ScaleImage(32);
                 // A null GraphicName yields no image instead of a lookup.
