@@ -1383,10 +1383,11 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations.CommandsPlaces {
                                 anyCommandInCategory = false;
                                 Boolean inCategory = false;
 
-                                // This pass walks the parent folder's own children, and commands
+                                // This pass walks the nested folder's children, and commands
                                 // already added are not skipped by koObjects here, so they can
                                 // appear twice in the popup.
-                                foreach (ToolbarElement subel2 in folderLink.Children) {
+                                if (((FolderElement)subel).Children != null)
+                                foreach (ToolbarElement subel2 in ((FolderElement)subel).Children) {
                                     if (subel2 is CommandElement) {
                                         CommandObject csc = scope.Commands.GetOrDefault(subel2.Name);
                                         if (csc == null)
@@ -1396,10 +1397,11 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations.CommandsPlaces {
                                             continue;
                                         }
 
-                                        // The indexer is used here, unlike the GetOrDefault
-                                        // lookups above, so a command without a bar item fails at
-                                        // this point.
-                                        BarItem barItem = commandButtons[csc];
+                                        // As in the lookups above, a command without a bar item
+                                        // is skipped.
+                                        BarItem barItem = commandButtons.GetOrDefault(csc);
+                                        if (barItem == null)
+                                            continue;
 
                                         BarItemLink bi = null;
 
@@ -2192,7 +2194,9 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations.CommandsPlaces {
                         if (csc != null) {
                             Boolean beginGroup2 = (AttributeValue(nex, "BeginGroup") ?? "0") != "0";
 
-                            parentItem.ItemLinks.Add(commandButtons[csc], beginGroup2);
+                            BarItem cscItem = commandButtons.GetOrDefault(csc);
+                            if (cscItem != null)
+                                parentItem.ItemLinks.Add(cscItem, beginGroup2);
                         }
                         else {
                             String itm = nex.Attributes["Name"].Value;
@@ -2319,8 +2323,8 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations.CommandsPlaces {
                     if (bsi != null) {
                         foreach (BarItemLink bil in bsi.ItemLinks) {
                             if (bil.Item.Tag != null) {
-                                CommandObject co = (CommandObject)bil.Item.Tag;
-                                if (!commandsToExecute.Contains(co)) {
+                                CommandObject co = bil.Item.Tag as CommandObject;
+                                if (co != null && !commandsToExecute.Contains(co)) {
                                     if (co.CanExecute && co.Attribute.InUi && co.ShowInUi)
                                         commandsToExecute.Add(co);
                                 }
@@ -2451,14 +2455,15 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations.CommandsPlaces {
             if (toolbarConfig != null)
                 currentImageSize = toolbarConfig.ImageSize;
 
-            ToolbarStructure ts = toolbarConfig.Toolbars.GetOrDefault("Main");
+            ToolbarStructure ts = toolbarConfig != null ? toolbarConfig.Toolbars.GetOrDefault("Main") : null;
             if (ts != null) {
                 if (appMenu != null) {
                     barManager.Items.Remove(appMenu);
                     appMenu = null;
                 }
 
-                barManager.Bars.RemoveAt(1);
+                if (mmBar != null)
+                    barManager.Bars.Remove(mmBar);
 
                 MakeApplicationMenu(ts);
             }
