@@ -286,7 +286,8 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
 
       internal static void Select(LayoutControl lc, ItemToFind itemToFind)
       {
-         SelectItem(lc, null, null, true, itemToFind);
+         if (itemToFind != null && itemToFind.bli != null)
+            SelectItem(lc, itemToFind.bli, null, true, itemToFind);
       }
 
       internal static void Select(LayoutControl lc, BaseLayoutItem bli, BaseLayoutItem child)
