@@ -702,12 +702,12 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
         }
       }
 
-      // For tabbed groups only the selected tab page is wired, so items on other tabs stay without
-      // invokers.
+      // For tabbed groups every tab page is wired, so items on unselected tabs get invokers too.
       if (container is TabbedControlGroup)
       {
         var group = container as TabbedControlGroup;
-        AssignCommandItems(group.SelectedTabPage);
+        foreach (LayoutItemContainer tabPage in group.TabPages)
+          AssignCommandItems(tabPage);
       }
     }
 
