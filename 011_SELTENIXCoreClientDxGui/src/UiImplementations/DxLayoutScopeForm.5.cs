@@ -82,7 +82,7 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
         /// <summary>
         /// Switches a control to a different distinct name. The pending changes are saved under the
         /// old name first, then the settings stored under the new name are loaded. Before the
-        /// configuration has been loaded this method stores nothing.
+        /// configuration has been loaded the name is only stored, for the later load.
         /// </summary>
         public void SetControlDistinctName(Control ctrl, string distinctName)
         {
@@ -107,6 +107,7 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
                 _controlDistinctNames[ctrl] = distinctName;
                 LoadControlConfiguration(ctrl, null);
             }
+            else _controlDistinctNames[ctrl] = distinctName;
 
         }
         public string GetControlDistinctName(Control ctrl)
@@ -126,12 +127,12 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
         {
             CommandsPlacesController cpc = new CommandsPlacesController();
             passedScope.Elements["CommandsPlacesController"] = cpc;
-            Control[] ctrls = cpc.CreatePlaces(this, scope);
+            Control[] ctrls = cpc.CreatePlaces(this, (ViewScope)passedScope);
             
             cpc.EndInit();
 
             if (mainCommandsPlacesController == null) mainCommandsPlacesController = cpc;
-            commandsPlacesControllers[scope] = cpc;
+            commandsPlacesControllers[(ViewScope)passedScope] = cpc;
         }
         public Form GetForm()
         {
