@@ -172,7 +172,7 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
                     // Sync.SyncDelayed, not inside this call. The selection is restored there too.
                     var act = new Action( () =>
                     {
-                        icfgObj.item.Parent = group.TabPages[ index - 1 ];
+                        icfgObj.item.Parent = tp;
                         icfgObj.item.Move( icfgObj.item , DevExpress.XtraLayout.Utils.InsertLocation.After );
                         group.RemoveTabPage( tp );
                         group.SelectedTabPageIndex = selected;
