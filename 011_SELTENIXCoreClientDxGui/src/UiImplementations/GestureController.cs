@@ -210,6 +210,7 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
                 }
             }
 
+            lastCommandToExecute = null;
             if (cmdName != null)
                 Scope.Commands.TryGetValue(cmdName, out lastCommandToExecute);
             else if (cmdNames != null)
