@@ -343,6 +343,7 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
                                 // Uses the selected link. The MouseDown handler selects the
                                 // hot-tracked link first, so a right-click acts on the link under
                                 // the pointer.
+                                if (navBarControl.SelectedLink == null) return;
                                 var com = navBarControl.SelectedLink.Item.Tag as SELTENIX.Core.Client.Interfaces.CommandObject;
                                 Cpc.AddToMainToolbar(com);
                             };
@@ -574,8 +575,8 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
             SELTENIX.Core.Interfaces.Sync.SynchronizeDelayed(0, () => 
                 {
 
-                    // A group with no links and no selection has nothing to scroll to.
-                    if (linkIndex == -1 && navBarGroup.ItemLinks.Count == 0) return;
+                    // A group with no links has nothing to scroll to.
+                    if (navBarGroup.ItemLinks.Count == 0) return;
 
                     if (linkIndex == -1) linkIndex = 0;
 
