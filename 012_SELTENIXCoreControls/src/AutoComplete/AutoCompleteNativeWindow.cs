@@ -54,13 +54,16 @@ namespace SELTENIX.Core.Controls.AutoComplete
 				case WM.MBUTTONDOWN:
 				case WM.MBUTTONDBLCLK:
 					// A click outside the editor's screen rectangle hides the results. LParam
-					// packs x in the low word and y in the high word, and it is converted as a
-					// point relative to the form.
+					// packs x in the low word and y in the high word; non-client clicks carry
+					// screen coordinates, other clicks are converted from form coordinates.
 					var form = tb.FindForm();
 					// Without a form the click cannot be placed, and it is dropped rather than
 					// passed on.
 					if (form == null) return;
-					var pointInWindow = form.PointToScreen(new Point((int)m.LParam));
+					long lParam = m.LParam.ToInt64();
+					var clickPoint = new Point(unchecked((short)lParam), unchecked((short)(lParam >> 16)));
+					var msg = (WM)m.Msg;
+					var pointInWindow = (msg == WM.NCLBUTTONDOWN || msg == WM.NCRBUTTONDOWN || msg == WM.NCMBUTTONDOWN) ? clickPoint : form.PointToScreen(clickPoint);
 
 					var selfloc = tb.PointToScreen(new Point(0, 0));
 					var selfRect = new Rectangle(selfloc, tb.Size);
@@ -147,8 +150,8 @@ namespace SELTENIX.Core.Controls.AutoComplete
 
 
 		/// <summary>
-		/// Only stringProperty is lowercased, so the parts must already be lower case to match. A
-		/// null or empty array, or one holding only empty parts, matches everything.
+		/// Case-insensitive: stringProperty and each part are lowercased. A null or empty array,
+		/// or one holding only empty parts, matches everything.
 		/// </summary>
 		public static bool ContainsAllParts(string stringProperty, string[] searchParts)
 		{
@@ -163,7 +166,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
 					searchStrings--;
 					continue;
 				}
-				if (stringProperty.Contains(searchPart)) foundStrings++;
+				if (stringProperty.Contains(searchPart.ToLower())) foundStrings++;
 			}
 			if (foundStrings == searchStrings) return true; else return false;
 
@@ -216,6 +219,11 @@ namespace SELTENIX.Core.Controls.AutoComplete
 		}
 
 
+		private static string TextOrNull(object value)
+		{
+			return value == DBNull.Value ? null : (string)value;
+		}
+
 		public static QueryOperator MakeStandardQuery(AutoCompleteRepositoryItem repositoryItem, Type lookedType, FullTextQuerySettings QuerySettings, string textColumnName)
 		{
 			var queryEngine = AutoCompleteConfigurationHelper.MakeQueryEngine(lookedType, QuerySettings);
@@ -227,12 +235,12 @@ namespace SELTENIX.Core.Controls.AutoComplete
 			}
 
 			// This is set on the same operator as tar. Only DataRow and DataRowView results are
-			// accepted; the cast also fails on a DBNull text value.
+			// accepted; a DBNull text value gives null.
 			repositoryItem.QueryOperator.GetStringFromResult = delegate(object o)
 			{
 				if (o == null) return null;
-				if (o is DataRow) return (string)(o as DataRow)[textColumnName];
-				if (o is DataRowView) return (string)(o as DataRowView).Row[textColumnName];
+				if (o is DataRow) return TextOrNull((o as DataRow)[textColumnName]);
+				if (o is DataRowView) return TextOrNull((o as DataRowView).Row[textColumnName]);
 				throw new Exception("Wrong");
 			};
 			tar.QueryEngine = queryEngine;
@@ -288,9 +296,9 @@ namespace SELTENIX.Core.Controls.AutoComplete
 		{
 			var queryEngine = new SimpleAsyncQueryEngine<string>() { Collection = lookupStrings, Selector = delegate(string element, object searchString)
 			{
-				// Only the element is lowercased, so upper-case search letters never match. An
+				// Element and search text are both lowercased, so matching ignores case. An
 				// empty search leaves no counted parts and matches every string.
-				string[] searchStrings = ((string)searchString).Split(' ');
+				string[] searchStrings = ((string)searchString).ToLower().Split(' ');
 				string searchedElement = element.ToLower();
 				int foundStrings = 0;
 				int SearchedStrings = searchStrings.Length;
@@ -339,7 +347,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
 				if (searchObject is string)
 				{
 					var searchString = (string)searchObject;
-					string[] searchStrings = searchString.Split(' ');
+					string[] searchStrings = searchString.ToLower().Split(' ');
 					string searchedElement = element.Value.ToLower();
 					int foundStrings = 0;
 					int SearchedStrings = searchStrings.Length;
