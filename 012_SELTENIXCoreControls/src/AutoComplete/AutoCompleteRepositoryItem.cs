@@ -224,6 +224,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
             // Assigned after CustomReadOnly so the link setting decides the final ReadOnly value.
             ActLikePopupLink = assertItem.ActLikePopupLink;
             Disabled = assertItem.Disabled;
+            onAccepted = assertItem.onAccepted;
         }
         
         public override DevExpress.XtraEditors.BaseEdit CreateEditor()
