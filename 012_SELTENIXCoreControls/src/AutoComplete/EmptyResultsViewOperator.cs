@@ -131,8 +131,29 @@ namespace SELTENIX.Core.Controls.AutoComplete
 
             if (OnAfterMakeView != null) OnAfterMakeView(this, EventArgs.Empty);
 
-            // A click anywhere on the popup runs AddNew, even when that item was not shown.
-            resultsParent.Click += (o, e) => ExecAction("AddNew");
+            // A click anywhere on the popup runs AddNew when that item is offered and available.
+            resultsParent.Click += (o, e) =>
+            {
+                var addItem = AddNewPromptItems.Find(p => p.ActionName == "AddNew");
+                if (addItem != null && IsPromptItemAvailable(addItem)) ExecAction("AddNew");
+            };
+        }
+
+        private bool IsPromptItemAvailable(PromptItem promptItem)
+        {
+            if (promptItem.ActionName != null)
+            {
+                ExtraActions.IExtraAction availableExtraAction = null;
+                if (Editor.ExtraActionsOperator.ExtraActions.TryGetValue(promptItem.ActionName, out availableExtraAction))
+                {
+                    availableExtraAction.Editor = Editor;
+                    if (!availableExtraAction.IsAvailable)
+                        return false;
+                }
+            }
+            if (promptItem.PermissionChecker != null && !promptItem.PermissionChecker(Editor))
+                return false;
+            return true;
         }
 
         internal void MakePromptValuePair(string promptText, string valueText, Control resultsParent, int top, bool isLink, string actionName, Action customAction)
@@ -381,9 +402,10 @@ namespace SELTENIX.Core.Controls.AutoComplete
             {
                 // Item shortcuts are checked before Escape, so an item bound to a key handles it
                 // first.
-                if (promptItem.Shortcut != Keys.None && keyData == promptItem.Shortcut)
+                if (promptItem.Shortcut != Keys.None && keyData == promptItem.Shortcut && IsPromptItemAvailable(promptItem))
                 {
-                    ExecAction(promptItem.ActionName);
+                    if (promptItem.CustomAction != null) promptItem.CustomAction();
+                    else ExecAction(promptItem.ActionName);
                     return true;
                 }
             }
