@@ -81,6 +81,7 @@ namespace SELTENIX.Core.Controls.AutoComplete.ExtraActions
 			var permission = Cops.Permissions.CanAccessContext(fullName, operationKey);
 			if (!permission.Can)
 			{
+				ProcessingController.Global.RemoveProcessing();
 				Cops.Permissions.MsgCantAccess(permission);
 				return;
 			}
@@ -139,6 +140,7 @@ namespace SELTENIX.Core.Controls.AutoComplete.ExtraActions
 			        {
 				        if (e.Error != null)
 				        {
+					        ProcessingController.Global.RemoveProcessing();
 					        Cops.Ui.MsgException(e.Error);
 				        }
 				        else
