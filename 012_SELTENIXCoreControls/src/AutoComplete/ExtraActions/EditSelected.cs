@@ -63,16 +63,17 @@ namespace SELTENIX.Core.Controls.AutoComplete.ExtraActions
 
             Editor.HideAll();
 
-            type = Editor.BusinessBindingOperator.BusinessType;
             scope = new UpdateScope(null);
 
             // Checked after HideAll, so the editor's dropdowns close even when nothing is selected
             // and no edit view opens.
-            if (!IsAvailable)
+            if (Editor.BusinessBindingOperator == null || !IsAvailable)
             {
                 ProcessingController.Global.RemoveProcessing();
                 return;
             }
+
+            type = Editor.BusinessBindingOperator.BusinessType;
 
             object uid = Editor.BusinessBindingOperator.GetCurrentUid();
             var factory = Cops.Business.Factories[type];
