@@ -48,7 +48,8 @@ namespace SELTENIX.Core.Controls.AutoComplete.ExtraActions
 		{
 			// The results close even when the availability check below stops the reload.
 			Editor.HideAll();
-			// Execute reads the binding operator without a null check, unlike IsAvailable.
+			// Execute stops when there is no binding operator to read from.
+			if (Editor.BusinessBindingOperator == null) return;
 			var type = Editor.BusinessBindingOperator.BusinessType;
 			if (!IsAvailable) return;
 
