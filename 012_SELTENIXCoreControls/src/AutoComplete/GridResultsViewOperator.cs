@@ -1152,8 +1152,9 @@ namespace SELTENIX.Core.Controls.AutoComplete
         }
 
         /// <summary>
-        /// For the mouse wheel message, the sign of WParam sets the direction: a positive value
-        /// pages up and anything else pages down. A single notch moves a whole page.
+        /// For the mouse wheel message, the sign of the wheel delta in the high word of WParam sets
+        /// the direction: a positive value pages up and anything else pages down. A single notch
+        /// moves a whole page.
         /// </summary>
         public void ProcessWndMessage(Message msg)
         {
@@ -1162,7 +1163,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
             {
                 if (!gridView.IsDisposing)
                 {
-                    if ((long)msg.WParam > 0)
+                    if (unchecked((short)((long)msg.WParam >> 16)) > 0)
                         gridView.MovePrevPage();
                     else
                         gridView.MoveNextPage();
