@@ -164,7 +164,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
                     if (searchObject is String)
                     {
                         String searchString = (String)searchObject;
-                        String[] parts = searchString.Split(new char[] { ' ' });
+                        String[] parts = searchString.ToLower().Split(new char[] { ' ' });
                         String searchElement = element.Value.ToLower();
                         int count = 0;
                         int length = parts.Length;
@@ -255,7 +255,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
                     if (searchObject is String)
                     {
                         String searchString = (String)searchObject;
-                        String[] parts = searchString.Split(new char[] { ' ' });
+                        String[] parts = searchString.ToLower().Split(new char[] { ' ' });
                         String searchElement = element.Value.ToLower();
                         int count = 0;
                         int length = parts.Length;
@@ -357,7 +357,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
                                 if (searchObject is String)
                                 {
                                     String searchString = (String)searchObject;
-                                    String[] parts = searchString.Split(new char[] { ' ' });
+                                    String[] parts = searchString.ToLower().Split(new char[] { ' ' });
                                     String searchElement = element.Value.ToLower();
                                     int count = 0;
                                     int length = parts.Length;
