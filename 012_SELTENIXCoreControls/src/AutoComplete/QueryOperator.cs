@@ -148,6 +148,9 @@ namespace SELTENIX.Core.Controls.AutoComplete
                         return;
                     }
 
+                    // An error is shown; its missing results then hide the views as for no answer.
+                    e.WhenErrorThenShow();
+
                     if (e.Results == null || GetCount(e.Results) == 0)
                     {
                         Editor.ResultsViewOperator.HideResults();
