@@ -249,17 +249,21 @@ namespace SELTENIX.Core.Controls.AutoComplete
             }
 
             // node column:
-            nodeColumn = treeList.Columns.Add();
-            nodeColumn.Visible = false;
-            nodeColumn.OptionsColumn.ShowInCustomizationForm = false;
-            nodeColumn.FieldName = "_Node";
-            nodeColumn.Name = "nodeColumn";
+            nodeColumn = treeList.Columns.ColumnByFieldName("_Node");
+            if (nodeColumn == null)
+            {
+                nodeColumn = treeList.Columns.Add();
+                nodeColumn.Visible = false;
+                nodeColumn.OptionsColumn.ShowInCustomizationForm = false;
+                nodeColumn.FieldName = "_Node";
+                nodeColumn.Name = "nodeColumn";
+            }
         }
 
         /// <summary>
         /// Only the first letter of the format string picks the type: 'n' gives Numeric, 'd' or 'g'
-        /// gives DateTime, anything else keeps the existing type. The string is then upper-cased,
-        /// so "n2" becomes "N2".
+        /// gives DateTime, anything else keeps the existing type. Non-date strings are then
+        /// upper-cased, so "n2" becomes "N2".
         /// </summary>
         internal static void ApplyFormat(FormatInfo formatInfo, string formatType, string formatString)
         {
@@ -273,6 +277,8 @@ namespace SELTENIX.Core.Controls.AutoComplete
             )
             {
                 formatInfo.FormatType = DevExpress.Utils.FormatType.DateTime;
+                formatInfo.FormatString = formatString;
+                return;
             }
             formatInfo.FormatString = formatString.ToUpper();
         }
