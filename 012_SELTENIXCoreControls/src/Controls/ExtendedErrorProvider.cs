@@ -159,7 +159,8 @@ namespace SELTENIX.Core.Controls.Controls
                 }
             }
             // Reclassification runs on the localized text, because the patterns are localized too.
-            errorType = InterpretErrorType(errorText, errorType);
+            if (errorText != null)
+                errorType = InterpretErrorType(errorText, errorType);
             base.SetErrorInfo(control, errorText, errorType);
         }
         public static string GetErrorTypeStr(ErrorType errorType)
