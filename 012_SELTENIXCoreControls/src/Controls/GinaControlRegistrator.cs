@@ -85,7 +85,7 @@ namespace SELTENIX.Core.Controls.Controls {
                 gridView.RaiseDrawRow(e, ri);
         }
         protected override void DrawRegularRowCell(GridViewDrawArgs e, GridCellInfo ci) {
-            GinaGridView view = e.ViewInfo.View as GinaGridView;
+            IExtendedGridView view = e.ViewInfo.View as IExtendedGridView;
             ColumnPermissionStatus status;
             if (ci.Column != null && view != null && view.ColumnPermissions.TryGetValue(ci.Column, out status)) {
                 if (!status.Read) {
