@@ -27,7 +27,7 @@ namespace SELTENIX.Core.Controls.Controls
             {
                 return null;
             }
-            object o = GetRow(sourceRow);
+            object o = GetRow(controllerRow);
 
             var bo = o as BusinessBase;
 
@@ -103,7 +103,7 @@ namespace SELTENIX.Core.Controls.Controls
             // Unbound columns without a property name cannot match a broken rule, so null is
             // returned.
             if (SELTENIX.Core.Interfaces.Extenders.IsNullOrEmpty(col.PropertyDescriptor.Name)) return null;
-            object o = GetRow(sourceRow);
+            object o = GetRow(controllerRow);
 
             var bo = o as BusinessBase;
 
