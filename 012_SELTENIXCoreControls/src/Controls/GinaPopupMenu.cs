@@ -10,19 +10,24 @@ namespace SELTENIX.Core.Controls.Controls {
         public GinaPopupMenu(BarManager manager): base(manager) {
             ttc = new ToolTipController() { AutoPopDelay = 5000 };
             Disposed += (o, e) => {
+                if(highlightManager != null) highlightManager.HighlightedLinkChanged -= highlightHandler;
                 ttc.Dispose();
             };
         }
         public BarButtonItem OwnerButton;
 
         public ToolTipController ttc;
+        private BarManager highlightManager;
+        private HighlightedLinkChangedEventHandler highlightHandler;
         public override void ShowPopup(BarManager manager, Point p) {
             base.ShowPopup(manager, p);
 
-            // A new handler is added to the manager on every ShowPopup and is never removed, so it
-            // keeps firing after the menu closes. The SubControl and ttc checks guard against
+            // One handler is kept on the manager and replaced on every ShowPopup, so it keeps firing
+            // after the menu closes until replaced or disposed. The SubControl and ttc checks guard against
             // that.
-            manager.HighlightedLinkChanged += new HighlightedLinkChangedEventHandler((o, e) => {
+            if(highlightManager != null) highlightManager.HighlightedLinkChanged -= highlightHandler;
+            highlightManager = manager;
+            highlightHandler = new HighlightedLinkChangedEventHandler((o, e) => {
 				if(SubControl == null || SubControl.IsDisposed || ttc==null) return;
                 BarItemLink l = e.Link;
                 if(l != null) {
@@ -47,6 +52,7 @@ namespace SELTENIX.Core.Controls.Controls {
                     ttc.HideHint();
                 }
             });
+            manager.HighlightedLinkChanged += highlightHandler;
         }
     }
 }
