@@ -189,6 +189,7 @@ namespace SELTENIX.Core.Controls.Controls {
 
 			// Schedule the next animation step after WaitTime
 			if(!SysItems.IsDesignMode && !stageChangeScheduled) {
+				stageChangeScheduled = true;
 				Interfaces.Sync.SynchronizeDelayed(WaitTime, () => {
 					stageChangeScheduled = false;
 					StageChange();
