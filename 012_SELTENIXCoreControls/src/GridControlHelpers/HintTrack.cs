@@ -136,7 +136,7 @@ namespace SELTENIX.Core.Controls.GridControlHelpers
                             if (hit.HitTest == info.HitTest)
                             {
                                 //show tip
-                                HintSettings h = GetHintSettingsFunc(info);
+                                HintSettings h = GetHintSettingsFunc != null ? GetHintSettingsFunc(info) : null;
                                 if (h == null)
                                 {
                                     tc.HideHint();
