@@ -94,6 +94,7 @@ namespace SELTENIX.Core.Controls.GridControlHelpers
 		public void InitHotTrack(GridControl gridControl, GridView gridView, Scope scope)
 		{
 			this.scope = scope;
+			Scope = scope ?? Scope;
 			this.gridControl = gridControl;
 			gridView1 = gridView;
 
