@@ -102,11 +102,10 @@ namespace SELTENIX.Core.Controls.Helpers
                 // A null or empty format leaves the mask unchanged.
                 if (format == null || format == string.Empty)
                     return;
-                format = format.ToLower();
                 // The first letter picks the type: n or p is numeric, d or g is date-time. Any
-                // other letter keeps the current type but still sets the string, for example "n2"
-                // becomes "N2".
-                var c = format[0];
+                // other letter keeps the current type but still sets the string, which is used
+                // as given.
+                var c = char.ToLower(format[0]);
                 if (c == 'n' || c == 'p')
                 {
                     mask.MaskType = MaskType.Numeric;
@@ -116,7 +115,7 @@ namespace SELTENIX.Core.Controls.Helpers
                     mask.MaskType = MaskType.DateTime;
                 }
                 
-                mask.EditMask = format.ToUpper();
+                mask.EditMask = format;
                 mask.UseMaskAsDisplayFormat = true;
             }
 
@@ -125,8 +124,7 @@ namespace SELTENIX.Core.Controls.Helpers
                 // A null or empty format leaves the format info unchanged.
                 if (format == null || format == string.Empty)
                     return;
-                format = format.ToLower();
-                var c = format[0];
+                var c = char.ToLower(format[0]);
                 if (c == 'n' || c == 'p')
                 {
                     formatInfo.FormatType = FormatType.Numeric;
@@ -136,7 +134,7 @@ namespace SELTENIX.Core.Controls.Helpers
                     formatInfo.FormatType = FormatType.DateTime;
                 }
                 
-                formatInfo.FormatString = format.ToUpper();
+                formatInfo.FormatString = format;
 
             }
 
