@@ -112,7 +112,7 @@ namespace SELTENIX.Core.Controls.Helpers
 
                         // A first item whose text starts with "cmd" is treated as a placeholder.
                         // For "cmdSave", the command "Save" is looked up in the scope.
-                        if (i.Text.IndexOf("cmd") == 0)
+                        if (i != null && i.Text != null && i.Text.IndexOf("cmd") == 0)
                         {
                             string name = i.Text.Remove(0, 3);
                             CommandObject c = scope.Commands[name];
