@@ -540,10 +540,9 @@ namespace SELTENIX.Core.Controls.Params.EditorMakers
                 else
                 {
                     wr.Operator.Value = newValue;
-                    // MetaValue is only written when a preset is still active; a manual edit
-                    // clears MetaToApply, so the earlier meta value on the operator is not
-                    // overwritten with null here.
-                    if(MetaToApply != null) wr.Operator.MetaValue = MetaToApply;
+                    // MetaValue always follows MetaToApply; a manual edit clears MetaToApply,
+                    // so the earlier meta value on the operator is cleared as well.
+                    wr.Operator.MetaValue = MetaToApply;
                     e.Value = wr.Operator.ValueString;
                     wr.UseValue = true;
                 }
