@@ -425,8 +425,8 @@ namespace SELTENIX.Core.Controls.Params.EditorMakers
 
                         var pValue = wrapper.Operator.Value;
 
-                        // A value with commas pre-checks each id, skipping the "&" part and
-                        // anything that does not parse as Int64; e.g. "5,7,&" checks 5 and 7. A
+                        // A value with commas pre-checks each id, dropping the "&" marker and
+                        // anything that does not parse as Int64; e.g. "5,7&" checks 5 and 7. A
                         // single id only positions the view on it.
                         if (pValue is String)
                         {
@@ -445,7 +445,7 @@ namespace SELTENIX.Core.Controls.Params.EditorMakers
 
                                     long id = 0;
 
-                                    if (Int64.TryParse(x, out id))
+                                    if (Int64.TryParse(x.Trim('&'), out id))
                                         l.Add(id);
 
                                 }
@@ -457,7 +457,7 @@ namespace SELTENIX.Core.Controls.Params.EditorMakers
                             {
                                 long id = 0;
 
-                                if (Int64.TryParse(s, out id))
+                                if (Int64.TryParse(s.Trim('&'), out id))
                                 {
                                     scope.UidToSelect = id;
                                 }
