@@ -41,8 +41,8 @@ namespace SELTENIX.Core.Controls.Params
         private bool triggersExecuted = false;
         /// <summary>
         /// Filled by CustomNodeCellEdit whenever a value cell asks for its editor. MouseMove
-        /// indexes this dictionary directly, so a node whose value editor was never requested is
-        /// not in it yet.
+        /// looks nodes up in this dictionary, and a node whose value editor was never requested
+        /// is not in it yet.
         /// </summary>
         private Dictionary<TreeListNode, ICustomHintProvider> hintProviders = new Dictionary<TreeListNode, ICustomHintProvider>();
         /// <summary>
@@ -319,6 +319,13 @@ namespace SELTENIX.Core.Controls.Params
 
         public void SetSourceStructured(object structure)
         {
+            foreach (var po in ParamOperatorsList)
+            {
+                INotifyPropertyChanged notifyPo = po as INotifyPropertyChanged;
+                if (notifyPo != null)
+                    notifyPo.PropertyChanged -= par_PropertyChanged;
+            }
+            ParamOperatorsList.Clear();
             AssignStructureToTree(structure);
             AssignStructureToVerticalGrid(structure);
         }
@@ -365,8 +372,8 @@ namespace SELTENIX.Core.Controls.Params
                 }));
             }));
 
-            // Triggers run after the data source is assigned. Note that this also reprocesses
-            // operators added by earlier loads, since ParamOperatorsList is never cleared.
+            // Triggers run after the data source is assigned. ParamOperatorsList holds only the
+            // operators of the current load.
             AssignTriggerLogic();
         }
 
@@ -997,7 +1004,8 @@ namespace SELTENIX.Core.Controls.Params
                 {
                     ParEditWrapper parWrapper = wrapper;
 
-                    var provider = hintProviders[hitInfo.Node];
+                    ICustomHintProvider provider;
+                    hintProviders.TryGetValue(hitInfo.Node, out provider);
                     HintSettings customHint = null;
                     if (provider != null && hitInfo.Column==colWartosc)
                     {
