@@ -150,13 +150,13 @@ namespace SELTENIX.Core.Controls.Params
             if (!startNode.HasChildren) return null;
 
             // Children are checked from last to first. Each child's subtree is checked before the
-            // child, using the forward-order subtree search.
+            // child, using the same backward-order subtree search.
             for (var i = startNode.Nodes.Count - 1; i >= 0; i--)
             {
                 var node = startNode.Nodes[i];
                 if (node.HasChildren)
                 {
-                    var foundNode = FindNextInChildren(searchString, node);
+                    var foundNode = FindPrevInChildren(searchString, node);
                     if (foundNode != null) return foundNode;
                 }
                 if (IsMatch(searchString, node))
