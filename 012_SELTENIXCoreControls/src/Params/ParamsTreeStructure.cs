@@ -55,6 +55,10 @@ namespace SELTENIX.Core.Controls.Params
                     info.Children = ((GroupParamOperator)par.Operator).Children;
                 }
             }
+            else if (info.Node == this)
+            {
+                info.Children = this;
+            }
         }
 
         public void VirtualTreeSetCellValue(VirtualTreeSetCellValueInfo info)
