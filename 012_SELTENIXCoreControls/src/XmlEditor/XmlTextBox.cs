@@ -141,6 +141,8 @@ namespace SELTENIX.Core.Controls.XmlEditor
             // Redraw stays off while every token is selected and coloured, and is restored
             // afterwards.
             RichTextDrawing.StopRedraw(this);
+            int selStart = SelectionStart;
+            int selLength = SelectionLength;
             List<XmlToken> tokens = XmlTokenizer.Tokenize(Text);
             foreach (XmlToken token in tokens)
             {
@@ -172,6 +174,7 @@ namespace SELTENIX.Core.Controls.XmlEditor
                         break;
                 }
             }
+            Select(selStart, selLength);
             RichTextDrawing.RestoreRedraw(this);
         }
 
