@@ -57,7 +57,7 @@ namespace SELTENIX.Core.Developer.Commands
 					object val = prop.GetValue(bb, null);
 					if(val != null) {
 						// A child that is not a BusinessBase is cast to IList; if that cast fails,
-						// the foreach below throws a NullReferenceException.
+						// no items are listed for it.
 						var boElement = val as BusinessBase;
 						if(boElement != null) {
 							retVal.AppendLine("Object " + prop.Name);
@@ -74,7 +74,7 @@ namespace SELTENIX.Core.Developer.Commands
 							if(tso != null) {
 								retVal.AppendLine("IsSelfDirty: " + tso.IsSelfDirty);
 							}
-							foreach(object objItem in list) {
+							foreach(object objItem in list ?? new ArrayList()) {
 								var boItem = objItem as BusinessBase;
 								if(boItem != null) {
 									string child = GetBoDirtyInfo(boItem);
@@ -121,7 +121,7 @@ namespace SELTENIX.Core.Developer.Commands
 							if(tso != null) {
 								retVal.AppendLine("IsSelfValid: " + tso.IsSelfValid);
 							}
-							foreach(object objItem in list) {
+							foreach(object objItem in list ?? new ArrayList()) {
 								var boItem = objItem as BusinessBase;
 								if(boItem != null) {
 									string child = GetBoValidInfo(boItem);
