@@ -334,14 +334,16 @@ namespace SELTENIX.Core.Developer.Commands
 		[GinaCommand(RootKey = "ToClipboard")]
 		public void cmdControlPathToClipboard()
 		{
-				Clipboard.SetText(controlClassPath);
+				if (_informations == null) MakeInformations();
+				if (controlClassPath != null) Clipboard.SetText(controlClassPath);
 		}
 
 
 		[GinaCommand(RootKey = "ToClipboard")]
 		public void cmdPresenterPathToClipboard()
 		{
-			Clipboard.SetText(presenterClassPath);
+			if (_informations == null) MakeInformations();
+			if (presenterClassPath != null) Clipboard.SetText(presenterClassPath);
 		}
 
 
