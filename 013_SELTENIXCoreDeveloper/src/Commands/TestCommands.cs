@@ -276,7 +276,7 @@ namespace SELTENIX.Core.Developer.Commands
                         }
                         else
                         {
-                            if (typeof(ICoreReceiver).IsAssignableFrom(item2))
+                            if (typeof(ICoreReceiver).IsAssignableFrom(item2) && !item2.IsAbstract)
                             {
                                 var core = (ICoreReceiver)Activator.CreateInstance(item2);
                                 // Types that receive the core get it while the library is scanned,
@@ -284,7 +284,7 @@ namespace SELTENIX.Core.Developer.Commands
                                 core.AssingnCore(Cops.Core);
                             }
 
-                            if (typeof(IUiTesterCreator).IsAssignableFrom(item2))
+                            if (typeof(IUiTesterCreator).IsAssignableFrom(item2) && !item2.IsAbstract)
                             {
                                 var creator = (IUiTesterCreator)Activator.CreateInstance(item2);
                                 // A creator can add any number of testers made at run time,
