@@ -88,7 +88,7 @@ namespace SELTENIX.Core.Developer
             }
 
             // Checked rows take priority. Without any, only the current row is sent, with the
-            // fixed action "Read" rather than the chosen one.
+            // chosen action.
             var checkScope = Scope.DataSet as ICheckProvider;
             if (checkScope != null && checkScope.CheckedCount > 0)
             {
@@ -105,7 +105,7 @@ namespace SELTENIX.Core.Developer
             }
             else
             {
-                Cops.Permissions.BeginCheckPermissionsForObjects(bScope.ScopedType, new object[] {Scope.DataSet.CurrentId}, "Read", (s, e) =>
+                Cops.Permissions.BeginCheckPermissionsForObjects(bScope.ScopedType, new object[] {Scope.DataSet.CurrentId}, (string) chooser.Choosen, (s, e) =>
                 {
                     if (e.Error != null)
                     {
