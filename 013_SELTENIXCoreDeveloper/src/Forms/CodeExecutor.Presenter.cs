@@ -114,11 +114,16 @@ namespace SELTENIX.Core.Developer.Forms
 				PropertyChangedEventHandler propertyChangedEventHandler = null;
 				IClientCustomCode dynamicItem = null;
 				// Only the first type assignable to IClientCustomCode is created; Activator needs
-				// a public parameterless constructor, and if it throws, the exception escapes this
-				// method without calling cec.Finished.
+				// a public parameterless constructor, and if it throws, the exception is passed
+				// to cec.Finished.
 				foreach (Type type in compilerResults.CompiledAssembly.GetTypes()) {
 					if (typeof(IClientCustomCode).IsAssignableFrom(type)) {
-						dynamicItem = (IClientCustomCode)Activator.CreateInstance(type);
+						try {
+							dynamicItem = (IClientCustomCode)Activator.CreateInstance(type);
+						} catch (Exception ex) {
+							cec.Finished(ex);
+							return;
+						}
 						break;
 					}
 				}
@@ -127,6 +132,7 @@ namespace SELTENIX.Core.Developer.Forms
 					return;
 				}
 				
+				bool executionStarted = false;
 				try {
 					// prepare object and execute
 					dynamicItem.ContextScope = Scope.ParentScope;
@@ -143,17 +149,19 @@ namespace SELTENIX.Core.Developer.Forms
 					}
 					
 					_view.ExecutionStarted();
+					executionStarted = true;
 					dynamicItem.Execute();
 					// Output is set once more after Execute returns, in case no PropertyChanged
 					// was raised.
 					_view.SetOutput(dynamicItem.Output);
 
-					// ExecutionFinished runs after a 100 ms delay and is skipped when Execute
-					// throws, because the catch returns first.
+					// ExecutionFinished runs after a 100 ms delay; when Execute throws, the
+					// catch calls it instead.
 					Sync.SynchronizeDelayed(100, () => {
 						         									_view.ExecutionFinished();
 						         								});
 				} catch(Exception ex) {
+					if (executionStarted) _view.ExecutionFinished();
 					cec.Finished(ex);
 					return;
 				}
