@@ -70,7 +70,7 @@ namespace SELTENIX.Core.Developer.Forms
                     DrawPhi(e, F, node1);
 
 
-                    F = +5;
+                    F += 5;
                 }
                 else
                     F = e.Bounds.Left - 5;
@@ -167,7 +167,7 @@ namespace SELTENIX.Core.Developer.Forms
         /// </summary>
         public void EndEditAttribute(string v)
         {
-            XmlAttribute att = ((XmlNode)((TreeNodeBase)treeMain.SelectedNode).Tag).Attributes[0];
+            XmlAttribute att = ((XmlNode)((TreeNodeBase)treeMain.SelectedNode).Tag).Attributes.Cast<XmlAttribute>().First(a => a.Name != "UniqueName");
             att.Value = v.Remove(v.Length - 1).Remove(0, att.Name.Length + 2);
             ((TreeNodeBase)treeMain.SelectedNode).Node.XmlDocument.Save(((TreeNodeBase)treeMain.SelectedNode).Item.FileName);
         }
@@ -229,6 +229,8 @@ namespace SELTENIX.Core.Developer.Forms
         private void comboBoxAvalName_SelectedIndexChanged(object sender, EventArgs e)
         {
             IEnumerable<FqItem> items=null;
+            if (comboBoxAvalName.EditValue == null)
+                return;
             if (comboBoxAvalName.EditValue.ToString() != "Wszystko")
                 items = FqItems.Where(sz => sz.Name == comboBoxAvalName.EditValue.ToString());
             else
