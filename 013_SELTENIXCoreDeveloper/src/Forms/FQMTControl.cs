@@ -75,7 +75,7 @@ namespace SELTENIX.Core.Developer.Forms {
 
         Alsing.Windows.Forms.SyntaxBox.Selection currentSelection;
         /// <summary>
-        /// Widens the selection to the text between the nearest quote at or before the caret and
+        /// Widens the selection to the text between the nearest quote before the caret and
         /// the next quote from it. With text a="xy" and the caret at 4, start is 3 and end is 5,
         /// selecting xy. If either quote is missing, the selection is left as it was and its text
         /// is returned.
@@ -88,7 +88,7 @@ namespace SELTENIX.Core.Developer.Forms {
             var savedSelectionStart = currentSelection.SelStart;
             // Clamped to the last index so a caret at the end of the text does not read past it.
             // For empty text both loops are skipped.
-            for (int i = Math.Min(savedSelectionStart, txt.Length - 1); i>-1; i--) {
+            for (int i = Math.Min(savedSelectionStart - 1, txt.Length - 1); i>-1; i--) {
                 if (txt[i] == '\"') {
                     startIndex = i + 1;
                     break;
