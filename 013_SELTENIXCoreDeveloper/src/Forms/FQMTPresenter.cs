@@ -134,6 +134,8 @@ namespace SELTENIX.Core.Developer.Forms
         {
             // xItems is set only by InitForModule, so it stays null until a module has been
             // chosen.
+            if (xItems == null)
+                return;
             foreach (var item in xItems)
             {
                 item.Document.Save(item.FileName);
