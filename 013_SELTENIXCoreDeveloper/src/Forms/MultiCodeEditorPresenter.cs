@@ -7,6 +7,7 @@ using SELTENIX.Core.Interfaces;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
+using System.Collections.Generic;
 
 namespace SELTENIX.Core.Developer.Forms
 {
@@ -60,7 +61,7 @@ namespace SELTENIX.Core.Developer.Forms
 
             if (preprocessorModule != null)
             {
-                sb.Append(_view.GetCodeFor(preprocessorModule));
+                sb.Append(GetModuleCode(preprocessorModule));
                 // Each module must end on a newline, otherwise the next marker line would be glued
                 // onto the last line of code.
                 if (sb.Length > 0 && sb[sb.Length - 1] != '\n') sb.AppendLine();
@@ -73,12 +74,25 @@ namespace SELTENIX.Core.Developer.Forms
                 if (item == preprocessorModule) continue; // skip it; already appended
 
                 sb.AppendLine("///<CodeModule Name=\"" + item.Name + "\"/>");
-                sb.Append(_view.GetCodeFor(item));
+                sb.Append(GetModuleCode(item));
                 if (sb.Length > 0 && sb[sb.Length - 1] != '\n') sb.AppendLine();
             }
 
             var accumulatedCode = sb.ToString();
             return accumulatedCode;
+        }
+
+        // A module that was never opened has no editor, so its loaded code is used as it is.
+        private String GetModuleCode(CodeModule module)
+        {
+            try
+            {
+                return _view.GetCodeFor(module);
+            }
+            catch (KeyNotFoundException)
+            {
+                return module.Code;
+            }
         }
 
         [GinaCommand]
