@@ -147,13 +147,14 @@ namespace SELTENIX.Core.Client.Forms
 						XmlHelper.SetAttributeValue(actionsNode, "StdActions", ctx.StdActions);
 					}
 
-					// An empty Properties node is never written, because this checks the count of
-					// the list and not the MakeIt flag of each property.
-					if (ctx.Props.Count > 0)
+					// An empty Properties node is never written, because this checks that at least
+					// one property has its MakeIt flag set.
+					if (ctx.Props.Any(x => x.MakeIt))
 					{
 						XmlNode propertiesNode = XmlHelper.CreateChildNodeWithName(contextNode, "Properties");
 						foreach (PropertyStruct p in ctx.Props)
 						{
+							if (!p.MakeIt) continue;
 							XmlNode propertyNode = XmlHelper.CreateChildNodeWithName(propertiesNode, "Property");
 							XmlHelper.SetAttributeValue(propertyNode, "Name", p.Name);
 							if (p.FromDb)
