@@ -115,7 +115,7 @@ namespace SELTENIX.Core.Client.Forms
             // being disposed.
             tm.Tick += (o, e) =>
             {
-                if (this.Disposing)
+                if (this.Disposing || this.IsDisposed)
                 {
                     tm.Dispose();
                 }
