@@ -26,7 +26,7 @@ namespace SELTENIX.Core.Developer
         [Interfaces.GinaCommand(RootKey = "Developer", IsDeveloper = true, CategoryKey = "ScopeInformations")]
         public void cmdShowActiveControlsList(CommandExecutionContext cec)
         {
-            // With no form there is nothing to list, and cec is never finished on this path.
+            // With no form there is nothing to list, so cec is finished at once on this path.
             if (Scope.AsViewScope().ViewForm != null)
             {
                 var l = UiHelper.GetActiveControls(Scope.AsViewScope().ViewForm.GetForm());
@@ -44,6 +44,10 @@ namespace SELTENIX.Core.Developer
                 {
                     cec.Finished(e);
                 });
+            }
+            else
+            {
+                cec.Finished();
             }
         }
 
