@@ -34,6 +34,6 @@ namespace SELTENIX.ERP.API.Server.Entities3
         public Int32 IdSklepu { get; set; }
         public String Nazwa { get; set; }
         public Boolean CzyAktywna { get; set; }
-        public Boolean Opis { get; set; }
+        public String Opis { get; set; }
     }
 }
