@@ -364,6 +364,7 @@ namespace SELTENIX.ERP.API.ServiceContracts.Interfaces3
         [OperationContract]
         void Statusy_UsunStatus(string sessionId, long id);
 
+        [OperationContract]
 	    StatusTabeli[] Statusy_PobierzStatusyDlaTabeli(string sessionId, long idtabeli);
 
         [OperationContract]
