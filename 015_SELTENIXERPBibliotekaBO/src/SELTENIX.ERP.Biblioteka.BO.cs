@@ -172,6 +172,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							if (((System.Data.Linq.DataContext)ctx).Connection.State == System.Data.ConnectionState.Open)
 								((System.Data.Linq.DataContext)ctx).Connection.Close();
 						}
@@ -254,6 +255,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							if (((System.Data.Linq.DataContext)ctx).Connection.State == System.Data.ConnectionState.Open)
 								((System.Data.Linq.DataContext)ctx).Connection.Close();
 						}
@@ -346,6 +348,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							if (((System.Data.Linq.DataContext)ctx).Connection.State == System.Data.ConnectionState.Open)
 								((System.Data.Linq.DataContext)ctx).Connection.Close();
 						}
