@@ -858,7 +858,7 @@ delete dbo.bibNotatka where IdNotatki={0}
         {
             bool cancel = false;
             if (cancel) return;
-            if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server) { var item = new bibElement(); item.DataPortal_Delete(criteria); }
+            if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server) { var item = new bibElement(); MethodCaller.CallMethod(item, "DataPortal_Delete", criteria); }
             else DataPortal.Delete<bibElement>(criteria);
         }
         internal static void Delete(CriteriaBase criteria, DaLinqDataContext ctx)
