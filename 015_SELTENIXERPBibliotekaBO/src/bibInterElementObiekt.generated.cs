@@ -363,7 +363,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
 			if (Csla.ApplicationContext.LogicalExecutionLocation == Csla.ApplicationContext.LogicalExecutionLocations.Server)
 			{
 				bibInterElementObiekt item = new bibInterElementObiekt();
-				item.DataPortal_Delete(criteria);
+				Csla.Reflection.MethodCaller.CallMethod(item, "DataPortal_Delete", new object[] { criteria });
 			}
 			else
 				DataPortal.Delete<bibInterElementObiekt>(criteria);
@@ -602,6 +602,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
 			{
 				if (result.Object != null)
 				{
+					result.Object.MarkAsChild();
 					result.Object.MarkOld();
 				}
 				handlercompleted(sender, result);
