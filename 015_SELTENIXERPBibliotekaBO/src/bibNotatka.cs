@@ -655,7 +655,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
             if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
             {
                 bibNotatka item = new bibNotatka();
-                item.DataPortal_Delete(criteria);
+                MethodCaller.CallMethod(item, "DataPortal_Delete", criteria);
             }
             else
                 Csla.DataPortal.Delete<bibNotatka>(criteria);
@@ -1414,9 +1414,13 @@ namespace SELTENIX.ERP.Biblioteka.BO
             bool cancel = false;
 
 
-            OnDataPortal_InsertBefore(ref cancel);
-            if (!cancel)
-                DataPortal_Insert_Generated();
+            using (TransactionScope ts = TransactionScopeNew(BoOperationEnum.Insert))
+            {
+                OnDataPortal_InsertBefore(ref cancel);
+                if (!cancel)
+                    DataPortal_Insert_Generated();
+                ts.Complete();
+            }
         }
 
 
@@ -1431,7 +1435,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
                     {
                         this._Ctx = ctx;
                         try { DataPortal_Insert_Generated(ctx); }
-                        finally { if (ctx.Connection.State == System.Data.ConnectionState.Open) { ctx.Connection.Close(); } }
+                        finally { if (ctx.Connection.State == System.Data.ConnectionState.Open) { ctx.Connection.Close(); } this._Ctx = null; }
                     }
                     BoServerPermissions.CheckOne(this, "Create");
                     ts.Complete();
@@ -1499,7 +1503,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
                     {
                         this._Ctx = ctx;
                         try { DataPortal_Update_Generated(ctx); }
-                        finally { if (ctx.Connection.State == System.Data.ConnectionState.Open) { ctx.Connection.Close(); } }
+                        finally { if (ctx.Connection.State == System.Data.ConnectionState.Open) { ctx.Connection.Close(); } this._Ctx = null; }
                     }
                     if (WasNew) BoServerPermissions.CheckOne(this, "Create");
                     else BoServerPermissions.CheckOne(this, "Update");
@@ -1573,7 +1577,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
                     {
                         this._Ctx = ctx;
                         try { DataPortal_DeleteSelf_Generated(ctx); }
-                        finally { if (ctx.Connection.State == System.Data.ConnectionState.Open) { ctx.Connection.Close(); } }
+                        finally { if (ctx.Connection.State == System.Data.ConnectionState.Open) { ctx.Connection.Close(); } this._Ctx = null; }
                     }
                     ts.Complete();
                 }
