@@ -704,7 +704,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
 				bibPlik obj = new bibPlik();
-				obj.DataPortal_Delete(criteria);
+				Csla.Reflection.MethodCaller.CallMethod(obj, "DataPortal_Delete", new object[] { criteria });
 			}
 			else
 				DataPortal.Delete<bibPlik>(criteria);
@@ -1481,6 +1481,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
 						}
 						finally
 						{
+							this._Ctx = null;
 							if (ctx.Connection.State == System.Data.ConnectionState.Open)
 								ctx.Connection.Close();
 						}
@@ -1568,6 +1569,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
 						}
 						finally
 						{
+							this._Ctx = null;
 							if (ctx.Connection.State == System.Data.ConnectionState.Open)
 								ctx.Connection.Close();
 						}
@@ -1677,6 +1679,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
 						}
 						finally
 						{
+							this._Ctx = null;
 							if (ctx.Connection.State == System.Data.ConnectionState.Open)
 								ctx.Connection.Close();
 						}
