@@ -301,7 +301,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
             if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
             {
                 bibTypElementu item = new bibTypElementu();
-                item.DataPortal_Delete(criteria);
+                MethodCaller.CallMethod(item, "DataPortal_Delete", criteria);
             }
             else
             {
@@ -926,6 +926,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
                             {
                                 ctx.Connection.Close();
                             }
+                            _Ctx = null;
                         }
                     }
                     BoServerPermissions.CheckOne(this, "Create");
@@ -998,6 +999,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
                             {
                                 ctx.Connection.Close();
                             }
+                            _Ctx = null;
                         }
                     }
                     if (this.WasNew)
@@ -1079,6 +1081,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
                             {
                                 ctx.Connection.Close();
                             }
+                            _Ctx = null;
                         }
                     }
                     scope.Complete();
