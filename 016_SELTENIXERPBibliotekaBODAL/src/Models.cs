@@ -194,7 +194,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
 		
 		private int _IdTypuElementu;
 		
-		private System.DateTime _DataUtworzenia;
+		private System.Nullable<System.DateTime> _DataUtworzenia;
 		
 		private string _Nazwa;
 		
@@ -251,7 +251,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
 		{
 			get
 			{
-				return this._DataUtworzenia;
+				return this._DataUtworzenia.GetValueOrDefault();
 			}
 			set
 			{
