@@ -64,7 +64,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
                 {
                     this.SendPropertyChanging();
                     this._IdElementu = value;
-                    this.SendPropertyChanged("IdElementu;");
+                    this.SendPropertyChanged("IdElementu");
                 }
             }
         }
@@ -89,7 +89,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdTypuElementu = value;
-					this.SendPropertyChanged("IdTypuElementu;");
+					this.SendPropertyChanged("IdTypuElementu");
 				}
 			}
 		}
@@ -107,7 +107,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataUtworzenia = value;
-					this.SendPropertyChanged("DataUtworzenia;");
+					this.SendPropertyChanged("DataUtworzenia");
 				}
 			}
 		}
@@ -125,7 +125,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}
@@ -143,7 +143,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Miniatura = value;
-					this.SendPropertyChanged("Miniatura;");
+					this.SendPropertyChanged("Miniatura");
 				}
 			}
 		}
@@ -164,7 +164,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
                 {
                     this.SendPropertyChanging();
                     this._Miniatura = value;
-                    this.SendPropertyChanged("Miniatura;");
+                    this.SendPropertyChanged("Miniatura");
                 }
 			}
 		}
@@ -182,7 +182,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._RozszerzeniePliku = value;
-					this.SendPropertyChanged("RozszerzeniePliku;");
+					this.SendPropertyChanged("RozszerzeniePliku");
 				}
 			}
 		}
@@ -200,7 +200,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Opis = value;
-					this.SendPropertyChanged("Opis;");
+					this.SendPropertyChanged("Opis");
 				}
 			}
 		}
@@ -227,7 +227,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdGrupy = value;
-					this.SendPropertyChanged("IdGrupy;");
+					this.SendPropertyChanged("IdGrupy");
 				}
 			}
 		}
