@@ -45,7 +45,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdNotatki = value;
-					this.SendPropertyChanged("IdNotatki;");
+					this.SendPropertyChanged("IdNotatki");
 				}
 			}
 		}
@@ -63,7 +63,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Notatka = value;
-					this.SendPropertyChanged("Notatka;");
+					this.SendPropertyChanged("Notatka");
 				}
 			}
 		}
