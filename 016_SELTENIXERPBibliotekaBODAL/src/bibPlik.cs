@@ -60,7 +60,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
 					// marking the entity modified.
 					this.SendPropertyChanging();
 					this._IdPliku = value;
-					this.SendPropertyChanged("IdPliku;");
+					this.SendPropertyChanged("IdPliku");
 				}
 			}
 		}
@@ -78,7 +78,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._NazwaPliku = value;
-					this.SendPropertyChanged("NazwaPliku;");
+					this.SendPropertyChanged("NazwaPliku");
 				}
 			}
 		}
@@ -96,7 +96,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._SciezkaDoPliku = value;
-					this.SendPropertyChanged("SciezkaDoPliku;");
+					this.SendPropertyChanged("SciezkaDoPliku");
 				}
 			}
 		}
@@ -114,7 +114,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Plik = value;
-					this.SendPropertyChanged("Plik;");
+					this.SendPropertyChanged("Plik");
 				}
 			}
 		}
@@ -139,7 +139,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
                 {
                     this.SendPropertyChanging();
                     this._Plik = value;
-                    this.SendPropertyChanged("Plik;");
+                    this.SendPropertyChanged("Plik");
                 }
 			}
 		}
@@ -161,7 +161,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._RozmiarPliku = value;
-					this.SendPropertyChanged("RozmiarPliku;");
+					this.SendPropertyChanged("RozmiarPliku");
 				}
 			}
 		}
@@ -179,7 +179,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataUtworzeniaPliku = value;
-					this.SendPropertyChanged("DataUtworzeniaPliku;");
+					this.SendPropertyChanged("DataUtworzeniaPliku");
 				}
 			}
 		}
@@ -197,7 +197,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataOstatniejModyfikacji = value;
-					this.SendPropertyChanged("DataOstatniejModyfikacji;");
+					this.SendPropertyChanged("DataOstatniejModyfikacji");
 				}
 			}
 		}
@@ -215,7 +215,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Rozszerzenie = value;
-					this.SendPropertyChanged("Rozszerzenie;");
+					this.SendPropertyChanged("Rozszerzenie");
 				}
 			}
 		}
