@@ -45,7 +45,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
                 {
                     this.SendPropertyChanging();
                     this._Nazwa = value;
-                    this.SendPropertyChanged("Nazwa;");
+                    this.SendPropertyChanged("Nazwa");
                 }
             }
         }
@@ -67,7 +67,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
                 {
                     this.SendPropertyChanging();
                     this._IdTypu = value;
-                    this.SendPropertyChanged("IdTypu;");
+                    this.SendPropertyChanged("IdTypu");
                 }
             }
         }
@@ -85,7 +85,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
                 {
                     this.SendPropertyChanging();
                     this._Miniatura = value;
-                    this.SendPropertyChanged("Miniatura;");
+                    this.SendPropertyChanged("Miniatura");
                 }
             }
         }
@@ -110,7 +110,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.DAL
                 {
                     this.SendPropertyChanging();
                     this._Miniatura = value;
-                    this.SendPropertyChanged("Miniatura;");
+                    this.SendPropertyChanged("Miniatura");
                 }
             }
         }
