@@ -121,7 +121,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.Simple
         /// <summary>
         /// Reads child elements by name. A missing child leaves the property at its default, for
         /// example IdElementu stays 0 and IdGrupy stays null. A child that is present but empty or
-        /// malformed throws FormatException.
+        /// malformed throws FormatException, except an empty IdGrupy or Miniatura, which stays null.
         /// </summary>
         public bibElementSimple(XmlNode node)
         {
@@ -148,8 +148,8 @@ namespace SELTENIX.ERP.Biblioteka.BO.Simple
 				this.Nazwa = tempXmlNode.InnerText;
 			
 			tempXmlNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Miniatura");
-			// Miniatura must be Base64 text. An empty element gives an empty array, not null.
-			if (tempXmlNode != null)
+			// Miniatura must be Base64 text. An empty element leaves it null.
+			if (tempXmlNode != null && tempXmlNode.InnerText.Length > 0)
 				this.Miniatura = Convert.FromBase64String(tempXmlNode.InnerText);
 			
 			tempXmlNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "RozszerzeniePliku");
@@ -161,7 +161,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.Simple
 				this.Opis = tempXmlNode.InnerText;
 			
 			tempXmlNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdGrupy");
-			if (tempXmlNode != null)
+			if (tempXmlNode != null && tempXmlNode.InnerText.Length > 0)
 				this.IdGrupy = int.Parse(tempXmlNode.InnerText, provider);
 
         }
@@ -212,7 +212,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.Simple
 
         
         /// <summary>
-        /// Writes every column, even null ones. A null string or null IdGrupy gives an empty
+        /// Writes every column, even null ones. A null string, IdGrupy or Miniatura gives an empty
         /// element, and LINQ to XML writes the byte array as Base64, so the child-element
         /// constructor can read it back.
         /// </summary>
