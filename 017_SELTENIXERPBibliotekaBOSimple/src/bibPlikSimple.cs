@@ -115,13 +115,12 @@ namespace SELTENIX.ERP.Biblioteka.BO.Simple
 				this.RozmiarPliku = long.Parse(tempXmlNode.InnerText, provider);
 			
 			tempXmlNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "DataUtworzeniaPliku");
-			// An element that is present but empty throws here instead of leaving the date null,
-			// so write nothing for a missing date.
-			if (tempXmlNode != null)
+			// An element that is present but empty leaves the date null.
+			if (tempXmlNode != null && tempXmlNode.InnerText.Length > 0)
 				this.DataUtworzeniaPliku = DateTime.Parse(tempXmlNode.InnerText, provider);
 			
 			tempXmlNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "DataOstatniejModyfikacji");
-			if (tempXmlNode != null)
+			if (tempXmlNode != null && tempXmlNode.InnerText.Length > 0)
 				this.DataOstatniejModyfikacji = DateTime.Parse(tempXmlNode.InnerText, provider);
 			
 			tempXmlNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Rozszerzenie");
@@ -177,9 +176,9 @@ namespace SELTENIX.ERP.Biblioteka.BO.Simple
         
         public XElement CreateXElementForColumns()
         {
-            // Null dates are written as empty elements. The child-element reader throws on those,
-            // so this output does not round-trip when either date is null.
-            XElement xnode = new XElement("bibPlik", new XElement("IdPliku", this.IdPliku), new XElement("NazwaPliku", this.NazwaPliku), new XElement("SciezkaDoPliku", this.SciezkaDoPliku), new XElement("Plik", this.Plik), new XElement("RozmiarPliku", this.RozmiarPliku), new XElement("DataUtworzeniaPliku", this.DataUtworzeniaPliku), new XElement("DataOstatniejModyfikacji", this.DataOstatniejModyfikacji), new XElement("Rozszerzenie", this.Rozszerzenie));
+            // Null dates are written as empty elements. The child-element reader reads those back
+            // as null dates.
+            XElement xnode = new XElement("bibPlik", new XElement("IdPliku", this.IdPliku), new XElement("NazwaPliku", this.NazwaPliku), new XElement("SciezkaDoPliku", this.SciezkaDoPliku), new XElement("Plik", this.Plik != null ? Convert.ToBase64String(this.Plik) : null), new XElement("RozmiarPliku", this.RozmiarPliku), new XElement("DataUtworzeniaPliku", this.DataUtworzeniaPliku), new XElement("DataOstatniejModyfikacji", this.DataOstatniejModyfikacji), new XElement("Rozszerzenie", this.Rozszerzenie));
             return xnode;
         }
 
