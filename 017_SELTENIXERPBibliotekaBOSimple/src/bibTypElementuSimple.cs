@@ -114,7 +114,7 @@ namespace SELTENIX.ERP.Biblioteka.BO.Simple
         {
             // A null Miniatura produces an empty element. Reading that element back gives an empty
             // array, not null.
-            XElement xnode = new XElement("bibTypElementu", new XElement("Nazwa", this.Nazwa), new XElement("IdTypu", this.IdTypu), new XElement("Miniatura", this.Miniatura));
+            XElement xnode = new XElement("bibTypElementu", new XElement("Nazwa", this.Nazwa), new XElement("IdTypu", this.IdTypu), new XElement("Miniatura", this.Miniatura != null ? Convert.ToBase64String(this.Miniatura) : null));
             return xnode;
         }
 
