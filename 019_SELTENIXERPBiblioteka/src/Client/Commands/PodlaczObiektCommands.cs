@@ -146,7 +146,7 @@ namespace SELTENIX.ERP.Biblioteka.Client.Commands
                         {
                             // An object already linked is skipped, so repeated selection never
                             // creates duplicate links.
-                            if (CzyJestPowiazany(fp.Key)) continue;
+                            if (CzyJestPowiazany(fp.Key, provider.TypeName)) continue;
                             var x = ElementyPowiazaneCurrent.ElementyPowiazane.AddNew();
                             x.Id = fp.Key;
                             x.NazwaTabeli = provider.TypeName;
@@ -163,13 +163,13 @@ namespace SELTENIX.ERP.Biblioteka.Client.Commands
         }
 
         /// <summary>
-        /// Linear scan of the current links by object id; the table name is not compared.
+        /// Linear scan of the current links by object id and table name.
         /// </summary>
-        private bool CzyJestPowiazany(long id)
+        private bool CzyJestPowiazany(long id, string nazwaTabeli)
         {
             foreach (var e in ElementyPowiazaneCurrent.ElementyPowiazane)
             {
-                if (e.Id == id) return true;
+                if (e.Id == id && e.NazwaTabeli == nazwaTabeli) return true;
             }
             return false;
         }
