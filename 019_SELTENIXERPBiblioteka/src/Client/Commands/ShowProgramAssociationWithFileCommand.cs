@@ -45,6 +45,11 @@ namespace SELTENIX.ERP.Biblioteka.Client.Commands
             // so the command stays in progress until the load returns.
             bibPlik.BeginGet(idPliku, (o, e) =>
                 {
+                    if (e.Object == null)
+                    {
+                        cec.Finished(e);
+                        return;
+                    }
                     // Includes the leading dot, e.g. "C:\a\raport.pdf" gives ".pdf"; a path
                     // without an extension gives an empty string.
                     var fileType = System.IO.Path.GetExtension(e.Object.SciezkaDoPliku);
