@@ -134,13 +134,12 @@ namespace SELTENIX.ERP.Biblioteka.Client.Lookups
 	                                                               {
 	                                                                   // The text column must hold a string, or a DBNull,
 	                                                                   // or the cast throws.
-	                                                                   return (String)(o as System.Data.DataRow)[
-	                                                                       textColumnName];
+	                                                                   return Convert.IsDBNull((o as System.Data.DataRow)[textColumnName])
+	                                                                       ? null : (String)(o as System.Data.DataRow)[textColumnName];
 	                                                               }
 	                                                               else if (o is System.Data.DataRowView)
-	                                                                   return
-	                                                                       (String)
-	                                                                       (o as System.Data.DataRowView).Row[textColumnName];
+	                                                                   return Convert.IsDBNull((o as System.Data.DataRowView).Row[textColumnName])
+	                                                                       ? null : (String)(o as System.Data.DataRowView).Row[textColumnName];
 	                                                               // Only DataRow and DataRowView results are
 	                                                               // supported; any other result type throws.
 	                                                               throw new Exception("Wrong");
@@ -235,9 +234,8 @@ namespace SELTENIX.ERP.Biblioteka.Client.Lookups
 							                        			//Całość stringu jest traktowana jako AND
 							                        			
 																String[] searchPhrase = ((String)searchString).Split(' ');
-																// Only the element is lowercased and the search
-																// words are not, so typing an upper-case letter can
-																// prevent any match.
+																// Both the element and the search words are
+																// lowercased, so the match ignores case.
 																String evalElement = element.ToLower();
 
 																int found = 0;
@@ -253,7 +251,7 @@ namespace SELTENIX.ERP.Biblioteka.Client.Lookups
 																		// element, because 0 found equals 0 required.
 																		--count;
 																	}
-																	else if (evalElement.Contains(s))
+																	else if (evalElement.Contains(s.ToLower()))
 																		++found;
 																}
 																if (found == count)
@@ -320,8 +318,8 @@ namespace SELTENIX.ERP.Biblioteka.Client.Lookups
 																{
 																	String s = (String) searchObject;
 																	String[] searchPhrase = s.Split(' ');
-																	// The name is lowercased but the search words are
-																	// not, the same as in MakeSelectFromStrings.
+																	// The name and the search words are lowercased,
+																	// the same as in MakeSelectFromStrings.
 																	String evalElement = element.Value.ToLower();
 
 																	int found = 0;
@@ -333,7 +331,7 @@ namespace SELTENIX.ERP.Biblioteka.Client.Lookups
 																		{
 																			--count;
 																		}
-																		else if (evalElement.Contains(s2))
+																		else if (evalElement.Contains(s2.ToLower()))
 																			++found;
 																	}
 																	if (found == count)
