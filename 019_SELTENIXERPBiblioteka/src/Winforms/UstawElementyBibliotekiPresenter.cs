@@ -137,7 +137,17 @@ namespace SELTENIX.ERP.Biblioteka.Winforms
 			Scope.AskOnCancel = false;
 			// The scope is closed only from the save callback, so it stays open until the save
 			// completes.
-			ListCurrent.BeginSave( (o,e)=>cec.FinishAndCloseScope());
+			ListCurrent.BeginSave( (o,e)=>
+			                       {
+			                       	if( e.Error != null )
+			                       	{
+			                       		Cops.Ui.ShowErrorIfErrorArgs( e );
+			                       		cec.CancelIt=true;
+			                       		cec.Finished();
+			                       		return;
+			                       	}
+			                       	cec.FinishAndCloseScope();
+			                       });
 		}
 		#endregion
 
@@ -274,8 +284,8 @@ namespace SELTENIX.ERP.Biblioteka.Winforms
 			                                                   		                                       			                	   	BindingSource = new BindingSource()
 			                                                   		                                       			                	};
 			                                                   		                                       			// finished runs only after the edited object is set.
-			                                                   		                                       			// On an error in either query, finished is never
-			                                                   		                                       			// called.
+			                                                   		                                       			// On an error in either query, the error is shown
+			                                                   		                                       			// and finished receives its arguments.
 			                                                   		                                       			dataSet.BeginSetEditedObject(e1.Object,null,(o2,e2)=>finished.Invoke(o2,e2));
 			                                                   		                                       			Scope.DataSet = dataSet;
 			                                                   		                                       			
@@ -284,7 +294,17 @@ namespace SELTENIX.ERP.Biblioteka.Winforms
 			                                                   		                                       			_view.BindingSource.DataSource = e1.Object;
 
 			                                                   		                                       		}
+			                                                   		                                       		else
+			                                                   		                                       		{
+			                                                   		                                       			Cops.Ui.ShowErrorIfErrorArgs(e1);
+			                                                   		                                       			finished.Invoke(o1, e1);
+			                                                   		                                       		}
 			                                                   		                                       	});
+			                                                   	}
+			                                                   	else
+			                                                   	{
+			                                                   		Cops.Ui.ShowErrorIfErrorArgs(e);
+			                                                   		finished.Invoke(o, e);
 			                                                   	}
 			                                                   });
 		}
