@@ -103,6 +103,7 @@ namespace SELTENIX.ERP.CRM.BO.Procedures
             if (Cancel)
             {
                 SqlCommand command = null;
+                lock (commandsLocker)
                 if (Commands.TryGetValue(Uid, out command))
                 {
                     command.Cancel();
@@ -119,6 +120,7 @@ namespace SELTENIX.ERP.CRM.BO.Procedures
                 connection.Open();
                 try
                 {
+                    lock (commandsLocker) { Commands[Uid] = command; }
                     int count = adapter.Fill(dataSet);
                     _DataSet = new DataSet("DataSet");
                     _DataSet = dataSet;
@@ -126,6 +128,7 @@ namespace SELTENIX.ERP.CRM.BO.Procedures
                 }
                 finally
                 {
+                    lock (commandsLocker) { Commands.Remove(Uid); }
                     connection.Close();
                 }
             }
