@@ -122,20 +122,23 @@ namespace SELTENIX.ERP.CRM.BO
                 TimeSpan ts = TimeSpan.Parse(at.Value);
                 
                 Reminder r = new Reminder();
-                if (ts.Days > 0)
+                XAttribute typeAttr = el.Attribute("Type");
+                if (typeAttr != null)
+                    r.Type = typeAttr.Value;
+                if (ts.Ticks > 0 && ts.Ticks % TimeSpan.TicksPerDay == 0)
                 {
                     r.TimePartType = "dni";
-                    r.TimeValue = ts.Days;
+                    r.TimeValue = (int)ts.TotalDays;
                 }
-                else if (ts.Hours > 0)
+                else if (ts.Ticks > 0 && ts.Ticks % TimeSpan.TicksPerHour == 0)
                 {
                     r.TimePartType = "godz.";
-                    r.TimeValue = ts.Hours;
+                    r.TimeValue = (int)ts.TotalHours;
                 }
-                else if (ts.Minutes > 0)
+                else
                 {
                     r.TimePartType = "min.";
-                    r.TimeValue = ts.Minutes;
+                    r.TimeValue = (int)ts.TotalMinutes;
                 }
 
                 r.MarkCLean();
