@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.CRM.BO.DAL;
 using static SELTENIX.Core.Interfaces.Ops;
@@ -35,9 +36,10 @@ namespace SELTENIX.ERP.CRM.BO
             // same moment.
             lock(lockobject)
             { 
-              // lastUpdate is shared by the whole process, not kept per session, so one session's
-              // write also delays the next session's write by up to ten minutes.
-              if(lastUpdate.AddMinutes(10d)<DateTime.Now)
+              // The last write time is kept per session, so each session is throttled on its own.
+              string sessionKey = session.SessionId.ToString();
+              DateTime sessionLast;
+              if(!lastUpdates.TryGetValue(sessionKey, out sessionLast) || sessionLast.AddMinutes(10d)<DateTime.Now)
               {
                 // The first call updates the activity time; if no row exists yet, it inserts one,
                 // using the same UTC time as its creation date.
@@ -49,9 +51,15 @@ namespace SELTENIX.ERP.CRM.BO
                 // This uses local time for the throttle check while the database gets UTC; the two
                 // must not be mixed.
                 lastUpdate = DateTime.Now;
+                List<string> stale = new List<string>();
+                foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
+                    if (entry.Value.AddMinutes(10d) < lastUpdate) stale.Add(entry.Key);
+                foreach (string staleKey in stale) lastUpdates.Remove(staleKey);
+                lastUpdates[sessionKey] = lastUpdate;
               }
             }
         }
         private static object lockobject = new object();
+        private static readonly Dictionary<string, DateTime> lastUpdates = new Dictionary<string, DateTime>();
     }
 }
