@@ -2002,6 +2002,7 @@ ValidationRules.CheckRules();
             {
               if (ctx.Connection.State == ConnectionState.Open)
                 ctx.Connection.Close();
+              _Ctx = null;
             }
           }
           BoServerPermissions.CheckOne(this, "Create");
@@ -2086,6 +2087,7 @@ ValidationRules.CheckRules();
             {
               if (ctx.Connection.State == ConnectionState.Open)
                 ctx.Connection.Close();
+              _Ctx = null;
             }
           }
           if (WasNew)
@@ -2172,6 +2174,7 @@ ValidationRules.CheckRules();
             {
               if (ctx.Connection.State == ConnectionState.Open)
                 ctx.Connection.Close();
+              _Ctx = null;
             }
           }
           scope.Complete();
