@@ -1400,6 +1400,7 @@ namespace SELTENIX.ERP.CRM.BO {
       dp.FetchCompleted += (sender, result) => {
         if (result.Object != null)
         {
+          result.Object.MarkAsChild();
           result.Object.MarkOld();
         }
         handlercompleted(sender, result);
