@@ -428,7 +428,11 @@ select item;
                 return item;
             }
             else
-                return DataPortal.Fetch<crmPrzypomnienies>(value);
+            {
+                crmPrzypomnienies item = DataPortal.Fetch<crmPrzypomnienies>(value);
+                item.MarkAsChild();
+                return item;
+            }
         }
 
         internal static crmPrzypomnienies GetChild(SqlQueryCriteria value, SELTENIX.ERP.CRM.BO.DAL.DaLinqDataContext ctx)
@@ -442,7 +446,11 @@ select item;
                 return item;
             }
             else
-                return DataPortal.Fetch<crmPrzypomnienies>(value);
+            {
+                crmPrzypomnienies item = DataPortal.Fetch<crmPrzypomnienies>(value);
+                item.MarkAsChild();
+                return item;
+            }
         }
 
         public static crmPrzypomnienies Get(SqlQueryCriteria value)
