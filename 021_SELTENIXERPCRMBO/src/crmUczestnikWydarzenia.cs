@@ -1187,6 +1187,7 @@ namespace SELTENIX.ERP.CRM.BO
             }
             finally
             {
+              _Ctx = null;
               if(Ctx.Connection.State == ConnectionState.Open)
               {
                 Ctx.Connection.Close();
@@ -1272,6 +1273,7 @@ namespace SELTENIX.ERP.CRM.BO
             }
             finally
             {
+              _Ctx = null;
               if(Ctx.Connection.State == ConnectionState.Open)
               {
                 Ctx.Connection.Close();
@@ -1353,6 +1355,7 @@ namespace SELTENIX.ERP.CRM.BO
             }
             finally
             {
+              _Ctx = null;
               if(ctx.Connection.State == ConnectionState.Open)
               {
                 ctx.Connection.Close();
