@@ -390,7 +390,10 @@ namespace SELTENIX.ERP.CRM.BO
                retVal.MarkAsChild();
             }
             else
+            {
                 retVal = DataPortal.Fetch<crmWydarzenies>(value);
+                retVal.MarkAsChild();
+            }
             return retVal;
         }
         internal static crmWydarzenies GetChild(SqlQueryCriteria value, DaLinqDataContext ctx)
@@ -403,7 +406,10 @@ namespace SELTENIX.ERP.CRM.BO
                retVal.MarkAsChild();
             }
             else
+            {
                 retVal = DataPortal.Fetch<crmWydarzenies>(value);
+                retVal.MarkAsChild();
+            }
             return retVal;
         }
 
