@@ -9,6 +9,34 @@ using SELTENIX.Core.Interfaces;
 namespace SELTENIX.ERP.CRM.BO.Simple
 {
 	/// <summary>
+	/// Tells a copy built from a business object whether it is being built into a child list of
+	/// another copy. Such a copy leaves its owner (account, calendar or event) to the copy that
+	/// builds it, which sets the back-reference, so a graph whose objects point back at their
+	/// owners is copied once instead of without end.
+	/// </summary>
+	internal static class KopiaSimple
+	{
+		[ThreadStatic]
+		private static bool _wLiscie;
+
+		public static bool WLiscie { get { return _wLiscie; } }
+
+		public static T DoListy<T>(Func<T> kopia)
+		{
+			bool wLiscie = _wLiscie;
+			_wLiscie = true;
+			try
+			{
+				return kopia();
+			}
+			finally
+			{
+				_wLiscie = wLiscie;
+			}
+		}
+	}
+
+	/// <summary>
 	/// Flat copy of a calendar row with its Google and Outlook sync settings. It also holds the
 	/// linked Google account, the calendar's users and its events, each pointing back to this
 	/// object.
@@ -136,11 +164,11 @@ namespace SELTENIX.ERP.CRM.BO.Simple
 
 			#region Aggregated lists
 
-			// A crmKontoGoogleSimple built here copies its own calendars again, and each of those
-			// copies builds a new account. Each copy's back-reference is then set to the object
-			// that created it, so the object graph has cycles. Anything that walks it recursively
-			// must stop on objects it has already visited.
-			if (item.crmKontoGoogle != null)
+			// A crmKontoGoogleSimple built here copies its own calendars again; those copies, like
+			// every copy built into a child list, do not build an account of their own. Each copy's
+			// back-reference is then set to the object that created it, so the object graph has
+			// cycles. Anything that walks it recursively must stop on objects it has already visited.
+			if (item.crmKontoGoogle != null && !KopiaSimple.WLiscie)
 				crmKontoGoogle = new crmKontoGoogleSimple(item.crmKontoGoogle);
 
 			if (item.crmKalendarzUzytkownikas != null)
@@ -148,10 +176,10 @@ namespace SELTENIX.ERP.CRM.BO.Simple
 				crmKalendarzUzytkownikaList = new List<crmKalendarzUzytkownikaSimple>();
 				foreach (var el in item.crmKalendarzUzytkownikas)
 				{
-						crmKalendarzUzytkownikaSimple temp_crmKalendarzUzytkownika = new crmKalendarzUzytkownikaSimple(el);
-						// This back-reference is assigned after construction. It replaces any
-						// calendar the child's own constructor may have set, so every child points
-						// at this exact instance.
+						crmKalendarzUzytkownikaSimple temp_crmKalendarzUzytkownika = KopiaSimple.DoListy(() => new crmKalendarzUzytkownikaSimple(el));
+						// This back-reference is assigned after construction. The child's own
+						// constructor copies no calendar, as it is built into this list, so every
+						// child points at this exact instance.
 						temp_crmKalendarzUzytkownika.crmKalendarz = this;
 						crmKalendarzUzytkownikaList.Add(temp_crmKalendarzUzytkownika);
 				}
@@ -162,7 +190,7 @@ namespace SELTENIX.ERP.CRM.BO.Simple
 				crmWydarzenieList = new List<crmWydarzenieSimple>();
 				foreach (var el in item.crmWydarzenies)
 				{
-						crmWydarzenieSimple temp_crmWydarzenie = new crmWydarzenieSimple(el);
+						crmWydarzenieSimple temp_crmWydarzenie = KopiaSimple.DoListy(() => new crmWydarzenieSimple(el));
 						temp_crmWydarzenie.crmKalendarz = this;
 						crmWydarzenieList.Add(temp_crmWydarzenie);
 				}
@@ -179,8 +207,8 @@ namespace SELTENIX.ERP.CRM.BO.Simple
 		public crmKalendarzSimple(XmlNode node)
 		{
 			// Numbers are parsed with a fixed en-US culture, so the result does not depend on the
-			// thread's culture. For example, "42" gives 42. Non-numeric or empty text throws
-			// FormatException, and a value beyond Int32 throws OverflowException.
+			// thread's culture. For example, "42" gives 42. Non-numeric text, or empty text for a
+			// non-nullable int, throws FormatException, and a value beyond Int32 throws OverflowException.
 			CultureInfo culture = new CultureInfo("en-US");
 			XmlNode nodeCurrent = null;
 			// Every field is optional. A missing child element leaves the field at its default: 0
@@ -192,10 +220,10 @@ namespace SELTENIX.ERP.CRM.BO.Simple
 			if (nodeCurrent != null)
 				Nazwa = nodeCurrent.InnerText;
 			nodeCurrent = XmlHelper.GetChildWithName(node, "Kolor");
-			if (nodeCurrent != null)
+			if (nodeCurrent != null && nodeCurrent.InnerText.Length > 0)
 				Kolor = int.Parse(nodeCurrent.InnerText, culture);
 			nodeCurrent = XmlHelper.GetChildWithName(node, "IdUzytkownika");
-			if (nodeCurrent != null)
+			if (nodeCurrent != null && nodeCurrent.InnerText.Length > 0)
 				IdUzytkownika = int.Parse(nodeCurrent.InnerText, culture);
 			nodeCurrent = XmlHelper.GetChildWithName(node, "SynchroGoogle");
 			// Only the exact text "1" gives true. Any other text, including "0", "true" and an
@@ -203,7 +231,7 @@ namespace SELTENIX.ERP.CRM.BO.Simple
 			if (nodeCurrent != null)
 				SynchroGoogle = (nodeCurrent.InnerText == "1" ? (bool?) true : (bool?) false).Value;
 			nodeCurrent = XmlHelper.GetChildWithName(node, "IdKontaGoogle");
-			if (nodeCurrent != null)
+			if (nodeCurrent != null && nodeCurrent.InnerText.Length > 0)
 				IdKontaGoogle = int.Parse(nodeCurrent.InnerText, culture);
 			nodeCurrent = XmlHelper.GetChildWithName(node, "GoogleUri");
 			if (nodeCurrent != null)
@@ -362,10 +390,10 @@ namespace SELTENIX.ERP.CRM.BO.Simple
 				crmKalendarzList = new List<crmKalendarzSimple>();
 				foreach (var el in item.crmKalendarzs)
 				{
-						// The calendar constructor may copy its own account from the source. The
-						// next line replaces that copy with this instance, so every calendar in
-						// the list shares one account object.
-						crmKalendarzSimple temp_crmKalendarz = new crmKalendarzSimple(el);
+						// The calendar constructor copies no account, as it is built into this
+						// list. The next line sets this instance, so every calendar in the list
+						// shares one account object.
+						crmKalendarzSimple temp_crmKalendarz = KopiaSimple.DoListy(() => new crmKalendarzSimple(el));
 						temp_crmKalendarz.crmKontoGoogle = this;
 						crmKalendarzList.Add(temp_crmKalendarz);
 				}
