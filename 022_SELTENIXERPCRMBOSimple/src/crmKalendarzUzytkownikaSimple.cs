@@ -64,7 +64,7 @@ namespace SELTENIX.ERP.CRM.BO.Simple
 			//deserialize CzyZaznaczony
 			fieldnode = XmlHelper.GetChildWithName(node, "CzyZaznaczony");
 			if (fieldnode!=null)
-				CzyZaznaczony = fieldnode.InnerText == "1" ? true : false;
+				CzyZaznaczony = fieldnode.InnerText == "1" || fieldnode.InnerText == "true" ? true : false;
 		}
 		public crmKalendarzUzytkownikaSimple(XmlNode node, string wersja)
 		{
@@ -99,7 +99,7 @@ namespace SELTENIX.ERP.CRM.BO.Simple
 				new XElement("IdKalendarza", IdKalendarza),
 				new XElement("IdUzytkownika", IdUzytkownika),
 				new XElement("Nazwa", Nazwa),
-				new XElement("Kolor", Kolor),
+				Kolor.HasValue ? new XElement("Kolor", Kolor) : null,
 				new XElement("CzyZaznaczony", CzyZaznaczony)
             );
 			return entityElement;
