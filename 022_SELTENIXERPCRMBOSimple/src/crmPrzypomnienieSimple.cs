@@ -94,9 +94,8 @@ namespace SELTENIX.ERP.CRM.BO.Simple
         }
 
         /// <summary>
-        /// Only the columns are written; the linked event is not. A null Typ, JednostkaCzasu or
-        /// CzasAlarmu produces an empty element, which the element reader then fails to parse for
-        /// CzasAlarmu.
+        /// Only the columns are written; the linked event is not. A null Typ or JednostkaCzasu
+        /// produces an empty element; a null CzasAlarmu is left out so the element reader keeps it null.
         /// </summary>
         public XElement CreateXElementForColumns()
         {
@@ -106,7 +105,7 @@ namespace SELTENIX.ERP.CRM.BO.Simple
                     new XElement("Typ", Typ),
                     new XElement("CzasPrzed", CzasPrzed),
                     new XElement("JednostkaCzasu", JednostkaCzasu),
-                    new XElement("CzasAlarmu", CzasAlarmu)
+                    CzasAlarmu.HasValue ? new XElement("CzasAlarmu", CzasAlarmu.Value) : null
                 );
             
             return result;
