@@ -40,7 +40,8 @@ namespace SELTENIX.ERP.CRM.BO.Simple
             Telefon = item.Telefon;
 
             // The event is wrapped only when present; otherwise crmWydarzenie stays null.
-            if (item.crmWydarzenie != null)
+            // A participant built into an event copy's list leaves it to that copy.
+            if (item.crmWydarzenie != null && !KopiaSimple.WLiscie)
                 crmWydarzenie = new crmWydarzenieSimple(item.crmWydarzenie);
         }
 
