@@ -125,22 +125,20 @@ namespace SELTENIX.ERP.CRM.BO.Simple
             nd = XmlHelper.GetChildWithName(node, "Typ");
             if (nd != null) Typ = int.Parse(nd.InnerText, ci);
             nd = XmlHelper.GetChildWithName(node, "DataRozpoczecia");
-            if (nd != null) DataRozpoczecia = System.DateTime.Parse(nd.InnerText, ci);
+            if (nd != null && !string.IsNullOrEmpty(nd.InnerText)) DataRozpoczecia = System.DateTime.Parse(nd.InnerText, ci);
             nd = XmlHelper.GetChildWithName(node, "DataZakonczenia");
-            if (nd != null) DataZakonczenia = System.DateTime.Parse(nd.InnerText, ci);
+            if (nd != null && !string.IsNullOrEmpty(nd.InnerText)) DataZakonczenia = System.DateTime.Parse(nd.InnerText, ci);
             nd = XmlHelper.GetChildWithName(node, "CzyCalodniowe");
-            // Only the exact text "1" gives true. Anything else gives false, including "true",
-            // which is what CreateXElementForColumns writes for a true bool, so a
-            // written-then-read event loses its true flags.
-            if (nd != null) CzyCalodniowe = nd.InnerText == "1" ? true : false;
+            // The text "1" or "true" gives true, the latter being what CreateXElementForColumns
+            // writes for a true bool. Anything else gives false.
+            if (nd != null) CzyCalodniowe = nd.InnerText == "1" || nd.InnerText == "true" ? true : false;
             nd = XmlHelper.GetChildWithName(node, "Temat");
             if (nd != null) Temat = nd.InnerText;
             nd = XmlHelper.GetChildWithName(node, "Opis");
             if (nd != null) Opis = nd.InnerText;
             nd = XmlHelper.GetChildWithName(node, "Kolor");
-            // An element that is present but empty throws here instead of leaving Kolor null; only
-            // an absent element keeps it null.
-            if (nd != null) Kolor = int.Parse(nd.InnerText, ci);
+            // An element that is absent or empty leaves Kolor null.
+            if (nd != null && !string.IsNullOrEmpty(nd.InnerText)) Kolor = int.Parse(nd.InnerText, ci);
             nd = XmlHelper.GetChildWithName(node, "Lokalizacja");
             if (nd != null) Lokalizacja = nd.InnerText;
             nd = XmlHelper.GetChildWithName(node, "PowtarzanieInfo");
@@ -154,11 +152,11 @@ namespace SELTENIX.ERP.CRM.BO.Simple
             nd = XmlHelper.GetChildWithName(node, "DataModyfikacji");
             if (nd != null) DataModyfikacji = System.DateTime.Parse(nd.InnerText, ci);
             nd = XmlHelper.GetChildWithName(node, "CzyUsuniete");
-            if (nd != null) CzyUsuniete = nd.InnerText == "1" ? true : false;
+            if (nd != null) CzyUsuniete = nd.InnerText == "1" || nd.InnerText == "true" ? true : false;
         }
         
         /// <summary>
-        /// Attribute form of the element reader with the same rules, including "1"-only booleans;
+        /// Attribute form of the element reader; booleans are read as true only from "1";
         /// wersja is not read.
         /// </summary>
         public crmWydarzenieSimple(XmlNode node, string wersja)
@@ -177,7 +175,7 @@ namespace SELTENIX.ERP.CRM.BO.Simple
             strValue = XmlHelper.GetAttributeValue(node, "DataZakonczenia", false);
             if (strValue != null) DataZakonczenia = System.DateTime.Parse(strValue, ci);
             strValue = XmlHelper.GetAttributeValue(node, "CzyCalodniowe", false);
-            // As in the element reader, "true" reads as false.
+            // Here "true" reads as false.
             if (strValue != null) CzyCalodniowe = strValue == "1" ? true : false;
             strValue = XmlHelper.GetAttributeValue(node, "Temat", false);
             if (strValue != null) Temat = strValue;
@@ -204,7 +202,7 @@ namespace SELTENIX.ERP.CRM.BO.Simple
         /// <summary>
         /// Writes only scalar columns; the calendar and the three child lists are omitted. A null
         /// nullable date or Kolor becomes an empty element. Dates are written in XML (ISO 8601)
-        /// form and bools as "true"/"false", not in the form the readers above expect.
+        /// form and bools as "true"/"false", not in the form the attribute reader above expects.
         /// </summary>
         public XElement CreateXElementForColumns()
         {
