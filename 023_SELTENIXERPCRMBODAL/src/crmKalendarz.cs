@@ -82,7 +82,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdKalendarza = value;
-					this.SendPropertyChanged("IdKalendarza;");
+					this.SendPropertyChanged("IdKalendarza");
 				}
 			}
 		}
@@ -104,7 +104,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}
@@ -122,7 +122,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Kolor = value;
-					this.SendPropertyChanged("Kolor;");
+					this.SendPropertyChanged("Kolor");
 				}
 			}
 		}
@@ -140,7 +140,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdUzytkownika = value;
-					this.SendPropertyChanged("IdUzytkownika;");
+					this.SendPropertyChanged("IdUzytkownika");
 				}
 			}
 		}
@@ -158,7 +158,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._SynchroGoogle = value;
-					this.SendPropertyChanged("SynchroGoogle;");
+					this.SendPropertyChanged("SynchroGoogle");
 				}
 			}
 		}
@@ -183,7 +183,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdKontaGoogle = value;
-					this.SendPropertyChanged("IdKontaGoogle;");
+					this.SendPropertyChanged("IdKontaGoogle");
 				}
 			}
 		}
@@ -201,7 +201,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._GoogleUri = value;
-					this.SendPropertyChanged("GoogleUri;");
+					this.SendPropertyChanged("GoogleUri");
 				}
 			}
 		}
@@ -219,7 +219,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._SynchroOutlook = value;
-					this.SendPropertyChanged("SynchroOutlook;");
+					this.SendPropertyChanged("SynchroOutlook");
 				}
 			}
 		}
@@ -237,7 +237,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KalendarzOutlook = value;
-					this.SendPropertyChanged("KalendarzOutlook;");
+					this.SendPropertyChanged("KalendarzOutlook");
 				}
 			}
 		}
@@ -255,7 +255,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._NazwaKomputera = value;
-					this.SendPropertyChanged("NazwaKomputera;");
+					this.SendPropertyChanged("NazwaKomputera");
 				}
 			}
 		}
@@ -276,7 +276,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._TypSynchroOutlook = value;
-					this.SendPropertyChanged("TypSynchroOutlook;");
+					this.SendPropertyChanged("TypSynchroOutlook");
 				}
 			}
 		}
