@@ -94,7 +94,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdWydarzenia = value;
-					this.SendPropertyChanged("IdWydarzenia;");
+					this.SendPropertyChanged("IdWydarzenia");
 				}
 			}
 		}
@@ -119,7 +119,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdKalendarza = value;
-					this.SendPropertyChanged("IdKalendarza;");
+					this.SendPropertyChanged("IdKalendarza");
 				}
 			}
 		}
@@ -137,7 +137,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Typ = value;
-					this.SendPropertyChanged("Typ;");
+					this.SendPropertyChanged("Typ");
 				}
 			}
 		}
@@ -159,7 +159,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataRozpoczecia = value;
-					this.SendPropertyChanged("DataRozpoczecia;");
+					this.SendPropertyChanged("DataRozpoczecia");
 				}
 			}
 		}
@@ -177,7 +177,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataZakonczenia = value;
-					this.SendPropertyChanged("DataZakonczenia;");
+					this.SendPropertyChanged("DataZakonczenia");
 				}
 			}
 		}
@@ -195,7 +195,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CzyCalodniowe = value;
-					this.SendPropertyChanged("CzyCalodniowe;");
+					this.SendPropertyChanged("CzyCalodniowe");
 				}
 			}
 		}
@@ -217,7 +217,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Temat = value;
-					this.SendPropertyChanged("Temat;");
+					this.SendPropertyChanged("Temat");
 				}
 			}
 		}
@@ -239,7 +239,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Opis = value;
-					this.SendPropertyChanged("Opis;");
+					this.SendPropertyChanged("Opis");
 				}
 			}
 		}
@@ -257,7 +257,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Kolor = value;
-					this.SendPropertyChanged("Kolor;");
+					this.SendPropertyChanged("Kolor");
 				}
 			}
 		}
@@ -275,7 +275,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Lokalizacja = value;
-					this.SendPropertyChanged("Lokalizacja;");
+					this.SendPropertyChanged("Lokalizacja");
 				}
 			}
 		}
@@ -293,7 +293,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._PowtarzanieInfo = value;
-					this.SendPropertyChanged("PowtarzanieInfo;");
+					this.SendPropertyChanged("PowtarzanieInfo");
 				}
 			}
 		}
@@ -311,7 +311,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._PrzypomnienieInfo = value;
-					this.SendPropertyChanged("PrzypomnienieInfo;");
+					this.SendPropertyChanged("PrzypomnienieInfo");
 				}
 			}
 		}
@@ -329,7 +329,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._OutlookId = value;
-					this.SendPropertyChanged("OutlookId;");
+					this.SendPropertyChanged("OutlookId");
 				}
 			}
 		}
@@ -352,7 +352,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataUtworzenia = value;
-					this.SendPropertyChanged("DataUtworzenia;");
+					this.SendPropertyChanged("DataUtworzenia");
 				}
 			}
 		}
@@ -370,7 +370,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataModyfikacji = value;
-					this.SendPropertyChanged("DataModyfikacji;");
+					this.SendPropertyChanged("DataModyfikacji");
 				}
 			}
 		}
@@ -388,7 +388,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CzyUsuniete = value;
-					this.SendPropertyChanged("CzyUsuniete;");
+					this.SendPropertyChanged("CzyUsuniete");
 				}
 			}
 		}
