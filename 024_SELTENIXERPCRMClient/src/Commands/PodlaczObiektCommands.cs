@@ -154,8 +154,8 @@ namespace SELTENIX.ERP.CRM.Client.Commands
                 foreach (var kp in keys)
                 {
                     // Ids already linked to the event are skipped, so repeated selection adds no
-                    // second link. The check is by id alone, not by table.
-                    if (this.CzyJestPowiazany(kp.Key))
+                    // second link. The check is by id and table.
+                    if (this.CzyJestPowiazany(kp.Key, konf))
                         continue;
 
                     // AddNew attaches the link to the event's child list, so it is saved together
@@ -173,13 +173,14 @@ namespace SELTENIX.ERP.CRM.Client.Commands
         }
 
         /// <summary>
-        /// Linear scan over the event's existing links.
+        /// Linear scan over the event's existing links. A link made here names its table; a stored
+        /// one holds the table's sysTabela id.
         /// </summary>
-        private bool CzyJestPowiazany(long id)
+        private bool CzyJestPowiazany(long id, KonfiguracjaObiektuPowiazanego konf)
         {
             foreach (var pow in crmWydarzenieCurrent.crmObiektPowiazanys)
             {
-                if (pow.Id == id)
+                if (pow.Id == id && (pow.NazwaTabeli == konf.TableName || pow.TableId != 0 && pow.TableId == konf.TableId))
                     return true;
             }
             return false;
