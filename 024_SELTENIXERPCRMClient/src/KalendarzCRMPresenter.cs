@@ -25,8 +25,8 @@ namespace SELTENIX.ERP.CRM.Client
         /// <summary>
         /// Changes found during one synchronisation command. Both the export and import handlers
         /// add to this list, and it is sent to the server in one call per calendar. It is cleared
-        /// only when a sync command starts, so in a run over several calendars it keeps the entries
-        /// from calendars already processed.
+        /// when a sync command starts and again before each calendar, so each call carries only
+        /// that calendar's entries.
         /// </summary>
         private List<WydarzenieSynchroInfo> wydarzeniaDoSynchronizacji = new List<WydarzenieSynchroInfo>();
         private string _itemNameSeltenixIdWydarzenia = "SeltenixIdWydarzenia";
@@ -272,6 +272,7 @@ namespace SELTENIX.ERP.CRM.Client
         {
             Core.Interfaces.Sync.ExecUnsafe = (Action)(() =>
             {
+                wydarzeniaDoSynchronizacji.Clear();
                 try
                 {
                     // Export runs before import. Export Create saves new Outlook items and queues
@@ -358,7 +359,9 @@ namespace SELTENIX.ERP.CRM.Client
             {
                 Cops.Ui.UnFreeze();
                 _view.schedulerStorage1.EndUpdate();
-                cec.Finished();
+                var err = ape.GetFirstError();
+                if (err != null) cec.Finished(err);
+                else cec.Finished();
             };
 
             ape.BeginExec(this.SynchronizujKalendarz(ape, _synchronizowanyKalendarz));
