@@ -171,7 +171,7 @@ namespace SELTENIX.ERP.CRM.Client.Lookups
           Collection = lookupStrings,
           Selector = (element, searchString) =>
           {
-              var searchTokens = ((string)searchString).Split(' ');
+              var searchTokens = ((string)searchString).ToLower().Split(' ');
               var elementBig = element.ToLower();
               int matched = 0;
               int normalTokensCount = searchTokens.Length;
@@ -232,7 +232,7 @@ namespace SELTENIX.ERP.CRM.Client.Lookups
           if (searchObject is string)
           {
             var searchString = (string)searchObject;
-            var searchTokens = searchString.Split(' ');
+            var searchTokens = searchString.ToLower().Split(' ');
             var elementBig = element.Value.ToLower();
             int matched = 0;
             int normalTokensCount = searchTokens.Length;
