@@ -141,6 +141,8 @@ namespace SELTENIX.ERP.CRM.Client
                 crmUczestnikWydarzenia uw = _view.crmUczestnikWydarzeniaCurrent.Current;
                 // The found object must be a DataRow holding IdKontaktu and NazwaKontaktu; Email
                 // and Telefon may be DBNull and then become empty strings.
+                if (e.FoundObject == null)
+                    return;
                 uw.IdKontaktu = (long)e.FoundObject.GetPropertyValue("IdKontaktu");
                 DataRow FoundRow = e.FoundObject as DataRow;
                 uw.NazwaKontaktu = (string)FoundRow["NazwaKontaktu"];
@@ -297,6 +299,7 @@ namespace SELTENIX.ERP.CRM.Client
 
                     // Uses the key of the picked symbol, not its displayed text, as the unit.
                     SymbolWithName swn = e.FoundObject as SymbolWithName;
+                    if (swn == null) return;
                     crmPrzypomnienie p = _view.crmPrzypomnienieCurrent.Current;
                     crmWydarzenie wyd = Scope.DataSet.Current as crmWydarzenie;
                     // Recomputes the alarm time from the event start, the chosen unit key and the
