@@ -341,8 +341,11 @@ namespace SELTENIX.ERP.CslaExtensions.Validation
         public static bool GreaterThanValue<T>(object target, RuleArgs e) where T : IComparable
         {
             PropertyInfo prop = target.GetType().GetProperty(e.PropertyName);
+            object obj = prop.GetValue(target, null);
+            // A null value is treated as valid, as in MinValue.
+            if (obj == null) return true;
             // This is an unboxing cast, so T must match the boxed type exactly.
-            T value = (T)prop.GetValue(target, null);
+            T value = (T)obj;
             GreaterThanValueRuleArgs<T> greaterThanValueArgsInstance = (GreaterThanValueRuleArgs<T>)e;
             T greaterValue = greaterThanValueArgsInstance.Value;
             int result = value.CompareTo(greaterValue);
@@ -375,8 +378,11 @@ namespace SELTENIX.ERP.CslaExtensions.Validation
         public static bool GreaterOrEqualValue<T>(object target, RuleArgs e)  where T : IComparable
         {
             PropertyInfo prop = target.GetType().GetProperty(e.PropertyName);
+            object obj = prop.GetValue(target, null);
+            // A null value is treated as valid, as in MinValue.
+            if (obj == null) return true;
             // This is an unboxing cast, so T must match the boxed type exactly.
-            T value = (T)prop.GetValue(target, null);
+            T value = (T)obj;
             GreaterOrEqualValueRuleArgs<T> greaterThanValueArgsInstance = (GreaterOrEqualValueRuleArgs<T>)e;
             T greaterValue = greaterThanValueArgsInstance.Value;
             int result = value.CompareTo(greaterValue);
