@@ -188,12 +188,10 @@ namespace SELTENIX.ERP.EDI.BO
 
         public bool GetEnabledStatus(string propertyName)
         {
-            // The default is true only while the dictionary is null. Once any status is stored,
-            // TryGetValue writes false for a missing key, so unlisted properties then report
-            // disabled.
+            // The default is true. Properties with no stored status report enabled.
             bool rt = true;
-            if (enabledStatuses != null)
-                enabledStatuses.TryGetValue(propertyName, out rt);
+            if (enabledStatuses != null && !enabledStatuses.TryGetValue(propertyName, out rt))
+                rt = true;
             return rt;
         }
 
@@ -271,7 +269,8 @@ namespace SELTENIX.ERP.EDI.BO
                     ManualResetEvent manualEvent = new ManualResetEvent(false);
                     ValidationComplete += (o, e) =>
                         manualEvent.Set();
-                    manualEvent.WaitOne(6000000, false); 
+                    if (this.IsBusy)
+                        manualEvent.WaitOne(6000000, false); 
                     #endregion
                 }
 
