@@ -80,7 +80,7 @@ namespace SELTENIX.ERP.EDI.BO
                         continue;
                     }
 
-                    hanDokumentHandlowy mag = hanDokumentHandlowy.New(new hanDokumentHandlowy.TypDokumentuCriteria(TypDokumentuEnum.FS, ""));
+                    hanDokumentHandlowy mag = hanDokumentHandlowy.New(new hanDokumentHandlowy.TypDokumentuCriteria(TypDokumentuEnum.FZ, ""));
                     
                     #region ----- Dodanie nag³ówka --------------
 
