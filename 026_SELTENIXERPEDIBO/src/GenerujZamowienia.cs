@@ -114,7 +114,7 @@ namespace SELTENIX.ERP.EDI.BO
                         pozycja.towTowar=towTowar.GetChild(pozycja.IdTowaru);
                         pozycja.Ilosc = inItem.IloscZamawiana;
                         if (hanmn.SposobWyliczaniaDokumentu == (int)TypWyliczaniaDokumentu.Brutto)
-                            pozycja.CenaBrutto = inItem.CenaNetto;
+                            pozycja.CenaBrutto = inItem.CenaBrutto;
                         else
                             pozycja.CenaNetto = inItem.CenaNetto;
                         if (jakieCeny == "CenyZAkualnegoCennika")
