@@ -1671,6 +1671,8 @@ namespace SELTENIX.ERP.EDI.BO {
                         finally
                         {
 
+                            _Ctx = null;
+
                             if (ctx.Connection.State == ConnectionState.Open)
                             {
 
@@ -1813,6 +1815,8 @@ namespace SELTENIX.ERP.EDI.BO {
                         }
                         finally
                         {
+
+                            _Ctx = null;
 
                             if (ctx.Connection.State == ConnectionState.Open)
                             {
