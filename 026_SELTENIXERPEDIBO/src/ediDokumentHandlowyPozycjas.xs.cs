@@ -394,7 +394,10 @@ namespace SELTENIX.ERP.EDI.BO
                 returnValue.MarkAsChild();
             }
             else
+            {
                 returnValue = DataPortal.Fetch<ediDokumentHandlowyPozycjas>(value);
+                returnValue.MarkAsChild();
+            }
 
             return returnValue;
         }
