@@ -477,7 +477,10 @@ public static ediDokumentHandlowys GetChild(ediWariantCriteria value)
 					returnValue.MarkAsChild();
 				}
 				else
+				{
 					returnValue = DataPortal.Fetch<ediDokumentHandlowys>(value);
+					returnValue.MarkAsChild();
+				}
 			}
 
 			return returnValue;
