@@ -326,6 +326,7 @@ namespace SELTENIX.ERP.EDI.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open)
                             {
                                 ctx.Connection.Close();
@@ -405,6 +406,7 @@ namespace SELTENIX.ERP.EDI.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open)
                             {
                                 ctx.Connection.Close();
@@ -493,6 +495,7 @@ namespace SELTENIX.ERP.EDI.BO
                             }
                             finally
                             {
+                                _Ctx = null;
                                 if (ctx.Connection.State == ConnectionState.Open)
                                 {
                                     ctx.Connection.Close();
