@@ -421,6 +421,7 @@ namespace SELTENIX.ERP.EDI.BO
 			else
 			{
 				result = DataPortal.Fetch<ediWariantKontrahentas>(value);
+				result.MarkAsChild();
 			}
 
 			return result;
