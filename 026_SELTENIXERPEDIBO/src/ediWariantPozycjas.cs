@@ -477,7 +477,10 @@ namespace SELTENIX.ERP.EDI.BO
                 item.MarkAsChild();
              }
              else 
+             {
                  item = (ediWariantPozycjas)DataPortal.Fetch<ediWariantPozycjas>(value);
+                 item.MarkAsChild();
+             }
              
              return item;
         }
@@ -497,7 +500,10 @@ namespace SELTENIX.ERP.EDI.BO
                 item.MarkAsChild();
              }
              else 
+             {
                  item = (ediWariantPozycjas)DataPortal.Fetch<ediWariantPozycjas>(value);
+                 item.MarkAsChild();
+             }
              
             return item;
              
