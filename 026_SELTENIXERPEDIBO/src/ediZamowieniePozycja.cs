@@ -366,7 +366,7 @@ namespace SELTENIX.ERP.EDI.BO
                 ApplicationContext.LogicalExecutionLocations.Server)
             {
                 var item = new ediZamowieniePozycja();
-                item.DataPortal_Delete(criteria);
+                Csla.Reflection.MethodCaller.CallMethod(item, "DataPortal_Delete", criteria);
             }
             else
             {
@@ -631,6 +631,7 @@ namespace SELTENIX.ERP.EDI.BO
                 {
                     if (e.Object != null)
                     {
+                        e.Object.MarkAsChild();
                         e.Object.MarkOld();
                     }
                     handlercompleted(o, e);
