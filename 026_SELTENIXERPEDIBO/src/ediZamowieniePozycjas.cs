@@ -412,6 +412,7 @@ namespace SELTENIX.ERP.EDI.BO
 			else
 			{
 				ret = DataPortal.Fetch<ediZamowieniePozycjas>(value);
+				ret.MarkAsChild();
 			}
 			return ret;
 		}
@@ -429,6 +430,7 @@ namespace SELTENIX.ERP.EDI.BO
 			else
 			{
 				ret = DataPortal.Fetch<ediZamowieniePozycjas>(value);
+				ret.MarkAsChild();
 			}
 			return ret;
 		}
