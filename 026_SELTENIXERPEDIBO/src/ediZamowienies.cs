@@ -564,7 +564,10 @@ DataPortal<ediZamowienies> dp = new DataPortal<ediZamowienies>();
 				obj.MarkAsChild();
 			}
 			else
+			{
 				obj = DataPortal.Fetch<ediZamowienies>(value);
+				obj.MarkAsChild();
+			}
 			return obj;
 		}
 		
