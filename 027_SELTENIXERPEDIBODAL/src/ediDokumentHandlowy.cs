@@ -113,7 +113,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
                     // the write would lose them. The same order applies in every setter below.
                     this.SendPropertyChanging();
 					this._IdDokumentu = value;
-					this.SendPropertyChanged("IdDokumentu;");
+					this.SendPropertyChanged("IdDokumentu");
 				}
 			}
 		}
@@ -135,7 +135,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._Status = value;
-					this.SendPropertyChanged("Status;");
+					this.SendPropertyChanged("Status");
 				}
 			}
 		}
@@ -153,7 +153,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._Numer = value;
-					this.SendPropertyChanged("Numer;");
+					this.SendPropertyChanged("Numer");
 				}
 			}
 		}
@@ -171,7 +171,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._DataDokumentu = value;
-					this.SendPropertyChanged("DataDokumentu;");
+					this.SendPropertyChanged("DataDokumentu");
 				}
 			}
 		}
@@ -189,7 +189,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._DataSprzedazy = value;
-					this.SendPropertyChanged("DataSprzedazy;");
+					this.SendPropertyChanged("DataSprzedazy");
 				}
 			}
 		}
@@ -207,7 +207,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._DataPlatnosci = value;
-					this.SendPropertyChanged("DataPlatnosci;");
+					this.SendPropertyChanged("DataPlatnosci");
 				}
 			}
 		}
@@ -225,7 +225,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._Uwagi = value;
-					this.SendPropertyChanged("Uwagi;");
+					this.SendPropertyChanged("Uwagi");
 				}
 			}
 		}
@@ -248,7 +248,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._Waluta = value;
-					this.SendPropertyChanged("Waluta;");
+					this.SendPropertyChanged("Waluta");
 				}
 			}
 		}
@@ -266,7 +266,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._KontrahentGLN = value;
-					this.SendPropertyChanged("KontrahentGLN;");
+					this.SendPropertyChanged("KontrahentGLN");
 				}
 			}
 		}
@@ -284,7 +284,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._KontrahentNIP = value;
-					this.SendPropertyChanged("KontrahentNIP;");
+					this.SendPropertyChanged("KontrahentNIP");
 				}
 			}
 		}
@@ -302,7 +302,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._KontrahentNazwa = value;
-					this.SendPropertyChanged("KontrahentNazwa;");
+					this.SendPropertyChanged("KontrahentNazwa");
 				}
 			}
 		}
@@ -320,7 +320,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._KontrahentUlicaLokal = value;
-					this.SendPropertyChanged("KontrahentUlicaLokal;");
+					this.SendPropertyChanged("KontrahentUlicaLokal");
 				}
 			}
 		}
@@ -338,7 +338,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._KontrahentMiejscowosc = value;
-					this.SendPropertyChanged("KontrahentMiejscowosc;");
+					this.SendPropertyChanged("KontrahentMiejscowosc");
 				}
 			}
 		}
@@ -356,7 +356,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._KontrahentKodPocztowy = value;
-					this.SendPropertyChanged("KontrahentKodPocztowy;");
+					this.SendPropertyChanged("KontrahentKodPocztowy");
 				}
 			}
 		}
@@ -374,7 +374,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._KontrahentKraj = value;
-					this.SendPropertyChanged("KontrahentKraj;");
+					this.SendPropertyChanged("KontrahentKraj");
 				}
 			}
 		}
@@ -392,7 +392,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._KontrahentKontoBankowe = value;
-					this.SendPropertyChanged("KontrahentKontoBankowe;");
+					this.SendPropertyChanged("KontrahentKontoBankowe");
 				}
 			}
 		}
@@ -410,7 +410,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._SciezkaDoPliku = value;
-					this.SendPropertyChanged("SciezkaDoPliku;");
+					this.SendPropertyChanged("SciezkaDoPliku");
 				}
 			}
 		}
@@ -428,7 +428,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._IdKontrahenta = value;
-					this.SendPropertyChanged("IdKontrahenta;");
+					this.SendPropertyChanged("IdKontrahenta");
 				}
 			}
 		}
@@ -446,7 +446,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._IdUzytkownika = value;
-					this.SendPropertyChanged("IdUzytkownika;");
+					this.SendPropertyChanged("IdUzytkownika");
 				}
 			}
 		}
@@ -471,7 +471,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 					}
                     this.SendPropertyChanging();
 					this._IdWariantu = value;
-					this.SendPropertyChanged("IdWariantu;");
+					this.SendPropertyChanged("IdWariantu");
 				}
 			}
 		}
@@ -494,7 +494,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._Rabat = value;
-					this.SendPropertyChanged("Rabat;");
+					this.SendPropertyChanged("Rabat");
 				}
 			}
 		}
@@ -512,7 +512,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._FormaPlatnosci = value;
-					this.SendPropertyChanged("FormaPlatnosci;");
+					this.SendPropertyChanged("FormaPlatnosci");
 				}
 			}
 		}
@@ -530,7 +530,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._Zaplacono = value;
-					this.SendPropertyChanged("Zaplacono;");
+					this.SendPropertyChanged("Zaplacono");
 				}
 			}
 		}
@@ -551,7 +551,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._SposobWyliczaniaDokumentu = value;
-					this.SendPropertyChanged("SposobWyliczaniaDokumentu;");
+					this.SendPropertyChanged("SposobWyliczaniaDokumentu");
 				}
 			}
 		}
@@ -569,7 +569,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._WartoscNettoZrodlowa = value;
-					this.SendPropertyChanged("WartoscNettoZrodlowa;");
+					this.SendPropertyChanged("WartoscNettoZrodlowa");
 				}
 			}
 		}
@@ -587,7 +587,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._WartoscBruttoZrodlowa = value;
-					this.SendPropertyChanged("WartoscBruttoZrodlowa;");
+					this.SendPropertyChanged("WartoscBruttoZrodlowa");
 				}
 			}
 		}
@@ -605,7 +605,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._IdDokumentuZaimportowanego = value;
-					this.SendPropertyChanged("IdDokumentuZaimportowanego;");
+					this.SendPropertyChanged("IdDokumentuZaimportowanego");
 				}
 			}
 		}
