@@ -173,8 +173,8 @@ namespace SELTENIX.ERP.EDI.BO.Simple
 
 		/// <summary>
 		/// Reads each column from a child element of the same name. A missing element leaves the
-		/// property at its default (0 for ids, null for nullable fields), while an element that is
-		/// present but empty or non-numeric makes Parse throw a FormatException.
+		/// property at its default (0 for ids, null for nullable fields), and so does an empty element
+		/// for a nullable number. Otherwise empty or non-numeric text makes Parse throw a FormatException.
 		/// </summary>
 		public ediDokumentHandlowyPozycjaSimple(System.Xml.XmlNode node) 
         {
@@ -195,37 +195,37 @@ namespace SELTENIX.ERP.EDI.BO.Simple
 			childNode = XmlHelper.GetChildWithName(node, "NrLinii");
             // NrLinii is nullable, but text larger than int.MaxValue still throws an
             // OverflowException instead of leaving it null.
-            if (childNode != null) NrLinii = int.Parse(childNode.InnerText,_culture);
+            if (childNode != null && childNode.InnerText.Length > 0) NrLinii = int.Parse(childNode.InnerText,_culture);
 			childNode = XmlHelper.GetChildWithName(node, "KodKreskowy");
             if (childNode != null) KodKreskowy = childNode.InnerText;
 			childNode = XmlHelper.GetChildWithName(node, "NazwaProduktu");
             if (childNode != null) NazwaProduktu = childNode.InnerText;
 			childNode = XmlHelper.GetChildWithName(node, "Ilosc");
-            if (childNode != null) Ilosc = decimal.Parse(childNode.InnerText,_culture);
+            if (childNode != null && childNode.InnerText.Length > 0) Ilosc = decimal.Parse(childNode.InnerText,_culture);
 			childNode = XmlHelper.GetChildWithName(node, "JednostkaMiary");
             if (childNode != null) JednostkaMiary = childNode.InnerText;
 			childNode = XmlHelper.GetChildWithName(node, "StawkaVat");
-            if (childNode != null) StawkaVat = decimal.Parse(childNode.InnerText,_culture);
+            if (childNode != null && childNode.InnerText.Length > 0) StawkaVat = decimal.Parse(childNode.InnerText,_culture);
 			childNode = XmlHelper.GetChildWithName(node, "CenaNetto");
-            if (childNode != null) CenaNetto = decimal.Parse(childNode.InnerText,_culture);
+            if (childNode != null && childNode.InnerText.Length > 0) CenaNetto = decimal.Parse(childNode.InnerText,_culture);
 			childNode = XmlHelper.GetChildWithName(node, "CenaBrutto");
-            if (childNode != null) CenaBrutto = decimal.Parse(childNode.InnerText,_culture);
+            if (childNode != null && childNode.InnerText.Length > 0) CenaBrutto = decimal.Parse(childNode.InnerText,_culture);
 			childNode = XmlHelper.GetChildWithName(node, "Uwagi");
             if (childNode != null) Uwagi = childNode.InnerText;
 			childNode = XmlHelper.GetChildWithName(node, "IdTowaru");
-            if (childNode != null) IdTowaru = long.Parse(childNode.InnerText,_culture);
+            if (childNode != null && childNode.InnerText.Length > 0) IdTowaru = long.Parse(childNode.InnerText,_culture);
 			childNode = XmlHelper.GetChildWithName(node, "IdJednostki");
-            if (childNode != null) IdJednostki = long.Parse(childNode.InnerText,_culture);
+            if (childNode != null && childNode.InnerText.Length > 0) IdJednostki = long.Parse(childNode.InnerText,_culture);
 			childNode = XmlHelper.GetChildWithName(node, "IndeksProduktu");
             if (childNode != null) IndeksProduktu = childNode.InnerText;
 			childNode = XmlHelper.GetChildWithName(node, "Rabat");
-            if (childNode != null) Rabat = decimal.Parse(childNode.InnerText,_culture);
+            if (childNode != null && childNode.InnerText.Length > 0) Rabat = decimal.Parse(childNode.InnerText,_culture);
 			childNode = XmlHelper.GetChildWithName(node, "RabatDokumentu");
-            if (childNode != null) RabatDokumentu = decimal.Parse(childNode.InnerText,_culture);
+            if (childNode != null && childNode.InnerText.Length > 0) RabatDokumentu = decimal.Parse(childNode.InnerText,_culture);
 			childNode = XmlHelper.GetChildWithName(node, "CenaNettoPoRabacie");
-            if (childNode != null) CenaNettoPoRabacie = decimal.Parse(childNode.InnerText,_culture);
+            if (childNode != null && childNode.InnerText.Length > 0) CenaNettoPoRabacie = decimal.Parse(childNode.InnerText,_culture);
 			childNode = XmlHelper.GetChildWithName(node, "CenaBruttoPoRabacie");
-            if (childNode != null) CenaBruttoPoRabacie = decimal.Parse(childNode.InnerText,_culture);
+            if (childNode != null && childNode.InnerText.Length > 0) CenaBruttoPoRabacie = decimal.Parse(childNode.InnerText,_culture);
 		}
 
 		/// <summary>
@@ -287,9 +287,8 @@ namespace SELTENIX.ERP.EDI.BO.Simple
 		{
             // Create and fill XElement with only basic column values (without child objcects)
             System.Xml.Linq.XName xname = (System.Xml.Linq.XName)"ediDokumentHandlowyPozycja";
-            // A null nullable value produces an empty element, such as "<Ilosc />". Reading that
-            // back with the element constructor sends "" to Parse and throws, so output with null
-            // numbers does not round-trip.
+            // A null nullable value produces an empty element, such as "<Ilosc />". The element
+            // constructor reads that back as null.
             System.Xml.Linq.XElement XmlData = new System.Xml.Linq.XElement(xname, 
 			new System.Xml.Linq.XElement("IdPozycji", IdPozycji),
 			new System.Xml.Linq.XElement("IdDokumentu", IdDokumentu),
