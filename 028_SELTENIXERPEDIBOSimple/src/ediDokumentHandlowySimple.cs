@@ -302,14 +302,15 @@ namespace SELTENIX.ERP.EDI.BO.Simple
 
             // A missing child leaves the field at its default: null for the nullable fields, 0 for
             // IdDokumentu and Status. A child that is present but empty gives empty text. String
-            // fields take it as "", while the numeric and date parses throw FormatException. Any
+            // fields take it as "", nullable numeric and date fields stay null, while the parses of
+            // IdDokumentu and Status throw FormatException. Any
             // exception from a parse propagates out of the constructor, so no object is produced.
             childnode = CO.XmlHelper.GetChildWithName(node, "IdDokumentu"); if (childnode != null) this.IdDokumentu = Int64.Parse(childnode.InnerText, invariantCulture);
             childnode = CO.XmlHelper.GetChildWithName(node, "Status"); if (childnode != null) this.Status = Int32.Parse(childnode.InnerText, invariantCulture);
             childnode = CO.XmlHelper.GetChildWithName(node, "Numer"); if (childnode != null) this.Numer = childnode.InnerText;
-            childnode = CO.XmlHelper.GetChildWithName(node, "DataDokumentu"); if (childnode != null) this.DataDokumentu = DateTime.Parse(childnode.InnerText, invariantCulture);
-            childnode = CO.XmlHelper.GetChildWithName(node, "DataSprzedazy"); if (childnode != null) this.DataSprzedazy = DateTime.Parse(childnode.InnerText, invariantCulture);
-            childnode = CO.XmlHelper.GetChildWithName(node, "DataPlatnosci"); if (childnode != null) this.DataPlatnosci = DateTime.Parse(childnode.InnerText, invariantCulture);
+            childnode = CO.XmlHelper.GetChildWithName(node, "DataDokumentu"); if (childnode != null && childnode.InnerText.Length > 0) this.DataDokumentu = DateTime.Parse(childnode.InnerText, invariantCulture);
+            childnode = CO.XmlHelper.GetChildWithName(node, "DataSprzedazy"); if (childnode != null && childnode.InnerText.Length > 0) this.DataSprzedazy = DateTime.Parse(childnode.InnerText, invariantCulture);
+            childnode = CO.XmlHelper.GetChildWithName(node, "DataPlatnosci"); if (childnode != null && childnode.InnerText.Length > 0) this.DataPlatnosci = DateTime.Parse(childnode.InnerText, invariantCulture);
             childnode = CO.XmlHelper.GetChildWithName(node, "Uwagi"); if (childnode != null) this.Uwagi = childnode.InnerText;
             childnode = CO.XmlHelper.GetChildWithName(node, "Waluta"); if (childnode != null) this.Waluta = childnode.InnerText;
             childnode = CO.XmlHelper.GetChildWithName(node, "KontrahentGLN"); if (childnode != null) this.KontrahentGLN = childnode.InnerText;
@@ -321,17 +322,17 @@ namespace SELTENIX.ERP.EDI.BO.Simple
             childnode = CO.XmlHelper.GetChildWithName(node, "KontrahentKraj"); if (childnode != null) this.KontrahentKraj = childnode.InnerText;
             childnode = CO.XmlHelper.GetChildWithName(node, "KontrahentKontoBankowe"); if (childnode != null) this.KontrahentKontoBankowe = childnode.InnerText;
             childnode = CO.XmlHelper.GetChildWithName(node, "SciezkaDoPliku"); if (childnode != null) this.SciezkaDoPliku = childnode.InnerText;
-            childnode = CO.XmlHelper.GetChildWithName(node, "IdKontrahenta"); if (childnode != null) this.IdKontrahenta = Int64.Parse(childnode.InnerText, invariantCulture);
-            childnode = CO.XmlHelper.GetChildWithName(node, "IdUzytkownika"); if (childnode != null) this.IdUzytkownika = Int32.Parse(childnode.InnerText, invariantCulture);
-            childnode = CO.XmlHelper.GetChildWithName(node, "IdWariantu"); if (childnode != null) this.IdWariantu = Int32.Parse(childnode.InnerText, invariantCulture);
-            childnode = CO.XmlHelper.GetChildWithName(node, "Rabat"); if (childnode != null) this.Rabat = Decimal.Parse(childnode.InnerText, invariantCulture);
+            childnode = CO.XmlHelper.GetChildWithName(node, "IdKontrahenta"); if (childnode != null && childnode.InnerText.Length > 0) this.IdKontrahenta = Int64.Parse(childnode.InnerText, invariantCulture);
+            childnode = CO.XmlHelper.GetChildWithName(node, "IdUzytkownika"); if (childnode != null && childnode.InnerText.Length > 0) this.IdUzytkownika = Int32.Parse(childnode.InnerText, invariantCulture);
+            childnode = CO.XmlHelper.GetChildWithName(node, "IdWariantu"); if (childnode != null && childnode.InnerText.Length > 0) this.IdWariantu = Int32.Parse(childnode.InnerText, invariantCulture);
+            childnode = CO.XmlHelper.GetChildWithName(node, "Rabat"); if (childnode != null && childnode.InnerText.Length > 0) this.Rabat = Decimal.Parse(childnode.InnerText, invariantCulture);
             childnode = CO.XmlHelper.GetChildWithName(node, "FormaPlatnosci"); if (childnode != null) this.FormaPlatnosci = childnode.InnerText;
-            childnode = CO.XmlHelper.GetChildWithName(node, "Zaplacono"); if (childnode != null) this.Zaplacono = Decimal.Parse(childnode.InnerText, invariantCulture);
+            childnode = CO.XmlHelper.GetChildWithName(node, "Zaplacono"); if (childnode != null && childnode.InnerText.Length > 0) this.Zaplacono = Decimal.Parse(childnode.InnerText, invariantCulture);
             // Byte.Parse accepts only 0 to 255; a value such as 300 throws OverflowException.
-            childnode = CO.XmlHelper.GetChildWithName(node, "SposobWyliczaniaDokumentu"); if (childnode != null) this.SposobWyliczaniaDokumentu = Byte.Parse(childnode.InnerText, invariantCulture);
-            childnode = CO.XmlHelper.GetChildWithName(node, "WartoscNettoZrodlowa"); if (childnode != null) this.WartoscNettoZrodlowa = Decimal.Parse(childnode.InnerText, invariantCulture);
-            childnode = CO.XmlHelper.GetChildWithName(node, "WartoscBruttoZrodlowa"); if (childnode != null) this.WartoscBruttoZrodlowa = Decimal.Parse(childnode.InnerText, invariantCulture);
-            childnode = CO.XmlHelper.GetChildWithName(node, "IdDokumentuZaimportowanego"); if (childnode != null) this.IdDokumentuZaimportowanego = Int64.Parse(childnode.InnerText, invariantCulture);
+            childnode = CO.XmlHelper.GetChildWithName(node, "SposobWyliczaniaDokumentu"); if (childnode != null && childnode.InnerText.Length > 0) this.SposobWyliczaniaDokumentu = Byte.Parse(childnode.InnerText, invariantCulture);
+            childnode = CO.XmlHelper.GetChildWithName(node, "WartoscNettoZrodlowa"); if (childnode != null && childnode.InnerText.Length > 0) this.WartoscNettoZrodlowa = Decimal.Parse(childnode.InnerText, invariantCulture);
+            childnode = CO.XmlHelper.GetChildWithName(node, "WartoscBruttoZrodlowa"); if (childnode != null && childnode.InnerText.Length > 0) this.WartoscBruttoZrodlowa = Decimal.Parse(childnode.InnerText, invariantCulture);
+            childnode = CO.XmlHelper.GetChildWithName(node, "IdDokumentuZaimportowanego"); if (childnode != null && childnode.InnerText.Length > 0) this.IdDokumentuZaimportowanego = Int64.Parse(childnode.InnerText, invariantCulture);
         }
 
 
