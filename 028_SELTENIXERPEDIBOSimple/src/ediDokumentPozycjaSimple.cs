@@ -1,3 +1,4 @@
+using System;
 using System.Xml;
 using System.Xml.Linq;
 using System.Globalization;
@@ -17,6 +18,12 @@ namespace SELTENIX.ERP.EDI.BO.Simple
 		/// Public field, not a property, so it is never written by CreateXElementForColumns.
 		/// </summary>
 		public ediDokumentSimple ediDokument;
+
+		/// <summary>
+		/// Set while a parent document is being copied, so lines copied inside it do not copy it again.
+		/// </summary>
+		[ThreadStatic]
+		private static bool kopiowanieDokumentu;
 
 		#region Properties
 			#region IdPozycji
@@ -210,9 +217,20 @@ namespace SELTENIX.ERP.EDI.BO.Simple
 			this.IdTowaru = item.IdTowaru;
 			this.IdJednostki = item.IdJednostki;
 
-			// The parent is left null when the source has none.
-			if (item.ediDokument != null)
-				this.ediDokument = new ediDokumentSimple(item.ediDokument);
+			// The parent is left null when the source has none, or when this line is copied
+			// while its parent document is itself being copied.
+			if (item.ediDokument != null && !kopiowanieDokumentu)
+			{
+				kopiowanieDokumentu = true;
+				try
+				{
+					this.ediDokument = new ediDokumentSimple(item.ediDokument);
+				}
+				finally
+				{
+					kopiowanieDokumentu = false;
+				}
+			}
 		}
 		public ediDokumentPozycjaSimple (XmlNode node)
 		{
