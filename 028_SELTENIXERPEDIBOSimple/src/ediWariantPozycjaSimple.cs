@@ -21,6 +21,9 @@ namespace SELTENIX.ERP.EDI.BO.Simple
         /// </summary>
         public ediWariantSimple ediWariant;
 
+        [System.ThreadStatic]
+        private static bool _kopiowanieWariantu;
+
         private int _idPozycji;
         public int IdPozycji
         {
@@ -59,8 +62,13 @@ namespace SELTENIX.ERP.EDI.BO.Simple
              IdWariantu = item.IdWariantu;
              Nazwa = item.Nazwa;
              Wartosc = item.Wartosc;
-            if (item.ediWariant != null) { 
-                ediWariant = new ediWariantSimple(item.ediWariant);
+            if (item.ediWariant != null && !_kopiowanieWariantu) { 
+                _kopiowanieWariantu = true;
+                try {
+                    ediWariant = new ediWariantSimple(item.ediWariant);
+                } finally {
+                    _kopiowanieWariantu = false;
+                }
             }
         }
 
