@@ -99,10 +99,10 @@ namespace SELTENIX.ERP.EDI.BO.Simple
     		if (childNode != null)
     			this.Opis = childNode.InnerText;
     		childNode = XmlHelper.GetChildWithName(node, "CzyDomyslny");
-    		// Only the exact text "1" gives true; "true", "True" or "0" all give false, and the
-    		// value is never left null once the element exists.
+    		// The text "1" or "true" gives true, other text gives false, and an empty element
+    		// leaves the value null.
     		if (childNode != null)
-    			this.CzyDomyslny = (childNode.InnerText == "1" ? true : false);
+    			this.CzyDomyslny = (childNode.InnerText == string.Empty ? (bool?)null : (childNode.InnerText == "1" || childNode.InnerText == "true"));
     		childNode = XmlHelper.GetChildWithName(node, "Typ");
     		if (childNode != null)
     			this.Typ = childNode.InnerText;
