@@ -65,8 +65,8 @@ namespace SELTENIX.ERP.EDI.BO.Simple
 		#region Constructors XmlTransport
 		/// <summary>
 		/// Reads child elements; absent elements leave nullable fields null and IdPozycji or
-		/// IdDokumentu at 0. A present element with unparsable text throws FormatException, and one
-		/// with empty text also throws, because an empty string is not parsed as null.
+		/// IdDokumentu at 0. A present element with unparsable text throws FormatException; an empty
+		/// nullable numeric element leaves its field null, while an empty IdPozycji or IdDokumentu throws.
 		/// </summary>
 		public ediZamowieniePozycjaSimple(XmlNode node)
 		{
@@ -82,7 +82,7 @@ namespace SELTENIX.ERP.EDI.BO.Simple
 			if (childNode != null)
 				this.IdDokumentu = long.Parse(childNode.InnerText, usCulture);
 			childNode = XmlHelper.GetChildWithName(node, "NrLinii");
-			if (childNode != null)
+			if (childNode != null && !string.IsNullOrEmpty(childNode.InnerText))
 				this.NrLinii = int.Parse(childNode.InnerText, usCulture);
 			childNode = XmlHelper.GetChildWithName(node, "KodKreskowy");
 			if (childNode != null)
@@ -93,28 +93,28 @@ namespace SELTENIX.ERP.EDI.BO.Simple
 			childNode = XmlHelper.GetChildWithName(node, "IloscZamawiana");
 			// Parsed with decimal.Parse, so exact amounts such as 0.1 keep their value without
 			// binary rounding.
-			if (childNode != null)
+			if (childNode != null && !string.IsNullOrEmpty(childNode.InnerText))
 				this.IloscZamawiana = decimal.Parse(childNode.InnerText, usCulture);
 			childNode = XmlHelper.GetChildWithName(node, "JednostkaMiary");
 			if (childNode != null)
 				this.JednostkaMiary = childNode.InnerText;
 			childNode = XmlHelper.GetChildWithName(node, "CenaNetto");
-			if (childNode != null)
+			if (childNode != null && !string.IsNullOrEmpty(childNode.InnerText))
 				this.CenaNetto = decimal.Parse(childNode.InnerText, usCulture);
 			childNode = XmlHelper.GetChildWithName(node, "Uwagi");
 			if (childNode != null)
 				this.Uwagi = childNode.InnerText;
 			childNode = XmlHelper.GetChildWithName(node, "IdTowaru");
-			if (childNode != null)
+			if (childNode != null && !string.IsNullOrEmpty(childNode.InnerText))
 				this.IdTowaru = long.Parse(childNode.InnerText, usCulture);
 			childNode = XmlHelper.GetChildWithName(node, "IdJednostki");
-			if (childNode != null)
+			if (childNode != null && !string.IsNullOrEmpty(childNode.InnerText))
 				this.IdJednostki = long.Parse(childNode.InnerText, usCulture);
 			childNode = XmlHelper.GetChildWithName(node, "IndeksProduktu");
 			if (childNode != null)
 				this.IndeksProduktu = childNode.InnerText;
 			childNode = XmlHelper.GetChildWithName(node, "CenaBrutto");
-			if (childNode != null)
+			if (childNode != null && !string.IsNullOrEmpty(childNode.InnerText))
 				this.CenaBrutto = decimal.Parse(childNode.InnerText, usCulture);
 		}
 	    	
@@ -173,8 +173,8 @@ namespace SELTENIX.ERP.EDI.BO.Simple
 		#region Methods
 		/// <summary>
 		/// Writes the columns only, leaving out the ediZamowienie link. Nullable fields that are
-		/// null become empty elements, and an empty element cannot be parsed back by the numeric
-		/// branches of the XmlNode constructor.
+		/// null become empty elements, which the XmlNode constructor reads back as null for the
+		/// numeric fields.
 		/// </summary>
 		public XElement CreateXElementForColumns()
 		{
