@@ -130,11 +130,11 @@ namespace SELTENIX.ERP.EDI.BO.Simple
             curNode = Core.Interfaces.XmlHelper.GetChildWithName(node, "DataDokumentu");
             // DateTime.Parse also accepts the ISO form that CreateXElementForColumns writes for
             // dates.
-            if (curNode != null)
+            if (curNode != null && curNode.InnerText.Length > 0)
                 this.DataDokumentu = DateTime.Parse(curNode.InnerText, culture);
 
             curNode = Core.Interfaces.XmlHelper.GetChildWithName(node, "ZadanaDataDostawy");
-            if (curNode != null)
+            if (curNode != null && curNode.InnerText.Length > 0)
                 this.ZadanaDataDostawy = DateTime.Parse(curNode.InnerText, culture);
 
             curNode = Core.Interfaces.XmlHelper.GetChildWithName(node, "Uwagi");
@@ -182,24 +182,24 @@ namespace SELTENIX.ERP.EDI.BO.Simple
                 this.SciezkaDoPliku = curNode.InnerText;
 
             curNode = Core.Interfaces.XmlHelper.GetChildWithName(node, "IdKontrahenta");
-            if (curNode != null)
+            if (curNode != null && curNode.InnerText.Length > 0)
                 this.IdKontrahenta = Int64.Parse(curNode.InnerText, culture);
 
             curNode = Core.Interfaces.XmlHelper.GetChildWithName(node, "IdUzytkownika");
-            if (curNode != null)
+            if (curNode != null && curNode.InnerText.Length > 0)
                 this.IdUzytkownika = Int32.Parse(curNode.InnerText, culture);
 
             curNode = Core.Interfaces.XmlHelper.GetChildWithName(node, "IdWariantu");
-            if (curNode != null)
+            if (curNode != null && curNode.InnerText.Length > 0)
                 this.IdWariantu = Int32.Parse(curNode.InnerText, culture);
 
             curNode = Core.Interfaces.XmlHelper.GetChildWithName(node, "IdDokumentuZaimportowanego");
-            if (curNode != null)
+            if (curNode != null && curNode.InnerText.Length > 0)
                 this.IdDokumentuZaimportowanego = Int64.Parse(curNode.InnerText, culture);
 
             curNode = Core.Interfaces.XmlHelper.GetChildWithName(node, "SposobWyliczaniaDokumentu");
             // A value outside 0 to 255 makes Byte.Parse throw OverflowException.
-            if (curNode != null)
+            if (curNode != null && curNode.InnerText.Length > 0)
                 this.SposobWyliczaniaDokumentu = Byte.Parse(curNode.InnerText, culture);
 
         }
