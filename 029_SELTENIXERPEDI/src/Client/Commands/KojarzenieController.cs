@@ -45,6 +45,11 @@ namespace SELTENIX.ERP.EDI.Client.Commands
       };
       skojarzRecznieKontrahenta.BeginExecute((o , e) =>
         {
+          if (e.Error != null)
+          {
+            finished(null, new AsyncArgs { Error = e.Error });
+            return;
+          }
           // Automatic matching succeeded, so no dialog is shown and the command ends at once.
           if (e.Object.CzuUdaloSieSkojarzyc)
           {
@@ -171,6 +176,11 @@ namespace SELTENIX.ERP.EDI.Client.Commands
       // Same flow as for partners, but for the current line item, matched by barcode.
       skojarzRecznieTowar.BeginExecute((o, e) =>
         {
+          if (e.Error != null)
+          {
+            finished(null, new AsyncArgs { Error = e.Error });
+            return;
+          }
           if (e.Object.CzuUdaloSieSkojarzyc)
           {
             finished(null, AsyncArgs.Empty);
