@@ -21,7 +21,7 @@ namespace SELTENIX.ERP.EDI.Client.Commands
             Scope.Commands[cmdSkojarzRecznieKontrahenta].SetStatus(lkKontrahentNaDokumencieJestJuzSkojarzony.Key, GinaCommandStatus.Disabled);
 
             // Recomputed on every cursor move: no current record keeps the command disabled, a
-            // record with no customer id hides it, and a record that already has a customer keeps
+            // record with no customer id enables it, and a record that already has a customer keeps
             // it disabled.
             Scope.DataSet.CurrentChanged += (o, e) =>
             {
@@ -33,7 +33,7 @@ namespace SELTENIX.ERP.EDI.Client.Commands
                     // A null customer id counts the same as zero, meaning no customer is linked
                     // yet.
                     if (((long?)pa["IdKontrahenta"] ?? 0L) == 0)
-                        st = GinaCommandStatus.Hidden;
+                        st = GinaCommandStatus.Enabled;
                 }
 
                 // Uses the same key as the status set above, so this replaces that earlier status.
@@ -124,9 +124,18 @@ namespace SELTENIX.ERP.EDI.Client.Commands
                 usunGlnZKartoteki,
                 (o, e) =>
                 {
-                    // Refresh runs here without checking that the command exists, and without
-                    // looking at any error in the result.
-                    Scope.Commands["Refresh"].Execute();
+                    if (e.Error != null)
+                    {
+                        cec.Finished(e.Error);
+                        return;
+                    }
+
+                    // Refresh runs only if the view has it; an error finishes the command without
+                    // refreshing.
+                    if (Scope.Commands.ContainsKey("Refresh"))
+                    {
+                        Scope.Commands["Refresh"].Execute();
+                    }
 
                     cec.Finished();
                 }
