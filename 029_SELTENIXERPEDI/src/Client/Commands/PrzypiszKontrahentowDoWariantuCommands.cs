@@ -168,8 +168,11 @@ namespace SELTENIX.ERP.EDI.Client.Commands
                 };
 
                 // Refresh runs on completion so the list shows the newly assigned customers.
-                przypiszKontrahentow.BeginExecute(delegate
+                przypiszKontrahentow.BeginExecute(delegate(object o2, DataPortalResult<PrzypiszKontrahentowDoWariantu> e2)
                 {
+                    if (e2.Error != null)
+                        Cops.Ui.MsgException(e2.Error);
+
                     Scope.Commands["Refresh"].Execute();
                 });
             });
