@@ -91,7 +91,8 @@ namespace SELTENIX.ERP.EDI.Client.Commands
                     // Each successful delete records its id as the argument; an errored result
                     // carries the response object instead, so its id stays selected.
                     foreach(var a in ape.argsList)
-                        ids.Remove((long)((AsyncArgs)a).Argument);
+                        if (((AsyncArgs)a).Argument is long)
+                            ids.Remove((long)((AsyncArgs)a).Argument);
 
                     sds.BeginCheckUids(ids.Cast<object>(), (oc, ec) =>
                     {
