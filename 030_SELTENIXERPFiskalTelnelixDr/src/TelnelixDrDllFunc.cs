@@ -474,8 +474,13 @@ namespace SELTENIX.ERP.Fiskal.TelnelixDr
         /// </param>
         /// <param name="Caption">Właściwe znaki wyświetlacza</param>
         /// <returns>Kod błędu lub 0 (bez błędów)</returns>
-        [DllImport(DllName, CallingConvention = CallingConvention.StdCall)]
-        public extern static unsafe int pDisplayFP600(int Number, char* Caption);
+        public static unsafe int pDisplayFP600(int Number, char* Caption)
+        {
+            return pDisplayFP600Ansi(Number, new string(Caption));
+        }
+
+        [DllImport(DllName, CallingConvention = CallingConvention.StdCall, EntryPoint = "pDisplayFP600")]
+        private extern static int pDisplayFP600Ansi(int Number, string Caption);
 
         #endregion
 
