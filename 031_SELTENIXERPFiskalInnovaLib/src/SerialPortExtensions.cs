@@ -53,8 +53,9 @@ namespace SELTENIX.ERP.Fiskal.InnovaLib
 
             private void port_DataReceived(object sender, SerialDataReceivedEventArgs e)
             {
-                if (dataArrived != null)               			
-					dataArrived.Set();
+                AutoResetEvent signal = dataArrived;
+                if (signal != null)
+                    signal.Set();
             }
 
             public void WaitForBytes(int count, int millisecondsTimeout)
