@@ -51,9 +51,9 @@ namespace SELTENIX.ERP.Fiskal.Interfaces
         public void Initialize(string[] vatRatesStr) {
             var rates = new List<decimal>();
             for (var i = 0; i < vatRatesStr.Length; i++) {
-                // Dots become commas before parsing with the current culture, so "23.00" is read
-                // correctly only where the culture uses a comma as decimal separator.
-                var gg = decimal.Parse(vatRatesStr[i].Replace('.', ','));
+                // Commas become dots before parsing with the invariant culture, so "23.00" and
+                // "23,00" are read the same on every machine.
+                var gg = decimal.Parse(vatRatesStr[i].Replace(',', '.'), CultureInfo.InvariantCulture);
                 rates.Add(gg);
             }
             Initialize(rates.ToArray());
