@@ -265,8 +265,8 @@ namespace SELTENIX.ERP.Fiskal.Novitus
         }
 
         /// <summary>
-        /// Nothing is thrown when only the generic error is set and the native error is 0. A failed
-        /// call then passes silently.
+        /// When only the generic error is set and the native error is 0, an unsupported-error
+        /// exception carrying the generic error code is thrown.
         /// </summary>
         private void RaiseIfError()
         {
@@ -293,6 +293,14 @@ namespace SELTENIX.ERP.Fiskal.Novitus
                     // unsupported-error type, carrying the code.
                     throw new FiscalNonSupportetErrorException(this.ProtocolName, nativeError) { AdditionalMessage = additionalMessage, AbortReceipt = cancelTransaction };
                 }
+                string genericError = this.FP.LastError.ToString();
+                string genericMessage = string.Format("\r\n------------------------------------------\r\nLast error message: {0}", this.FP.LastErrorMessage);
+                bool abortOpenReceipt = this.FP.ReceiptIsOpen;
+                if (abortOpenReceipt)
+                {
+                    this.FP.AbortReceipt();
+                }
+                throw new FiscalNonSupportetErrorException(this.ProtocolName, genericError) { AdditionalMessage = genericMessage, AbortReceipt = abortOpenReceipt };
             }
         }
 
@@ -461,8 +469,8 @@ namespace SELTENIX.ERP.Fiskal.Novitus
             bool isComplete = this.FP.ReadPrinterInfo(PrnI, OICFiscalPrinterLib.OICFPInfoType.ofpitPrnInfo);
             if (!(isComplete && (PrnI.TaxRates.Count > 0)))
             {
-                // The timeout stays at 1 s on this path, because the restore comes only after the
-                // check.
+                // The timeout is put back before the port is reported as in use.
+                this.FP.Timeout = timeout;
                 throw new FiscalPortInUseException(this.FP.PortName);
             }
             this.FP.Timeout = timeout;
