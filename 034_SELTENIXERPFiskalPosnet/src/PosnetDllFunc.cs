@@ -271,8 +271,13 @@ namespace SELTENIX.ERP.Fiskal.Posnet
         ///<param name="code">[IN] Error code</param>
         ///<param name="lang">[IN] String language code (e.g., "lv_LV")</param>
         /// <returns>[OUT] Error string</returns>
+        public static System.Text.StringBuilder POS_GetErrorString(uint code, System.Text.StringBuilder lang)
+        {
+            return new System.Text.StringBuilder(System.Runtime.InteropServices.Marshal.PtrToStringAnsi(POS_GetErrorStringNative(code, lang)));
+        }
+
         [System.Runtime.InteropServices.DllImport(DllName, CharSet = System.Runtime.InteropServices.CharSet.Ansi, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall, EntryPoint = "POS_GetErrorString")]
-        public static extern System.Text.StringBuilder POS_GetErrorString(uint code, System.Text.StringBuilder lang);
+        private static extern System.IntPtr POS_GetErrorStringNative(uint code, System.Text.StringBuilder lang);
 
         /// <summary>Get number of response values. NOTE: This operation is only needed when invalid XML is received from device and
         /// there is need get values in non-conformant response.</summary>
