@@ -58,7 +58,7 @@ namespace SELTENIX.ERP.Fiskalny.EngineCustomizations
                     nameof(Current.PrintDiscounts)}, true);
                 // The capability checks below test which optional interfaces the selected
                 // printer's protocol implements.
-                var fp = fs.GetPrinter(this.Current).FiscalProtocol;
+                var fp = fs.GetPrinter(this.Current)?.FiscalProtocol;
                 if (fp is IFiscalParamPrintDocumentNumber)
                 {
                     this.ChangeBusinessEnabled(nameof(Current.PrintDocumentNumber), true);
@@ -77,9 +77,7 @@ namespace SELTENIX.ERP.Fiskalny.EngineCustomizations
                     this.ChangeBusinessEnabled(nameof(Current.PrintDocumentNumberAsBarcode), false);
                     this.Current.PrintDocumentNumberAsBarcode = false;
                 }
-                // Looks the device up by name, so the name must be registered in Devices or the
-                // indexer throws.
-                if (fs.Devices[current].FiscalProtocol is IFiscalOpenDrawerSupport)
+                if (fp is IFiscalOpenDrawerSupport)
                 {
                     this.ChangeBusinessEnabled(nameof(Current.OpenDrawerAfterTransaction), true);
                 }
