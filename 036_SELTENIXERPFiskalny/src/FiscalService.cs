@@ -64,6 +64,7 @@ namespace SELTENIX.ERP.Fiskalny {
                 FiscalPrinter dev = Devices[PrinterConfiguration.FiscalPrinterName];
 
                 if (dev.FiscalProtocol == null) dev.FiscalProtocol = GetProtocol(dev.ProtocolName );
+                if (dev.FiscalProtocol == null) return null;
                 dev.FiscalProtocol.CurrentPrinter = dev;
                 // Configuration is rebuilt on every read, so each access sends the current port
                 // and baud settings to the shared protocol instance.
@@ -80,6 +81,7 @@ namespace SELTENIX.ERP.Fiskalny {
             // cached instance.
             if (dev.FiscalProtocol == null || dev.FiscalProtocol.ProtocolName != dev.ProtocolName )
                 dev.FiscalProtocol = GetProtocol(dev.ProtocolName);
+            if (dev.FiscalProtocol == null) return null;
             dev.FiscalProtocol.CurrentPrinter = dev;
             ConfigureDevice(dev, configuration);
             return dev;
@@ -138,7 +140,9 @@ namespace SELTENIX.ERP.Fiskalny {
         }
 
         public void CloseDevice() {
-            CurrentPrinter.FiscalProtocol.ExecIfObjectIs<IFiscalCloseDevice>( op => op.CloseDevice());
+            FiscalPrinter printer = CurrentPrinter;
+            if (printer == null) return;
+            printer.FiscalProtocol.ExecIfObjectIs<IFiscalCloseDevice>( op => op.CloseDevice());
         }
 
         IFiscalProtocol GetProtocol(string protocolName) {
@@ -146,7 +150,7 @@ namespace SELTENIX.ERP.Fiskalny {
             // protocol.
             if (Protocols.ContainsKey(protocolName)) return Protocols[protocolName];
             IFiscalProtocol p = CreateProtocol(protocolName);
-            Protocols[protocolName] = p;
+            if (p != null) Protocols[protocolName] = p;
             return p;
         }
 
@@ -154,8 +158,8 @@ namespace SELTENIX.ERP.Fiskalny {
             IFiscalProtocol protocol = null;
             FiscalProtocolInfo ppi = ProtocolsInfo[protocolName];
             try {
-                // On any failure the user sees the exception and null is returned. A null is still
-                // cached by GetProtocol, and callers then dereference it.
+                // On any failure the user sees the exception and null is returned. A null is not
+                // cached by GetProtocol, so a later call tries again.
                 Assembly assembly = Assembly.LoadFrom(ppi.AssemblyName);
                 var type = assembly.GetType(ppi.Service);
                 protocol = (IFiscalProtocol)System.Activator.CreateInstance(type);
