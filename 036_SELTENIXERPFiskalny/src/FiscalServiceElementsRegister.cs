@@ -139,10 +139,10 @@ namespace SELTENIX.ERP.Fiskalny
 
                         // Error codes are read only for a newly added protocol; codes of a
                         // duplicate protocol entry are discarded.
-                        var codes = node.SelectNodes("ErrorCodes/node()");
+                        var codes = node.SelectNodes("ErrorCodes/*");
                         if (codes != null)
                         {
-                            // Every child node is expected to carry Code, Key and PL attributes; a
+                            // Every child element is expected to carry Code, Key and PL attributes; a
                             // missing one throws. The first message per code wins.
                             foreach (XmlNode code in codes)
                             {
