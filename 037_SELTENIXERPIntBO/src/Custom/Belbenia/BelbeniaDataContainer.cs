@@ -929,6 +929,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
 						// The match uses only NazwaPliku, while uploads use GetAttName, which
 						// falls back to Nazwa. Attachments without a file name are therefore never
 						// matched here.
+						if (ta2.NazwaPliku.IsNullOrEmpty()) continue;
 						string fileName = GetAttFileName(ta2.NazwaPliku);
 						if (prodImage.image_filename == fileName || prodImage.image_filename.EndsWith(fileName))
 						{
@@ -1307,6 +1308,8 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
             if (integrujPlatnosci == null || !(bool)integrujPlatnosci)
                 return;
 
+            if (payment == null)
+                return;
             // Unpaid shop payments with prepayment mappings of type 11 are handled only by marking
             // matching-amount payments as paid in the shop. No documents are created in that case.
             bool czySaNieoplacone = payment.Where(p => p.status != "1").Any();
@@ -1538,6 +1541,8 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
         {
             var order_id=ord.id;
             var zam =ctx.hanZamowienies.Where(z => z.IdDefinicjiSklepu == boCmd.definicja.IdDefinicji && z.NumerZamowieniaKlienta == order_id.ToString()).FirstOrDefault();
+            if (zam == null)
+                return;
             string targetStatus = ord.order_status_id;
             string currentStatus = null;
             using (var staCtx = SELTENIX.ERP.Sta.BO.ConstantsBusinessEntities.NewLinqDataContext())
@@ -1552,8 +1557,8 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
                     .Select(x => x.IdStatusu)
                     .FirstOrDefault();
 
-                // Orders without a local status are not pushed. The missing-order case is not
-                // handled: zam is null and throws first.
+                // Orders without a local status are not pushed. Orders missing locally are
+                // skipped above.
                 if (sertStatus == null)
                     return;
 
@@ -1564,7 +1569,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
             }
             //Do aktualizacji statusu należy doczytać informację z systemu SERP.
             
-            if (targetStatus != currentStatus && currentStatus!=string.Empty)
+            if (targetStatus != currentStatus && !string.IsNullOrEmpty(currentStatus))
             {
                var res= OrdersProxy.UpdateOrderStatus(new UpdateOrderStatus()
                 {
@@ -1582,7 +1587,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
             if (cdc.statusyByLocal.TryGetValue(zamStat.IdStatusu, out map))
                 currentStatus = map.IdStatusuWSklepie;
 
-            if (currentStatus != string.Empty)
+            if (!string.IsNullOrEmpty(currentStatus))
             {
                 UpdateOrderStatusResponse order;
                 try
@@ -1652,9 +1657,9 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
             if (groupName.Contains("/") == false)
                 return this.categoryRoots[0].id;
 
-            // Only the text before the first "/" is used as the parent path. For "A/B/C" the
-            // parent looked up is "A", not "A/B".
-            var parentName = groupName.Substring(0, groupName.IndexOf("/"));
+            // The text before the last "/" is used as the parent path. For "A/B/C" the
+            // parent looked up is "A/B".
+            var parentName = groupName.Substring(0, groupName.LastIndexOf("/"));
             string id;
             if (categoryChierarchyIdsByName.TryGetValue(parentName, out id))
             {
@@ -1687,8 +1692,9 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
             while(true)
             {
                 var shoperProds = TakeProductsPage(i, 50);
-                // Iterating here runs before the null check below. If the proxy returns null
-                // instead of an empty array, this foreach throws before the loop can stop.
+                // A null page ends the loop before iteration, the same as an empty page.
+                if (shoperProds == null)
+                    break;
                 foreach (GetProductListResponse product in shoperProds)
                 {
                     // Later pages overwrite earlier entries with the same code, so if codes repeat
