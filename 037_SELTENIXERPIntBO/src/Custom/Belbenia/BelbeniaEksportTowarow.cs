@@ -70,7 +70,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
                         break;
                     pageNo++;
 
-                    var produkty = from t in dc.towTowars where ids.Contains(t.IdTowaru) select t;
+                    var produkty = (from t in dc.towTowars where ids.Contains(t.IdTowaru) select t).ToList().OrderBy(t => modDates[t.IdTowaru]);
                     foreach (var k in produkty)
                     {
                         if (licznik % 200 == 0 && licznik > 199)
