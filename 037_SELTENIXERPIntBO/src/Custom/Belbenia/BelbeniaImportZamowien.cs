@@ -71,7 +71,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
                         if (importujZamowieniaTylkoPotwierdzone && status_id == "0")
                             continue;
 
-                        if (fromDate != DateTime.MinValue && o.created_at < fromDate)
+                        if (BelbeniaUpdate == null && fromDate != DateTime.MinValue && o.created_at < fromDate)
                             continue;
                         var result = belbenia.ZamowienieImportuj(context, o);
                         if (result.TypBledu == ImportZamowieniaRet.ImportErrorKindEnum.None)
