@@ -359,8 +359,25 @@ towtowar.idtowaru in
                     var tagId = (int)eksportujTowaryTylkoOznaczoneEtykieta;
 
                     var idtowarow = ctx.ExecuteQuery<long>(string.Format("select Id from dbo.tagInterWertykalny where TableId = 2 and IdTagu in ({0})", tagId)).ToList();
-                    // The tag's whole id list is passed to Contains unchunked here.
-                    c = from r in ctx.towTowars where idtowarow.Contains(r.IdTowaru) select r;
+                    // The tag's id list is passed to Contains in chunks of 1000.
+                    var res = new List<TowarRes>();
+                    for (int i = 0; i * 1000 < idtowarow.Count; i++)
+                    {
+                        var idsPaged = TakePage(idtowarow, i, 1000);
+                        var cPaged = from r in ctx.towTowars where idsPaged.Contains(r.IdTowaru) select r;
+
+                        if (lastSynchroDate.HasValue)
+                        {
+                            cPaged = from r in cPaged
+                                     join w in ctx.wspPrzedmiots.Where(w => w.DataOstatniejModyfikacji >= lastSynchroDate).Select(s => s.IdPrzedmiotu) on r.IdTowaru equals w
+                                     select r;
+                        }
+
+                        res.AddRange(from o in cPaged
+                                     select new TowarRes { IdTowaru = o.IdTowaru, Indeks = o.Indeks, Nazwa = o.Nazwa, DataOstatniejModyfikacji = null, Rodzaj = o.Rodzaj.Value, IdTypuTowaru = o.IdTypuTowaru });
+                    }
+
+                    return res;
                 }
 
 
@@ -480,6 +497,9 @@ group by magPartia.idtowaru,magPartia.idKodu, towKodKreskowy.kodWariantu, towKod
 
                 foreach (var item in rep2)
                 {
+                    if (!stanTowaruById.ContainsKey(item.IdTowaru))
+                        continue;
+
                     if (!item.KodWariantu.IsNullOrEmpty())
                         stanTowaruById[item.IdTowaru].StanByKodWariantu[item.KodWariantu] = item.IloscDostepna;
 
@@ -500,7 +520,7 @@ group by magPartia.idtowaru,magPartia.idKodu, towKodKreskowy.kodWariantu, towKod
 
             var listaMagazynow = boCmd.integracjaParams.GetParameterValue("ListaMagazynowDoObliczeniaStanuMagazynowego");
             if (listaMagazynow != null)
-                idMagazynow = ((string)listaMagazynow).Split(',');
+                idMagazynow = ((string)listaMagazynow).Split(',').Select(x => x.Trim()).ToArray();
 
             var ret = 0.0M;
 
