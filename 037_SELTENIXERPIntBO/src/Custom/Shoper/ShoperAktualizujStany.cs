@@ -57,14 +57,15 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
                     boCmd.AktualizujPostep(licznik, counter, IntegracjaCommandBase.lkTrwaAktualizacjaStanow);
                     if (boCmd.IsBreak)
                     {
+                        doNotSendMulti = false;
                         break;
                     }
-                    if (t.IdTowaru == -2)
+                    if (t.IdTowaru == -2 && licznik < towaryRes.Count)
                     {
                         continue;
                     }
 
-                    if (sdc.shopProductIdsByCode.ContainsKey(t.Indeks))
+                    if (t.IdTowaru != -2 && sdc.shopProductIdsByCode.ContainsKey(t.Indeks))
                     {
                         try
                         {
