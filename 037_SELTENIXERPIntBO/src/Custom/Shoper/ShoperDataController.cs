@@ -938,6 +938,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
                             kod.IdJednostki = towar.IdJednostkiPodstawowej;
 
                     }
+                }
 
                     if (kod != null)
                     {
@@ -966,13 +967,12 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
                             // price_type 2 and 3 are offsets from the product price of the
                             // configured type, e.g. a product at 100.00 with type 2 and price
                             // "15.50" gives 115.50, and type 3 gives 84.50. Shop prices are parsed
-                            // with en-US so the decimal point is a dot. Type 0 stores 0 on an
-                            // existing row.
+                            // with en-US so the decimal point is a dot. Type 0 leaves the
+                            // variant on the product price.
                             switch (price_type)
                             {
                                 case "0":
-                                    if (kodPrice != null)
-                                        kodPrice.CenaBrutto = 0;
+                                    kod.CzyCenaIndywidualna = false;
                                     break;
                                 case "1":
                                     kodPrice.CenaBrutto = Convert.ToDecimal(price,enUs);
@@ -990,7 +990,6 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
                             }
                         }
                     }
-                }
             }
         }
 
@@ -1935,7 +1934,11 @@ IdWariantu = item2.IdKodu,IdTypuDokumentu = 23});
             {
                 var kod = result.towKodKreskowys.AddNew();
                 kod.KodKreskowy = eanText;
-                kod.IdJednostki = result.IdJednostkiPodstawowej;
+                var jednostkaPodstawowa = result.towJednostkaMiaryDodatkowas.FirstOrDefault(j => j.CzyJednostkaPodstawowa == true);
+                if (jednostkaPodstawowa != null)
+                    kod.towJednostkaMiary = jednostkaPodstawowa;
+                else
+                    kod.IdJednostki = result.IdJednostkiPodstawowej;
             }
 
 
