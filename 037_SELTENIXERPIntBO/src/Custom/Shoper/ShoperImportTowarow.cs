@@ -302,7 +302,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
 					#endregion
 				}
 
-                if (success) shopDataController.cdc.UpdateLastProductsImportDate(dc, curTime);
+                if (success && !boCmd.IsBreak) shopDataController.cdc.UpdateLastProductsImportDate(dc, curTime);
 			}
 		}
 
