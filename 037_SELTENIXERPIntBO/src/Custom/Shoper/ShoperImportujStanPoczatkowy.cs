@@ -188,14 +188,14 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
                     var list = (res as JContainer).Children().ToList();
 
                     var shoperCodes = new SqlInBuilder();
-                    var dictS = new Dictionary<string, JToken>();
+                    var dictS = new Dictionary<string, JToken>(StringComparer.OrdinalIgnoreCase);
 
                     // Keyed by product code; if two shop products share a code the later one wins.
                     foreach (JToken i in res as JToken)
                     {
                         var sc = i;
                         var code = sc["code"].ToString();
-                        dictS[code] = sc;
+                        dictS[code.TrimEnd(' ')] = sc;
                         shoperCodes.AddQuoted(code);
                     }
 
@@ -205,7 +205,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
                     var indeksy = dc.ExecuteQuery<IndeksQueryResult>("select IdTowaru, Indeks, IdTypuTowaru from towTowar where idtyputowaru in (select idtypu from towTypTowaru where CzyKontrolaStanow=1) and indeks in (" + shoperCodes.Make() + ")");
                     foreach (var ttt in indeksy)
                     {
-                        var sc = dictS[ttt.Indeks];
+                        var sc = dictS[ttt.Indeks.TrimEnd(' ')];
                         var code = sc["code"].ToString();
                         var name = sc["translations"]["pl_PL"]["name"].ToString();
 
