@@ -7,8 +7,8 @@ namespace SELTENIX.ERP.Int.BO.Schemas {
  	
 	/// <summary>
 	/// Static, lazily built description of the integration tables, their columns and the links
-	/// between them. Nothing here locks, so two threads reading Tables or Types at first use can
-	/// both run the build.
+	/// between them. Reads of Tables and Types take one shared lock, so the build runs once and
+	/// other threads wait until it is done.
 	/// </summary>
 	public static class Schema
 	{
@@ -22,11 +22,13 @@ namespace SELTENIX.ERP.Int.BO.Schemas {
 		/// own.
 		/// </summary>
 		private static System.Collections.Generic.Dictionary<Type, Table> _Types;
+		private static readonly object _SchemaLock = new object();
 
 		public static System.Collections.Generic.List<Table> Tables
 		{
 			get 
 			{
+				lock (_SchemaLock)
 				if (_Tables != null)
 				{
 					return _Tables;
@@ -377,6 +379,7 @@ namespace SELTENIX.ERP.Int.BO.Schemas {
 		{
 			get
 			{
+				lock (_SchemaLock)
 				if (_Types != null)
 				{
 					return _Types;
