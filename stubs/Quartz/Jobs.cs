@@ -1,4 +1,4 @@
-// Stand-in for Quartz.NET 2.x: jobs, job details and their data (IJob, IJobExecutionContext, IJobDetail, JobBuilder, JobDataMap).
+// Stand-in for Quartz.NET 2.x: jobs, job details and their data (IJob, IJobExecutionContext, IJobDetail, JobKey, JobBuilder, JobDataMap).
 using System;
 using System.Collections.Generic;
 using Quartz.Util;
@@ -28,6 +28,31 @@ namespace Quartz
     /// </summary>
     public interface IJobDetail
     {
+        JobKey Key { get; }
+    }
+
+    /// <summary>
+    /// A job's identity: the name given to WithIdentity (one group, the default one).
+    /// </summary>
+    public sealed class JobKey
+    {
+        public JobKey(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; private set; }
+
+        public override bool Equals(object obj)
+        {
+            var other = obj as JobKey;
+            return other != null && other.Name == Name;
+        }
+
+        public override int GetHashCode()
+        {
+            return Name.GetHashCode();
+        }
     }
 
     /// <summary>
@@ -40,7 +65,7 @@ namespace Quartz
 
     internal class JobDetail : IJobDetail
     {
-        public string Key { get; set; }
+        public JobKey Key { get; set; }
         public Type JobType { get; set; }
         public JobDataMap JobDataMap { get; set; }
     }
@@ -87,7 +112,7 @@ namespace Quartz
         /// </summary>
         public IJobDetail Build()
         {
-            return new JobDetail { Key = name ?? Guid.NewGuid().ToString(), JobType = jobType, JobDataMap = data };
+            return new JobDetail { Key = new JobKey(name ?? Guid.NewGuid().ToString()), JobType = jobType, JobDataMap = data };
         }
     }
 }

@@ -14,6 +14,7 @@ namespace Quartz
         void Start();
         void Shutdown(bool waitForJobsToComplete);
         DateTimeOffset ScheduleJob(IJobDetail jobDetail, ITrigger trigger);
+        bool DeleteJob(JobKey jobKey);
         IList<IJobExecutionContext> GetCurrentlyExecutingJobs();
     }
 
@@ -82,16 +83,35 @@ namespace Quartz
             var entry = new Entry { Job = (JobDetail)jobDetail, Trigger = (SimpleTrigger)trigger };
             lock (locker)
             {
-                if (jobs.ContainsKey(entry.Job.Key))
-                    throw new ObjectAlreadyExistsException("Unable to store Job: '" + entry.Job.Key + "', because one already exists with this identification.");
+                if (jobs.ContainsKey(entry.Job.Key.Name))
+                    throw new ObjectAlreadyExistsException("Unable to store Job: '" + entry.Job.Key.Name + "', because one already exists with this identification.");
                 if (triggerNames.Contains(entry.Trigger.Key))
                     throw new ObjectAlreadyExistsException("Unable to store Trigger: '" + entry.Trigger.Key + "', because one already exists with this identification.");
-                jobs.Add(entry.Job.Key, entry);
+                jobs.Add(entry.Job.Key.Name, entry);
                 triggerNames.Add(entry.Trigger.Key);
                 if (started && !shutdown)
                     Arm(entry);
             }
             return entry.Trigger.StartTimeUtc;
+        }
+
+        /// <summary>
+        /// Removes the job and its trigger, so that both names can be scheduled again; a run already going
+        /// ends normally. False when there is no such job.
+        /// </summary>
+        public bool DeleteJob(JobKey jobKey)
+        {
+            lock (locker)
+            {
+                Entry entry;
+                if (!jobs.TryGetValue(jobKey.Name, out entry))
+                    return false;
+                if (entry.Timer != null)
+                    entry.Timer.Dispose();
+                jobs.Remove(jobKey.Name);
+                triggerNames.Remove(entry.Trigger.Key);
+                return true;
+            }
         }
 
         private void Arm(Entry entry)
