@@ -805,7 +805,7 @@ namespace SELTENIX.ERP.API.Server.Services
                     CenaBrutto = p.CenaBruttoPoRabacie??0,
                     CenaNetto = p.CenaNettoPoRabacie??0,
                     IdJednostkiMiary = p.IdJednostkiMiary??0,
-                    IdMagazynu = (int)p.IdLokalizacjiMagazynu,
+                    IdMagazynu = (int)(p.IdLokalizacjiMagazynu ?? 0),
                     IdPozycji = p.IdPozycji,
                     IdStawkiVat = p.IdStawkiVat??0,
                     IdTowaru = p.IdTowaru,
