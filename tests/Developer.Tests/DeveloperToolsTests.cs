@@ -191,6 +191,20 @@ namespace Developer.Tests
         }
 
         [TestMethod]
+        public void Code_executor_marks_the_run_finished_when_the_code_throws()
+        {
+            var scope = Open("UruchomKod", "CodeExecutor");
+            try
+            {
+                Find<GinaHighlightSyntaxControl>(scope, "memoEdit1").BoundString = "using SELTENIX.Core.Client.Interfaces;\r\n" +
+                    "public class Failing : IClientCustomCode { public Scope ContextScope { get; set; } public string Output { get { return \"\"; } } public void Execute() { throw new System.InvalidOperationException(\"stopped\"); } }";
+                Assert.AreEqual("stopped", Run(scope, "RunCode").Error.Message);
+                StringAssert.Contains(Find<Control>(scope, "outputEdit").Text, "Execution Finished");
+            }
+            finally { Close(scope); }
+        }
+
+        [TestMethod]
         public void Scope_information_names_the_view_presenter_and_the_method_behind_each_command()
         {
             var scope = Open("ExecuteCustomCode", "CodeExecutor");
@@ -202,6 +216,14 @@ namespace Developer.Tests
                 StringAssert.Contains(info.MakeCompositeInformations().HtmlText, "SELTENIX.Core.Developer.Forms.CodeExecutorPresenter");
             }
             finally { Close(scope); }
+        }
+
+        [TestMethod]
+        public void Active_controls_list_finishes_on_a_view_scope_without_a_form()
+        {
+            var finished = Run(main, "ShowActiveControlsList");
+            Assert.IsNotNull(finished, "the command finishes");
+            Assert.IsNull(finished.Error);
         }
 
         [TestMethod]
@@ -235,6 +257,22 @@ namespace Developer.Tests
                 Assert.AreEqual(new[] { "Preprocessor", "Main", "Helpers" }.Length, Find<DevExpress.XtraTab.XtraTabControl>(scope, "codePages").TabPages.Count);
                 Assert.IsNull(Run(scope, "Save").Error);
                 // The marker lines end with the platform's line break (AppendLine).
+                Assert.AreEqual(code.Replace("\r\n", "\n"), ((string)scope.Elements["ModifiedCode"]).Replace("\r\n", "\n"));
+            }
+            finally { Close(scope); }
+        }
+
+        [TestMethod]
+        public void Multi_code_editor_saves_the_modules_never_opened_with_their_loaded_code()
+        {
+            var code = "#define X\r\n///<CodeModule Name=\"Main\"/>\r\nclass A { }\r\n///<CodeModule Name=\"Helpers\"/>\r\nclass B { }\r\n";
+            var scope = new FormScope(null, "MultiCodeEditor");
+            scope.Elements["Code"] = code;
+            scope.BeginRun((o, e) => { });
+            Application.DoEvents();
+            try
+            {
+                Assert.IsNull(Run(scope, "Save").Error);
                 Assert.AreEqual(code.Replace("\r\n", "\n"), ((string)scope.Elements["ModifiedCode"]).Replace("\r\n", "\n"));
             }
             finally { Close(scope); }
@@ -279,6 +317,24 @@ namespace Developer.Tests
                 if (c is T) yield return (T)c;
                 foreach (var inner in FindAll<T>(c)) yield return inner;
             }
+        }
+
+        [TestMethod]
+        public void Free_query_tool_saves_without_failing_when_no_module_was_chosen()
+        {
+            // The user closes the module chooser without picking a module.
+            var answer = new Timer { Interval = 50 };
+            answer.Tick += (o, e) =>
+            {
+                var chooser = Application.OpenForms.Cast<Form>().LastOrDefault(f => FindAll<Button>(f).Any(b => b.Text == "Wybierz"));
+                if (chooser == null) return;
+                answer.Stop();
+                chooser.Close();
+            };
+            answer.Start();
+            var scope = Open("RunFreeQueryResourcesManagementTool", "FQMT");
+            try { Assert.IsNull(Run(scope, "Save").Error); }
+            finally { Close(scope); }
         }
 
         [TestMethod]
