@@ -219,6 +219,20 @@ namespace Developer.Tests
         }
 
         [TestMethod]
+        public void Scope_information_copies_the_class_paths_before_its_informations_are_read()
+        {
+            var scope = Open("ExecuteCustomCode", "CodeExecutor");
+            try
+            {
+                new SELTENIX.Core.Developer.Commands.ScopeInformationClass { DescribedScope = scope }.cmdPresenterPathToClipboard();
+                Assert.AreEqual("<Namespace:SELTENIX.Core.Developer.Forms><Class:CodeExecutorPresenter>", Clipboard.GetText());
+                new SELTENIX.Core.Developer.Commands.ScopeInformationClass { DescribedScope = scope }.cmdControlPathToClipboard();
+                Assert.AreEqual("<Namespace:SELTENIX.Core.Developer.Forms><Class:CodeExecutorControl>", Clipboard.GetText());
+            }
+            finally { Close(scope); }
+        }
+
+        [TestMethod]
         public void Active_controls_list_finishes_on_a_view_scope_without_a_form()
         {
             var finished = Run(main, "ShowActiveControlsList");
