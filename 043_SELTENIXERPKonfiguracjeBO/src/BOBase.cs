@@ -121,12 +121,12 @@ namespace SELTENIX.ERP.Konfiguracje.BO
 		/// </summary>
 		public override T Save()
 		{
+			var manualEvent = new System.Threading.ManualResetEvent(false);
+			EventHandler validationHandler = (o, e) => manualEvent.Set();
+			ValidationComplete += validationHandler;
 			if (this.IsBusy)
-			{
-				var manualEvent = new System.Threading.ManualResetEvent(false);
-				ValidationComplete += (o, e) => manualEvent.Set();
 				manualEvent.WaitOne(6000000, false);
-			}
+			ValidationComplete -= validationHandler;
 			if (!this.IsValid)
 				throw new ValidationException(CollectErrors());
 			return base.Save();
