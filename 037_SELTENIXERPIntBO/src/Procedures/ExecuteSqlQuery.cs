@@ -65,6 +65,7 @@ namespace SELTENIX.ERP.Int.BO.Procedures
         {
             if (Cancel){
                 SqlCommand cmd = null;
+                lock (commandsLocker)
                 if (Commands.TryGetValue(Uid, out cmd)){
                     cmd.Cancel();
                     Commands.Remove(Uid);
@@ -81,6 +82,7 @@ namespace SELTENIX.ERP.Int.BO.Procedures
                     connection.Open();
                     try
                     {
+                        lock (commandsLocker) { Commands[Uid] = command; }
                         int cnt = adapter.Fill(dataSet);
                         _DataSet = new DataSet("DataSet");
                         _DataSet = dataSet;
@@ -88,6 +90,7 @@ namespace SELTENIX.ERP.Int.BO.Procedures
                     }
                     finally
                     {
+                        lock (commandsLocker) { Commands.Remove(Uid); }
                         connection.Close();
                     }
                 }

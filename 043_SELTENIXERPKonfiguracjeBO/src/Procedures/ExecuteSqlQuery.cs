@@ -83,6 +83,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.Procedures
 			if (Cancel)
 			{
 				SqlCommand command = null;
+				lock (commandsLocker)
 				if (Commands.TryGetValue(Uid, out command))
 				{
 					command.Cancel();
@@ -100,12 +101,13 @@ namespace SELTENIX.ERP.Konfiguracje.BO.Procedures
 				connection.Open();
 				try
 				{
+					lock (commandsLocker) { Commands[Uid] = command; }
 					int res = adapter.Fill(dataset);
 					_DataSet = new DataSet("DataSet");
 					_DataSet = dataset;
 					adapter.Dispose();
 				}
-				finally { connection.Close(); }
+				finally { lock (commandsLocker) { Commands.Remove(Uid); } connection.Close(); }
 			}
 		}
 

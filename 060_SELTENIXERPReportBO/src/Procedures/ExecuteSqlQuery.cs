@@ -59,6 +59,7 @@ namespace SELTENIX.ERP.Report.BO.Procedures
 			if (Cancel)
 			{
 				SqlCommand command = null;
+				lock (commandsLocker)
 				if (Commands.TryGetValue(Uid, out command))
 				{
 					command.Cancel();
@@ -78,6 +79,7 @@ namespace SELTENIX.ERP.Report.BO.Procedures
 				connection.Open();
 				try
 				{
+					lock (commandsLocker) { Commands[Uid] = command; }
 					int rowInserted = adapter.Fill(dataSet);
 					_DataSet = new DataSet("DataSet");
 					_DataSet = dataSet;
@@ -86,6 +88,7 @@ namespace SELTENIX.ERP.Report.BO.Procedures
 				}
 				finally
 				{
+					lock (commandsLocker) { Commands.Remove(Uid); }
 					connection.Close();
 				}
 			}

@@ -87,6 +87,7 @@ namespace SELTENIX.ERP.Sta.BO.Procedures
           if (Cancel)
           {
             SqlCommand command = null;
+            lock (commandsLocker)
             if (Commands.TryGetValue(Uid, out command))
             {
               command.Cancel();
@@ -104,6 +105,7 @@ namespace SELTENIX.ERP.Sta.BO.Procedures
             cnn.Open();
             try
             {
+              lock (commandsLocker) { Commands[Uid] = cmd; }
               int res = adapter.Fill(ds);
               _DataSet = new DataSet("DataSet");
               _DataSet = ds;
@@ -111,6 +113,7 @@ namespace SELTENIX.ERP.Sta.BO.Procedures
             }
             finally
             {
+              lock (commandsLocker) { Commands.Remove(Uid); }
               cnn.Close();
             }
           }

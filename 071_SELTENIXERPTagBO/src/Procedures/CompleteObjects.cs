@@ -132,6 +132,7 @@ namespace SELTENIX.ERP.Tag.BO.Procedures
       if (Cancel)
       {
         SqlCommand command = null;
+        lock (commandsLocker)
         if (Commands.TryGetValue(this.Uid, out command))
         {
           command.Cancel();
@@ -148,6 +149,7 @@ namespace SELTENIX.ERP.Tag.BO.Procedures
       connection.Open();
       try
       {
+        lock (commandsLocker) { Commands[this.Uid] = command; }
         int i = adapter.Fill(ResultSet);
         _DataSet = new DataSet("DataSet");
         _DataSet = ResultSet;
@@ -155,6 +157,7 @@ namespace SELTENIX.ERP.Tag.BO.Procedures
       }
       finally
       {
+        lock (commandsLocker) { Commands.Remove(this.Uid); }
         connection.Close();
       }
       }
