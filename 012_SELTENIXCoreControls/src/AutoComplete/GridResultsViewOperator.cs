@@ -517,7 +517,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
         internal static void ApplyFormat(FormatInfo formatInfo, string formatType, string formatString)
         {
             // Only the first character selects the type: 'n' means numeric, and 'd' or 'g' mean
-            // date. Any other format keeps the existing FormatType. The format string is always
+            // date. Any other format keeps the existing FormatType. Non-date strings are
             // uppercased, so "n2" becomes "N2".
             if (formatString.IndexOf('n') == 0)
             {
@@ -528,6 +528,8 @@ namespace SELTENIX.Core.Controls.AutoComplete
             {
                 //format date
                 formatInfo.FormatType = DevExpress.Utils.FormatType.DateTime;
+                formatInfo.FormatString = formatString;
+                return;
             }
             formatInfo.FormatString = formatString.ToUpper();
         }
