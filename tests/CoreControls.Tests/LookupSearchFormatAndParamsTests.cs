@@ -42,6 +42,21 @@ namespace CoreControls.Tests
             Assert.IsTrue(AutoCompleteConfigurationHelper.ContainsAllParts("Zwolniona", "ZW".Split(' ')));
         }
 
+        /// <summary>The key of a "not found" prompt item with its own action runs that action.</summary>
+        [TestMethod]
+        public void NotFoundPromptKeyRunsItsCustomAction()
+        {
+            var item = new AutoCompleteRepositoryItem();
+            LookupConfigurator.MakeSelectFromIdsWithNames(item, new List<IdWithName> { new IdWithName { Key = 1, Value = "Kowalski Jan" } });
+            var edit = (AutoCompleteTextEditor)item.CreateEditor();
+            bool ran = false;
+            var empty = new EmptyResultsViewOperator(false) { Editor = edit };
+            empty.AddNewPromptItems.Add(new EmptyResultsViewOperator.PromptItem { Prompt = "F4", Shortcut = Keys.F4, IsLink = true, CustomAction = () => ran = true });
+
+            Assert.IsTrue(empty.ProcessCmdKey(new Message(), Keys.F4));
+            Assert.IsTrue(ran);
+        }
+
         /// <summary>A date format keeps its case: "d" stays the short date, a custom pattern stays valid.</summary>
         [TestMethod]
         public void DateFormatsAreAppliedAsGiven()
