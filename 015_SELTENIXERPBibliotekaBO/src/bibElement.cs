@@ -297,6 +297,7 @@ delete dbo.bibNotatka where IdNotatki={0}
                         finally
                         {
                             if (ctx.Connection.State == ConnectionState.Open) ctx.Connection.Close();
+                            _Ctx = null;
                         }
                     }
                     BoServerPermissions.CheckOne(this, "Create");
@@ -389,6 +390,7 @@ delete dbo.bibNotatka where IdNotatki={0}
                         finally
                         {
                             if (ctx.Connection.State == ConnectionState.Open) ctx.Connection.Close();
+                            _Ctx = null;
                         }
                     }
 
@@ -471,6 +473,7 @@ delete dbo.bibNotatka where IdNotatki={0}
                         finally
                         {
                             if (ctx.Connection.State == ConnectionState.Open) ctx.Connection.Close();
+                            _Ctx = null;
                         }
                     }
                     tx.Complete();
