@@ -894,6 +894,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
 							{
 								ctx.Connection.Close();
 							}
+							_Ctx = null;
 						}
 					}
 					BoServerPermissions.CheckOne(this, "Create");
@@ -969,6 +970,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
 							{
 								ctx.Connection.Close();
 							}
+							_Ctx = null;
 						}
 					}
 					if (WasNew)
@@ -1045,6 +1047,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
 							{
 								ctx.Connection.Close();
 							}
+							_Ctx = null;
 						}
 					}
 					scope.Complete();
