@@ -812,7 +812,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
 			if (Csla.ApplicationContext.LogicalExecutionLocation == Csla.ApplicationContext.LogicalExecutionLocations.Server)
 			{
 				bibTypPliku item = new bibTypPliku();
-				item.DataPortal_Delete(criteria);
+				MethodCaller.CallMethod(item, "DataPortal_Delete", criteria);
 			}
 			else
 				DataPortal.Delete<bibTypPliku>(criteria);
