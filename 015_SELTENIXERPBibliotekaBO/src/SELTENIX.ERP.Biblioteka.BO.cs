@@ -1128,6 +1128,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
 			{
 				if (result.Object != null)
 				{
+					result.Object.MarkAsChild();
 					result.Object.MarkOld();
 				}
 				handlercompleted(sender, result);
