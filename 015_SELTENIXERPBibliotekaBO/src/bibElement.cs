@@ -1095,6 +1095,7 @@ delete dbo.bibNotatka where IdNotatki={0}
             {
                 if (result.Object != null)
                 {
+                    result.Object.MarkAsChild();
                     result.Object.MarkOld();
                 }
                 handlercompleted(sender, result);
