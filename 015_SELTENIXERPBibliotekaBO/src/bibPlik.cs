@@ -1042,6 +1042,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
 			{
 				if (result.Object != null)
 				{
+					result.Object.MarkAsChild();
 					result.Object.MarkOld();
 				}
 				handlercompleted(sender, result);
