@@ -586,6 +586,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
                 {
                     if (e.Object != null)
                     {
+                        e.Object.MarkAsChild();
                         e.Object.MarkOld();
                     }
                     handlercompleted(o, e);
