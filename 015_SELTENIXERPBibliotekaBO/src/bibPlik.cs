@@ -1462,9 +1462,13 @@ namespace SELTENIX.ERP.Biblioteka.BO
 		protected override void DataPortal_Insert()
 		{
 			bool omit = false;
-			this.OnDataPortal_InsertBefore(ref omit);
-			if (!omit)
-				this.DataPortal_Insert_Generated();
+			using (System.Transactions.TransactionScope scope = this.TransactionScopeNew(BoOperationEnum.Insert))
+			{
+				this.OnDataPortal_InsertBefore(ref omit);
+				if (!omit)
+					this.DataPortal_Insert_Generated();
+				scope.Complete();
+			}
 		}
 
 		protected void DataPortal_Insert_Generated()
