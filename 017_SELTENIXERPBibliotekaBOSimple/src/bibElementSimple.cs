@@ -213,14 +213,14 @@ namespace SELTENIX.ERP.Biblioteka.BO.Simple
         
         /// <summary>
         /// Writes every column, even null ones. A null string, IdGrupy or Miniatura gives an empty
-        /// element, and LINQ to XML writes the byte array as Base64, so the child-element
+        /// element, and the byte array is written as Base64, so the child-element
         /// constructor can read it back.
         /// </summary>
         public XElement CreateXElementForColumns()
         {
             // DateTime values are written in the XML (ISO 8601) format, which DateTime.Parse with
             // en-US also accepts.
-            XElement xnode = new XElement("bibElement", new XElement("IdElementu", this.IdElementu), new XElement("IdTypuElementu", this.IdTypuElementu), new XElement("DataUtworzenia", this.DataUtworzenia), new XElement("Nazwa", this.Nazwa), new XElement("Miniatura", this.Miniatura), new XElement("RozszerzeniePliku", this.RozszerzeniePliku), new XElement("Opis", this.Opis), new XElement("IdGrupy", this.IdGrupy));
+            XElement xnode = new XElement("bibElement", new XElement("IdElementu", this.IdElementu), new XElement("IdTypuElementu", this.IdTypuElementu), new XElement("DataUtworzenia", this.DataUtworzenia), new XElement("Nazwa", this.Nazwa), new XElement("Miniatura", this.Miniatura != null ? Convert.ToBase64String(this.Miniatura) : null), new XElement("RozszerzeniePliku", this.RozszerzeniePliku), new XElement("Opis", this.Opis), new XElement("IdGrupy", this.IdGrupy));
             return xnode;
         }
 
