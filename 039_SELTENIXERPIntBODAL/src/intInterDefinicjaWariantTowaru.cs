@@ -57,7 +57,7 @@ namespace SELTENIX.ERP.Int.BO.DAL
 					// original values before the first edit.
 					this.SendPropertyChanging();
 					this._IdIntersekcji = value;
-					this.SendPropertyChanged("IdIntersekcji;");
+					this.SendPropertyChanged("IdIntersekcji");
 				}
 			}
 		}
@@ -75,7 +75,7 @@ namespace SELTENIX.ERP.Int.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdKoduKreskowego = value;
-					this.SendPropertyChanged("IdKoduKreskowego;");
+					this.SendPropertyChanged("IdKoduKreskowego");
 				}
 			}
 		}
@@ -93,7 +93,7 @@ namespace SELTENIX.ERP.Int.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataPowiazania = value;
-					this.SendPropertyChanged("DataPowiazania;");
+					this.SendPropertyChanged("DataPowiazania");
 				}
 			}
 		}
@@ -111,7 +111,7 @@ namespace SELTENIX.ERP.Int.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdDefinicji = value;
-					this.SendPropertyChanged("IdDefinicji;");
+					this.SendPropertyChanged("IdDefinicji");
 				}
 			}
 		}
@@ -132,7 +132,7 @@ namespace SELTENIX.ERP.Int.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdWariantuWSklepie = value;
-					this.SendPropertyChanged("IdWariantuWSklepie;");
+					this.SendPropertyChanged("IdWariantuWSklepie");
 				}
 			}
 		}
@@ -150,7 +150,7 @@ namespace SELTENIX.ERP.Int.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._NazwaWariantuWSklepie = value;
-					this.SendPropertyChanged("NazwaWariantuWSklepie;");
+					this.SendPropertyChanged("NazwaWariantuWSklepie");
 				}
 			}
 		}
@@ -168,7 +168,7 @@ namespace SELTENIX.ERP.Int.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdTowaru = value;
-					this.SendPropertyChanged("IdTowaru;");
+					this.SendPropertyChanged("IdTowaru");
 				}
 			}
 		}

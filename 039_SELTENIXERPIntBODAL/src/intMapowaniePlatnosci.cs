@@ -48,7 +48,7 @@ namespace SELTENIX.ERP.Int.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdMapowania = value;
-					this.SendPropertyChanged("IdMapowania;");
+					this.SendPropertyChanged("IdMapowania");
 				}
 			}
 		}
@@ -73,7 +73,7 @@ namespace SELTENIX.ERP.Int.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdDefinicji = value;
-					this.SendPropertyChanged("IdDefinicji;");
+					this.SendPropertyChanged("IdDefinicji");
 				}
 			}
 		}
@@ -91,7 +91,7 @@ namespace SELTENIX.ERP.Int.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._NazwaPlatnosci = value;
-					this.SendPropertyChanged("NazwaPlatnosci;");
+					this.SendPropertyChanged("NazwaPlatnosci");
 				}
 			}
 		}
@@ -109,7 +109,7 @@ namespace SELTENIX.ERP.Int.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._NazwaDostawy = value;
-					this.SendPropertyChanged("NazwaDostawy;");
+					this.SendPropertyChanged("NazwaDostawy");
 				}
 			}
 		}
@@ -127,7 +127,7 @@ namespace SELTENIX.ERP.Int.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdTypuIntegracji = value;
-					this.SendPropertyChanged("IdTypuIntegracji;");
+					this.SendPropertyChanged("IdTypuIntegracji");
 				}
 			}
 		}
@@ -145,7 +145,7 @@ namespace SELTENIX.ERP.Int.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdKasy = value;
-					this.SendPropertyChanged("IdKasy;");
+					this.SendPropertyChanged("IdKasy");
 				}
 			}
 		}

@@ -86,7 +86,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL {
 					this.OnIdElementuChanging(value);
 					this.SendPropertyChanging();
 					this._IdElementu = value;
-					this.SendPropertyChanged("IdElementu;");
+					this.SendPropertyChanged("IdElementu");
 					this.OnIdElementuChanged();
 				}
 			}
@@ -112,7 +112,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL {
 					// original values first. Do not move it after the assignment.
 					this.SendPropertyChanging();
 					this._PelnaSciezka = value;
-					this.SendPropertyChanged("PelnaSciezka;");
+					this.SendPropertyChanged("PelnaSciezka");
 					this.OnPelnaSciezkaChanged();
 				}
 			}
@@ -135,7 +135,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL {
 					this.OnIdUzytkownikaChanging(value);
 					this.SendPropertyChanging();
 					this._IdUzytkownika = value;
-					this.SendPropertyChanged("IdUzytkownika;");
+					this.SendPropertyChanged("IdUzytkownika");
 					this.OnIdUzytkownikaChanged();
 				}
 			}
@@ -158,7 +158,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL {
 					this.OnNazwaModuluChanging(value);
 					this.SendPropertyChanging();
 					this._NazwaModulu = value;
-					this.SendPropertyChanged("NazwaModulu;");
+					this.SendPropertyChanged("NazwaModulu");
 					this.OnNazwaModuluChanged();
 				}
 			}
@@ -178,7 +178,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL {
 					this.OnNazwaMaszynyChanging(value);
 					this.SendPropertyChanging();
 					this._NazwaMaszyny = value;
-					this.SendPropertyChanged("NazwaMaszyny;");
+					this.SendPropertyChanged("NazwaMaszyny");
 					this.OnNazwaMaszynyChanged();
 				}
 			}
@@ -198,7 +198,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL {
 					this.OnElementChanging(value);
 					this.SendPropertyChanging();
 					this._Element = value;
-					this.SendPropertyChanged("Element;");
+					this.SendPropertyChanged("Element");
 					this.OnElementChanged();
 				}
 			}
@@ -212,7 +212,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL {
 			// raises the same hooks and events as the public setter, so the data context tracks
 			// the edit either way. Binary compares contents, so writing an equal array changes
 			// nothing.
-			set { if (this._Element != (Binary)value) { this.OnElementChanging(value); this.SendPropertyChanging(); this._Element = (Binary)value; this.SendPropertyChanged("Element;"); this.OnElementChanged(); } }
+			set { if (this._Element != (Binary)value) { this.OnElementChanging(value); this.SendPropertyChanging(); this._Element = (Binary)value; this.SendPropertyChanged("Element"); this.OnElementChanged(); } }
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="DataModyfikacji", Storage="_DataModyfikacji", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
@@ -229,7 +229,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL {
 					this.OnDataModyfikacjiChanging(value);
 					this.SendPropertyChanging();
 					this._DataModyfikacji = value;
-					this.SendPropertyChanged("DataModyfikacji;");
+					this.SendPropertyChanged("DataModyfikacji");
 					this.OnDataModyfikacjiChanged();
 				}
 			}
@@ -255,7 +255,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL {
 					this.OnZnacznikModyfikacjiChanging(value);
 					this.SendPropertyChanging();
 					this._ZnacznikModyfikacji = value;
-					this.SendPropertyChanged("ZnacznikModyfikacji;");
+					this.SendPropertyChanged("ZnacznikModyfikacji");
 					this.OnZnacznikModyfikacjiChanged();
 				}
 			}
@@ -266,7 +266,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL {
 			get { return (this._ZnacznikModyfikacji == null)?null:this._ZnacznikModyfikacji.ToArray(); }
 			// Same conversion as Element. The database supplies this value, so callers normally
 			// only read it back.
-			set { if (this._ZnacznikModyfikacji != (Binary)value) { this.OnZnacznikModyfikacjiChanging(value); this.SendPropertyChanging(); this._ZnacznikModyfikacji = (Binary)value; this.SendPropertyChanged("ZnacznikModyfikacji;"); this.OnZnacznikModyfikacjiChanged(); } }
+			set { if (this._ZnacznikModyfikacji != (Binary)value) { this.OnZnacznikModyfikacjiChanging(value); this.SendPropertyChanging(); this._ZnacznikModyfikacji = (Binary)value; this.SendPropertyChanged("ZnacznikModyfikacji"); this.OnZnacznikModyfikacjiChanged(); } }
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="TylkoDlaAktualnejWersji", Storage="_TylkoDlaAktualnejWersji", DbType="Bit", UpdateCheck=UpdateCheck.Never)]
@@ -283,7 +283,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL {
 					this.OnTylkoDlaAktualnejWersjiChanging(value);
 					this.SendPropertyChanging();
 					this._TylkoDlaAktualnejWersji = value;
-					this.SendPropertyChanged("TylkoDlaAktualnejWersji;");
+					this.SendPropertyChanged("TylkoDlaAktualnejWersji");
 					this.OnTylkoDlaAktualnejWersjiChanged();
 				}
 			}
@@ -306,7 +306,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL {
 					this.OnTylkoDlaWersjiChanging(value);
 					this.SendPropertyChanging();
 					this._TylkoDlaWersji = value;
-					this.SendPropertyChanged("TylkoDlaWersji;");
+					this.SendPropertyChanged("TylkoDlaWersji");
 					this.OnTylkoDlaWersjiChanged();
 				}
 			}

@@ -75,7 +75,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL
 					// the UPDATE.
 					this.SendPropertyChanging();
 					this._IdRozwiazania = value;
-					this.SendPropertyChanged("IdRozwiazania;");
+					this.SendPropertyChanged("IdRozwiazania");
 				}
 			}
 		}
@@ -97,7 +97,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Guid = value;
-					this.SendPropertyChanged("Guid;");
+					this.SendPropertyChanged("Guid");
 				}
 			}
 		}
@@ -119,7 +119,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}
@@ -137,7 +137,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataUtworzenia = value;
-					this.SendPropertyChanged("DataUtworzenia;");
+					this.SendPropertyChanged("DataUtworzenia");
 				}
 			}
 		}
@@ -155,7 +155,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataModyfikacji = value;
-					this.SendPropertyChanged("DataModyfikacji;");
+					this.SendPropertyChanged("DataModyfikacji");
 				}
 			}
 		}
@@ -173,7 +173,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Tworca = value;
-					this.SendPropertyChanged("Tworca;");
+					this.SendPropertyChanged("Tworca");
 				}
 			}
 		}
@@ -191,7 +191,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Typ = value;
-					this.SendPropertyChanged("Typ;");
+					this.SendPropertyChanged("Typ");
 				}
 			}
 		}
@@ -209,7 +209,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Konfiguracja = value;
-					this.SendPropertyChanged("Konfiguracja;");
+					this.SendPropertyChanged("Konfiguracja");
 				}
 			}
 		}
@@ -227,7 +227,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Opis = value;
-					this.SendPropertyChanged("Opis;");
+					this.SendPropertyChanged("Opis");
 				}
 			}
 		}
@@ -249,7 +249,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CzyAktywne = value;
-					this.SendPropertyChanged("CzyAktywne;");
+					this.SendPropertyChanged("CzyAktywne");
 				}
 			}
 		}
@@ -270,7 +270,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Wersja = value;
-					this.SendPropertyChanged("Wersja;");
+					this.SendPropertyChanged("Wersja");
 				}
 			}
 		}
@@ -288,7 +288,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._NazwaKodowa = value;
-					this.SendPropertyChanged("NazwaKodowa;");
+					this.SendPropertyChanged("NazwaKodowa");
 				}
 			}
 		}
@@ -306,7 +306,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KonfiguracjaClient = value;
-					this.SendPropertyChanged("KonfiguracjaClient;");
+					this.SendPropertyChanged("KonfiguracjaClient");
 				}
 			}
 		}
@@ -324,7 +324,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KonfiguracjaServer = value;
-					this.SendPropertyChanged("KonfiguracjaServer;");
+					this.SendPropertyChanged("KonfiguracjaServer");
 				}
 			}
 		}

@@ -63,7 +63,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					// raising it after the assignment would record the new value as the original.
 					this.SendPropertyChanging();
 					this._IdTypu = value;
-					this.SendPropertyChanged("IdTypu;");
+					this.SendPropertyChanged("IdTypu");
 				}
 			}
 		}
@@ -87,7 +87,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}
@@ -107,7 +107,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._CzyKontrolaStanow = value;
-					this.SendPropertyChanged("CzyKontrolaStanow;");
+					this.SendPropertyChanged("CzyKontrolaStanow");
 				}
 			}
 		}
@@ -127,7 +127,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._CzyObslugaReceptur = value;
-					this.SendPropertyChanged("CzyObslugaReceptur;");
+					this.SendPropertyChanged("CzyObslugaReceptur");
 				}
 			}
 		}
@@ -147,7 +147,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._CzySystemowy = value;
-					this.SendPropertyChanged("CzySystemowy;");
+					this.SendPropertyChanged("CzySystemowy");
 				}
 			}
 		}
@@ -284,7 +284,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._IdSlownika = value;
-					this.SendPropertyChanged("IdSlownika;");
+					this.SendPropertyChanged("IdSlownika");
 				}
 			}
 		}
@@ -304,7 +304,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._IdTabeli = value;
-					this.SendPropertyChanged("IdTabeli;");
+					this.SendPropertyChanged("IdTabeli");
 				}
 			}
 		}
@@ -324,7 +324,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._IdRekordu = value;
-					this.SendPropertyChanged("IdRekordu;");
+					this.SendPropertyChanged("IdRekordu");
 				}
 			}
 		}
@@ -347,7 +347,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._IdRekorduS = value;
-					this.SendPropertyChanged("IdRekorduS;");
+					this.SendPropertyChanged("IdRekorduS");
 				}
 			}
 		}
@@ -367,7 +367,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._IdRekorduT = value;
-					this.SendPropertyChanged("IdRekorduT;");
+					this.SendPropertyChanged("IdRekorduT");
 				}
 			}
 		}
@@ -387,7 +387,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._UID = value;
-					this.SendPropertyChanged("UID;");
+					this.SendPropertyChanged("UID");
 				}
 			}
 		}
@@ -411,7 +411,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._UIDSesjiZakladaSemafor = value;
-					this.SendPropertyChanged("UIDSesjiZakladaSemafor;");
+					this.SendPropertyChanged("UIDSesjiZakladaSemafor");
 				}
 			}
 		}
@@ -431,7 +431,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._DataZakladaniaSemafor = value;
-					this.SendPropertyChanged("DataZakladaniaSemafor;");
+					this.SendPropertyChanged("DataZakladaniaSemafor");
 				}
 			}
 		}
@@ -451,7 +451,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._DataWygasnieciaSemafor = value;
-					this.SendPropertyChanged("DataWygasnieciaSemafor;");
+					this.SendPropertyChanged("DataWygasnieciaSemafor");
 				}
 			}
 		}
@@ -471,7 +471,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._DataUtworzenia = value;
-					this.SendPropertyChanged("DataUtworzenia;");
+					this.SendPropertyChanged("DataUtworzenia");
 				}
 			}
 		}
@@ -491,7 +491,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._DataOstatniejModyfikacji = value;
-					this.SendPropertyChanged("DataOstatniejModyfikacji;");
+					this.SendPropertyChanged("DataOstatniejModyfikacji");
 				}
 			}
 		}
@@ -511,7 +511,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._KtoWprowadzil = value;
-					this.SendPropertyChanged("KtoWprowadzil;");
+					this.SendPropertyChanged("KtoWprowadzil");
 				}
 			}
 		}
@@ -531,7 +531,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._KtoZmodyfikowal = value;
-					this.SendPropertyChanged("KtoZmodyfikowal;");
+					this.SendPropertyChanged("KtoZmodyfikowal");
 				}
 			}
 		}
@@ -557,7 +557,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._IdS = value;
-					this.SendPropertyChanged("IdS;");
+					this.SendPropertyChanged("IdS");
 				}
 			}
 		}
@@ -577,7 +577,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._CzyUsuniety = value;
-					this.SendPropertyChanged("CzyUsuniety;");
+					this.SendPropertyChanged("CzyUsuniety");
 				}
 			}
 		}
@@ -643,7 +643,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._IdIntersekcji = value;
-					this.SendPropertyChanged("IdIntersekcji;");
+					this.SendPropertyChanged("IdIntersekcji");
 				}
 			}
 		}
@@ -667,7 +667,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._IdPozycjiZlecenia = value;
-					this.SendPropertyChanged("IdPozycjiZlecenia;");
+					this.SendPropertyChanged("IdPozycjiZlecenia");
 				}
 			}
 		}
@@ -687,7 +687,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._IdPozycjiRw = value;
-					this.SendPropertyChanged("IdPozycjiRw;");
+					this.SendPropertyChanged("IdPozycjiRw");
 				}
 			}
 		}
@@ -707,7 +707,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._IdPozycjiPw = value;
-					this.SendPropertyChanged("IdPozycjiPw;");
+					this.SendPropertyChanged("IdPozycjiPw");
 				}
 			}
 		}
@@ -727,7 +727,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 
 					this.SendPropertyChanging();
 					this._IdPozycjiReceptury = value;
-					this.SendPropertyChanged("IdPozycjiReceptury;");
+					this.SendPropertyChanged("IdPozycjiReceptury");
 				}
 			}
 		}

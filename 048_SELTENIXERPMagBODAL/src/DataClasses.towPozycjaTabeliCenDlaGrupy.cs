@@ -44,7 +44,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 					// the old value.
 					this.SendPropertyChanging();
 					this._IdPozycji = value;
-					this.SendPropertyChanged("IdPozycji;");
+					this.SendPropertyChanged("IdPozycji");
 				}
 			}
 		}
@@ -67,7 +67,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 					}
 					this.SendPropertyChanging();
 					this._IdTabeli = value;
-					this.SendPropertyChanged("IdTabeli;");
+					this.SendPropertyChanged("IdTabeli");
 				}
 			}
 		}
@@ -84,7 +84,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 					}
 					this.SendPropertyChanging();
 					this._IdGrupy = value;
-					this.SendPropertyChanged("IdGrupy;");
+					this.SendPropertyChanged("IdGrupy");
 				}
 			}
 		}
@@ -101,7 +101,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 					}
 					this.SendPropertyChanging();
 					this._IdTypuCeny = value;
-					this.SendPropertyChanged("IdTypuCeny;");
+					this.SendPropertyChanged("IdTypuCeny");
 				}
 			}
 		}
@@ -118,7 +118,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				if ((this._Rabat != value)) {
 					this.SendPropertyChanging();
 					this._Rabat = value;
-					this.SendPropertyChanged("Rabat;");
+					this.SendPropertyChanged("Rabat");
 				}
 			}
 		}

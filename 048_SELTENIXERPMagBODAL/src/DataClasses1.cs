@@ -68,7 +68,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdBanku = value;
-					this.SendPropertyChanged("IdBanku;");
+					this.SendPropertyChanged("IdBanku");
 				}
 			}
 		}
@@ -92,7 +92,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdWaluty = value;
-					this.SendPropertyChanged("IdWaluty;");
+					this.SendPropertyChanged("IdWaluty");
 				}
 			}
 		}
@@ -110,7 +110,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Data = value;
-					this.SendPropertyChanged("Data;");
+					this.SendPropertyChanged("Data");
 				}
 			}
 		}
@@ -132,7 +132,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KursZakupu = value;
-					this.SendPropertyChanged("KursZakupu;");
+					this.SendPropertyChanged("KursZakupu");
 				}
 			}
 		}
@@ -150,7 +150,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KursSredni = value;
-					this.SendPropertyChanged("KursSredni;");
+					this.SendPropertyChanged("KursSredni");
 				}
 			}
 		}
@@ -168,7 +168,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KursSprzedazy = value;
-					this.SendPropertyChanged("KursSprzedazy;");
+					this.SendPropertyChanged("KursSprzedazy");
 				}
 			}
 		}
@@ -190,7 +190,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdKursu = value;
-					this.SendPropertyChanged("IdKursu;");
+					this.SendPropertyChanged("IdKursu");
 				}
 			}
 		}
@@ -214,7 +214,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdTabeli = value;
-					this.SendPropertyChanged("IdTabeli;");
+					this.SendPropertyChanged("IdTabeli");
 				}
 			}
 		}
@@ -478,7 +478,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdKasy = value;
-					this.SendPropertyChanged("IdKasy;");
+					this.SendPropertyChanged("IdKasy");
 				}
 			}
 		}
@@ -500,7 +500,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdWaluty = value;
-					this.SendPropertyChanged("IdWaluty;");
+					this.SendPropertyChanged("IdWaluty");
 				}
 			}
 		}
@@ -522,7 +522,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Wartosc = value;
-					this.SendPropertyChanged("Wartosc;");
+					this.SendPropertyChanged("Wartosc");
 				}
 			}
 		}
@@ -544,7 +544,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdRekordu = value;
-					this.SendPropertyChanged("IdRekordu;");
+					this.SendPropertyChanged("IdRekordu");
 				}
 			}
 		}
@@ -562,7 +562,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._WartoscBazowa = value;
-					this.SendPropertyChanged("WartoscBazowa;");
+					this.SendPropertyChanged("WartoscBazowa");
 				}
 			}
 		}
@@ -583,7 +583,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KwotaBO = value;
-					this.SendPropertyChanged("KwotaBO;");
+					this.SendPropertyChanged("KwotaBO");
 				}
 			}
 		}
@@ -601,7 +601,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KwotaBOBazowa = value;
-					this.SendPropertyChanged("KwotaBOBazowa;");
+					this.SendPropertyChanged("KwotaBOBazowa");
 				}
 			}
 		}

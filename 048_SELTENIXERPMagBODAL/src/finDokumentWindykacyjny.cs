@@ -94,7 +94,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdDokumentu = value;
-					this.SendPropertyChanged("IdDokumentu;");
+					this.SendPropertyChanged("IdDokumentu");
 				}
 			}
 		}
@@ -119,7 +119,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdTypuDokumentu = value;
-					this.SendPropertyChanged("IdTypuDokumentu;");
+					this.SendPropertyChanged("IdTypuDokumentu");
 				}
 			}
 		}
@@ -141,7 +141,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Numer = value;
-					this.SendPropertyChanged("Numer;");
+					this.SendPropertyChanged("Numer");
 				}
 			}
 		}
@@ -164,7 +164,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataWystawienia = value;
-					this.SendPropertyChanged("DataWystawienia;");
+					this.SendPropertyChanged("DataWystawienia");
 				}
 			}
 		}
@@ -182,7 +182,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._MiejsceWystawienia = value;
-					this.SendPropertyChanged("MiejsceWystawienia;");
+					this.SendPropertyChanged("MiejsceWystawienia");
 				}
 			}
 		}
@@ -206,7 +206,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdKontrahenta = value;
-					this.SendPropertyChanged("IdKontrahenta;");
+					this.SendPropertyChanged("IdKontrahenta");
 				}
 			}
 		}
@@ -230,7 +230,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdStopnia = value;
-					this.SendPropertyChanged("IdStopnia;");
+					this.SendPropertyChanged("IdStopnia");
 				}
 			}
 		}
@@ -248,7 +248,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._TekstNaglowka = value;
-					this.SendPropertyChanged("TekstNaglowka;");
+					this.SendPropertyChanged("TekstNaglowka");
 				}
 			}
 		}
@@ -266,7 +266,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Tekst1 = value;
-					this.SendPropertyChanged("Tekst1;");
+					this.SendPropertyChanged("Tekst1");
 				}
 			}
 		}
@@ -284,7 +284,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Tekst2 = value;
-					this.SendPropertyChanged("Tekst2;");
+					this.SendPropertyChanged("Tekst2");
 				}
 			}
 		}
@@ -307,7 +307,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._NazwaKontrahenta = value;
-					this.SendPropertyChanged("NazwaKontrahenta;");
+					this.SendPropertyChanged("NazwaKontrahenta");
 				}
 			}
 		}
@@ -325,7 +325,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._NipKontrahenta = value;
-					this.SendPropertyChanged("NipKontrahenta;");
+					this.SendPropertyChanged("NipKontrahenta");
 				}
 			}
 		}
@@ -343,7 +343,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._UlicaLokalKontrahenta = value;
-					this.SendPropertyChanged("UlicaLokalKontrahenta;");
+					this.SendPropertyChanged("UlicaLokalKontrahenta");
 				}
 			}
 		}
@@ -361,7 +361,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._MiejscowoscKontrahenta = value;
-					this.SendPropertyChanged("MiejscowoscKontrahenta;");
+					this.SendPropertyChanged("MiejscowoscKontrahenta");
 				}
 			}
 		}
@@ -379,7 +379,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KodPocztowyKontrahenta = value;
-					this.SendPropertyChanged("KodPocztowyKontrahenta;");
+					this.SendPropertyChanged("KodPocztowyKontrahenta");
 				}
 			}
 		}
@@ -397,7 +397,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._WojewodztwoKontrahenta = value;
-					this.SendPropertyChanged("WojewodztwoKontrahenta;");
+					this.SendPropertyChanged("WojewodztwoKontrahenta");
 				}
 			}
 		}
@@ -415,7 +415,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KodKrajuKontrahenta = value;
-					this.SendPropertyChanged("KodKrajuKontrahenta;");
+					this.SendPropertyChanged("KodKrajuKontrahenta");
 				}
 			}
 		}
@@ -437,7 +437,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._RazemKwota = value;
-					this.SendPropertyChanged("RazemKwota;");
+					this.SendPropertyChanged("RazemKwota");
 				}
 			}
 		}
@@ -455,7 +455,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._RazemSaldo = value;
-					this.SendPropertyChanged("RazemSaldo;");
+					this.SendPropertyChanged("RazemSaldo");
 				}
 			}
 		}
@@ -473,7 +473,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._RazemOdsetki = value;
-					this.SendPropertyChanged("RazemOdsetki;");
+					this.SendPropertyChanged("RazemOdsetki");
 				}
 			}
 		}
@@ -491,7 +491,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._RazemDoZaplaty = value;
-					this.SendPropertyChanged("RazemDoZaplaty;");
+					this.SendPropertyChanged("RazemDoZaplaty");
 				}
 			}
 		}
@@ -509,7 +509,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._TypOdsetek = value;
-					this.SendPropertyChanged("TypOdsetek;");
+					this.SendPropertyChanged("TypOdsetek");
 				}
 			}
 		}
@@ -531,7 +531,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IndywidualnaStopRoczna = value;
-					this.SendPropertyChanged("IndywidualnaStopRoczna;");
+					this.SendPropertyChanged("IndywidualnaStopRoczna");
 				}
 			}
 		}
@@ -549,7 +549,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._TerminPlatnosci = value;
-					this.SendPropertyChanged("TerminPlatnosci;");
+					this.SendPropertyChanged("TerminPlatnosci");
 				}
 			}
 		}
@@ -573,7 +573,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdRachunkuBankowego = value;
-					this.SendPropertyChanged("IdRachunkuBankowego;");
+					this.SendPropertyChanged("IdRachunkuBankowego");
 				}
 			}
 		}
@@ -591,7 +591,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Wystawil = value;
-					this.SendPropertyChanged("Wystawil;");
+					this.SendPropertyChanged("Wystawil");
 				}
 			}
 		}
@@ -609,7 +609,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Uwagi = value;
-					this.SendPropertyChanged("Uwagi;");
+					this.SendPropertyChanged("Uwagi");
 				}
 			}
 		}
@@ -633,7 +633,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdTabeliOdsetek = value;
-					this.SendPropertyChanged("IdTabeliOdsetek;");
+					this.SendPropertyChanged("IdTabeliOdsetek");
 				}
 			}
 		}
@@ -654,7 +654,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._TypIdentVATKontrahenta = value;
-					this.SendPropertyChanged("TypIdentVATKontrahenta;");
+					this.SendPropertyChanged("TypIdentVATKontrahenta");
 				}
 			}
 		}
@@ -677,7 +677,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdWaluty = value;
-					this.SendPropertyChanged("IdWaluty;");
+					this.SendPropertyChanged("IdWaluty");
 				}
 			}
 		}

@@ -61,7 +61,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Id = value;
-					this.SendPropertyChanged("Id;");
+					this.SendPropertyChanged("Id");
 				}
 			}
 		}
@@ -79,7 +79,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataOd = value;
-					this.SendPropertyChanged("DataOd;");
+					this.SendPropertyChanged("DataOd");
 				}
 			}
 		}
@@ -104,7 +104,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdTabeli = value;
-					this.SendPropertyChanged("IdTabeli;");
+					this.SendPropertyChanged("IdTabeli");
 				}
 			}
 		}
@@ -125,7 +125,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Stopa = value;
-					this.SendPropertyChanged("Stopa;");
+					this.SendPropertyChanged("Stopa");
 				}
 			}
 		}

@@ -88,7 +88,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdPozycji = value;
-					this.SendPropertyChanged("IdPozycji;");
+					this.SendPropertyChanged("IdPozycji");
 				}
 			}
 		}
@@ -113,7 +113,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdDokumentu = value;
-					this.SendPropertyChanged("IdDokumentu;");
+					this.SendPropertyChanged("IdDokumentu");
 				}
 			}
 		}
@@ -134,7 +134,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._NumerRozrachunku = value;
-					this.SendPropertyChanged("NumerRozrachunku;");
+					this.SendPropertyChanged("NumerRozrachunku");
 				}
 			}
 		}
@@ -152,7 +152,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataRozrachunku = value;
-					this.SendPropertyChanged("DataRozrachunku;");
+					this.SendPropertyChanged("DataRozrachunku");
 				}
 			}
 		}
@@ -174,7 +174,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KwotaRozrachunku = value;
-					this.SendPropertyChanged("KwotaRozrachunku;");
+					this.SendPropertyChanged("KwotaRozrachunku");
 				}
 			}
 		}
@@ -192,7 +192,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._TerminPlatnosci = value;
-					this.SendPropertyChanged("TerminPlatnosci;");
+					this.SendPropertyChanged("TerminPlatnosci");
 				}
 			}
 		}
@@ -210,7 +210,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._NumerDokumentuWplaty = value;
-					this.SendPropertyChanged("NumerDokumentuWplaty;");
+					this.SendPropertyChanged("NumerDokumentuWplaty");
 				}
 			}
 		}
@@ -228,7 +228,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataWplaty = value;
-					this.SendPropertyChanged("DataWplaty;");
+					this.SendPropertyChanged("DataWplaty");
 				}
 			}
 		}
@@ -246,7 +246,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KwotaWplaty = value;
-					this.SendPropertyChanged("KwotaWplaty;");
+					this.SendPropertyChanged("KwotaWplaty");
 				}
 			}
 		}
@@ -264,7 +264,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataOd = value;
-					this.SendPropertyChanged("DataOd;");
+					this.SendPropertyChanged("DataOd");
 				}
 			}
 		}
@@ -282,7 +282,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataDo = value;
-					this.SendPropertyChanged("DataDo;");
+					this.SendPropertyChanged("DataDo");
 				}
 			}
 		}
@@ -304,7 +304,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Odsetki = value;
-					this.SendPropertyChanged("Odsetki;");
+					this.SendPropertyChanged("Odsetki");
 				}
 			}
 		}
@@ -325,7 +325,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Stopa = value;
-					this.SendPropertyChanged("Stopa;");
+					this.SendPropertyChanged("Stopa");
 				}
 			}
 		}
@@ -343,7 +343,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Saldo = value;
-					this.SendPropertyChanged("Saldo;");
+					this.SendPropertyChanged("Saldo");
 				}
 			}
 		}
@@ -364,7 +364,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IloscDniZwloki = value;
-					this.SendPropertyChanged("IloscDniZwloki;");
+					this.SendPropertyChanged("IloscDniZwloki");
 				}
 			}
 		}
@@ -382,7 +382,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._SaldoRozrachunku = value;
-					this.SendPropertyChanged("SaldoRozrachunku;");
+					this.SendPropertyChanged("SaldoRozrachunku");
 				}
 			}
 		}
@@ -404,7 +404,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdRozrachunku = value;
-					this.SendPropertyChanged("IdRozrachunku;");
+					this.SendPropertyChanged("IdRozrachunku");
 				}
 			}
 		}
@@ -422,7 +422,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._SaldoDoObliczen = value;
-					this.SendPropertyChanged("SaldoDoObliczen;");
+					this.SendPropertyChanged("SaldoDoObliczen");
 				}
 			}
 		}

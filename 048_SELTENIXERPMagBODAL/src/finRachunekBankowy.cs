@@ -95,7 +95,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdRachunku = value;
-					this.SendPropertyChanged("IdRachunku;");
+					this.SendPropertyChanged("IdRachunku");
 				}
 			}
 		}
@@ -121,7 +121,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdPodmiotu = value;
-					this.SendPropertyChanged("IdPodmiotu;");
+					this.SendPropertyChanged("IdPodmiotu");
 				}
 			}
 		}
@@ -139,7 +139,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._NazwaOddzialuBanku = value;
-					this.SendPropertyChanged("NazwaOddzialuBanku;");
+					this.SendPropertyChanged("NazwaOddzialuBanku");
 				}
 			}
 		}
@@ -157,7 +157,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._NumerKonta = value;
-					this.SendPropertyChanged("NumerKonta;");
+					this.SendPropertyChanged("NumerKonta");
 				}
 			}
 		}
@@ -175,7 +175,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CzyIBAN = value;
-					this.SendPropertyChanged("CzyIBAN;");
+					this.SendPropertyChanged("CzyIBAN");
 				}
 			}
 		}
@@ -198,7 +198,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._WersjaRekordu = value;
-					this.SendPropertyChanged("WersjaRekordu;");
+					this.SendPropertyChanged("WersjaRekordu");
 				}
 			}
 		}
@@ -219,7 +219,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._WersjaRekordu = (Binary)value;
-					this.SendPropertyChanged("WersjaRekordu;");
+					this.SendPropertyChanged("WersjaRekordu");
 				}
 			}
 		}
@@ -237,7 +237,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._SWIFT = value;
-					this.SendPropertyChanged("SWIFT;");
+					this.SendPropertyChanged("SWIFT");
 				}
 			}
 		}

@@ -76,7 +76,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdRaportu = value;
-					this.SendPropertyChanged("IdRaportu;");
+					this.SendPropertyChanged("IdRaportu");
 				}
 			}
 		}
@@ -100,7 +100,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdKasy = value;
-					this.SendPropertyChanged("IdKasy;");
+					this.SendPropertyChanged("IdKasy");
 				}
 			}
 		}
@@ -118,7 +118,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Numer = value;
-					this.SendPropertyChanged("Numer;");
+					this.SendPropertyChanged("Numer");
 				}
 			}
 		}
@@ -136,7 +136,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataSporzadzenia = value;
-					this.SendPropertyChanged("DataSporzadzenia;");
+					this.SendPropertyChanged("DataSporzadzenia");
 				}
 			}
 		}
@@ -154,7 +154,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataPoczatkowa = value;
-					this.SendPropertyChanged("DataPoczatkowa;");
+					this.SendPropertyChanged("DataPoczatkowa");
 				}
 			}
 		}
@@ -172,7 +172,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataKoncowa = value;
-					this.SendPropertyChanged("DataKoncowa;");
+					this.SendPropertyChanged("DataKoncowa");
 				}
 			}
 		}
@@ -190,7 +190,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Sporzadzil = value;
-					this.SendPropertyChanged("Sporzadzil;");
+					this.SendPropertyChanged("Sporzadzil");
 				}
 			}
 		}
@@ -214,7 +214,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdTypuDokumentu = value;
-					this.SendPropertyChanged("IdTypuDokumentu;");
+					this.SendPropertyChanged("IdTypuDokumentu");
 				}
 			}
 		}

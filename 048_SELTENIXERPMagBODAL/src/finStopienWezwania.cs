@@ -71,7 +71,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdStopnia = value;
-					this.SendPropertyChanged("IdStopnia;");
+					this.SendPropertyChanged("IdStopnia");
 				}
 			}
 		}
@@ -89,7 +89,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}
@@ -107,7 +107,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Stopien = value;
-					this.SendPropertyChanged("Stopien;");
+					this.SendPropertyChanged("Stopien");
 				}
 			}
 		}
@@ -132,7 +132,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdTresciNad = value;
-					this.SendPropertyChanged("IdTresciNad;");
+					this.SendPropertyChanged("IdTresciNad");
 				}
 			}
 		}
@@ -156,7 +156,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdTresciPod = value;
-					this.SendPropertyChanged("IdTresciPod;");
+					this.SendPropertyChanged("IdTresciPod");
 				}
 			}
 		}
@@ -174,7 +174,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._TrescNaglowka = value;
-					this.SendPropertyChanged("TrescNaglowka;");
+					this.SendPropertyChanged("TrescNaglowka");
 				}
 			}
 		}
@@ -367,7 +367,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdTresci = value;
-					this.SendPropertyChanged("IdTresci;");
+					this.SendPropertyChanged("IdTresci");
 				}
 			}
 		}
@@ -385,7 +385,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}
@@ -406,7 +406,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Tresc = value;
-					this.SendPropertyChanged("Tresc;");
+					this.SendPropertyChanged("Tresc");
 				}
 			}
 		}

@@ -73,7 +73,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdTabeliChanging(value);
 					this.SendPropertyChanging();
 					this._IdTabeli = value;
-					this.SendPropertyChanged("IdTabeli;");
+					this.SendPropertyChanged("IdTabeli");
 					this.OnIdTabeliChanged();
 				}
 			}
@@ -97,7 +97,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnDataChanging(value);
 					this.SendPropertyChanging();
 					this._Data = value;
-					this.SendPropertyChanged("Data;");
+					this.SendPropertyChanged("Data");
 					this.OnDataChanged();
 				}
 			}
@@ -117,7 +117,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnNumerChanging(value);
 					this.SendPropertyChanging();
 					this._Numer = value;
-					this.SendPropertyChanged("Numer;");
+					this.SendPropertyChanged("Numer");
 					this.OnNumerChanged();
 				}
 			}
@@ -144,7 +144,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdBankuChanging(value);
 					this.SendPropertyChanging();
 					this._IdBanku = value;
-					this.SendPropertyChanged("IdBanku;");
+					this.SendPropertyChanged("IdBanku");
 					this.OnIdBankuChanged();
 				}
 			}
@@ -164,7 +164,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnNazwaChanging(value);
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 					this.OnNazwaChanged();
 				}
 			}

@@ -49,7 +49,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdTypuDruku = value;
-					this.SendPropertyChanged("IdTypuDruku;");
+					this.SendPropertyChanged("IdTypuDruku");
 				}
 			}
 		}
@@ -67,7 +67,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}

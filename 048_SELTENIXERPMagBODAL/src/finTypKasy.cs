@@ -51,7 +51,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdTypuKasy = value;
-					this.SendPropertyChanged("IdTypuKasy;");
+					this.SendPropertyChanged("IdTypuKasy");
 				}
 			}
 		}
@@ -72,7 +72,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}
@@ -90,7 +90,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Symbol = value;
-					this.SendPropertyChanged("Symbol;");
+					this.SendPropertyChanged("Symbol");
 				}
 			}
 		}

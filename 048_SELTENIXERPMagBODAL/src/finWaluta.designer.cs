@@ -108,7 +108,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 					this.OnIdWalutyChanging(value);
 					this.SendPropertyChanging();
 					this._IdWaluty = value;
-					this.SendPropertyChanged("IdWaluty;");
+					this.SendPropertyChanged("IdWaluty");
 					this.OnIdWalutyChanged();
 				}
 			}
@@ -128,7 +128,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 					this.OnSymbolChanging(value);
 					this.SendPropertyChanging();
 					this._Symbol = value;
-					this.SendPropertyChanged("Symbol;");
+					this.SendPropertyChanged("Symbol");
 					this.OnSymbolChanged();
 				}
 			}
@@ -148,7 +148,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 					this.OnNazwaChanging(value);
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 					this.OnNazwaChanged();
 				}
 			}
@@ -168,7 +168,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 					this.OnKrajChanging(value);
 					this.SendPropertyChanging();
 					this._Kraj = value;
-					this.SendPropertyChanged("Kraj;");
+					this.SendPropertyChanged("Kraj");
 					this.OnKrajChanged();
 				}
 			}
@@ -188,7 +188,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 					this.OnWersjaRekorduChanging(value);
 					this.SendPropertyChanging();
 					this._WersjaRekordu = value;
-					this.SendPropertyChanged("WersjaRekordu;");
+					this.SendPropertyChanged("WersjaRekordu");
 					this.OnWersjaRekorduChanged();
 				}
 			}
@@ -210,7 +210,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 					this.OnWersjaRekorduChanging((System.Data.Linq.Binary)value);
 					this.SendPropertyChanging();
 					this._WersjaRekordu = (System.Data.Linq.Binary)value;
-					this.SendPropertyChanged("WersjaRekordu;");
+					this.SendPropertyChanged("WersjaRekordu");
 					this.OnWersjaRekorduChanged();
 				}
 			}
@@ -230,7 +230,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 					this.OnPrzelicznikChanging(value);
 					this.SendPropertyChanging();
 					this._Przelicznik = value;
-					this.SendPropertyChanged("Przelicznik;");
+					this.SendPropertyChanged("Przelicznik");
 					this.OnPrzelicznikChanged();
 				}
 			}
@@ -250,7 +250,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 					this.OnCzyWalutaBazowaChanging(value);
 					this.SendPropertyChanging();
 					this._CzyWalutaBazowa = value;
-					this.SendPropertyChanged("CzyWalutaBazowa;");
+					this.SendPropertyChanged("CzyWalutaBazowa");
 					this.OnCzyWalutaBazowaChanged();
 				}
 			}

@@ -283,7 +283,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdDokumentuChanging(value);
 					this.SendPropertyChanging();
 					this._IdDokumentu = value;
-					this.SendPropertyChanged("IdDokumentu;");
+					this.SendPropertyChanged("IdDokumentu");
 					this.OnIdDokumentuChanged();
 				}
 			}
@@ -310,7 +310,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdPodmiotuChanging(value);
 					this.SendPropertyChanging();
 					this._IdPodmiotu = value;
-					this.SendPropertyChanged("IdPodmiotu;");
+					this.SendPropertyChanged("IdPodmiotu");
 					this.OnIdPodmiotuChanged();
 				}
 			}
@@ -334,7 +334,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdTypuDokumentuChanging(value);
 					this.SendPropertyChanging();
 					this._IdTypuDokumentu = value;
-					this.SendPropertyChanged("IdTypuDokumentu;");
+					this.SendPropertyChanged("IdTypuDokumentu");
 					this.OnIdTypuDokumentuChanged();
 				}
 			}
@@ -354,7 +354,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnDataWystawieniaChanging(value);
 					this.SendPropertyChanging();
 					this._DataWystawienia = value;
-					this.SendPropertyChanged("DataWystawienia;");
+					this.SendPropertyChanged("DataWystawienia");
 					this.OnDataWystawieniaChanged();
 				}
 			}
@@ -378,7 +378,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnStatusPotwierdzeniaChanging(value);
 					this.SendPropertyChanging();
 					this._StatusPotwierdzenia = value;
-					this.SendPropertyChanged("StatusPotwierdzenia;");
+					this.SendPropertyChanged("StatusPotwierdzenia");
 					this.OnStatusPotwierdzeniaChanged();
 				}
 			}
@@ -402,7 +402,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnNumerChanging(value);
 					this.SendPropertyChanging();
 					this._Numer = value;
-					this.SendPropertyChanged("Numer;");
+					this.SendPropertyChanged("Numer");
 					this.OnNumerChanged();
 				}
 			}
@@ -426,7 +426,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnWartoscChanging(value);
 					this.SendPropertyChanging();
 					this._Wartosc = value;
-					this.SendPropertyChanged("Wartosc;");
+					this.SendPropertyChanged("Wartosc");
 					this.OnWartoscChanged();
 				}
 			}
@@ -446,7 +446,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnNumerKontaPlatnikaChanging(value);
 					this.SendPropertyChanging();
 					this._NumerKontaPlatnika = value;
-					this.SendPropertyChanged("NumerKontaPlatnika;");
+					this.SendPropertyChanged("NumerKontaPlatnika");
 					this.OnNumerKontaPlatnikaChanged();
 				}
 			}
@@ -466,7 +466,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnNazwaBankuPlatnikaChanging(value);
 					this.SendPropertyChanging();
 					this._NazwaBankuPlatnika = value;
-					this.SendPropertyChanged("NazwaBankuPlatnika;");
+					this.SendPropertyChanged("NazwaBankuPlatnika");
 					this.OnNazwaBankuPlatnikaChanged();
 				}
 			}
@@ -489,7 +489,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnNazwaPlatnikaChanging(value);
 					this.SendPropertyChanging();
 					this._NazwaPlatnika = value;
-					this.SendPropertyChanged("NazwaPlatnika;");
+					this.SendPropertyChanged("NazwaPlatnika");
 					this.OnNazwaPlatnikaChanged();
 				}
 			}
@@ -509,7 +509,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnNumerWyciaguChanging(value);
 					this.SendPropertyChanging();
 					this._NumerWyciagu = value;
-					this.SendPropertyChanged("NumerWyciagu;");
+					this.SendPropertyChanged("NumerWyciagu");
 					this.OnNumerWyciaguChanged();
 				}
 			}
@@ -529,7 +529,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnNipPlatnikaChanging(value);
 					this.SendPropertyChanging();
 					this._NipPlatnika = value;
-					this.SendPropertyChanged("NipPlatnika;");
+					this.SendPropertyChanged("NipPlatnika");
 					this.OnNipPlatnikaChanged();
 				}
 			}
@@ -549,7 +549,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnUlicaLokalPlatnikaChanging(value);
 					this.SendPropertyChanging();
 					this._UlicaLokalPlatnika = value;
-					this.SendPropertyChanged("UlicaLokalPlatnika;");
+					this.SendPropertyChanged("UlicaLokalPlatnika");
 					this.OnUlicaLokalPlatnikaChanged();
 				}
 			}
@@ -569,7 +569,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnMiejscowoscPlatnikaChanging(value);
 					this.SendPropertyChanging();
 					this._MiejscowoscPlatnika = value;
-					this.SendPropertyChanged("MiejscowoscPlatnika;");
+					this.SendPropertyChanged("MiejscowoscPlatnika");
 					this.OnMiejscowoscPlatnikaChanged();
 				}
 			}
@@ -589,7 +589,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnKodPocztowyPlatnikaChanging(value);
 					this.SendPropertyChanging();
 					this._KodPocztowyPlatnika = value;
-					this.SendPropertyChanged("KodPocztowyPlatnika;");
+					this.SendPropertyChanged("KodPocztowyPlatnika");
 					this.OnKodPocztowyPlatnikaChanged();
 				}
 			}
@@ -615,7 +615,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdKasyChanging(value);
 					this.SendPropertyChanging();
 					this._IdKasy = value;
-					this.SendPropertyChanged("IdKasy;");
+					this.SendPropertyChanged("IdKasy");
 					this.OnIdKasyChanged();
 				}
 			}
@@ -639,7 +639,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdWalutyChanging(value);
 					this.SendPropertyChanging();
 					this._IdWaluty = value;
-					this.SendPropertyChanged("IdWaluty;");
+					this.SendPropertyChanged("IdWaluty");
 					this.OnIdWalutyChanged();
 				}
 			}
@@ -663,7 +663,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdLokalizacjiChanging(value);
 					this.SendPropertyChanging();
 					this._IdLokalizacji = value;
-					this.SendPropertyChanged("IdLokalizacji;");
+					this.SendPropertyChanged("IdLokalizacji");
 					this.OnIdLokalizacjiChanged();
 				}
 			}
@@ -687,7 +687,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdDokumentuHandlowegoChanging(value);
 					this.SendPropertyChanging();
 					this._IdDokumentuHandlowego = value;
-					this.SendPropertyChanged("IdDokumentuHandlowego;");
+					this.SendPropertyChanged("IdDokumentuHandlowego");
 					this.OnIdDokumentuHandlowegoChanged();
 				}
 			}
@@ -707,7 +707,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnDataTransakcjiChanging(value);
 					this.SendPropertyChanging();
 					this._DataTransakcji = value;
-					this.SendPropertyChanged("DataTransakcji;");
+					this.SendPropertyChanged("DataTransakcji");
 					this.OnDataTransakcjiChanged();
 				}
 			}
@@ -727,7 +727,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnWystawilChanging(value);
 					this.SendPropertyChanging();
 					this._Wystawil = value;
-					this.SendPropertyChanged("Wystawil;");
+					this.SendPropertyChanged("Wystawil");
 					this.OnWystawilChanged();
 				}
 			}
@@ -747,7 +747,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnPrzyjalChanging(value);
 					this.SendPropertyChanging();
 					this._Przyjal = value;
-					this.SendPropertyChanged("Przyjal;");
+					this.SendPropertyChanged("Przyjal");
 					this.OnPrzyjalChanged();
 				}
 			}
@@ -767,7 +767,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnUwagiChanging(value);
 					this.SendPropertyChanging();
 					this._Uwagi = value;
-					this.SendPropertyChanged("Uwagi;");
+					this.SendPropertyChanged("Uwagi");
 					this.OnUwagiChanged();
 				}
 			}
@@ -793,7 +793,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnWersjaRekorduChanging(value);
 					this.SendPropertyChanging();
 					this._WersjaRekordu = value;
-					this.SendPropertyChanged("WersjaRekordu;");
+					this.SendPropertyChanged("WersjaRekordu");
 					this.OnWersjaRekorduChanged();
 				}
 			}
@@ -825,7 +825,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._WersjaRekordu = (System.Data.Linq.Binary)value;
-					this.SendPropertyChanged("WersjaRekordu;");
+					this.SendPropertyChanged("WersjaRekordu");
 				}
 			}
 		}
@@ -848,7 +848,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdZamowieniaChanging(value);
 					this.SendPropertyChanging();
 					this._IdZamowienia = value;
-					this.SendPropertyChanged("IdZamowienia;");
+					this.SendPropertyChanged("IdZamowienia");
 					this.OnIdZamowieniaChanged();
 				}
 			}
@@ -872,7 +872,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdRodzajuOperacjiChanging(value);
 					this.SendPropertyChanging();
 					this._IdRodzajuOperacji = value;
-					this.SendPropertyChanged("IdRodzajuOperacji;");
+					this.SendPropertyChanged("IdRodzajuOperacji");
 					this.OnIdRodzajuOperacjiChanged();
 				}
 			}
@@ -895,7 +895,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnTypIdentVATPlatnikaChanging(value);
 					this.SendPropertyChanging();
 					this._TypIdentVATPlatnika = value;
-					this.SendPropertyChanged("TypIdentVATPlatnika;");
+					this.SendPropertyChanged("TypIdentVATPlatnika");
 					this.OnTypIdentVATPlatnikaChanged();
 				}
 			}
@@ -918,7 +918,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnKursWalutyChanging(value);
 					this.SendPropertyChanging();
 					this._KursWaluty = value;
-					this.SendPropertyChanged("KursWaluty;");
+					this.SendPropertyChanged("KursWaluty");
 					this.OnKursWalutyChanged();
 				}
 			}
@@ -941,7 +941,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnWartoscBazowaChanging(value);
 					this.SendPropertyChanging();
 					this._WartoscBazowa = value;
-					this.SendPropertyChanged("WartoscBazowa;");
+					this.SendPropertyChanged("WartoscBazowa");
 					this.OnWartoscBazowaChanged();
 				}
 			}
@@ -964,7 +964,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnNieTworzRozrachunkuChanging(value);
 					this.SendPropertyChanging();
 					this._NieTworzRozrachunku = value;
-					this.SendPropertyChanged("NieTworzRozrachunku;");
+					this.SendPropertyChanged("NieTworzRozrachunku");
 					this.OnNieTworzRozrachunkuChanged();
 				}
 			}

@@ -313,7 +313,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					// the update would be computed from an already changed object.
 					this.SendPropertyChanging();
 					this._IdDokumentu = value;
-					this.SendPropertyChanged("IdDokumentu;");
+					this.SendPropertyChanged("IdDokumentu");
 				}
 			}
 		}
@@ -339,7 +339,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdKontrahenta = value;
-					this.SendPropertyChanged("IdKontrahenta;");
+					this.SendPropertyChanged("IdKontrahenta");
 				}
 			}
 		}
@@ -363,7 +363,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdPlatnika = value;
-					this.SendPropertyChanged("IdPlatnika;");
+					this.SendPropertyChanged("IdPlatnika");
 				}
 			}
 		}
@@ -387,7 +387,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdOdbiorcy = value;
-					this.SendPropertyChanged("IdOdbiorcy;");
+					this.SendPropertyChanged("IdOdbiorcy");
 				}
 			}
 		}
@@ -411,7 +411,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdTypuDokumentu = value;
-					this.SendPropertyChanged("IdTypuDokumentu;");
+					this.SendPropertyChanged("IdTypuDokumentu");
 				}
 			}
 		}
@@ -429,7 +429,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._SposobWyliczaniaDokumentu = value;
-					this.SendPropertyChanged("SposobWyliczaniaDokumentu;");
+					this.SendPropertyChanged("SposobWyliczaniaDokumentu");
 				}
 			}
 		}
@@ -447,7 +447,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataWystawienia = value;
-					this.SendPropertyChanged("DataWystawienia;");
+					this.SendPropertyChanged("DataWystawienia");
 				}
 			}
 		}
@@ -465,7 +465,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataSprzedazy = value;
-					this.SendPropertyChanged("DataSprzedazy;");
+					this.SendPropertyChanged("DataSprzedazy");
 				}
 			}
 		}
@@ -483,7 +483,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Numer = value;
-					this.SendPropertyChanged("Numer;");
+					this.SendPropertyChanged("Numer");
 				}
 			}
 		}
@@ -501,7 +501,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._NumerObcy = value;
-					this.SendPropertyChanged("NumerObcy;");
+					this.SendPropertyChanged("NumerObcy");
 				}
 			}
 		}
@@ -519,7 +519,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._WartoscNetto = value;
-					this.SendPropertyChanged("WartoscNetto;");
+					this.SendPropertyChanged("WartoscNetto");
 				}
 			}
 		}
@@ -537,7 +537,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._WartoscBrutto = value;
-					this.SendPropertyChanged("WartoscBrutto;");
+					this.SendPropertyChanged("WartoscBrutto");
 				}
 			}
 		}
@@ -555,7 +555,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Narzut = value;
-					this.SendPropertyChanged("Narzut;");
+					this.SendPropertyChanged("Narzut");
 				}
 			}
 		}
@@ -573,7 +573,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Rabat = value;
-					this.SendPropertyChanged("Rabat;");
+					this.SendPropertyChanged("Rabat");
 				}
 			}
 		}
@@ -597,7 +597,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdDokOryginalnego = value;
-					this.SendPropertyChanged("IdDokOryginalnego;");
+					this.SendPropertyChanged("IdDokOryginalnego");
 				}
 			}
 		}
@@ -621,7 +621,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdDokKorygowanego = value;
-					this.SendPropertyChanged("IdDokKorygowanego;");
+					this.SendPropertyChanged("IdDokKorygowanego");
 				}
 			}
 		}
@@ -639,7 +639,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._NazwaKontrahenta = value;
-					this.SendPropertyChanged("NazwaKontrahenta;");
+					this.SendPropertyChanged("NazwaKontrahenta");
 				}
 			}
 		}
@@ -657,7 +657,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._NipKontrahenta = value;
-					this.SendPropertyChanged("NipKontrahenta;");
+					this.SendPropertyChanged("NipKontrahenta");
 				}
 			}
 		}
@@ -675,7 +675,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._RegonKontrahenta = value;
-					this.SendPropertyChanged("RegonKontrahenta;");
+					this.SendPropertyChanged("RegonKontrahenta");
 				}
 			}
 		}
@@ -693,7 +693,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._UlicaLokalKontrahenta = value;
-					this.SendPropertyChanged("UlicaLokalKontrahenta;");
+					this.SendPropertyChanged("UlicaLokalKontrahenta");
 				}
 			}
 		}
@@ -711,7 +711,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._MiejscowoscKontrahenta = value;
-					this.SendPropertyChanged("MiejscowoscKontrahenta;");
+					this.SendPropertyChanged("MiejscowoscKontrahenta");
 				}
 			}
 		}
@@ -729,7 +729,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KodPocztowyKontrahenta = value;
-					this.SendPropertyChanged("KodPocztowyKontrahenta;");
+					this.SendPropertyChanged("KodPocztowyKontrahenta");
 				}
 			}
 		}
@@ -747,7 +747,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._NazwaPlatnika = value;
-					this.SendPropertyChanged("NazwaPlatnika;");
+					this.SendPropertyChanged("NazwaPlatnika");
 				}
 			}
 		}
@@ -765,7 +765,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._NipPlatnika = value;
-					this.SendPropertyChanged("NipPlatnika;");
+					this.SendPropertyChanged("NipPlatnika");
 				}
 			}
 		}
@@ -783,7 +783,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._RegonPlatnika = value;
-					this.SendPropertyChanged("RegonPlatnika;");
+					this.SendPropertyChanged("RegonPlatnika");
 				}
 			}
 		}
@@ -801,7 +801,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._UlicaLokalPlatnika = value;
-					this.SendPropertyChanged("UlicaLokalPlatnika;");
+					this.SendPropertyChanged("UlicaLokalPlatnika");
 				}
 			}
 		}
@@ -819,7 +819,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._MiejscowoscPlatnika = value;
-					this.SendPropertyChanged("MiejscowoscPlatnika;");
+					this.SendPropertyChanged("MiejscowoscPlatnika");
 				}
 			}
 		}
@@ -837,7 +837,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KodPocztowyPlatnika = value;
-					this.SendPropertyChanged("KodPocztowyPlatnika;");
+					this.SendPropertyChanged("KodPocztowyPlatnika");
 				}
 			}
 		}
@@ -855,7 +855,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._NazwaOdbiorcy = value;
-					this.SendPropertyChanged("NazwaOdbiorcy;");
+					this.SendPropertyChanged("NazwaOdbiorcy");
 				}
 			}
 		}
@@ -873,7 +873,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._UlicaLokalOdbiorcy = value;
-					this.SendPropertyChanged("UlicaLokalOdbiorcy;");
+					this.SendPropertyChanged("UlicaLokalOdbiorcy");
 				}
 			}
 		}
@@ -891,7 +891,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._MiejscowoscOdbiorcy = value;
-					this.SendPropertyChanged("MiejscowoscOdbiorcy;");
+					this.SendPropertyChanged("MiejscowoscOdbiorcy");
 				}
 			}
 		}
@@ -909,7 +909,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KodPocztowyOdbiorcy = value;
-					this.SendPropertyChanged("KodPocztowyOdbiorcy;");
+					this.SendPropertyChanged("KodPocztowyOdbiorcy");
 				}
 			}
 		}
@@ -932,7 +932,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdWaluty = value;
-					this.SendPropertyChanged("IdWaluty;");
+					this.SendPropertyChanged("IdWaluty");
 				}
 			}
 		}
@@ -955,7 +955,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdLokalizacjiSprzedazy = value;
-					this.SendPropertyChanged("IdLokalizacjiSprzedazy;");
+					this.SendPropertyChanged("IdLokalizacjiSprzedazy");
 				}
 			}
 		}
@@ -978,7 +978,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdLokalizacjiMagazynu = value;
-					this.SendPropertyChanged("IdLokalizacjiMagazynu;");
+					this.SendPropertyChanged("IdLokalizacjiMagazynu");
 				}
 			}
 		}
@@ -996,7 +996,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Gotowka = value;
-					this.SendPropertyChanged("Gotowka;");
+					this.SendPropertyChanged("Gotowka");
 				}
 			}
 		}
@@ -1020,7 +1020,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdKasyGotowkowej = value;
-					this.SendPropertyChanged("IdKasyGotowkowej;");
+					this.SendPropertyChanged("IdKasyGotowkowej");
 				}
 			}
 		}
@@ -1038,7 +1038,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Karta = value;
-					this.SendPropertyChanged("Karta;");
+					this.SendPropertyChanged("Karta");
 				}
 			}
 		}
@@ -1061,7 +1061,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdKasyKarty = value;
-					this.SendPropertyChanged("IdKasyKarty;");
+					this.SendPropertyChanged("IdKasyKarty");
 				}
 			}
 		}
@@ -1079,7 +1079,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._InnyOpis = value;
-					this.SendPropertyChanged("InnyOpis;");
+					this.SendPropertyChanged("InnyOpis");
 				}
 			}
 		}
@@ -1097,7 +1097,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Inny = value;
-					this.SendPropertyChanged("Inny;");
+					this.SendPropertyChanged("Inny");
 				}
 			}
 		}
@@ -1115,7 +1115,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdKasyInny = value;
-					this.SendPropertyChanged("IdKasyInny;");
+					this.SendPropertyChanged("IdKasyInny");
 				}
 			}
 		}
@@ -1133,7 +1133,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Pozostalo = value;
-					this.SendPropertyChanged("Pozostalo;");
+					this.SendPropertyChanged("Pozostalo");
 				}
 			}
 		}
@@ -1151,7 +1151,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._TerminPlatnosci = value;
-					this.SendPropertyChanged("TerminPlatnosci;");
+					this.SendPropertyChanged("TerminPlatnosci");
 				}
 			}
 		}
@@ -1169,7 +1169,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._MiejsceWystawienia = value;
-					this.SendPropertyChanged("MiejsceWystawienia;");
+					this.SendPropertyChanged("MiejsceWystawienia");
 				}
 			}
 		}
@@ -1187,7 +1187,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Wystawil = value;
-					this.SendPropertyChanged("Wystawil;");
+					this.SendPropertyChanged("Wystawil");
 				}
 			}
 		}
@@ -1205,7 +1205,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataTransakcji = value;
-					this.SendPropertyChanged("DataTransakcji;");
+					this.SendPropertyChanged("DataTransakcji");
 				}
 			}
 		}
@@ -1223,7 +1223,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Uwagi = value;
-					this.SendPropertyChanged("Uwagi;");
+					this.SendPropertyChanged("Uwagi");
 				}
 			}
 		}
@@ -1246,7 +1246,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._WersjaRekordu = value;
-					this.SendPropertyChanged("WersjaRekordu;");
+					this.SendPropertyChanged("WersjaRekordu");
 				}
 			}
 		}
@@ -1274,7 +1274,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					// The byte array is turned into a Binary by implicit conversion. The
 					// comparison above is done against a Binary as well.
 					this._WersjaRekordu = value;
-					this.SendPropertyChanged("WersjaRekordu;");
+					this.SendPropertyChanged("WersjaRekordu");
 				}
 			}
 		}
@@ -1292,7 +1292,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataOtrzymania = value;
-					this.SendPropertyChanged("DataOtrzymania;");
+					this.SendPropertyChanged("DataOtrzymania");
 				}
 			}
 		}
@@ -1310,7 +1310,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._F = value;
-					this.SendPropertyChanged("F;");
+					this.SendPropertyChanged("F");
 				}
 			}
 		}
@@ -1328,7 +1328,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdFakturyDoParagonu = value;
-					this.SendPropertyChanged("IdFakturyDoParagonu;");
+					this.SendPropertyChanged("IdFakturyDoParagonu");
 				}
 			}
 		}
@@ -1351,7 +1351,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdZamowienia = value;
-					this.SendPropertyChanged("IdZamowienia;");
+					this.SendPropertyChanged("IdZamowienia");
 				}
 			}
 		}
@@ -1374,7 +1374,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdPrzyczynyKorekty = value;
-					this.SendPropertyChanged("IdPrzyczynyKorekty;");
+					this.SendPropertyChanged("IdPrzyczynyKorekty");
 				}
 			}
 		}
@@ -1397,7 +1397,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdRachunkuBankowego = value;
-					this.SendPropertyChanged("IdRachunkuBankowego;");
+					this.SendPropertyChanged("IdRachunkuBankowego");
 				}
 			}
 		}
@@ -1415,7 +1415,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._TypIdentVATKontrahenta = value;
-					this.SendPropertyChanged("TypIdentVATKontrahenta;");
+					this.SendPropertyChanged("TypIdentVATKontrahenta");
 				}
 			}
 		}
@@ -1433,7 +1433,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._TypIdentVATPlatnika = value;
-					this.SendPropertyChanged("TypIdentVATPlatnika;");
+					this.SendPropertyChanged("TypIdentVATPlatnika");
 				}
 			}
 		}
@@ -1451,7 +1451,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KursDoDochodowego = value;
-					this.SendPropertyChanged("KursDoDochodowego;");
+					this.SendPropertyChanged("KursDoDochodowego");
 				}
 			}
 		}
@@ -1469,7 +1469,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KursDoVAT = value;
-					this.SendPropertyChanged("KursDoVAT;");
+					this.SendPropertyChanged("KursDoVAT");
 				}
 			}
 		}
@@ -1487,7 +1487,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._WartoscNettoBazowa = value;
-					this.SendPropertyChanged("WartoscNettoBazowa;");
+					this.SendPropertyChanged("WartoscNettoBazowa");
 				}
 			}
 		}
@@ -1505,7 +1505,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._WartoscBruttoBazowa = value;
-					this.SendPropertyChanged("WartoscBruttoBazowa;");
+					this.SendPropertyChanged("WartoscBruttoBazowa");
 				}
 			}
 		}
@@ -1523,7 +1523,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CzyTaxFree = value;
-					this.SendPropertyChanged("CzyTaxFree;");
+					this.SendPropertyChanged("CzyTaxFree");
 				}
 			}
 		}
@@ -1541,7 +1541,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DokumentTozsamosciPlatnika = value;
-					this.SendPropertyChanged("DokumentTozsamosciPlatnika;");
+					this.SendPropertyChanged("DokumentTozsamosciPlatnika");
 				}
 			}
 		}
@@ -1559,7 +1559,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._PanstwoPlatnika = value;
-					this.SendPropertyChanged("PanstwoPlatnika;");
+					this.SendPropertyChanged("PanstwoPlatnika");
 				}
 			}
 		}
@@ -1577,7 +1577,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DoZaplaty = value;
-					this.SendPropertyChanged("DoZaplaty;");
+					this.SendPropertyChanged("DoZaplaty");
 				}
 			}
 		}
@@ -1595,7 +1595,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DoZaplatyBazowa = value;
-					this.SendPropertyChanged("DoZaplatyBazowa;");
+					this.SendPropertyChanged("DoZaplatyBazowa");
 				}
 			}
 		}
@@ -1613,7 +1613,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DokTozsamosciPlatnikaWydanyPrzez = value;
-					this.SendPropertyChanged("DokTozsamosciPlatnikaWydanyPrzez;");
+					this.SendPropertyChanged("DokTozsamosciPlatnikaWydanyPrzez");
 				}
 			}
 		}
@@ -1631,7 +1631,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DokTozsamosciPlatnikaWydanyDnia = value;
-					this.SendPropertyChanged("DokTozsamosciPlatnikaWydanyDnia;");
+					this.SendPropertyChanged("DokTozsamosciPlatnikaWydanyDnia");
 				}
 			}
 		}
@@ -1649,7 +1649,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._NipOdbiorcy = value;
-					this.SendPropertyChanged("NipOdbiorcy;");
+					this.SendPropertyChanged("NipOdbiorcy");
 				}
 			}
 		}
@@ -1672,7 +1672,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdKursu = value;
-					this.SendPropertyChanged("IdKursu;");
+					this.SendPropertyChanged("IdKursu");
 				}
 			}
 		}
@@ -1696,7 +1696,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdKursuVAT = value;
-					this.SendPropertyChanged("IdKursuVAT;");
+					this.SendPropertyChanged("IdKursuVAT");
 				}
 			}
 		}
@@ -1714,7 +1714,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._TypIdentVATOdbiorcy = value;
-					this.SendPropertyChanged("TypIdentVATOdbiorcy;");
+					this.SendPropertyChanged("TypIdentVATOdbiorcy");
 				}
 			}
 		}
@@ -1737,7 +1737,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdTypuMarza = value;
-					this.SendPropertyChanged("IdTypuMarza;");
+					this.SendPropertyChanged("IdTypuMarza");
 				}
 			}
 		}
@@ -1755,7 +1755,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._WagaBrutto = value;
-					this.SendPropertyChanged("WagaBrutto;");
+					this.SendPropertyChanged("WagaBrutto");
 				}
 			}
 		}
@@ -1773,7 +1773,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CzyTrojstronnyUE = value;
-					this.SendPropertyChanged("CzyTrojstronnyUE;");
+					this.SendPropertyChanged("CzyTrojstronnyUE");
 				}
 			}
 		}
@@ -1791,7 +1791,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CzyPotwierdzonyUE = value;
-					this.SendPropertyChanged("CzyPotwierdzonyUE;");
+					this.SendPropertyChanged("CzyPotwierdzonyUE");
 				}
 			}
 		}
@@ -1809,7 +1809,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CzyWplywaNaFinanse = value;
-					this.SendPropertyChanged("CzyWplywaNaFinanse;");
+					this.SendPropertyChanged("CzyWplywaNaFinanse");
 				}
 			}
 		}
@@ -1832,7 +1832,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdOpiekuna = value;
-					this.SendPropertyChanged("IdOpiekuna;");
+					this.SendPropertyChanged("IdOpiekuna");
 				}
 			}
 		}
@@ -1850,7 +1850,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CzyBezDokumentuMagazynowego = value;
-					this.SendPropertyChanged("CzyBezDokumentuMagazynowego;");
+					this.SendPropertyChanged("CzyBezDokumentuMagazynowego");
 				}
 			}
 		}
@@ -1868,7 +1868,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._StatusFiskalizacji = value;
-					this.SendPropertyChanged("StatusFiskalizacji;");
+					this.SendPropertyChanged("StatusFiskalizacji");
 				}
 			}
 		}
@@ -1886,7 +1886,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KodPromocji = value;
-					this.SendPropertyChanged("KodPromocji;");
+					this.SendPropertyChanged("KodPromocji");
 				}
 			}
 		}
@@ -1904,7 +1904,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._OdbiorcaInnyNizKontrahent = value;
-					this.SendPropertyChanged("OdbiorcaInnyNizKontrahent;");
+					this.SendPropertyChanged("OdbiorcaInnyNizKontrahent");
 				}
 			}
 		}
@@ -1922,7 +1922,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._PlatnikInnyNizKontrahent = value;
-					this.SendPropertyChanged("PlatnikInnyNizKontrahent;");
+					this.SendPropertyChanged("PlatnikInnyNizKontrahent");
 				}
 			}
 		}

@@ -114,7 +114,7 @@ using System;
 					}
 					this.SendPropertyChanging();
 					this._IdGrupyPozycji = value;
-					this.SendPropertyChanged("IdGrupyPozycji;");
+					this.SendPropertyChanged("IdGrupyPozycji");
 				}
 			}
 		}
@@ -138,7 +138,7 @@ using System;
 					}
 					this.SendPropertyChanging();
 					this._IdTowaru = value;
-					this.SendPropertyChanged("IdTowaru;");
+					this.SendPropertyChanged("IdTowaru");
 				}
 			}
 		}
@@ -160,7 +160,7 @@ using System;
 				{
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}
@@ -178,7 +178,7 @@ using System;
 				{
 					this.SendPropertyChanging();
 					this._Opis = value;
-					this.SendPropertyChanged("Opis;");
+					this.SendPropertyChanged("Opis");
 				}
 			}
 		}
@@ -201,7 +201,7 @@ using System;
 				{
 					this.SendPropertyChanging();
 					this._CenaNetto = value;
-					this.SendPropertyChanged("CenaNetto;");
+					this.SendPropertyChanged("CenaNetto");
 				}
 			}
 		}
@@ -219,7 +219,7 @@ using System;
 				{
 					this.SendPropertyChanging();
 					this._CenaBrutto = value;
-					this.SendPropertyChanged("CenaBrutto;");
+					this.SendPropertyChanged("CenaBrutto");
 				}
 			}
 		}
@@ -237,7 +237,7 @@ using System;
 				{
 					this.SendPropertyChanging();
 					this._Rabat = value;
-					this.SendPropertyChanged("Rabat;");
+					this.SendPropertyChanged("Rabat");
 				}
 			}
 		}
@@ -255,7 +255,7 @@ using System;
 				{
 					this.SendPropertyChanging();
 					this._RabatDokumentu = value;
-					this.SendPropertyChanged("RabatDokumentu;");
+					this.SendPropertyChanged("RabatDokumentu");
 				}
 			}
 		}
@@ -273,7 +273,7 @@ using System;
 				{
 					this.SendPropertyChanging();
 					this._CenaNettoPoRabacie = value;
-					this.SendPropertyChanged("CenaNettoPoRabacie;");
+					this.SendPropertyChanged("CenaNettoPoRabacie");
 				}
 			}
 		}
@@ -291,7 +291,7 @@ using System;
 				{
 					this.SendPropertyChanging();
 					this._CenaBruttoPoRabacie = value;
-					this.SendPropertyChanged("CenaBruttoPoRabacie;");
+					this.SendPropertyChanged("CenaBruttoPoRabacie");
 				}
 			}
 		}
@@ -309,7 +309,7 @@ using System;
 				{
 					this.SendPropertyChanging();
 					this._Ilosc = value;
-					this.SendPropertyChanged("Ilosc;");
+					this.SendPropertyChanged("Ilosc");
 				}
 			}
 		}
@@ -332,7 +332,7 @@ using System;
 					}
 					this.SendPropertyChanging();
 					this._IdJednostkiMiary = value;
-					this.SendPropertyChanged("IdJednostkiMiary;");
+					this.SendPropertyChanged("IdJednostkiMiary");
 				}
 			}
 		}
@@ -355,7 +355,7 @@ using System;
 					}
 					this.SendPropertyChanging();
 					this._IdStawkiVat = value;
-					this.SendPropertyChanged("IdStawkiVat;");
+					this.SendPropertyChanged("IdStawkiVat");
 				}
 			}
 		}
@@ -373,7 +373,7 @@ using System;
 				{
 					this.SendPropertyChanging();
 					this._WartoscStawkiVat = value;
-					this.SendPropertyChanged("WartoscStawkiVat;");
+					this.SendPropertyChanged("WartoscStawkiVat");
 				}
 			}
 		}
@@ -391,7 +391,7 @@ using System;
 				{
 					this.SendPropertyChanging();
 					this._WartoscNetto = value;
-					this.SendPropertyChanged("WartoscNetto;");
+					this.SendPropertyChanged("WartoscNetto");
 				}
 			}
 		}
@@ -409,7 +409,7 @@ using System;
 				{
 					this.SendPropertyChanging();
 					this._WartoscBrutto = value;
-					this.SendPropertyChanged("WartoscBrutto;");
+					this.SendPropertyChanged("WartoscBrutto");
 				}
 			}
 		}
@@ -427,7 +427,7 @@ using System;
 				{
 					this.SendPropertyChanging();
 					this._WartoscNettoBazowa = value;
-					this.SendPropertyChanged("WartoscNettoBazowa;");
+					this.SendPropertyChanged("WartoscNettoBazowa");
 				}
 			}
 		}
@@ -445,7 +445,7 @@ using System;
 				{
 					this.SendPropertyChanging();
 					this._WartoscBruttoBazowa = value;
-					this.SendPropertyChanged("WartoscBruttoBazowa;");
+					this.SendPropertyChanged("WartoscBruttoBazowa");
 				}
 			}
 		}

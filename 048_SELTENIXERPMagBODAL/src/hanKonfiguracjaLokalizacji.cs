@@ -81,7 +81,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdKonfiguracjiChanging(value);
 					this.SendPropertyChanging();
 					this._IdKonfiguracji = value;
-					this.SendPropertyChanged("IdKonfiguracji;");
+					this.SendPropertyChanged("IdKonfiguracji");
 					this.OnIdKonfiguracjiChanged();
 				}
 			}
@@ -108,7 +108,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdLokalizacjiChanging(value);
 					this.SendPropertyChanging();
 					this._IdLokalizacji = value;
-					this.SendPropertyChanged("IdLokalizacji;");
+					this.SendPropertyChanged("IdLokalizacji");
 					this.OnIdLokalizacjiChanged();
 				}
 			}
@@ -128,7 +128,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnNaglowekNaDokumentachChanging(value);
 					this.SendPropertyChanging();
 					this._NaglowekNaDokumentach = value;
-					this.SendPropertyChanged("NaglowekNaDokumentach;");
+					this.SendPropertyChanged("NaglowekNaDokumentach");
 					this.OnNaglowekNaDokumentachChanged();
 				}
 			}
@@ -148,7 +148,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnStopkaNaDokumentachChanging(value);
 					this.SendPropertyChanging();
 					this._StopkaNaDokumentach = value;
-					this.SendPropertyChanged("StopkaNaDokumentach;");
+					this.SendPropertyChanged("StopkaNaDokumentach");
 					this.OnStopkaNaDokumentachChanged();
 				}
 			}
@@ -168,7 +168,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnLogoGraficzneChanging(value);
 					this.SendPropertyChanging();
 					this._LogoGraficzne = value;
-					this.SendPropertyChanged("LogoGraficzne;");
+					this.SendPropertyChanged("LogoGraficzne");
 					this.OnLogoGraficzneChanged();
 				}
 			}
@@ -288,7 +288,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnLogoGraficzneChanging((Binary)value);
 					this.SendPropertyChanging();
 					this._LogoGraficzne = (Binary)value;
-					this.SendPropertyChanged("LogoGraficzne;");
+					this.SendPropertyChanged("LogoGraficzne");
 					this.OnLogoGraficzneChanged();
 				}
 			}

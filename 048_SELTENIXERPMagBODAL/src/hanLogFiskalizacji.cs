@@ -89,7 +89,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdLoguChanging(value);
 					this.SendPropertyChanging();
 					this._IdLogu = value;
-					this.SendPropertyChanged("IdLogu;");
+					this.SendPropertyChanged("IdLogu");
 					this.OnIdLoguChanged();
 				}
 			}
@@ -113,7 +113,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnDataChanging(value);
 					this.SendPropertyChanging();
 					this._Data = value;
-					this.SendPropertyChanged("Data;");
+					this.SendPropertyChanged("Data");
 					this.OnDataChanged();
 				}
 			}
@@ -137,7 +137,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdDokumentuChanging(value);
 					this.SendPropertyChanging();
 					this._IdDokumentu = value;
-					this.SendPropertyChanged("IdDokumentu;");
+					this.SendPropertyChanged("IdDokumentu");
 					this.OnIdDokumentuChanged();
 				}
 			}
@@ -157,7 +157,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdTypuDokumentuChanging(value);
 					this.SendPropertyChanging();
 					this._IdTypuDokumentu = value;
-					this.SendPropertyChanged("IdTypuDokumentu;");
+					this.SendPropertyChanged("IdTypuDokumentu");
 					this.OnIdTypuDokumentuChanged();
 				}
 			}
@@ -177,7 +177,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnNumerDokumentuChanging(value);
 					this.SendPropertyChanging();
 					this._NumerDokumentu = value;
-					this.SendPropertyChanged("NumerDokumentu;");
+					this.SendPropertyChanged("NumerDokumentu");
 					this.OnNumerDokumentuChanged();
 				}
 			}
@@ -203,7 +203,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnKwotaChanging(value);
 					this.SendPropertyChanging();
 					this._Kwota = value;
-					this.SendPropertyChanged("Kwota;");
+					this.SendPropertyChanged("Kwota");
 					this.OnKwotaChanged();
 				}
 			}
@@ -226,7 +226,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnStatusChanging(value);
 					this.SendPropertyChanging();
 					this._Status = value;
-					this.SendPropertyChanged("Status;");
+					this.SendPropertyChanged("Status");
 					this.OnStatusChanged();
 				}
 			}
@@ -246,7 +246,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnKodBleduChanging(value);
 					this.SendPropertyChanging();
 					this._KodBledu = value;
-					this.SendPropertyChanged("KodBledu;");
+					this.SendPropertyChanged("KodBledu");
 					this.OnKodBleduChanged();
 				}
 			}
@@ -269,7 +269,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnOpisBleduChanging(value);
 					this.SendPropertyChanging();
 					this._OpisBledu = value;
-					this.SendPropertyChanged("OpisBledu;");
+					this.SendPropertyChanged("OpisBledu");
 					this.OnOpisBleduChanged();
 				}
 			}
@@ -289,7 +289,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnUzytkownikChanging(value);
 					this.SendPropertyChanging();
 					this._Uzytkownik = value;
-					this.SendPropertyChanged("Uzytkownik;");
+					this.SendPropertyChanged("Uzytkownik");
 					this.OnUzytkownikChanged();
 				}
 			}

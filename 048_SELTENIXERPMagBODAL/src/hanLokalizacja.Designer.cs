@@ -95,7 +95,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				{
 					this.SendPropertyChanging();
 					this._IdLokalizacji = value;
-					this.SendPropertyChanged("IdLokalizacji;");
+					this.SendPropertyChanged("IdLokalizacji");
 				}
 			}
 		}
@@ -113,7 +113,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				{
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}
@@ -131,7 +131,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				{
 					this.SendPropertyChanging();
 					this._NazwaKrotka = value;
-					this.SendPropertyChanged("NazwaKrotka;");
+					this.SendPropertyChanged("NazwaKrotka");
 				}
 			}
 		}
@@ -149,7 +149,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				{
 					this.SendPropertyChanging();
 					this._NIP = value;
-					this.SendPropertyChanged("NIP;");
+					this.SendPropertyChanged("NIP");
 				}
 			}
 		}
@@ -167,7 +167,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				{
 					this.SendPropertyChanging();
 					this._Regon = value;
-					this.SendPropertyChanged("Regon;");
+					this.SendPropertyChanged("Regon");
 				}
 			}
 		}
@@ -185,7 +185,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				{
 					this.SendPropertyChanging();
 					this._KRS = value;
-					this.SendPropertyChanged("KRS;");
+					this.SendPropertyChanged("KRS");
 				}
 			}
 		}
@@ -203,7 +203,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				{
 					this.SendPropertyChanging();
 					this._CzyPodatnikUE = value;
-					this.SendPropertyChanged("CzyPodatnikUE;");
+					this.SendPropertyChanged("CzyPodatnikUE");
 				}
 			}
 		}
@@ -225,7 +225,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 					}
 					this.SendPropertyChanging();
 					this._IdAdresu = value;
-					this.SendPropertyChanged("IdAdresu;");
+					this.SendPropertyChanged("IdAdresu");
 				}
 			}
 		}
@@ -247,7 +247,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 					}
 					this.SendPropertyChanging();
 					this._IdNadlokalizacji = value;
-					this.SendPropertyChanged("IdNadlokalizacji;");
+					this.SendPropertyChanged("IdNadlokalizacji");
 				}
 			}
 		}
@@ -265,7 +265,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				{
 					this.SendPropertyChanging();
 					this._SciezkaDrzewka = value;
-					this.SendPropertyChanged("SciezkaDrzewka;");
+					this.SendPropertyChanged("SciezkaDrzewka");
 				}
 			}
 		}
@@ -283,7 +283,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				{
 					this.SendPropertyChanging();
 					this._NumerGLN = value;
-					this.SendPropertyChanged("NumerGLN;");
+					this.SendPropertyChanged("NumerGLN");
 				}
 			}
 		}
@@ -305,7 +305,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 					}
 					this.SendPropertyChanging();
 					this._IdKonfiguracji = value;
-					this.SendPropertyChanged("IdKonfiguracji;");
+					this.SendPropertyChanged("IdKonfiguracji");
 				}
 			}
 		}
@@ -323,7 +323,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				{
 					this.SendPropertyChanging();
 					this._Symbol = value;
-					this.SendPropertyChanged("Symbol;");
+					this.SendPropertyChanged("Symbol");
 				}
 			}
 		}
@@ -341,7 +341,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				{
 					this.SendPropertyChanging();
 					this._Kod = value;
-					this.SendPropertyChanged("Kod;");
+					this.SendPropertyChanged("Kod");
 				}
 			}
 		}

@@ -55,7 +55,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdRealizacji = value;
-					this.SendPropertyChanged("IdRealizacji;");
+					this.SendPropertyChanged("IdRealizacji");
 				}
 			}
 		}
@@ -80,7 +80,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdPozycjiZamowienia = value;
-					this.SendPropertyChanged("IdPozycjiZamowienia;");
+					this.SendPropertyChanged("IdPozycjiZamowienia");
 				}
 			}
 		}
@@ -98,7 +98,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdPozycjiDokumentu = value;
-					this.SendPropertyChanged("IdPozycjiDokumentu;");
+					this.SendPropertyChanged("IdPozycjiDokumentu");
 				}
 			}
 		}
@@ -116,7 +116,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdDokumentu = value;
-					this.SendPropertyChanged("IdDokumentu;");
+					this.SendPropertyChanged("IdDokumentu");
 				}
 			}
 		}
@@ -134,7 +134,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdTypuDokumentu = value;
-					this.SendPropertyChanged("IdTypuDokumentu;");
+					this.SendPropertyChanged("IdTypuDokumentu");
 				}
 			}
 		}

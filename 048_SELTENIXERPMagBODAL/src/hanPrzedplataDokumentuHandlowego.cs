@@ -52,7 +52,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdPrzeplaty = value;
-					this.SendPropertyChanged("IdPrzeplaty;");
+					this.SendPropertyChanged("IdPrzeplaty");
 				}
 			}
 		}
@@ -77,7 +77,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdDokumentu = value;
-					this.SendPropertyChanged("IdDokumentu;");
+					this.SendPropertyChanged("IdDokumentu");
 				}
 			}
 		}
@@ -101,7 +101,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdRozrachunku = value;
-					this.SendPropertyChanged("IdRozrachunku;");
+					this.SendPropertyChanged("IdRozrachunku");
 				}
 			}
 		}
@@ -122,7 +122,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Wartosc = value;
-					this.SendPropertyChanged("Wartosc;");
+					this.SendPropertyChanged("Wartosc");
 				}
 			}
 		}

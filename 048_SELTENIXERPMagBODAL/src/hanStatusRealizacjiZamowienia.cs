@@ -52,7 +52,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					// Raised before the field changes so listeners can capture the original value.
 					this.SendPropertyChanging();
 					this._IdStatusuRealizacji = value;
-					this.SendPropertyChanged("IdStatusuRealizacji;");
+					this.SendPropertyChanged("IdStatusuRealizacji");
 				}
 			}
 		}
@@ -70,7 +70,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}
@@ -88,7 +88,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Opis = value;
-					this.SendPropertyChanged("Opis;");
+					this.SendPropertyChanged("Opis");
 				}
 			}
 		}
@@ -106,7 +106,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CzyDorealizacji = value;
-					this.SendPropertyChanged("CzyDorealizacji;");
+					this.SendPropertyChanged("CzyDorealizacji");
 				}
 			}
 		}

@@ -111,7 +111,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				{
 					this.SendPropertyChanging();
 					this._IdTransakcji = value;
-					this.SendPropertyChanged("IdTransakcji;");
+					this.SendPropertyChanged("IdTransakcji");
 				}
 			}
 		}
@@ -137,7 +137,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 					}
 					this.SendPropertyChanging();
 					this._IdRozrachunku = value;
-					this.SendPropertyChanged("IdRozrachunku;");
+					this.SendPropertyChanged("IdRozrachunku");
 				}
 			}
 		}
@@ -159,7 +159,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				{
 					this.SendPropertyChanging();
 					this._Z_IdRozrachunku = value;
-					this.SendPropertyChanged("Z_IdRozrachunku;");
+					this.SendPropertyChanged("Z_IdRozrachunku");
 				}
 			}
 		}
@@ -180,7 +180,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				{
 					this.SendPropertyChanging();
 					this._DoIdRozrachunku = value;
-					this.SendPropertyChanged("DoIdRozrachunku;");
+					this.SendPropertyChanged("DoIdRozrachunku");
 				}
 			}
 		}
@@ -202,7 +202,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 					}
 					this.SendPropertyChanging();
 					this._IdKontrahenta = value;
-					this.SendPropertyChanged("IdKontrahenta;");
+					this.SendPropertyChanged("IdKontrahenta");
 				}
 			}
 		}
@@ -224,7 +224,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 					}
 					this.SendPropertyChanging();
 					this._IdDokumentuHandlowego = value;
-					this.SendPropertyChanged("IdDokumentuHandlowego;");
+					this.SendPropertyChanged("IdDokumentuHandlowego");
 				}
 			}
 		}
@@ -246,7 +246,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 					}
 					this.SendPropertyChanging();
 					this._IdDokumentuFinansowego = value;
-					this.SendPropertyChanged("IdDokumentuFinansowego;");
+					this.SendPropertyChanged("IdDokumentuFinansowego");
 				}
 			}
 		}
@@ -268,7 +268,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 					}
 					this.SendPropertyChanging();
 					this._IdPozycjiDokumentuFinansowego = value;
-					this.SendPropertyChanged("IdPozycjiDokumentuFinansowego;");
+					this.SendPropertyChanged("IdPozycjiDokumentuFinansowego");
 				}
 			}
 		}
@@ -291,7 +291,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				{
 					this.SendPropertyChanging();
 					this._Kwota = value;
-					this.SendPropertyChanged("Kwota;");
+					this.SendPropertyChanged("Kwota");
 				}
 			}
 		}
@@ -313,7 +313,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 					}
 					this.SendPropertyChanging();
 					this._IdKasy = value;
-					this.SendPropertyChanged("IdKasy;");
+					this.SendPropertyChanged("IdKasy");
 				}
 			}
 		}
@@ -331,7 +331,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				{
 					this.SendPropertyChanging();
 					this._SaldoRozrachunkuPoTransakcji = value;
-					this.SendPropertyChanged("SaldoRozrachunkuPoTransakcji;");
+					this.SendPropertyChanged("SaldoRozrachunkuPoTransakcji");
 				}
 			}
 		}
@@ -349,7 +349,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				{
 					this.SendPropertyChanging();
 					this._SaldoKasyPoTransakcji = value;
-					this.SendPropertyChanged("SaldoKasyPoTransakcji;");
+					this.SendPropertyChanged("SaldoKasyPoTransakcji");
 				}
 			}
 		}
@@ -367,7 +367,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				{
 					this.SendPropertyChanging();
 					this._Data = value;
-					this.SendPropertyChanged("Data;");
+					this.SendPropertyChanged("Data");
 				}
 			}
 		}
@@ -389,7 +389,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 					}
 					this.SendPropertyChanging();
 					this._IdWaluty = value;
-					this.SendPropertyChanged("IdWaluty;");
+					this.SendPropertyChanged("IdWaluty");
 				}
 			}
 		}
@@ -407,7 +407,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				{
 					this.SendPropertyChanging();
 					this._KursWaluty = value;
-					this.SendPropertyChanged("KursWaluty;");
+					this.SendPropertyChanged("KursWaluty");
 				}
 			}
 		}
@@ -425,7 +425,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				{
 					this.SendPropertyChanging();
 					this._KwotaBazowa = value;
-					this.SendPropertyChanged("KwotaBazowa;");
+					this.SendPropertyChanged("KwotaBazowa");
 				}
 			}
 		}
@@ -443,7 +443,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				{
 					this.SendPropertyChanging();
 					this._SaldoBazoweRozrachunkuPoTransakcji = value;
-					this.SendPropertyChanged("SaldoBazoweRozrachunkuPoTransakcji;");
+					this.SendPropertyChanged("SaldoBazoweRozrachunkuPoTransakcji");
 				}
 			}
 		}
@@ -461,7 +461,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 				{
 					this.SendPropertyChanging();
 					this._SaldoBazoweKasyPoTransakcji = value;
-					this.SendPropertyChanged("SaldoBazoweKasyPoTransakcji;");
+					this.SendPropertyChanged("SaldoBazoweKasyPoTransakcji");
 				}
 			}
 		}

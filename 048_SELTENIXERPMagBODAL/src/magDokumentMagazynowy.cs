@@ -281,7 +281,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdDokumentuChanging(value);
 					this.SendPropertyChanging();
 					this._IdDokumentu = value;
-					this.SendPropertyChanged("IdDokumentu;");
+					this.SendPropertyChanged("IdDokumentu");
 					this.OnIdDokumentuChanged();
 				}
 			}
@@ -301,7 +301,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnNumerChanging(value);
 					this.SendPropertyChanging();
 					this._Numer = value;
-					this.SendPropertyChanged("Numer;");
+					this.SendPropertyChanged("Numer");
 					this.OnNumerChanged();
 				}
 			}
@@ -321,7 +321,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnDataWystawieniaChanging(value);
 					this.SendPropertyChanging();
 					this._DataWystawienia = value;
-					this.SendPropertyChanged("DataWystawienia;");
+					this.SendPropertyChanged("DataWystawienia");
 					this.OnDataWystawieniaChanged();
 				}
 			}
@@ -341,7 +341,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnMiejsceWystawieniaChanging(value);
 					this.SendPropertyChanging();
 					this._MiejsceWystawienia = value;
-					this.SendPropertyChanged("MiejsceWystawienia;");
+					this.SendPropertyChanged("MiejsceWystawienia");
 					this.OnMiejsceWystawieniaChanged();
 				}
 			}
@@ -365,7 +365,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdTypuDokumentuChanging(value);
 					this.SendPropertyChanging();
 					this._IdTypuDokumentu = value;
-					this.SendPropertyChanged("IdTypuDokumentu;");
+					this.SendPropertyChanged("IdTypuDokumentu");
 					this.OnIdTypuDokumentuChanged();
 				}
 			}
@@ -389,7 +389,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdKontrahentaChanging(value);
 					this.SendPropertyChanging();
 					this._IdKontrahenta = value;
-					this.SendPropertyChanged("IdKontrahenta;");
+					this.SendPropertyChanged("IdKontrahenta");
 					this.OnIdKontrahentaChanged();
 				}
 			}
@@ -413,7 +413,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdDokumentuHandlowegoChanging(value);
 					this.SendPropertyChanging();
 					this._IdDokumentuHandlowego = value;
-					this.SendPropertyChanged("IdDokumentuHandlowego;");
+					this.SendPropertyChanged("IdDokumentuHandlowego");
 					this.OnIdDokumentuHandlowegoChanged();
 				}
 			}
@@ -437,7 +437,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnSposobWyliczaniaDokumentuChanging(value);
 					this.SendPropertyChanging();
 					this._SposobWyliczaniaDokumentu = value;
-					this.SendPropertyChanged("SposobWyliczaniaDokumentu;");
+					this.SendPropertyChanged("SposobWyliczaniaDokumentu");
 					this.OnSposobWyliczaniaDokumentuChanged();
 				}
 			}
@@ -461,7 +461,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnWartoscNettoChanging(value);
 					this.SendPropertyChanging();
 					this._WartoscNetto = value;
-					this.SendPropertyChanged("WartoscNetto;");
+					this.SendPropertyChanged("WartoscNetto");
 					this.OnWartoscNettoChanged();
 				}
 			}
@@ -481,7 +481,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnWartoscBruttoChanging(value);
 					this.SendPropertyChanging();
 					this._WartoscBrutto = value;
-					this.SendPropertyChanged("WartoscBrutto;");
+					this.SendPropertyChanged("WartoscBrutto");
 					this.OnWartoscBruttoChanged();
 				}
 			}
@@ -505,7 +505,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnNazwaKontrahentaChanging(value);
 					this.SendPropertyChanging();
 					this._NazwaKontrahenta = value;
-					this.SendPropertyChanged("NazwaKontrahenta;");
+					this.SendPropertyChanged("NazwaKontrahenta");
 					this.OnNazwaKontrahentaChanged();
 				}
 			}
@@ -525,7 +525,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnNipKontrahentaChanging(value);
 					this.SendPropertyChanging();
 					this._NipKontrahenta = value;
-					this.SendPropertyChanged("NipKontrahenta;");
+					this.SendPropertyChanged("NipKontrahenta");
 					this.OnNipKontrahentaChanged();
 				}
 			}
@@ -545,7 +545,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnUlicaLokalKontrahentaChanging(value);
 					this.SendPropertyChanging();
 					this._UlicaLokalKontrahenta = value;
-					this.SendPropertyChanged("UlicaLokalKontrahenta;");
+					this.SendPropertyChanged("UlicaLokalKontrahenta");
 					this.OnUlicaLokalKontrahentaChanged();
 				}
 			}
@@ -565,7 +565,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnMiejscowoscKontrahentaChanging(value);
 					this.SendPropertyChanging();
 					this._MiejscowoscKontrahenta = value;
-					this.SendPropertyChanged("MiejscowoscKontrahenta;");
+					this.SendPropertyChanged("MiejscowoscKontrahenta");
 					this.OnMiejscowoscKontrahentaChanged();
 				}
 			}
@@ -585,7 +585,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnKodPocztowyKontrahentaChanging(value);
 					this.SendPropertyChanging();
 					this._KodPocztowyKontrahenta = value;
-					this.SendPropertyChanged("KodPocztowyKontrahenta;");
+					this.SendPropertyChanged("KodPocztowyKontrahenta");
 					this.OnKodPocztowyKontrahentaChanged();
 				}
 			}
@@ -605,7 +605,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnWojewodztwoKontrahentaChanging(value);
 					this.SendPropertyChanging();
 					this._WojewodztwoKontrahenta = value;
-					this.SendPropertyChanged("WojewodztwoKontrahenta;");
+					this.SendPropertyChanged("WojewodztwoKontrahenta");
 					this.OnWojewodztwoKontrahentaChanged();
 				}
 			}
@@ -625,7 +625,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnKodKrajuKontrahentaChanging(value);
 					this.SendPropertyChanging();
 					this._KodKrajuKontrahenta = value;
-					this.SendPropertyChanged("KodKrajuKontrahenta;");
+					this.SendPropertyChanged("KodKrajuKontrahenta");
 					this.OnKodKrajuKontrahentaChanged();
 				}
 			}
@@ -645,7 +645,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnUlicaLokalDostawyChanging(value);
 					this.SendPropertyChanging();
 					this._UlicaLokalDostawy = value;
-					this.SendPropertyChanged("UlicaLokalDostawy;");
+					this.SendPropertyChanged("UlicaLokalDostawy");
 					this.OnUlicaLokalDostawyChanged();
 				}
 			}
@@ -665,7 +665,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnMiejscowoscDostawyChanging(value);
 					this.SendPropertyChanging();
 					this._MiejscowoscDostawy = value;
-					this.SendPropertyChanged("MiejscowoscDostawy;");
+					this.SendPropertyChanged("MiejscowoscDostawy");
 					this.OnMiejscowoscDostawyChanged();
 				}
 			}
@@ -685,7 +685,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnKodPocztowyDostawyChanging(value);
 					this.SendPropertyChanging();
 					this._KodPocztowyDostawy = value;
-					this.SendPropertyChanged("KodPocztowyDostawy;");
+					this.SendPropertyChanged("KodPocztowyDostawy");
 					this.OnKodPocztowyDostawyChanged();
 				}
 			}
@@ -705,7 +705,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnWojewodztwoDostawyChanging(value);
 					this.SendPropertyChanging();
 					this._WojewodztwoDostawy = value;
-					this.SendPropertyChanged("WojewodztwoDostawy;");
+					this.SendPropertyChanged("WojewodztwoDostawy");
 					this.OnWojewodztwoDostawyChanged();
 				}
 			}
@@ -725,7 +725,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnKodKrajuDostawyChanging(value);
 					this.SendPropertyChanging();
 					this._KodKrajuDostawy = value;
-					this.SendPropertyChanged("KodKrajuDostawy;");
+					this.SendPropertyChanged("KodKrajuDostawy");
 					this.OnKodKrajuDostawyChanged();
 				}
 			}
@@ -749,7 +749,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdLokalizacjiChanging(value);
 					this.SendPropertyChanging();
 					this._IdLokalizacji = value;
-					this.SendPropertyChanged("IdLokalizacji;");
+					this.SendPropertyChanged("IdLokalizacji");
 					this.OnIdLokalizacjiChanged();
 				}
 			}
@@ -773,7 +773,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnZ_IdLokalizacjiChanging(value);
 					this.SendPropertyChanging();
 					this._Z_IdLokalizacji = value;
-					this.SendPropertyChanged("Z_IdLokalizacji;");
+					this.SendPropertyChanged("Z_IdLokalizacji");
 					this.OnZ_IdLokalizacjiChanged();
 				}
 			}
@@ -797,7 +797,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnDoIdLokalizacjiChanging(value);
 					this.SendPropertyChanging();
 					this._DoIdLokalizacji = value;
-					this.SendPropertyChanged("DoIdLokalizacji;");
+					this.SendPropertyChanged("DoIdLokalizacji");
 					this.OnDoIdLokalizacjiChanged();
 				}
 			}
@@ -821,7 +821,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnZ_IdDokumentuChanging(value);
 					this.SendPropertyChanging();
 					this._Z_IdDokumentu = value;
-					this.SendPropertyChanged("Z_IdDokumentu;");
+					this.SendPropertyChanged("Z_IdDokumentu");
 					this.OnZ_IdDokumentuChanged();
 				}
 			}
@@ -841,7 +841,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnWydalChanging(value);
 					this.SendPropertyChanging();
 					this._Wydal = value;
-					this.SendPropertyChanged("Wydal;");
+					this.SendPropertyChanged("Wydal");
 					this.OnWydalChanged();
 				}
 			}
@@ -861,7 +861,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnOdebralChanging(value);
 					this.SendPropertyChanging();
 					this._Odebral = value;
-					this.SendPropertyChanged("Odebral;");
+					this.SendPropertyChanged("Odebral");
 					this.OnOdebralChanged();
 				}
 			}
@@ -881,7 +881,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnDataTransakcjiChanging(value);
 					this.SendPropertyChanging();
 					this._DataTransakcji = value;
-					this.SendPropertyChanged("DataTransakcji;");
+					this.SendPropertyChanged("DataTransakcji");
 					this.OnDataTransakcjiChanged();
 				}
 			}
@@ -901,7 +901,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnWystawilChanging(value);
 					this.SendPropertyChanging();
 					this._Wystawil = value;
-					this.SendPropertyChanged("Wystawil;");
+					this.SendPropertyChanged("Wystawil");
 					this.OnWystawilChanged();
 				}
 			}
@@ -921,7 +921,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnUwagiChanging(value);
 					this.SendPropertyChanging();
 					this._Uwagi = value;
-					this.SendPropertyChanged("Uwagi;");
+					this.SendPropertyChanged("Uwagi");
 					this.OnUwagiChanged();
 				}
 			}
@@ -948,7 +948,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnWersjaRekorduChanging(value);
 					this.SendPropertyChanging();
 					this._WersjaRekordu = value;
-					this.SendPropertyChanged("WersjaRekordu;");
+					this.SendPropertyChanged("WersjaRekordu");
 					this.OnWersjaRekorduChanged();
 				}
 			}
@@ -998,7 +998,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdZamowieniaChanging(value);
 					this.SendPropertyChanging();
 					this._IdZamowienia = value;
-					this.SendPropertyChanged("IdZamowienia;");
+					this.SendPropertyChanged("IdZamowienia");
 					this.OnIdZamowieniaChanged();
 				}
 			}
@@ -1022,7 +1022,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnTypIdentVATKontrahentaChanging(value);
 					this.SendPropertyChanging();
 					this._TypIdentVATKontrahenta = value;
-					this.SendPropertyChanged("TypIdentVATKontrahenta;");
+					this.SendPropertyChanged("TypIdentVATKontrahenta");
 					this.OnTypIdentVATKontrahentaChanged();
 				}
 			}
@@ -1046,7 +1046,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdZleceniaChanging(value);
 					this.SendPropertyChanging();
 					this._IdZlecenia = value;
-					this.SendPropertyChanged("IdZlecenia;");
+					this.SendPropertyChanged("IdZlecenia");
 					this.OnIdZleceniaChanged();
 				}
 			}
@@ -1072,7 +1072,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdWalutyChanging(value);
 					this.SendPropertyChanging();
 					this._IdWaluty = value;
-					this.SendPropertyChanged("IdWaluty;");
+					this.SendPropertyChanged("IdWaluty");
 					this.OnIdWalutyChanged();
 				}
 			}
@@ -1096,7 +1096,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnKursWalutyChanging(value);
 					this.SendPropertyChanging();
 					this._KursWaluty = value;
-					this.SendPropertyChanged("KursWaluty;");
+					this.SendPropertyChanged("KursWaluty");
 					this.OnKursWalutyChanged();
 				}
 			}
@@ -1116,7 +1116,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnWartoscNettoBazowaChanging(value);
 					this.SendPropertyChanging();
 					this._WartoscNettoBazowa = value;
-					this.SendPropertyChanged("WartoscNettoBazowa;");
+					this.SendPropertyChanged("WartoscNettoBazowa");
 					this.OnWartoscNettoBazowaChanged();
 				}
 			}
@@ -1136,7 +1136,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnWartoscBruttoBazowaChanging(value);
 					this.SendPropertyChanging();
 					this._WartoscBruttoBazowa = value;
-					this.SendPropertyChanged("WartoscBruttoBazowa;");
+					this.SendPropertyChanged("WartoscBruttoBazowa");
 					this.OnWartoscBruttoBazowaChanged();
 				}
 			}
@@ -1156,7 +1156,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnWagaBruttoChanging(value);
 					this.SendPropertyChanging();
 					this._WagaBrutto = value;
-					this.SendPropertyChanged("WagaBrutto;");
+					this.SendPropertyChanged("WagaBrutto");
 					this.OnWagaBruttoChanged();
 				}
 			}
@@ -1183,7 +1183,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdOpiekunaChanging(value);
 					this.SendPropertyChanging();
 					this._IdOpiekuna = value;
-					this.SendPropertyChanged("IdOpiekuna;");
+					this.SendPropertyChanged("IdOpiekuna");
 					this.OnIdOpiekunaChanged();
 				}
 			}
@@ -1203,7 +1203,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnDataDostawyChanging(value);
 					this.SendPropertyChanging();
 					this._DataDostawy = value;
-					this.SendPropertyChanged("DataDostawy;");
+					this.SendPropertyChanged("DataDostawy");
 					this.OnDataDostawyChanged();
 				}
 			}
@@ -1223,7 +1223,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnKursDoVATChanging(value);
 					this.SendPropertyChanging();
 					this._KursDoVAT = value;
-					this.SendPropertyChanged("KursDoVAT;");
+					this.SendPropertyChanged("KursDoVAT");
 					this.OnKursDoVATChanged();
 				}
 			}

@@ -158,7 +158,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdLokalizacjiChanging(value);
 					this.SendPropertyChanging();
 					this._IdLokalizacji = value;
-					this.SendPropertyChanged("IdLokalizacji;");
+					this.SendPropertyChanged("IdLokalizacji");
 					this.OnIdLokalizacjiChanged();
 				}
 			}
@@ -178,7 +178,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnNazwaChanging(value);
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 					this.OnNazwaChanged();
 				}
 			}
@@ -198,7 +198,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnSymbolChanging(value);
 					this.SendPropertyChanging();
 					this._Symbol = value;
-					this.SendPropertyChanged("Symbol;");
+					this.SendPropertyChanged("Symbol");
 					this.OnSymbolChanged();
 				}
 			}
@@ -222,7 +222,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdNadlokalizacjiChanging(value);
 					this.SendPropertyChanging();
 					this._IdNadlokalizacji = value;
-					this.SendPropertyChanged("IdNadlokalizacji;");
+					this.SendPropertyChanged("IdNadlokalizacji");
 					this.OnIdNadlokalizacjiChanged();
 				}
 			}
@@ -242,7 +242,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnSciezkaDrzewkaChanging(value);
 					this.SendPropertyChanging();
 					this._SciezkaDrzewka = value;
-					this.SendPropertyChanged("SciezkaDrzewka;");
+					this.SendPropertyChanged("SciezkaDrzewka");
 					this.OnSciezkaDrzewkaChanged();
 				}
 			}
@@ -266,7 +266,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdStatusuChanging(value);
 					this.SendPropertyChanging();
 					this._IdStatusu = value;
-					this.SendPropertyChanged("IdStatusu;");
+					this.SendPropertyChanged("IdStatusu");
 					this.OnIdStatusuChanged();
 				}
 			}
@@ -290,7 +290,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdAdresuChanging(value);
 					this.SendPropertyChanging();
 					this._IdAdresu = value;
-					this.SendPropertyChanged("IdAdresu;");
+					this.SendPropertyChanged("IdAdresu");
 					this.OnIdAdresuChanged();
 				}
 			}
@@ -310,7 +310,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnOpisChanging(value);
 					this.SendPropertyChanging();
 					this._Opis = value;
-					this.SendPropertyChanged("Opis;");
+					this.SendPropertyChanged("Opis");
 					this.OnOpisChanged();
 				}
 			}
@@ -330,7 +330,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnWersjaRekorduChanging(value);
 					this.SendPropertyChanging();
 					this._WersjaRekordu = value;
-					this.SendPropertyChanged("WersjaRekordu;");
+					this.SendPropertyChanged("WersjaRekordu");
 					this.OnWersjaRekorduChanged();
 				}
 			}
@@ -350,7 +350,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
                     this.OnWersjaRekorduChanging((Binary) value);
                     this.SendPropertyChanging();
                     this._WersjaRekordu =(Binary) value;
-                    this.SendPropertyChanged("WersjaRekordu;");
+                    this.SendPropertyChanged("WersjaRekordu");
                     this.OnWersjaRekorduChanged();
                 }				
 	        }
@@ -370,7 +370,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdSChanging(value);
 					this.SendPropertyChanging();
 					this._IdS = value;
-					this.SendPropertyChanged("IdS;");
+					this.SendPropertyChanged("IdS");
 					this.OnIdSChanged();
 				}
 			}
@@ -390,7 +390,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdSesjiChanging(value);
 					this.SendPropertyChanging();
 					this._IdSesji = value;
-					this.SendPropertyChanged("IdSesji;");
+					this.SendPropertyChanged("IdSesji");
 					this.OnIdSesjiChanged();
 				}
 			}
@@ -414,7 +414,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdLokalizacjiHandlowejChanging(value);
 					this.SendPropertyChanging();
 					this._IdLokalizacjiHandlowej = value;
-					this.SendPropertyChanged("IdLokalizacjiHandlowej;");
+					this.SendPropertyChanged("IdLokalizacjiHandlowej");
 					this.OnIdLokalizacjiHandlowejChanged();
 				}
 			}

@@ -142,7 +142,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdPozycji = value;
-					this.SendPropertyChanged("IdPozycji;");
+					this.SendPropertyChanged("IdPozycji");
 				}
 			}
 		}
@@ -164,7 +164,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdDokumentuMagazynowego = value;
-					this.SendPropertyChanged("IdDokumentuMagazynowego;");
+					this.SendPropertyChanged("IdDokumentuMagazynowego");
 				}
 			}
 		}
@@ -186,7 +186,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdTowaru = value;
-					this.SendPropertyChanged("IdTowaru;");
+					this.SendPropertyChanged("IdTowaru");
 				}
 			}
 		}
@@ -204,7 +204,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}
@@ -222,7 +222,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._RodzajTowaru = value;
-					this.SendPropertyChanged("RodzajTowaru;");
+					this.SendPropertyChanged("RodzajTowaru");
 				}
 			}
 		}
@@ -240,7 +240,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Opis = value;
-					this.SendPropertyChanged("Opis;");
+					this.SendPropertyChanged("Opis");
 				}
 			}
 		}
@@ -258,7 +258,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CenaNettoUzgodniona = value;
-					this.SendPropertyChanged("CenaNettoUzgodniona;");
+					this.SendPropertyChanged("CenaNettoUzgodniona");
 				}
 			}
 		}
@@ -276,7 +276,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CenaBruttoUzgodniona = value;
-					this.SendPropertyChanged("CenaBruttoUzgodniona;");
+					this.SendPropertyChanged("CenaBruttoUzgodniona");
 				}
 			}
 		}
@@ -294,7 +294,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._RabatUzgodniony = value;
-					this.SendPropertyChanged("RabatUzgodniony;");
+					this.SendPropertyChanged("RabatUzgodniony");
 				}
 			}
 		}
@@ -312,7 +312,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._RabatUzgodnionyDokumentu = value;
-					this.SendPropertyChanged("RabatUzgodnionyDokumentu;");
+					this.SendPropertyChanged("RabatUzgodnionyDokumentu");
 				}
 			}
 		}
@@ -330,7 +330,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CenaNettoUzgodnionaPoRabacie = value;
-					this.SendPropertyChanged("CenaNettoUzgodnionaPoRabacie;");
+					this.SendPropertyChanged("CenaNettoUzgodnionaPoRabacie");
 				}
 			}
 		}
@@ -348,7 +348,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CenaBruttoUzgodnionaPoRabacie = value;
-					this.SendPropertyChanged("CenaBruttoUzgodnionaPoRabacie;");
+					this.SendPropertyChanged("CenaBruttoUzgodnionaPoRabacie");
 				}
 			}
 		}
@@ -370,7 +370,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdStawkiVat = value;
-					this.SendPropertyChanged("IdStawkiVat;");
+					this.SendPropertyChanged("IdStawkiVat");
 				}
 			}
 		}
@@ -388,7 +388,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._WartoscStawkiVat = value;
-					this.SendPropertyChanged("WartoscStawkiVat;");
+					this.SendPropertyChanged("WartoscStawkiVat");
 				}
 			}
 		}
@@ -410,7 +410,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdJednostkiMiary = value;
-					this.SendPropertyChanged("IdJednostkiMiary;");
+					this.SendPropertyChanged("IdJednostkiMiary");
 				}
 			}
 		}
@@ -428,7 +428,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Ilosc = value;
-					this.SendPropertyChanged("Ilosc;");
+					this.SendPropertyChanged("Ilosc");
 				}
 			}
 		}
@@ -446,7 +446,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Przelicznik = value;
-					this.SendPropertyChanged("Przelicznik;");
+					this.SendPropertyChanged("Przelicznik");
 				}
 			}
 		}
@@ -464,7 +464,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IloscWJednostcePodstawowej = value;
-					this.SendPropertyChanged("IloscWJednostcePodstawowej;");
+					this.SendPropertyChanged("IloscWJednostcePodstawowej");
 				}
 			}
 		}
@@ -482,7 +482,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Data = value;
-					this.SendPropertyChanged("Data;");
+					this.SendPropertyChanged("Data");
 				}
 			}
 		}
@@ -500,7 +500,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._LP = value;
-					this.SendPropertyChanged("LP;");
+					this.SendPropertyChanged("LP");
 				}
 			}
 		}
@@ -522,7 +522,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdMetodyWydawaniaTowaru = value;
-					this.SendPropertyChanged("IdMetodyWydawaniaTowaru;");
+					this.SendPropertyChanged("IdMetodyWydawaniaTowaru");
 				}
 			}
 		}
@@ -540,7 +540,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdPozycjiDoZwrotu = value;
-					this.SendPropertyChanged("IdPozycjiDoZwrotu;");
+					this.SendPropertyChanged("IdPozycjiDoZwrotu");
 				}
 			}
 		}
@@ -562,7 +562,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdPozycjiDokumentuHandlowego = value;
-					this.SendPropertyChanged("IdPozycjiDokumentuHandlowego;");
+					this.SendPropertyChanged("IdPozycjiDokumentuHandlowego");
 				}
 			}
 		}
@@ -584,7 +584,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdPozycjiRemanentu = value;
-					this.SendPropertyChanged("IdPozycjiRemanentu;");
+					this.SendPropertyChanged("IdPozycjiRemanentu");
 				}
 			}
 		}
@@ -606,7 +606,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdPartii = value;
-					this.SendPropertyChanged("IdPartii;");
+					this.SendPropertyChanged("IdPartii");
 				}
 			}
 		}
@@ -628,7 +628,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdPozycjiPrzesuniecia = value;
-					this.SendPropertyChanged("IdPozycjiPrzesuniecia;");
+					this.SendPropertyChanged("IdPozycjiPrzesuniecia");
 				}
 			}
 		}
@@ -646,7 +646,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Indeks = value;
-					this.SendPropertyChanged("Indeks;");
+					this.SendPropertyChanged("Indeks");
 				}
 			}
 		}
@@ -664,7 +664,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._WartoscNetto = value;
-					this.SendPropertyChanged("WartoscNetto;");
+					this.SendPropertyChanged("WartoscNetto");
 				}
 			}
 		}
@@ -682,7 +682,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._WartoscBrutto = value;
-					this.SendPropertyChanged("WartoscBrutto;");
+					this.SendPropertyChanged("WartoscBrutto");
 				}
 			}
 		}
@@ -700,7 +700,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._WartoscNettoBazowa = value;
-					this.SendPropertyChanged("WartoscNettoBazowa;");
+					this.SendPropertyChanged("WartoscNettoBazowa");
 				}
 			}
 		}
@@ -718,7 +718,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._WartoscBruttoBazowa = value;
-					this.SendPropertyChanged("WartoscBruttoBazowa;");
+					this.SendPropertyChanged("WartoscBruttoBazowa");
 				}
 			}
 		}
@@ -736,7 +736,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._WagaBrutto = value;
-					this.SendPropertyChanged("WagaBrutto;");
+					this.SendPropertyChanged("WagaBrutto");
 				}
 			}
 		}
@@ -758,7 +758,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdPozycjiRozliczeniaOpakowan = value;
-					this.SendPropertyChanged("IdPozycjiRozliczeniaOpakowan;");
+					this.SendPropertyChanged("IdPozycjiRozliczeniaOpakowan");
 				}
 			}
 		}

@@ -77,7 +77,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdSpecyfikacji = value;
-					this.SendPropertyChanged("IdSpecyfikacji;");
+					this.SendPropertyChanged("IdSpecyfikacji");
 				}
 			}
 		}
@@ -101,7 +101,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdDokumentu = value;
-					this.SendPropertyChanged("IdDokumentu;");
+					this.SendPropertyChanged("IdDokumentu");
 				}
 			}
 		}
@@ -125,7 +125,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdPozycji = value;
-					this.SendPropertyChanged("IdPozycji;");
+					this.SendPropertyChanged("IdPozycji");
 				}
 			}
 		}
@@ -149,7 +149,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdPartii = value;
-					this.SendPropertyChanged("IdPartii;");
+					this.SendPropertyChanged("IdPartii");
 				}
 			}
 		}
@@ -171,7 +171,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Ilosc = value;
-					this.SendPropertyChanged("Ilosc;");
+					this.SendPropertyChanged("Ilosc");
 				}
 			}
 		}
@@ -189,7 +189,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IloscZrealizowana = value;
-					this.SendPropertyChanged("IloscZrealizowana;");
+					this.SendPropertyChanged("IloscZrealizowana");
 				}
 			}
 		}
@@ -207,7 +207,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IloscZarezerwowana = value;
-					this.SendPropertyChanged("IloscZarezerwowana;");
+					this.SendPropertyChanged("IloscZarezerwowana");
 				}
 			}
 		}
@@ -231,7 +231,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdKodu = value;
-					this.SendPropertyChanged("IdKodu;");
+					this.SendPropertyChanged("IdKodu");
 				}
 			}
 		}

@@ -74,7 +74,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdLokalizacji = value;
-					this.SendPropertyChanged("IdLokalizacji;");
+					this.SendPropertyChanged("IdLokalizacji");
 				}
 			}
 		}
@@ -98,7 +98,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdPartii = value;
-					this.SendPropertyChanged("IdPartii;");
+					this.SendPropertyChanged("IdPartii");
 				}
 			}
 		}
@@ -120,7 +120,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Ilosc = value;
-					this.SendPropertyChanged("Ilosc;");
+					this.SendPropertyChanged("Ilosc");
 				}
 			}
 		}
@@ -138,7 +138,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IloscZablokowana = value;
-					this.SendPropertyChanged("IloscZablokowana;");
+					this.SendPropertyChanged("IloscZablokowana");
 				}
 			}
 		}
@@ -156,7 +156,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IloscZarezerwowana = value;
-					this.SendPropertyChanged("IloscZarezerwowana;");
+					this.SendPropertyChanged("IloscZarezerwowana");
 				}
 			}
 		}
@@ -178,7 +178,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdTowaru = value;
-					this.SendPropertyChanged("IdTowaru;");
+					this.SendPropertyChanged("IdTowaru");
 				}
 			}
 		}
@@ -196,7 +196,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IloscWEdycji = value;
-					this.SendPropertyChanged("IloscWEdycji;");
+					this.SendPropertyChanged("IloscWEdycji");
 				}
 			}
 		}
@@ -218,7 +218,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdRekordu = value;
-					this.SendPropertyChanged("IdRekordu;");
+					this.SendPropertyChanged("IdRekordu");
 				}
 			}
 		}

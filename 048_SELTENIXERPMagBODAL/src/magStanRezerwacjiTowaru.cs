@@ -77,7 +77,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this._IdLokalizacji = value;
 					// The name passed carries a trailing semicolon, so listeners that match on the
 					// exact property name will not recognise it.
-					this.SendPropertyChanged("IdLokalizacji;");
+					this.SendPropertyChanged("IdLokalizacji");
 				}
 			}
 		}
@@ -101,7 +101,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdTowaru = value;
-					this.SendPropertyChanged("IdTowaru;");
+					this.SendPropertyChanged("IdTowaru");
 				}
 			}
 		}
@@ -123,7 +123,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IloscDostepna = value;
-					this.SendPropertyChanged("IloscDostepna;");
+					this.SendPropertyChanged("IloscDostepna");
 				}
 			}
 		}
@@ -141,7 +141,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IloscZarezerwowana = value;
-					this.SendPropertyChanged("IloscZarezerwowana;");
+					this.SendPropertyChanged("IloscZarezerwowana");
 				}
 			}
 		}
@@ -159,7 +159,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IloscZablokowana = value;
-					this.SendPropertyChanged("IloscZablokowana;");
+					this.SendPropertyChanged("IloscZablokowana");
 				}
 			}
 		}
@@ -177,7 +177,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IloscWEdycji = value;
-					this.SendPropertyChanged("IloscWEdycji;");
+					this.SendPropertyChanged("IloscWEdycji");
 				}
 			}
 		}
@@ -199,7 +199,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdRekordu = value;
-					this.SendPropertyChanged("IdRekordu;");
+					this.SendPropertyChanged("IdRekordu");
 				}
 			}
 		}

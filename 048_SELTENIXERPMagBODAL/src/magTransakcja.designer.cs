@@ -80,7 +80,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdTransakcji = value;
-					this.SendPropertyChanged("IdTransakcji;");
+					this.SendPropertyChanged("IdTransakcji");
 				}
 			}
 		}
@@ -102,7 +102,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdTowaru = value;
-					this.SendPropertyChanged("IdTowaru;");
+					this.SendPropertyChanged("IdTowaru");
 				}
 			}
 		}
@@ -124,7 +124,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdPartii = value;
-					this.SendPropertyChanged("IdPartii;");
+					this.SendPropertyChanged("IdPartii");
 				}
 			}
 		}
@@ -146,7 +146,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdLokalizacji = value;
-					this.SendPropertyChanged("IdLokalizacji;");
+					this.SendPropertyChanged("IdLokalizacji");
 				}
 			}
 		}
@@ -168,7 +168,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._Z_IdLokalizacji = value;
-					this.SendPropertyChanged("Z_IdLokalizacji;");
+					this.SendPropertyChanged("Z_IdLokalizacji");
 				}
 			}
 		}
@@ -190,7 +190,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._DoIdLokalizacji = value;
-					this.SendPropertyChanged("DoIdLokalizacji;");
+					this.SendPropertyChanged("DoIdLokalizacji");
 				}
 			}
 		}
@@ -208,7 +208,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Ilosc = value;
-					this.SendPropertyChanged("Ilosc;");
+					this.SendPropertyChanged("Ilosc");
 				}
 			}
 		}
@@ -230,7 +230,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdPozycjiDokumentu = value;
-					this.SendPropertyChanged("IdPozycjiDokumentu;");
+					this.SendPropertyChanged("IdPozycjiDokumentu");
 				}
 			}
 		}
@@ -248,7 +248,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Data = value;
-					this.SendPropertyChanged("Data;");
+					this.SendPropertyChanged("Data");
 				}
 			}
 		}
@@ -266,7 +266,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IloscPoTransakcji = value;
-					this.SendPropertyChanged("IloscPoTransakcji;");
+					this.SendPropertyChanged("IloscPoTransakcji");
 				}
 			}
 		}
@@ -284,7 +284,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CenaNettoZakupu = value;
-					this.SendPropertyChanged("CenaNettoZakupu;");
+					this.SendPropertyChanged("CenaNettoZakupu");
 				}
 			}
 		}
@@ -302,7 +302,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CenaBruttoZakupu = value;
-					this.SendPropertyChanged("CenaBruttoZakupu;");
+					this.SendPropertyChanged("CenaBruttoZakupu");
 				}
 			}
 		}
@@ -320,7 +320,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DodatkowyKosztNetto = value;
-					this.SendPropertyChanged("DodatkowyKosztNetto;");
+					this.SendPropertyChanged("DodatkowyKosztNetto");
 				}
 			}
 		}
@@ -338,7 +338,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DodatkowyKosztBrutto = value;
-					this.SendPropertyChanged("DodatkowyKosztBrutto;");
+					this.SendPropertyChanged("DodatkowyKosztBrutto");
 				}
 			}
 		}

@@ -76,7 +76,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdFunduszuChanging(value);
 					this.SendPropertyChanging();
 					this._IdFunduszu = value;
-					this.SendPropertyChanged("IdFunduszu;");
+					this.SendPropertyChanged("IdFunduszu");
 					this.OnIdFunduszuChanged();
 				}
 			}
@@ -100,7 +100,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnNazwaChanging(value);
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 					this.OnNazwaChanged();
 				}
 			}
@@ -124,7 +124,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnSposobNaliczaniaChanging(value);
 					this.SendPropertyChanging();
 					this._SposobNaliczania = value;
-					this.SendPropertyChanged("SposobNaliczania;");
+					this.SendPropertyChanged("SposobNaliczania");
 					this.OnSposobNaliczaniaChanged();
 				}
 			}
@@ -148,7 +148,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnStawkaNaliczeniaChanging(value);
 					this.SendPropertyChanging();
 					this._StawkaNaliczenia = value;
-					this.SendPropertyChanged("StawkaNaliczenia;");
+					this.SendPropertyChanged("StawkaNaliczenia");
 					this.OnStawkaNaliczeniaChanged();
 				}
 			}

@@ -57,7 +57,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdTypuMarzaChanging(value);
 					this.SendPropertyChanging();
 					this._IdTypuMarza = value;
-					this.SendPropertyChanged("IdTypuMarza;");
+					this.SendPropertyChanged("IdTypuMarza");
 					this.OnIdTypuMarzaChanged();
 				}
 			}
@@ -77,7 +77,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnNazwaChanging(value);
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 					this.OnNazwaChanged();
 				}
 			}

@@ -47,7 +47,7 @@ using SELTENIX.ERP.Mag.Interfaces;
 				{
 					this.SendPropertyChanging();
 					this._IdWojewodztwa = value;
-					this.SendPropertyChanged("IdWojewodztwa;");
+					this.SendPropertyChanged("IdWojewodztwa");
 				}
 			}
 		}
@@ -65,7 +65,7 @@ using SELTENIX.ERP.Mag.Interfaces;
 				{
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}

@@ -48,7 +48,7 @@ using SELTENIX.ERP.Mag.Interfaces;
 				{
 					this.SendPropertyChanging();
 					this._IdZrodlaPozyskania = value;
-					this.SendPropertyChanged("IdZrodlaPozyskania;");
+					this.SendPropertyChanged("IdZrodlaPozyskania");
 				}
 			}
 		}
@@ -66,7 +66,7 @@ using SELTENIX.ERP.Mag.Interfaces;
 				{
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}

@@ -66,7 +66,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					// original value first.
 					this.SendPropertyChanging();
 					this._IdCenyKodu = value;
-					this.SendPropertyChanged("IdCenyKodu;");
+					this.SendPropertyChanged("IdCenyKodu");
 				}
 			}
 		}
@@ -90,7 +90,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdKodu = value;
-					this.SendPropertyChanged("IdKodu;");
+					this.SendPropertyChanged("IdKodu");
 				}
 			}
 		}
@@ -112,7 +112,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdTypuCeny = value;
-					this.SendPropertyChanged("IdTypuCeny;");
+					this.SendPropertyChanged("IdTypuCeny");
 				}
 			}
 		}
@@ -136,7 +136,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CenaNetto = value;
-					this.SendPropertyChanged("CenaNetto;");
+					this.SendPropertyChanged("CenaNetto");
 				}
 			}
 		}
@@ -154,7 +154,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CenaBrutto = value;
-					this.SendPropertyChanged("CenaBrutto;");
+					this.SendPropertyChanged("CenaBrutto");
 				}
 			}
 		}
@@ -172,7 +172,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Marza = value;
-					this.SendPropertyChanged("Marza;");
+					this.SendPropertyChanged("Marza");
 				}
 			}
 		}
@@ -190,7 +190,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Narzut = value;
-					this.SendPropertyChanged("Narzut;");
+					this.SendPropertyChanged("Narzut");
 				}
 			}
 		}
@@ -208,7 +208,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KursWaluty = value;
-					this.SendPropertyChanged("KursWaluty;");
+					this.SendPropertyChanged("KursWaluty");
 				}
 			}
 		}

@@ -65,7 +65,7 @@ using SELTENIX.ERP.Mag.Interfaces;
 					}
 					this.SendPropertyChanging();
 					this._IdTowaru = value;
-					this.SendPropertyChanged("IdTowaru;");
+					this.SendPropertyChanged("IdTowaru");
 				}
 			}
 		}
@@ -89,7 +89,7 @@ using SELTENIX.ERP.Mag.Interfaces;
 					}
 					this.SendPropertyChanging();
 					this._IdTypuCeny = value;
-					this.SendPropertyChanged("IdTypuCeny;");
+					this.SendPropertyChanged("IdTypuCeny");
 				}
 			}
 		}
@@ -111,7 +111,7 @@ using SELTENIX.ERP.Mag.Interfaces;
 				{
 					this.SendPropertyChanging();
 					this._CenaNetto = value;
-					this.SendPropertyChanged("CenaNetto;");
+					this.SendPropertyChanged("CenaNetto");
 				}
 			}
 		}
@@ -129,7 +129,7 @@ using SELTENIX.ERP.Mag.Interfaces;
 				{
 					this.SendPropertyChanging();
 					this._CenaBrutto = value;
-					this.SendPropertyChanged("CenaBrutto;");
+					this.SendPropertyChanged("CenaBrutto");
 				}
 			}
 		}
@@ -147,7 +147,7 @@ using SELTENIX.ERP.Mag.Interfaces;
 				{
 					this.SendPropertyChanging();
 					this._Marza = value;
-					this.SendPropertyChanged("Marza;");
+					this.SendPropertyChanged("Marza");
 				}
 			}
 		}
@@ -165,7 +165,7 @@ using SELTENIX.ERP.Mag.Interfaces;
 				{
 					this.SendPropertyChanging();
 					this._Narzut = value;
-					this.SendPropertyChanged("Narzut;");
+					this.SendPropertyChanged("Narzut");
 				}
 			}
 		}
@@ -183,7 +183,7 @@ using SELTENIX.ERP.Mag.Interfaces;
 				{
 					this.SendPropertyChanging();
 					this._KursWaluty = value;
-					this.SendPropertyChanged("KursWaluty;");
+					this.SendPropertyChanged("KursWaluty");
 				}
 			}
 		}

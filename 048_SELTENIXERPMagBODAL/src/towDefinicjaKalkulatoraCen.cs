@@ -50,7 +50,7 @@ using SELTENIX.ERP.Mag.Interfaces;
 				{
 					this.SendPropertyChanging();
 					this._IdDefinicji = value;
-					this.SendPropertyChanged("IdDefinicji;");
+					this.SendPropertyChanged("IdDefinicji");
 				}
 			}
 		}
@@ -68,7 +68,7 @@ using SELTENIX.ERP.Mag.Interfaces;
 				{
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}
@@ -86,7 +86,7 @@ using SELTENIX.ERP.Mag.Interfaces;
 				{
 					this.SendPropertyChanging();
 					this._SQL = value;
-					this.SendPropertyChanged("SQL;");
+					this.SendPropertyChanged("SQL");
 				}
 			}
 		}

@@ -38,7 +38,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				if ((this._IdGrupy != value)) {
 					this.SendPropertyChanging();
 					this._IdGrupy = value;
-					this.SendPropertyChanged("IdGrupy;");
+					this.SendPropertyChanged("IdGrupy");
 				}
 			}
 		}
@@ -52,7 +52,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				if ((this._Nazwa != value)) {
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}
@@ -66,7 +66,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				if ((this._Opis != value)) {
 					this.SendPropertyChanging();
 					this._Opis = value;
-					this.SendPropertyChanged("Opis;");
+					this.SendPropertyChanged("Opis");
 				}
 			}
 		}
@@ -80,7 +80,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				if ((this._IdS != value)) {
 					this.SendPropertyChanging();
 					this._IdS = value;
-					this.SendPropertyChanged("IdS;");
+					this.SendPropertyChanged("IdS");
 				}
 			}
 		}

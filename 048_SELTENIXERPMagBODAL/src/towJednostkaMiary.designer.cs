@@ -107,7 +107,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._IdJednostkiMiary = value;
-                    this.SendPropertyChanged("IdJednostkiMiary;");
+                    this.SendPropertyChanged("IdJednostkiMiary");
 				}
 			}
 		}
@@ -129,7 +129,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
                     this.SendPropertyChanging();
 					this._IdTowaru = value;
-                    this.SendPropertyChanged("IdTowaru;");
+                    this.SendPropertyChanged("IdTowaru");
 				}
 			}
 		}
@@ -151,7 +151,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
                     this.SendPropertyChanging();
 					this._IdJednostkiPodstawowej = value;
-                    this.SendPropertyChanged("IdJednostkiPodstawowej;");
+                    this.SendPropertyChanged("IdJednostkiPodstawowej");
 				}
 			}
 		}
@@ -169,7 +169,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._CzyPodzielna = value;
-                    this.SendPropertyChanged("CzyPodzielna;");
+                    this.SendPropertyChanged("CzyPodzielna");
 				}
 			}
 		}
@@ -187,7 +187,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._Przelicznik = value;
-                    this.SendPropertyChanged("Przelicznik;");
+                    this.SendPropertyChanged("Przelicznik");
 				}
 			}
 		}
@@ -205,7 +205,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._Opis = value;
-                    this.SendPropertyChanged("Opis;");
+                    this.SendPropertyChanged("Opis");
 				}
 			}
 		}
@@ -223,7 +223,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._IdS = value;
-                    this.SendPropertyChanged("IdS;");
+                    this.SendPropertyChanged("IdS");
 				}
 			}
 		}
@@ -241,7 +241,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._Wysokosc = value;
-                    this.SendPropertyChanged("Wysokosc;");
+                    this.SendPropertyChanged("Wysokosc");
 				}
 			}
 		}
@@ -259,7 +259,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._Szerokosc = value;
-                    this.SendPropertyChanged("Szerokosc;");
+                    this.SendPropertyChanged("Szerokosc");
 				}
 			}
 		}
@@ -277,7 +277,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._Glebokosc = value;
-                    this.SendPropertyChanged("Glebokosc;");
+                    this.SendPropertyChanged("Glebokosc");
 				}
 			}
 		}
@@ -295,7 +295,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._WagaNetto = value;
-                    this.SendPropertyChanged("WagaNetto;");
+                    this.SendPropertyChanged("WagaNetto");
 				}
 			}
 		}
@@ -313,7 +313,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._WagaBrutto = value;
-                    this.SendPropertyChanged("WagaBrutto;");
+                    this.SendPropertyChanged("WagaBrutto");
 				}
 			}
 		}
@@ -331,7 +331,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
                     this.SendPropertyChanging();
 					this._CzyMaOpakowanie = value;
-                    this.SendPropertyChanged("CzyMaOpakowanie;");
+                    this.SendPropertyChanged("CzyMaOpakowanie");
 				}
 			}
 		}

@@ -80,7 +80,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdPozycji = value;
-					this.SendPropertyChanged("IdPozycji;");
+					this.SendPropertyChanged("IdPozycji");
 				}
 			}
 		}
@@ -105,7 +105,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdTabeli = value;
-					this.SendPropertyChanged("IdTabeli;");
+					this.SendPropertyChanged("IdTabeli");
 				}
 			}
 		}
@@ -131,7 +131,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdTowaru = value;
-					this.SendPropertyChanged("IdTowaru;");
+					this.SendPropertyChanged("IdTowaru");
 				}
 			}
 		}
@@ -149,7 +149,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Indeks = value;
-					this.SendPropertyChanged("Indeks;");
+					this.SendPropertyChanged("Indeks");
 				}
 			}
 		}
@@ -167,7 +167,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}
@@ -185,7 +185,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Rodzaj = value;
-					this.SendPropertyChanged("Rodzaj;");
+					this.SendPropertyChanged("Rodzaj");
 				}
 			}
 		}
@@ -207,7 +207,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CenaNetto = value;
-					this.SendPropertyChanged("CenaNetto;");
+					this.SendPropertyChanged("CenaNetto");
 				}
 			}
 		}
@@ -225,7 +225,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CenaBrutto = value;
-					this.SendPropertyChanged("CenaBrutto;");
+					this.SendPropertyChanged("CenaBrutto");
 				}
 			}
 		}
@@ -243,7 +243,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Rabat = value;
-					this.SendPropertyChanged("Rabat;");
+					this.SendPropertyChanged("Rabat");
 				}
 			}
 		}
@@ -269,7 +269,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdTypuCeny = value;
-					this.SendPropertyChanged("IdTypuCeny;");
+					this.SendPropertyChanged("IdTypuCeny");
 				}
 			}
 		}
@@ -287,7 +287,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CenaStala = value;
-					this.SendPropertyChanged("CenaStala;");
+					this.SendPropertyChanged("CenaStala");
 				}
 			}
 		}
@@ -305,7 +305,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CenaStalaBruttoNetto = value;
-					this.SendPropertyChanged("CenaStalaBruttoNetto;");
+					this.SendPropertyChanged("CenaStalaBruttoNetto");
 				}
 			}
 		}
@@ -323,7 +323,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._RodzajRabatu = value;
-					this.SendPropertyChanged("RodzajRabatu;");
+					this.SendPropertyChanged("RodzajRabatu");
 				}
 			}
 		}

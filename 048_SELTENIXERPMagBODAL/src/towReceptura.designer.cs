@@ -74,7 +74,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
                     this.SendPropertyChanging();
                     this._IdReceptury = value;
-                    this.SendPropertyChanged("IdReceptury;");
+                    this.SendPropertyChanged("IdReceptury");
 				}
 			}
 		}
@@ -96,7 +96,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
                     this.SendPropertyChanging();
                     this._IdTypuReceptury = value;
-                    this.SendPropertyChanged("IdTypuReceptury;");
+                    this.SendPropertyChanged("IdTypuReceptury");
 				}
 			}
 		}
@@ -118,7 +118,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
                     this.SendPropertyChanging();
                     this._IdTowaru = value;
-                    this.SendPropertyChanged("IdTowaru;");
+                    this.SendPropertyChanged("IdTowaru");
 				}
 			}
 		}
@@ -136,7 +136,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
                     this.SendPropertyChanging();
                     this._NazwaReceptury = value;
-                    this.SendPropertyChanged("NazwaReceptury;");
+                    this.SendPropertyChanged("NazwaReceptury");
 				}
 			}
 		}
@@ -154,7 +154,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
                     this.SendPropertyChanging();
                     this._SciezkaDrzewka = value;
-                    this.SendPropertyChanged("SciezkaDrzewka;");
+                    this.SendPropertyChanged("SciezkaDrzewka");
 				}
 			}
 		}
@@ -172,7 +172,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
                     this.SendPropertyChanging();
                     this._IdMagazynu = value;
-                    this.SendPropertyChanged("IdMagazynu;");
+                    this.SendPropertyChanged("IdMagazynu");
 				}
 			}
 		}
@@ -190,7 +190,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Opis = value;
-					this.SendPropertyChanged("Opis;");
+					this.SendPropertyChanged("Opis");
 				}
 			}
 		}
@@ -208,7 +208,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CzyDomyslna = value;
-					this.SendPropertyChanged("CzyDomyslna;");
+					this.SendPropertyChanged("CzyDomyslna");
 				}
 			}
 		}
@@ -226,7 +226,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
                     this.SendPropertyChanging();
                     this._Aktywna = value;
-                    this.SendPropertyChanged("Aktywna;");
+                    this.SendPropertyChanged("Aktywna");
 				}
 			}
 		}
@@ -244,7 +244,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
                     this.SendPropertyChanging();
                     this._IdJednostki = value;
-                    this.SendPropertyChanged("IdJednostki;");
+                    this.SendPropertyChanged("IdJednostki");
 				}
 			}
 		}
@@ -262,7 +262,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Ilosc = value;
-					this.SendPropertyChanged("Ilosc;");
+					this.SendPropertyChanged("Ilosc");
 				}
 			}
 		}
@@ -280,7 +280,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdKoduKreskowego = value;
-					this.SendPropertyChanged("IdKoduKreskowego;");
+					this.SendPropertyChanged("IdKoduKreskowego");
 				}
 			}
 		}
@@ -298,7 +298,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
                     this.SendPropertyChanging();
                     this._DataUtworzenia = value;
-                    this.SendPropertyChanged("DataUtworzenia;");
+                    this.SendPropertyChanged("DataUtworzenia");
 				}
 			}
 		}
@@ -316,7 +316,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
                     this.SendPropertyChanging();
                     this._IdRecepturySzablonu = value;
-                    this.SendPropertyChanged("IdRecepturySzablonu;");
+                    this.SendPropertyChanged("IdRecepturySzablonu");
 				}
 			}
 		}

@@ -277,7 +277,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdTowaruChanging(value);
 					this.SendPropertyChanging();
 					this._IdTowaru = value;
-					this.SendPropertyChanged("IdTowaru;");
+					this.SendPropertyChanged("IdTowaru");
 					this.OnIdTowaruChanged();
 				}
 			}
@@ -297,7 +297,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIndeksChanging(value);
 					this.SendPropertyChanging();
 					this._Indeks = value;
-					this.SendPropertyChanged("Indeks;");
+					this.SendPropertyChanged("Indeks");
 					this.OnIndeksChanged();
 				}
 			}
@@ -317,7 +317,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnNazwaChanging(value);
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 					this.OnNazwaChanged();
 				}
 			}
@@ -337,7 +337,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnRodzajChanging(value);
 					this.SendPropertyChanging();
 					this._Rodzaj = value;
-					this.SendPropertyChanged("Rodzaj;");
+					this.SendPropertyChanged("Rodzaj");
 					this.OnRodzajChanged();
 				}
 			}
@@ -357,7 +357,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnOpisChanging(value);
 					this.SendPropertyChanging();
 					this._Opis = value;
-					this.SendPropertyChanged("Opis;");
+					this.SendPropertyChanged("Opis");
 					this.OnOpisChanged();
 				}
 			}
@@ -381,7 +381,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdStawkiVatZakupuChanging(value);
 					this.SendPropertyChanging();
 					this._IdStawkiVatZakupu = value;
-					this.SendPropertyChanged("IdStawkiVatZakupu;");
+					this.SendPropertyChanged("IdStawkiVatZakupu");
 					this.OnIdStawkiVatZakupuChanged();
 				}
 			}
@@ -405,7 +405,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdStawkiVatSprzedazyChanging(value);
 					this.SendPropertyChanging();
 					this._IdStawkiVatSprzedazy = value;
-					this.SendPropertyChanged("IdStawkiVatSprzedazy;");
+					this.SendPropertyChanged("IdStawkiVatSprzedazy");
 					this.OnIdStawkiVatSprzedazyChanged();
 				}
 			}
@@ -425,7 +425,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnPKWiUChanging(value);
 					this.SendPropertyChanging();
 					this._PKWiU = value;
-					this.SendPropertyChanged("PKWiU;");
+					this.SendPropertyChanged("PKWiU");
 					this.OnPKWiUChanged();
 				}
 			}
@@ -445,7 +445,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnSWWChanging(value);
 					this.SendPropertyChanging();
 					this._SWW = value;
-					this.SendPropertyChanged("SWW;");
+					this.SendPropertyChanged("SWW");
 					this.OnSWWChanged();
 				}
 			}
@@ -469,7 +469,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdJednostkiPodstawowejChanging(value);
 					this.SendPropertyChanging();
 					this._IdJednostkiPodstawowej = value;
-					this.SendPropertyChanged("IdJednostkiPodstawowej;");
+					this.SendPropertyChanged("IdJednostkiPodstawowej");
 					this.OnIdJednostkiPodstawowejChanged();
 				}
 			}
@@ -493,7 +493,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdJednostkiZakupuChanging(value);
 					this.SendPropertyChanging();
 					this._IdJednostkiZakupu = value;
-					this.SendPropertyChanged("IdJednostkiZakupu;");
+					this.SendPropertyChanged("IdJednostkiZakupu");
 					this.OnIdJednostkiZakupuChanged();
 				}
 			}
@@ -517,7 +517,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdJednostkiSprzedazyChanging(value);
 					this.SendPropertyChanging();
 					this._IdJednostkiSprzedazy = value;
-					this.SendPropertyChanged("IdJednostkiSprzedazy;");
+					this.SendPropertyChanged("IdJednostkiSprzedazy");
 					this.OnIdJednostkiSprzedazyChanged();
 				}
 			}
@@ -541,7 +541,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdGrupyChanging(value);
 					this.SendPropertyChanging();
 					this._IdGrupy = value;
-					this.SendPropertyChanged("IdGrupy;");
+					this.SendPropertyChanged("IdGrupy");
 					this.OnIdGrupyChanged();
 				}
 			}
@@ -561,7 +561,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnStanMinimalnyChanging(value);
 					this.SendPropertyChanging();
 					this._StanMinimalny = value;
-					this.SendPropertyChanged("StanMinimalny;");
+					this.SendPropertyChanged("StanMinimalny");
 					this.OnStanMinimalnyChanged();
 				}
 			}
@@ -581,7 +581,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnStanMaksymalnyChanging(value);
 					this.SendPropertyChanging();
 					this._StanMaksymalny = value;
-					this.SendPropertyChanged("StanMaksymalny;");
+					this.SendPropertyChanged("StanMaksymalny");
 					this.OnStanMaksymalnyChanged();
 				}
 			}
@@ -605,7 +605,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdProducentaChanging(value);
 					this.SendPropertyChanging();
 					this._IdProducenta = value;
-					this.SendPropertyChanged("IdProducenta;");
+					this.SendPropertyChanged("IdProducenta");
 					this.OnIdProducentaChanged();
 				}
 			}
@@ -625,7 +625,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIndeksProducentaChanging(value);
 					this.SendPropertyChanging();
 					this._IndeksProducenta = value;
-					this.SendPropertyChanged("IndeksProducenta;");
+					this.SendPropertyChanged("IndeksProducenta");
 					this.OnIndeksProducentaChanged();
 				}
 			}
@@ -645,7 +645,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnWwwProducentaChanging(value);
 					this.SendPropertyChanging();
 					this._WwwProducenta = value;
-					this.SendPropertyChanged("WwwProducenta;");
+					this.SendPropertyChanged("WwwProducenta");
 					this.OnWwwProducentaChanged();
 				}
 			}
@@ -665,7 +665,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnCenaBazowaChanging(value);
 					this.SendPropertyChanging();
 					this._CenaBazowa = value;
-					this.SendPropertyChanged("CenaBazowa;");
+					this.SendPropertyChanged("CenaBazowa");
 					this.OnCenaBazowaChanged();
 				}
 			}
@@ -685,7 +685,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnZdjecieChanging(value);
 					this.SendPropertyChanging();
 					this._Zdjecie = value;
-					this.SendPropertyChanged("Zdjecie;");
+					this.SendPropertyChanged("Zdjecie");
 					this.OnZdjecieChanged();
 				}
 			}
@@ -705,7 +705,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
                     this.OnZdjecieChanging(value);
                     this.SendPropertyChanging();
                     this._Zdjecie = value;
-                    this.SendPropertyChanged("Zdjecie;");
+                    this.SendPropertyChanged("Zdjecie");
                     this.OnZdjecieChanged();
                 }
             }
@@ -729,7 +729,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdDostawcyChanging(value);
 					this.SendPropertyChanging();
 					this._IdDostawcy = value;
-					this.SendPropertyChanged("IdDostawcy;");
+					this.SendPropertyChanged("IdDostawcy");
 					this.OnIdDostawcyChanged();
 				}
 			}
@@ -749,7 +749,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIndeksDostawcyChanging(value);
 					this.SendPropertyChanging();
 					this._IndeksDostawcy = value;
-					this.SendPropertyChanged("IndeksDostawcy;");
+					this.SendPropertyChanged("IndeksDostawcy");
 					this.OnIndeksDostawcyChanged();
 				}
 			}
@@ -769,7 +769,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnWwwDostawcyChanging(value);
 					this.SendPropertyChanging();
 					this._WwwDostawcy = value;
-					this.SendPropertyChanged("WwwDostawcy;");
+					this.SendPropertyChanged("WwwDostawcy");
 					this.OnWwwDostawcyChanged();
 				}
 			}
@@ -793,7 +793,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdMetodyWydawaniaTowaruChanging(value);
 					this.SendPropertyChanging();
 					this._IdMetodyWydawaniaTowaru = value;
-					this.SendPropertyChanged("IdMetodyWydawaniaTowaru;");
+					this.SendPropertyChanged("IdMetodyWydawaniaTowaru");
 					this.OnIdMetodyWydawaniaTowaruChanged();
 				}
 			}
@@ -813,7 +813,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdSChanging(value);
 					this.SendPropertyChanging();
 					this._IdS = value;
-					this.SendPropertyChanged("IdS;");
+					this.SendPropertyChanged("IdS");
 					this.OnIdSChanged();
 				}
 			}
@@ -833,7 +833,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdKoduKreskowegoChanging(value);
 					this.SendPropertyChanging();
 					this._IdKoduKreskowego = value;
-					this.SendPropertyChanged("IdKoduKreskowego;");
+					this.SendPropertyChanged("IdKoduKreskowego");
 					this.OnIdKoduKreskowegoChanged();
 				}
 			}
@@ -853,7 +853,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnCzyVATMarzaChanging(value);
 					this.SendPropertyChanging();
 					this._CzyVATMarza = value;
-					this.SendPropertyChanged("CzyVATMarza;");
+					this.SendPropertyChanged("CzyVATMarza");
 					this.OnCzyVATMarzaChanged();
 				}
 			}
@@ -877,7 +877,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdTypuTowaruChanging(value);
 					this.SendPropertyChanging();
 					this._IdTypuTowaru = value;
-					this.SendPropertyChanged("IdTypuTowaru;");
+					this.SendPropertyChanged("IdTypuTowaru");
 					this.OnIdTypuTowaruChanged();
 				}
 			}
@@ -897,7 +897,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnCzasRealizacjiDostawyChanging(value);
 					this.SendPropertyChanging();
 					this._CzasRealizacjiDostawy = value;
-					this.SendPropertyChanged("CzasRealizacjiDostawy;");
+					this.SendPropertyChanged("CzasRealizacjiDostawy");
 					this.OnCzasRealizacjiDostawyChanged();
 				}
 			}
@@ -921,7 +921,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdFunduszuPromocjiChanging(value);
 					this.SendPropertyChanging();
 					this._IdFunduszuPromocji = value;
-					this.SendPropertyChanged("IdFunduszuPromocji;");
+					this.SendPropertyChanged("IdFunduszuPromocji");
 					this.OnIdFunduszuPromocjiChanged();
 				}
 			}
@@ -945,7 +945,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdDomyslnejKalkulacjiChanging(value);
 					this.SendPropertyChanging();
 					this._IdDomyslnejKalkulacji = value;
-					this.SendPropertyChanged("IdDomyslnejKalkulacji;");
+					this.SendPropertyChanged("IdDomyslnejKalkulacji");
 					this.OnIdDomyslnejKalkulacjiChanged();
 				}
 			}
@@ -965,7 +965,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnCzyPojedynczaPartiaChanging(value);
 					this.SendPropertyChanging();
 					this._CzyPojedynczaPartia = value;
-					this.SendPropertyChanged("CzyPojedynczaPartia;");
+					this.SendPropertyChanged("CzyPojedynczaPartia");
 					this.OnCzyPojedynczaPartiaChanged();
 				}
 			}
@@ -985,7 +985,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnAktywnyChanging(value);
 					this.SendPropertyChanging();
 					this._Aktywny = value;
-					this.SendPropertyChanged("Aktywny;");
+					this.SendPropertyChanged("Aktywny");
 					this.OnAktywnyChanged();
 				}
 			}
@@ -1005,7 +1005,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnCzyWariantWymaganyChanging(value);
 					this.SendPropertyChanging();
 					this._CzyWariantWymagany = value;
-					this.SendPropertyChanged("CzyWariantWymagany;");
+					this.SendPropertyChanged("CzyWariantWymagany");
 					this.OnCzyWariantWymaganyChanged();
 				}
 			}

@@ -93,7 +93,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdElementuChanging(value);
 					this.SendPropertyChanging();
 					this._IdElementu = value;
-					this.SendPropertyChanged("IdElementu;");
+					this.SendPropertyChanged("IdElementu");
 					this.OnIdElementuChanged();
 				}
 			}
@@ -120,7 +120,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdTypuChanging(value);
 					this.SendPropertyChanging();
 					this._IdTypu = value;
-					this.SendPropertyChanged("IdTypu;");
+					this.SendPropertyChanged("IdTypu");
 					this.OnIdTypuChanged();
 				}
 			}
@@ -144,7 +144,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdPodtypuChanging(value);
 					this.SendPropertyChanging();
 					this._IdPodtypu = value;
-					this.SendPropertyChanged("IdPodtypu;");
+					this.SendPropertyChanged("IdPodtypu");
 					this.OnIdPodtypuChanged();
 				}
 			}
@@ -170,7 +170,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdPodmiotuChanging(value);
 					this.SendPropertyChanging();
 					this._IdPodmiotu = value;
-					this.SendPropertyChanged("IdPodmiotu;");
+					this.SendPropertyChanged("IdPodmiotu");
 					this.OnIdPodmiotuChanged();
 				}
 			}
@@ -194,7 +194,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnWartoscChanging(value);
 					this.SendPropertyChanging();
 					this._Wartosc = value;
-					this.SendPropertyChanged("Wartosc;");
+					this.SendPropertyChanged("Wartosc");
 					this.OnWartoscChanged();
 				}
 			}

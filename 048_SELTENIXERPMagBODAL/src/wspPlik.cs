@@ -88,7 +88,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdPlikuChanging(value);
 					this.SendPropertyChanging();
 					this._IdPliku = value;
-					this.SendPropertyChanged("IdPliku;");
+					this.SendPropertyChanged("IdPliku");
 					this.OnIdPlikuChanged();
 				}
 			}
@@ -112,7 +112,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnTypObiektuChanging(value);
 					this.SendPropertyChanging();
 					this._TypObiektu = value;
-					this.SendPropertyChanged("TypObiektu;");
+					this.SendPropertyChanged("TypObiektu");
 					this.OnTypObiektuChanged();
 				}
 			}
@@ -132,7 +132,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdObiektuChanging(value);
 					this.SendPropertyChanging();
 					this._IdObiektu = value;
-					this.SendPropertyChanged("IdObiektu;");
+					this.SendPropertyChanged("IdObiektu");
 					this.OnIdObiektuChanged();
 				}
 			}
@@ -156,7 +156,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnNazwaChanging(value);
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 					this.OnNazwaChanged();
 				}
 			}
@@ -176,7 +176,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnTypChanging(value);
 					this.SendPropertyChanging();
 					this._Typ = value;
-					this.SendPropertyChanged("Typ;");
+					this.SendPropertyChanged("Typ");
 					this.OnTypChanged();
 				}
 			}
@@ -196,7 +196,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnOpisChanging(value);
 					this.SendPropertyChanging();
 					this._Opis = value;
-					this.SendPropertyChanged("Opis;");
+					this.SendPropertyChanged("Opis");
 					this.OnOpisChanged();
 				}
 			}
@@ -216,7 +216,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnSciezkaChanging(value);
 					this.SendPropertyChanging();
 					this._Sciezka = value;
-					this.SendPropertyChanged("Sciezka;");
+					this.SendPropertyChanged("Sciezka");
 					this.OnSciezkaChanged();
 				}
 			}
@@ -241,7 +241,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnDaneChanging(value);
 					this.SendPropertyChanging();
 					this._Dane = value;
-					this.SendPropertyChanged("Dane;");
+					this.SendPropertyChanged("Dane");
 					this.OnDaneChanged();
 				}
 			}
@@ -268,7 +268,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnDaneChanging(((Binary)(value)));
 					this.SendPropertyChanging();
 					this._Dane = ((Binary)(value));
-					this.SendPropertyChanged("Dane;");
+					this.SendPropertyChanged("Dane");
 					this.OnDaneChanged();
 				}
 			}
@@ -292,7 +292,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnDataDodaniaChanging(value);
 					this.SendPropertyChanging();
 					this._DataDodania = value;
-					this.SendPropertyChanged("DataDodania;");
+					this.SendPropertyChanged("DataDodania");
 					this.OnDataDodaniaChanged();
 				}
 			}
@@ -316,7 +316,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnRozmiarChanging(value);
 					this.SendPropertyChanging();
 					this._Rozmiar = value;
-					this.SendPropertyChanged("Rozmiar;");
+					this.SendPropertyChanged("Rozmiar");
 					this.OnRozmiarChanged();
 				}
 			}

@@ -87,7 +87,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnUIDPozycjiDokumentuChanging(value);
 					this.SendPropertyChanging();
 					this._UIDPozycjiDokumentu = value;
-					this.SendPropertyChanged("UIDPozycjiDokumentu;");
+					this.SendPropertyChanged("UIDPozycjiDokumentu");
 					this.OnUIDPozycjiDokumentuChanged();
 				}
 			}
@@ -114,7 +114,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnUIDDokumentuChanging(value);
 					this.SendPropertyChanging();
 					this._UIDDokumentu = value;
-					this.SendPropertyChanged("UIDDokumentu;");
+					this.SendPropertyChanged("UIDDokumentu");
 					this.OnUIDDokumentuChanged();
 				}
 			}
@@ -137,7 +137,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnDaneChanging(value);
 					this.SendPropertyChanging();
 					this._Dane = value;
-					this.SendPropertyChanged("Dane;");
+					this.SendPropertyChanged("Dane");
 					this.OnDaneChanged();
 				}
 			}
@@ -157,7 +157,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnCzyUsunietaChanging(value);
 					this.SendPropertyChanging();
 					this._CzyUsunieta = value;
-					this.SendPropertyChanged("CzyUsunieta;");
+					this.SendPropertyChanged("CzyUsunieta");
 					this.OnCzyUsunietaChanged();
 				}
 			}
@@ -182,7 +182,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdLokalizacjiChanging(value);
 					this.SendPropertyChanging();
 					this._IdLokalizacji = value;
-					this.SendPropertyChanged("IdLokalizacji;");
+					this.SendPropertyChanged("IdLokalizacji");
 					this.OnIdLokalizacjiChanged();
 				}
 			}
@@ -207,7 +207,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdTowaruChanging(value);
 					this.SendPropertyChanging();
 					this._IdTowaru = value;
-					this.SendPropertyChanged("IdTowaru;");
+					this.SendPropertyChanged("IdTowaru");
 					this.OnIdTowaruChanged();
 				}
 			}
@@ -232,7 +232,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdPartiiChanging(value);
 					this.SendPropertyChanging();
 					this._IdPartii = value;
-					this.SendPropertyChanged("IdPartii;");
+					this.SendPropertyChanged("IdPartii");
 					this.OnIdPartiiChanged();
 				}
 			}
@@ -256,7 +256,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIloscChanging(value);
 					this.SendPropertyChanging();
 					this._Ilosc = value;
-					this.SendPropertyChanged("Ilosc;");
+					this.SendPropertyChanged("Ilosc");
 					this.OnIloscChanged();
 				}
 			}
@@ -279,7 +279,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdRekorduChanging(value);
 					this.SendPropertyChanging();
 					this._IdRekordu = value;
-					this.SendPropertyChanged("IdRekordu;");
+					this.SendPropertyChanged("IdRekordu");
 					this.OnIdRekorduChanged();
 				}
 			}
@@ -475,7 +475,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
                     this.OnDaneChanging((System.Data.Linq.Binary)value);
                     this.SendPropertyChanging();
                     this._Dane = (System.Data.Linq.Binary)value;
-                    this.SendPropertyChanged("Dane;");
+                    this.SendPropertyChanged("Dane");
                     this.OnDaneChanged();
                 }
             }

@@ -83,7 +83,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdPrzedmiotuChanging(value);
 					this.SendPropertyChanging();
 					this._IdPrzedmiotu = value;
-					this.SendPropertyChanged("IdPrzedmiotu;");
+					this.SendPropertyChanged("IdPrzedmiotu");
 					this.OnIdPrzedmiotuChanged();
 				}
 			}
@@ -103,7 +103,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdTypuPrzedmiotuChanging(value);
 					this.SendPropertyChanging();
 					this._IdTypuPrzedmiotu = value;
-					this.SendPropertyChanged("IdTypuPrzedmiotu;");
+					this.SendPropertyChanged("IdTypuPrzedmiotu");
 					this.OnIdTypuPrzedmiotuChanged();
 				}
 			}
@@ -127,7 +127,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnUIDChanging(value);
 					this.SendPropertyChanging();
 					this._UID = value;
-					this.SendPropertyChanged("UID;");
+					this.SendPropertyChanged("UID");
 					this.OnUIDChanged();
 				}
 			}
@@ -151,7 +151,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnUIDSesjiZakladaSemaforChanging(value);
 					this.SendPropertyChanging();
 					this._UIDSesjiZakladaSemafor = value;
-					this.SendPropertyChanged("UIDSesjiZakladaSemafor;");
+					this.SendPropertyChanged("UIDSesjiZakladaSemafor");
 					this.OnUIDSesjiZakladaSemaforChanged();
 				}
 			}
@@ -176,7 +176,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnDataZakladaniaSemaforChanging(value);
 					this.SendPropertyChanging();
 					this._DataZakladaniaSemafor = value;
-					this.SendPropertyChanged("DataZakladaniaSemafor;");
+					this.SendPropertyChanged("DataZakladaniaSemafor");
 					this.OnDataZakladaniaSemaforChanged();
 				}
 			}
@@ -196,7 +196,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnDataWygasnieciaSemaforChanging(value);
 					this.SendPropertyChanging();
 					this._DataWygasnieciaSemafor = value;
-					this.SendPropertyChanged("DataWygasnieciaSemafor;");
+					this.SendPropertyChanged("DataWygasnieciaSemafor");
 					this.OnDataWygasnieciaSemaforChanged();
 				}
 			}
@@ -216,7 +216,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnDataUtworzeniaChanging(value);
 					this.SendPropertyChanging();
 					this._DataUtworzenia = value;
-					this.SendPropertyChanged("DataUtworzenia;");
+					this.SendPropertyChanged("DataUtworzenia");
 					this.OnDataUtworzeniaChanged();
 				}
 			}
@@ -236,7 +236,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnDataOstatniejModyfikacjiChanging(value);
 					this.SendPropertyChanging();
 					this._DataOstatniejModyfikacji = value;
-					this.SendPropertyChanged("DataOstatniejModyfikacji;");
+					this.SendPropertyChanged("DataOstatniejModyfikacji");
 					this.OnDataOstatniejModyfikacjiChanged();
 				}
 			}
@@ -256,7 +256,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
                     this.OnKtoWprowadzilChanging(value);
                     this.SendPropertyChanging();
                     this._KtoWprowadzil = value;
-                    this.SendPropertyChanged("KtoWprowadzil;");
+                    this.SendPropertyChanged("KtoWprowadzil");
                     this.OnKtoWprowadzilChanged();
                 }
             }
@@ -276,7 +276,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnKtoZmodyfikowalChanging(value);
 					this.SendPropertyChanging();
 					this._KtoZmodyfikowal = value;
-					this.SendPropertyChanged("KtoZmodyfikowal;");
+					this.SendPropertyChanged("KtoZmodyfikowal");
 					this.OnKtoZmodyfikowalChanged();
 				}
 			}
@@ -299,7 +299,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdSChanging(value);
 					this.SendPropertyChanging();
 					this._IdS = value;
-					this.SendPropertyChanged("IdS;");
+					this.SendPropertyChanged("IdS");
 					this.OnIdSChanged();
 				}
 			}
@@ -323,7 +323,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnCzyUsunietyChanging(value);
 					this.SendPropertyChanging();
 					this._CzyUsuniety = value;
-					this.SendPropertyChanged("CzyUsuniety;");
+					this.SendPropertyChanged("CzyUsuniety");
 					this.OnCzyUsunietyChanged();
 				}
 			}

@@ -87,7 +87,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
                     // saved.
                     this.SendPropertyChanging();
                     this._IdTypuDokumentu = value;
-                    this.SendPropertyChanged("IdTypuDokumentu;");
+                    this.SendPropertyChanged("IdTypuDokumentu");
                 }
             }
         }
@@ -111,7 +111,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
                 {
                     this.SendPropertyChanging();
                     this._Nazwa = value;
-                    this.SendPropertyChanged("Nazwa;");
+                    this.SendPropertyChanged("Nazwa");
                 }
             }
         }
@@ -133,7 +133,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
                 {
                     this.SendPropertyChanging();
                     this._Symbol = value;
-                    this.SendPropertyChanged("Symbol;");
+                    this.SendPropertyChanged("Symbol");
                 }
             }
         }
@@ -153,7 +153,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
                 {
                     this.SendPropertyChanging();
                     this._KodKategorii = value;
-                    this.SendPropertyChanged("KodKategorii;");
+                    this.SendPropertyChanged("KodKategorii");
                 }
             }
         }
@@ -171,7 +171,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
                 {
                     this.SendPropertyChanging();
                     this._Kierunek = value;
-                    this.SendPropertyChanged("Kierunek;");
+                    this.SendPropertyChanged("Kierunek");
                 }
             }
         }
@@ -189,7 +189,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
                 {
                     this.SendPropertyChanging();
                     this._Korekta = value;
-                    this.SendPropertyChanged("Korekta;");
+                    this.SendPropertyChanged("Korekta");
                 }
             }
         }
@@ -207,7 +207,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
                 {
                     this.SendPropertyChanging();
                     this._Faktura = value;
-                    this.SendPropertyChanged("Faktura;");
+                    this.SendPropertyChanged("Faktura");
                 }
             }
         }
@@ -229,7 +229,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
                 {
                     this.SendPropertyChanging();
                     this._SposobWyliczaniaDokumentu = value;
-                    this.SendPropertyChanged("SposobWyliczaniaDokumentu;");
+                    this.SendPropertyChanged("SposobWyliczaniaDokumentu");
                 }
             }
         }
@@ -247,7 +247,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
                 {
                     this.SendPropertyChanging();
                     this._CzySystemowy = value;
-                    this.SendPropertyChanged("CzySystemowy;");
+                    this.SendPropertyChanged("CzySystemowy");
                 }
             }
         }
@@ -269,7 +269,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
                 {
                     this.SendPropertyChanging();
                     this._WplywNaMagazyn = value;
-                    this.SendPropertyChanged("WplywNaMagazyn;");
+                    this.SendPropertyChanged("WplywNaMagazyn");
                 }
             }
         }
@@ -287,7 +287,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
                 {
                     this.SendPropertyChanging();
                     this._Zaliczka = value;
-                    this.SendPropertyChanged("Zaliczka;");
+                    this.SendPropertyChanged("Zaliczka");
                 }
             }
         }
@@ -305,7 +305,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
                 {
                     this.SendPropertyChanging();
                     this._Zagraniczny = value;
-                    this.SendPropertyChanged("Zagraniczny;");
+                    this.SendPropertyChanged("Zagraniczny");
                 }
             }
         }
@@ -323,7 +323,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
                 {
                     this.SendPropertyChanging();
                     this._Marza = value;
-                    this.SendPropertyChanged("Marza;");
+                    this.SendPropertyChanged("Marza");
                 }
             }
         }
@@ -345,7 +345,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
                 {
                     this.SendPropertyChanging();
                     this._Archiwalny = value;
-                    this.SendPropertyChanged("Archiwalny;");
+                    this.SendPropertyChanged("Archiwalny");
                 }
             }
         }
@@ -363,7 +363,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
                 {
                     this.SendPropertyChanging();
                     this._Rolniczy = value;
-                    this.SendPropertyChanged("Rolniczy;");
+                    this.SendPropertyChanged("Rolniczy");
                 }
             }
         }

@@ -71,7 +71,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdTypuChanging(value);
 					this.SendPropertyChanging();
 					this._IdTypu = value;
-					this.SendPropertyChanged("IdTypu;");
+					this.SendPropertyChanged("IdTypu");
 					this.OnIdTypuChanged();
 				}
 			}
@@ -91,7 +91,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnNazwaChanging(value);
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 					this.OnNazwaChanged();
 				}
 			}

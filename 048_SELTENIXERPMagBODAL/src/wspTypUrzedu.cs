@@ -59,7 +59,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnIdTypuUrzeduChanging(value);
 					this.SendPropertyChanging();
 					this._IdTypuUrzedu = value;
-					this.SendPropertyChanged("IdTypuUrzedu;");
+					this.SendPropertyChanged("IdTypuUrzedu");
 					this.OnIdTypuUrzeduChanged();
 				}
 			}
@@ -82,7 +82,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.OnNazwaChanging(value);
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 					this.OnNazwaChanged();
 				}
 			}

@@ -86,7 +86,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					// as the LINQ to SQL change tracker can still read the old value.
 					this.SendPropertyChanging();
 					this._IdPodmiotu = value;
-					this.SendPropertyChanged("IdPodmiotu;");
+					this.SendPropertyChanged("IdPodmiotu");
 				}
 			}
 		}
@@ -104,7 +104,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdTypuPodmiotu = value;
-					this.SendPropertyChanged("IdTypuPodmiotu;");
+					this.SendPropertyChanged("IdTypuPodmiotu");
 				}
 			}
 		}
@@ -122,7 +122,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._UID = value;
-					this.SendPropertyChanged("UID;");
+					this.SendPropertyChanged("UID");
 				}
 			}
 		}
@@ -137,7 +137,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._UIDSesjiZakladaSemafor = value;
-					this.SendPropertyChanged("UIDSesjiZakladaSemafor;");
+					this.SendPropertyChanged("UIDSesjiZakladaSemafor");
 				}
 			}
 		}
@@ -152,7 +152,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataZakladaniaSemafor = value;
-					this.SendPropertyChanged("DataZakladaniaSemafor;");
+					this.SendPropertyChanged("DataZakladaniaSemafor");
 				}
 			}
 		}
@@ -167,7 +167,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataWygasnieciaSemafor = value;
-					this.SendPropertyChanged("DataWygasnieciaSemafor;");
+					this.SendPropertyChanged("DataWygasnieciaSemafor");
 				}
 			}
 		}
@@ -185,7 +185,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataUtworzenia = value;
-					this.SendPropertyChanged("DataUtworzenia;");
+					this.SendPropertyChanged("DataUtworzenia");
 				}
 			}
 		}
@@ -203,7 +203,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataOstatniejModyfikacji = value;
-					this.SendPropertyChanged("DataOstatniejModyfikacji;");
+					this.SendPropertyChanged("DataOstatniejModyfikacji");
 				}
 			}
 		}
@@ -221,7 +221,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KtoWprowadzil = value;
-					this.SendPropertyChanged("KtoWprowadzil;");
+					this.SendPropertyChanged("KtoWprowadzil");
 				}
 			}
 		}
@@ -239,7 +239,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KtoZmodyfikowal = value;
-					this.SendPropertyChanged("KtoZmodyfikowal;");
+					this.SendPropertyChanged("KtoZmodyfikowal");
 				}
 			}
 		}
@@ -260,7 +260,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdS = value;
-					this.SendPropertyChanged("IdS;");
+					this.SendPropertyChanged("IdS");
 				}
 			}
 		}
@@ -281,7 +281,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CzyUsuniety = value;
-					this.SendPropertyChanged("CzyUsuniety;");
+					this.SendPropertyChanged("CzyUsuniety");
 				}
 			}
 		}
@@ -455,7 +455,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdPodtypu = value;
-					this.SendPropertyChanged("IdPodtypu;");
+					this.SendPropertyChanged("IdPodtypu");
 				}
 			}
 		}
@@ -481,7 +481,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdTypu = value;
-					this.SendPropertyChanged("IdTypu;");
+					this.SendPropertyChanged("IdTypu");
 				}
 			}
 		}
@@ -499,7 +499,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}

@@ -75,7 +75,7 @@ namespace SELTENIX.ERP.Par.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdTabeli = value;
-					this.SendPropertyChanged("IdTabeli;");
+					this.SendPropertyChanged("IdTabeli");
 				}
 			}
 		}
@@ -93,7 +93,7 @@ namespace SELTENIX.ERP.Par.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdRekordu = value;
-					this.SendPropertyChanged("IdRekordu;");
+					this.SendPropertyChanged("IdRekordu");
 				}
 			}
 		}
@@ -115,7 +115,7 @@ namespace SELTENIX.ERP.Par.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdSlownika = value;
-					this.SendPropertyChanged("IdSlownika;");
+					this.SendPropertyChanged("IdSlownika");
 				}
 			}
 		}
@@ -137,7 +137,7 @@ namespace SELTENIX.ERP.Par.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdParametru = value;
-					this.SendPropertyChanged("IdParametru;");
+					this.SendPropertyChanged("IdParametru");
 				}
 			}
 		}
@@ -159,7 +159,7 @@ namespace SELTENIX.ERP.Par.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdTabeliSlownika = value;
-					this.SendPropertyChanged("IdTabeliSlownika;");
+					this.SendPropertyChanged("IdTabeliSlownika");
 				}
 			}
 		}
@@ -177,7 +177,7 @@ namespace SELTENIX.ERP.Par.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdKategorii = value;
-					this.SendPropertyChanged("IdKategorii;");
+					this.SendPropertyChanged("IdKategorii");
 				}
 			}
 		}

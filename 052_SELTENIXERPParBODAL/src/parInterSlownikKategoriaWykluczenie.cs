@@ -59,7 +59,7 @@ namespace SELTENIX.ERP.Par.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdSlownika = value;
-					this.SendPropertyChanged("IdSlownika;");
+					this.SendPropertyChanged("IdSlownika");
 				}
 			}
 		}
@@ -83,7 +83,7 @@ namespace SELTENIX.ERP.Par.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdKategorii = value;
-					this.SendPropertyChanged("IdKategorii;");
+					this.SendPropertyChanged("IdKategorii");
 				}
 			}
 		}

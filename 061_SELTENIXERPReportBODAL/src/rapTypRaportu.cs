@@ -49,7 +49,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdTypuRaportu = value;
-					this.SendPropertyChanged("IdTypuRaportu;");
+					this.SendPropertyChanged("IdTypuRaportu");
 				}
 			}
 		}
@@ -67,7 +67,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}

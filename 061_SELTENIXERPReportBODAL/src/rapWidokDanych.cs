@@ -78,7 +78,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdWidokuDanych = value;
-					this.SendPropertyChanged("IdWidokuDanych;");
+					this.SendPropertyChanged("IdWidokuDanych");
 				}
 			}
 		}
@@ -96,7 +96,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}
@@ -114,7 +114,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Query = value;
-					this.SendPropertyChanged("Query;");
+					this.SendPropertyChanged("Query");
 				}
 			}
 		}
@@ -132,7 +132,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Schema = value;
-					this.SendPropertyChanged("Schema;");
+					this.SendPropertyChanged("Schema");
 				}
 			}
 		}
@@ -150,7 +150,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Parametry = value;
-					this.SendPropertyChanged("Parametry;");
+					this.SendPropertyChanged("Parametry");
 				}
 			}
 		}
@@ -168,7 +168,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KonfiguracjaZrodlaDanych = value;
-					this.SendPropertyChanged("KonfiguracjaZrodlaDanych;");
+					this.SendPropertyChanged("KonfiguracjaZrodlaDanych");
 				}
 			}
 		}
@@ -186,7 +186,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Aplikacje = value;
-					this.SendPropertyChanged("Aplikacje;");
+					this.SendPropertyChanged("Aplikacje");
 				}
 			}
 		}
@@ -204,7 +204,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KodModuluBiznesowego = value;
-					this.SendPropertyChanged("KodModuluBiznesowego;");
+					this.SendPropertyChanged("KodModuluBiznesowego");
 				}
 			}
 		}
@@ -222,7 +222,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Zmodyfikowany = value;
-					this.SendPropertyChanged("Zmodyfikowany;");
+					this.SendPropertyChanged("Zmodyfikowany");
 				}
 			}
 		}
@@ -240,7 +240,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Systemowy = value;
-					this.SendPropertyChanged("Systemowy;");
+					this.SendPropertyChanged("Systemowy");
 				}
 			}
 		}
@@ -258,7 +258,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataUtworzenia = value;
-					this.SendPropertyChanged("DataUtworzenia;");
+					this.SendPropertyChanged("DataUtworzenia");
 				}
 			}
 		}
@@ -276,7 +276,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataModyfikacji = value;
-					this.SendPropertyChanged("DataModyfikacji;");
+					this.SendPropertyChanged("DataModyfikacji");
 				}
 			}
 		}
@@ -302,7 +302,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdZapytania = value;
-					this.SendPropertyChanged("IdZapytania;");
+					this.SendPropertyChanged("IdZapytania");
 				}
 			}
 		}
@@ -320,7 +320,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Guid = value;
-					this.SendPropertyChanged("Guid;");
+					this.SendPropertyChanged("Guid");
 				}
 			}
 		}

@@ -66,7 +66,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdZapytania = value;
-					this.SendPropertyChanged("IdZapytania;");
+					this.SendPropertyChanged("IdZapytania");
 				}
 			}
 		}
@@ -87,7 +87,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}
@@ -105,7 +105,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Query = value;
-					this.SendPropertyChanged("Query;");
+					this.SendPropertyChanged("Query");
 				}
 			}
 		}
@@ -123,7 +123,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Schema = value;
-					this.SendPropertyChanged("Schema;");
+					this.SendPropertyChanged("Schema");
 				}
 			}
 		}
@@ -141,7 +141,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Aplikacje = value;
-					this.SendPropertyChanged("Aplikacje;");
+					this.SendPropertyChanged("Aplikacje");
 				}
 			}
 		}
@@ -159,7 +159,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KodModuluBiznesowego = value;
-					this.SendPropertyChanged("KodModuluBiznesowego;");
+					this.SendPropertyChanged("KodModuluBiznesowego");
 				}
 			}
 		}
@@ -177,7 +177,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Zmodyfikowany = value;
-					this.SendPropertyChanged("Zmodyfikowany;");
+					this.SendPropertyChanged("Zmodyfikowany");
 				}
 			}
 		}
@@ -195,7 +195,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Systemowy = value;
-					this.SendPropertyChanged("Systemowy;");
+					this.SendPropertyChanged("Systemowy");
 				}
 			}
 		}
@@ -213,7 +213,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataUtworzenia = value;
-					this.SendPropertyChanged("DataUtworzenia;");
+					this.SendPropertyChanged("DataUtworzenia");
 				}
 			}
 		}
@@ -231,7 +231,7 @@ namespace SELTENIX.ERP.Report.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataModyfikacji = value;
-					this.SendPropertyChanged("DataModyfikacji;");
+					this.SendPropertyChanged("DataModyfikacji");
 				}
 			}
 		}

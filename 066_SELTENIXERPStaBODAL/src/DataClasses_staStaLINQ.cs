@@ -65,7 +65,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 					// SQL change tracker can copy the row's original values first.
 					this.SendPropertyChanging();
 					this._IdZalaczniku = value;
-					this.SendPropertyChanged("IdZalaczniku;");
+					this.SendPropertyChanged("IdZalaczniku");
 				}
 			}
 		}
@@ -96,7 +96,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._Id = value;
-					this.SendPropertyChanged("Id;");
+					this.SendPropertyChanged("Id");
 				}
 			}
 		}
@@ -120,7 +120,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdHistorii = value;
-					this.SendPropertyChanged("IdHistorii;");
+					this.SendPropertyChanged("IdHistorii");
 				}
 			}
 		}
@@ -141,7 +141,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdPliku = value;
-					this.SendPropertyChanged("IdPliku;");
+					this.SendPropertyChanged("IdPliku");
 				}
 			}
 		}
@@ -300,7 +300,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdTabeli = value;
-					this.SendPropertyChanged("IdTabeli;");
+					this.SendPropertyChanged("IdTabeli");
 				}
 			}
 		}
@@ -324,7 +324,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdStatusu = value;
-					this.SendPropertyChanged("IdStatusu;");
+					this.SendPropertyChanged("IdStatusu");
 				}
 			}
 		}
@@ -348,7 +348,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Sortowanie = value;
-					this.SendPropertyChanged("Sortowanie;");
+					this.SendPropertyChanged("Sortowanie");
 				}
 			}
 		}

@@ -52,7 +52,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdKomentarza = value;
-					this.SendPropertyChanged("IdKomentarza;");
+					this.SendPropertyChanged("IdKomentarza");
 				}
 			}
 		}
@@ -74,7 +74,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._Id = value;
-					this.SendPropertyChanged("Id;");
+					this.SendPropertyChanged("Id");
 				}
 			}
 		}
@@ -96,7 +96,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdHistorii = value;
-					this.SendPropertyChanged("IdHistorii;");
+					this.SendPropertyChanged("IdHistorii");
 				}
 			}
 		}
@@ -114,7 +114,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Data = value;
-					this.SendPropertyChanged("Data;");
+					this.SendPropertyChanged("Data");
 				}
 			}
 		}
@@ -132,7 +132,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Komentarz = value;
-					this.SendPropertyChanged("Komentarz;");
+					this.SendPropertyChanged("Komentarz");
 				}
 			}
 		}
@@ -150,7 +150,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdUzytkownika = value;
-					this.SendPropertyChanged("IdUzytkownika;");
+					this.SendPropertyChanged("IdUzytkownika");
 				}
 			}
 		}

@@ -59,7 +59,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdStatusu = value;
-					this.SendPropertyChanged("IdStatusu;");
+					this.SendPropertyChanged("IdStatusu");
 				}
 			}
 		}
@@ -77,7 +77,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdTabeli = value;
-					this.SendPropertyChanged("IdTabeli;");
+					this.SendPropertyChanged("IdTabeli");
 				}
 			}
 		}
@@ -95,7 +95,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KodStatusu = value;
-					this.SendPropertyChanged("KodStatusu;");
+					this.SendPropertyChanged("KodStatusu");
 				}
 			}
 		}
@@ -113,7 +113,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CzySystemowy = value;
-					this.SendPropertyChanged("CzySystemowy;");
+					this.SendPropertyChanged("CzySystemowy");
 				}
 			}
 		}
@@ -131,7 +131,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}
@@ -149,7 +149,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Opis = value;
-					this.SendPropertyChanged("Opis;");
+					this.SendPropertyChanged("Opis");
 				}
 			}
 		}
@@ -167,7 +167,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CzyPropozycja = value;
-					this.SendPropertyChanged("CzyPropozycja;");
+					this.SendPropertyChanged("CzyPropozycja");
 				}
 			}
 		}
@@ -185,7 +185,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Kolor = value;
-					this.SendPropertyChanged("Kolor;");
+					this.SendPropertyChanged("Kolor");
 				}
 			}
 		}
@@ -203,7 +203,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KolorTla = value;
-					this.SendPropertyChanged("KolorTla;");
+					this.SendPropertyChanged("KolorTla");
 				}
 			}
 		}

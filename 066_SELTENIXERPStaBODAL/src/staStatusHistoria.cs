@@ -83,7 +83,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 					this.OnIdHistoriiChanging(value);
 					this.SendPropertyChanging();
 					this._IdHistorii = value;
-					this.SendPropertyChanged("IdHistorii;");
+					this.SendPropertyChanged("IdHistorii");
 					this.OnIdHistoriiChanged();
 				}
 			}
@@ -109,7 +109,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 					this.OnIdChanging(value);
 					this.SendPropertyChanging();
 					this._Id = value;
-					this.SendPropertyChanged("Id;");
+					this.SendPropertyChanged("Id");
 					this.OnIdChanged();
 				}
 			}
@@ -129,7 +129,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 					this.OnDataChanging(value);
 					this.SendPropertyChanging();
 					this._Data = value;
-					this.SendPropertyChanged("Data;");
+					this.SendPropertyChanged("Data");
 					this.OnDataChanged();
 				}
 			}
@@ -154,7 +154,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 					this.OnIdStatusuChanging(value);
 					this.SendPropertyChanging();
 					this._IdStatusu = value;
-					this.SendPropertyChanged("IdStatusu;");
+					this.SendPropertyChanged("IdStatusu");
 					this.OnIdStatusuChanged();
 				}
 			}
@@ -177,7 +177,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 					this.OnOpisChanging(value);
 					this.SendPropertyChanging();
 					this._Opis = value;
-					this.SendPropertyChanged("Opis;");
+					this.SendPropertyChanged("Opis");
 					this.OnOpisChanged();
 				}
 			}
@@ -197,7 +197,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 					this.OnIdUzytkownikaChanging(value);
 					this.SendPropertyChanging();
 					this._IdUzytkownika = value;
-					this.SendPropertyChanged("IdUzytkownika;");
+					this.SendPropertyChanged("IdUzytkownika");
 					this.OnIdUzytkownikaChanged();
 				}
 			}

@@ -82,7 +82,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 					this.OnIdTabeliChanging(value);
 					this.SendPropertyChanging();
 					this._IdTabeli = value;
-					this.SendPropertyChanged("IdTabeli;");
+					this.SendPropertyChanged("IdTabeli");
 					this.OnIdTabeliChanged();
 				}
 			}
@@ -102,7 +102,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 					this.OnIdRekorduChanging(value);
 					this.SendPropertyChanging();
 					this._IdRekordu = value;
-					this.SendPropertyChanged("IdRekordu;");
+					this.SendPropertyChanged("IdRekordu");
 					this.OnIdRekorduChanged();
 				}
 			}
@@ -128,7 +128,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 					this.OnIdStatusuChanging(value);
 					this.SendPropertyChanging();
 					this._IdStatusu = value;
-					this.SendPropertyChanged("IdStatusu;");
+					this.SendPropertyChanged("IdStatusu");
 					this.OnIdStatusuChanged();
 				}
 			}
@@ -151,7 +151,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 					this.OnOpisChanging(value);
 					this.SendPropertyChanging();
 					this._Opis = value;
-					this.SendPropertyChanged("Opis;");
+					this.SendPropertyChanged("Opis");
 					this.OnOpisChanged();
 				}
 			}
@@ -171,7 +171,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 					this.OnDataChanging(value);
 					this.SendPropertyChanging();
 					this._Data = value;
-					this.SendPropertyChanged("Data;");
+					this.SendPropertyChanged("Data");
 					this.OnDataChanged();
 				}
 			}
@@ -191,7 +191,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 					this.OnIdUzytkownikaChanging(value);
 					this.SendPropertyChanging();
 					this._IdUzytkownika = value;
-					this.SendPropertyChanged("IdUzytkownika;");
+					this.SendPropertyChanged("IdUzytkownika");
 					this.OnIdUzytkownikaChanged();
 				}
 			}
@@ -216,7 +216,7 @@ namespace SELTENIX.ERP.Sta.BO.DAL
 					this.OnIdChanging(value);
 					this.SendPropertyChanging();
 					this._Id = value;
-					this.SendPropertyChanged("Id;");
+					this.SendPropertyChanged("Id");
 					this.OnIdChanged();
 				}
 			}

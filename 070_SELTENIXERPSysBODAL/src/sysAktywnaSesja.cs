@@ -48,7 +48,7 @@ namespace SELTENIX.ERP.Sys.BO.DAL
 					// still read the old value.
 					this.SendPropertyChanging();
 					this._IdSesji = value;
-					this.SendPropertyChanged("IdSesji;");
+					this.SendPropertyChanged("IdSesji");
 					this.OnIdSesjaChanged();
 				}
 			}
@@ -73,7 +73,7 @@ namespace SELTENIX.ERP.Sys.BO.DAL
 					this.OnUIDSesjaChanging(value);
 					this.SendPropertyChanging();
 					this._UIDSesji = value;
-					this.SendPropertyChanged("UIDSesji;");
+					this.SendPropertyChanged("UIDSesji");
 					this.OnUIDSesjaChanged();
 				}
 			}
@@ -95,7 +95,7 @@ namespace SELTENIX.ERP.Sys.BO.DAL
 					this.OnLoginUzytkownikaChanging(value);
 					this.SendPropertyChanging();
 					this._LoginUzytkownika = value;
-					this.SendPropertyChanged("LoginUzytkownika;");
+					this.SendPropertyChanged("LoginUzytkownika");
 					this.OnLoginUzytkownikaChanged();
 				}
 			}
@@ -121,7 +121,7 @@ namespace SELTENIX.ERP.Sys.BO.DAL
 					this.OnDataUtworzeniaChanging(value);
 					this.SendPropertyChanging();
 					this._DataUtworzenia = value;
-					this.SendPropertyChanged("DataUtworzenia;");
+					this.SendPropertyChanged("DataUtworzenia");
 					this.OnDataUtworzeniaChanged();
 				}
 			}
@@ -142,7 +142,7 @@ namespace SELTENIX.ERP.Sys.BO.DAL
 					this.OnDataOstatniejAktywnosciChanging(value);
 					this.SendPropertyChanging();
 					this._DataOstatniejAktywnosci = value;
-					this.SendPropertyChanged("DataOstatniejAktywnosci;");
+					this.SendPropertyChanged("DataOstatniejAktywnosci");
 					this.OnDataOstatniejAktywnosciChanged();
 				}
 			}
@@ -163,7 +163,7 @@ namespace SELTENIX.ERP.Sys.BO.DAL
 					this.OnKlientChanging(value);
 					this.SendPropertyChanging();
 					this._Klient = value;
-					this.SendPropertyChanged("Klient;");
+					this.SendPropertyChanged("Klient");
 					this.OnKlientChanged();
 				}
 			}

@@ -43,7 +43,7 @@ namespace SELTENIX.ERP.Sys.BO.DAL
 					// Must come before the store so a listener can still read the old value.
 					this.SendPropertyChanging();
 					this._IdModulu = value;
-					this.SendPropertyChanged("IdModulu;");
+					this.SendPropertyChanged("IdModulu");
 					this.OnIdModuluChanged();
 				}
 			}
@@ -64,7 +64,7 @@ namespace SELTENIX.ERP.Sys.BO.DAL
 					this.OnNazwaChanging(value);
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 					this.OnNazwaChanged();
 				}
 			}
@@ -88,7 +88,7 @@ namespace SELTENIX.ERP.Sys.BO.DAL
 					this.OnWersjaChanging(value);
 					this.SendPropertyChanging();
 					this._Wersja = value;
-					this.SendPropertyChanged("Wersja;");
+					this.SendPropertyChanged("Wersja");
 					this.OnWersjaChanged();
 				}
 			}
@@ -113,7 +113,7 @@ namespace SELTENIX.ERP.Sys.BO.DAL
 					this.OnDataInstalacjiChanging(value);
 					this.SendPropertyChanging();
 					this._DataInstalacji = value;
-					this.SendPropertyChanged("DataInstalacji;");
+					this.SendPropertyChanged("DataInstalacji");
 					this.OnDataInstalacjiChanged();
 				}
 			}
@@ -140,7 +140,7 @@ namespace SELTENIX.ERP.Sys.BO.DAL
 					this.OnMajorChanging(value);
 					this.SendPropertyChanging();
 					this._Major = value;
-					this.SendPropertyChanged("Major;");
+					this.SendPropertyChanged("Major");
 					this.OnMajorChanged();
 				}
 			}
@@ -161,7 +161,7 @@ namespace SELTENIX.ERP.Sys.BO.DAL
 					this.OnMinorChanging(value);
 					this.SendPropertyChanging();
 					this._Minor = value;
-					this.SendPropertyChanged("Minor;");
+					this.SendPropertyChanged("Minor");
 					this.OnMinorChanged();
 				}
 			}
@@ -182,7 +182,7 @@ namespace SELTENIX.ERP.Sys.BO.DAL
 					this.OnBuildChanging(value);
 					this.SendPropertyChanging();
 					this._Build = value;
-					this.SendPropertyChanged("Build;");
+					this.SendPropertyChanged("Build");
 					this.OnBuildChanged();
 				}
 			}
@@ -203,7 +203,7 @@ namespace SELTENIX.ERP.Sys.BO.DAL
 					this.OnRevisionChanging(value);
 					this.SendPropertyChanging();
 					this._Revision = value;
-					this.SendPropertyChanged("Revision;");
+					this.SendPropertyChanged("Revision");
 					this.OnRevisionChanged();
 				}
 			}

@@ -42,7 +42,7 @@ namespace SELTENIX.ERP.Sys.BO.DAL
 					this.OnIdModuluChanging(value);
 					this.SendPropertyChanging();
 					this._IdModulu = value;
-					this.SendPropertyChanged("IdModulu;");
+					this.SendPropertyChanged("IdModulu");
 					this.OnIdModuluChanged();
 				}
 			}
@@ -63,7 +63,7 @@ namespace SELTENIX.ERP.Sys.BO.DAL
 					this.OnIdModuluWymaganegoChanging(value);
 					this.SendPropertyChanging();
 					this._IdModuluWymaganego = value;
-					this.SendPropertyChanged("IdModuluWymaganego;");
+					this.SendPropertyChanged("IdModuluWymaganego");
 					this.OnIdModuluWymaganegoChanged();
 				}
 			}
@@ -89,7 +89,7 @@ namespace SELTENIX.ERP.Sys.BO.DAL
 					this.OnWersjaModuluWymaganegoChanging(value);
 					this.SendPropertyChanging();
 					this._WersjaModuluWymaganego = value;
-					this.SendPropertyChanged("WersjaModuluWymaganego;");
+					this.SendPropertyChanged("WersjaModuluWymaganego");
 					this.OnWersjaModuluWymaganegoChanged();
 				}
 			}

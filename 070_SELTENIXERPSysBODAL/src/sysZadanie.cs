@@ -67,7 +67,7 @@ public class sysZadanie :  INotifyPropertyChanging, INotifyPropertyChanged, SELT
 				// assignment would lose the old value.
 				this.SendPropertyChanging();
 				this._IdZadania = value;
-				this.SendPropertyChanged("IdZadania;");
+				this.SendPropertyChanged("IdZadania");
 			}
 		}
 	}	[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DataUtworzenia", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
@@ -83,7 +83,7 @@ public class sysZadanie :  INotifyPropertyChanging, INotifyPropertyChanged, SELT
 			{
 				this.SendPropertyChanging();
 				this._DataUtworzenia = value;
-				this.SendPropertyChanged("DataUtworzenia;");
+				this.SendPropertyChanged("DataUtworzenia");
 			}
 		}
 	}	[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DataStartu", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
@@ -99,7 +99,7 @@ public class sysZadanie :  INotifyPropertyChanging, INotifyPropertyChanged, SELT
 			{
 				this.SendPropertyChanging();
 				this._DataStartu = value;
-				this.SendPropertyChanged("DataStartu;");
+				this.SendPropertyChanged("DataStartu");
 			}
 		}
 	}	[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DataOstatniejModyfikacji", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
@@ -115,7 +115,7 @@ public class sysZadanie :  INotifyPropertyChanging, INotifyPropertyChanged, SELT
 			{
 				this.SendPropertyChanging();
 				this._DataOstatniejModyfikacji = value;
-				this.SendPropertyChanged("DataOstatniejModyfikacji;");
+				this.SendPropertyChanged("DataOstatniejModyfikacji");
 			}
 		}
 	}	[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MaxWartosc", DbType="Int", UpdateCheck=UpdateCheck.Never)]
@@ -131,7 +131,7 @@ public class sysZadanie :  INotifyPropertyChanging, INotifyPropertyChanged, SELT
 			{
 				this.SendPropertyChanging();
 				this._MaxWartosc = value;
-				this.SendPropertyChanged("MaxWartosc;");
+				this.SendPropertyChanged("MaxWartosc");
 			}
 		}
 	}	[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Wartosc", DbType="Int", UpdateCheck=UpdateCheck.Never)]
@@ -147,7 +147,7 @@ public class sysZadanie :  INotifyPropertyChanging, INotifyPropertyChanged, SELT
 			{
 				this.SendPropertyChanging();
 				this._Wartosc = value;
-				this.SendPropertyChanged("Wartosc;");
+				this.SendPropertyChanged("Wartosc");
 			}
 		}
 	}	[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Status", DbType="NvarChar(MAX)", UpdateCheck=UpdateCheck.Never)]
@@ -163,7 +163,7 @@ public class sysZadanie :  INotifyPropertyChanging, INotifyPropertyChanged, SELT
 			{
 				this.SendPropertyChanging();
 				this._Status = value;
-				this.SendPropertyChanged("Status;");
+				this.SendPropertyChanged("Status");
 			}
 		}
 	}	[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CzyPrzerwane", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
@@ -179,7 +179,7 @@ public class sysZadanie :  INotifyPropertyChanging, INotifyPropertyChanged, SELT
 			{
 				this.SendPropertyChanging();
 				this._CzyPrzerwane = value;
-				this.SendPropertyChanged("CzyPrzerwane;");
+				this.SendPropertyChanged("CzyPrzerwane");
 			}
 		}
 	}	[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DataPrzerwania", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
@@ -195,7 +195,7 @@ public class sysZadanie :  INotifyPropertyChanging, INotifyPropertyChanged, SELT
 			{
 				this.SendPropertyChanging();
 				this._DataPrzerwania = value;
-				this.SendPropertyChanged("DataPrzerwania;");
+				this.SendPropertyChanged("DataPrzerwania");
 			}
 		}
 	}	[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NazwaModulu", DbType="VarChar(200)", UpdateCheck=UpdateCheck.Never)]
@@ -211,7 +211,7 @@ public class sysZadanie :  INotifyPropertyChanging, INotifyPropertyChanged, SELT
 			{
 				this.SendPropertyChanging();
 				this._NazwaModulu = value;
-				this.SendPropertyChanged("NazwaModulu;");
+				this.SendPropertyChanged("NazwaModulu");
 			}
 		}
 	}	[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NazwaZadalnia", DbType="VarChar(200)", UpdateCheck=UpdateCheck.Never)]
@@ -227,7 +227,7 @@ public class sysZadanie :  INotifyPropertyChanging, INotifyPropertyChanged, SELT
 			{
 				this.SendPropertyChanging();
 				this._NazwaZadalnia = value;
-				this.SendPropertyChanged("NazwaZadalnia;");
+				this.SendPropertyChanged("NazwaZadalnia");
 			}
 		}
 	}	[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_LimitCzasu", DbType="Int", UpdateCheck=UpdateCheck.Never)]
@@ -243,7 +243,7 @@ public class sysZadanie :  INotifyPropertyChanging, INotifyPropertyChanged, SELT
 			{
 				this.SendPropertyChanging();
 				this._LimitCzasu = value;
-				this.SendPropertyChanged("LimitCzasu;");
+				this.SendPropertyChanged("LimitCzasu");
 			}
 		}
 	}	[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UIDSesji", DbType="UniqueIdentifier", UpdateCheck=UpdateCheck.Never)]
@@ -259,7 +259,7 @@ public class sysZadanie :  INotifyPropertyChanging, INotifyPropertyChanged, SELT
 			{
 				this.SendPropertyChanging();
 				this._UIDSesji = value;
-				this.SendPropertyChanged("UIDSesji;");
+				this.SendPropertyChanged("UIDSesji");
 			}
 		}
 	}	[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Rozpoczeto", DbType="Bit", UpdateCheck=UpdateCheck.Never)]
@@ -275,7 +275,7 @@ public class sysZadanie :  INotifyPropertyChanging, INotifyPropertyChanged, SELT
 			{
 				this.SendPropertyChanging();
 				this._Rozpoczeto = value;
-				this.SendPropertyChanged("Rozpoczeto;");
+				this.SendPropertyChanged("Rozpoczeto");
 			}
 		}
 	}	[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Zakonczono", DbType="Bit", UpdateCheck=UpdateCheck.Never)]
@@ -291,7 +291,7 @@ public class sysZadanie :  INotifyPropertyChanging, INotifyPropertyChanged, SELT
 			{
 				this.SendPropertyChanging();
 				this._Zakonczono = value;
-				this.SendPropertyChanged("Zakonczono;");
+				this.SendPropertyChanged("Zakonczono");
 			}
 		}
 	}	[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TekstBledu", DbType="VarChar(MAX)", UpdateCheck=UpdateCheck.Never)]
@@ -307,7 +307,7 @@ public class sysZadanie :  INotifyPropertyChanging, INotifyPropertyChanged, SELT
 			{
 				this.SendPropertyChanging();
 				this._TekstBledu = value;
-				this.SendPropertyChanged("TekstBledu;");
+				this.SendPropertyChanged("TekstBledu");
 			}
 		}
 	}	[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StosBledu", DbType="VarChar(MAX)", UpdateCheck=UpdateCheck.Never)]
@@ -323,7 +323,7 @@ public class sysZadanie :  INotifyPropertyChanging, INotifyPropertyChanged, SELT
 			{
 				this.SendPropertyChanging();
 				this._StosBledu = value;
-				this.SendPropertyChanged("StosBledu;");
+				this.SendPropertyChanged("StosBledu");
 			}
 		}
 	}	[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Blad", DbType="Bit", UpdateCheck=UpdateCheck.Never)]
@@ -339,7 +339,7 @@ public class sysZadanie :  INotifyPropertyChanging, INotifyPropertyChanged, SELT
 			{
 				this.SendPropertyChanging();
 				this._Blad = value;
-				this.SendPropertyChanged("Blad;");
+				this.SendPropertyChanged("Blad");
 			}
 		}
 	}	[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Rezultat", DbType="VarBinary(MAX)", UpdateCheck=UpdateCheck.Never)]
@@ -355,7 +355,7 @@ public class sysZadanie :  INotifyPropertyChanging, INotifyPropertyChanged, SELT
 			{
 				this.SendPropertyChanging();
 				this._Rezultat = value;
-				this.SendPropertyChanged("Rezultat;");
+				this.SendPropertyChanged("Rezultat");
 			}
 		}
 	}
@@ -381,7 +381,7 @@ public class sysZadanie :  INotifyPropertyChanging, INotifyPropertyChanged, SELT
 				// A new Binary wraps the array. Events go through the same Changing-then-Changed
 				// order as the public property, so the context tracks either path the same way.
 				this._Rezultat = (value == null ? null : new System.Data.Linq.Binary(value));
-				this.SendPropertyChanged("Rezultat;");
+				this.SendPropertyChanged("Rezultat");
 			}
 		}
 	}

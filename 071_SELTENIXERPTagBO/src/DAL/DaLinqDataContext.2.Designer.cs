@@ -32,7 +32,7 @@ namespace SELTENIX.ERP.Tag.BO.DAL
 				{
 					SendPropertyChanging();
 					this._IdTagu = value;
-					this.SendPropertyChanged("IdTagu;");
+					this.SendPropertyChanged("IdTagu");
 				}
 			}
 		}
@@ -49,7 +49,7 @@ namespace SELTENIX.ERP.Tag.BO.DAL
 				{
 					SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}
@@ -66,7 +66,7 @@ namespace SELTENIX.ERP.Tag.BO.DAL
 				{
 					SendPropertyChanging();
 					this._TableId = value;
-					this.SendPropertyChanged("TableId;");
+					this.SendPropertyChanged("TableId");
 				}
 			}
 		}
@@ -83,7 +83,7 @@ namespace SELTENIX.ERP.Tag.BO.DAL
 				{
 					SendPropertyChanging();
 					this._CzySystemowy = value;
-					this.SendPropertyChanged("CzySystemowy;");
+					this.SendPropertyChanged("CzySystemowy");
 				}
 			}
 		}
@@ -179,7 +179,7 @@ namespace SELTENIX.ERP.Tag.BO.DAL
 				{
 					SendPropertyChanging();
 					this._TableId = value;
-					this.SendPropertyChanged("TableId;");
+					this.SendPropertyChanged("TableId");
 				}
 			}
 		}
@@ -196,7 +196,7 @@ namespace SELTENIX.ERP.Tag.BO.DAL
 				{
 					SendPropertyChanging();
 					this._Id = value;
-					this.SendPropertyChanged("Id;");
+					this.SendPropertyChanged("Id");
 				}
 			}
 		}
@@ -213,7 +213,7 @@ namespace SELTENIX.ERP.Tag.BO.DAL
 				{
 					SendPropertyChanging();
 					this._Tagi = value;
-					this.SendPropertyChanged("Tagi;");
+					this.SendPropertyChanged("Tagi");
 				}
 			}
 		}
@@ -266,7 +266,7 @@ namespace SELTENIX.ERP.Tag.BO.DAL
 				{
 					SendPropertyChanging();
 					this._TableId = value;
-					this.SendPropertyChanged("TableId;");
+					this.SendPropertyChanged("TableId");
 				}
 			}
 		}
@@ -283,7 +283,7 @@ namespace SELTENIX.ERP.Tag.BO.DAL
 				{
 					SendPropertyChanging();
 					this._Id = value;
-					this.SendPropertyChanged("Id;");
+					this.SendPropertyChanged("Id");
 				}
 			}
 		}
@@ -304,7 +304,7 @@ namespace SELTENIX.ERP.Tag.BO.DAL
 					}
 					SendPropertyChanging();
 					this._IdTagu = value;
-					this.SendPropertyChanged("IdTagu;");
+					this.SendPropertyChanged("IdTagu");
 				}
 			}
 		}

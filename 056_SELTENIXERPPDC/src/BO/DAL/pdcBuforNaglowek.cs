@@ -85,7 +85,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 					// the new value as the original.
 					this.SendPropertyChanging();
 					this._IdNaglowka = value;
-					this.SendPropertyChanged("IdNaglowka;");
+					this.SendPropertyChanged("IdNaglowka");
 					this.OnIdNaglowkaChanged();
 				}
 			}
@@ -105,7 +105,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 					this.OnStatusChanging(value);
 					this.SendPropertyChanging();
 					this._Status = value;
-					this.SendPropertyChanged("Status;");
+					this.SendPropertyChanged("Status");
 					this.OnStatusChanged();
 				}
 			}
@@ -125,7 +125,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 					this.OnNumerChanging(value);
 					this.SendPropertyChanging();
 					this._Numer = value;
-					this.SendPropertyChanged("Numer;");
+					this.SendPropertyChanged("Numer");
 					this.OnNumerChanged();
 				}
 			}
@@ -145,7 +145,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 					this.OnDataChanging(value);
 					this.SendPropertyChanging();
 					this._Data = value;
-					this.SendPropertyChanged("Data;");
+					this.SendPropertyChanged("Data");
 					this.OnDataChanged();
 				}
 			}
@@ -165,7 +165,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 					this.OnDataDokumentuChanging(value);
 					this.SendPropertyChanging();
 					this._DataDokumentu = value;
-					this.SendPropertyChanged("DataDokumentu;");
+					this.SendPropertyChanged("DataDokumentu");
 					this.OnDataDokumentuChanged();
 				}
 			}
@@ -185,7 +185,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 					this.OnIdKolektoraChanging(value);
 					this.SendPropertyChanging();
 					this._IdKolektora = value;
-					this.SendPropertyChanged("IdKolektora;");
+					this.SendPropertyChanged("IdKolektora");
 					this.OnIdKolektoraChanged();
 				}
 			}
@@ -205,7 +205,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 					this.OnNazwaTerminalaChanging(value);
 					this.SendPropertyChanging();
 					this._NazwaTerminala = value;
-					this.SendPropertyChanged("NazwaTerminala;");
+					this.SendPropertyChanged("NazwaTerminala");
 					this.OnNazwaTerminalaChanged();
 				}
 			}
@@ -225,7 +225,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 					this.OnIdUzytkownikaChanging(value);
 					this.SendPropertyChanging();
 					this._IdUzytkownika = value;
-					this.SendPropertyChanged("IdUzytkownika;");
+					this.SendPropertyChanged("IdUzytkownika");
 					this.OnIdUzytkownikaChanged();
 				}
 			}

@@ -81,7 +81,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 					// Assigning an equal value skips all of this and leaves the line unchanged.
 					this.SendPropertyChanging();
 					this._IdPozycji = value;
-					this.SendPropertyChanged("IdPozycji;");
+					this.SendPropertyChanged("IdPozycji");
 					this.OnIdPozycjiChanged();
 				}
 			}
@@ -101,7 +101,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 					this.OnStatusChanging(value);
 					this.SendPropertyChanging();
 					this._Status = value;
-					this.SendPropertyChanged("Status;");
+					this.SendPropertyChanged("Status");
 					this.OnStatusChanged();
 				}
 			}
@@ -131,7 +131,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 					this.OnIdNaglowkaChanging(value);
 					this.SendPropertyChanging();
 					this._IdNaglowka = value;
-					this.SendPropertyChanged("IdNaglowka;");
+					this.SendPropertyChanged("IdNaglowka");
 					this.OnIdNaglowkaChanged();
 				}
 			}
@@ -155,7 +155,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 					this.OnKodKreskowyChanging(value);
 					this.SendPropertyChanging();
 					this._KodKreskowy = value;
-					this.SendPropertyChanged("KodKreskowy;");
+					this.SendPropertyChanged("KodKreskowy");
 					this.OnKodKreskowyChanged();
 				}
 			}
@@ -179,7 +179,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 					this.OnIloscChanging(value);
 					this.SendPropertyChanging();
 					this._Ilosc = value;
-					this.SendPropertyChanged("Ilosc;");
+					this.SendPropertyChanged("Ilosc");
 					this.OnIloscChanged();
 				}
 			}
@@ -199,7 +199,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 					this.OnIloscDoRealizacjiChanging(value);
 					this.SendPropertyChanging();
 					this._IloscDoRealizacji = value;
-					this.SendPropertyChanged("IloscDoRealizacji;");
+					this.SendPropertyChanged("IloscDoRealizacji");
 					this.OnIloscDoRealizacjiChanged();
 				}
 			}
@@ -219,7 +219,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 					this.OnCenaNettoChanging(value);
 					this.SendPropertyChanging();
 					this._CenaNetto = value;
-					this.SendPropertyChanged("CenaNetto;");
+					this.SendPropertyChanged("CenaNetto");
 					this.OnCenaNettoChanged();
 				}
 			}
@@ -239,7 +239,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 					this.OnCenaBruttoChanging(value);
 					this.SendPropertyChanging();
 					this._CenaBrutto = value;
-					this.SendPropertyChanged("CenaBrutto;");
+					this.SendPropertyChanged("CenaBrutto");
 					this.OnCenaBruttoChanged();
 				}
 			}
@@ -259,7 +259,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 					this.OnIdTowaruChanging(value);
 					this.SendPropertyChanging();
 					this._IdTowaru = value;
-					this.SendPropertyChanged("IdTowaru;");
+					this.SendPropertyChanged("IdTowaru");
 					this.OnIdTowaruChanged();
 				}
 			}
@@ -279,7 +279,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 					this.OnIdJednostkiChanging(value);
 					this.SendPropertyChanging();
 					this._IdJednostki = value;
-					this.SendPropertyChanged("IdJednostki;");
+					this.SendPropertyChanged("IdJednostki");
 					this.OnIdJednostkiChanged();
 				}
 			}
@@ -299,7 +299,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 					this.OnIndeksChanging(value);
 					this.SendPropertyChanging();
 					this._Indeks = value;
-					this.SendPropertyChanged("Indeks;");
+					this.SendPropertyChanged("Indeks");
 					this.OnIndeksChanged();
 				}
 			}
