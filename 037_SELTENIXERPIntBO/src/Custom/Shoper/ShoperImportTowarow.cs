@@ -216,12 +216,12 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
 
 					var buildInForIndeks = new SqlInBuilder();
 
-					var productByIndeks = new Dictionary<string, JToken>();
+					var productByIndeks = new Dictionary<string, JToken>(StringComparer.OrdinalIgnoreCase);
 					foreach (var t in (res as JToken))
 					{
 						var productResp = t;
 						var indeks = productResp["code"].ToString();
-						productByIndeks[indeks] = productResp;
+						productByIndeks[indeks.TrimEnd(' ')] = productResp;
 						buildInForIndeks.AddQuoted(indeks.Replace("'", "''"));
 					}
 
@@ -231,7 +231,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Shoper
 					#region aktualizuj istniejące
 					foreach (var z in existingTw)
 					{
-						var productResp = productByIndeks[z.Indeks];
+						var productResp = productByIndeks[z.Indeks.TrimEnd(' ')];
 						shopChildren.Remove(productResp);
 
                         var ind = productResp["code"].ToString();
