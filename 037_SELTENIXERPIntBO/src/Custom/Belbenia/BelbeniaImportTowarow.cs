@@ -116,12 +116,12 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
 
                     var buildInForIndeks = new SqlInBuilder();
 
-                    var productByIndeks = new Dictionary<string, GetProductListResponse>();
+                    var productByIndeks = new Dictionary<string, GetProductListResponse>(StringComparer.OrdinalIgnoreCase);
                     foreach (var pr in pagedProductsResp)
                     {
                         var productResp = pr;
                         var indeks = productResp.code;
-                        productByIndeks[indeks] = productResp;
+                        productByIndeks[indeks.TrimEnd(' ')] = productResp;
                         buildInForIndeks.AddQuoted(indeks.Replace("'", "''"));
                     }
 
@@ -130,7 +130,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Belbenia
 
                     foreach (var z in existingTw)
                     {
-                        var productResp = productByIndeks[z.Indeks];
+                        var productResp = productByIndeks[z.Indeks.TrimEnd(' ')];
                         pagedProductsResp.Remove(productResp);
 
                         operated++;
