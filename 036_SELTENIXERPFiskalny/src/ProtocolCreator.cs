@@ -42,7 +42,7 @@ namespace SELTENIX.ERP.Fiskalny {
                 protocol.ProtocolName = protocolName;
                 protocol.SuperProtocolName = superProtocol;
                 // read errors
-                XmlNodeList errors = node.SelectNodes("ErrorCodes/node()");
+                XmlNodeList errors = node.SelectNodes("ErrorCodes/*");
                 if ( errors != null ) {
                     string code;
                     string key;
