@@ -96,6 +96,26 @@ namespace FiskIntModules.Tests
         }
 
         [TestMethod]
+        public void Closing_the_device_with_no_printer_chosen_does_nothing()
+        {
+            configurations["Handel.KonfiguracjaDrukarkiFiskalnej"] = new FiscalPrinterConfiguration { FiscalPrinterName = "(brak)" };
+            FiscalService.Instance.CloseDevice();
+        }
+
+        [TestMethod]
+        public void Printer_settings_editor_opens_for_a_printer_no_longer_registered_and_clears_its_options()
+        {
+            var settings = new FiscalPrinterConfiguration { FiscalPrinterName = "Elzab Omega", PortName = "COM3", BaudRate = 9600, PrintDocumentNumber = true, OpenDrawerAfterTransaction = true };
+            configurations["Handel.KonfiguracjaDrukarkiFiskalnej"] = settings;
+            core.MainScope.RegisterCommands();
+            AsyncArgs finished = null;
+            core.MainScope.Commands["PokazKonfiguracjeDrukarkiFiskalnej"].Execute((o, e) => finished = e);
+
+            Assert.IsNull(finished, "the editor stays open until it is closed");
+            Assert.IsFalse(settings.PrintDocumentNumber || settings.OpenDrawerAfterTransaction);
+        }
+
+        [TestMethod]
         public void Printer_settings_editor_keeps_only_the_options_the_printers_protocol_supports_and_clears_them_all_without_a_printer()
         {
             // The warehouse module's open-drawer command, which the settings show only while a printer is chosen.
