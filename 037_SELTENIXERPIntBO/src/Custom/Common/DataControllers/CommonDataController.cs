@@ -215,7 +215,7 @@ namespace SELTENIX.ERP.Int.BO.Custom.Common.DataControllers
                             res.AddRange(query);
                         }
 
-                        return res;
+                        return res.OrderBy(t => t.DataModyfikacji).ToList();
 
                     }
                 }
