@@ -395,12 +395,11 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
         }
 
         /// <summary>
-        /// The command's configuration is read without a null check, so it must be set. A null
-        /// graphic name gives no image.
+        /// A command without a configuration, or with a null graphic name, gives no image.
         /// </summary>
         private static Image GetCmdImage(CommandObject cmd)
         {
-            string imageName = cmd.Configuration.GraphicName;
+            string imageName = cmd.Configuration != null ? cmd.Configuration.GraphicName : null;
 
             var iSize = UiHelper.ScaleImage(24);
 
