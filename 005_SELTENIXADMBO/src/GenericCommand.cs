@@ -88,5 +88,17 @@ namespace SELTENIX.ADM.BO
                 return base.Arguments();
             return new object[] { _parameter, new EventHandler<EventArgs<R>>(Handler) };
         }
+
+        protected override void OnGetState(SerializationInfo info, Csla.Core.StateMode mode)
+        {
+            info.AddValue("_parameter", _parameter);
+            base.OnGetState(info, mode);
+        }
+
+        protected override void OnSetState(SerializationInfo info, Csla.Core.StateMode mode)
+        {
+            _parameter = (P)info.Values["_parameter"].Value;
+            base.OnSetState(info, mode);
+        }
     }
 }
