@@ -207,6 +207,7 @@ public class ediDokumentHandlowy : BOBase<ediDokumentHandlowy>, SELTENIX.ERP.EDI
 					}
 					finally
 					{
+						_Ctx = null;
 						if (ctx.Connection.State == System.Data.ConnectionState.Open)
 						{
 							ctx.Connection.Close();
@@ -339,6 +340,7 @@ public class ediDokumentHandlowy : BOBase<ediDokumentHandlowy>, SELTENIX.ERP.EDI
 					}
 					finally
 					{
+						_Ctx = null;
 						if (ctx.Connection.State == System.Data.ConnectionState.Open)
 						{
 							ctx.Connection.Close();
