@@ -1536,6 +1536,7 @@ namespace SELTENIX.ERP.EDI.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open)
                             {
                                 ctx.Connection.Close();
@@ -1678,6 +1679,7 @@ namespace SELTENIX.ERP.EDI.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open)
                             {
                                 ctx.Connection.Close();
