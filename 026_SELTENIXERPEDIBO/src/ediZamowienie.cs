@@ -820,6 +820,7 @@ protected void DataPortal_Insert_Generated()
 				}
 				finally
 				{
+					_Ctx = null;
 					if (ctx.Connection.State == ConnectionState.Open)
 						ctx.Connection.Close();
 				}
@@ -957,6 +958,7 @@ protected void DataPortal_Update_Generated()
 				}
 				finally
 				{
+					_Ctx = null;
 					if (ctx.Connection.State == ConnectionState.Open)
 						ctx.Connection.Close();
 				}
