@@ -759,6 +759,7 @@ namespace SELTENIX.ERP.EDI.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open)
                             {
                                 ctx.Connection.Close();
@@ -874,6 +875,7 @@ namespace SELTENIX.ERP.EDI.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open)
                             {
                                 ctx.Connection.Close();
