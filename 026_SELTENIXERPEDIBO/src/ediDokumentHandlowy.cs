@@ -971,7 +971,7 @@ public class ediDokumentHandlowy : BOBase<ediDokumentHandlowy>, SELTENIX.ERP.EDI
 		if (Csla.ApplicationContext.LogicalExecutionLocation == Csla.ApplicationContext.LogicalExecutionLocations.Client)
 		{
 			var item = new ediDokumentHandlowy();
-			item.DataPortal_Delete(criteria);
+			Csla.Reflection.MethodCaller.CallMethod(item, "DataPortal_Delete", criteria);
 			return;
 		}
 		DataPortal.Delete<ediDokumentHandlowy>(criteria);
