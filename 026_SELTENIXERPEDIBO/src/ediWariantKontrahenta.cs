@@ -919,7 +919,7 @@ namespace SELTENIX.ERP.EDI.BO
             if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
             {
               ediWariantKontrahenta item = new ediWariantKontrahenta();
-                item.DataPortal_Delete(criteria);
+                MethodCaller.CallMethod(item, "DataPortal_Delete", new object[] { criteria });
             }
             else DataPortal.Delete<ediWariantKontrahenta>(criteria);
         }
