@@ -541,7 +541,7 @@ namespace SELTENIX.ERP.EDI.BO {
             {
 
                 ediDokumentHandlowyPozycja obj = new ediDokumentHandlowyPozycja();
-                obj.DataPortal_Delete(criteria);
+                Csla.Reflection.MethodCaller.CallMethod(obj, "DataPortal_Delete", criteria);
             }
             else
             {
@@ -923,6 +923,7 @@ namespace SELTENIX.ERP.EDI.BO {
                 if (result.Object != null)
                 {
 
+                    result.Object.MarkAsChild();
                     result.Object.MarkOld();
                 }
 
