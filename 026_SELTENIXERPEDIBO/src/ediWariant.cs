@@ -570,7 +570,7 @@ namespace SELTENIX.ERP.EDI.BO
             if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
             {
                 ediWariant tmp = new ediWariant();
-                tmp.DataPortal_Delete(criteria);
+                MethodCaller.CallMethod(tmp, "DataPortal_Delete", criteria);
             }
             else
             {
@@ -901,6 +901,7 @@ namespace SELTENIX.ERP.EDI.BO
             { 
 				if (result.Object != null) 
 				{
+					result.Object.MarkAsChild();
 					result.Object.MarkOld();
 				}
 				handlercompleted(sender, result);
