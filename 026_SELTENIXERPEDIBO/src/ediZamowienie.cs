@@ -1479,7 +1479,7 @@ internal static void Delete(Csla.CriteriaBase criteria)
 	if (Csla.ApplicationContext.LogicalExecutionLocation == Csla.ApplicationContext.LogicalExecutionLocations.Server)
 	{
 		ediZamowienie item = new ediZamowienie();
-		item.DataPortal_Delete(criteria);
+		MethodCaller.CallMethod(item, "DataPortal_Delete", criteria);
 	}
 	else
 		DataPortal.Delete<ediZamowienie>(criteria);
@@ -1699,6 +1699,7 @@ public static void BeginGetChild(CriteriaBase criteria, EventHandler<DataPortalR
 	{
 		if (e.Object != null)
 		{
+			e.Object.MarkAsChild();
 			e.Object.MarkOld();
 		}
 		handlercompleted(o, e);
