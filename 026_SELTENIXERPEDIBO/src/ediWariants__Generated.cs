@@ -318,7 +318,10 @@ namespace SELTENIX.ERP.EDI.BO
 				    returnValue.MarkAsChild();
           }
           else
+          {
            returnValue = DataPortal.Fetch<ediWariants>(value);
+           returnValue.MarkAsChild();
+          }
 
 			return returnValue;
 		}
