@@ -316,19 +316,19 @@ public ediDokumentSimple(XmlNode node)
   var culture = new System.Globalization.CultureInfo("en-US");
   XmlNode item=null;
   item=Core.Interfaces.XmlHelper.GetChildWithName(node,"IdDokumentu");
-  // An element that is present but empty is not treated as absent. Parse throws on the empty text
-  // instead of leaving the field unset.
+  // An IdDokumentu element that is present but empty is not treated as absent. Parse throws on the
+  // empty text instead of leaving the field unset. Empty nullable fields stay null.
   if (item!=null) this.IdDokumentu=long.Parse(item.InnerText,culture);
   item=Core.Interfaces.XmlHelper.GetChildWithName(node,"IdTypuDokumentu");
-  if (item!=null) this.IdTypuDokumentu=int.Parse(item.InnerText,culture);
+  if (item!=null && item.InnerText.Length>0) this.IdTypuDokumentu=int.Parse(item.InnerText,culture);
   item=Core.Interfaces.XmlHelper.GetChildWithName(node,"Numer");
   if (item!=null) this.Numer=item.InnerText;
   item=Core.Interfaces.XmlHelper.GetChildWithName(node,"DataDokumentu");
   // This accepts both en-US month-first dates and the ISO 8601 form that XElement writes, for
   // example 2010-03-05T00:00:00.
-  if (item!=null) this.DataDokumentu=DateTime.Parse(item.InnerText,culture);
+  if (item!=null && item.InnerText.Length>0) this.DataDokumentu=DateTime.Parse(item.InnerText,culture);
   item=Core.Interfaces.XmlHelper.GetChildWithName(node,"ZadanaDataDostawy");
-  if (item!=null) this.ZadanaDataDostawy=DateTime.Parse(item.InnerText,culture);
+  if (item!=null && item.InnerText.Length>0) this.ZadanaDataDostawy=DateTime.Parse(item.InnerText,culture);
   item=Core.Interfaces.XmlHelper.GetChildWithName(node,"Uwagi");
   if (item!=null) this.Uwagi=item.InnerText;
   item=Core.Interfaces.XmlHelper.GetChildWithName(node,"Waluta");
@@ -352,9 +352,9 @@ public ediDokumentSimple(XmlNode node)
   item=Core.Interfaces.XmlHelper.GetChildWithName(node,"SciezkaDoPliku");
   if (item!=null) this.SciezkaDoPliku=item.InnerText;
   item=Core.Interfaces.XmlHelper.GetChildWithName(node,"IdKontrahenta");
-  if (item!=null) this.IdKontrahenta=long.Parse(item.InnerText,culture);
+  if (item!=null && item.InnerText.Length>0) this.IdKontrahenta=long.Parse(item.InnerText,culture);
   item=Core.Interfaces.XmlHelper.GetChildWithName(node,"IdUzytkownika");
-  if (item!=null) this.IdUzytkownika=int.Parse(item.InnerText,culture);
+  if (item!=null && item.InnerText.Length>0) this.IdUzytkownika=int.Parse(item.InnerText,culture);
 }
 
 /// <summary>
@@ -413,8 +413,8 @@ public ediDokumentSimple(XmlNode node,string wersja)
 public XElement CreateXElementForColumns()
 {
 	// A null string or nullable value becomes an empty element, not a missing one. Reading such an
-	// element back through the XmlNode constructor gives an empty string for text fields and makes
-	// Parse throw for the numeric and date fields. Dates are written by XElement in the ISO 8601
+	// element back through the XmlNode constructor gives an empty string for text fields and null
+	// for the numeric and date fields. Dates are written by XElement in the ISO 8601
 	// XML format, not in en-US form.
 	var root=new XElement("ediDokument",
 	new XElement("IdDokumentu",this.IdDokumentu),
