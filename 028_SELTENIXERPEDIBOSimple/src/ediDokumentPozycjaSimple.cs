@@ -235,8 +235,8 @@ namespace SELTENIX.ERP.EDI.BO.Simple
 		public ediDokumentPozycjaSimple (XmlNode node)
 		{
 			// en-US parsing fixes "." as the decimal separator, so "12.50" reads as 12.5 whatever
-			// the machine culture is. Parse throws FormatException on empty or malformed text, and
-			// OverflowException when a value is out of range.
+			// the machine culture is. Empty nullable numbers stay null. Parse throws FormatException
+			// on an empty id or malformed text, and OverflowException when a value is out of range.
 			CultureInfo ci = new CultureInfo("en-US");
 			XmlNode tmpNode = null;
 
@@ -251,7 +251,7 @@ namespace SELTENIX.ERP.EDI.BO.Simple
 				IdDokumentu = long.Parse(tmpNode.InnerText, ci);
 
 			tmpNode = XmlHelper.GetChildWithName(node, "NrLinii");
-			if (tmpNode != null)
+			if (tmpNode != null && tmpNode.InnerText.Length > 0)
 				NrLinii = int.Parse(tmpNode.InnerText, ci);
 	
 			tmpNode = XmlHelper.GetChildWithName(node, "KodKreskowy");
@@ -263,7 +263,7 @@ namespace SELTENIX.ERP.EDI.BO.Simple
 				NazwaProduktu = tmpNode.InnerText;
 
 			tmpNode = XmlHelper.GetChildWithName(node, "Ilosc");
-			if (tmpNode != null)
+			if (tmpNode != null && tmpNode.InnerText.Length > 0)
 				Ilosc = decimal.Parse(tmpNode.InnerText, ci);
 
 			tmpNode = XmlHelper.GetChildWithName(node, "JednostkaMiary");
@@ -271,7 +271,7 @@ namespace SELTENIX.ERP.EDI.BO.Simple
 				JednostkaMiary = tmpNode.InnerText;
 
 			tmpNode = XmlHelper.GetChildWithName(node, "CenaNetto");
-			if (tmpNode != null)
+			if (tmpNode != null && tmpNode.InnerText.Length > 0)
 				CenaNetto = decimal.Parse(tmpNode.InnerText, ci);
 
 			tmpNode = XmlHelper.GetChildWithName(node, "Uwagi");
@@ -279,11 +279,11 @@ namespace SELTENIX.ERP.EDI.BO.Simple
 				Uwagi = tmpNode.InnerText;
 
 			tmpNode = XmlHelper.GetChildWithName(node, "IdTowaru");
-			if (tmpNode != null)
+			if (tmpNode != null && tmpNode.InnerText.Length > 0)
 				IdTowaru = long.Parse(tmpNode.InnerText, ci);
 
 			tmpNode = XmlHelper.GetChildWithName(node, "IdJednostki");
-			if (tmpNode != null)
+			if (tmpNode != null && tmpNode.InnerText.Length > 0)
 				IdJednostki = long.Parse(tmpNode.InnerText, ci);
 		}
 		/// <summary>
@@ -354,9 +354,8 @@ namespace SELTENIX.ERP.EDI.BO.Simple
 			XElement tmp;
 
 			// Null nullable values and null strings become empty elements (<NrLinii />), and they
-			// are never omitted. The node constructor would then call int.Parse on "" and throw,
-			// so a line with unset numbers does not round-trip. Numbers are written in invariant
-			// form, which the en-US parsing accepts.
+			// are never omitted. The node constructor reads the empty numbers back as null.
+			// Numbers are written in invariant form, which the en-US parsing accepts.
 			tmp =
 			new XElement("ediDokumentPozycja",
 				new XElement("IdPozycji", IdPozycji),
