@@ -22,6 +22,9 @@ namespace SELTENIX.ERP.EDI.BO.Simple
         /// </summary>
         public ediDokumentHandlowySimple ediDokumentHandlowy;
 
+        [System.ThreadStatic]
+        private static bool _kopiowanieDokumentu;
+
         private long _idPozycji;
         public long IdPozycji
         {
@@ -163,9 +166,15 @@ namespace SELTENIX.ERP.EDI.BO.Simple
              CenaNettoPoRabacie = item.CenaNettoPoRabacie;
              CenaBruttoPoRabacie = item.CenaBruttoPoRabacie;
             // The parent is copied into a new ediDokumentHandlowySimple only when the source has
-            // one; otherwise the field stays null.
-            if (item.ediDokumentHandlowy != null) { 
-                ediDokumentHandlowy = new ediDokumentHandlowySimple(item.ediDokumentHandlowy);
+            // one and this position is not copied while its parent is being copied; otherwise the
+            // field stays null.
+            if (item.ediDokumentHandlowy != null && !_kopiowanieDokumentu) { 
+                _kopiowanieDokumentu = true;
+                try {
+                    ediDokumentHandlowy = new ediDokumentHandlowySimple(item.ediDokumentHandlowy);
+                } finally {
+                    _kopiowanieDokumentu = false;
+                }
             }
         }
 
