@@ -13,6 +13,9 @@ namespace SELTENIX.ERP.EDI.BO.Simple
 	public class ediZamowieniePozycjaSimple : IediZamowieniePozycjaDal, IBusinessSimpleElement
 	{
 		public ediZamowienieSimple ediZamowienie;
+
+		[System.ThreadStatic]
+		private static bool _kopiowanieZamowienia;
 	
 		public long IdPozycji { get; set; }
 		public long IdDokumentu { get; set; }
@@ -56,9 +59,17 @@ namespace SELTENIX.ERP.EDI.BO.Simple
 			// Builds a new order copy from the business object, which in turn copies that order's
 			// own children. Unlike the variant constructor, no back-link is set, so this line is
 			// not one of the order copy's own line objects.
-			if (item.ediZamowienie != null)
+			if (item.ediZamowienie != null && !_kopiowanieZamowienia)
 			{
-				this.ediZamowienie = new ediZamowienieSimple(item.ediZamowienie);
+				_kopiowanieZamowienia = true;
+				try
+				{
+					this.ediZamowienie = new ediZamowienieSimple(item.ediZamowienie);
+				}
+				finally
+				{
+					_kopiowanieZamowienia = false;
+				}
 			}
 		}
 	    	
