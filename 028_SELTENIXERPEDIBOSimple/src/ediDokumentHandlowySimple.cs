@@ -215,6 +215,9 @@ namespace SELTENIX.ERP.EDI.BO.Simple
         public ediWariantSimple ediWariant;
         public List<ediDokumentHandlowyPozycjaSimple> ediDokumentHandlowyPozycjaList;
 
+        [System.ThreadStatic]
+        private static bool _kopiowanieWariantu;
+
         #endregion Properties from IediDokumentHandlowy
 
         /// <summary>
@@ -261,10 +264,19 @@ namespace SELTENIX.ERP.EDI.BO.Simple
             this.WartoscBruttoZrodlowa = item.WartoscBruttoZrodlowa;
             this.IdDokumentuZaimportowanego = item.IdDokumentuZaimportowanego;
 
-            // ediWariant stays null when the source has no variant.
-            if (item.ediWariant != null)
+            // ediWariant stays null when the source has no variant, or when this document is copied
+            // while its variant is being copied.
+            if (item.ediWariant != null && !_kopiowanieWariantu)
             {
-                this.ediWariant = new ediWariantSimple(item.ediWariant);
+                _kopiowanieWariantu = true;
+                try
+                {
+                    this.ediWariant = new ediWariantSimple(item.ediWariant);
+                }
+                finally
+                {
+                    _kopiowanieWariantu = false;
+                }
             }
 
             // The list is created only when the source collection is non-null. A null collection
