@@ -40,6 +40,8 @@ namespace SELTENIX.ERP.EDI.BO.Simple
         /// it.
         /// </summary>
         public ediWariantSimple ediWariant;
+        [System.ThreadStatic]
+        private static bool _kopiowanieWariantu;
         /// <summary>
         /// Null unless the source order had a lines collection. When filled, each line's
         /// ediZamowienie refers back to this instance.
@@ -80,10 +82,19 @@ namespace SELTENIX.ERP.EDI.BO.Simple
             this.IdDokumentuZaimportowanego = item.IdDokumentuZaimportowanego;
             this.SposobWyliczaniaDokumentu = item.SposobWyliczaniaDokumentu;
 
-            // The variant is wrapped only when present. Otherwise the field stays null.
-            if (item.ediWariant != null)
+            // The variant is wrapped only when present and not already being copied. Otherwise the
+            // field stays null.
+            if (item.ediWariant != null && !_kopiowanieWariantu)
             {
-                this.ediWariant = new ediWariantSimple(item.ediWariant);
+                _kopiowanieWariantu = true;
+                try
+                {
+                    this.ediWariant = new ediWariantSimple(item.ediWariant);
+                }
+                finally
+                {
+                    _kopiowanieWariantu = false;
+                }
             }
             if (item.ediZamowieniePozycjas != null)
             {
