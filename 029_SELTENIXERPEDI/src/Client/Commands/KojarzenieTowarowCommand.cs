@@ -281,15 +281,25 @@ namespace SELTENIX.ERP.EDI.Client.Commands
                 return;
             }
             bool czyUsuwacKodKreskowy = (dr == MsgBoxResult.Yes);
-            // The callback ignores e.Error and always refreshes and finishes.
+            // An error finishes the command with it; otherwise the view refreshes, if it has
+            // Refresh, and the command finishes.
             KojarzenieController.BeginUsunSkojarzenieZTowarem(
                 Scope,
                 pks,
                 czyUsuwacKodKreskowy,
                 delegate (object o, AsyncArgs e)
                 {
+                    if (e.Error != null)
+                    {
+                        cec.Finished(e.Error);
+                        return;
+                    }
+
                     //obsługa po zakończeniu, pokazanie jeszcze raz "nieskojarzonych"
-                    Scope.Commands["Refresh"].Execute();
+                    if (Scope.Commands.ContainsKey("Refresh"))
+                    {
+                        Scope.Commands["Refresh"].Execute();
+                    }
                     cec.Finished();
                 }
             );
