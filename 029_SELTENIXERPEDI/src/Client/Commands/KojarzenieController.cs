@@ -98,8 +98,10 @@ namespace SELTENIX.ERP.EDI.Client.Commands
                 };
                 skojarzRecznie.BeginExecute((_, __) =>
                   {
-                    // Refresh runs whether or not the manual match succeeded, because this
-                    // callback ignores its error.
+                    // Refresh runs whether or not the manual match succeeded; a failure is shown
+                    // to the user first.
+                    if (__.Error != null)
+                      Cops.Ui.MsgException(__.Error);
                     scope.Commands["Refresh"].Execute();
                   });
               });
@@ -150,6 +152,8 @@ namespace SELTENIX.ERP.EDI.Client.Commands
               var sql = string.Format("update {0} set IdKontrahenta = {1} where KontrahentGLN = '{2}' and IdKontrahenta is null", tableName, k.IdKontrahenta, Convert.ToString(scope.DataSet.Current.GetPropertyValue("KontrahentGLN")).Replace("'", "''"));
               StoredProcedures.BeginExecuteSqlQuery(sql, (osp, esp) =>
               {
+                if (esp.Error != null)
+                  Cops.Ui.MsgException(esp.Error);
                 scope.Commands["Refresh"].Execute();
               });
             });
@@ -223,6 +227,8 @@ namespace SELTENIX.ERP.EDI.Client.Commands
               };
               skojarzRecznie.BeginExecute((_, __) =>
               {
+                if (__.Error != null)
+                  Cops.Ui.MsgException(__.Error);
                 scope.Commands["Refresh"].Execute();
               });
             });
@@ -272,6 +278,8 @@ namespace SELTENIX.ERP.EDI.Client.Commands
                 var sql = string.Format("update {0} set IdTowaru = {1} where KodKreskowy = '{2}' and IdTowaru is null", tableName, en.Object.IdTowaru, Convert.ToString(scope.DataSet.Current.GetPropertyValue("KodKreskowy")).Replace("'", "''"));
                 StoredProcedures.BeginExecuteSqlQuery(sql, (osp, esp) =>
                 {
+                  if (esp.Error != null)
+                    Cops.Ui.MsgException(esp.Error);
                   scope.Commands["Refresh"].Execute();
                 });
               });
