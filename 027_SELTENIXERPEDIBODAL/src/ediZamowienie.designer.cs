@@ -76,7 +76,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdDokumentu = value;
-					this.SendPropertyChanged("IdDokumentu;");
+					this.SendPropertyChanged("IdDokumentu");
 				}
 			}
 		}
@@ -94,7 +94,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Status = value;
-					this.SendPropertyChanged("Status;");
+					this.SendPropertyChanged("Status");
 				}
 			}
 		}
@@ -112,7 +112,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Numer = value;
-					this.SendPropertyChanged("Numer;");
+					this.SendPropertyChanged("Numer");
 				}
 			}
 		}
@@ -130,7 +130,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._DataDokumentu = value;
-					this.SendPropertyChanged("DataDokumentu;");
+					this.SendPropertyChanged("DataDokumentu");
 				}
 			}
 		}
@@ -148,7 +148,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._ZadanaDataDostawy = value;
-					this.SendPropertyChanged("ZadanaDataDostawy;");
+					this.SendPropertyChanged("ZadanaDataDostawy");
 				}
 			}
 		}
@@ -166,7 +166,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Uwagi = value;
-					this.SendPropertyChanged("Uwagi;");
+					this.SendPropertyChanged("Uwagi");
 				}
 			}
 		}
@@ -184,7 +184,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Waluta = value;
-					this.SendPropertyChanged("Waluta;");
+					this.SendPropertyChanged("Waluta");
 				}
 			}
 		}	
@@ -202,7 +202,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KontrahentGLN = value;
-					this.SendPropertyChanged("KontrahentGLN;");
+					this.SendPropertyChanged("KontrahentGLN");
 				}
 			}
 		}
@@ -220,7 +220,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KontrahentNIP = value;
-					this.SendPropertyChanged("KontrahentNIP;");
+					this.SendPropertyChanged("KontrahentNIP");
 				}
 			}
 		}
@@ -238,7 +238,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KontrahentNazwa = value;
-					this.SendPropertyChanged("KontrahentNazwa;");
+					this.SendPropertyChanged("KontrahentNazwa");
 				}
 			}
 		}
@@ -256,7 +256,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KontrahentUlicaLokal = value;
-					this.SendPropertyChanged("KontrahentUlicaLokal;");
+					this.SendPropertyChanged("KontrahentUlicaLokal");
 				}
 			}
 		}
@@ -274,7 +274,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KontrahentMiejscowosc = value;
-					this.SendPropertyChanged("KontrahentMiejscowosc;");
+					this.SendPropertyChanged("KontrahentMiejscowosc");
 				}
 			}
 		}
@@ -292,7 +292,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KontrahentKodPocztowy = value;
-					this.SendPropertyChanged("KontrahentKodPocztowy;");
+					this.SendPropertyChanged("KontrahentKodPocztowy");
 				}
 			}
 		}
@@ -310,7 +310,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KontrahentKraj = value;
-					this.SendPropertyChanged("KontrahentKraj;");
+					this.SendPropertyChanged("KontrahentKraj");
 				}
 			}
 		}
@@ -328,7 +328,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._KontrahentKontoBankowe = value;
-					this.SendPropertyChanged("KontrahentKontoBankowe;");
+					this.SendPropertyChanged("KontrahentKontoBankowe");
 				}
 			}
 		}
@@ -346,7 +346,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._SciezkaDoPliku = value;
-					this.SendPropertyChanged("SciezkaDoPliku;");
+					this.SendPropertyChanged("SciezkaDoPliku");
 				}
 			}
 		}
@@ -364,7 +364,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdKontrahenta = value;
-					this.SendPropertyChanged("IdKontrahenta;");
+					this.SendPropertyChanged("IdKontrahenta");
 				}
 			}
 		}	
@@ -382,7 +382,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdUzytkownika = value;
-					this.SendPropertyChanged("IdUzytkownika;");
+					this.SendPropertyChanged("IdUzytkownika");
 				}
 			}
 		}
@@ -404,7 +404,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdWariantu = value;
-					this.SendPropertyChanged("IdWariantu;");
+					this.SendPropertyChanged("IdWariantu");
 				}
 			}
 		}
@@ -422,7 +422,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdDokumentuZaimportowanego = value;
-					this.SendPropertyChanged("IdDokumentuZaimportowanego;");
+					this.SendPropertyChanged("IdDokumentuZaimportowanego");
 				}
 			}
 		}
@@ -440,7 +440,7 @@ namespace SELTENIX.ERP.EDI.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._SposobWyliczaniaDokumentu = value;
-					this.SendPropertyChanged("SposobWyliczaniaDokumentu;");
+					this.SendPropertyChanged("SposobWyliczaniaDokumentu");
 				}
 			}
 		}
