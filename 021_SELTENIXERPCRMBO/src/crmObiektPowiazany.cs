@@ -260,6 +260,7 @@ namespace SELTENIX.ERP.CRM.BO {
             finally
             {
               if (ctx.Connection.State == System.Data.ConnectionState.Open) ctx.Connection.Close();
+              _Ctx = null;
             }
           }
           BoServerPermissions.CheckOne(this, "Create");
@@ -375,6 +376,7 @@ namespace SELTENIX.ERP.CRM.BO {
             finally
             {
               if (ctx.Connection.State == System.Data.ConnectionState.Open) ctx.Connection.Close();
+              _Ctx = null;
             }
           }
 
@@ -490,6 +492,7 @@ namespace SELTENIX.ERP.CRM.BO {
             finally
             {
               if (ctx.Connection.State == System.Data.ConnectionState.Open) ctx.Connection.Close();
+              _Ctx = null;
             }
           }
 
