@@ -591,7 +591,11 @@ namespace SELTENIX.ERP.CRM.BO
                 item.DataPortal_Fetch(value);
                 item.MarkAsChild();
             }
-            else item = DataPortal.Fetch<crmKalendarzs>(value);
+            else
+            {
+                item = DataPortal.Fetch<crmKalendarzs>(value);
+                item.MarkAsChild();
+            }
 
             return item;
         }
@@ -606,7 +610,11 @@ namespace SELTENIX.ERP.CRM.BO
                 item.DataPortal_Fetch(value);
                 item.MarkAsChild();
             }
-            else item = DataPortal.Fetch<crmKalendarzs>(value);
+            else
+            {
+                item = DataPortal.Fetch<crmKalendarzs>(value);
+                item.MarkAsChild();
+            }
 
             return item;
         }
