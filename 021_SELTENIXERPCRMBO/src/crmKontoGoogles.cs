@@ -420,6 +420,7 @@ namespace SELTENIX.ERP.CRM.BO
 			} else
 			{
 				o = DataPortal.Fetch<crmKontoGoogles>(value);
+				o.MarkAsChild();
 			}
 			
          	return o;
@@ -438,6 +439,7 @@ namespace SELTENIX.ERP.CRM.BO
 			} else
 			{
 				o = DataPortal.Fetch<crmKontoGoogles>(value);
+				o.MarkAsChild();
 			}
 			
          	return o;
