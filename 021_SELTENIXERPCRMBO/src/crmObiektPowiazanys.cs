@@ -314,7 +314,10 @@ namespace SELTENIX.ERP.CRM.BO
                 obj.MarkAsChild();
             }
             else
+            {
                 obj = DataPortal.Fetch<crmObiektPowiazanys>(value);
+                obj.MarkAsChild();
+            }
             return obj;
         }
         internal static crmObiektPowiazanys GetChild(SqlQueryCriteria value, DaLinqDataContext ctx)
@@ -328,7 +331,10 @@ namespace SELTENIX.ERP.CRM.BO
                 obj.MarkAsChild();
             }
             else
+            {
                 obj = DataPortal.Fetch<crmObiektPowiazanys>(value);
+                obj.MarkAsChild();
+            }
             return obj;
         }
         public static crmObiektPowiazanys Get(SqlQueryCriteria value)
