@@ -1053,7 +1053,7 @@ if (cancel)
     public static void BeginGetChild(CriteriaBase criteria, EventHandler<DataPortalResult<crmKalendarzUzytkownika>> handlercompleted)
     {
       var dp = new DataPortal<crmKalendarzUzytkownika>();
-      dp.FetchCompleted += (sender, result) => { if (result.Object != null) { result.Object.MarkOld(); } handlercompleted(sender, result); };
+      dp.FetchCompleted += (sender, result) => { if (result.Object != null) { result.Object.MarkAsChild(); result.Object.MarkOld(); } handlercompleted(sender, result); };
       dp.BeginFetch(criteria);
     }
 
