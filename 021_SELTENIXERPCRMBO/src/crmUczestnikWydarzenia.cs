@@ -760,6 +760,7 @@ namespace SELTENIX.ERP.CRM.BO
         {
           if (result.Object != null)
           {
+            result.Object.MarkAsChild();
             result.Object.MarkOld();
           }
           handlercompleted(sender, result);
