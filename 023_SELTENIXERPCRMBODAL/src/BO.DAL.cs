@@ -51,7 +51,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdKalendarza = value;
-					this.SendPropertyChanged("IdKalendarza;");
+					this.SendPropertyChanged("IdKalendarza");
 				}
 			}
 		}
@@ -70,7 +70,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdUzytkownika = value;
-					this.SendPropertyChanged("IdUzytkownika;");
+					this.SendPropertyChanged("IdUzytkownika");
 				}
 			}
 		}
@@ -87,7 +87,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Nazwa = value;
-					this.SendPropertyChanged("Nazwa;");
+					this.SendPropertyChanged("Nazwa");
 				}
 			}
 		}
@@ -104,7 +104,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Kolor = value;
-					this.SendPropertyChanged("Kolor;");
+					this.SendPropertyChanged("Kolor");
 				}
 			}
 		}
@@ -121,7 +121,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._CzyZaznaczony = value;
-					this.SendPropertyChanged("CzyZaznaczony;");
+					this.SendPropertyChanged("CzyZaznaczony");
 				}
 			}
 		}
@@ -234,7 +234,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdKonta = value;
-					this.SendPropertyChanged("IdKonta;");
+					this.SendPropertyChanged("IdKonta");
 				}
 			}
 		}
@@ -251,7 +251,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._NazwaKonta = value;
-					this.SendPropertyChanged("NazwaKonta;");
+					this.SendPropertyChanged("NazwaKonta");
 				}
 			}
 		}
@@ -268,7 +268,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Haslo = value;
-					this.SendPropertyChanged("Haslo;");
+					this.SendPropertyChanged("Haslo");
 				}
 			}
 		}
@@ -363,7 +363,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Id = value;
-					this.SendPropertyChanged("Id;");
+					this.SendPropertyChanged("Id");
 				}
 			}
 		}
@@ -386,7 +386,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdWydarzenia = value;
-					this.SendPropertyChanged("IdWydarzenia;");
+					this.SendPropertyChanged("IdWydarzenia");
 				}
 			}
 		}
@@ -403,7 +403,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdKontaktu = value;
-					this.SendPropertyChanged("IdKontaktu;");
+					this.SendPropertyChanged("IdKontaktu");
 				}
 			}
 		}
@@ -420,7 +420,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Email = value;
-					this.SendPropertyChanged("Email;");
+					this.SendPropertyChanged("Email");
 				}
 			}
 		}
@@ -437,7 +437,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Telefon = value;
-					this.SendPropertyChanged("Telefon;");
+					this.SendPropertyChanged("Telefon");
 				}
 			}
 		}
@@ -533,7 +533,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._IdPk = value;
-					this.SendPropertyChanged("IdPk;");
+					this.SendPropertyChanged("IdPk");
 				}
 			}
 		}
@@ -550,7 +550,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._TableId = value;
-					this.SendPropertyChanged("TableId;");
+					this.SendPropertyChanged("TableId");
 				}
 			}
 		}
@@ -570,7 +570,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 				{
 					this.SendPropertyChanging();
 					this._Id = value;
-					this.SendPropertyChanged("Id;");
+					this.SendPropertyChanged("Id");
 				}
 			}
 		}
@@ -593,7 +593,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdWydarzenia = value;
-					this.SendPropertyChanged("IdWydarzenia;");
+					this.SendPropertyChanged("IdWydarzenia");
 				}
 			}
 		}
