@@ -62,7 +62,8 @@ namespace SELTENIX.ERP.CRM.BO.Simple
             DataModyfikacji = item.DataModyfikacji;
             CzyUsuniete = item.CzyUsuniete;
             
-            if(item.crmKalendarz != null)
+            // An event built into a calendar copy's list leaves it to that copy.
+            if(item.crmKalendarz != null && !KopiaSimple.WLiscie)
             {
                 crmKalendarz = new crmKalendarzSimple(item.crmKalendarz);
             }
@@ -72,7 +73,7 @@ namespace SELTENIX.ERP.CRM.BO.Simple
                 crmObiektPowiazanyList = new List<crmObiektPowiazanySimple>();
                 foreach (IcrmObiektPowiazany itemObiektPowiazany in item.crmObiektPowiazanys)
                 {
-                    crmObiektPowiazanySimple newcrmObiektPowiazany = new crmObiektPowiazanySimple(itemObiektPowiazany);
+                    crmObiektPowiazanySimple newcrmObiektPowiazany = KopiaSimple.DoListy(() => new crmObiektPowiazanySimple(itemObiektPowiazany));
                     // Each child points back at this instance rather than at a fresh copy, so the
                     // event and its children form one graph with cycles; walking it without
                     // tracking visited nodes does not terminate.
@@ -86,10 +87,9 @@ namespace SELTENIX.ERP.CRM.BO.Simple
                 crmPrzypomnienieList = new List<crmPrzypomnienieSimple>();
                 foreach (IcrmPrzypomnienie itemPrzypomnienie in item.crmPrzypomnienies)
                 {
-                    // The reminder constructor also copies item.crmWydarzenie into a separate
-                    // event copy before this line replaces it with this instance; that extra copy
-                    // can repeat recursively if the source reminder links back to the event.
-                    crmPrzypomnienieSimple newcrmPrzypomnienie = new crmPrzypomnienieSimple(itemPrzypomnienie);
+                    // The reminder constructor copies no event, as it is built into this list;
+                    // the next line sets this instance.
+                    crmPrzypomnienieSimple newcrmPrzypomnienie = KopiaSimple.DoListy(() => new crmPrzypomnienieSimple(itemPrzypomnienie));
                     newcrmPrzypomnienie.crmWydarzenie = this;
                     crmPrzypomnienieList.Add(newcrmPrzypomnienie);
                 }
@@ -100,7 +100,7 @@ namespace SELTENIX.ERP.CRM.BO.Simple
                 crmUczestnikWydarzeniaList = new List<crmUczestnikWydarzeniaSimple>();
                 foreach (IcrmUczestnikWydarzenia itemUczestnikWydarzenia in item.crmUczestnikWydarzenias)
                 {
-                    crmUczestnikWydarzeniaSimple newcrmUczestnikWydarzenia = new crmUczestnikWydarzeniaSimple(itemUczestnikWydarzenia);
+                    crmUczestnikWydarzeniaSimple newcrmUczestnikWydarzenia = KopiaSimple.DoListy(() => new crmUczestnikWydarzeniaSimple(itemUczestnikWydarzenia));
                     newcrmUczestnikWydarzenia.crmWydarzenie = this;
                     crmUczestnikWydarzeniaList.Add(newcrmUczestnikWydarzenia);
                 }
