@@ -27,7 +27,8 @@ namespace SELTENIX.ERP.CRM.BO.Simple
 
         /// <summary>
         /// Copies the scalar columns and, when present, wraps the owning event in a new
-        /// crmWydarzenieSimple, which in turn copies that event's own reminders list.
+        /// crmWydarzenieSimple, which in turn copies that event's own reminders list. A reminder
+        /// built into an event copy's list leaves the event to that copy.
         /// </summary>
         public crmPrzypomnienieSimple(IcrmPrzypomnienie item)
         {
@@ -38,7 +39,7 @@ namespace SELTENIX.ERP.CRM.BO.Simple
             JednostkaCzasu = item.JednostkaCzasu;
             CzasAlarmu = item.CzasAlarmu;
             
-            if(item.crmWydarzenie != null)
+            if(item.crmWydarzenie != null && !KopiaSimple.WLiscie)
             {
                 crmWydarzenie = new crmWydarzenieSimple(item.crmWydarzenie);
             }
