@@ -34,7 +34,8 @@ namespace SELTENIX.ERP.CRM.BO.Simple
             IdWydarzenia = item.IdWydarzenia;
 
             // The event is wrapped only when present; otherwise crmWydarzenie stays null.
-            if (item.crmWydarzenie != null)
+            // A link built into an event copy's list leaves it to that copy.
+            if (item.crmWydarzenie != null && !KopiaSimple.WLiscie)
                 crmWydarzenie = new crmWydarzenieSimple(item.crmWydarzenie);
         }
 
