@@ -30,8 +30,8 @@ namespace SELTENIX.ERP.CRM.BO.Simple
 			Kolor = item.Kolor;
 			CzyZaznaczony = item.CzyZaznaczony;
 			// The linked calendar is copied only when the source has one; otherwise crmKalendarz
-			// stays null.
-			if(item.crmKalendarz != null)
+			// stays null, as it does for a link built into a calendar copy's list.
+			if(item.crmKalendarz != null && !KopiaSimple.WLiscie)
 			{
 				this.crmKalendarz = new crmKalendarzSimple(item.crmKalendarz);
 			}
