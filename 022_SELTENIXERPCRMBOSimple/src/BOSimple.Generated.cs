@@ -226,10 +226,10 @@ namespace SELTENIX.ERP.CRM.BO.Simple
 			if (nodeCurrent != null && nodeCurrent.InnerText.Length > 0)
 				IdUzytkownika = int.Parse(nodeCurrent.InnerText, culture);
 			nodeCurrent = XmlHelper.GetChildWithName(node, "SynchroGoogle");
-			// Only the exact text "1" gives true. Any other text, including "0", "true" and an
-			// empty string, gives false.
+			// The text "1" or "true" gives true, the latter being what CreateXElementForColumns
+			// writes for a true bool. Any other text, including "0" and an empty string, gives false.
 			if (nodeCurrent != null)
-				SynchroGoogle = (nodeCurrent.InnerText == "1" ? (bool?) true : (bool?) false).Value;
+				SynchroGoogle = (nodeCurrent.InnerText == "1" || nodeCurrent.InnerText == "true" ? (bool?) true : (bool?) false).Value;
 			nodeCurrent = XmlHelper.GetChildWithName(node, "IdKontaGoogle");
 			if (nodeCurrent != null && nodeCurrent.InnerText.Length > 0)
 				IdKontaGoogle = int.Parse(nodeCurrent.InnerText, culture);
@@ -238,7 +238,7 @@ namespace SELTENIX.ERP.CRM.BO.Simple
 				GoogleUri = nodeCurrent.InnerText;
 			nodeCurrent = XmlHelper.GetChildWithName(node, "SynchroOutlook");
 			if (nodeCurrent != null)
-				SynchroOutlook = (nodeCurrent.InnerText == "1" ? (bool?) true : (bool?) false).Value;
+				SynchroOutlook = (nodeCurrent.InnerText == "1" || nodeCurrent.InnerText == "true" ? (bool?) true : (bool?) false).Value;
 			nodeCurrent = XmlHelper.GetChildWithName(node, "KalendarzOutlook");
 			if (nodeCurrent != null)
 				KalendarzOutlook = nodeCurrent.InnerText;
@@ -277,7 +277,7 @@ namespace SELTENIX.ERP.CRM.BO.Simple
 			if (value != null)
 				IdUzytkownika = int.Parse(value, culture);
 			value = XmlHelper.GetAttributeValue(node, "SynchroGoogle", false);
-			// As in the element form, only the exact value "1" sets the flag.
+			// Unlike the element form, only the exact value "1" sets the flag.
 			if (value != null)
 				SynchroGoogle = (value == "1" ? (bool?) true : (bool?) false).Value;
 			value = XmlHelper.GetAttributeValue(node, "IdKontaGoogle", false);
