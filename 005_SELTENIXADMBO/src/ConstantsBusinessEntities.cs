@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Csla.Data;
 using Csla; 
@@ -359,8 +360,7 @@ namespace SELTENIX.ADM.BO
         }
 
         /// <summary>
-        /// Records session activity at most once every 10 minutes per process, not per session, so
-        /// one session's write can delay another session's write by up to 10 minutes.
+        /// Records each session's activity at most once every 10 minutes.
         /// </summary>
         internal static void UpdateSession(DaLinqDataContext ctx)
         {
@@ -371,8 +371,10 @@ namespace SELTENIX.ADM.BO
             lock (lockobject)
             {
                 // The throttle uses local time while the stored value is UTC; only the interval
-                // matters here.
-                if (lastUpdate.AddMinutes(10) < DateTime.Now) 
+                // matters here. The last write time is kept per session.
+                string sessionKey = session.SessionId.ToString();
+                DateTime sessionLast;
+                if (!lastUpdates.TryGetValue(sessionKey, out sessionLast) || sessionLast.AddMinutes(10) < DateTime.Now) 
                 {
                     // If no row is updated, the session row is created, using the current UTC time
                     // as its creation date.
@@ -387,11 +389,17 @@ namespace SELTENIX.ADM.BO
                     // Set only after the command succeeds, so a failed write is retried on the
                     // next call.
                     lastUpdate = DateTime.Now;                    
+                    List<string> stale = new List<string>();
+                    foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
+                        if (entry.Value.AddMinutes(10) < lastUpdate) stale.Add(entry.Key);
+                    foreach (string staleKey in stale) lastUpdates.Remove(staleKey);
+                    lastUpdates[sessionKey] = lastUpdate;
                 }
             }
         }
         
         static object lockobject = new object();
+        static readonly Dictionary<string, DateTime> lastUpdates = new Dictionary<string, DateTime>();
     }//class SessionController 
 
 
