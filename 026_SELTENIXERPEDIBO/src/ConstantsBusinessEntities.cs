@@ -3,6 +3,7 @@ using SELTENIX.ERP.EDI.BO.DAL;
 using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.CslaExtensions;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
 using System.Data.Common;
@@ -292,10 +293,7 @@ namespace SELTENIX.ERP.EDI.BO
     {
 
         static object lockobject = new object();
-        /// <summary>
-        /// Shared across all sessions in the process, so within 10 minutes of any update, other
-        /// sessions are skipped too.
-        /// </summary>
+        static readonly Dictionary<string, DateTime> lastUpdates = new Dictionary<string, DateTime>();
         static DateTime lastUpdate;
         internal static void UpdateSession()
         {
@@ -310,9 +308,11 @@ namespace SELTENIX.ERP.EDI.BO
             ISession session = Sessions.Current;
             lock (lockobject)
             {
-                // Throttles database writes to one every 10 minutes at most; the first call always
-                // writes, because lastUpdate starts at DateTime.MinValue.
-                if (lastUpdate.AddMinutes(10) < DateTime.Now)
+                // Throttles each session's database writes to one every 10 minutes at most; a
+                // session's first call always writes.
+                string sessionKey = session.SessionId.ToString();
+                DateTime sessionLast;
+                if (!lastUpdates.TryGetValue(sessionKey, out sessionLast) || sessionLast.AddMinutes(10) < DateTime.Now)
                 {
                     // An upsert: it refreshes the activity time, or creates the row if it is
                     // missing. The time stored is UTC, while the throttle uses local time.
@@ -323,6 +323,11 @@ namespace SELTENIX.ERP.EDI.BO
                                      end"
                         , DateTime.UtcNow, session.SessionId.ToString(), session.UserId);
                     lastUpdate = DateTime.Now;
+                    List<string> stale = new List<string>();
+                    foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
+                        if (entry.Value.AddMinutes(10) < lastUpdate) stale.Add(entry.Key);
+                    foreach (string staleKey in stale) lastUpdates.Remove(staleKey);
+                    lastUpdates[sessionKey] = lastUpdate;
                 }
             }
         }
