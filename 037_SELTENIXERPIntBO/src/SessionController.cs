@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using SELTENIX.ERP.Int.BO.DAL;
 using SELTENIX.Core.Interfaces;
 using Csla;
@@ -9,6 +10,7 @@ namespace SELTENIX.ERP.Int.BO
     {
         static object lockobject=new object();
         static DateTime lastUpdate;
+        static readonly Dictionary<string, DateTime> lastUpdates = new Dictionary<string, DateTime>();
         /// <summary>
         /// Opens its own context and disposes of it once the update is done.
         /// </summary>
@@ -23,13 +25,14 @@ namespace SELTENIX.ERP.Int.BO
         internal static void UpdateSession(DaLinqDataContext ctx)
         {
             var session = Sessions.Current;
-            // The lock and timestamp are static, so all sessions in the process share one
-            // 10-minute throttle; a write from one session delays writes for the others.
+            // The last write times are kept per session, so each session is throttled on its own.
             lock (lockobject)
             {
-                // Writes at most once per 10 minutes of local time. For example, after a write at
-                // 12:00, calls up to about 12:10 do nothing.
-                if (lastUpdate.AddMinutes(10) < DateTime.Now)
+                // Writes each session at most once per 10 minutes of local time. For example, after
+                // a write at 12:00, that session's calls up to about 12:10 do nothing.
+                string sessionKey = session.SessionId.ToString();
+                DateTime sessionLast;
+                if (!lastUpdates.TryGetValue(sessionKey, out sessionLast) || sessionLast.AddMinutes(10) < DateTime.Now)
                 {
                     // Upsert: the row is inserted when this session has none yet. The times
                     // written are UTC, unlike the local-time throttle.
@@ -39,6 +42,11 @@ namespace SELTENIX.ERP.Int.BO
                                         values ({1},{0},{2})
                                      end", DateTime.UtcNow, session.SessionId.ToString(), session.UserId);
                     lastUpdate = DateTime.Now;
+                    List<string> stale = new List<string>();
+                    foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
+                        if (entry.Value.AddMinutes(10) < lastUpdate) stale.Add(entry.Key);
+                    foreach (string staleKey in stale) lastUpdates.Remove(staleKey);
+                    lastUpdates[sessionKey] = lastUpdate;
                 }
             }
         }
