@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using SELTENIX.ERP.Report.BO.DAL;
 
 namespace SELTENIX.ERP.Report.BO
@@ -10,6 +11,7 @@ namespace SELTENIX.ERP.Report.BO
     {
         private static DateTime lastUpdate;
         private static object lockobject = new Object();
+        private static readonly Dictionary<string, DateTime> lastUpdates = new Dictionary<string, DateTime>();
 
         /// <summary>
         /// Uaktualnia sesja
@@ -34,10 +36,11 @@ namespace SELTENIX.ERP.Report.BO
             lock (lockobject)
  
             {
-                // lastUpdate starts at DateTime.MinValue, so the first call always writes. It is
-                // static and shared by every session in the process. After any session writes,
-                // other sessions' calls are skipped for 10 minutes.
-                if (lastUpdate.AddMinutes(10) < DateTime.Now)
+                // The last write time is kept per session, so each session's first call always
+                // writes and its later calls are skipped for 10 minutes.
+                string sessionKey = session.SessionId.ToString();
+                DateTime sessionLast;
+                if (!lastUpdates.TryGetValue(sessionKey, out sessionLast) || sessionLast.AddMinutes(10) < DateTime.Now)
                 {
                     //uaktualnia sesj co 10 minut
                     ctx.ExecuteCommand(@"update dbo.sysAktywnaSesja set DataOstatniejAktywnosci={0} where UIDSesji={1}
@@ -47,6 +50,11 @@ namespace SELTENIX.ERP.Report.BO
                                      end",
                         DateTime.UtcNow, session.SessionId.ToString(), session.UserId);
                     lastUpdate = DateTime.Now;
+                    List<string> stale = new List<string>();
+                    foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
+                        if (entry.Value.AddMinutes(10) < lastUpdate) stale.Add(entry.Key);
+                    foreach (string staleKey in stale) lastUpdates.Remove(staleKey);
+                    lastUpdates[sessionKey] = lastUpdate;
                 }
             }
         }
