@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Sta.BO.DAL;
 using SmartAssembly.Attributes;
@@ -8,6 +9,7 @@ namespace SELTENIX.ERP.Sta.BO
     public static class SessionController {
         static object lockobject=new object();
         private static DateTime lastUpdate;
+        static readonly Dictionary<string, DateTime> lastUpdates = new Dictionary<string, DateTime>();
 
         internal static void UpdateSession()
         {
@@ -20,7 +22,9 @@ namespace SELTENIX.ERP.Sta.BO
             var ses = Sessions.Current;
 
                 lock (lockobject) {
-                    if (lastUpdate.AddMinutes(10) < DateTime.Now) {
+                    string sesKey = ses.SessionId.ToString();
+                    DateTime sesLast;
+                    if (!lastUpdates.TryGetValue(sesKey, out sesLast) || sesLast.AddMinutes(10) < DateTime.Now) {
 
                         ctx.ExecuteCommand(@"update dbo.sysAktywnaSesja set DataOstatniejAktywnosci={0} where UIDSesji={1}
                                      if @@rowcount=0 begin
@@ -28,6 +32,11 @@ namespace SELTENIX.ERP.Sta.BO
                                         values ({1},{0},{2})
                                      end", DateTime.UtcNow, ses.SessionId.ToString(), ses.UserId);
                         lastUpdate = DateTime.Now;
+                        List<string> stale = new List<string>();
+                        foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
+                            if (entry.Value.AddMinutes(10) < lastUpdate) stale.Add(entry.Key);
+                        foreach (string staleKey in stale) lastUpdates.Remove(staleKey);
+                        lastUpdates[sesKey] = lastUpdate;
                     }
                 }
         }
