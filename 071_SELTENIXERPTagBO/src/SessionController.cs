@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Tag.BO.DAL;
 
@@ -12,6 +13,7 @@ namespace SELTENIX.ERP.Tag.BO
         private static DateTime lastUpdate;
 
         private static object lockobject = new object();
+        private static readonly Dictionary<string, DateTime> lastUpdates = new Dictionary<string, DateTime>();
 
         //jesli sesja nie jest aktualizowana zbyt czesto
         internal static void UpdateSession()
@@ -24,7 +26,9 @@ namespace SELTENIX.ERP.Tag.BO
             var session = Sessions.Current;
             lock (lockobject)
             {
-                if (lastUpdate.AddMinutes(10) < DateTime.Now)
+                string sessionKey = session.SessionId.ToString();
+                DateTime sessionLast;
+                if (!lastUpdates.TryGetValue(sessionKey, out sessionLast) || sessionLast.AddMinutes(10) < DateTime.Now)
                 {
                     ctx.ExecuteCommand(@"update dbo.sysAktywnaSesja set DataOstatniejAktywnosci={0} where UIDSesji={1}
                                      if @@rowcount=0 begin
@@ -32,6 +36,11 @@ namespace SELTENIX.ERP.Tag.BO
                                         values ({1},{0},{2})
                                      end", DateTime.UtcNow, session.SessionId.ToString(), session.UserId);
                     lastUpdate = DateTime.Now;
+                    List<string> stale = new List<string>();
+                    foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
+                        if (entry.Value.AddMinutes(10) < lastUpdate) stale.Add(entry.Key);
+                    foreach (string staleKey in stale) lastUpdates.Remove(staleKey);
+                    lastUpdates[sessionKey] = lastUpdate;
                 }
             }
         }
