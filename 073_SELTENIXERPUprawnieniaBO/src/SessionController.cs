@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Csla;
 using SELTENIX.Core.Interfaces;
 
@@ -8,6 +9,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
   {
     static DateTime lastUpdate = DateTime.MinValue;
     static object lockobject = new object();
+    static readonly Dictionary<string, DateTime> lastUpdates = new Dictionary<string, DateTime>();
     internal static void UpdateSession()
     {
       using (var ctx = new DAL.DaLinqDataContext(ConstantsBusinessEntities.ConnectionString))
@@ -18,13 +20,14 @@ namespace SELTENIX.ERP.Uprawnienia.BO
     internal static void UpdateSession(DAL.DaLinqDataContext ctx)
     {
       var s = Sessions.Current;
-      // The check and the reset of lastUpdate must happen under one lock so two threads cannot
+      // The check and the update of lastUpdates must happen under one lock so two threads cannot
       // both pass the ten-minute test.
       lock (lockobject)
       {
-        // Throttles writes to one per ten minutes per process; the timestamp is shared by all
-        // sessions, so a call from one session can suppress another's update.
-        if (lastUpdate.AddMinutes(10) < DateTime.Now)
+        // Throttles writes to one per ten minutes per session; the timestamps are kept per session.
+        string key = s.SessionId.ToString();
+        DateTime last;
+        if (!lastUpdates.TryGetValue(key, out last) || last.AddMinutes(10) < DateTime.Now)
         {
           // Upserts the session row: the update runs first, and only when it touched no row is a
           // new one inserted, keyed by the session id string.
@@ -35,6 +38,11 @@ namespace SELTENIX.ERP.Uprawnienia.BO
                                         values ({1},{0},{2})
                                      end", DateTime.UtcNow, s.SessionId.ToString(), s.UserId);
           lastUpdate = DateTime.Now;
+          List<string> stale = new List<string>();
+          foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
+            if (entry.Value.AddMinutes(10) < lastUpdate) stale.Add(entry.Key);
+          foreach (string staleKey in stale) lastUpdates.Remove(staleKey);
+          lastUpdates[key] = lastUpdate;
         }
       }
     }
