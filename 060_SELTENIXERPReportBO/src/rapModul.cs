@@ -961,6 +961,7 @@ namespace SELTENIX.ERP.Report.BO
 		                }
 		                finally
 		                {
+		                    _Ctx = null;
 		                    if (ctx.Connection.State == ConnectionState.Open)
 		                        ctx.Connection.Close();
 		                }
@@ -1039,6 +1040,7 @@ namespace SELTENIX.ERP.Report.BO
 		                }
 		                finally
 		                {
+		                    _Ctx = null;
 		                    if (ctx.Connection.State == ConnectionState.Open)
 		                        ctx.Connection.Close();
 		                }
@@ -1136,6 +1138,7 @@ namespace SELTENIX.ERP.Report.BO
 		                }
 		                finally
 		                {
+		                    _Ctx = null;
 		                    if (ctx.Connection.State == ConnectionState.Open)
 		                        ctx.Connection.Close();
 		                }
