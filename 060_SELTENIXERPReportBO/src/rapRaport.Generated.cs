@@ -1219,6 +1219,7 @@ namespace SELTENIX.ERP.Report.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             CloseConnection(ctx);
                         }
                     }
@@ -1338,6 +1339,7 @@ namespace SELTENIX.ERP.Report.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             CloseConnection(ctx);
                         }
                     }
@@ -1459,6 +1461,7 @@ namespace SELTENIX.ERP.Report.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             CloseConnection(ctx);
                         }
                     }
