@@ -1373,6 +1373,7 @@ public void BeginFetch(EventHandler<DataPortalResult<rapZapytanie>> handlercompl
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open)
                             {
                                 ctx.Connection.Close();
@@ -1459,6 +1460,7 @@ public void BeginFetch(EventHandler<DataPortalResult<rapZapytanie>> handlercompl
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open)
                             {
                                 ctx.Connection.Close();
@@ -1554,6 +1556,7 @@ public void BeginFetch(EventHandler<DataPortalResult<rapZapytanie>> handlercompl
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open)
                             {
                                 ctx.Connection.Close();
