@@ -1313,6 +1313,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
             }
             finally
             {
+              _Ctx = null;
               if (ctx.Connection.State == System.Data.ConnectionState.Open)
               {
                 ctx.Connection.Close();
@@ -1420,6 +1421,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
             }
             finally
             {
+              _Ctx = null;
               if (ctx.Connection.State == System.Data.ConnectionState.Open)
               {
                 ctx.Connection.Close();
@@ -1507,6 +1509,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
             }
             finally
             {
+              _Ctx = null;
               if (ctx.Connection.State == System.Data.ConnectionState.Open)
               {
                 ctx.Connection.Close();
