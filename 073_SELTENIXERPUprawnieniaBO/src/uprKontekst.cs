@@ -370,6 +370,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							if (ctx.Connection.State == ConnectionState.Open)
 								ctx.Connection.Close();
 						}
@@ -444,6 +445,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							if (ctx.Connection.State == ConnectionState.Open)
 								ctx.Connection.Close();
 						}
@@ -521,6 +523,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							if (ctx.Connection.State == ConnectionState.Open)
 								ctx.Connection.Close();
 						}
