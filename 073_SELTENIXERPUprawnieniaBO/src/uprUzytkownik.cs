@@ -373,6 +373,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							if (ctx.Connection.State == ConnectionState.Open)
 							{
 								ctx.Connection.Close();
@@ -464,6 +465,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							if (ctx.Connection.State == ConnectionState.Open)
 							{
 								ctx.Connection.Close();
@@ -560,6 +562,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							if (ctx.Connection.State == ConnectionState.Open)
 							{
 								ctx.Connection.Close();
