@@ -665,6 +665,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open)
                             {
                                 ctx.Connection.Close();
@@ -762,6 +763,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open)
                             {
                                 ctx.Connection.Close();
@@ -851,6 +853,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open)
                             {
                                 ctx.Connection.Close();
