@@ -841,7 +841,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
 					using (var ctx = ConstantsBusinessEntities.NewLinqDataContext())
 					{
 						_Ctx = ctx;
-						try { DataPortal_Insert_Generated(ctx); } finally { if (ctx.Connection.State == ConnectionState.Open) { ctx.Connection.Close(); } }
+						try { DataPortal_Insert_Generated(ctx); } finally { _Ctx = null; if (ctx.Connection.State == ConnectionState.Open) { ctx.Connection.Close(); } }
 					}
 					BoServerPermissions.CheckOne(this, "Create");
 					scp.Complete();
@@ -908,7 +908,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
 					using (var ctx = ConstantsBusinessEntities.NewLinqDataContext())
 					{
 						_Ctx = ctx;
-						try { DataPortal_Update_Generated(ctx); } finally { if (ctx.Connection.State == ConnectionState.Open) { ctx.Connection.Close(); } }
+						try { DataPortal_Update_Generated(ctx); } finally { _Ctx = null; if (ctx.Connection.State == ConnectionState.Open) { ctx.Connection.Close(); } }
 					}
 					if (this.WasNew) BoServerPermissions.CheckOne(this, "Create");
 					else BoServerPermissions.CheckOne(this, "Update");
@@ -976,7 +976,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
 					using (var ctx = ConstantsBusinessEntities.NewLinqDataContext())
 					{
 						_Ctx = ctx;
-						try { DataPortal_DeleteSelf_Generated(ctx); } finally { if (ctx.Connection.State == ConnectionState.Open) { ctx.Connection.Close(); } }
+						try { DataPortal_DeleteSelf_Generated(ctx); } finally { _Ctx = null; if (ctx.Connection.State == ConnectionState.Open) { ctx.Connection.Close(); } }
 					}
 					scp.Complete();
 				}
