@@ -1211,6 +1211,7 @@ namespace SELTENIX.ERP.Sta.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == System.Data.ConnectionState.Open)
                                 ctx.Connection.Close();
                         }
@@ -1313,6 +1314,7 @@ namespace SELTENIX.ERP.Sta.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == System.Data.ConnectionState.Open)
                                 ctx.Connection.Close();
                         }
@@ -1417,6 +1419,7 @@ namespace SELTENIX.ERP.Sta.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == System.Data.ConnectionState.Open)
                                 ctx.Connection.Close();
                         }
