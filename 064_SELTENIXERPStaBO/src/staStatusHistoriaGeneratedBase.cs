@@ -1068,6 +1068,7 @@ namespace SELTENIX.ERP.Sta.BO
 						}
 						finally
 						{
+						  _Ctx = null;
 						  if (ctx.Connection.State == System.Data.ConnectionState.Open)
 						  {
 							ctx.Connection.Close();
@@ -1173,6 +1174,7 @@ namespace SELTENIX.ERP.Sta.BO
 						}
 						finally
 						{
+						  _Ctx = null;
 						  if (ctx.Connection.State == System.Data.ConnectionState.Open)
 						  {
 							ctx.Connection.Close();
@@ -1273,6 +1275,7 @@ namespace SELTENIX.ERP.Sta.BO
 						}
 						finally
 						{
+						  _Ctx = null;
 						  if (ctx.Connection.State == System.Data.ConnectionState.Open)
 						  {
 							ctx.Connection.Close();
