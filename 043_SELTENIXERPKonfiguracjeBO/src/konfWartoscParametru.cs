@@ -99,6 +99,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == System.Data.ConnectionState.Open)
                             {
                                 ctx.Connection.Close();
@@ -196,6 +197,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == System.Data.ConnectionState.Open)
                             {
                                 ctx.Connection.Close();
@@ -293,6 +295,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == System.Data.ConnectionState.Open)
                             {
                                 ctx.Connection.Close();
