@@ -1102,6 +1102,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							if (ctx.Connection.State == System.Data.ConnectionState.Open)
 							{
 								ctx.Connection.Close();
@@ -1183,6 +1184,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							if (ctx.Connection.State == System.Data.ConnectionState.Open)
 							{
 								ctx.Connection.Close();
@@ -1269,6 +1271,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							if (ctx.Connection.State == System.Data.ConnectionState.Open)
 							{
 								ctx.Connection.Close();
