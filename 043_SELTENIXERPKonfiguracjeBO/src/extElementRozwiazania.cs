@@ -347,6 +347,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							if (ctx.Connection.State == System.Data.ConnectionState.Open)
 							{
 								ctx.Connection.Close();
@@ -467,6 +468,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							if (ctx.Connection.State == System.Data.ConnectionState.Open)
 							{
 								ctx.Connection.Close();
@@ -588,6 +590,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							if (ctx.Connection.State == System.Data.ConnectionState.Open)
 							{
 								ctx.Connection.Close();
