@@ -1188,6 +1188,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							if (ctx.Connection.State == ConnectionState.Open) ctx.Connection.Close();
 						}
 					}
@@ -1288,6 +1289,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							if (ctx.Connection.State == ConnectionState.Open) ctx.Connection.Close();
 						}
 					}
@@ -1390,6 +1392,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							if (ctx.Connection.State == ConnectionState.Open) ctx.Connection.Close();
 						}
 					}
