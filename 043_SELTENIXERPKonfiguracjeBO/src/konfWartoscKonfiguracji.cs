@@ -134,6 +134,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
                 }
                 finally
                 {
+                    _Ctx = null;
                     if (ctx.Connection.State == System.Data.ConnectionState.Open)
                     {
                         ctx.Connection.Close();
@@ -226,6 +227,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
                 }
                 finally
                 {
+                    _Ctx = null;
                     if (ctx.Connection.State == System.Data.ConnectionState.Open)
                     {
                         ctx.Connection.Close();
@@ -326,6 +328,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
                 }
                 finally
                 {
+                    _Ctx = null;
                     if (ctx.Connection.State == System.Data.ConnectionState.Open)
                     {
                         ctx.Connection.Close();
