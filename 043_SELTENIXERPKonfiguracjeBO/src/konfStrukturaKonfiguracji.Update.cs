@@ -65,6 +65,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
             }
             finally
             {
+              _Ctx = null;
               if (ctx.Connection.State == System.Data.ConnectionState.Open)
               {
                 ctx.Connection.Close();
