@@ -47,6 +47,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
           }
           finally
           {
+            _Ctx = null;
             if (ctx.Connection.State == System.Data.ConnectionState.Open)
             {
               ctx.Connection.Close();
