@@ -1413,6 +1413,7 @@ namespace SELTENIX.ERP.PDC.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == System.Data.ConnectionState.Open)
                             {
                                 ctx.Connection.Close();
@@ -1517,6 +1518,7 @@ namespace SELTENIX.ERP.PDC.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == System.Data.ConnectionState.Open)
                             {
                                 ctx.Connection.Close();
@@ -1620,6 +1622,7 @@ namespace SELTENIX.ERP.PDC.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == System.Data.ConnectionState.Open)
                             {
                                 ctx.Connection.Close();
