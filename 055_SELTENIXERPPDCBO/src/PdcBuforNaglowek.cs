@@ -150,6 +150,7 @@ namespace SELTENIX.ERP.PDC.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							//only for SqlToDom
 							if (ctx.Connection.State == System.Data.ConnectionState.Open)
 							{
@@ -242,6 +243,7 @@ namespace SELTENIX.ERP.PDC.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							//only for SqlToDom
 							if (ctx.Connection.State == System.Data.ConnectionState.Open)
                             {
@@ -341,6 +343,7 @@ namespace SELTENIX.ERP.PDC.BO
 						}
                         finally
                         {
+                            _Ctx = null;
 							//only for SqlToDom
                             if (ctx.Connection.State == System.Data.ConnectionState.Open)
                             {
