@@ -176,6 +176,7 @@ namespace SELTENIX.ERP.PDC.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open)
                                 ctx.Connection.Close();
                         }
@@ -262,6 +263,7 @@ namespace SELTENIX.ERP.PDC.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open)
                                 ctx.Connection.Close();
                         }
@@ -347,6 +349,7 @@ namespace SELTENIX.ERP.PDC.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open)
                                 ctx.Connection.Close();
                         }
