@@ -146,6 +146,7 @@ DataPortal_Fetch_Generated(criteria, ctx);
 						}
 						finally
 						{
+							_Ctx = null;
 							if(ctx.Connection.State == ConnectionState.Open) { ctx.Connection.Close(); }
 						}
 					}
@@ -265,6 +266,7 @@ DataPortal_Fetch_Generated(criteria, ctx);
 						}
 						finally
 						{
+							_Ctx = null;
 							if(ctx.Connection.State == ConnectionState.Open) { ctx.Connection.Close(); }
 						}
 					}
