@@ -136,6 +136,7 @@ namespace SELTENIX.ERP.PDC.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == System.Data.ConnectionState.Open)
                                 ctx.Connection.Close();
                         }
