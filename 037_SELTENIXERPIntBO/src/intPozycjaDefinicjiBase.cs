@@ -1124,6 +1124,7 @@ namespace SELTENIX.ERP.Int.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							if(ctx.Connection.State == ConnectionState.Open)
 							{
 								ctx.Connection.Close();
@@ -1229,6 +1230,7 @@ namespace SELTENIX.ERP.Int.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							if(ctx.Connection.State == ConnectionState.Open)
 							{
 								ctx.Connection.Close();
@@ -1316,6 +1318,7 @@ namespace SELTENIX.ERP.Int.BO
 						}
 						finally
 						{
+							_Ctx = null;
 							if(ctx.Connection.State == ConnectionState.Open)
 							{
 								ctx.Connection.Close();
