@@ -451,6 +451,7 @@ namespace SELTENIX.ERP.Int.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open)
                             {
                                 ctx.Connection.Close();
@@ -558,6 +559,7 @@ namespace SELTENIX.ERP.Int.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open)
                             {
                                 ctx.Connection.Close();
@@ -675,6 +677,7 @@ namespace SELTENIX.ERP.Int.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open)
                             {
                                 ctx.Connection.Close();
