@@ -190,6 +190,7 @@ namespace SELTENIX.ERP.Int.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open)
                                 ctx.Connection.Close();
                         }
@@ -272,6 +273,7 @@ namespace SELTENIX.ERP.Int.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open)
                                 ctx.Connection.Close();
                         }
@@ -354,6 +356,7 @@ namespace SELTENIX.ERP.Int.BO
                         }
                         finally
                         {
+                            _Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open)
                                 ctx.Connection.Close();
                         }
