@@ -102,22 +102,8 @@ namespace SELTENIX.Core.Controls.AutoComplete
                     // An item whose action is registered but unavailable for the editor is
                     // skipped, as is one its permission checker rejects; items with no registered
                     // action still show.
-                    if (promptItem.ActionName != null)
-                    {
-                        ExtraActions.IExtraAction availableExtraAction = null;
-                        if (Editor.ExtraActionsOperator.ExtraActions.TryGetValue(promptItem.ActionName, out availableExtraAction))
-                        {
-                            availableExtraAction.Editor = Editor;
-                            if (!availableExtraAction.IsAvailable)
-                                continue;
-                        }
-                    }
-                    if (promptItem.PermissionChecker != null)
-                    {
-                        bool permAvailable = promptItem.PermissionChecker(Editor);
-                        if (!permAvailable)
-                            continue;
-                    }
+                    if (!IsPromptItemAvailable(promptItem))
+                        continue;
                     MakePromptValuePair(promptItem.Prompt, promptItem.Comment, resultsParent, top, promptItem.IsLink, promptItem.ActionName, promptItem.CustomAction);
                     top += UiHelper.ScaleSize(20);
                 }
