@@ -597,6 +597,7 @@ namespace SELTENIX.ERP.Int.BO
             {
                 if (result.Object != null)
                 {
+                    result.Object.MarkAsChild();
                     result.Object.MarkOld();
                 }
                 handlercompleted(sender, result);
