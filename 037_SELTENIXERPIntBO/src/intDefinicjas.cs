@@ -349,7 +349,10 @@ namespace SELTENIX.ERP.Int.BO
 				item.MarkAsChild();
 			}
 			else
+			{
 				item = DataPortal.Fetch<intDefinicjas>(value);
+				item.MarkAsChild();
+			}
 			return item;
 		}
 
@@ -364,7 +367,10 @@ namespace SELTENIX.ERP.Int.BO
 				item.MarkAsChild();
 			}
 			else
+			{
 				item = DataPortal.Fetch<intDefinicjas>(value);
+				item.MarkAsChild();
+			}
 			return item;
 		}
 
