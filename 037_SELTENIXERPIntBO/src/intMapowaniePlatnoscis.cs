@@ -585,6 +585,7 @@ internal static intMapowaniePlatnoscis Get(intDefinicjaCriteria value, DaLinqDat
 			else
 			{
 				item = DataPortal.Fetch<intMapowaniePlatnoscis>(value);
+				item.MarkAsChild();
 			}
 			return item;
 		}
@@ -602,6 +603,7 @@ internal static intMapowaniePlatnoscis Get(intDefinicjaCriteria value, DaLinqDat
 			else
 			{
 				item = DataPortal.Fetch<intMapowaniePlatnoscis>(value);
+				item.MarkAsChild();
 			}
 			return item;
 		}
