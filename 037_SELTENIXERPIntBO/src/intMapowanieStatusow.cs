@@ -878,7 +878,7 @@ namespace SELTENIX.ERP.Int.BO
             if (Csla.ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
             {
                 var tempObj = new intMapowanieStatusow();
-                tempObj.DataPortal_Delete(criteria);
+                Csla.Reflection.MethodCaller.CallMethod(tempObj, "DataPortal_Delete", criteria);
             }
             else
                 DataPortal.Delete<intMapowanieStatusow>(criteria);
