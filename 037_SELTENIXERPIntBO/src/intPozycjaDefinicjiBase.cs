@@ -411,7 +411,7 @@ namespace SELTENIX.ERP.Int.BO
 			if (Csla.ApplicationContext.LogicalExecutionLocation == Csla.ApplicationContext.LogicalExecutionLocations.Client)
 			{
 				intPozycjaDefinicji bpItemToDelete = new intPozycjaDefinicji();
-				bpItemToDelete.DataPortal_Delete(criteria);
+				Csla.Reflection.MethodCaller.CallMethod(bpItemToDelete, "DataPortal_Delete", criteria);
 			}
 			else
 				DataPortal.Delete<intPozycjaDefinicji>(criteria);
