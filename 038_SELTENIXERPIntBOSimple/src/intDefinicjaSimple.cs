@@ -74,8 +74,8 @@ namespace SELTENIX.ERP.Int.BO.Simple
             if (auxNode != null)
                 this.Typ = auxNode.InnerText;
             auxNode = XmlHelper.GetChildWithName(node, "CzyAktywna");
-            if (auxNode != null)
-                this.CzyAktywna = auxNode.InnerText == "1" ? true : false;
+            if (auxNode != null && auxNode.InnerText != string.Empty)
+                this.CzyAktywna = auxNode.InnerText == "1" || string.Equals(auxNode.InnerText, "true", StringComparison.OrdinalIgnoreCase);
             auxNode = XmlHelper.GetChildWithName(node, "Opis");
             if (auxNode != null)
                 this.Opis = auxNode.InnerText;
@@ -101,7 +101,7 @@ namespace SELTENIX.ERP.Int.BO.Simple
             if (auxValue != null)
                 this.Typ = auxValue;
             auxValue = XmlHelper.GetAttributeValue(node, "CzyAktywna", false);
-            // Same rule as the element form: only "1" means true.
+            // Only "1" means true here; the element form also takes "true".
             if (auxValue != null)
                 this.CzyAktywna = auxValue == "1" ? true : false;
             auxValue = XmlHelper.GetAttributeValue(node, "Opis", false);
