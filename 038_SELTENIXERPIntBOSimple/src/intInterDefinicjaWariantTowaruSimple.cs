@@ -42,8 +42,8 @@ namespace SELTENIX.ERP.Int.BO.Simple
 
 		#region Constructors
 		/// <summary>
-		/// Missing child elements leave properties at default; present but empty numeric or date
-		/// children make Parse throw rather than yield null.
+		/// Missing child elements leave properties at default; present but empty nullable numeric
+		/// or date children yield null.
 		/// </summary>
 		public intInterDefinicjaWariantTowaruSimple(XmlNode node)
 		{
@@ -56,15 +56,15 @@ namespace SELTENIX.ERP.Int.BO.Simple
 			if (tempNode != null) this.IdIntersekcji = long.Parse(tempNode.InnerText, CU);
 
 			tempNode = XmlHelper.GetChildWithName(node, "IdKoduKreskowego");
-			if (tempNode != null) this.IdKoduKreskowego = long.Parse(tempNode.InnerText, CU);
+			if (tempNode != null && tempNode.InnerText.Length > 0) this.IdKoduKreskowego = long.Parse(tempNode.InnerText, CU);
 
 			tempNode = XmlHelper.GetChildWithName(node, "DataPowiazania");
 			// DataPowiazania is parsed with en-US rules, so an ambiguous text like 03/04/2020 is
 			// read as month first; the DateTimeKind of the result follows DateTime.Parse.
-			if (tempNode != null) this.DataPowiazania = DateTime.Parse(tempNode.InnerText, CU);
+			if (tempNode != null && tempNode.InnerText.Length > 0) this.DataPowiazania = DateTime.Parse(tempNode.InnerText, CU);
 
 			tempNode = XmlHelper.GetChildWithName(node, "IdDefinicji");
-			if (tempNode != null) this.IdDefinicji = long.Parse(tempNode.InnerText, CU);
+			if (tempNode != null && tempNode.InnerText.Length > 0) this.IdDefinicji = long.Parse(tempNode.InnerText, CU);
 
 			tempNode = XmlHelper.GetChildWithName(node, "IdWariantuWSklepie");
 			if (tempNode != null) this.IdWariantuWSklepie = tempNode.InnerText;
@@ -73,7 +73,7 @@ namespace SELTENIX.ERP.Int.BO.Simple
 			if (tempNode != null) this.NazwaWariantuWSklepie = tempNode.InnerText;
 
 			tempNode = XmlHelper.GetChildWithName(node, "IdTowaru");
-			if (tempNode != null) this.IdTowaru = long.Parse(tempNode.InnerText, CU);
+			if (tempNode != null && tempNode.InnerText.Length > 0) this.IdTowaru = long.Parse(tempNode.InnerText, CU);
 		}
 		/// <summary>
 		/// Attribute variant of the reader; wersja is not read and only distinguishes this
@@ -114,7 +114,7 @@ namespace SELTENIX.ERP.Int.BO.Simple
 		#region IBusinessSimpleElement Members
 		/// <summary>
 		/// LINQ to XML writes DateTime as ISO 8601 and numbers invariantly, which the en-US parse
-		/// above accepts; a null value gives an empty element that the reader would reject.
+		/// above accepts; a null value gives an empty element that the reader reads back as null.
 		/// </summary>
 		public XElement CreateXElementForColumns()
 		{
