@@ -205,8 +205,8 @@ namespace SELTENIX.ERP.Int.ShoperLib
                     errorsString = errorsString + item + "\r\n";
                 }
 
-                // Throws whenever the reply is non-null, even if it holds no items.
-                if (throwException)
+                // Throws only when the reply holds at least one item.
+                if (throwException && errorsString.Length > 0)
                     throw new Exception(errorsString);
             }
             return errorsString;
