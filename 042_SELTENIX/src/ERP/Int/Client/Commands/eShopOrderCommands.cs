@@ -136,8 +136,9 @@ namespace SELTENIX.ERP.Int.Client.Commands
             }
 
             // The URL is opened with the system's default handler, usually the browser. For a shop
-            // type not listed above, fileName stays null.
-            System.Diagnostics.Process.Start(fileName);
+            // type not listed above, fileName stays null and nothing is opened.
+            if (fileName != null)
+                System.Diagnostics.Process.Start(fileName);
             cec.Finished();
         }
 
