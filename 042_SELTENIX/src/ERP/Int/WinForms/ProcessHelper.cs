@@ -28,6 +28,7 @@ namespace SELTENIX.ERP.Int.WinForms
                 var proc = Process.Start(psi);
                 proc.OutputDataReceived += (o, e) => strResultLoc = strResultLoc + proc.StandardOutput.ReadToEnd();
 
+                var res = psi.RedirectStandardOutput ? proc.StandardOutput.ReadToEnd() : null;
                 bool wasInSync = false;
                 while (true)
                 {
@@ -37,8 +38,8 @@ namespace SELTENIX.ERP.Int.WinForms
                         if (psi.RedirectStandardOutput)
                         {
 
-                            var res = proc.StandardOutput.ReadToEnd();
-                            if (string.IsNullOrEmpty(res) && proc.StandardError != null)
+                            res = res + proc.StandardOutput.ReadToEnd();
+                            if (string.IsNullOrEmpty(res) && psi.RedirectStandardError)
                             {
                                 string err = null;
                                 err = proc.StandardError.ReadToEnd();
