@@ -471,6 +471,8 @@ namespace SELTENIX.ERP.Int.WinForms
             {
                 var slk = e.FoundObject as Core.Interfaces.IdWithName;
                 var currentChild = _view.MapowaniaPlatnosci.Current;
+                if (slk == null || currentChild == null)
+                    return;
                 currentChild.IdTypuIntegracji = slk.Key;
             };
         }
@@ -485,6 +487,8 @@ namespace SELTENIX.ERP.Int.WinForms
             {
                 var slk = e.FoundObject as Core.Interfaces.IdWithName;
                 var currentChild = _view.MapowanieStatusow.Current;
+                if (slk == null || currentChild == null)
+                    return;
                 currentChild.IdTypuIntegracji = slk.Key;
             };
         }
