@@ -121,7 +121,7 @@ namespace SELTENIX.Tools
                     // A quoted path such as "C:\x\svc.exe" -k is cut down to C:\x\svc.exe,
                     // dropping the quotes and the arguments. An unquoted path is kept whole,
                     // arguments included.
-                    if (data.ImagePath.IndexOf('"')!=-1)
+                    if (data.ImagePath != null && data.ImagePath.IndexOf('"')!=-1)
                     {
                         data.ImagePath = data.ImagePath.Substring(data.ImagePath.IndexOf('"') + 1);
                         data.ImagePath = data.ImagePath.Substring(0, data.ImagePath.IndexOf('"'));
