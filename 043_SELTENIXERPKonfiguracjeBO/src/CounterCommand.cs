@@ -61,9 +61,9 @@ namespace SELTENIX.ERP.Konfiguracje.BO
 		{
 			CounterCommand c = new CounterCommand(CounterCommandType.GetValue, keyName);
 			DataPortal<CounterCommand> dp = new DataPortal<CounterCommand>();
-			// The result is read from e.Object even when e.Error is set, so a failed call can
-			// throw here instead of reaching finished.
-			dp.ExecuteCompleted += (o, e) => finished(o, new EventArgs<int>() { Key = e.Object.Value, Error = e.Error });
+			// The result is read from e.Object only when it is present, so a failed call still
+			// reaches finished with its error.
+			dp.ExecuteCompleted += (o, e) => finished(o, new EventArgs<int>() { Key = e.Object != null ? e.Object.Value : 0, Error = e.Error });
 			
 			dp.BeginExecute(c);
 		}
@@ -71,7 +71,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
 		{
 			CounterCommand c = new CounterCommand(CounterCommandType.IncrementAndGet, keyName);
 			DataPortal<CounterCommand> dp = new DataPortal<CounterCommand>();
-			dp.ExecuteCompleted += (o, e) => finished(o, new EventArgs<int>() { Key = e.Object.Value, Error = e.Error });
+			dp.ExecuteCompleted += (o, e) => finished(o, new EventArgs<int>() { Key = e.Object != null ? e.Object.Value : 0, Error = e.Error });
 			dp.BeginExecute(c);
 		}
 
@@ -79,7 +79,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
 		{
 			CounterCommand c = new CounterCommand(CounterCommandType.KeyExists, keyName);
 			DataPortal<CounterCommand> dp = new DataPortal<CounterCommand>();
-			dp.ExecuteCompleted += (o, e) => finished(o, new EventArgs<bool>() { Key = e.Object.Exists, Error = e.Error });
+			dp.ExecuteCompleted += (o, e) => finished(o, new EventArgs<bool>() { Key = e.Object != null && e.Object.Exists, Error = e.Error });
 			dp.BeginExecute(c);
 		}
 
