@@ -39,7 +39,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO.Extensions
             CompilerResults cr = dComp.CompileCode(element.Nazwa, sourecCode, refAss.ToArray(), path, debug);
 
             // Check errors
-            if (cr.Errors.Count > 0)
+            if (cr.Errors.HasErrors)
             {
                 StringBuilder sbErrs = new StringBuilder();
                 sbErrs.AppendLine("Compilation errors:");
