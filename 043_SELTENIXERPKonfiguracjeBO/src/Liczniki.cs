@@ -170,13 +170,13 @@ namespace SELTENIX.ERP.Konfiguracje.BO
             throw new GinaException("TabeliaLicznikowZawieraKilkaLicznikOTakimSamymKluczu", keyName);
           }
 
-          // The value just read is passed by ref as the expected old value.
-          int? s = li[0];
+          // The caller's lastValue is passed by ref as the expected old value.
+          int? s = lastValue;
           dc.konfPrLicznikUstaw(keyName, ref s, value);
 
-          // If the procedure returns a value other than the one read, the counter changed in
+          // If the procedure returns a value other than lastValue, the counter changed in
           // between and the write is reported as a conflict.
-          if (s != li[0]) throw new GinaException("WartoscLicznikaZostalaWMiedzyczasieZmieniona", keyName, s);
+          if (s != lastValue) throw new GinaException("WartoscLicznikaZostalaWMiedzyczasieZmieniona", keyName, s);
         }    
       }
     }    
