@@ -151,7 +151,10 @@ namespace SELTENIX.ERP.Konfiguracje.BO
       dp.FetchCompleted += (sender, result) =>
                              {
                                if (result.Object != null)
+                               {
+                                 result.Object.MarkAsChild();
                                  result.Object.MarkOld();
+                               }
                                handlercompleted(sender, result);
                              };
 
