@@ -364,7 +364,10 @@ namespace SELTENIX.ERP.Konfiguracje.BO
                 retVal.MarkAsChild();
             }
             else
+            {
                 retVal = Csla.DataPortal.Fetch<konfWartoscKonfiguracjis>(value);
+                retVal.MarkAsChild();
+            }
 
             
             return retVal;
@@ -384,7 +387,10 @@ namespace SELTENIX.ERP.Konfiguracje.BO
                 retVal.MarkAsChild();
             }
             else
+            {
                 retVal = Csla.DataPortal.Fetch<konfWartoscKonfiguracjis>(value);
+                retVal.MarkAsChild();
+            }
 
             
             return retVal;
