@@ -1073,6 +1073,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
             {
                 if (result.Object != null)
                 {
+                    result.Object.MarkAsChild();
                     result.Object.MarkOld();
                 }
                 handlercompleted(sender, result);
