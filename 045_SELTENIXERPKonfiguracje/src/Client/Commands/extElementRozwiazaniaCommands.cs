@@ -108,9 +108,6 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Commands
 			infoSb.Append("Created=").Append(DateTime.Now).AppendLine();
 			infoSb.Append("Source=").Append("Db konfRepozytorium").AppendLine();
 
-			var connStr = ConnectionStrings.Instance.GetString("SELTENIX.ERP.Konfiguracje");
-			// The connection string is written into info.txt, so it travels with the archive.
-			infoSb.Append("ConnectionString=").Append(connStr).AppendLine();
 			infoSb.Append("Machine=").Append(Environment.MachineName).AppendLine();
 			// The archive is disposed at the end of the using block, which completes the zip file;
 			// the input streams are disposed per entry.
