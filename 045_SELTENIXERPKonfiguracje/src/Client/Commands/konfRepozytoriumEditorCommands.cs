@@ -73,7 +73,7 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Commands
 			// Element is read as text with StreamReader's default encoding detection and written
 			// back as UTF-8 by the saved callback.
 			var current = this.Scope.DataSet.Current as konfRepozytorium;
-            var st = new MemoryStream(current.Element);
+            var st = new MemoryStream(current.Element ?? new byte[0]);
             var rdr = new StreamReader(st);
             var str = rdr.ReadToEnd();
 			st.Dispose();
