@@ -298,7 +298,7 @@ namespace SELTENIX.ERP.Konfiguracje.Client.EngineCustomizations
         {
             // Every loadable operator is first switched off, so one that has no entry in the saved
             // set stays unused instead of keeping a stale value.
-            foreach (var item in paramsCollection)
+            foreach (var item in pc)
             {
                 var po = item as IParamOperator;
                 if (po != null && po.OmitOnLoad == false)
