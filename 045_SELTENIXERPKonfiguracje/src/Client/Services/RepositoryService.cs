@@ -156,7 +156,7 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Services
             // id is inserted as a number.
             var ws = 
                 " PelnaSciezka like '"
-                     + EscapeSqlLiteral(resourceGroup) + "\\' and IdUzytkownika in (-1,0," + Ops.CurrentSession.UserId + ") and NazwaModulu in (" + sbnms.ToString() + ")";
+                     + EscapeSqlLiteral(resourceGroup) + "\\%' and IdUzytkownika in (-1,0," + Ops.CurrentSession.UserId + ") and NazwaModulu in (" + sbnms.ToString() + ")";
             konfRepozytoriums conf = konfRepozytoriums.Get(new SqlQueryCriteria(ws));
             return GetContainers(conf);
         }
