@@ -292,7 +292,7 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Views
                     // retry; the scope is closed only after a successful save.
                     if (ee.Error != null)
                     {
-                        ee.Error.ShowIt();
+                        cec.Finished(ee.Error);
                         return;
                     }
                     cec.FinishAndCloseScope();
