@@ -137,16 +137,16 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Views
 			// Clears dirty first, so the "StatusPendingWhenDirty" tag stops showing as pending
 			// during the save.
 			Item.ClearDirty();
-			// Values are copied into the row before the list is saved. On a save error the message
-			// is shown and the command stays unfinished, with the new row already added to the
-			// list.
+			// Values are copied into the row before the list is saved. On a save error the new row
+			// is taken out of the list and the command finishes with the error.
 			manager.BeginSetValuesTo(lw, (o, e) =>
 			{
 				manager.BeginSaveList(lw, (oo, ee) =>
 				{
 					if (ee.Error != null)
 					{
-						ee.Error.ShowIt();
+						manager.listaWartosci.Remove(lw);
+						cec.Finished(ee.Error);
 						return;
 					}
 					else
