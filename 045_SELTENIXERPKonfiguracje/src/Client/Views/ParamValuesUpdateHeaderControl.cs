@@ -7,7 +7,7 @@ using SELTENIX.ERP.Konfiguracje.Client.Views.Helpers;
 
 namespace SELTENIX.ERP.Konfiguracje.Client.Views
 {
-    [SELTENIX.Core.Client.Interfaces.FormControlAttribute(Name = "ParamValuesUpdateHeader", Description = "FormDescription", Presenter = typeof(ParamValuesSavePresenter), InputElements = "InputFormElements")]
+    [SELTENIX.Core.Client.Interfaces.FormControlAttribute(Name = "ParamValuesUpdateHeader", Description = "FormDescription", Presenter = typeof(ParamValuesUpdateHeaderPresenter), InputElements = "InputFormElements")]
     public partial class ParamValuesUpdateHeaderControl : UserControl, SELTENIX.Core.Client.Interfaces.ITransferrableView, SELTENIX.Core.Client.Interfaces.IView
     {
         #region Localizations
