@@ -23,6 +23,7 @@ namespace SELTENIX.ERP.Konwertery.SubiektGT
                     #region Pobranie danych z typów cen
                     string sql = "SELECT * from dbo.tw_Parametr with (nolock) WHERE twp_Id = 1";
                     List<towTypCenySimple> lista = new List<towTypCenySimple>();
+                    Dictionary<int, string> numeryCen = new Dictionary<int, string>();
 
                     using (SqlConnection conn = new SqlConnection(dataSourceParams.ConnectionString))
                     {
@@ -76,20 +77,25 @@ namespace SELTENIX.ERP.Konwertery.SubiektGT
                             if (nazwaCeny != string.Empty)
                                 lista.Add(new towTypCenySimple() { Nazwa = nazwaCeny });
 
+                            for (int k = 1; k <= 10; k++)
+                            {
+                                nazwaCeny = (string)fa["twp_NazwaCeny" + k];
+                                if (nazwaCeny != string.Empty)
+                                    numeryCen.Add(k, nazwaCeny);
+                            }
+
                             // Only the first row is read; the filter on twp_Id is expected to give
                             // one row.
                             break;
                         }
                         reader.Close();
 
-                        // The shared dictionary is rebuilt with keys counted from 1 over the
-                        // non-empty names, e.g. names in columns 1, 2 and 4 get keys 1, 2 and 3.
+                        // The shared dictionary is rebuilt with keys equal to the column numbers
+                        // of the non-empty names, e.g. names in columns 1, 2 and 4 get keys 1, 2 and 4.
                         SubiektHelperSingleton.Instance.TypyCen.Clear();
-                        int i = 1;
-                        foreach (towTypCenySimple tcs in lista)
+                        foreach (KeyValuePair<int, string> kv in numeryCen)
                         {
-                            SubiektHelperSingleton.Instance.TypyCen.Add(i, tcs.Nazwa);
-                            i++;
+                            SubiektHelperSingleton.Instance.TypyCen.Add(kv.Key, kv.Value);
                         }
                     }
                     #endregion
