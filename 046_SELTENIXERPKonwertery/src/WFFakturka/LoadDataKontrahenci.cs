@@ -69,31 +69,31 @@ namespace SELTENIX.ERP.Konwertery.WFFakturka
             konKontrahentSimple kk = new konKontrahentSimple();
             ConvertHelper.SetDefaultValues(kk);
 
-            // The direct casts expect the exact column types; a DBNull or different type throws
-            // and aborts the load.
+            // The direct casts of ID, NAZWA and PLATNIK_VAT expect the exact column types; a DBNull
+            // or different type throws and aborts the load.
             int id = (int)fvalue["ID"];
             kk.IdKontrahenta = id;
             kk.IdS = id.ToString();
             kk.NazwaKrotka = (string)fvalue["NAZWA"];
             // The source has a single name column, so both the short and the full name take NAZWA.
             kk.Nazwa = (string)fvalue["NAZWA"];
-            kk.NIP = (string)fvalue["NIP"];
-            kk.Regon = (string)fvalue["REGON"];
+            kk.NIP = fvalue["NIP"] as string;
+            kk.Regon = fvalue["REGON"] as string;
             kk.CzyPlatnikVat = (bool)fvalue["PLATNIK_VAT"];
-            kk.Uwagi = (string)fvalue["UWAGI"];
+            kk.Uwagi = fvalue["UWAGI"] as string;
 
             wspAdresSimple adr = new wspAdresSimple();
-            adr.KodPocztowy = (string)fvalue["KOD"];
-            adr.Miejscowosc = (string)fvalue["MIEJSCOWOSC"];
-            adr.UlicaLokal = (string)fvalue["ULICA_LOKAL"];
-            adr.Wojewodztwo = (string)fvalue["WOJEWODZTWO"];
+            adr.KodPocztowy = fvalue["KOD"] as string;
+            adr.Miejscowosc = fvalue["MIEJSCOWOSC"] as string;
+            adr.UlicaLokal = fvalue["ULICA_LOKAL"] as string;
+            adr.Wojewodztwo = fvalue["WOJEWODZTWO"] as string;
             kk.wspAdres = adr;
 
             finRachunekBankowySimple rachunek = new finRachunekBankowySimple();
-            rachunek.NazwaOddzialuBanku = (string)fvalue["Konto_Nazwa_Banku"];
+            rachunek.NazwaOddzialuBanku = fvalue["Konto_Nazwa_Banku"] as string;
             // The account number is the check digits, bank number and account number joined with
             // no separator.
-            rachunek.NumerKonta = (string)fvalue["Konto_LK"] + (string)fvalue["Konto_Nr_Banku"] + (string)fvalue["Konto_Nr_Rachunku"];
+            rachunek.NumerKonta = (fvalue["Konto_LK"] as string) + (fvalue["Konto_Nr_Banku"] as string) + (fvalue["Konto_Nr_Rachunku"] as string);
             kk.finRachunekBankowyList.Add(rachunek);
 
             return kk;
