@@ -25,8 +25,8 @@ namespace SELTENIX.ERP.Konwertery.WFMagWin
 
         public static long ConvertDate2ClarionDate(DateTime date)
         {
-            // The OADate is rounded to a whole number and then offset by 36163.
-            return Convert.ToInt64(date.ToOADate()) + 36163;
+            // The OADate is rounded to a whole number and then offset by 36161.
+            return Convert.ToInt64(date.ToOADate()) + 36161;
         }
 
         /// <summary>
