@@ -229,7 +229,7 @@ where m.ID_MAGAZYNU in ({0}) and a.FLAGA_STANU=0";
                 // w Clarionie waga nie byla definiowana dla jednostki tylko dla indeksu
                 // dlatego trzeba te wartosci przeliczyc na odpowiednie dla dafalt unitu
                 if (jedWagi == "g") jed.WagaNetto = jed.WagaNetto / 1000;
-                if (jedWagi == "dkg") jed.WagaNetto = jed.WagaNetto / 10;
+                if (jedWagi == "dkg") jed.WagaNetto = jed.WagaNetto / 100;
                 if (jedWagi == "t") jed.WagaNetto = jed.WagaNetto * 1000;
             }
 
