@@ -98,12 +98,12 @@ namespace SELTENIX.ERP.Konwertery.Client.Views
             if (elem.Zaznaczony)
             {
                 elem.Zaznaczony = false;
-                // A deselected warehouse cannot stay base; every still-selected one is then
-                // flagged base, e.g. with A and B left selected both become base.
+                // A deselected warehouse cannot stay base; if no base is left, the first
+                // still-selected one is then flagged base.
                 elem.CzyBazowy = false;
                 foreach (MagazynWFMagDos mg in ds.MagazynyFirmy)
                 {
-                    if (mg.Zaznaczony) mg.CzyBazowy = true;
+                    if (mg.Zaznaczony && ilZaznBazowy(ds) == 0) mg.CzyBazowy = true;
                 };
             }
             else elem.Zaznaczony = true;
