@@ -50,8 +50,7 @@ namespace SELTENIX.ERP.Konwertery.Client.Views
         }
 
         /// <summary>
-        /// The options are rebuilt on every show, so a second show calls Add with keys that are
-        /// already present in the dictionary.
+        /// The options are rebuilt on every show, starting from a fresh dictionary each time.
         /// </summary>
         public void BeforeShow()
         {
@@ -87,6 +86,7 @@ namespace SELTENIX.ERP.Konwertery.Client.Views
         private void MakeParametry()
         {
             ConverterEngine engine = Scope.ParentScope.Elements["Engine"] as ConverterEngine;
+            parametryZD = new ExtendedDictionary<string, DefaultParamOperator>();
             List<IParamElement> list = new List<IParamElement>();
 
             ParamGroupElement group1 = new ParamGroupElement();
