@@ -131,8 +131,11 @@ namespace SELTENIX.ERP.Konwertery.Client.Views
         public void cmdWybierzFolder(CommandExecutionContext cec)
         {
             var filename = _view.WybierzFolder();
-            dataSourceParams.FolderName = filename;
-            _view.SetFolder(filename);
+            if (!string.IsNullOrEmpty(filename))
+            {
+                dataSourceParams.FolderName = filename;
+                _view.SetFolder(filename);
+            }
             cec.Completed();
         }
 
