@@ -31,6 +31,7 @@ namespace SELTENIX.ERP.Konwertery.Client
                     _log = null;
                     _permissions = null;
                     _business = null;
+                    reports = null;
                     dataSourceParamsViews = null;
                     // Clearing the caches makes the next access fetch fresh services; f signals
                     // that this handler has finished.
@@ -87,7 +88,7 @@ namespace SELTENIX.ERP.Konwertery.Client
         {
             get
             {
-                // Reports is not cleared on reset, so it keeps its first service after Core
+                // Reports is cleared on reset, so it is fetched again after Core
                 // changes.
                 if (reports == null) reports = _Core.GetService<IReportingService>();
                 return reports;
