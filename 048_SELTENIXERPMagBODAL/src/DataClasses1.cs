@@ -239,7 +239,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 		/// Documents that point at this rate through IdKursuVAT. They are kept apart from the set
 		/// above and are wired to finKursWalutVAT by the callbacks.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="finKursWalut_hanDokumentHandlowy", Storage="_hanDokumentHandlowy1s", ThisKey="IdKursu", OtherKey="IdKursuVAT")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="finKursWalut_hanDokumentHandlowy1", Storage="_hanDokumentHandlowy1s", ThisKey="IdKursu", OtherKey="IdKursuVAT")]
 		public EntitySet<hanDokumentHandlowy> hanDokumentHandlowy1s
 		{
 			get
