@@ -110,12 +110,12 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			set
 			{
 
-				// Once konKontrahent is loaded or assigned, a new value here throws
+				// Once konKontrahent or sloUrzad is loaded or assigned, a new value here throws
 				// ForeignKeyReferenceAlreadyHasValueException; change the owner through the
 				// reference instead.
 				if (_IdPodmiotu != value)
 				{
-					if (this._konKontrahent.HasLoadedOrAssignedValue)
+					if (this._konKontrahent.HasLoadedOrAssignedValue || this._sloUrzad.HasLoadedOrAssignedValue)
 					{
 						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
 					}
@@ -274,7 +274,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="finRachunekBankowy_finDrukBankowy", Storage="_finDrukBankowy1s", ThisKey="IdRachunku", OtherKey="IdRachunkuOd")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="finRachunekBankowy_finDrukBankowy1", Storage="_finDrukBankowy1s", ThisKey="IdRachunku", OtherKey="IdRachunkuOd")]
 		public EntitySet<finDrukBankowy> finDrukBankowy1s
 		{
 			get
