@@ -844,7 +844,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="magPartia_hanPozycjaZamowienia", Storage="_magPartia", ThisKey="IdPozycji", OtherKey="IdPartii", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="magPartia_hanPozycjaZamowienia", Storage="_magPartia", ThisKey="IdPartii", OtherKey="IdPartii", IsForeignKey=true)]
 		public magPartia magPartia
 		{
 			get
@@ -867,11 +867,11 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					if ((value != null))
 					{
 						value.hanPozycjaZamowienias.Add(this);
-						this._IdPozycji = value.IdPartii;
+						this._IdPartii = value.IdPartii;
 					}
 					else
 					{
-						this._IdPozycji = default(long);
+						this._IdPartii = default(Nullable<long>);
 					}
 					this.SendPropertyChanged("magPartia");
 				}
