@@ -649,7 +649,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL {
 			entity.magPartia = null;
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="magPartia_hanPozycjaZamowienia", Storage="_hanPozycjaZamowienias", ThisKey="IdPartii", OtherKey="IdPozycji")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="magPartia_hanPozycjaZamowienia", Storage="_hanPozycjaZamowienias", ThisKey="IdPartii", OtherKey="IdPartii")]
 		public EntitySet<hanPozycjaZamowienia> hanPozycjaZamowienias
 		{
 			get
