@@ -278,7 +278,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			entity.sloStawkaVatSprzedazy = null;
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="sloStawkaVat_towTowar", Storage="_towTowar1s", OtherKey="IdStawkiVatZakupu", ThisKey="IdStawkiVat")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="sloStawkaVat_towTowar1", Storage="_towTowar1s", OtherKey="IdStawkiVatZakupu", ThisKey="IdStawkiVat")]
 		public EntitySet<towTowar> towTowar1s
 		{
 			get
