@@ -282,10 +282,13 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			{
 				if ((this._IdPodmiotu != value))
 				{
-					// Changing the raw key is refused once konKontrahent has been loaded or
-					// assigned, because the key would then disagree with that object. Set
-					// konKontrahent instead, or clear it first.
-					if (this._konKontrahent.HasLoadedOrAssignedValue)
+					// Changing the raw key is refused once any reference over IdPodmiotu has been
+					// loaded or assigned, because the key would then disagree with that object.
+					// Set that reference instead, or clear it first.
+					if (this._konKontrahent.HasLoadedOrAssignedValue
+								|| this._praPracownik.HasLoadedOrAssignedValue
+								|| this._sloUrzad.HasLoadedOrAssignedValue
+								|| this._wspPodmiot.HasLoadedOrAssignedValue)
 					{
 						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
 					}
