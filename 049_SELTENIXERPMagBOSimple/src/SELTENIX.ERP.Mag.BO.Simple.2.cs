@@ -88,9 +88,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			childNode = XmlHelper.GetChildWithName(node, "Tresc");
 			if (childNode != null) Tresc = childNode.InnerText;
 			childNode = XmlHelper.GetChildWithName(node, "Domyslny");
-			// Only the exact text "1" reads as true. Any other text, including "true" or "True",
+			// Only the exact text "1" or "true" reads as true. Any other text, including "True",
 			// leaves Domyslny false.
-			if (childNode != null) Domyslny = (childNode.InnerText == "1" ? true : false);
+			if (childNode != null) Domyslny = (childNode.InnerText == "1" || childNode.InnerText == "true" ? true : false);
 			childNode = XmlHelper.GetChildWithName(node, "Nazwa");
 			if (childNode != null) Nazwa = childNode.InnerText;
 			childNode = XmlHelper.GetChildWithName(node, "Typ");
@@ -197,12 +197,27 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         {
             
         }
+        [ThreadStatic]
+        private static Dictionary<SELTENIX.ERP.Mag.Interfaces.IhanPozycjaDokumentuFinansowego, hanPozycjaDokumentuFinansowegoSimple> wBudowie;
+
+        private static hanPozycjaDokumentuFinansowegoSimple Kopiuj(SELTENIX.ERP.Mag.Interfaces.IhanPozycjaDokumentuFinansowego item)
+        {
+            hanPozycjaDokumentuFinansowegoSimple kopia;
+            if (wBudowie != null && wBudowie.TryGetValue(item, out kopia)) return kopia;
+            return new hanPozycjaDokumentuFinansowegoSimple(item);
+        }
+
         /// <summary>
         /// Copies the scalar columns first. It then builds simple copies of related objects only
         /// where the source reference is non-null.
         /// </summary>
         public hanPozycjaDokumentuFinansowegoSimple(SELTENIX.ERP.Mag.Interfaces.IhanPozycjaDokumentuFinansowego item)
         {
+            if (wBudowie == null) wBudowie = new Dictionary<SELTENIX.ERP.Mag.Interfaces.IhanPozycjaDokumentuFinansowego, hanPozycjaDokumentuFinansowegoSimple>();
+            bool nowy = !wBudowie.ContainsKey(item);
+            if (nowy) wBudowie[item] = this;
+            try
+            {
             this.IdPozycji = item.IdPozycji;
             this.IdDokumentu = item.IdDokumentu;
             this.TytulPlatnosci = item.TytulPlatnosci;
@@ -221,12 +236,12 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 	
     if(item.hanPozycjaDokumentuFinansowegoKorygowanej  !=null)
      { 
-			hanPozycjaDokumentuFinansowegoKorygowanej = new SELTENIX.ERP.Mag.BO.Simple.hanPozycjaDokumentuFinansowegoSimple(item.hanPozycjaDokumentuFinansowegoKorygowanej); 
+			hanPozycjaDokumentuFinansowegoKorygowanej = Kopiuj(item.hanPozycjaDokumentuFinansowegoKorygowanej); 
     } 
 	
     if(item.hanPozycjaDokumentuFinansowegoOryginalnej  !=null)
      { 
-			hanPozycjaDokumentuFinansowegoOryginalnej = new SELTENIX.ERP.Mag.BO.Simple.hanPozycjaDokumentuFinansowegoSimple(item.hanPozycjaDokumentuFinansowegoOryginalnej); 
+			hanPozycjaDokumentuFinansowegoOryginalnej = Kopiuj(item.hanPozycjaDokumentuFinansowegoOryginalnej); 
     } 
 
     // The list stays null when the source collection is null. It is empty, not null, when the
@@ -235,7 +250,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
     {
 hanPozycjaDokumentuFinansowegoList = new System.Collections.Generic.List<SELTENIX.ERP.Mag.BO.Simple.hanPozycjaDokumentuFinansowegoSimple>(); 
 foreach(var itemchild in item.hanPozycjaDokumentuFinansowegos)
-{ var p = new SELTENIX.ERP.Mag.BO.Simple.hanPozycjaDokumentuFinansowegoSimple(itemchild); p.hanPozycjaDokumentuFinansowegoKorygowanej  = this;  hanPozycjaDokumentuFinansowegoList.Add( p);
+{ var p = Kopiuj(itemchild); p.hanPozycjaDokumentuFinansowegoKorygowanej  = this;  hanPozycjaDokumentuFinansowegoList.Add( p);
 } 
 } 
  
@@ -243,7 +258,7 @@ foreach(var itemchild in item.hanPozycjaDokumentuFinansowegos)
     {
 hanPozycjaDokumentuFinansowego1List = new System.Collections.Generic.List<SELTENIX.ERP.Mag.BO.Simple.hanPozycjaDokumentuFinansowegoSimple>(); 
 foreach(var itemchild in item.hanPozycjaDokumentuFinansowego1s)
-{ var p = new SELTENIX.ERP.Mag.BO.Simple.hanPozycjaDokumentuFinansowegoSimple(itemchild); p.hanPozycjaDokumentuFinansowegoOryginalnej  = this;  hanPozycjaDokumentuFinansowego1List.Add( p);
+{ var p = Kopiuj(itemchild); p.hanPozycjaDokumentuFinansowegoOryginalnej  = this;  hanPozycjaDokumentuFinansowego1List.Add( p);
 } 
 } 
  
@@ -259,6 +274,11 @@ foreach(var itemchild in item.hanTransakcjas)
 
 
             }
+            finally
+            {
+                if (nowy) wBudowie.Remove(item);
+            }
+            }
 
         public hanPozycjaDokumentuFinansowegoSimple(XmlNode node)
         {
@@ -268,27 +288,27 @@ foreach(var itemchild in item.hanTransakcjas)
             childNode = XmlHelper.GetChildWithName(node, "IdPozycji");
 			if (childNode != null) IdPozycji = Int64.Parse(childNode.InnerText, prov);
 			childNode = XmlHelper.GetChildWithName(node, "IdDokumentu");
-			if (childNode != null) IdDokumentu = Int64.Parse(childNode.InnerText, prov);
+			if (childNode != null && childNode.InnerText.Length > 0) IdDokumentu = Int64.Parse(childNode.InnerText, prov);
 			childNode = XmlHelper.GetChildWithName(node, "TytulPlatnosci");
 			if (childNode != null) TytulPlatnosci = childNode.InnerText;
 			childNode = XmlHelper.GetChildWithName(node, "Wartosc");
 			// Decimal.Parse with en-US expects '.' as the decimal separator. A ',' is taken as a
 			// thousands separator, so "1,5" reads as 15.
-			if (childNode != null) Wartosc = Decimal.Parse(childNode.InnerText, prov);
+			if (childNode != null && childNode.InnerText.Length > 0) Wartosc = Decimal.Parse(childNode.InnerText, prov);
 			childNode = XmlHelper.GetChildWithName(node, "IdRozrachunku");
-			if (childNode != null) IdRozrachunku = Int64.Parse(childNode.InnerText, prov);
+			if (childNode != null && childNode.InnerText.Length > 0) IdRozrachunku = Int64.Parse(childNode.InnerText, prov);
 			childNode = XmlHelper.GetChildWithName(node, "IdPozOryginalnej");
-			if (childNode != null) IdPozOryginalnej = Int64.Parse(childNode.InnerText, prov);
+			if (childNode != null && childNode.InnerText.Length > 0) IdPozOryginalnej = Int64.Parse(childNode.InnerText, prov);
 			childNode = XmlHelper.GetChildWithName(node, "IdPozKorygowanej");
-			if (childNode != null) IdPozKorygowanej = Int64.Parse(childNode.InnerText, prov);
+			if (childNode != null && childNode.InnerText.Length > 0) IdPozKorygowanej = Int64.Parse(childNode.InnerText, prov);
 			// DateTime.Parse with en-US reads the ISO 8601 text that XElement writes for DateTime
 			// values, as well as US-style dates such as 10/19/2012.
 			childNode = XmlHelper.GetChildWithName(node, "Data");
-			if (childNode != null) Data = DateTime.Parse(childNode.InnerText, prov);
+			if (childNode != null && childNode.InnerText.Length > 0) Data = DateTime.Parse(childNode.InnerText, prov);
 			childNode = XmlHelper.GetChildWithName(node, "LP");
-			if (childNode != null) LP = Int32.Parse(childNode.InnerText, prov);
+			if (childNode != null && childNode.InnerText.Length > 0) LP = Int32.Parse(childNode.InnerText, prov);
 			childNode = XmlHelper.GetChildWithName(node, "WartoscBazowa");
-			if (childNode != null) WartoscBazowa = Decimal.Parse(childNode.InnerText, prov);
+			if (childNode != null && childNode.InnerText.Length > 0) WartoscBazowa = Decimal.Parse(childNode.InnerText, prov);
 			childNode = XmlHelper.GetChildWithName(node, "IdDokumentuUID");
 			// IdDokumentuUID is read only from a child element. The attribute constructor does not
 			// read it, and CreateXElementForColumns does not write it. new Guid throws
