@@ -373,7 +373,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
         /// element, such as &lt;IdPodmiotu /&gt;.
         /// </summary>
         public System.Xml.Linq.XElement CreateXElementForColumns() {
-            System.Xml.Linq.XElement xelemObj = new System.Xml.Linq.XElement("konKontakt", new System.Xml.Linq.XElement("IdKontaktu", this.IdKontaktu), new System.Xml.Linq.XElement("IdPodmiotu", this.IdPodmiotu), new System.Xml.Linq.XElement("Nazwa", this.Nazwa), new System.Xml.Linq.XElement("Imie", this.Imie), new System.Xml.Linq.XElement("Nazwisko", this.Nazwisko), new System.Xml.Linq.XElement("Zdjecie", this.Zdjecie), new System.Xml.Linq.XElement("Stanowisko", this.Stanowisko), new System.Xml.Linq.XElement("Dzial", this.Dzial), new System.Xml.Linq.XElement("Uwagi", this.Uwagi), new System.Xml.Linq.XElement("IdS", this.IdS));
+            System.Xml.Linq.XElement xelemObj = new System.Xml.Linq.XElement("konKontakt", new System.Xml.Linq.XElement("IdKontaktu", this.IdKontaktu), new System.Xml.Linq.XElement("IdPodmiotu", this.IdPodmiotu), new System.Xml.Linq.XElement("Nazwa", this.Nazwa), new System.Xml.Linq.XElement("Imie", this.Imie), new System.Xml.Linq.XElement("Nazwisko", this.Nazwisko), new System.Xml.Linq.XElement("Zdjecie", (this.Zdjecie != null) ? System.Convert.ToBase64String(this.Zdjecie) : null), new System.Xml.Linq.XElement("Stanowisko", this.Stanowisko), new System.Xml.Linq.XElement("Dzial", this.Dzial), new System.Xml.Linq.XElement("Uwagi", this.Uwagi), new System.Xml.Linq.XElement("IdS", this.IdS));
             return xelemObj;
         }
         
