@@ -60,6 +60,16 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         public List<magPozycjaRozliczeniaOpakowanSimple> magPozycjaRozliczeniaOpakowanList;
         public List<magSpecyfikacjaPartiiDokumentuSimple> magSpecyfikacjaPartiiDokumentuList;
 
+        [ThreadStatic]
+        private static Dictionary<IhanPozycjaDokumentuHandlowego, hanPozycjaDokumentuHandlowegoSimple> wBudowie;
+
+        private static hanPozycjaDokumentuHandlowegoSimple Kopiuj(IhanPozycjaDokumentuHandlowego item)
+        {
+            hanPozycjaDokumentuHandlowegoSimple kopia;
+            if (wBudowie != null && wBudowie.TryGetValue(item, out kopia)) return kopia;
+            return new hanPozycjaDokumentuHandlowegoSimple(item);
+        }
+
         /// <summary>
         /// The non-nullable columns default to 0 or false when a source omits them, so a zero
         /// IdPozycji after XML parsing may mean the column was absent.
@@ -125,6 +135,11 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         public hanPozycjaDokumentuHandlowegoSimple(IhanPozycjaDokumentuHandlowego item)
             : base()
         {
+            if (wBudowie == null) wBudowie = new Dictionary<IhanPozycjaDokumentuHandlowego, hanPozycjaDokumentuHandlowegoSimple>();
+            bool nowy = !wBudowie.ContainsKey(item);
+            if (nowy) wBudowie[item] = this;
+            try
+            {
             IdPozycji = item.IdPozycji;
             IdDokumentu = item.IdDokumentu;
             IdTowaru = item.IdTowaru;
@@ -180,17 +195,17 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
             if (item.hanPozycjaDokumentuHandlowegohanPozycjaDokumentuHandlowego != null)
             {
-                hanPozycjaDokumentuHandlowegohanPozycjaDokumentuHandlowego = new hanPozycjaDokumentuHandlowegoSimple(item.hanPozycjaDokumentuHandlowegohanPozycjaDokumentuHandlowego);
+                hanPozycjaDokumentuHandlowegohanPozycjaDokumentuHandlowego = Kopiuj(item.hanPozycjaDokumentuHandlowegohanPozycjaDokumentuHandlowego);
             }
 
             if (item.hanPozycjaDokumentuHandlowegoKorygowanej != null)
             {
-                hanPozycjaDokumentuHandlowegoKorygowanej = new hanPozycjaDokumentuHandlowegoSimple(item.hanPozycjaDokumentuHandlowegoKorygowanej);
+                hanPozycjaDokumentuHandlowegoKorygowanej = Kopiuj(item.hanPozycjaDokumentuHandlowegoKorygowanej);
             }
 
             if (item.hanPozycjaDokumentuHandlowegoOryginalnej != null)
             {
-                hanPozycjaDokumentuHandlowegoOryginalnej = new hanPozycjaDokumentuHandlowegoSimple(item.hanPozycjaDokumentuHandlowegoOryginalnej);
+                hanPozycjaDokumentuHandlowegoOryginalnej = Kopiuj(item.hanPozycjaDokumentuHandlowegoOryginalnej);
             }
 
             if (item.magLokalizacja != null)
@@ -230,10 +245,10 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 hanPozycjaDokumentuHandlowegoList = new List<hanPozycjaDokumentuHandlowegoSimple>();
                 foreach (var e in item.hanPozycjaDokumentuHandlowegos)
                 {
-                    hanPozycjaDokumentuHandlowegoSimple hanPozycjaDokumentuHandlowegoTmp = new hanPozycjaDokumentuHandlowegoSimple(e);
-                    // Setting the back-reference after construction replaces whatever parent copy
-                    // the child's own constructor built from e, so every child in this list points
-                    // at this very instance rather than at a separate copy of the parent.
+                    hanPozycjaDokumentuHandlowegoSimple hanPozycjaDokumentuHandlowegoTmp = Kopiuj(e);
+                    // Setting the back-reference after construction makes every child in this
+                    // list point at this very instance rather than at a separate copy of the
+                    // parent. A line already being copied is reused, not copied again.
                     hanPozycjaDokumentuHandlowegoTmp.hanPozycjaDokumentuHandlowegohanPozycjaDokumentuHandlowego = this;
                     hanPozycjaDokumentuHandlowegoList.Add(hanPozycjaDokumentuHandlowegoTmp);
                 }
@@ -244,7 +259,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 hanPozycjaDokumentuHandlowego1List = new List<hanPozycjaDokumentuHandlowegoSimple>();
                 foreach (var e in item.hanPozycjaDokumentuHandlowego1s)
                 {
-                    hanPozycjaDokumentuHandlowegoSimple hanPozycjaDokumentuHandlowegoTmp = new hanPozycjaDokumentuHandlowegoSimple(e);
+                    hanPozycjaDokumentuHandlowegoSimple hanPozycjaDokumentuHandlowegoTmp = Kopiuj(e);
                     // Children in hanPozycjaDokumentuHandlowego1List are linked back through
                     // hanPozycjaDokumentuHandlowegoKorygowanej, so this instance becomes their
                     // corrected line; the copy made inside the child's constructor is discarded
@@ -259,7 +274,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 hanPozycjaDokumentuHandlowego2List = new List<hanPozycjaDokumentuHandlowegoSimple>();
                 foreach (var e in item.hanPozycjaDokumentuHandlowego2s)
                 {
-                    hanPozycjaDokumentuHandlowegoSimple hanPozycjaDokumentuHandlowegoTmp = new hanPozycjaDokumentuHandlowegoSimple(e);
+                    hanPozycjaDokumentuHandlowegoSimple hanPozycjaDokumentuHandlowegoTmp = Kopiuj(e);
                     // Children in hanPozycjaDokumentuHandlowego2List are linked back through
                     // hanPozycjaDokumentuHandlowegoOryginalnej, so this instance becomes their
                     // original line, overwriting the reference the child built for itself.
@@ -323,6 +338,11 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 }
             }
 
+            }
+            finally
+            {
+                if (nowy) wBudowie.Remove(item);
+            }
         }
 
         /// <summary>
