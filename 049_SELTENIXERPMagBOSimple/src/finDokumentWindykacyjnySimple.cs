@@ -176,9 +176,9 @@ public List<finPozycjaDokumentuWindykacyjnegoSimple> finPozycjaDokumentuWindykac
 
     /// <summary>
     /// Reads the document from child elements. Each element is optional, so a missing one leaves
-    /// the field at its default (0, null or DateTime.MinValue) rather than failing. An element that
-    /// is present but empty or malformed makes the Parse call throw, so one bad value aborts the
-    /// whole read.
+    /// the field at its default (0, null or DateTime.MinValue) rather than failing. An empty element
+    /// leaves a nullable column null. Any other element that is present but empty or malformed makes
+    /// the Parse call throw, so one bad value aborts the whole read.
     /// </summary>
     public finDokumentWindykacyjnySimple(XmlNode node)
     {
@@ -207,10 +207,10 @@ public List<finPozycjaDokumentuWindykacyjnegoSimple> finPozycjaDokumentuWindykac
       if (subnode != null) MiejsceWystawienia=subnode.InnerText;
 
       subnode = XmlHelper.GetChildWithName(node, "IdKontrahenta");
-      if (subnode != null) IdKontrahenta=long.Parse(subnode.InnerText,ci);
+      if (subnode != null && subnode.InnerText.Length > 0) IdKontrahenta=long.Parse(subnode.InnerText,ci);
 
       subnode = XmlHelper.GetChildWithName(node, "IdStopnia");
-      if (subnode != null) IdStopnia=int.Parse(subnode.InnerText,ci);
+      if (subnode != null && subnode.InnerText.Length > 0) IdStopnia=int.Parse(subnode.InnerText,ci);
 
       subnode = XmlHelper.GetChildWithName(node, "TekstNaglowka");
       if (subnode != null) TekstNaglowka=subnode.InnerText;
@@ -255,16 +255,16 @@ public List<finPozycjaDokumentuWindykacyjnegoSimple> finPozycjaDokumentuWindykac
       if (subnode != null) RazemDoZaplaty=decimal.Parse(subnode.InnerText,ci);
 
       subnode = XmlHelper.GetChildWithName(node, "TypOdsetek");
-      if (subnode != null) TypOdsetek=int.Parse(subnode.InnerText,ci);
+      if (subnode != null && subnode.InnerText.Length > 0) TypOdsetek=int.Parse(subnode.InnerText,ci);
 
       subnode = XmlHelper.GetChildWithName(node, "IndywidualnaStopRoczna");
-      if (subnode != null) IndywidualnaStopRoczna=decimal.Parse(subnode.InnerText,ci);
+      if (subnode != null && subnode.InnerText.Length > 0) IndywidualnaStopRoczna=decimal.Parse(subnode.InnerText,ci);
 
       subnode = XmlHelper.GetChildWithName(node, "TerminPlatnosci");
-      if (subnode != null) TerminPlatnosci=DateTime.Parse(subnode.InnerText,ci);
+      if (subnode != null && subnode.InnerText.Length > 0) TerminPlatnosci=DateTime.Parse(subnode.InnerText,ci);
 
       subnode = XmlHelper.GetChildWithName(node, "IdRachunkuBankowego");
-      if (subnode != null) IdRachunkuBankowego=long.Parse(subnode.InnerText,ci);
+      if (subnode != null && subnode.InnerText.Length > 0) IdRachunkuBankowego=long.Parse(subnode.InnerText,ci);
 
       subnode = XmlHelper.GetChildWithName(node, "Wystawil");
       if (subnode != null) Wystawil=subnode.InnerText;
@@ -273,13 +273,13 @@ public List<finPozycjaDokumentuWindykacyjnegoSimple> finPozycjaDokumentuWindykac
       if (subnode != null) Uwagi=subnode.InnerText;
 
       subnode = XmlHelper.GetChildWithName(node, "IdTabeliOdsetek");
-      if (subnode != null) IdTabeliOdsetek=int.Parse(subnode.InnerText,ci);
+      if (subnode != null && subnode.InnerText.Length > 0) IdTabeliOdsetek=int.Parse(subnode.InnerText,ci);
 
       subnode = XmlHelper.GetChildWithName(node, "TypIdentVATKontrahenta");
       if (subnode != null) TypIdentVATKontrahenta=int.Parse(subnode.InnerText,ci);
 
       subnode = XmlHelper.GetChildWithName(node, "IdWaluty");
-      if (subnode != null) IdWaluty=int.Parse(subnode.InnerText,ci);
+      if (subnode != null && subnode.InnerText.Length > 0) IdWaluty=int.Parse(subnode.InnerText,ci);
 
       // SUID, DataOstatniejModyfikacji and the three *UID keys are read only here. The attribute
       // constructor and CreateXElementForColumns never touch them, so they do not survive a round
@@ -420,9 +420,9 @@ public List<finPozycjaDokumentuWindykacyjnegoSimple> finPozycjaDokumentuWindykac
       XName xName = "finDokumentWindykacyjny";
       // LINQ to XML formats values with XmlConvert, not the current culture. Decimals come out
       // like 12.50 and DateTime values as ISO 8601, which the en-US parse in the element
-      // constructor reads back. A null nullable or string value becomes an empty element, and an
-      // empty element makes the matching Parse in the reader throw. So a null IdKontrahenta does
-      // not round-trip.
+      // constructor reads back. A null nullable or string value becomes an empty element. The
+      // reader turns an empty nullable column back into null, while a null string comes back as
+      // an empty string.
       XElement xml = new XElement(
         xName,
         new XElement("IdDokumentu",IdDokumentu),
