@@ -188,16 +188,16 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             XmlNode currNode = null;
             
             // A missing child leaves the property at its default: 0 for IdDruku, null for the
-            // nullable fields. A child that is present but empty or not a number throws
-            // FormatException instead of giving null.
+            // nullable fields. An empty child leaves a nullable field null; any other child that
+            // is empty or not a number throws FormatException.
             currNode = XmlHelper.GetChildWithName(node, "IdDruku");
             if (currNode != null) IdDruku = long.Parse(currNode.InnerText, ci);
 
             currNode = XmlHelper.GetChildWithName(node, "IdKontrahentaOd");
-            if (currNode != null) IdKontrahentaOd = long.Parse(currNode.InnerText, ci);
+            if (currNode != null && currNode.InnerText.Length > 0) IdKontrahentaOd = long.Parse(currNode.InnerText, ci);
 
             currNode = XmlHelper.GetChildWithName(node, "IdRachunkuOd");
-            if (currNode != null) IdRachunkuOd = long.Parse(currNode.InnerText, ci);
+            if (currNode != null && currNode.InnerText.Length > 0) IdRachunkuOd = long.Parse(currNode.InnerText, ci);
 
             currNode = XmlHelper.GetChildWithName(node, "Nazwa");
             if (currNode != null) Nazwa = currNode.InnerText;
@@ -209,10 +209,10 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (currNode != null) AdresOd = currNode.InnerText;
 
             currNode = XmlHelper.GetChildWithName(node, "IdKontrahentaDo");
-            if (currNode != null) IdKontrahentaDo = long.Parse(currNode.InnerText, ci);
+            if (currNode != null && currNode.InnerText.Length > 0) IdKontrahentaDo = long.Parse(currNode.InnerText, ci);
 
             currNode = XmlHelper.GetChildWithName(node, "IdRachunkuDo");
-            if (currNode != null) IdRachunkuDo = long.Parse(currNode.InnerText, ci);
+            if (currNode != null && currNode.InnerText.Length > 0) IdRachunkuDo = long.Parse(currNode.InnerText, ci);
 
             currNode = XmlHelper.GetChildWithName(node, "NazwaDo");
             if (currNode != null) NazwaDo = currNode.InnerText;
@@ -223,13 +223,13 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             currNode = XmlHelper.GetChildWithName(node, "Kwota");
             // decimal.Parse uses the Number style, which accepts group separators: "1,234.50"
             // gives 1234.50, and "1234,50" gives 123450, not 1234.50.
-            if (currNode != null) Kwota = decimal.Parse(currNode.InnerText, ci);
+            if (currNode != null && currNode.InnerText.Length > 0) Kwota = decimal.Parse(currNode.InnerText, ci);
 
             currNode = XmlHelper.GetChildWithName(node, "Tytul");
             if (currNode != null) Tytul = currNode.InnerText;
 
             currNode = XmlHelper.GetChildWithName(node, "IdTypuDruku");
-            if (currNode != null) IdTypuDruku = int.Parse(currNode.InnerText, ci);
+            if (currNode != null && currNode.InnerText.Length > 0) IdTypuDruku = int.Parse(currNode.InnerText, ci);
 
 			// Malformed GUID text throws FormatException.
 			currNode = XmlHelper.GetChildWithName(node, "IdRachunkuDoUID");
