@@ -494,11 +494,11 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
             node_buffer = XmlHelper.GetChildWithName(node, "IdKasy");
             // A missing element leaves the field at its default. An element that is present but
-            // empty or non-numeric makes Parse throw, so an empty element cannot set a nullable
-            // field back to null.
+            // non-numeric makes Parse throw, as does an empty one for a non-nullable field, while
+            // an empty element leaves a nullable field null.
             if (node_buffer != null) this.IdKasy = long.Parse(node_buffer.InnerText, provider);
             node_buffer = XmlHelper.GetChildWithName(node, "IdTypuKasy");
-            if (node_buffer != null) this.IdTypuKasy = int.Parse(node_buffer.InnerText, provider);
+            if (node_buffer != null && node_buffer.InnerText.Length > 0) this.IdTypuKasy = int.Parse(node_buffer.InnerText, provider);
             node_buffer = XmlHelper.GetChildWithName(node, "Symbol");
             if (node_buffer != null)
             {
@@ -515,27 +515,27 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 this.Opis = node_buffer.InnerText;
             }
             node_buffer = XmlHelper.GetChildWithName(node, "IdRachunku");
-            if (node_buffer != null) this.IdRachunku = long.Parse(node_buffer.InnerText, provider);
+            if (node_buffer != null && node_buffer.InnerText.Length > 0) this.IdRachunku = long.Parse(node_buffer.InnerText, provider);
             node_buffer = XmlHelper.GetChildWithName(node, "IdWaluty");
-            if (node_buffer != null) this.IdWaluty = int.Parse(node_buffer.InnerText, provider);
+            if (node_buffer != null && node_buffer.InnerText.Length > 0) this.IdWaluty = int.Parse(node_buffer.InnerText, provider);
             node_buffer = XmlHelper.GetChildWithName(node, "IdNadkasy");
-            if (node_buffer != null) this.IdNadkasy = long.Parse(node_buffer.InnerText, provider);
+            if (node_buffer != null && node_buffer.InnerText.Length > 0) this.IdNadkasy = long.Parse(node_buffer.InnerText, provider);
             node_buffer = XmlHelper.GetChildWithName(node, "Wartosc");
             // Wartosc is not nullable, so a missing element leaves it at zero.
             if (node_buffer != null) this.Wartosc = decimal.Parse(node_buffer.InnerText, provider);
             node_buffer = XmlHelper.GetChildWithName(node, "KwotaBO");
-            if (node_buffer != null) this.KwotaBO = decimal.Parse(node_buffer.InnerText, provider);
+            if (node_buffer != null && node_buffer.InnerText.Length > 0) this.KwotaBO = decimal.Parse(node_buffer.InnerText, provider);
             node_buffer = XmlHelper.GetChildWithName(node, "SciezkaDrzewka");
             if (node_buffer != null)
             {
                 this.SciezkaDrzewka = node_buffer.InnerText;
             }
             node_buffer = XmlHelper.GetChildWithName(node, "CzyUtworzycRozrachunekDlaKontrahenta");
-            // Only the exact text "1" gives true. Any other text, including "true" or "True", sets
-            // false rather than leaving the value null.
-            if (node_buffer != null) this.CzyUtworzycRozrachunekDlaKontrahenta = node_buffer.InnerText == "1" ? true : false;
+            // Only the exact text "1" or "true" gives true. An empty element leaves the value null;
+            // any other text, including "True", sets false.
+            if (node_buffer != null && node_buffer.InnerText.Length > 0) this.CzyUtworzycRozrachunekDlaKontrahenta = node_buffer.InnerText == "1" || node_buffer.InnerText == "true" ? true : false;
             node_buffer = XmlHelper.GetChildWithName(node, "IdKontrahenta");
-            if (node_buffer != null) this.IdKontrahenta = long.Parse(node_buffer.InnerText, provider);
+            if (node_buffer != null && node_buffer.InnerText.Length > 0) this.IdKontrahenta = long.Parse(node_buffer.InnerText, provider);
             node_buffer = XmlHelper.GetChildWithName(node, "MetodaRozchoduWaluty");
             // byte.Parse accepts only 0 to 255, and a larger value throws OverflowException.
             if (node_buffer != null) this.MetodaRozchoduWaluty = byte.Parse(node_buffer.InnerText, provider);
@@ -545,9 +545,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 this.MetodaPlatnosci = node_buffer.InnerText;
             }
             node_buffer = XmlHelper.GetChildWithName(node, "TypPlatnosci");
-            if (node_buffer != null) this.TypPlatnosci = int.Parse(node_buffer.InnerText, provider);
+            if (node_buffer != null && node_buffer.InnerText.Length > 0) this.TypPlatnosci = int.Parse(node_buffer.InnerText, provider);
             node_buffer = XmlHelper.GetChildWithName(node, "IdLokalizacjiHandlowej");
-            if (node_buffer != null) this.IdLokalizacjiHandlowej = long.Parse(node_buffer.InnerText, provider);
+            if (node_buffer != null && node_buffer.InnerText.Length > 0) this.IdLokalizacjiHandlowej = long.Parse(node_buffer.InnerText, provider);
             // SUID, DataOstatniejModyfikacji and the UID keys below are read only in this element
             // form. The attribute constructor leaves them null.
             node_buffer = XmlHelper.GetChildWithName(node, "SUID");
