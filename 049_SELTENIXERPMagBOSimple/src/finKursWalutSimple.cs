@@ -97,7 +97,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         }
         /// <summary>
         /// A missing child element leaves the field at its default. IdBanku, Data and the three
-        /// rates stay null, and the Int64 fields stay 0.
+        /// rates stay null, also when their element is empty, and the Int64 fields stay 0.
         /// </summary>
         public finKursWalutSimple(XmlNode node)
         {
@@ -106,19 +106,19 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             System.Globalization.CultureInfo culture=new System.Globalization.CultureInfo("en-US");
             XmlNode innerNode = null;
             innerNode = XmlHelper.GetChildWithName(node, "IdBanku");
-            if(innerNode!=null)IdBanku=Int64.Parse(innerNode.InnerText, culture);
+            if(innerNode!=null && innerNode.InnerText.Length > 0)IdBanku=Int64.Parse(innerNode.InnerText, culture);
             innerNode = XmlHelper.GetChildWithName(node, "IdWaluty");
             if(innerNode!=null)IdWaluty=Int32.Parse(innerNode.InnerText, culture);
             innerNode = XmlHelper.GetChildWithName(node, "Data");
             // DateTime.Parse with en-US accepts the ISO 8601 form that CreateXElementForColumns
             // writes, such as 2010-03-15T00:00:00, so the written value can be read back.
-            if(innerNode!=null)Data=DateTime.Parse(innerNode.InnerText, culture);
+            if(innerNode!=null && innerNode.InnerText.Length > 0)Data=DateTime.Parse(innerNode.InnerText, culture);
             innerNode = XmlHelper.GetChildWithName(node, "KursZakupu");
-            if(innerNode!=null)KursZakupu=Decimal.Parse(innerNode.InnerText, culture);
+            if(innerNode!=null && innerNode.InnerText.Length > 0)KursZakupu=Decimal.Parse(innerNode.InnerText, culture);
             innerNode = XmlHelper.GetChildWithName(node, "KursSredni");
-            if(innerNode!=null)KursSredni=Decimal.Parse(innerNode.InnerText, culture);
+            if(innerNode!=null && innerNode.InnerText.Length > 0)KursSredni=Decimal.Parse(innerNode.InnerText, culture);
             innerNode = XmlHelper.GetChildWithName(node, "KursSprzedazy");
-            if(innerNode!=null)KursSprzedazy=Decimal.Parse(innerNode.InnerText, culture);
+            if(innerNode!=null && innerNode.InnerText.Length > 0)KursSprzedazy=Decimal.Parse(innerNode.InnerText, culture);
             innerNode = XmlHelper.GetChildWithName(node, "IdKursu");
             if(innerNode!=null)IdKursu=Int64.Parse(innerNode.InnerText, culture);
             innerNode = XmlHelper.GetChildWithName(node, "IdTabeli");
@@ -154,8 +154,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         }
         /// <summary>
         /// Writes the scalar columns under the names both XML constructors read. Nullable values
-        /// that are null become empty elements, and empty text makes the matching Parse call throw
-        /// when read back.
+        /// that are null become empty elements, which the node constructor reads back as null.
         /// </summary>
         public XElement CreateXElementForColumns()
         {
