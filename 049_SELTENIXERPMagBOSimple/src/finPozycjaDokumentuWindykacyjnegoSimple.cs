@@ -255,7 +255,7 @@ public finPozycjaDokumentuWindykacyjnegoSimple(IfinPozycjaDokumentuWindykacyjneg
 
 /// <summary>
 /// Reads columns from child elements of node. A missing child leaves the property at its default,
-/// while an empty or malformed one makes Parse throw.
+/// an empty one leaves a nullable column null, while a malformed one makes Parse throw.
 /// </summary>
 public finPozycjaDokumentuWindykacyjnegoSimple(System.Xml.XmlNode node)
 {
@@ -272,35 +272,35 @@ public finPozycjaDokumentuWindykacyjnegoSimple(System.Xml.XmlNode node)
 	if(temp != null) NumerRozrachunku = temp.InnerText;
 	temp = XmlHelper.GetChildWithName(node, "DataRozrachunku");
 	// The element holds the text XElement wrote for a DateTime, which DateTime.Parse reads back.
-	if(temp != null) DataRozrachunku = DateTime.Parse(temp.InnerText, ci);
+	if(temp != null && temp.InnerText.Length > 0) DataRozrachunku = DateTime.Parse(temp.InnerText, ci);
 	temp = XmlHelper.GetChildWithName(node, "KwotaRozrachunku");
-	if(temp != null) KwotaRozrachunku = decimal.Parse(temp.InnerText, ci);
+	if(temp != null && temp.InnerText.Length > 0) KwotaRozrachunku = decimal.Parse(temp.InnerText, ci);
 	temp = XmlHelper.GetChildWithName(node, "TerminPlatnosci");
-	if(temp != null) TerminPlatnosci = DateTime.Parse(temp.InnerText, ci);
+	if(temp != null && temp.InnerText.Length > 0) TerminPlatnosci = DateTime.Parse(temp.InnerText, ci);
 	temp = XmlHelper.GetChildWithName(node, "NumerDokumentuWplaty");
 	if(temp != null) NumerDokumentuWplaty = temp.InnerText;
 	temp = XmlHelper.GetChildWithName(node, "DataWplaty");
-	if(temp != null) DataWplaty = DateTime.Parse(temp.InnerText, ci);
+	if(temp != null && temp.InnerText.Length > 0) DataWplaty = DateTime.Parse(temp.InnerText, ci);
 	temp = XmlHelper.GetChildWithName(node, "KwotaWplaty");
-	if(temp != null) KwotaWplaty = decimal.Parse(temp.InnerText, ci);
+	if(temp != null && temp.InnerText.Length > 0) KwotaWplaty = decimal.Parse(temp.InnerText, ci);
 	temp = XmlHelper.GetChildWithName(node, "DataOd");
-	if(temp != null) DataOd = DateTime.Parse(temp.InnerText, ci);
+	if(temp != null && temp.InnerText.Length > 0) DataOd = DateTime.Parse(temp.InnerText, ci);
 	temp = XmlHelper.GetChildWithName(node, "DataDo");
-	if(temp != null) DataDo = DateTime.Parse(temp.InnerText, ci);
+	if(temp != null && temp.InnerText.Length > 0) DataDo = DateTime.Parse(temp.InnerText, ci);
 	temp = XmlHelper.GetChildWithName(node, "Odsetki");
 	if(temp != null) Odsetki = decimal.Parse(temp.InnerText, ci);
 	temp = XmlHelper.GetChildWithName(node, "Stopa");
-	if(temp != null) Stopa = decimal.Parse(temp.InnerText, ci);
+	if(temp != null && temp.InnerText.Length > 0) Stopa = decimal.Parse(temp.InnerText, ci);
 	temp = XmlHelper.GetChildWithName(node, "Saldo");
 	if(temp != null) Saldo = decimal.Parse(temp.InnerText, ci);
 	temp = XmlHelper.GetChildWithName(node, "IloscDniZwloki");
-	if(temp != null) IloscDniZwloki = int.Parse(temp.InnerText, ci);
+	if(temp != null && temp.InnerText.Length > 0) IloscDniZwloki = int.Parse(temp.InnerText, ci);
 	temp = XmlHelper.GetChildWithName(node, "SaldoRozrachunku");
-	if(temp != null) SaldoRozrachunku = decimal.Parse(temp.InnerText, ci);
+	if(temp != null && temp.InnerText.Length > 0) SaldoRozrachunku = decimal.Parse(temp.InnerText, ci);
 	temp = XmlHelper.GetChildWithName(node, "IdRozrachunku");
-	if(temp != null) IdRozrachunku = long.Parse(temp.InnerText, ci);
+	if(temp != null && temp.InnerText.Length > 0) IdRozrachunku = long.Parse(temp.InnerText, ci);
 	temp = XmlHelper.GetChildWithName(node, "SaldoDoObliczen");
-	if(temp != null) SaldoDoObliczen = decimal.Parse(temp.InnerText, ci);
+	if(temp != null && temp.InnerText.Length > 0) SaldoDoObliczen = decimal.Parse(temp.InnerText, ci);
 	temp = XmlHelper.GetChildWithName(node, "IdDokumentuUID");
 	// Guid.Parse takes no culture; the value must be a well-formed GUID or the constructor throws.
 	if(temp != null) IdDokumentuUID = Guid.Parse(temp.InnerText);
