@@ -229,7 +229,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 this.IdRachunku = long.Parse(childNode.InnerText, culture);
             }
             childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdPodmiotu");
-            if ((childNode != null))
+            if (((childNode != null) && (childNode.InnerText.Length > 0)))
             {
                 this.IdPodmiotu = new System.Nullable<long>(long.Parse(childNode.InnerText, culture));
             }
@@ -244,11 +244,11 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 this.NumerKonta = childNode.InnerText;
             }
             childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CzyIBAN");
-            if ((childNode != null))
+            if (((childNode != null) && (childNode.InnerText.Length > 0)))
             {
-                // Only the exact text "1" gives true. Any other text, including "true", gives
-                // false, not null.
-                this.CzyIBAN = new System.Nullable<bool>((childNode.InnerText == "1"));
+                // Only the exact text "1" or "true" gives true. An empty element stays null.
+                // Any other text gives false.
+                this.CzyIBAN = new System.Nullable<bool>(((childNode.InnerText == "1") || (childNode.InnerText == "true")));
             }
             childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "SWIFT");
             if ((childNode != null))
@@ -300,7 +300,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             attributeValue = SELTENIX.Core.Interfaces.XmlHelper.GetAttributeValue(node, "CzyIBAN", false);
             if ((attributeValue != null))
             {
-                // The same rule as the element reader applies: only "1" is true. LINQ to XML
+                // In this reader only "1" is true. LINQ to XML
                 // writes a bool as "true", so the output of CreateXElementForColumns reads back as
                 // false here.
                 this.CzyIBAN = new System.Nullable<bool>((attributeValue == "1"));
