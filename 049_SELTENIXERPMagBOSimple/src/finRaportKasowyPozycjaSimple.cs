@@ -77,8 +77,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         }
         /// <summary>
         /// Reads child elements. A missing element leaves its field at the default: 0 for
-        /// IdPozycji, null for the others. A present but empty or non-numeric element makes
-        /// long.Parse or the Guid constructor throw.
+        /// IdPozycji, null for the others. An empty IdRaportu or IdDokumentu stays null; any other
+        /// present but empty or non-numeric element makes long.Parse or the Guid constructor throw.
         /// </summary>
         public finRaportKasowyPozycjaSimple(System.Xml.XmlNode node)
         {
@@ -92,12 +92,12 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 this.IdPozycji = long.Parse(childNode.InnerText, culture);
             }
             childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdRaportu");
-            if ((childNode != null))
+            if (((childNode != null) && (childNode.InnerText.Length > 0)))
             {
                 this.IdRaportu = new System.Nullable<long>(long.Parse(childNode.InnerText, culture));
             }
             childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdDokumentu");
-            if ((childNode != null))
+            if (((childNode != null) && (childNode.InnerText.Length > 0)))
             {
                 this.IdDokumentu = new System.Nullable<long>(long.Parse(childNode.InnerText, culture));
             }
@@ -139,9 +139,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         }
         public System.Xml.Linq.XElement CreateXElementForColumns()
         {
-            // A null IdRaportu or IdDokumentu still produces an element, but an empty one. Reading
-            // it back with the child-element constructor then fails in long.Parse on the empty
-            // text.
+            // A null IdRaportu or IdDokumentu still produces an element, but an empty one, which
+            // the child-element constructor reads back as null.
             System.Xml.Linq.XElement columnsXml = new System.Xml.Linq.XElement("finRaportKasowyPozycja", new object[] {
                         new System.Xml.Linq.XElement("IdPozycji", this.IdPozycji),
                         new System.Xml.Linq.XElement("IdRaportu", this.IdRaportu),
