@@ -15,6 +15,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
     {
         #region Constructor,Parser
 
+        [ThreadStatic]
+        private static bool _kopiowanieRaportu;
+
         public finRaportKasowySaldoSimple()
         {
         }
@@ -38,10 +41,19 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             StanKoncowyBazowy = item.StanKoncowyBazowy;
 
             // The related report and currency are wrapped in new Simple objects only when the
-            // source has them; otherwise they stay null.
-            if (item.finRaportKasowy != null)
+            // source has them; otherwise they stay null. A line copied while a report is already
+            // being copied for a balance leaves its report null.
+            if (item.finRaportKasowy != null && !_kopiowanieRaportu)
             {
-                finRaportKasowy = new finRaportKasowySimple(item.finRaportKasowy);
+                _kopiowanieRaportu = true;
+                try
+                {
+                    finRaportKasowy = new finRaportKasowySimple(item.finRaportKasowy);
+                }
+                finally
+                {
+                    _kopiowanieRaportu = false;
+                }
             }
 
             if (item.finWaluta != null)
