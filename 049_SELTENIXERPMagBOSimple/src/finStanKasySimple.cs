@@ -154,11 +154,11 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             innerNode = XmlHelper.GetChildWithName(node, "WartoscBazowa");
             if(innerNode!=null)WartoscBazowa=Decimal.Parse(innerNode.InnerText, culture);
             innerNode = XmlHelper.GetChildWithName(node, "KwotaBO");
-            // An element that is present but empty makes Decimal.Parse throw. An absent element
-            // keeps the value null.
-            if(innerNode!=null)KwotaBO=Decimal.Parse(innerNode.InnerText, culture);
+            // An element that is present but empty, as a null KwotaBO is written, or an absent
+            // element keeps the value null.
+            if(innerNode!=null && innerNode.InnerText.Length > 0)KwotaBO=Decimal.Parse(innerNode.InnerText, culture);
             innerNode = XmlHelper.GetChildWithName(node, "KwotaBOBazowa");
-            if(innerNode!=null)KwotaBOBazowa=Decimal.Parse(innerNode.InnerText, culture);
+            if(innerNode!=null && innerNode.InnerText.Length > 0)KwotaBOBazowa=Decimal.Parse(innerNode.InnerText, culture);
             // The UID values are read only from child elements. The attribute constructor below
             // does not set them.
             innerNode = XmlHelper.GetChildWithName(node, "IdKasyUID");
