@@ -62,13 +62,12 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			if (node2 != null) this.Nazwa = node2.InnerText; 
 			node2 = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, @"Stopien");
 			// Stopien is not nullable, so a missing element leaves level 0. IdTresciNad and
-			// IdTresciPod stay null only when their elements are absent, because an empty element
-			// throws FormatException.
+			// IdTresciPod stay null when their elements are absent or empty.
 			if (node2 != null) this.Stopien = Int32.Parse(node2.InnerText, info); 
 			node2 = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, @"IdTresciNad");
-			if (node2 != null) this.IdTresciNad = Int32.Parse(node2.InnerText, info); 
+			if (node2 != null && node2.InnerText.Length > 0) this.IdTresciNad = Int32.Parse(node2.InnerText, info); 
 			node2 = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, @"IdTresciPod");
-			if (node2 != null) this.IdTresciPod = Int32.Parse(node2.InnerText, info); 
+			if (node2 != null && node2.InnerText.Length > 0) this.IdTresciPod = Int32.Parse(node2.InnerText, info); 
 			node2 = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, @"TrescNaglowka");
 			if (node2 != null) this.TrescNaglowka = node2.InnerText; 
 		}
