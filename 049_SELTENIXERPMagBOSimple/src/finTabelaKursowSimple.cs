@@ -120,15 +120,14 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (childNode != null)
                 this.IdTabeli = long.Parse(childNode.InnerText, ci);
             childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Data");
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.Data = DateTime.Parse(childNode.InnerText, ci);
             childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Numer");
             if (childNode != null)
                 this.Numer = childNode.InnerText;
             childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdBanku");
-            // An empty element, which is how a null IdBanku is written, makes long.Parse throw a
-            // FormatException.
-            if (childNode != null)
+            // An empty element, which is how a null IdBanku is written, leaves IdBanku null.
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.IdBanku = long.Parse(childNode.InnerText, ci);
             childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Nazwa");
             if (childNode != null)
