@@ -270,14 +270,14 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (childNode != null)
                 this.Kraj = childNode.InnerText;
             childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Przelicznik");
-            // An empty element, which is how a null Przelicznik is written, makes decimal.Parse
-            // throw a FormatException.
-            if (childNode != null)
+            // An empty element, which is how a null Przelicznik is written, leaves Przelicznik
+            // null.
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.Przelicznik = decimal.Parse(childNode.InnerText, ci);
             childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CzyWalutaBazowa");
-            // Only the exact text "1" gives true. "true", "True" and any other text give false.
+            // Only the exact text "1" or "true" gives true. Any other text gives false.
             if (childNode != null)
-                this.CzyWalutaBazowa = childNode.InnerText == "1" ? true : false;
+                this.CzyWalutaBazowa = childNode.InnerText == "1" || childNode.InnerText == "true" ? true : false;
             // Only this element form reads SUID and DataOstatniejModyfikacji; the attribute form
             // leaves them null.
             childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "SUID");
