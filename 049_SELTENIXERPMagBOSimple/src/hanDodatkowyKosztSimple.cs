@@ -124,7 +124,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         
         /// <summary>
         /// Reads each value from a child element of the same name. A missing child leaves the field
-        /// at its default: 0 for the long ids and the amounts, null for the two position ids.
+        /// at its default: 0 for the long ids and the amounts, null for the two position ids, which an
+        /// empty element also leaves null.
         /// Invalid text makes Parse throw partway through, after earlier fields are already set.
         /// </summary>
         public hanDodatkowyKosztSimple(System.Xml.XmlNode node)
@@ -145,7 +146,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 this.IdDokumentuKosztowego = long.Parse(tmpNode.InnerText, invarCulture);
             }
             tmpNode = XmlHelper.GetChildWithName(node, "IdPozycjiDokumentuKosztowego");
-            if ((tmpNode != null))
+            if ((tmpNode != null) && tmpNode.InnerText.Length > 0)
             {
                 this.IdPozycjiDokumentuKosztowego = long.Parse(tmpNode.InnerText, invarCulture);
             }
@@ -155,7 +156,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 this.IdDokumentuZakupowego = long.Parse(tmpNode.InnerText, invarCulture);
             }
             tmpNode = XmlHelper.GetChildWithName(node, "IdPozycjiDokumentuZakupowego");
-            if ((tmpNode != null))
+            if ((tmpNode != null) && tmpNode.InnerText.Length > 0)
             {
                 this.IdPozycjiDokumentuZakupowego = long.Parse(tmpNode.InnerText, invarCulture);
             }
