@@ -166,9 +166,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         }
        /// <summary>
        /// Reads child elements by name. A missing element leaves the property at its default: null
-       /// for nullable types, 0 or false otherwise. A present but empty element sent to a numeric,
-       /// date or Guid parse throws a FormatException, so absent values must be left out, not
-       /// written empty.
+       /// for nullable types, 0 or false otherwise. An empty element leaves a nullable numeric or
+       /// date column null. A present but empty element sent to any other numeric, date or Guid
+       /// parse throws a FormatException.
        /// </summary>
        public hanDokumentFinansowySimple(XmlNode node)
         {
@@ -181,17 +181,17 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             value = XmlHelper.GetChildWithName(node, "IdDokumentu");
             if (value != null) this.IdDokumentu = long.Parse(value.InnerText, culture);
             value = XmlHelper.GetChildWithName(node, "IdPodmiotu");
-            if (value != null) this.IdPodmiotu = long.Parse(value.InnerText, culture);
+            if (value != null && value.InnerText.Length > 0) this.IdPodmiotu = long.Parse(value.InnerText, culture);
             value = XmlHelper.GetChildWithName(node, "IdTypuDokumentu");
-            if (value != null) this.IdTypuDokumentu = int.Parse(value.InnerText, culture);
+            if (value != null && value.InnerText.Length > 0) this.IdTypuDokumentu = int.Parse(value.InnerText, culture);
             value = XmlHelper.GetChildWithName(node, "DataWystawienia");
-            if (value != null) this.DataWystawienia = DateTime.Parse(value.InnerText, culture);
+            if (value != null && value.InnerText.Length > 0) this.DataWystawienia = DateTime.Parse(value.InnerText, culture);
             value = XmlHelper.GetChildWithName(node, "StatusPotwierdzenia");
             if (value != null) this.StatusPotwierdzenia = int.Parse(value.InnerText, culture);
             value = XmlHelper.GetChildWithName(node, "Numer");
             if (value != null) this.Numer = value.InnerText;
             value = XmlHelper.GetChildWithName(node, "Wartosc");
-            if (value != null) this.Wartosc = decimal.Parse(value.InnerText, culture);
+            if (value != null && value.InnerText.Length > 0) this.Wartosc = decimal.Parse(value.InnerText, culture);
             value = XmlHelper.GetChildWithName(node, "NumerKontaPlatnika");
             if (value != null) this.NumerKontaPlatnika = value.InnerText;
             value = XmlHelper.GetChildWithName(node, "NazwaBankuPlatnika");
@@ -209,15 +209,15 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             value = XmlHelper.GetChildWithName(node, "KodPocztowyPlatnika");
             if (value != null) this.KodPocztowyPlatnika = value.InnerText;
             value = XmlHelper.GetChildWithName(node, "IdKasy");
-            if (value != null) this.IdKasy = long.Parse(value.InnerText, culture);
+            if (value != null && value.InnerText.Length > 0) this.IdKasy = long.Parse(value.InnerText, culture);
             value = XmlHelper.GetChildWithName(node, "IdWaluty");
-            if (value != null) this.IdWaluty = int.Parse(value.InnerText, culture);
+            if (value != null && value.InnerText.Length > 0) this.IdWaluty = int.Parse(value.InnerText, culture);
             value = XmlHelper.GetChildWithName(node, "IdLokalizacji");
-            if (value != null) this.IdLokalizacji = long.Parse(value.InnerText, culture);
+            if (value != null && value.InnerText.Length > 0) this.IdLokalizacji = long.Parse(value.InnerText, culture);
             value = XmlHelper.GetChildWithName(node, "IdDokumentuHandlowego");
-            if (value != null) this.IdDokumentuHandlowego = long.Parse(value.InnerText, culture);
+            if (value != null && value.InnerText.Length > 0) this.IdDokumentuHandlowego = long.Parse(value.InnerText, culture);
             value = XmlHelper.GetChildWithName(node, "DataTransakcji");
-            if (value != null) this.DataTransakcji = DateTime.Parse(value.InnerText, culture);
+            if (value != null && value.InnerText.Length > 0) this.DataTransakcji = DateTime.Parse(value.InnerText, culture);
             value = XmlHelper.GetChildWithName(node, "Wystawil");
             if (value != null) this.Wystawil = value.InnerText;
             value = XmlHelper.GetChildWithName(node, "Przyjal");
@@ -225,18 +225,18 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             value = XmlHelper.GetChildWithName(node, "Uwagi");
             if (value != null) this.Uwagi = value.InnerText;
             value = XmlHelper.GetChildWithName(node, "IdZamowienia");
-            if (value != null) this.IdZamowienia = long.Parse(value.InnerText, culture);
+            if (value != null && value.InnerText.Length > 0) this.IdZamowienia = long.Parse(value.InnerText, culture);
             value = XmlHelper.GetChildWithName(node, "IdRodzajuOperacji");
-            if (value != null) this.IdRodzajuOperacji = int.Parse(value.InnerText, culture);
+            if (value != null && value.InnerText.Length > 0) this.IdRodzajuOperacji = int.Parse(value.InnerText, culture);
             value = XmlHelper.GetChildWithName(node, "TypIdentVATPlatnika");
             if (value != null) this.TypIdentVATPlatnika = int.Parse(value.InnerText, culture);
             value = XmlHelper.GetChildWithName(node, "KursWaluty");
-            if (value != null) this.KursWaluty = decimal.Parse(value.InnerText, culture);
+            if (value != null && value.InnerText.Length > 0) this.KursWaluty = decimal.Parse(value.InnerText, culture);
             value = XmlHelper.GetChildWithName(node, "WartoscBazowa");
-            if (value != null) this.WartoscBazowa = decimal.Parse(value.InnerText, culture);
+            if (value != null && value.InnerText.Length > 0) this.WartoscBazowa = decimal.Parse(value.InnerText, culture);
             value = XmlHelper.GetChildWithName(node, "NieTworzRozrachunku");
-            // Only the exact text "1" gives true. Any other text, including "true", gives false.
-            if (value != null) this.NieTworzRozrachunku = value.InnerText == "1" ? true : false;
+            // Only the exact text "1" or "true" gives true. Any other text gives false.
+            if (value != null) this.NieTworzRozrachunku = value.InnerText == "1" || value.InnerText == "true" ? true : false;
             // SUID and DataOstatniejModyfikacji are declared below the column writer, but they are
             // filled here along with the UID link fields.
             value = XmlHelper.GetChildWithName(node, "SUID");
@@ -275,7 +275,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             }
         }
        /// <summary>
-       /// Attribute form of the reader. It follows the same parsing and culture rules as the
+       /// Attribute form of the reader. It uses the same culture as the
        /// element form. It does not read SUID, DataOstatniejModyfikacji or any UID field, so those
        /// stay null here. The wersja argument is not read in this body.
        /// </summary>
@@ -344,7 +344,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             sValue = XmlHelper.GetAttributeValue(node, "WartoscBazowa", false);
             if (sValue != null) this.WartoscBazowa = decimal.Parse(sValue, culture); 
             sValue = XmlHelper.GetAttributeValue(node, "NieTworzRozrachunku", false);
-            // The flag uses the same rule as the element form: only "1" means true.
+            // In the attribute form only "1" means true.
             if (sValue != null) this.NieTworzRozrachunku = sValue == "1" ? true : false; 
             childNodes = node.SelectNodes("FK_hanPozycjaDokumentuFinansowego_hanDokumentFinansowy/node()");
             if (childNodes != null)
