@@ -62,6 +62,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         public List<hanTransakcjaSimple> hanTransakcjaList;
         public List<magDokumentMagazynowySimple> magDokumentMagazynowyList;
         public List<magRozliczenieOpakowanSimple> magRozliczenieOpakowanList;
+        [ThreadStatic]
+        private static Dictionary<IhanDokumentHandlowy, hanDokumentHandlowySimple> wBudowie;
 
 
         /// <summary>
@@ -169,6 +171,11 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         /// </summary>
         public hanDokumentHandlowySimple(IhanDokumentHandlowy item)
         {
+            if (wBudowie == null) wBudowie = new Dictionary<IhanDokumentHandlowy, hanDokumentHandlowySimple>();
+            bool nowy = !wBudowie.ContainsKey(item);
+            if (nowy) wBudowie[item] = this;
+            try
+            {
 
             this.IdDokumentu = item.IdDokumentu;
             this.IdKontrahenta = item.IdKontrahenta;
@@ -274,15 +281,15 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             }
 
             // The related document is copied through this same constructor, so its own related
-            // records and child lists are copied in turn, as deep as the source graph reaches.
+            // records and child lists are copied in turn; a document already being copied is reused.
             if (item.hanDokumentKorygowanego != null) 
             {
-                this.hanDokumentKorygowanego = new hanDokumentHandlowySimple(item.hanDokumentKorygowanego);
+                this.hanDokumentKorygowanego = Kopia(item.hanDokumentKorygowanego);
             }
 
             if (item.hanDokumentOryginalny != null) 
             {
-                this.hanDokumentOryginalny = new hanDokumentHandlowySimple(item.hanDokumentOryginalny);
+                this.hanDokumentOryginalny = Kopia(item.hanDokumentOryginalny);
             }
 
             if (item.hanLokalizacja != null) 
@@ -375,7 +382,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                     // The child document's constructor first fills hanDokumentKorygowanego from
                     // its own source. The next line then replaces that value with this instance,
                     // so the child refers to the copy it was built from.
-                    var dtoItem = new hanDokumentHandlowySimple(childItem);
+                    var dtoItem = Kopia(childItem);
                     dtoItem.hanDokumentKorygowanego = this;
                     this.hanDokumentHandlowyList.Add(dtoItem);
 
@@ -389,7 +396,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 {
                     // As above, the child's own hanDokumentOryginalny is replaced after
                     // construction so that it points at this copy.
-                    var dtoItem = new hanDokumentHandlowySimple(childItem);
+                    var dtoItem = Kopia(childItem);
                     dtoItem.hanDokumentOryginalny = this;
                     this.hanDokumentHandlowy1List.Add(dtoItem);
 
@@ -480,7 +487,18 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 }
             }
 
+            }
+            finally
+            {
+                if (nowy) wBudowie.Remove(item);
+            }
+        }
 
+        private static hanDokumentHandlowySimple Kopia(IhanDokumentHandlowy item)
+        {
+            hanDokumentHandlowySimple kopia;
+            if (wBudowie != null && wBudowie.TryGetValue(item, out kopia)) return kopia;
+            return new hanDokumentHandlowySimple(item);
         }
 
         /// <summary>
