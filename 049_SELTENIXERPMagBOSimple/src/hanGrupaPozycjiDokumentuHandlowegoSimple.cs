@@ -77,6 +77,11 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         /// Related objects that are null stay null here.
         /// </summary>
         public hanGrupaPozycjiDokumentuHandlowegoSimple(IhanGrupaPozycjiDokumentuHandlowego item)
+            : this(item, true)
+        {
+        }
+
+        private hanGrupaPozycjiDokumentuHandlowegoSimple(IhanGrupaPozycjiDokumentuHandlowego item, bool copyParent)
         {
             this.IdGrupyPozycji = item.IdGrupyPozycji;
             this.IdTowaru = item.IdTowaru;
@@ -98,17 +103,17 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             this.WartoscBruttoBazowa = item.WartoscBruttoBazowa;
             // Each related object is built by its own Simple constructor, so copying a group also
             // copies whatever those constructors copy.
-            if (item.hanGrupaPozycjiDokumentuHandlowegohanGrupaPozycjiDokumentuHandlowego != null)
+            if (copyParent && item.hanGrupaPozycjiDokumentuHandlowegohanGrupaPozycjiDokumentuHandlowego != null)
                 hanGrupaPozycjiDokumentuHandlowegohanGrupaPozycjiDokumentuHandlowego = new hanGrupaPozycjiDokumentuHandlowegoSimple(item.hanGrupaPozycjiDokumentuHandlowegohanGrupaPozycjiDokumentuHandlowego); if (item.sloStawkaVat != null)
                 sloStawkaVat = new sloStawkaVatSimple(item.sloStawkaVat); if (item.towJednostkaMiary != null)
                 towJednostkaMiary = new towJednostkaMiarySimple(item.towJednostkaMiary); if (item.towTowar != null)
                 towTowar = new towTowarSimple(item.towTowar); if (item.hanGrupaPozycjiDokumentuHandlowegos != null)
             {
-                // Children are copied recursively; each gets this instance as its parent, which
-                // replaces the parent copy its own constructor made from the source.
+                // Children are copied recursively without a parent copy of their own; each gets
+                // this instance as its parent.
                 hanGrupaPozycjiDokumentuHandlowegoList = new List<hanGrupaPozycjiDokumentuHandlowegoSimple>(); foreach (var hanGrupaPozycjiDokumentuHandlowegoElement in item.hanGrupaPozycjiDokumentuHandlowegos)
                 {
-                    hanGrupaPozycjiDokumentuHandlowegoSimple simpleItem = new hanGrupaPozycjiDokumentuHandlowegoSimple(hanGrupaPozycjiDokumentuHandlowegoElement); simpleItem.hanGrupaPozycjiDokumentuHandlowegohanGrupaPozycjiDokumentuHandlowego = this; hanGrupaPozycjiDokumentuHandlowegoList.Add(simpleItem);
+                    hanGrupaPozycjiDokumentuHandlowegoSimple simpleItem = new hanGrupaPozycjiDokumentuHandlowegoSimple(hanGrupaPozycjiDokumentuHandlowegoElement, false); simpleItem.hanGrupaPozycjiDokumentuHandlowegohanGrupaPozycjiDokumentuHandlowego = this; hanGrupaPozycjiDokumentuHandlowegoList.Add(simpleItem);
                 }
             }
             if (item.hanPozycjaDokumentuHandlowegos != null)
