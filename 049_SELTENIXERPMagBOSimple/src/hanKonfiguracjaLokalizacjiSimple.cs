@@ -65,7 +65,7 @@ if (item.hanLokalizacjas != null) { hanLokalizacjaList = new List<hanLokalizacja
             if (tmp_node != null) IdKonfiguracji = long.Parse(tmp_node.InnerText, ci);
 
             tmp_node = XmlHelper.GetChildWithName(node, "IdLokalizacji");
-            if (tmp_node != null) IdLokalizacji = long.Parse(tmp_node.InnerText, ci);
+            if (tmp_node != null && tmp_node.InnerText.Length > 0) IdLokalizacji = long.Parse(tmp_node.InnerText, ci);
 
             tmp_node = XmlHelper.GetChildWithName(node, "NaglowekNaDokumentach");
             if (tmp_node != null) NaglowekNaDokumentach = tmp_node.InnerText;
@@ -122,7 +122,7 @@ if (item.hanLokalizacjas != null) { hanLokalizacjaList = new List<hanLokalizacja
                                          new XElement("IdLokalizacji", IdLokalizacji),
                                          new XElement("NaglowekNaDokumentach", NaglowekNaDokumentach),
                                          new XElement("StopkaNaDokumentach", StopkaNaDokumentach),
-                                         new XElement("LogoGraficzne", LogoGraficzne));
+                                         new XElement("LogoGraficzne", LogoGraficzne != null ? System.Convert.ToBase64String(LogoGraficzne) : null));
             return result;
         }
 
