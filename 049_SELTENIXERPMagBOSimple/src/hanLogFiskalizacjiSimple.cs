@@ -37,21 +37,21 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			System.Xml.XmlNode node2 = null;
 			System.Xml.XmlNodeList nodes = null;
 			// An absent child element leaves the property at its default (0, DateTime.MinValue or
-			// null). A present but empty element makes the numeric and date parses throw
-			// FormatException, so the nullable columns become null only when the element is
-			// absent.
+			// null). A present but empty element makes the IdLogu and Data parses throw
+			// FormatException, while the nullable numeric columns become null when their element
+			// is empty or absent.
 			node2 = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, @"IdLogu");
 			if (node2 != null) this.IdLogu = Int64.Parse(node2.InnerText, info); 
 			node2 = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, @"Data");
 			if (node2 != null) this.Data = DateTime.Parse(node2.InnerText, info); 
 			node2 = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, @"IdDokumentu");
-			if (node2 != null) this.IdDokumentu = Int64.Parse(node2.InnerText, info); 
+			if (node2 != null && node2.InnerText.Length > 0) this.IdDokumentu = Int64.Parse(node2.InnerText, info); 
 			node2 = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, @"IdTypuDokumentu");
-			if (node2 != null) this.IdTypuDokumentu = Int32.Parse(node2.InnerText, info); 
+			if (node2 != null && node2.InnerText.Length > 0) this.IdTypuDokumentu = Int32.Parse(node2.InnerText, info); 
 			node2 = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, @"NumerDokumentu");
 			if (node2 != null) this.NumerDokumentu = node2.InnerText; 
 			node2 = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, @"Kwota");
-			if (node2 != null) this.Kwota = Decimal.Parse(node2.InnerText, info); 
+			if (node2 != null && node2.InnerText.Length > 0) this.Kwota = Decimal.Parse(node2.InnerText, info); 
 			node2 = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, @"Status");
 			if (node2 != null) this.Status = node2.InnerText; 
 			node2 = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, @"KodBledu");
