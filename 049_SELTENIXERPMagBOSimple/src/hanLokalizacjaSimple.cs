@@ -31,6 +31,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         public List<hanRozrachunekSimple> hanRozrachunekList;
         public List<hanZamowienieSimple> hanZamowienieList;
         public List<magLokalizacjaSimple> magLokalizacjaList;
+        [ThreadStatic]
+        private static bool copyingChildLokalizacji;
         public long IdLokalizacji
         {
             get;
@@ -110,6 +112,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         /// </summary>
         public hanLokalizacjaSimple(SELTENIX.ERP.Mag.Interfaces.IhanLokalizacja item)
         {
+            bool pominNadlokalizacje = copyingChildLokalizacji;
+            copyingChildLokalizacji = false;
             IdLokalizacji = item.IdLokalizacji;
             Nazwa = item.Nazwa;
             NazwaKrotka = item.NazwaKrotka;
@@ -128,7 +132,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             {
                 hanKonfiguracjaLokalizacji = new hanKonfiguracjaLokalizacjiSimple(item.hanKonfiguracjaLokalizacji);
             }
-            if(item.hanLokalizacjahanLokalizacja != null)
+            if(item.hanLokalizacjahanLokalizacja != null && !pominNadlokalizacje)
             {
                 // The parent is copied as a new, separate object. Its own constructor copies its
                 // child collections again, so it is not the instance that holds this one in its
@@ -186,8 +190,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 hanLokalizacjaList = new List<hanLokalizacjaSimple>();
                 foreach(var si in item.hanLokalizacjas)
                 {
-                    // The child's constructor may already build its own copy of the parent. The
-                    // next line replaces that copy so the child points at this exact instance.
+                    // The child's constructor does not build its own copy of the parent. The
+                    // next line sets the parent so the child points at this exact instance.
+                    copyingChildLokalizacji = true;
                     var hanLokalizacjaSimpleTmp = new hanLokalizacjaSimple(si);
                     // Child locations link back through hanLokalizacjahanLokalizacja, not through
                     // a hanLokalizacja member like the other collections.
@@ -268,12 +273,12 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 KRS = node1.InnerText;
             node1 = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node,"CzyPodatnikUE");
             if(node1 != null)
-                CzyPodatnikUE = node1.InnerText == "1" ? true : false;
+                CzyPodatnikUE = node1.InnerText.Length == 0 ? (bool?)null : (node1.InnerText == "1" || node1.InnerText == "true");
             node1 = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node,"IdAdresu");
-            if(node1 != null)
+            if(node1 != null && node1.InnerText.Length > 0)
                 IdAdresu = long.Parse(node1.InnerText, invCult);
             node1 = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node,"IdNadlokalizacji");
-            if(node1 != null)
+            if(node1 != null && node1.InnerText.Length > 0)
                 IdNadlokalizacji = long.Parse(node1.InnerText, invCult);
             node1 = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node,"SciezkaDrzewka");
             if(node1 != null)
@@ -282,7 +287,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if(node1 != null)
                 NumerGLN = node1.InnerText;
             node1 = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node,"IdKonfiguracji");
-            if(node1 != null)
+            if(node1 != null && node1.InnerText.Length > 0)
                 IdKonfiguracji = long.Parse(node1.InnerText, invCult);
             node1 = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node,"Symbol");
             if(node1 != null)
