@@ -59,7 +59,7 @@ public class hanOdpisNaFunduszPromocjiSimple: IhanOdpisNaFunduszPromocjiDal, IBu
 
 
         // An absent element leaves the property at its default (0 or null). An element that is
-        // present but empty or not numeric throws FormatException.
+        // present but not numeric, or empty for a non-nullable number, throws FormatException.
         childNode = node.GetChildWithName("IdOdpisu");
         if (childNode != null)this.IdOdpisu = long.Parse(childNode.InnerText,culture);
 
@@ -70,15 +70,14 @@ public class hanOdpisNaFunduszPromocjiSimple: IhanOdpisNaFunduszPromocjiDal, IBu
         if (childNode != null)this.IdFunduszu = int.Parse(childNode.InnerText,culture);
 
         childNode = node.GetChildWithName("Wartosc");
-        // Although Wartosc is nullable, only a missing element leaves it null. An empty element
-        // still throws.
-        if (childNode != null)this.Wartosc = decimal.Parse(childNode.InnerText,culture);
+        // Wartosc is nullable, so a missing or empty element leaves it null.
+        if (childNode != null && childNode.InnerText.Length > 0)this.Wartosc = decimal.Parse(childNode.InnerText,culture);
 
         childNode = node.GetChildWithName("PodstawaJm");
-        if (childNode != null)this.PodstawaJm = decimal.Parse(childNode.InnerText,culture);
+        if (childNode != null && childNode.InnerText.Length > 0)this.PodstawaJm = decimal.Parse(childNode.InnerText,culture);
 
         childNode = node.GetChildWithName("PodstawaNetto");
-        if (childNode != null)this.PodstawaNetto = decimal.Parse(childNode.InnerText,culture);
+        if (childNode != null && childNode.InnerText.Length > 0)this.PodstawaNetto = decimal.Parse(childNode.InnerText,culture);
 
         childNode = node.GetChildWithName("Nazwa");
         // The text is taken as it stands, so an empty element gives an empty string rather than
@@ -86,7 +85,7 @@ public class hanOdpisNaFunduszPromocjiSimple: IhanOdpisNaFunduszPromocjiDal, IBu
         if (childNode != null)this.Nazwa = childNode.InnerText;
 
         childNode = node.GetChildWithName("StawkaNaliczenia");
-        if (childNode != null)this.StawkaNaliczenia = decimal.Parse(childNode.InnerText,culture);
+        if (childNode != null && childNode.InnerText.Length > 0)this.StawkaNaliczenia = decimal.Parse(childNode.InnerText,culture);
 
         childNode = node.GetChildWithName("SposobNaliczania");
         if (childNode != null)this.SposobNaliczania = int.Parse(childNode.InnerText,culture);
