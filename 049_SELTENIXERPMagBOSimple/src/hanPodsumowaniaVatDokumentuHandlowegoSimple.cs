@@ -185,25 +185,25 @@ namespace SELTENIX.ERP.Mag.BO.Simple  {
             tempNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdStawkiVat");
             if ((tempNode != null)) this.IdStawkiVat = int.Parse(tempNode.InnerText, ci);
             tempNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "WartoscNetto");
-            // An empty element such as <WartoscNetto /> reaches decimal.Parse as "" and throws
-            // FormatException. Only a missing element leaves the amount null.
-            if ((tempNode != null)) this.WartoscNetto = decimal.Parse(tempNode.InnerText, ci);
+            // An empty element such as <WartoscNetto /> or a missing element leaves the amount
+            // null.
+            if ((tempNode != null) && (tempNode.InnerText.Length > 0)) this.WartoscNetto = decimal.Parse(tempNode.InnerText, ci);
             tempNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "WartoscVat");
-            if ((tempNode != null)) this.WartoscVat = decimal.Parse(tempNode.InnerText, ci);
+            if ((tempNode != null) && (tempNode.InnerText.Length > 0)) this.WartoscVat = decimal.Parse(tempNode.InnerText, ci);
             tempNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "WartoscBrutto");
-            if ((tempNode != null)) this.WartoscBrutto = decimal.Parse(tempNode.InnerText, ci);
+            if ((tempNode != null) && (tempNode.InnerText.Length > 0)) this.WartoscBrutto = decimal.Parse(tempNode.InnerText, ci);
             tempNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CzyZmodifykowano");
-            // Only the exact text "1" sets the flag. Any other text, including "true", "True" or "
+            // Only the exact text "1" or "true" sets the flag. Any other text, including "True" or "
             // 1", clears it to false.
-            if ((tempNode != null)) this.CzyZmodifykowano = ((tempNode.InnerText == "1") 
+            if ((tempNode != null)) this.CzyZmodifykowano = ((tempNode.InnerText == "1") || (tempNode.InnerText == "true") 
                         ? true
                         : false);
             tempNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "WartoscNettoBazowa");
-            if ((tempNode != null)) this.WartoscNettoBazowa = decimal.Parse(tempNode.InnerText, ci);
+            if ((tempNode != null) && (tempNode.InnerText.Length > 0)) this.WartoscNettoBazowa = decimal.Parse(tempNode.InnerText, ci);
             tempNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "WartoscVatBazowa");
-            if ((tempNode != null)) this.WartoscVatBazowa = decimal.Parse(tempNode.InnerText, ci);
+            if ((tempNode != null) && (tempNode.InnerText.Length > 0)) this.WartoscVatBazowa = decimal.Parse(tempNode.InnerText, ci);
             tempNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "WartoscBruttoBazowa");
-            if ((tempNode != null)) this.WartoscBruttoBazowa = decimal.Parse(tempNode.InnerText, ci);
+            if ((tempNode != null) && (tempNode.InnerText.Length > 0)) this.WartoscBruttoBazowa = decimal.Parse(tempNode.InnerText, ci);
             tempNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdDokumentuUID");
             // Text that is not a valid GUID throws FormatException. This is the only place
             // IdDokumentuUID is set from XML.
