@@ -71,10 +71,10 @@ namespace SELTENIX.ERP.Mag.BO.Simple
       if (child != null)
         IdPozycji = long.Parse(child.InnerText, provider);
       child = XmlHelper.GetChildWithName(node, "Data");
-      if (child != null)
+      if (child != null && child.InnerText.Length > 0)
         Data = DateTime.Parse(child.InnerText, provider);
       child = XmlHelper.GetChildWithName(node, "Kurs");
-      if (child != null)
+      if (child != null && child.InnerText.Length > 0)
         Kurs = decimal.Parse(child.InnerText, provider);
     }
     
