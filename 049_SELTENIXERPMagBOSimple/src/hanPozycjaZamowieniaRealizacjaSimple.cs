@@ -109,8 +109,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         
         /// <summary>
         /// Reads each id from a child element of the same name. A missing child leaves the field at
-        /// its default: 0 for IdRealizacji, null for the nullable ids. An empty or non-numeric
-        /// child makes long.Parse throw, and fields already read stay set.
+        /// its default: 0 for IdRealizacji, null for the nullable ids. An empty child leaves a
+        /// nullable id null; a non-numeric child, or an empty IdRealizacji, makes long.Parse
+        /// throw, and fields already read stay set.
         /// </summary>
         public hanPozycjaZamowieniaRealizacjaSimple(System.Xml.XmlNode node)
         {
@@ -125,22 +126,22 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 this.IdRealizacji = long.Parse(tmpNode.InnerText, invarCulture);
             }
             tmpNode = XmlHelper.GetChildWithName(node, "IdPozycjiZamowienia");
-            if ((tmpNode != null))
+            if ((tmpNode != null) && tmpNode.InnerText.Length > 0)
             {
                 this.IdPozycjiZamowienia = long.Parse(tmpNode.InnerText, invarCulture);
             }
             tmpNode = XmlHelper.GetChildWithName(node, "IdPozycjiDokumentu");
-            if ((tmpNode != null))
+            if ((tmpNode != null) && tmpNode.InnerText.Length > 0)
             {
                 this.IdPozycjiDokumentu = long.Parse(tmpNode.InnerText, invarCulture);
             }
             tmpNode = XmlHelper.GetChildWithName(node, "IdDokumentu");
-            if ((tmpNode != null))
+            if ((tmpNode != null) && tmpNode.InnerText.Length > 0)
             {
                 this.IdDokumentu = long.Parse(tmpNode.InnerText, invarCulture);
             }
             tmpNode = XmlHelper.GetChildWithName(node, "IdTypuDokumentu");
-            if ((tmpNode != null))
+            if ((tmpNode != null) && tmpNode.InnerText.Length > 0)
             {
                 this.IdTypuDokumentu = long.Parse(tmpNode.InnerText, invarCulture);
             }
