@@ -382,7 +382,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
         /// <summary>
         /// Reads the line from child elements named after the properties. An element that is absent
-        /// leaves its property at the default: 0 for non-nullable ids, null for the rest.
+        /// leaves its property at the default: 0 for non-nullable ids, null for the rest. An empty
+        /// element, as the writer gives a null value, leaves a nullable property null.
         /// </summary>
         public hanPozycjaZamowieniaSimple(XmlNode node)
         {
@@ -401,7 +402,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (innerNode != null)
                 this.IdZamowienia = Int64.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "LP");
-            if (innerNode != null)
+            if (innerNode != null && innerNode.InnerText.Length > 0)
                 this.LP = Int32.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "IdTowaru");
             if (innerNode != null)
@@ -412,76 +413,76 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             innerNode = XmlHelper.GetChildWithName(node, "RodzajTowaru");
             // RodzajTowaru is a byte, so only values 0 to 255 are accepted. For example, "300"
             // raises OverflowException.
-            if (innerNode != null)
+            if (innerNode != null && innerNode.InnerText.Length > 0)
                 this.RodzajTowaru = Byte.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "Opis");
             if (innerNode != null)
                 this.Opis = innerNode.InnerText;
             innerNode = XmlHelper.GetChildWithName(node, "CenaNetto");
-            if (innerNode != null)
+            if (innerNode != null && innerNode.InnerText.Length > 0)
                 this.CenaNetto = Decimal.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "CenaBrutto");
-            if (innerNode != null)
+            if (innerNode != null && innerNode.InnerText.Length > 0)
                 this.CenaBrutto = Decimal.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "Rabat");
-            if (innerNode != null)
+            if (innerNode != null && innerNode.InnerText.Length > 0)
                 this.Rabat = Decimal.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "CenaNettoPoRabacie");
-            if (innerNode != null)
+            if (innerNode != null && innerNode.InnerText.Length > 0)
                 this.CenaNettoPoRabacie = Decimal.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "CenaBruttoPoRabacie");
-            if (innerNode != null)
+            if (innerNode != null && innerNode.InnerText.Length > 0)
                 this.CenaBruttoPoRabacie = Decimal.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "IdStawkiVat");
-            if (innerNode != null)
+            if (innerNode != null && innerNode.InnerText.Length > 0)
                 this.IdStawkiVat = Int32.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "WartoscStawkiVat");
-            if (innerNode != null)
+            if (innerNode != null && innerNode.InnerText.Length > 0)
                 this.WartoscStawkiVat = Decimal.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "IdJednostkiMiary");
-            if (innerNode != null)
+            if (innerNode != null && innerNode.InnerText.Length > 0)
                 this.IdJednostkiMiary = Int32.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "Ilosc");
-            if (innerNode != null)
+            if (innerNode != null && innerNode.InnerText.Length > 0)
                 this.Ilosc = Decimal.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "Przelicznik");
-            if (innerNode != null)
+            if (innerNode != null && innerNode.InnerText.Length > 0)
                 this.Przelicznik = Decimal.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "IloscWJednostcePodstawowej");
-            if (innerNode != null)
+            if (innerNode != null && innerNode.InnerText.Length > 0)
                 this.IloscWJednostcePodstawowej = Decimal.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "IloscZrealizowana");
-            if (innerNode != null)
+            if (innerNode != null && innerNode.InnerText.Length > 0)
                 this.IloscZrealizowana = Decimal.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "IloscZarezerwowana");
-            if (innerNode != null)
+            if (innerNode != null && innerNode.InnerText.Length > 0)
                 this.IloscZarezerwowana = Decimal.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "IdMetodyWydawaniaTowaru");
             if (innerNode != null)
                 this.IdMetodyWydawaniaTowaru = Int32.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "IdLokalizacjiMagazynu");
-            if (innerNode != null)
+            if (innerNode != null && innerNode.InnerText.Length > 0)
                 this.IdLokalizacjiMagazynu = Int64.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "IdPartii");
-            if (innerNode != null)
+            if (innerNode != null && innerNode.InnerText.Length > 0)
                 this.IdPartii = Int64.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "WartoscNetto");
-            if (innerNode != null)
+            if (innerNode != null && innerNode.InnerText.Length > 0)
                 this.WartoscNetto = Decimal.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "WartoscBrutto");
-            if (innerNode != null)
+            if (innerNode != null && innerNode.InnerText.Length > 0)
                 this.WartoscBrutto = Decimal.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "WartoscNettoBazowa");
-            if (innerNode != null)
+            if (innerNode != null && innerNode.InnerText.Length > 0)
                 this.WartoscNettoBazowa = Decimal.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "WartoscBruttoBazowa");
-            if (innerNode != null)
+            if (innerNode != null && innerNode.InnerText.Length > 0)
                 this.WartoscBruttoBazowa = Decimal.Parse(innerNode.InnerText, provider);
             innerNode = XmlHelper.GetChildWithName(node, "Indeks");
             if (innerNode != null)
                 this.Indeks = innerNode.InnerText;
             innerNode = XmlHelper.GetChildWithName(node, "WagaBrutto");
-            if (innerNode != null)
+            if (innerNode != null && innerNode.InnerText.Length > 0)
                 this.WagaBrutto = Decimal.Parse(innerNode.InnerText, provider);
             // The UID elements are read only by this constructor. The attribute constructor and
             // CreateXElementForColumns do not touch them.
