@@ -252,8 +252,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         /// <summary>
         /// Reads the values from child elements named after the columns. A missing element leaves
         /// the field at its default: null for nullable fields, 0 for IdRozrachunku and Typ. An
-        /// element that is present is parsed as is, so an empty or malformed text throws
-        /// FormatException instead of giving null.
+        /// empty element of a nullable numeric or date column gives null; other text is parsed as
+        /// is, so a malformed text throws FormatException.
         /// </summary>
         public hanRozrachunekSimple(XmlNode node)
         {
@@ -268,55 +268,55 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (nodeWartosc != null) this.IdRozrachunku = Int64.Parse(nodeWartosc.InnerText, ci);
 
             nodeWartosc = XmlHelper.GetChildWithName(node, "IdPodmiotu");
-            if (nodeWartosc != null) this.IdPodmiotu = Int64.Parse(nodeWartosc.InnerText, ci);
+            if (nodeWartosc != null && nodeWartosc.InnerText.Length > 0) this.IdPodmiotu = Int64.Parse(nodeWartosc.InnerText, ci);
 
             nodeWartosc = XmlHelper.GetChildWithName(node, "IdDokumentu");
-            if (nodeWartosc != null) this.IdDokumentu = Int64.Parse(nodeWartosc.InnerText, ci);
+            if (nodeWartosc != null && nodeWartosc.InnerText.Length > 0) this.IdDokumentu = Int64.Parse(nodeWartosc.InnerText, ci);
 
             nodeWartosc = XmlHelper.GetChildWithName(node, "IdTypuDokumentu");
-            if (nodeWartosc != null) this.IdTypuDokumentu = Int32.Parse(nodeWartosc.InnerText, ci);
+            if (nodeWartosc != null && nodeWartosc.InnerText.Length > 0) this.IdTypuDokumentu = Int32.Parse(nodeWartosc.InnerText, ci);
 
             nodeWartosc = XmlHelper.GetChildWithName(node, "Typ");
             if (nodeWartosc != null) this.Typ = Int32.Parse(nodeWartosc.InnerText, ci);
 
             nodeWartosc = XmlHelper.GetChildWithName(node, "DataWystawienia");
             // Parsed with en-US rules, so the text must follow that culture or ISO 8601.
-            if (nodeWartosc != null) this.DataWystawienia = DateTime.Parse(nodeWartosc.InnerText, ci);
+            if (nodeWartosc != null && nodeWartosc.InnerText.Length > 0) this.DataWystawienia = DateTime.Parse(nodeWartosc.InnerText, ci);
 
             nodeWartosc = XmlHelper.GetChildWithName(node, "Numer");
             // Text is taken verbatim. An empty element gives an empty string, not null.
             if (nodeWartosc != null) this.Numer = nodeWartosc.InnerText;
 
             nodeWartosc = XmlHelper.GetChildWithName(node, "Kwota");
-            if (nodeWartosc != null) this.Kwota = decimal.Parse(nodeWartosc.InnerText, ci);
+            if (nodeWartosc != null && nodeWartosc.InnerText.Length > 0) this.Kwota = decimal.Parse(nodeWartosc.InnerText, ci);
 
             nodeWartosc = XmlHelper.GetChildWithName(node, "Saldo");
-            if (nodeWartosc != null) this.Saldo = decimal.Parse(nodeWartosc.InnerText, ci);
+            if (nodeWartosc != null && nodeWartosc.InnerText.Length > 0) this.Saldo = decimal.Parse(nodeWartosc.InnerText, ci);
 
             nodeWartosc = XmlHelper.GetChildWithName(node, "TerminPlatnosci");
-            if (nodeWartosc != null) this.TerminPlatnosci = DateTime.Parse(nodeWartosc.InnerText, ci);
+            if (nodeWartosc != null && nodeWartosc.InnerText.Length > 0) this.TerminPlatnosci = DateTime.Parse(nodeWartosc.InnerText, ci);
 
             nodeWartosc = XmlHelper.GetChildWithName(node, "DataTransakcji");
-            if (nodeWartosc != null) this.DataTransakcji = DateTime.Parse(nodeWartosc.InnerText, ci);
+            if (nodeWartosc != null && nodeWartosc.InnerText.Length > 0) this.DataTransakcji = DateTime.Parse(nodeWartosc.InnerText, ci);
 
             nodeWartosc = XmlHelper.GetChildWithName(node, "Uwagi");
             // Same as Numer: an empty element gives an empty string.
             if (nodeWartosc != null) this.Uwagi = nodeWartosc.InnerText;
 
             nodeWartosc = XmlHelper.GetChildWithName(node, "IdWaluty");
-            if (nodeWartosc != null) this.IdWaluty = Int32.Parse(nodeWartosc.InnerText, ci);
+            if (nodeWartosc != null && nodeWartosc.InnerText.Length > 0) this.IdWaluty = Int32.Parse(nodeWartosc.InnerText, ci);
 
             nodeWartosc = XmlHelper.GetChildWithName(node, "KursWaluty");
-            if (nodeWartosc != null) this.KursWaluty = decimal.Parse(nodeWartosc.InnerText, ci);
+            if (nodeWartosc != null && nodeWartosc.InnerText.Length > 0) this.KursWaluty = decimal.Parse(nodeWartosc.InnerText, ci);
 
             nodeWartosc = XmlHelper.GetChildWithName(node, "KwotaBazowa");
-            if (nodeWartosc != null) this.KwotaBazowa = decimal.Parse(nodeWartosc.InnerText, ci);
+            if (nodeWartosc != null && nodeWartosc.InnerText.Length > 0) this.KwotaBazowa = decimal.Parse(nodeWartosc.InnerText, ci);
 
             nodeWartosc = XmlHelper.GetChildWithName(node, "SaldoBazowe");
-            if (nodeWartosc != null) this.SaldoBazowe = decimal.Parse(nodeWartosc.InnerText, ci);
+            if (nodeWartosc != null && nodeWartosc.InnerText.Length > 0) this.SaldoBazowe = decimal.Parse(nodeWartosc.InnerText, ci);
 
             nodeWartosc = XmlHelper.GetChildWithName(node, "IdLokalizacji");
-            if (nodeWartosc != null) this.IdLokalizacji = Int64.Parse(nodeWartosc.InnerText, ci);
+            if (nodeWartosc != null && nodeWartosc.InnerText.Length > 0) this.IdLokalizacji = Int64.Parse(nodeWartosc.InnerText, ci);
 
             nodeWartosc = XmlHelper.GetChildWithName(node, "IdWalutyUID");
             // The Guid constructor throws FormatException on text that is not a GUID. These two
