@@ -93,8 +93,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
 			#region CzyDorealizacji node
 			xmlNode = XmlHelper.GetChildWithName(node, "CzyDorealizacji");
-			// Only the exact text "1" gives true; any other text, including "true", gives false.
-			if(xmlNode != null) this.CzyDorealizacji = xmlNode.InnerText == "1" ? true : false;
+			// Only the exact text "1" or "true" gives true; any other text gives false.
+			if(xmlNode != null) this.CzyDorealizacji = (xmlNode.InnerText == "1" || xmlNode.InnerText == "true") ? true : false;
 			#endregion
 
 		
