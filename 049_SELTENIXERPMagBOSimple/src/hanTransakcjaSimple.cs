@@ -332,8 +332,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 		}
 		/// <summary>
 		/// Builds the transaction from child elements. A missing element leaves its field at the
-		/// default: null, or 0 for IdTransakcji. An element that is present is always parsed, so
-		/// empty or malformed text throws a FormatException instead of giving null.
+		/// default: null, or 0 for IdTransakcji. An empty element leaves a nullable column null;
+		/// any other element that is present is parsed, so malformed text throws a FormatException.
 		/// </summary>
 		public hanTransakcjaSimple(XmlNode node)
 		{
@@ -350,73 +350,73 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				this.IdTransakcji = long.Parse(item.InnerText, culture);
 			}
 			item = XmlHelper.GetChildWithName(node, "IdRozrachunku");
-			flag = (item != null);
+			flag = (item != null && item.InnerText.Length > 0);
 			if (flag)
 			{
 				this.IdRozrachunku = new long?(long.Parse(item.InnerText, culture));
 			}
 			item = XmlHelper.GetChildWithName(node, "Z_IdRozrachunku");
-			flag = (item != null);
+			flag = (item != null && item.InnerText.Length > 0);
 			if (flag)
 			{
 				this.Z_IdRozrachunku = new long?(long.Parse(item.InnerText, culture));
 			}
 			item = XmlHelper.GetChildWithName(node, "DoIdRozrachunku");
-			flag = (item != null);
+			flag = (item != null && item.InnerText.Length > 0);
 			if (flag)
 			{
 				this.DoIdRozrachunku = new long?(long.Parse(item.InnerText, culture));
 			}
 			item = XmlHelper.GetChildWithName(node, "IdKontrahenta");
-			flag = (item != null);
+			flag = (item != null && item.InnerText.Length > 0);
 			if (flag)
 			{
 				this.IdKontrahenta = new long?(long.Parse(item.InnerText, culture));
 			}
 			item = XmlHelper.GetChildWithName(node, "IdDokumentuHandlowego");
-			flag = (item != null);
+			flag = (item != null && item.InnerText.Length > 0);
 			if (flag)
 			{
 				this.IdDokumentuHandlowego = new long?(long.Parse(item.InnerText, culture));
 			}
 			item = XmlHelper.GetChildWithName(node, "IdDokumentuFinansowego");
-			flag = (item != null);
+			flag = (item != null && item.InnerText.Length > 0);
 			if (flag)
 			{
 				this.IdDokumentuFinansowego = new long?(long.Parse(item.InnerText, culture));
 			}
 			item = XmlHelper.GetChildWithName(node, "IdPozycjiDokumentuFinansowego");
-			flag = (item != null);
+			flag = (item != null && item.InnerText.Length > 0);
 			if (flag)
 			{
 				this.IdPozycjiDokumentuFinansowego = new long?(long.Parse(item.InnerText, culture));
 			}
 			item = XmlHelper.GetChildWithName(node, "Kwota");
-			flag = (item != null);
+			flag = (item != null && item.InnerText.Length > 0);
 			if (flag)
 			{
 				this.Kwota = new decimal?(decimal.Parse(item.InnerText, culture));
 			}
 			item = XmlHelper.GetChildWithName(node, "IdKasy");
-			flag = (item != null);
+			flag = (item != null && item.InnerText.Length > 0);
 			if (flag)
 			{
 				this.IdKasy = new long?(long.Parse(item.InnerText, culture));
 			}
 			item = XmlHelper.GetChildWithName(node, "SaldoRozrachunkuPoTransakcji");
-			flag = (item != null);
+			flag = (item != null && item.InnerText.Length > 0);
 			if (flag)
 			{
 				this.SaldoRozrachunkuPoTransakcji = new decimal?(decimal.Parse(item.InnerText, culture));
 			}
 			item = XmlHelper.GetChildWithName(node, "SaldoKasyPoTransakcji");
-			flag = (item != null);
+			flag = (item != null && item.InnerText.Length > 0);
 			if (flag)
 			{
 				this.SaldoKasyPoTransakcji = new decimal?(decimal.Parse(item.InnerText, culture));
 			}
 			item = XmlHelper.GetChildWithName(node, "Data");
-			flag = (item != null);
+			flag = (item != null && item.InnerText.Length > 0);
 			if (flag)
 			{
 				// The date is parsed with en-US order, month before day, when the text is not in
@@ -424,7 +424,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				this.Data = new DateTime?(DateTime.Parse(item.InnerText, culture));
 			}
 			item = XmlHelper.GetChildWithName(node, "IdWaluty");
-			flag = (item != null);
+			flag = (item != null && item.InnerText.Length > 0);
 			if (flag)
 			{
 				// The currency id is an int, unlike the other ids, which are long. A value outside
@@ -432,25 +432,25 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				this.IdWaluty = new int?(int.Parse(item.InnerText, culture));
 			}
 			item = XmlHelper.GetChildWithName(node, "KursWaluty");
-			flag = (item != null);
+			flag = (item != null && item.InnerText.Length > 0);
 			if (flag)
 			{
 				this.KursWaluty = new decimal?(decimal.Parse(item.InnerText, culture));
 			}
 			item = XmlHelper.GetChildWithName(node, "KwotaBazowa");
-			flag = (item != null);
+			flag = (item != null && item.InnerText.Length > 0);
 			if (flag)
 			{
 				this.KwotaBazowa = new decimal?(decimal.Parse(item.InnerText, culture));
 			}
 			item = XmlHelper.GetChildWithName(node, "SaldoBazoweRozrachunkuPoTransakcji");
-			flag = (item != null);
+			flag = (item != null && item.InnerText.Length > 0);
 			if (flag)
 			{
 				this.SaldoBazoweRozrachunkuPoTransakcji = new decimal?(decimal.Parse(item.InnerText, culture));
 			}
 			item = XmlHelper.GetChildWithName(node, "SaldoBazoweKasyPoTransakcji");
-			flag = (item != null);
+			flag = (item != null && item.InnerText.Length > 0);
 			if (flag)
 			{
 				this.SaldoBazoweKasyPoTransakcji = new decimal?(decimal.Parse(item.InnerText, culture));
