@@ -72,9 +72,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             childNode = XmlHelper.GetChildWithName(node, "IdRachunku");
             if (childNode != null) this.IdRachunku = long.Parse(childNode.InnerText, impersonalCultureInfo);
             childNode = XmlHelper.GetChildWithName(node, "CzyPodstawowy");
-            // Only the exact text "1" reads as true. Any other text, including an empty element,
+            // Only the exact text "1" or "true" reads as true. Any other text, including an empty element,
             // gives false.
-            if (childNode != null) this.CzyPodstawowy = childNode.InnerText == "1" ? true : false;
+            if (childNode != null) this.CzyPodstawowy = (childNode.InnerText == "1" || childNode.InnerText == "true") ? true : false;
 
             childNode = XmlHelper.GetChildWithName(node, "IdRachunkuUID");
             if (childNode != null) this.IdRachunkuUID = new System.Guid(childNode.InnerText);
@@ -99,7 +99,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             attrValue = XmlHelper.GetAttributeValue(node, "IdRachunku", false);
             if (attrValue != null) this.IdRachunku = long.Parse(attrValue, impersonalCultureInfo);
             attrValue = XmlHelper.GetAttributeValue(node, "CzyPodstawowy", false);
-            // As with the element form, only "1" reads as true.
+            // Only "1" reads as true.
             if (attrValue != null) this.CzyPodstawowy = attrValue == "1" ? true : false;
         }
         #endregion
