@@ -516,6 +516,11 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
         /// loaded" (null) apart from "none" (empty).
         /// </summary>
         public konKontrahentSimple(SELTENIX.ERP.Mag.Interfaces.IkonKontrahent item) {
+            if (___WTrakcieKopiowania == null) {
+                ___WTrakcieKopiowania = new Dictionary<SELTENIX.ERP.Mag.Interfaces.IkonKontrahent, konKontrahentSimple>();
+            }
+            ___WTrakcieKopiowania[item] = this;
+            try {
             // Copies the scalar columns one to one. The nullable ones keep their null, and the
             // setters change nothing.
             IdKontrahenta = item.IdKontrahenta;
@@ -578,11 +583,12 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
             }
 
             // The payer is another partner of the same type, so this call runs the same
-            // constructor again. That copies the payer's own relations and collections in turn, so
+            // constructor again, unless that partner is already being copied, in which case its
+            // copy is reused. That copies the payer's own relations and collections in turn, so
             // copying cost grows with how far the graph reaches from this record.
             if (item.konPlatnik != null)
             {
-                this.konPlatnik = new konKontrahentSimple(item.konPlatnik);
+                this.konPlatnik = ___WTrakcieKopiowania.ContainsKey(item.konPlatnik) ? ___WTrakcieKopiowania[item.konPlatnik] : new konKontrahentSimple(item.konPlatnik);
             }
 
             if (item.praPracownik != null)
@@ -789,14 +795,14 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
             }
 
             // These partners name this record as their payer, so each copy gets konPlatnik set to
-            // this. Each one is built by the same recursive constructor, which also copies that
-            // partner's own payer from the source.
+            // this. Each one not already being copied is built by the same recursive constructor,
+            // which also copies that partner's own payer from the source.
             if (item.konKontrahents != null)
             {
                 this.konKontrahentList = new List<konKontrahentSimple>();
                 foreach (var item_konKontrahent in item.konKontrahents)
                 {
-                    var konKontrahentToAdd = new konKontrahentSimple(item_konKontrahent);
+                    var konKontrahentToAdd = ___WTrakcieKopiowania.ContainsKey(item_konKontrahent) ? ___WTrakcieKopiowania[item_konKontrahent] : new konKontrahentSimple(item_konKontrahent);
                     konKontrahentToAdd.konPlatnik = this;
                     this.konKontrahentList.Add(konKontrahentToAdd);
                 }
@@ -892,6 +898,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
                     this.wspAdresList.Add(wspAdresToAdd);
                 }
             }
+            } finally {
+                ___WTrakcieKopiowania.Remove(item);
+            }
         }
         
         /// <summary>
@@ -942,9 +951,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CzyPodatnikUE");
             if ((item != null)) {
-                // Only the exact text "1" gives true. "true", "True", " 1" and an empty element
+                // Only the exact texts "1" and "true" give true. "True", " 1" and an empty element
                 // all give false, and no error is raised.
-                CzyPodatnikUE = (item.InnerText == "1" ? true : false);
+                CzyPodatnikUE = (item.InnerText == "1" || item.InnerText == "true" ? true : false);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdAdresuKorespondencyjnego");
             if ((item != null)) {
@@ -960,7 +969,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CzyPlatnikVat");
             if ((item != null)) {
-                CzyPlatnikVat = (item.InnerText == "1" ? true : false);
+                CzyPlatnikVat = (item.InnerText == "1" || item.InnerText == "true" ? true : false);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdOpiekuna");
             if ((item != null)) {
@@ -1018,7 +1027,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "KomunikatZawsze");
             if ((item != null)) {
-                KomunikatZawsze = (item.InnerText == "1" ? true : false);
+                KomunikatZawsze = (item.InnerText == "1" || item.InnerText == "true" ? true : false);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "KomunikatOd");
             if ((item != null)) {
@@ -1030,7 +1039,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "KomunikatPokaz");
             if ((item != null)) {
-                KomunikatPokaz = (item.InnerText == "1" ? true : false);
+                KomunikatPokaz = (item.InnerText == "1" || item.InnerText == "true" ? true : false);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdRachunkuPodstawowego");
             if ((item != null)) {
@@ -1038,15 +1047,15 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "PlatnoscGotowka");
             if ((item != null)) {
-                PlatnoscGotowka = (item.InnerText == "1" ? true : false);
+                PlatnoscGotowka = (item.InnerText == "1" || item.InnerText == "true" ? true : false);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "PlatnoscKarta");
             if ((item != null)) {
-                PlatnoscKarta = (item.InnerText == "1" ? true : false);
+                PlatnoscKarta = (item.InnerText == "1" || item.InnerText == "true" ? true : false);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "PlatnoscOdroczona");
             if ((item != null)) {
-                PlatnoscOdroczona = (item.InnerText == "1" ? true : false);
+                PlatnoscOdroczona = (item.InnerText == "1" || item.InnerText == "true" ? true : false);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "PlatnoscDomyslna");
             if ((item != null)) {
@@ -1058,11 +1067,11 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CzyZgodaNaPrzetwarzanieMarketingowe");
             if ((item != null)) {
-                CzyZgodaNaPrzetwarzanieMarketingowe = (item.InnerText == "1" ? true : false);
+                CzyZgodaNaPrzetwarzanieMarketingowe = (item.InnerText == "1" || item.InnerText == "true" ? true : false);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CzyZgodaNaOtrzymywaniePoczty");
             if ((item != null)) {
-                CzyZgodaNaOtrzymywaniePoczty = (item.InnerText == "1" ? true : false);
+                CzyZgodaNaOtrzymywaniePoczty = (item.InnerText == "1" || item.InnerText == "true" ? true : false);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdS");
             if ((item != null)) {
@@ -1263,7 +1272,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
             }
             personalAttribute = SELTENIX.Core.Interfaces.XmlHelper.GetAttributeValue(node, "CzyPodatnikUE", false);
             if ((personalAttribute != null)) {
-                // As in the element form, only "1" gives true; any other text gives false.
+                // Unlike the element form, only "1" gives true here; any other text gives false.
                 CzyPodatnikUE = (personalAttribute == "1" ? true : false);
             }
             personalAttribute = SELTENIX.Core.Interfaces.XmlHelper.GetAttributeValue(node, "IdAdresuKorespondencyjnego", false);
@@ -1694,6 +1703,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
 		private string ___IdKontrahentaString;
 		private string ___NazwaDomyslnejCenySprzedazy;
 		private string ___NazwaGrupy;
+
+		[ThreadStatic]
+		private static Dictionary<SELTENIX.ERP.Mag.Interfaces.IkonKontrahent, konKontrahentSimple> ___WTrakcieKopiowania;
 
 		#endregion
 	
