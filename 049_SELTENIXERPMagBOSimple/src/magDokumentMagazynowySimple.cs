@@ -380,6 +380,11 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 		/// present in its own simple copy. A reference that is null on the source stays null here.
 		/// </summary>
 		public magDokumentMagazynowySimple(ImagDokumentMagazynowy item)
+			: this(item, null)
+		{
+		}
+
+		private magDokumentMagazynowySimple(ImagDokumentMagazynowy item, magDokumentMagazynowySimple parent)
 		{
 			this.IdDokumentu = item.IdDokumentu;
 			this.Numer = item.Numer;
@@ -463,7 +468,11 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			{
 				this.wspTypDokumentu = new wspTypDokumentuSimple(item.wspTypDokumentu);
 			}
-			if (item.ZDokument != null)
+			if (parent != null)
+			{
+				this.ZDokument = parent;
+			}
+			else if (item.ZDokument != null)
 			{
 				this.ZDokument = new magDokumentMagazynowySimple(item.ZDokument);
 			}
@@ -475,7 +484,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				this.magDokumentMagazynowyList = new List<magDokumentMagazynowySimple>();
 				foreach (ImagDokumentMagazynowy element in item.magDokumentMagazynowys)
 				{
-					magDokumentMagazynowySimple elementX = new magDokumentMagazynowySimple(element);
+					magDokumentMagazynowySimple elementX = new magDokumentMagazynowySimple(element, this);
 					// Each child points back to this instance instead of keeping its own copy of
 					// the parent. The graph is cyclic after this, so code that walks it
 					// recursively must stop at these back references.
@@ -523,8 +532,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 		/// <summary>
 		/// Reads the element-style XML, where each column is a child element with the column's
 		/// name. A column whose element is missing keeps its default value: null for nullable
-		/// fields and 0 for the others. An element that is present but has empty or malformed text
-		/// throws a FormatException from Parse.
+		/// fields and 0 for the others. An empty element for a nullable number or date leaves it
+		/// null; other empty or malformed text throws a FormatException from Parse.
 		/// </summary>
 		public magDokumentMagazynowySimple(System.Xml.XmlNode node)
 		{
@@ -545,7 +554,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				Numer = childnode.InnerText;
 			}
 			childnode = node.GetChildWithName("DataWystawienia");
-			if (childnode != null)
+			if (childnode != null && childnode.InnerText.Length > 0)
 			{
 				// Dates are read through en-US rules. A text like "03/04/2020" is therefore taken
 				// as month/day, and ISO text such as "2020-03-04T00:00:00" also parses.
@@ -557,17 +566,17 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				MiejsceWystawienia = childnode.InnerText;
 			}
 			childnode = node.GetChildWithName("IdTypuDokumentu");
-			if (childnode != null)
+			if (childnode != null && childnode.InnerText.Length > 0)
 			{
 				IdTypuDokumentu = int.Parse(childnode.InnerText, ic);
 			}
 			childnode = node.GetChildWithName("IdKontrahenta");
-			if (childnode != null)
+			if (childnode != null && childnode.InnerText.Length > 0)
 			{
 				IdKontrahenta = long.Parse(childnode.InnerText, ic);
 			}
 			childnode = node.GetChildWithName("IdDokumentuHandlowego");
-			if (childnode != null)
+			if (childnode != null && childnode.InnerText.Length > 0)
 			{
 				IdDokumentuHandlowego = long.Parse(childnode.InnerText, ic);
 			}
@@ -649,22 +658,22 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				KodKrajuDostawy = childnode.InnerText;
 			}
 			childnode = node.GetChildWithName("IdLokalizacji");
-			if (childnode != null)
+			if (childnode != null && childnode.InnerText.Length > 0)
 			{
 				IdLokalizacji = long.Parse(childnode.InnerText, ic);
 			}
 			childnode = node.GetChildWithName("Z_IdLokalizacji");
-			if (childnode != null)
+			if (childnode != null && childnode.InnerText.Length > 0)
 			{
 				Z_IdLokalizacji = long.Parse(childnode.InnerText, ic);
 			}
 			childnode = node.GetChildWithName("DoIdLokalizacji");
-			if (childnode != null)
+			if (childnode != null && childnode.InnerText.Length > 0)
 			{
 				DoIdLokalizacji = long.Parse(childnode.InnerText, ic);
 			}
 			childnode = node.GetChildWithName("Z_IdDokumentu");
-			if (childnode != null)
+			if (childnode != null && childnode.InnerText.Length > 0)
 			{
 				Z_IdDokumentu = long.Parse(childnode.InnerText, ic);
 			}
@@ -679,7 +688,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				Odebral = childnode.InnerText;
 			}
 			childnode = node.GetChildWithName("DataTransakcji");
-			if (childnode != null)
+			if (childnode != null && childnode.InnerText.Length > 0)
 			{
 				DataTransakcji = DateTime.Parse(childnode.InnerText, ic);
 			}
@@ -694,7 +703,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				Uwagi = childnode.InnerText;
 			}
 			childnode = node.GetChildWithName("IdZamowienia");
-			if (childnode != null)
+			if (childnode != null && childnode.InnerText.Length > 0)
 			{
 				IdZamowienia = long.Parse(childnode.InnerText, ic);
 			}
@@ -704,47 +713,47 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				TypIdentVATKontrahenta = int.Parse(childnode.InnerText, ic);
 			}
 			childnode = node.GetChildWithName("IdZlecenia");
-			if (childnode != null)
+			if (childnode != null && childnode.InnerText.Length > 0)
 			{
 				IdZlecenia = long.Parse(childnode.InnerText, ic);
 			}
 			childnode = node.GetChildWithName("IdWaluty");
-			if (childnode != null)
+			if (childnode != null && childnode.InnerText.Length > 0)
 			{
 				IdWaluty = int.Parse(childnode.InnerText, ic);
 			}
 			childnode = node.GetChildWithName("KursWaluty");
-			if (childnode != null)
+			if (childnode != null && childnode.InnerText.Length > 0)
 			{
 				KursWaluty = decimal.Parse(childnode.InnerText, ic);
 			}
 			childnode = node.GetChildWithName("WartoscNettoBazowa");
-			if (childnode != null)
+			if (childnode != null && childnode.InnerText.Length > 0)
 			{
 				WartoscNettoBazowa = decimal.Parse(childnode.InnerText, ic);
 			}
 			childnode = node.GetChildWithName("WartoscBruttoBazowa");
-			if (childnode != null)
+			if (childnode != null && childnode.InnerText.Length > 0)
 			{
 				WartoscBruttoBazowa = decimal.Parse(childnode.InnerText, ic);
 			}
 			childnode = node.GetChildWithName("WagaBrutto");
-			if (childnode != null)
+			if (childnode != null && childnode.InnerText.Length > 0)
 			{
 				WagaBrutto = decimal.Parse(childnode.InnerText, ic);
 			}
 			childnode = node.GetChildWithName("IdOpiekuna");
-			if (childnode != null)
+			if (childnode != null && childnode.InnerText.Length > 0)
 			{
 				IdOpiekuna = long.Parse(childnode.InnerText, ic);
 			}
 			childnode = node.GetChildWithName("DataDostawy");
-			if (childnode != null)
+			if (childnode != null && childnode.InnerText.Length > 0)
 			{
 				DataDostawy = DateTime.Parse(childnode.InnerText, ic);
 			}
 			childnode = node.GetChildWithName("KursDoVAT");
-			if (childnode != null)
+			if (childnode != null && childnode.InnerText.Length > 0)
 			{
 				KursDoVAT = decimal.Parse(childnode.InnerText, ic);
 			}
@@ -1075,8 +1084,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 		public System.Xml.Linq.XElement CreateXElementForColumns()
 		{
 			// A null field is written as an empty element rather than left out. The XmlNode
-			// constructor parses any element that is present, so an empty numeric or date element
-			// cannot be read back as a number or date.
+			// constructor reads an empty nullable numeric or date element back as null.
 			System.Xml.Linq.XElement elementOut = new System.Xml.Linq.XElement("magDokumentMagazynowy",
 				new XElement("IdDokumentu", this.IdDokumentu)
 				,new XElement("Numer", this.Numer)
