@@ -75,6 +75,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 		public byte[] WersjaRekordu {get { return wersjaRekordu;}set { wersjaRekordu= value;}}
 		private System.Nullable<System.Guid>  suid;
 		private System.Nullable<System.DateTime>  dataOstatniejModyfikacji;
+		[ThreadStatic] private static bool pomijajNadLokalizacje;
 		/// <summary>
 		/// Leaves every reference and list null and every column at its default, for example
 		/// IdLokalizacji = 0.
@@ -87,6 +88,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 		/// </summary>
 		public magLokalizacjaSimple(ImagLokalizacja item)
 		{
+			bool pominNadLokalizacje = pomijajNadLokalizacje;
+			pomijajNadLokalizacje = false;
 			IdLokalizacji = item.IdLokalizacji;
 			Nazwa = item.Nazwa;
 			Symbol = item.Symbol;
@@ -102,7 +105,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			// the field null rather than holding an empty copy.
 			if (!object.ReferenceEquals(item.hanLokalizacja,null))
 			{hanLokalizacja = new hanLokalizacjaSimple(item.hanLokalizacja);}
-			if (!object.ReferenceEquals(item.magNadLokalizacja,null))
+			if (!pominNadLokalizacje && !object.ReferenceEquals(item.magNadLokalizacja,null))
 			{magNadLokalizacja = new magLokalizacjaSimple(item.magNadLokalizacja);}
 			if (!object.ReferenceEquals(item.magStatusMagazynu,null))
 			{magStatusMagazynu = new magStatusMagazynuSimple(item.magStatusMagazynu);}
@@ -180,9 +183,10 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				magLokalizacjaList = new System.Collections.Generic.List<magLokalizacjaSimple>();
                 foreach (ImagLokalizacja c in item.magLokalizacjas)
 				{
+                    pomijajNadLokalizacje = true;
                     magLokalizacjaSimple it = new magLokalizacjaSimple(c);
-                     // This assignment runs after the child's constructor, so it replaces whatever
-                     // parent copy that constructor built from c.magNadLokalizacja.
+                     // The child's constructor skips building a parent copy from
+                     // c.magNadLokalizacja, and this assignment sets its parent instead.
                      it.magNadLokalizacja = this;
 					magLokalizacjaList.Add(it);
 				}
@@ -311,10 +315,10 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			}
 		}
 		/// <summary>
-		/// Reads columns from child elements. A missing element leaves the field at its default. A
-		/// present but empty or malformed element makes long.Parse, int.Parse or the Guid
-		/// constructor throw FormatException, and a value beyond the type's range throws
-		/// OverflowException.
+		/// Reads columns from child elements. A missing element leaves the field at its default, and
+		/// an empty one leaves a nullable column null. A malformed element makes long.Parse,
+		/// int.Parse or the Guid constructor throw FormatException, and a value beyond the type's
+		/// range throws OverflowException.
 		/// </summary>
 		public magLokalizacjaSimple(System.Xml.XmlNode node)
 		{
@@ -329,13 +333,13 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			xNode=XmlHelper.GetChildWithName(node,"Symbol");
 			if(xNode!=null)  Symbol = xNode.InnerText;
 			xNode=XmlHelper.GetChildWithName(node,"IdNadlokalizacji");
-			if(xNode!=null) IdNadlokalizacji = long.Parse(xNode.InnerText,enUS);
+			if(xNode!=null && xNode.InnerText.Length>0) IdNadlokalizacji = long.Parse(xNode.InnerText,enUS);
 			xNode=XmlHelper.GetChildWithName(node,"SciezkaDrzewka");
 			if(xNode!=null)  SciezkaDrzewka = xNode.InnerText;
 			xNode=XmlHelper.GetChildWithName(node,"IdStatusu");
-			if(xNode!=null) IdStatusu = int.Parse(xNode.InnerText,enUS);
+			if(xNode!=null && xNode.InnerText.Length>0) IdStatusu = int.Parse(xNode.InnerText,enUS);
 			xNode=XmlHelper.GetChildWithName(node,"IdAdresu");
-			if(xNode!=null) IdAdresu = long.Parse(xNode.InnerText,enUS);
+			if(xNode!=null && xNode.InnerText.Length>0) IdAdresu = long.Parse(xNode.InnerText,enUS);
 			xNode=XmlHelper.GetChildWithName(node,"Opis");
 			if(xNode!=null)  Opis = xNode.InnerText;
 			xNode=XmlHelper.GetChildWithName(node,"IdS");
@@ -343,9 +347,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			xNode=XmlHelper.GetChildWithName(node,"IdSesji");
 			// Guid text must be in one of the Guid constructor's accepted formats. Anything else
 			// throws, and the fields read so far stay set on the partly built object.
-			if(xNode!=null)IdSesji = new Guid(xNode.InnerText);
+			if(xNode!=null && xNode.InnerText.Length>0)IdSesji = new Guid(xNode.InnerText);
 			xNode=XmlHelper.GetChildWithName(node,"IdLokalizacjiHandlowej");
-			if(xNode!=null) IdLokalizacjiHandlowej = long.Parse(xNode.InnerText,enUS);
+			if(xNode!=null && xNode.InnerText.Length>0) IdLokalizacjiHandlowej = long.Parse(xNode.InnerText,enUS);
 			// SUID, DataOstatniejModyfikacji and the three *UID fields are read only by this
 			// element form. The attribute form and the business-object copy do not read them.
 			xNode=XmlHelper.GetChildWithName(node,"SUID");
@@ -402,7 +406,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         {
 
             // A null value produces an empty element such as <IdAdresu />. The element-based
-            // constructor treats that as present and fails to parse it for numeric and Guid
+            // constructor reads that back as null for numeric and Guid
             // columns. Strings come back as an empty string, not null. SUID,
             // DataOstatniejModyfikacji and the *UID fields are not written.
             XElement magLokalizacjaElement = new XElement("magLokalizacja",
