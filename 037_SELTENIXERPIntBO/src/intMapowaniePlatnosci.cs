@@ -399,7 +399,7 @@ namespace SELTENIX.ERP.Int.BO
             if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Client)
             {
                 intMapowaniePlatnosci item = new intMapowaniePlatnosci();
-                item.DataPortal_Delete(criteria);
+                MethodCaller.CallMethod(item, "DataPortal_Delete", criteria);
             } else
                 DataPortal.Delete<intMapowaniePlatnosci>(criteria);
         }
@@ -683,6 +683,7 @@ namespace SELTENIX.ERP.Int.BO
             {
             if (result.Object != null)
             {
+                result.Object.MarkAsChild();
                 result.Object.MarkOld();
             }
             handlercompleted(sender, result);
@@ -1126,6 +1127,7 @@ namespace SELTENIX.ERP.Int.BO
                         }
                         finally
                         {
+                            Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open) { ctx.Connection.Close(); }
                         }
                     }
@@ -1210,6 +1212,7 @@ namespace SELTENIX.ERP.Int.BO
                         }
                         finally
                         {
+                            Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open) { ctx.Connection.Close(); }
                         }
                     }
@@ -1299,6 +1302,7 @@ namespace SELTENIX.ERP.Int.BO
                         }
                         finally
                         {
+                            Ctx = null;
                             if (ctx.Connection.State == ConnectionState.Open) { ctx.Connection.Close(); }
                         }
                     }
