@@ -357,7 +357,7 @@ namespace SELTENIX.ERP.Int.BO
             if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
             {
                 intDefinicja item = new intDefinicja();
-                item.DataPortal_Delete(criteria);
+                MethodCaller.CallMethod(item, "DataPortal_Delete", new object[] { criteria });
             }
             else
                 DataPortal.Delete<intDefinicja>(criteria);
