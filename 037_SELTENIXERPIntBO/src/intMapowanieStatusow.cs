@@ -1152,6 +1152,7 @@ namespace SELTENIX.ERP.Int.BO
             {
                 if (result.Object != null)
                 {
+                    result.Object.MarkAsChild();
                     result.Object.MarkOld();
                 }
                 handlercompleted(sender, result);
