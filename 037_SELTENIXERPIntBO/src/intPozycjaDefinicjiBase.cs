@@ -697,6 +697,7 @@ namespace SELTENIX.ERP.Int.BO
 			{
 				if (result.Object != null)
 				{
+					result.Object.MarkAsChild();
 					result.Object.MarkOld();
 				}
 
