@@ -282,6 +282,7 @@ namespace SELTENIX.ERP.Int.BO
             else
             {
                 result = DataPortal.Fetch<intInterDefinicjaWariantTowarus>(value);
+                result.MarkAsChild();
             }
             return result;
         }
@@ -299,6 +300,7 @@ namespace SELTENIX.ERP.Int.BO
             else
             {
                 result = DataPortal.Fetch<intInterDefinicjaWariantTowarus>(value);
+                result.MarkAsChild();
             }
             return result;
         }
