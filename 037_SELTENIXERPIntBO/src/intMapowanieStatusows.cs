@@ -555,6 +555,7 @@ namespace SELTENIX.ERP.Int.BO
             {
 //mobile factory/client
 				obj = DataPortal.Fetch<intMapowanieStatusows>(value);
+				obj.MarkAsChild();
             }
 		    return obj;
 		}
@@ -576,6 +577,7 @@ namespace SELTENIX.ERP.Int.BO
             {
 //mobile factory/client
 				obj = DataPortal.Fetch<intMapowanieStatusows>(value);
+				obj.MarkAsChild();
             }
 		    return obj;
 		}
