@@ -368,6 +368,7 @@ namespace SELTENIX.ERP.Int.BO
       else
       {
         rt = DataPortal.Fetch<intPozycjaDefinicjis>(value);
+        rt.MarkAsChild();
       }
       return rt;
     }
@@ -386,6 +387,7 @@ namespace SELTENIX.ERP.Int.BO
       else
       {
         rt = DataPortal.Fetch<intPozycjaDefinicjis>(value);
+        rt.MarkAsChild();
       }
       return rt;
     }
