@@ -45,8 +45,8 @@ namespace SELTENIX.ERP.Int.BO.Simple
 
 		#region Constructors
 		/// <summary>
-		/// Child-element reader: absent children keep defaults, empty numeric children make Parse
-		/// throw, and IdKasy is read as long while the other ids are int.
+		/// Child-element reader: absent children keep defaults, empty nullable numeric children
+		/// yield null, and IdKasy is read as long while the other ids are int.
 		/// </summary>
 		public intMapowaniePlatnosciSimple(XmlNode node)
 		{
@@ -59,7 +59,7 @@ namespace SELTENIX.ERP.Int.BO.Simple
 			if (tempNode != null) this.IdMapowania = int.Parse(tempNode.InnerText, CU);
 
 			tempNode = XmlHelper.GetChildWithName(node, "IdDefinicji");
-			if (tempNode != null) this.IdDefinicji = int.Parse(tempNode.InnerText, CU);
+			if (tempNode != null && tempNode.InnerText.Length > 0) this.IdDefinicji = int.Parse(tempNode.InnerText, CU);
 
 			tempNode = XmlHelper.GetChildWithName(node, "NazwaPlatnosci");
 			if (tempNode != null) this.NazwaPlatnosci = tempNode.InnerText;
@@ -68,10 +68,10 @@ namespace SELTENIX.ERP.Int.BO.Simple
 			if (tempNode != null) this.NazwaDostawy = tempNode.InnerText;
 
 			tempNode = XmlHelper.GetChildWithName(node, "IdTypuIntegracji");
-			if (tempNode != null) this.IdTypuIntegracji = int.Parse(tempNode.InnerText, CU);
+			if (tempNode != null && tempNode.InnerText.Length > 0) this.IdTypuIntegracji = int.Parse(tempNode.InnerText, CU);
 
 			tempNode = XmlHelper.GetChildWithName(node, "IdKasy");
-			if (tempNode != null) this.IdKasy = long.Parse(tempNode.InnerText, CU);
+			if (tempNode != null && tempNode.InnerText.Length > 0) this.IdKasy = long.Parse(tempNode.InnerText, CU);
 		}
 		/// <summary>
 		/// Attribute reader for the same fields; wersja is not read.
@@ -106,8 +106,8 @@ namespace SELTENIX.ERP.Int.BO.Simple
 		#region IBusinessSimpleElement Members
 		public XElement CreateXElementForColumns()
 		{
-			// Nullable ids are written as empty elements when null, so this output round-trips
-			// through the readers only when every numeric value is set.
+			// Nullable ids are written as empty elements when null, which the element reader reads
+			// back as null.
 			XElement result = new XElement("intMapowaniePlatnosci",
 				new XElement("IdMapowania", this.IdMapowania),
 				new XElement("IdDefinicji", this.IdDefinicji),
