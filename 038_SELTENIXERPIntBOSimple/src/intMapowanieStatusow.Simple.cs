@@ -61,7 +61,7 @@ namespace SELTENIX.ERP.Int.BO.Simple
             // the nullable and string properties.
             if (n != null) this.Id = int.Parse(n.InnerText, ci);
             n = XmlHelper.GetChildWithName(node, "IdDefinicji");
-            if (n != null) this.IdDefinicji = int.Parse(n.InnerText, ci);
+            if (n != null && n.InnerText.Length > 0) this.IdDefinicji = int.Parse(n.InnerText, ci);
             n = XmlHelper.GetChildWithName(node, "IdStatusu");
             if (n != null) this.IdStatusu = long.Parse(n.InnerText, ci);
             n = XmlHelper.GetChildWithName(node, "IdStatusuWSklepie");
@@ -69,7 +69,7 @@ namespace SELTENIX.ERP.Int.BO.Simple
             n = XmlHelper.GetChildWithName(node, "NazwaStatusuWSklepie");
             if (n != null) this.NazwaStatusuWSklepie = n.InnerText;
             n = XmlHelper.GetChildWithName(node, "IdTypuIntegracji");
-            if (n != null) this.IdTypuIntegracji = int.Parse(n.InnerText, ci);
+            if (n != null && n.InnerText.Length > 0) this.IdTypuIntegracji = int.Parse(n.InnerText, ci);
         }
 
         public intMapowanieStatusowSimple(XmlNode node, String wersja)
