@@ -44,7 +44,8 @@ namespace SELTENIX.ERP.Int.BO.Simple
 		#region Constructors
 		/// <summary>
 		/// Reads values from child elements; a missing child leaves the property at its default (0
-		/// or null), while an empty or non-numeric id child makes int.Parse throw.
+		/// or null), an empty IdDefinicji child leaves it null, while an empty or non-numeric
+		/// IdPozycjiDefinicji child makes int.Parse throw.
 		/// </summary>
 		public intPozycjaDefinicjiSimple(XmlNode node)
 		{
@@ -59,7 +60,7 @@ namespace SELTENIX.ERP.Int.BO.Simple
 			if (tempNode != null) this.IdPozycjiDefinicji = int.Parse(tempNode.InnerText, CU);
 
 			tempNode = XmlHelper.GetChildWithName(node, "IdDefinicji");
-			if (tempNode != null) this.IdDefinicji = int.Parse(tempNode.InnerText, CU);
+			if (tempNode != null && tempNode.InnerText.Length > 0) this.IdDefinicji = int.Parse(tempNode.InnerText, CU);
 
 			tempNode = XmlHelper.GetChildWithName(node, "Nazwa");
 			if (tempNode != null) this.Nazwa = tempNode.InnerText;
