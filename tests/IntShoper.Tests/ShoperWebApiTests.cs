@@ -76,5 +76,14 @@ namespace IntShoper.Tests
             var ex = Assert.ThrowsException<WebApiError>(() => api.Login("jan", "zle"));
             Assert.AreEqual("2", ex.WebApiErrorCode);
         }
+
+        [TestMethod]
+        public void CheckValidationErrors_EmptyErrorList_ReturnsEmptyWithoutThrowing()
+        {
+            var shop = Serve(r => (string)r["method"] == "login" ? "\"s1\"" : "[]", 2);
+            var api = new WebApiWrapper(shop) { usedUserName = "jan", usedUserPassword = "x" };
+
+            Assert.AreEqual(string.Empty, api.CheckValidationErrors());
+        }
     }
 }
