@@ -495,10 +495,11 @@ using SELTENIX.ERP.Int.BO;
                 var bbo = typStatusuPowiazania.BusinessBindingOperator;
                 bbo.OnApplyData += (o, e) =>
                     {
-                        // If FoundObject is not a SymbolWithName, fo is null and the next line
-                        // throws. Current must also be non-null, which holds while the user is
-                        // editing a row.
+                        // Without a SymbolWithName found the link is left as it was. Current is
+                        // non-null while the user is editing a row.
                         var fo = e.FoundObject as SymbolWithName;
+                        if (fo == null)
+                            return;
                         MapowanieStatusow.Current.IdStatusuWSklepie = fo.Key;
                     };
 
