@@ -48,5 +48,35 @@ namespace FiskIntModules.Tests
             Assert.IsNull(definicja.BrokenRulesCollection.GetFirstMessage("Typ"));
             editor.ViewForm.GetForm().Close();
         }
+
+        [TestMethod]
+        public void Payment_mapping_keeps_its_integration_type_when_its_lookup_applies_no_object()
+        {
+            var core = IntModuleTests.Start("SELTENIX.ERP.Int.Client");
+            core.CommandsProviderTypes.Add(typeof(SaveCommand));
+            Ops.Configurations = core.GetService<IConfigurations>();
+            var main = new Scope(null) { IsMainScope = true };
+            var definicja = intDefinicja.New(new SELTENIX.ERP.Int.BO.DAL.intDefinicja { Nazwa = "Sklep", Typ = "Shoper" });
+            definicja.intPozycjaDefinicjis = intPozycjaDefinicjis.NewChild();
+            definicja.intMapowaniePlatnoscis = intMapowaniePlatnoscis.NewChild();
+            var mapowanie = intMapowaniePlatnosci.NewChild();
+            mapowanie.NazwaPlatnosci = "Przelew";
+            mapowanie.IdTypuIntegracji = 11;
+            definicja.intMapowaniePlatnoscis.Add(mapowanie);
+            var editor = new UpdateScope(main) { ScopedType = typeof(intDefinicja), ObjectToEdit = definicja };
+            editor.BeginRun((o, e) => { });
+
+            // The integration type cell of the payment mapping row: its lookup accepts with no object found.
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            var siatka = (DevExpress.XtraGrid.Views.Grid.GridView)editor.View.GetType().GetField("gridView2", flags).GetValue(editor.View);
+            // Mono's BindingSource drops the member it was given before its parent had data.
+            ((System.Windows.Forms.BindingSource)siatka.GridControl.DataSource).DataMember = "intMapowaniePlatnoscis";
+            siatka.FocusedRowHandle = 0;
+            siatka.FocusedColumn = (DevExpress.XtraGrid.Columns.GridColumn)editor.View.GetType().GetField("colNazwaTypuIntegracji", flags).GetValue(editor.View);
+            siatka.ShowEditor();
+            ((SELTENIX.Core.Controls.AutoComplete.AutoCompleteTextEditor)siatka.ActiveEditor).AcceptObjectWithText(null, null);
+            Assert.AreEqual(11, mapowanie.IdTypuIntegracji);
+            editor.ViewForm.GetForm().Close();
+        }
     }
 }
