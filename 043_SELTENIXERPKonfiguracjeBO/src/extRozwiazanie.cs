@@ -479,7 +479,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
                 if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
                 {
                     var item = new extRozwiazanie();
-                    item.DataPortal_Delete(criteria);
+                    Csla.Reflection.MethodCaller.CallMethod(item, "DataPortal_Delete", criteria);
                 }
                 else
                     DataPortal.Delete<extRozwiazanie>(criteria);
