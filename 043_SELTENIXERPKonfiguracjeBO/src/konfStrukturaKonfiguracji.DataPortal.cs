@@ -320,7 +320,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
           ApplicationContext.LogicalExecutionLocations.Server)
       {
         var item = new konfStrukturaKonfiguracji();
-        item.DataPortal_Delete(criteria);
+        MethodCaller.CallMethod(item, "DataPortal_Delete", criteria);
       }
       else
         DataPortal.Delete<konfStrukturaKonfiguracji>(criteria);
