@@ -788,7 +788,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
             if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
             {
 				var o = new konfWartoscParametru();
-				o.DataPortal_Delete(criteria);
+				MethodCaller.CallMethod(o, "DataPortal_Delete", criteria);
             }
             else
                 DataPortal.Delete<konfWartoscParametru>(criteria);
