@@ -1218,7 +1218,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
             if (Csla.ApplicationContext.LogicalExecutionLocation == Csla.ApplicationContext.LogicalExecutionLocations.Server)
             {
                 extElementRozwiazania bo = new extElementRozwiazania();
-                bo.DataPortal_Delete(criteria);
+                MethodCaller.CallMethod(bo, "DataPortal_Delete", criteria);
             }
             else
             {
