@@ -872,7 +872,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
             if (Csla.ApplicationContext.LogicalExecutionLocation == Csla.ApplicationContext.LogicalExecutionLocations.Server)
             {
                 konfWartoscKonfiguracji item = new konfWartoscKonfiguracji();
-                item.DataPortal_Delete((object)criteria);
+                Csla.Reflection.MethodCaller.CallMethod(item, "DataPortal_Delete", criteria);
             }
             else
                 DataPortal.Delete<konfWartoscKonfiguracji>(criteria);
