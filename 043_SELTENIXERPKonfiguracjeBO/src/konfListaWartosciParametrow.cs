@@ -435,7 +435,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Client)
 			{
 				konfListaWartosciParametrow nkDeleted = new konfListaWartosciParametrow();
-				nkDeleted.DataPortal_Delete(criteria);
+				Csla.Reflection.MethodCaller.CallMethod(nkDeleted, "DataPortal_Delete", criteria);
 				return;
 			}
 			else
