@@ -720,6 +720,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
 				{
 					if (e.Object != null)
 					{
+						e.Object.MarkAsChild();
 						e.Object.MarkOld();
 					}
 					handlercompleted(o, e);
