@@ -1136,6 +1136,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
             {
                 if (result.Object != null)
                 {
+                    result.Object.MarkAsChild();
                     result.Object.MarkOld();
                 }
                 handlercompleted(sender, result);
