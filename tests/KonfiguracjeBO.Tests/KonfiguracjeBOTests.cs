@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using Csla.Validation;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using SELTENIX.Core.Interfaces;
@@ -83,6 +84,40 @@ namespace KonfiguracjeBO.Tests
             var ex = Assert.ThrowsException<Exception>(() => CsCompilation.Kompiluj(element, Path.GetTempPath(), false));
             StringAssert.StartsWith(ex.Message, "Compilation errors:");
             StringAssert.Contains(ex.Message, "Line: 2");
+        }
+
+        [TestMethod]
+        public void Counter_FailedReadReachesTheCallerWithItsError()
+        {
+            var context = new CompletionContext();
+            SynchronizationContext previous = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(context);
+            try
+            {
+                EventArgs<int> result = null;
+                CounterCommand.BeginGetValue("Licznik", (o, e) => result = e);
+                Assert.IsTrue(context.Done.WaitOne(60000));
+                Assert.IsNull(context.Thrown);
+                Assert.IsNotNull(result.Error);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
+        }
+
+        /// <summary>Runs the data portal's completion and keeps what it threw.</summary>
+        private class CompletionContext : SynchronizationContext
+        {
+            public readonly ManualResetEvent Done = new ManualResetEvent(false);
+            public Exception Thrown;
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                try { d(state); }
+                catch (Exception ex) { Thrown = ex; }
+                Done.Set();
+            }
         }
     }
 }
