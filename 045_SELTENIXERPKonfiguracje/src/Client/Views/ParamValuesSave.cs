@@ -115,8 +115,13 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Views
                 edit.Domyslna = _view.GetDomyslna();
                 (((Scope.Elements)))["AddedItem"] = edit;
                 // Values are copied into the new set first, and the list is saved only after that
-                // copy completes; the command finishes through the save's handler, not here.
-                manager.BeginSetValuesTo(edit, (o, e) => manager.BeginSaveList(edit, cec.FinishedAsyncHandler));
+                // copy completes; the command finishes through the save's handler, not here. On a
+                // save error the new set is taken out of the list again.
+                manager.BeginSetValuesTo(edit, (o, e) => manager.BeginSaveList(edit, (oo, ee) =>
+                {
+                    if (ee.Error != null) manager.listaWartosci.Remove(edit);
+                    cec.Finished(ee);
+                }));
             }
         }
 
