@@ -12,11 +12,10 @@ using DevExpress.XtraEditors;
 namespace SELTENIX.ERP.Konfiguracje.Client.Views
 {
 	/// <summary>
-	/// The attribute names ParamValuesSavePresenter as presenter, but the constructor always
-	/// creates a ParamValuesSaveNewPresenter; the framework may use the attribute type when
-	/// building the form.
+	/// The attribute names ParamValuesSaveNewPresenter as presenter, the presenter the
+	/// constructor creates.
 	/// </summary>
-	[SELTENIX.Core.Client.Interfaces.FormControl( Name="ParamValuesSaveNew", Description="FormDescription", Presenter=typeof(ParamValuesSavePresenter), InputElements="InputFormElements")]
+	[SELTENIX.Core.Client.Interfaces.FormControl( Name="ParamValuesSaveNew", Description="FormDescription", Presenter=typeof(ParamValuesSaveNewPresenter), InputElements="InputFormElements")]
 	public class ParamValuesSaveNewControl : UserControl, ITransferrableView
 	{
 		ParamValuesSaveNewPresenter _presenter;
