@@ -11,6 +11,8 @@ using SELTENIX.Core.Interfaces;
 using SELTENIX.Core.Interfaces.Params;
 using SELTENIX.ERP.Konfiguracje.Client.Services;
 using SELTENIX.ERP.Konfiguracje.Client.EngineCustomizations;
+using SELTENIX.ERP.Konfiguracje.BO;
+using SELTENIX.ERP.Konfiguracje.Client.Views;
 
 namespace KonfiguracjeReportClient.Tests
 {
@@ -135,6 +137,33 @@ namespace KonfiguracjeReportClient.Tests
             manager.BeginLoadValues("Raport.Sprzedaz", parameters, "Zestaw 'A'", false, (s, e) => { loaded = e; done.Set(); });
             Assert.IsTrue(done.WaitOne(60000));
             Assert.IsInstanceOfType(loaded.Error, typeof(Csla.DataPortalException));
+        }
+
+        [TestMethod]
+        public void ParameterValueSet_HeaderEditedWhenTheSaveFails_EndsWithTheError()
+        {
+            Sessions.Current = new StandardSession { User = new StandardUser { UserId = "5" }, DeviceName = "PC1" };
+            var manager = new ParamValueCollectionManager();
+            manager.Init("Raport.Sprzedaz", new List<IParamOperator>(), null);
+            // (the list read for the place, with one set in it; made here, as no SQL Server answers)
+            manager.listaWartosci = (konfListaWartosciParametrows)Activator.CreateInstance(typeof(konfListaWartosciParametrows), true);
+            var item = konfListaWartosciParametrow.NewChild();
+            item.Nazwa = "Zestaw A";
+            manager.listaWartosci.Add(item);
+            // The header editor's presenter in its scope, its commands registered as the framework's view run registers them.
+            var context = SynchronizationContext.Current;
+            var view = new ParamValuesUpdateHeaderControl();
+            // (the control made WinForms' context this thread's current one, which this test does not pump)
+            SynchronizationContext.SetSynchronizationContext(context);
+            var scope = new ViewScope(null);
+            scope.Elements["Manager"] = manager;
+            scope.Elements["ItemToUpdate"] = item;
+            view.IPresenter.Scope = scope;
+            view.IPresenter.Created();
+            CommandRegistrar.RegisterMethods(scope, view.IPresenter, null);
+
+            var saved = Wait(f => scope.Commands["SaveAndClose"].Execute(f));
+            Assert.IsInstanceOfType(saved.Error, typeof(Csla.DataPortalException));
         }
     }
 }
