@@ -10,8 +10,8 @@ using SELTENIX.Core.Interfaces;
 namespace KonfiguracjeReportClient.Tests
 {
     /// <summary>
-    /// 045's command-bar editor (developer command ConfigureCommandBars of the main window) and 013's
-    /// free-query deployment over 045's repository, after the client start of 045 (no SQL Server).
+    /// 045's command-bar editor (developer command ConfigureCommandBars of the main window), 045's XML editor of a
+    /// repository record and 013's free-query deployment over 045's repository, after the client start of 045 (no SQL Server).
     /// </summary>
     [TestClass]
     public class CommandBarsAndDeploymentTests
@@ -124,6 +124,28 @@ namespace KonfiguracjeReportClient.Tests
             {
                 if (File.Exists(file)) File.Delete(file);
             }
+        }
+
+        [TestMethod]
+        public void Xml_editor_of_a_repository_record_with_no_contents_yet_opens_empty()
+        {
+            // A new record of the repository (no element bytes yet) as the current object of its editor's scope.
+            var record = SELTENIX.ERP.Konfiguracje.BO.konfRepozytorium.New();
+            var scope = new ViewScope(main);
+            scope.DataSet = new SELTENIX.Core.Client.Business.DataSets.EditorDataSet { BindingSource = new BindingSource { DataSource = record } };
+            var commands = (RegisteredCommandsProvider)Activator.CreateInstance(typeof(SELTENIX.ERP.Konfiguracje.Client.Services.RepositoryService).Assembly
+                .GetType("SELTENIX.ERP.Konfiguracje.Client.Commands.konfRepozytoriumEditorCommands"), true);
+            commands.Scope = scope;
+            CommandRegistrar.RegisterMethods(scope, commands, null);
+
+            AsyncArgs finished = null;
+            scope.Commands["EditXMLElement"].Execute((o, e) => finished = e);
+            Pump(() => finished != null);
+            Assert.IsNotNull(finished, "the command reports its end");
+            Assert.IsNull(finished.Error);
+            var editor = (SELTENIX.Core.Client.Scopes.DynamicViewScope)core.ActiveScopes.OfType<ViewScope>().Last(s => s.DistinctName == "AttributeTextEditing");
+            Assert.AreEqual("", (string)editor.BoundObject.GetType().GetProperty("Text").GetValue(editor.BoundObject, null));
+            editor.ViewForm.GetForm().Close();
         }
     }
 }
