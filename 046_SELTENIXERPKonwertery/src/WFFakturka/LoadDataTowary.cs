@@ -73,8 +73,8 @@ from            Artykul              a
 		}
 
 		/// <summary>
-		/// Each cast below throws on DBNull or on a type mismatch, so a single bad row aborts the
-		/// whole load.
+		/// The optional text columns may be empty (DBNull) and give null; each direct cast below
+		/// throws on DBNull or on a type mismatch, so a single bad row aborts the whole load.
 		/// </summary>
 		private towTowarSimple MapTowar(OleDbDataReader reader)
 		{
@@ -94,25 +94,25 @@ from            Artykul              a
 			if (Ops.VersionInfo.Application == ApplicationEnum.MagSymple)
 				towar.Rodzaj = 2;//usulga dla MagSymple
 
-			towar.SWW = (String) pa["SWWKU"];
+			towar.SWW = pa["SWWKU"] as String;
 			// An unfilled mask of underscores is stored as empty rather than as a code.
 			if (towar.SWW == "__.__.__.__.__")
 				towar.SWW = String.Empty;
 
-			towar.PKWiU = (String) pa["PKWIU"];
+			towar.PKWiU = pa["PKWIU"] as String;
 			if (towar.PKWiU == "__.__.__.__.__")
 				towar.PKWiU = String.Empty;
 
-			towar.NazwaGrupy = (String) pa["NAZWA_KATEGORII"];
+			towar.NazwaGrupy = pa["NAZWA_KATEGORII"] as String;
 
 			towar.CenaBazowa = (Decimal) pa["CENA_ZAKUPU_NETTO"];
-			towar.Opis = (String)pa["OPIS"];
+			towar.Opis = pa["OPIS"] as String;
 
 			// The same source column supplies both the purchase and the sales VAT rate.
 			towar.StawkaVatZakupu = (String) pa["Stawka_VAT"];
 			towar.StawkaVatSprzedazy = (String) pa["Stawka_VAT"];
 			var jmPodst = new towJednostkaMiarySimple();
-			jmPodst.NazwaJednostki = (String) pa["Jednostka_Miary"];
+			jmPodst.NazwaJednostki = pa["Jednostka_Miary"] as String;
 			if (String.IsNullOrEmpty(jmPodst.NazwaJednostki))
 				jmPodst.NazwaJednostki = "szt.";
 			jmPodst.Przelicznik = 1;
