@@ -120,6 +120,15 @@ namespace Konwertery.Tests
         }
 
         [TestMethod]
+        public void WFMagWin_clarion_day_number_of_a_date_reads_back_as_that_date()
+        {
+            // Clarion counts days from 28 December 1800, so 1 January 1801 is day 4.
+            Assert.AreEqual(4L, SELTENIX.ERP.Konwertery.WFMagWin.Helpers.ConvertDate2ClarionDate(new DateTime(1801, 1, 1)));
+            long dzien = SELTENIX.ERP.Konwertery.WFMagWin.Helpers.ConvertDate2ClarionDate(new DateTime(2024, 3, 3));
+            Assert.AreEqual(new DateTime(2024, 3, 3), SELTENIX.ERP.Konwertery.WFMagWin.Helpers.ConvertClarionDate2DateTime((int)dzien));
+        }
+
+        [TestMethod]
         public void Dbf_reader_types_columns_numbers_records_and_skips_deleted_ones()
         {
             string file = Path.Combine(dir, "T.DBF");
