@@ -36,5 +36,21 @@ namespace Konwertery.Tests
             var etapy = ((System.Collections.IEnumerable)uruchom.BindingSource.DataSource).Cast<IProcessingConvertEnumerator>().Select(e => e.DataKind).ToArray();
             CollectionAssert.AreEqual(new[] { BusinessDataKind.Magazyny, BusinessDataKind.GrupyTowarowe, BusinessDataKind.Towary }, etapy);
         }
+
+        [TestMethod, Timeout(60000)]
+        public void Data_range_step_shown_again_after_going_back_offers_the_kinds_again()
+        {
+            SELTENIX.Client.Program.CreateCore(false);
+            Sync.Context = new System.Threading.SynchronizationContext();
+            var wizard = new FormScope(null, "WizzardForm");
+            wizard.Elements["Engine"] = ConverterEngineFactory.Create(new SELTENIX.ERP.Konwertery.WFMagDos.ConverterFromWFMagDosFactory().Create());
+
+            var zakres = new ParametryZakresuDanychControl();
+            zakres.IPresenter.Scope = new FormScope(wizard, "ParametryZakresuDanych");
+            zakres.IPresenter.BeforeShow();
+            zakres.IPresenter.BeforeShow();
+            var parametry = (ExtendedDictionary<string, DefaultParamOperator>)wizard.Elements["ParametryZD"];
+            CollectionAssert.AreEquivalent(new[] { "Towary", "Kontrahenci" }, parametry.Keys.ToArray());
+        }
     }
 }
