@@ -1,4 +1,7 @@
+using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using SELTENIX.Core.Client.Interfaces;
@@ -9,7 +12,7 @@ using SELTENIX.ERP.Konwertery.Client.Views;
 
 namespace Konwertery.Tests
 {
-    /// <summary>The conversion wizard's data-range step and the conversion step it hands its choices to.</summary>
+    /// <summary>The conversion wizard's data-range step, the conversion step it hands its choices to, and the DOS warehouses step.</summary>
     [TestClass]
     public class WizardStepsTests
     {
@@ -51,6 +54,43 @@ namespace Konwertery.Tests
             zakres.IPresenter.BeforeShow();
             var parametry = (ExtendedDictionary<string, DefaultParamOperator>)wizard.Elements["ParametryZD"];
             CollectionAssert.AreEquivalent(new[] { "Towary", "Kontrahenci" }, parametry.Keys.ToArray());
+        }
+
+        [TestMethod, Timeout(60000)]
+        public void Dependent_warehouses_keep_one_base_when_another_is_unticked()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "konw-" + Guid.NewGuid().ToString("N"));
+            foreach (var mag in new[] { "MAG1", "MAG2", "MAG3" })
+            {
+                Directory.CreateDirectory(Path.Combine(dir, mag));
+                File.WriteAllText(Path.Combine(dir, mag, "ARTYKULY.DBF"), "");
+            }
+            try
+            {
+                SELTENIX.Client.Program.CreateCore(false);
+                Sync.Context = new System.Threading.SynchronizationContext();
+                var conv = (SELTENIX.ERP.Konwertery.WFMagDos.ConverterFromWFMagDos)new SELTENIX.ERP.Konwertery.WFMagDos.ConverterFromWFMagDosFactory().Create();
+                conv.FolderParameters.FolderName = dir;
+                string msg;
+                Assert.IsTrue(conv.VerifyDataSource(out msg), msg);
+                var wizard = new FormScope(null, "WizzardForm");
+                wizard.Elements["Engine"] = ConverterEngineFactory.Create(conv);
+
+                var widok = new ParametryKonwersjiWFMagDosControl();
+                widok.IPresenter.Scope = new FormScope(wizard, "ParametryKonwersjiWFMagDos");
+                widok.IPresenter.BeforeShow();
+                var p = conv.ParametryKonwersji;
+                // The user unticks MAG2, which is not the base warehouse.
+                widok.IPresenter.GetType().GetMethod("ChangeZaznaczony", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(widok.IPresenter, new object[] { p, p.MagazynyFirmy[1] });
+
+                Assert.AreEqual("MAG1", p.SciezkaDoMagazynuBazowego);
+                CollectionAssert.AreEqual(new[] { "MAG3" }, p.ZaznaczoneMagazynyBezBazowego.Select(m => m.Sciezka).ToArray());
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
         }
     }
 }
