@@ -2001,7 +2001,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 		/// This self-association lists documents that point to this one through IdDokOryginalnego.
 		/// It shares an association name with the correction link but uses a different key pair.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="hanDokumentHandlowy_hanDokumentHandlowy", Storage="_hanDokumentHandlowy1s", ThisKey="IdDokumentu", OtherKey="IdDokOryginalnego")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="hanDokumentHandlowy_hanDokumentHandlowy1", Storage="_hanDokumentHandlowy1s", ThisKey="IdDokumentu", OtherKey="IdDokOryginalnego")]
 		public EntitySet<hanDokumentHandlowy> hanDokumentHandlowy1s
 		{
 			get
@@ -2259,7 +2259,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 		/// is held in hanDokumentHandlowy1s rather than hanDokumentHandlowys, which keeps the two
 		/// roles apart.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="finKursWalut_hanDokumentHandlowy", Storage="_finKursWalutVAT", ThisKey="IdKursuVAT", OtherKey="IdKursu", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="finKursWalut_hanDokumentHandlowy1", Storage="_finKursWalutVAT", ThisKey="IdKursuVAT", OtherKey="IdKursu", IsForeignKey=true)]
 		public finKursWalut finKursWalutVAT
 		{
 			get
@@ -2372,7 +2372,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 		/// Points to the original document. On the target, the link is kept in
 		/// hanDokumentHandlowy1s.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="hanDokumentHandlowy_hanDokumentHandlowy", Storage="_hanDokumentOryginalny", ThisKey="IdDokOryginalnego", OtherKey="IdDokumentu", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="hanDokumentHandlowy_hanDokumentHandlowy1", Storage="_hanDokumentOryginalny", ThisKey="IdDokOryginalnego", OtherKey="IdDokumentu", IsForeignKey=true)]
 		public hanDokumentHandlowy hanDokumentOryginalny
 		{
 			get
@@ -2512,7 +2512,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 		/// The card register uses the register's second collection, hanDokumentHandlowy1s, so that
 		/// cash links and card links stay separate.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="finKasa_hanDokumentHandlowy", Storage="_KasaKarta", ThisKey="IdKasyKarty", OtherKey="IdKasy", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="finKasa_hanDokumentHandlowy1", Storage="_KasaKarta", ThisKey="IdKasyKarty", OtherKey="IdKasy", IsForeignKey=true)]
 		public finKasa KasaKarta
 		{
 			get
@@ -2588,7 +2588,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 		/// <summary>
 		/// The recipient is stored in the counterparty's second collection, hanDokumentHandlowy1s.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="konKontrahent_hanDokumentHandlowy", Storage="_konOdbiorca", ThisKey="IdOdbiorcy", OtherKey="IdKontrahenta", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="konKontrahent_hanDokumentHandlowy1", Storage="_konOdbiorca", ThisKey="IdOdbiorcy", OtherKey="IdKontrahenta", IsForeignKey=true)]
 		public konKontrahent konOdbiorca
 		{
 			get
@@ -2626,7 +2626,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 		/// The payer is stored in the counterparty's third collection, hanDokumentHandlowy2s. As
 		/// with the buyer, clearing it sets the key to 0.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="konKontrahent_hanDokumentHandlowy", Storage="_konPlatnik", ThisKey="IdPlatnika", OtherKey="IdKontrahenta", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="konKontrahent_hanDokumentHandlowy2", Storage="_konPlatnik", ThisKey="IdPlatnika", OtherKey="IdKontrahenta", IsForeignKey=true)]
 		public konKontrahent konPlatnik
 		{
 			get
