@@ -380,7 +380,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="finRachunekBankowy_finDrukBankowy", Storage="_finRachunekBankowyOd", ThisKey="IdRachunkuOd", OtherKey="IdRachunku", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="finRachunekBankowy_finDrukBankowy1", Storage="_finRachunekBankowyOd", ThisKey="IdRachunkuOd", OtherKey="IdRachunku", IsForeignKey=true)]
 		public finRachunekBankowy finRachunekBankowyOd
 		{
 			get
@@ -484,7 +484,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="konKontrahent_finDrukBankowy", Storage="_konKontrahentOd", ThisKey="IdKontrahentaOd", OtherKey="IdKontrahenta", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="konKontrahent_finDrukBankowy1", Storage="_konKontrahentOd", ThisKey="IdKontrahentaOd", OtherKey="IdKontrahenta", IsForeignKey=true)]
 		public konKontrahent konKontrahentOd
 		{
 			get
