@@ -1318,7 +1318,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="konKontrahent_towTowar", Storage="_konProducent", ThisKey="IdProducenta", OtherKey="IdKontrahenta", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="konKontrahent_towTowar1", Storage="_konProducent", ThisKey="IdProducenta", OtherKey="IdKontrahenta", IsForeignKey=true)]
 		public konKontrahent konProducent
 		{
 			get
@@ -1420,7 +1420,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="sloStawkaVat_towTowar", Storage="_sloStawkaVatZakupu", ThisKey="IdStawkiVatZakupu", OtherKey="IdStawkiVat", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="sloStawkaVat_towTowar1", Storage="_sloStawkaVatZakupu", ThisKey="IdStawkiVatZakupu", OtherKey="IdStawkiVat", IsForeignKey=true)]
 		public sloStawkaVat sloStawkaVatZakupu
 		{
 			get
@@ -1556,7 +1556,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="towJednostkaMiary_towTowar", Storage="_towJednostkaMiarySprzedazy", ThisKey="IdJednostkiSprzedazy", OtherKey="IdJednostkiMiary", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="towJednostkaMiary_towTowar1", Storage="_towJednostkaMiarySprzedazy", ThisKey="IdJednostkiSprzedazy", OtherKey="IdJednostkiMiary", IsForeignKey=true)]
 		public towJednostkaMiary towJednostkaMiarySprzedazy
 		{
 			get
@@ -1590,7 +1590,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="towJednostkaMiary_towTowar", Storage="_towJednostkaMiaryZakupu", ThisKey="IdJednostkiZakupu", OtherKey="IdJednostkiMiary", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="towJednostkaMiary_towTowar2", Storage="_towJednostkaMiaryZakupu", ThisKey="IdJednostkiZakupu", OtherKey="IdJednostkiMiary", IsForeignKey=true)]
 		public towJednostkaMiary towJednostkaMiaryZakupu
 		{
 			get
