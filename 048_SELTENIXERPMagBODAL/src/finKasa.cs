@@ -589,7 +589,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 		/// Second link to hanDokumentHandlowy under the same association name, through IdKasyKarty
 		/// rather than IdKasyGotowkowej, so one document can point at two different registers.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="finKasa_hanDokumentHandlowy", Storage="_hanDokumentHandlowy1s", ThisKey="IdKasy", OtherKey="IdKasyKarty")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="finKasa_hanDokumentHandlowy1", Storage="_hanDokumentHandlowy1s", ThisKey="IdKasy", OtherKey="IdKasyKarty")]
 		public EntitySet<hanDokumentHandlowy> hanDokumentHandlowy1s
 		{
 			get
