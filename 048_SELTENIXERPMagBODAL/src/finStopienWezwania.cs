@@ -256,7 +256,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="finTrescDokumentuWindykacyjnego_finStopienWezwaniaDoZaplaty", Storage="_finTrescDokumentuWindykacyjnego1", ThisKey="IdTresciPod", OtherKey="IdTresci", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="finTrescDokumentuWindykacyjnego_finStopienWezwaniaDoZaplaty1", Storage="_finTrescDokumentuWindykacyjnego1", ThisKey="IdTresciPod", OtherKey="IdTresci", IsForeignKey=true)]
 		public finTrescDokumentuWindykacyjnego finTrescDokumentuWindykacyjnego1
 		{
 			get
@@ -438,7 +438,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			entity.finTrescDokumentuWindykacyjnego = null;
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="finTrescDokumentuWindykacyjnego_finStopienWezwaniaDoZaplaty", Storage="_finStopienWezwaniaDoZaplaty1s", ThisKey="IdTresci", OtherKey="IdTresciPod")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="finTrescDokumentuWindykacyjnego_finStopienWezwaniaDoZaplaty1", Storage="_finStopienWezwaniaDoZaplaty1s", ThisKey="IdTresci", OtherKey="IdTresciPod")]
 		public EntitySet<finStopienWezwaniaDoZaplaty> finStopienWezwaniaDoZaplaty1s
 		{
 			get
