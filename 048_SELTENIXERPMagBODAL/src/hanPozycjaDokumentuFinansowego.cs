@@ -303,7 +303,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 		/// <summary>
 		/// Lines whose IdPozOryginalnej equals this line's IdPozycji.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="hanPozycjaDokumentuFinansowego_hanPozycjaDokumentuFinansowego", Storage="_hanPozycjaDokumentuFinansowego1s", ThisKey="IdPozycji", OtherKey="IdPozOryginalnej")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="hanPozycjaDokumentuFinansowego_hanPozycjaDokumentuFinansowego1", Storage="_hanPozycjaDokumentuFinansowego1s", ThisKey="IdPozycji", OtherKey="IdPozOryginalnej")]
 		public EntitySet<hanPozycjaDokumentuFinansowego> hanPozycjaDokumentuFinansowego1s
 		{
 			get
@@ -410,7 +410,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="hanPozycjaDokumentuFinansowego_hanPozycjaDokumentuFinansowego", Storage="_hanPozycjaDokumentuFinansowegoOryginalnej", ThisKey="IdPozOryginalnej", OtherKey="IdPozycji", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="hanPozycjaDokumentuFinansowego_hanPozycjaDokumentuFinansowego1", Storage="_hanPozycjaDokumentuFinansowegoOryginalnej", ThisKey="IdPozOryginalnej", OtherKey="IdPozycji", IsForeignKey=true)]
 		public hanPozycjaDokumentuFinansowego hanPozycjaDokumentuFinansowegoOryginalnej
 		{
 			get
