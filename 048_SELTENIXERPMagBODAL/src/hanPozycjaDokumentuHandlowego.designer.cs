@@ -914,7 +914,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="hanPozycjaDokumentuHandlowego_hanPozycjaDokumentuHandlowego", Storage="_hanPozycjaDokumentuHandlowego1s", ThisKey="IdPozycji", OtherKey="IdPozKorygowanej")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="hanPozycjaDokumentuHandlowego_hanPozycjaDokumentuHandlowego1", Storage="_hanPozycjaDokumentuHandlowego1s", ThisKey="IdPozycji", OtherKey="IdPozKorygowanej")]
 		public EntitySet<hanPozycjaDokumentuHandlowego> hanPozycjaDokumentuHandlowego1s
 		{
 			get
@@ -927,7 +927,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="hanPozycjaDokumentuHandlowego_hanPozycjaDokumentuHandlowego", Storage="_hanPozycjaDokumentuHandlowego2s", ThisKey="IdPozycji", OtherKey="IdPozOryginalnej")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="hanPozycjaDokumentuHandlowego_hanPozycjaDokumentuHandlowego2", Storage="_hanPozycjaDokumentuHandlowego2s", ThisKey="IdPozycji", OtherKey="IdPozOryginalnej")]
 		public EntitySet<hanPozycjaDokumentuHandlowego> hanPozycjaDokumentuHandlowego2s
 		{
 			get
@@ -1107,7 +1107,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="hanPozycjaDokumentuHandlowego_hanPozycjaDokumentuHandlowego", Storage="_hanPozycjaDokumentuHandlowegoKorygowanej", ThisKey="IdPozKorygowanej", OtherKey="IdPozycji", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="hanPozycjaDokumentuHandlowego_hanPozycjaDokumentuHandlowego1", Storage="_hanPozycjaDokumentuHandlowegoKorygowanej", ThisKey="IdPozKorygowanej", OtherKey="IdPozycji", IsForeignKey=true)]
 		public hanPozycjaDokumentuHandlowego hanPozycjaDokumentuHandlowegoKorygowanej
 		{
 			get
@@ -1141,7 +1141,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="hanPozycjaDokumentuHandlowego_hanPozycjaDokumentuHandlowego", Storage="_hanPozycjaDokumentuHandlowegoOryginalnej", ThisKey="IdPozOryginalnej", OtherKey="IdPozycji", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="hanPozycjaDokumentuHandlowego_hanPozycjaDokumentuHandlowego2", Storage="_hanPozycjaDokumentuHandlowegoOryginalnej", ThisKey="IdPozOryginalnej", OtherKey="IdPozycji", IsForeignKey=true)]
 		public hanPozycjaDokumentuHandlowego hanPozycjaDokumentuHandlowegoOryginalnej
 		{
 			get
