@@ -331,7 +331,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="konKontrahent_finDrukBankowy", Storage="_finDrukBankowy1s", ThisKey="IdKontrahenta", OtherKey="IdKontrahentaOd")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="konKontrahent_finDrukBankowy1", Storage="_finDrukBankowy1s", ThisKey="IdKontrahenta", OtherKey="IdKontrahentaOd")]
 		public EntitySet<finDrukBankowy> finDrukBankowy1s
 		{
 			get
@@ -487,7 +487,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="konKontrahent_towTowar", Storage="_towTowar1s", ThisKey="IdKontrahenta", OtherKey="IdProducenta")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="konKontrahent_towTowar1", Storage="_towTowar1s", ThisKey="IdKontrahenta", OtherKey="IdProducenta")]
 		public EntitySet<towTowar> towTowar1s
 		{
 			get
@@ -539,7 +539,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="konKontrahent_hanDokumentHandlowy", Storage="_hanDokumentHandlowy1s", ThisKey="IdKontrahenta", OtherKey="IdOdbiorcy")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="konKontrahent_hanDokumentHandlowy1", Storage="_hanDokumentHandlowy1s", ThisKey="IdKontrahenta", OtherKey="IdOdbiorcy")]
 		public EntitySet<hanDokumentHandlowy> hanDokumentHandlowy1s
 		{
 			get
@@ -552,7 +552,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="konKontrahent_hanDokumentHandlowy", Storage="_hanDokumentHandlowy2s", ThisKey="IdKontrahenta", OtherKey="IdPlatnika")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="konKontrahent_hanDokumentHandlowy2", Storage="_hanDokumentHandlowy2s", ThisKey="IdKontrahenta", OtherKey="IdPlatnika")]
 		public EntitySet<hanDokumentHandlowy> hanDokumentHandlowy2s
 		{
 			get
@@ -782,7 +782,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="wspAdres_konKontrahent", Storage="_wspAdresKorespondecyjny", ThisKey="IdAdresuKorespondencyjnego", OtherKey="IdAdresu", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="wspAdres_konKontrahent1", Storage="_wspAdresKorespondecyjny", ThisKey="IdAdresuKorespondencyjnego", OtherKey="IdAdresu", IsForeignKey=true)]
 		public wspAdres wspAdresKorespondecyjny
 		{
 			get
@@ -816,7 +816,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="wspAdres_konKontrahent", Storage="_wspAdresWysylkowy", ThisKey="IdAdresuWysylki", OtherKey="IdAdresu", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="wspAdres_konKontrahent2", Storage="_wspAdresWysylkowy", ThisKey="IdAdresuWysylki", OtherKey="IdAdresu", IsForeignKey=true)]
 		public wspAdres wspAdresWysylkowy
 		{
 			get
