@@ -472,7 +472,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="magLokalizacja_magDokumentMagazynowy", Storage="_magDokumentMagazynowy1s", ThisKey="IdLokalizacji", OtherKey="IdLokalizacji")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="magLokalizacja_magDokumentMagazynowy1", Storage="_magDokumentMagazynowy1s", ThisKey="IdLokalizacji", OtherKey="IdLokalizacji")]
 		public EntitySet<magDokumentMagazynowy> magDokumentMagazynowy1s
 		{
 			get
@@ -485,7 +485,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="magLokalizacja_magDokumentMagazynowy", Storage="_magDokumentMagazynowy2s", ThisKey="IdLokalizacji", OtherKey="Z_IdLokalizacji")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="magLokalizacja_magDokumentMagazynowy2", Storage="_magDokumentMagazynowy2s", ThisKey="IdLokalizacji", OtherKey="Z_IdLokalizacji")]
 		public EntitySet<magDokumentMagazynowy> magDokumentMagazynowy2s
 		{
 			get
@@ -589,7 +589,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="magLokalizacja_magTransakcja", Storage="_magTransakcja1s", ThisKey="IdLokalizacji", OtherKey="IdLokalizacji")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="magLokalizacja_magTransakcja1", Storage="_magTransakcja1s", ThisKey="IdLokalizacji", OtherKey="IdLokalizacji")]
 		public EntitySet<magTransakcja> magTransakcja1s
 		{
 			get
@@ -602,7 +602,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="magLokalizacja_magTransakcja", Storage="_magTransakcja2s", ThisKey="IdLokalizacji", OtherKey="Z_IdLokalizacji")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="magLokalizacja_magTransakcja2", Storage="_magTransakcja2s", ThisKey="IdLokalizacji", OtherKey="Z_IdLokalizacji")]
 		public EntitySet<magTransakcja> magTransakcja2s
 		{
 			get
