@@ -1545,7 +1545,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 		
-        [global::System.Data.Linq.Mapping.AssociationAttribute(Name="magLokalizacja_magDokumentMagazynowy", Storage="_magLokalizacja", ThisKey="IdLokalizacji", OtherKey="IdLokalizacji", IsForeignKey=true)]
+        [global::System.Data.Linq.Mapping.AssociationAttribute(Name="magLokalizacja_magDokumentMagazynowy1", Storage="_magLokalizacja", ThisKey="IdLokalizacji", OtherKey="IdLokalizacji", IsForeignKey=true)]
 		public magLokalizacja magLokalizacja
 		{
 			get
@@ -1585,7 +1585,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 		
-        [global::System.Data.Linq.Mapping.AssociationAttribute(Name="magLokalizacja_magDokumentMagazynowy", Storage="_magZLokalizacja", ThisKey="Z_IdLokalizacji", OtherKey="IdLokalizacji", IsForeignKey=true)]
+        [global::System.Data.Linq.Mapping.AssociationAttribute(Name="magLokalizacja_magDokumentMagazynowy2", Storage="_magZLokalizacja", ThisKey="Z_IdLokalizacji", OtherKey="IdLokalizacji", IsForeignKey=true)]
 		public magLokalizacja magZLokalizacja
 		{
 			get
