@@ -377,7 +377,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="magLokalizacja_magTransakcja", Storage="_magLokalizacja", ThisKey="IdLokalizacji", OtherKey="IdLokalizacji", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="magLokalizacja_magTransakcja1", Storage="_magLokalizacja", ThisKey="IdLokalizacji", OtherKey="IdLokalizacji", IsForeignKey=true)]
         public magLokalizacja magLokalizacja
 		{
 			get
@@ -479,7 +479,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="magLokalizacja_magTransakcja", Storage="_magZLokalizacja", ThisKey="Z_IdLokalizacji", OtherKey="IdLokalizacji", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="magLokalizacja_magTransakcja2", Storage="_magZLokalizacja", ThisKey="Z_IdLokalizacji", OtherKey="IdLokalizacji", IsForeignKey=true)]
         public magLokalizacja magZLokalizacja
 		{
 			get
