@@ -636,7 +636,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			entity.towJednostkaMiary = null;
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="towJednostkaMiary_towTowar", Storage="_towTowar1s", ThisKey="IdJednostkiMiary", OtherKey="IdJednostkiSprzedazy")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="towJednostkaMiary_towTowar1", Storage="_towTowar1s", ThisKey="IdJednostkiMiary", OtherKey="IdJednostkiSprzedazy")]
 		public EntitySet<towTowar> towTowar1s
 		{
 			get
@@ -661,7 +661,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			entity.towJednostkaMiarySprzedazy = null;
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="towJednostkaMiary_towTowar", Storage="_towTowar2s", ThisKey="IdJednostkiMiary", OtherKey="IdJednostkiZakupu")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="towJednostkaMiary_towTowar2", Storage="_towTowar2s", ThisKey="IdJednostkiMiary", OtherKey="IdJednostkiZakupu")]
 		public EntitySet<towTowar> towTowar2s
 		{
 			get
