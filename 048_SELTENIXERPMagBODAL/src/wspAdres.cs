@@ -345,7 +345,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 		/// different contractor columns: correspondence address and shipping address. One
 		/// contractor can therefore appear in several of the three sets.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="wspAdres_konKontrahent", Storage="_konKontrahent1s", ThisKey="IdAdresu", OtherKey="IdAdresuKorespondencyjnego")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="wspAdres_konKontrahent1", Storage="_konKontrahent1s", ThisKey="IdAdresu", OtherKey="IdAdresuKorespondencyjnego")]
 		public EntitySet<konKontrahent> konKontrahent1s
 		{
 			get
@@ -358,7 +358,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="wspAdres_konKontrahent", Storage="_konKontrahent2s", ThisKey="IdAdresu", OtherKey="IdAdresuWysylki")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="wspAdres_konKontrahent2", Storage="_konKontrahent2s", ThisKey="IdAdresu", OtherKey="IdAdresuWysylki")]
 		public EntitySet<konKontrahent> konKontrahent2s
 		{
 			get
@@ -401,7 +401,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 		/// Second employee set over the same address, joined on the registered-address column
 		/// instead of the correspondence one.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="wspAdres_praPracownik", Storage="_praPracownik1s", ThisKey="IdAdresu", OtherKey="IdAdresuZameldowania")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="wspAdres_praPracownik1", Storage="_praPracownik1s", ThisKey="IdAdresu", OtherKey="IdAdresuZameldowania")]
 		public EntitySet<praPracownik> praPracownik1s
 		{
 			get
