@@ -301,7 +301,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			}
 		}
 
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="wspAdres_praPracownik", Storage="_wspAdresZameldowania", ThisKey="IdAdresuZameldowania", OtherKey="IdAdresu", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="wspAdres_praPracownik1", Storage="_wspAdresZameldowania", ThisKey="IdAdresuZameldowania", OtherKey="IdAdresu", IsForeignKey=true)]
 		public wspAdres wspAdresZameldowania
 		{
 			get
