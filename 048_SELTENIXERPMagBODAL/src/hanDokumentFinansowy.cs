@@ -300,10 +300,10 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			{
 				if ((this._IdPodmiotu != value))
 				{
-					// Once the counterparty reference is loaded or assigned, the raw key can no
-					// longer be changed. Changing it would leave the key and the loaded entity
-					// disagreeing, so LINQ to SQL throws instead.
-					if (this._konKontrahent.HasLoadedOrAssignedValue)
+					// Once the counterparty, employee or subject reference is loaded or assigned,
+					// the raw key can no longer be changed. Changing it would leave the key and the
+					// loaded entity disagreeing, so LINQ to SQL throws instead.
+					if (((this._konKontrahent.HasLoadedOrAssignedValue || this._praPracownik.HasLoadedOrAssignedValue) || this._wspPodmiot.HasLoadedOrAssignedValue))
 					{
 						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
 					}
