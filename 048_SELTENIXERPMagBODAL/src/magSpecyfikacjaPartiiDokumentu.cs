@@ -117,9 +117,9 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			{
 				if ((this._IdPozycji != value))
 				{
-					// Three references share IdPozycji, but only this one is checked here, so
-					// assigning the raw key with another of them loaded does not throw.
-					if (this._hanPozycjaDokumentuHandlowego.HasLoadedOrAssignedValue)
+					// Three references share IdPozycji, so all of them are checked here before
+					// the raw key is assigned.
+					if ((this._hanPozycjaDokumentuHandlowego.HasLoadedOrAssignedValue || this._hanPozycjaZamowienia.HasLoadedOrAssignedValue || this._magPozycjaDokumentuMagazynowego.HasLoadedOrAssignedValue))
 					{
 						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
 					}
