@@ -169,9 +169,9 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			{
 				if ((this._IdPodmiotu != value))
 				{
-					// Once the contractor reference is loaded or assigned, the key must change
-					// through konKontrahent instead. A differing value throws here.
-					if (this._konKontrahent.HasLoadedOrAssignedValue)
+					// Once the contractor or employee reference is loaded or assigned, the key must
+					// change through that reference instead. A differing value throws here.
+					if ((this._konKontrahent.HasLoadedOrAssignedValue || this._praPracownik.HasLoadedOrAssignedValue))
 					{
 						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
 					}
