@@ -84,7 +84,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			{
 				if ((this._IdPodmiotu != value))
 				{
-					if (this._konKontrahent.HasLoadedOrAssignedValue)
+					if (((this._konKontrahent.HasLoadedOrAssignedValue || this._sloUrzad.HasLoadedOrAssignedValue) || this._wspPodmiot.HasLoadedOrAssignedValue))
 					{
 						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
 					}
