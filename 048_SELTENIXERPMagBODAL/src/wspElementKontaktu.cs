@@ -161,9 +161,9 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			{
 				if ((this._IdPodmiotu != value))
 				{
-					// This throws once konKontakt is loaded or assigned. The key then has to
-					// change through that reference.
-					if (this._konKontakt.HasLoadedOrAssignedValue)
+					// This throws once konKontakt, praPracownik or wspPodmiot is loaded or
+					// assigned. The key then has to change through that reference.
+					if (((this._konKontakt.HasLoadedOrAssignedValue || this._praPracownik.HasLoadedOrAssignedValue) || this._wspPodmiot.HasLoadedOrAssignedValue))
 					{
 						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
 					}
