@@ -75,8 +75,8 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					}
 					this.SendPropertyChanging();
 					this._IdLokalizacji = value;
-					// The name passed carries a trailing semicolon, so listeners that match on the
-					// exact property name will not recognise it.
+					// The name passed is the exact property name, so listeners that match on it
+					// will recognise it.
 					this.SendPropertyChanged("IdLokalizacji");
 				}
 			}
