@@ -359,6 +359,11 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         /// </summary>
         /// <param name="item">Obiekt biznesowy</param>
         public finKasaSimple(IfinKasa item)
+            : this(item, true)
+        {
+        }
+
+        private finKasaSimple(IfinKasa item, bool copyParent)
         {
             // Only the scalar columns are copied from item. SUID, DataOstatniejModyfikacji,
             // WersjaRekordu and the UID keys stay null in this path.
@@ -381,7 +386,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             this.IdLokalizacjiHandlowej = item.IdLokalizacjiHandlowej;
             // Each linked record is wrapped in its own Simple copy. When item has no such link,
             // the field stays null.
-            if (item.finNadKasa != null)
+            if (copyParent && item.finNadKasa != null)
             {
                 this.finNadKasa = new finKasaSimple(item.finNadKasa);
             }
@@ -412,10 +417,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 this.finKasaList = new List<finKasaSimple>();
                 foreach (IfinKasa i in item.finKasas)
                 {
-                    finKasaSimple tempfinKasa = new finKasaSimple(i);
-                    // The child's own constructor already built a separate parent copy from
-                    // i.finNadKasa. This overwrites it, so every child in the list shares this
-                    // instance as its parent.
+                    finKasaSimple tempfinKasa = new finKasaSimple(i, false);
+                    // The child's own constructor builds no parent copy from i.finNadKasa. This
+                    // sets it, so every child in the list shares this instance as its parent.
                     tempfinKasa.finNadKasa = this;
                     this.finKasaList.Add(tempfinKasa);
                 }
