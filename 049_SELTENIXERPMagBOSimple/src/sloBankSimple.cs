@@ -37,6 +37,11 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         /// null.
         /// </summary>
         public sloBankSimple(IsloBank item)
+            : this(item, true)
+        {
+        }
+
+        private sloBankSimple(IsloBank item, bool copyParent)
         {
             this.IdBanku = item.IdBanku;
             this.NrRozliczeniowy = item.NrRozliczeniowy;
@@ -45,11 +50,10 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             this.IdBankuDoKursow = item.IdBankuDoKursow;
             this.CzyCentralaDoKursow = item.CzyCentralaDoKursow;
 
-            if (item.CentralaDoKursow != null)
+            if (copyParent && item.CentralaDoKursow != null)
             {
                 // A separate copy of the rate-source bank. Its own relations are copied
-                // recursively, so a source graph that links back to this bank keeps recursing
-                // until the stack overflows.
+                // recursively; the dependent banks it lists copy no rate source of their own.
                 this.CentralaDoKursow = new sloBankSimple(item.CentralaDoKursow);
             }
             if (item.wspAdres != null)
@@ -81,9 +85,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 this.sloBankList = new List<sloBankSimple>();
                 foreach (IsloBank subItem in item.sloBanks)
                 {
-                    sloBankSimple artSimple = new sloBankSimple(subItem);
-                    // Dependent banks get this instance as their rate source. That overwrites the
-                    // copy their own constructor made at line 317.
+                    sloBankSimple artSimple = new sloBankSimple(subItem, false);
+                    // Dependent banks get this instance as their rate source; their own
+                    // constructor made no copy of it.
                     artSimple.CentralaDoKursow = this;
                     this.sloBankList.Add(artSimple);
                 }
