@@ -30,6 +30,11 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 		/// relation is null, and is empty when the relation is empty.
 		/// </summary>
 		public towKategoriaSimple(ItowKategoria item)
+			: this(item, true)
+		{
+		}
+
+		private towKategoriaSimple(ItowKategoria item, bool copyParent)
 		{
 			this.IdKategorii = item.IdKategorii;
 			this.Nazwa = item.Nazwa;
@@ -37,7 +42,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			this.CzyPodkategorieSaRozlaczne = item.CzyPodkategorieSaRozlaczne;
 			this.SciezkaDrzewka = item.SciezkaDrzewka;
 
-			if (item.artNadKategoria != null)
+			if (copyParent && item.artNadKategoria != null)
 			{
 				// The parent is copied as a separate instance, so it is not the object whose list
 				// holds this category.
@@ -48,7 +53,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				this.towKategoriaList = new List<towKategoriaSimple>();
 				foreach (ItowKategoria subItem in item.towKategorias)
 				{
-					towKategoriaSimple artSimple = new towKategoriaSimple(subItem);
+					towKategoriaSimple artSimple = new towKategoriaSimple(subItem, false);
 					// Each child points back at this instance, not at a fresh copy of the parent.
 					artSimple.artNadKategoria = this;
 					this.towKategoriaList.Add(artSimple);
