@@ -136,6 +136,11 @@ public towTowarSimple towTowar;
         /// object only when the source reference is not null, and otherwise stays null.
         /// </summary>
         public magPozycjaDokumentuMagazynowegoSimple (ImagPozycjaDokumentuMagazynowego item)
+            : this(item, true)
+         {
+         }
+
+        private magPozycjaDokumentuMagazynowegoSimple (ImagPozycjaDokumentuMagazynowego item, bool copyParent)
          {
              IdPozycji = item.IdPozycji;
              IdDokumentuMagazynowego = item.IdDokumentuMagazynowego;
@@ -195,11 +200,11 @@ public towTowarSimple towTowar;
                     #endregion InterfaceType - SELTENIX.ERP.Mag.BO.magPartia
 
                     #region InterfaceType - SELTENIX.ERP.Mag.BO.magPozycjaDokumentuMagazynowego
-                    if (item.magPozycjaDokumentuMagazynowegomagPozycjaDokumentuMagazynowego!= null)
+                    if (copyParent && item.magPozycjaDokumentuMagazynowegomagPozycjaDokumentuMagazynowego!= null)
                     {
                         // This builds the related position through this same constructor. Its own
                         // related records and child lists are therefore copied too, as new objects
-                        // rather than shared ones.
+                        // rather than shared ones; the positions it lists copy no parent of their own.
                         this.magPozycjaDokumentuMagazynowegomagPozycjaDokumentuMagazynowego = new magPozycjaDokumentuMagazynowegoSimple(item.magPozycjaDokumentuMagazynowegomagPozycjaDokumentuMagazynowego);
                     }
                     #endregion InterfaceType - SELTENIX.ERP.Mag.BO.magPozycjaDokumentuMagazynowego
@@ -271,7 +276,7 @@ zxzxz.magPozycjaDokumentuMagazynowego= this;
                         this.magPozycjaDokumentuMagazynowegoList = new List<magPozycjaDokumentuMagazynowegoSimple>();
  foreach (ImagPozycjaDokumentuMagazynowego fc in item.magPozycjaDokumentuMagazynowegos)
                         {
-                            magPozycjaDokumentuMagazynowegoSimple zxzxz = new magPozycjaDokumentuMagazynowegoSimple(fc);
+                            magPozycjaDokumentuMagazynowegoSimple zxzxz = new magPozycjaDokumentuMagazynowegoSimple(fc, false);
 zxzxz.magPozycjaDokumentuMagazynowegomagPozycjaDokumentuMagazynowego= this;
                             this.magPozycjaDokumentuMagazynowegoList.Add(zxzxz);
                         }
