@@ -51,6 +51,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             }
         }
 
+        [System.ThreadStatic]
+        private static bool _kopiowanieRaportu;
+
         public finRaportKasowyPozycjaSimple()
         {
             return;
@@ -66,9 +69,19 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             this.IdPozycji = ((SELTENIX.ERP.Mag.Interfaces.IfinRaportKasowyPozycjaDal)(item)).IdPozycji;
             this.IdRaportu = ((SELTENIX.ERP.Mag.Interfaces.IfinRaportKasowyPozycjaDal)(item)).IdRaportu;
             this.IdDokumentu = ((SELTENIX.ERP.Mag.Interfaces.IfinRaportKasowyPozycjaDal)(item)).IdDokumentu;
-            if ((item.finRaportKasowy != null))
+            // A line copied while a report is already being copied for a line leaves its report
+            // null; the report's copy then sets it.
+            if ((item.finRaportKasowy != null) && !_kopiowanieRaportu)
             {
-                this.finRaportKasowy = new SELTENIX.ERP.Mag.BO.Simple.finRaportKasowySimple(item.finRaportKasowy);
+                _kopiowanieRaportu = true;
+                try
+                {
+                    this.finRaportKasowy = new SELTENIX.ERP.Mag.BO.Simple.finRaportKasowySimple(item.finRaportKasowy);
+                }
+                finally
+                {
+                    _kopiowanieRaportu = false;
+                }
             }
             if ((item.hanDokumentFinansowy != null))
             {
