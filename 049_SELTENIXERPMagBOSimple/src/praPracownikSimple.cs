@@ -373,7 +373,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 new XElement("Plec", Plec),
                 new XElement("DataUrodzenia", DataUrodzenia),
                 new XElement("MiejsceUrodzenia", MiejsceUrodzenia),
-                new XElement("Zdjecie", Zdjecie),
+                new XElement("Zdjecie", Zdjecie != null ? System.Convert.ToBase64String(Zdjecie) : null),
                 new XElement("IdAdresuZameldowania", IdAdresuZameldowania),
                 new XElement("IdAdresuDoKorespondencji", IdAdresuDoKorespondencji),
                 new XElement("NIP", NIP),
