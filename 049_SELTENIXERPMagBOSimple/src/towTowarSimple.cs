@@ -1303,7 +1303,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				new XElement("IndeksProducenta", IndeksProducenta),
 				new XElement("WwwProducenta", WwwProducenta),
 				new XElement("CenaBazowa", CenaBazowa),
-				new XElement("Zdjecie", Zdjecie),
+				new XElement("Zdjecie", Zdjecie != null ? Convert.ToBase64String(Zdjecie) : null),
 				new XElement("IdDostawcy", IdDostawcy),
 				new XElement("IndeksDostawcy", IndeksDostawcy),
 				new XElement("WwwDostawcy", WwwDostawcy),
