@@ -242,7 +242,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             System.Xml.Linq.XElement values = new System.Xml.Linq.XElement("wspPozycjaDokumentuEdytowanego",
                     new System.Xml.Linq.XElement("UIDPozycjiDokumentu", this.UIDPozycjiDokumentu),
                     new System.Xml.Linq.XElement("UIDDokumentu", this.UIDDokumentu),
-                    new System.Xml.Linq.XElement("Dane", this.Dane),
+                    new System.Xml.Linq.XElement("Dane", (this.Dane != null) ? System.Convert.ToBase64String(this.Dane) : null),
                     new System.Xml.Linq.XElement("CzyUsunieta", this.CzyUsunieta),
                     new System.Xml.Linq.XElement("IdLokalizacji", this.IdLokalizacji),
                     new System.Xml.Linq.XElement("IdTowaru", this.IdTowaru),
