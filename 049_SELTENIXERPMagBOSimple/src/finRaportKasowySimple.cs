@@ -96,29 +96,30 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			
 				nodeData = XmlHelper.GetChildWithName(node, "IdRaportu");
 				// A missing element leaves the field at its default. An element that is present
-				// but has empty text makes Parse throw.
+				// but has empty text makes Parse throw, except for a nullable column, which it
+				// leaves null.
 				if (nodeData != null) IdRaportu = Int64.Parse(nodeData.InnerText, cultureInfo);
 
 				nodeData = XmlHelper.GetChildWithName(node, "IdKasy");
-				if (nodeData != null) IdKasy = Int64.Parse(nodeData.InnerText, cultureInfo);
+				if (nodeData != null && nodeData.InnerText.Length > 0) IdKasy = Int64.Parse(nodeData.InnerText, cultureInfo);
 
 				nodeData = XmlHelper.GetChildWithName(node, "Numer");
 				if (nodeData != null) Numer = nodeData.InnerText;
 
 				nodeData = XmlHelper.GetChildWithName(node, "DataSporzadzenia");
-				if (nodeData != null) DataSporzadzenia = DateTime.Parse(nodeData.InnerText, cultureInfo);
+				if (nodeData != null && nodeData.InnerText.Length > 0) DataSporzadzenia = DateTime.Parse(nodeData.InnerText, cultureInfo);
 
 				nodeData = XmlHelper.GetChildWithName(node, "DataPoczatkowa");
-				if (nodeData != null) DataPoczatkowa = DateTime.Parse(nodeData.InnerText, cultureInfo);
+				if (nodeData != null && nodeData.InnerText.Length > 0) DataPoczatkowa = DateTime.Parse(nodeData.InnerText, cultureInfo);
 
 				nodeData = XmlHelper.GetChildWithName(node, "DataKoncowa");
-				if (nodeData != null) DataKoncowa = DateTime.Parse(nodeData.InnerText, cultureInfo);
+				if (nodeData != null && nodeData.InnerText.Length > 0) DataKoncowa = DateTime.Parse(nodeData.InnerText, cultureInfo);
 
 				nodeData = XmlHelper.GetChildWithName(node, "Sporzadzil");
 				if (nodeData != null) Sporzadzil = nodeData.InnerText;
 
 				nodeData = XmlHelper.GetChildWithName(node, "IdTypuDokumentu");
-				if (nodeData != null) IdTypuDokumentu = Int32.Parse(nodeData.InnerText, cultureInfo);
+				if (nodeData != null && nodeData.InnerText.Length > 0) IdTypuDokumentu = Int32.Parse(nodeData.InnerText, cultureInfo);
 
 				
 				// Only this element form reads the sync fields SUID and DataOstatniejModyfikacji,
