@@ -93,9 +93,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
 			#region Typ node
 			xmlNode = XmlHelper.GetChildWithName(node, "Typ");
-			// Throws on empty or non-numeric text, so an empty Typ element fails rather than
-			// giving null.
-			if(xmlNode != null) this.Typ = Int32.Parse(xmlNode.InnerText, info);
+			// Throws on non-numeric text. An empty Typ element, as a null Typ is written, leaves
+			// it null.
+			if(xmlNode != null && xmlNode.InnerText.Length > 0) this.Typ = Int32.Parse(xmlNode.InnerText, info);
 			#endregion
 
 		
