@@ -213,15 +213,15 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (n != null) KRS = n.InnerText;
 
             n = XmlHelper.GetChildWithName(node, "CzyPodatnikUE");
-            // Only the exact text "1" gives true. Any other text, including "true" or an empty
-            // string, stores false rather than null; null remains only when the element is absent.
-            if (n != null) CzyPodatnikUE = (n.InnerText == "1");
+            // Only the exact text "1" or "true" gives true. An empty or absent element leaves
+            // null; any other text stores false.
+            if (n != null && n.InnerText.Length > 0) CzyPodatnikUE = (n.InnerText == "1" || n.InnerText == "true");
 
             n = XmlHelper.GetChildWithName(node, "IdAdresu");
-            if (n != null) IdAdresu = Int64.Parse(n.InnerText, ci);
+            if (n != null && n.InnerText.Length > 0) IdAdresu = Int64.Parse(n.InnerText, ci);
 
             n = XmlHelper.GetChildWithName(node, "IdNadlokalizacji");
-            if (n != null) IdNadlokalizacji = Int64.Parse(n.InnerText, ci);
+            if (n != null && n.InnerText.Length > 0) IdNadlokalizacji = Int64.Parse(n.InnerText, ci);
 
             n = XmlHelper.GetChildWithName(node, "SciezkaDrzewka");
             if (n != null) SciezkaDrzewka = n.InnerText;
@@ -276,7 +276,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (s != null) KRS = s;
 
             s = XmlHelper.GetAttributeValue(node, "CzyPodatnikUE", false);
-            // As in the element form, only "1" counts as true.
+            // Only "1" counts as true here.
             if (s != null) CzyPodatnikUE = (s == "1");
 
             s = XmlHelper.GetAttributeValue(node, "IdAdresu", false);
