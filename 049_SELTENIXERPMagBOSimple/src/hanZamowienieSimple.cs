@@ -474,7 +474,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (childNode != null)
                 this.IdZamowienia =  Int64.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "IdTypuDokumentu");
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.IdTypuDokumentu = Int32.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "Numer");
             if (childNode != null)
@@ -483,19 +483,19 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             // Under en-US a short date like "03/04" part is read month first (third month, fourth
             // day). ISO 8601 text, as written by CreateXElementForColumns, is read unambiguously.
             // Every DateTime.Parse in both constructors follows this rule.
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.DataWystawienia = DateTime.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "IdKontrahenta");
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.IdKontrahenta = Int64.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "NumerZamowieniaKlienta");
             if (childNode != null)
                 this.NumerZamowieniaKlienta = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "TerminRealizacji");
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.TerminRealizacji = DateTime.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "IdPriorytetu");
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.IdPriorytetu = Int32.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "NazwaKontrahenta");
             if (childNode != null)
@@ -525,13 +525,13 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             // Decimal.Parse with a provider allows thousands separators, and in en-US the comma is
             // one. So "1,5" is read as 15, not 1.5. Only "1.5" gives one and a half. The same
             // applies to every Decimal.Parse in both XML constructors.
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.WartoscNetto = Decimal.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "WartoscBrutto");
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.WartoscBrutto = Decimal.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "IdStatusuRealizacji");
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.IdStatusuRealizacji = Int32.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "Wystawil");
             if (childNode != null)
@@ -540,19 +540,19 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (childNode != null)
                 this.MiejsceWystawienia = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "Zaliczka");
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.Zaliczka = Decimal.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "IdTypuFaktury");
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.IdTypuFaktury = Int32.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "TypIdentVATKontrahenta");
             if (childNode != null)
                 this.TypIdentVATKontrahenta = Int32.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "IdMetodyPlatnosci");
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.IdMetodyPlatnosci = Int32.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "IdSposobuDostawy");
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.IdSposobuDostawy = Int32.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "KontaktOsoba");
             if (childNode != null)
@@ -573,31 +573,31 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (childNode != null)
                 this.DostawaKodPocztowy = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "WartoscNettoBazowa");
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.WartoscNettoBazowa = Decimal.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "WartoscBruttoBazowa");
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.WartoscBruttoBazowa = Decimal.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "IdWaluty");
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.IdWaluty = Int32.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "KursWaluty");
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.KursWaluty = Decimal.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "WagaBrutto");
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.WagaBrutto = Decimal.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "IdOpiekuna");
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.IdOpiekuna = Int64.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "IdLokalizacji");
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.IdLokalizacji = Int64.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "DataZamowieniaKlienta");
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.DataZamowieniaKlienta = DateTime.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "IdDefinicjiSklepu");
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.IdDefinicjiSklepu = Int32.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "DostawaAdresatFirma");
             if (childNode != null)
@@ -606,7 +606,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (childNode != null)
                 this.DostawaAdresatOsoba = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "IdRachunkuBankowego");
-            if (childNode != null)
+            if (childNode != null && childNode.InnerText.Length > 0)
                 this.IdRachunkuBankowego = Int64.Parse(childNode.InnerText, providerENG);
             childNode = XmlHelper.GetChildWithName(node, "SUID");
             // SUID and DataOstatniejModyfikacji come only from this element-based constructor. The
@@ -827,10 +827,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         /// </summary>
         public XElement CreateXElementForColumns()
         {
-            // A null nullable column becomes an empty element such as <IdWaluty />. The element is
-            // still present, so the XmlNode constructor finds it and calls Int32.Parse on an empty
-            // string, which throws a FormatException. Output where any numeric, date or GUID
-            // column is null cannot be read back with that constructor. Non-null numbers and dates
+            // A null nullable column becomes an empty element such as <IdWaluty />, which the
+            // XmlNode constructor reads back as null. Non-null numbers and dates
             // are formatted by XmlConvert. Decimals use "." and dates use ISO 8601, and both parse
             // again under en-US.
             XElement element = new XElement("hanZamowienie",
