@@ -117,8 +117,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         {
             // The en-US culture fixes the decimal separator, so "12.50" reads as 12.5 on any
             // machine, and Decimal.Parse also accepts "1,234.5" as 1234.5. A missing element
-            // leaves the id at 0 and the nullable fields null; an empty or malformed one throws
-            // FormatException.
+            // leaves the id at 0 and the nullable fields null, as does an empty one; a malformed one
+            // throws FormatException.
             CultureInfo ci = new CultureInfo("en-US");
             XmlNode nd = null;
             XmlNodeList nds = null;
@@ -130,34 +130,33 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
             /// 1.1 - odczyt Nullable<Int64> IdPozycji
             nd = XmlHelper.GetChildWithName(node, "IdPozycji");
-            // The presence of the element is the only marker for a value; once the element is
-            // present, its text must parse.
-            if (nd != null)
+            // An absent or empty element leaves the value null; other text must parse.
+            if (nd != null && nd.InnerText.Length > 0)
                 IdPozycji = Int64.Parse(nd.InnerText, ci);
 
             /// 1.1 - odczyt Nullable<Int64> IdPartii
             nd = XmlHelper.GetChildWithName(node, "IdPartii");
-            if (nd != null)
+            if (nd != null && nd.InnerText.Length > 0)
                 IdPartii = Int64.Parse(nd.InnerText, ci);
 
             /// 1.1 - odczyt Nullable<Decimal> IloscWedlugSystemu
             nd = XmlHelper.GetChildWithName(node, "IloscWedlugSystemu");
-            if (nd != null)
+            if (nd != null && nd.InnerText.Length > 0)
                 IloscWedlugSystemu = Decimal.Parse(nd.InnerText, ci);
 
             /// 1.1 - odczyt Nullable<Decimal> IloscStwierdzona
             nd = XmlHelper.GetChildWithName(node, "IloscStwierdzona");
-            if (nd != null)
+            if (nd != null && nd.InnerText.Length > 0)
                 IloscStwierdzona = Decimal.Parse(nd.InnerText, ci);
 
             /// 1.1 - odczyt Nullable<Decimal> CenaNetto
             nd = XmlHelper.GetChildWithName(node, "CenaNetto");
-            if (nd != null)
+            if (nd != null && nd.InnerText.Length > 0)
                 CenaNetto = Decimal.Parse(nd.InnerText, ci);
 
             /// 1.1 - odczyt Nullable<Decimal> CenaBrutto
             nd = XmlHelper.GetChildWithName(node, "CenaBrutto");
-            if (nd != null)
+            if (nd != null && nd.InnerText.Length > 0)
                 CenaBrutto = Decimal.Parse(nd.InnerText, ci);
         }
 
