@@ -183,63 +183,63 @@ public class magPartiaSimple
         XmlNodeList childList = null;
 			child = XmlHelper.GetChildWithName(node, "IdPartii");
          	// A missing element leaves the property at its default: 0 for IdPartii, because it is
-         	// not nullable, and null for the nullable ones. An element that is present but empty
-         	// or malformed makes Parse throw FormatException, and out-of-range numbers throw
-         	// OverflowException.
+         	// not nullable, and null for the nullable ones, which an empty element also leaves null.
+         	// Any other element that is present but empty or malformed makes Parse throw
+         	// FormatException, and out-of-range numbers throw OverflowException.
          	if (child != null) this.IdPartii = long.Parse(child.InnerText, culture);
 			child = XmlHelper.GetChildWithName(node, "IdPozycjiDokumentuMagazynowego");
-         	if (child != null) this.IdPozycjiDokumentuMagazynowego = long.Parse(child.InnerText, culture);
+         	if (child != null && child.InnerText.Length > 0) this.IdPozycjiDokumentuMagazynowego = long.Parse(child.InnerText, culture);
 			child = XmlHelper.GetChildWithName(node, "IdTowaru");
-         	if (child != null) this.IdTowaru = long.Parse(child.InnerText, culture);
+         	if (child != null && child.InnerText.Length > 0) this.IdTowaru = long.Parse(child.InnerText, culture);
 			child = XmlHelper.GetChildWithName(node, "IdJednostkiMiary");
          	// IdJednostkiMiary is an int, unlike the long identifiers, so values beyond int range
          	// throw OverflowException here.
-         	if (child != null) this.IdJednostkiMiary = int.Parse(child.InnerText, culture);
+         	if (child != null && child.InnerText.Length > 0) this.IdJednostkiMiary = int.Parse(child.InnerText, culture);
 			child = XmlHelper.GetChildWithName(node, "IdKontrahenta");
-         	if (child != null) this.IdKontrahenta = long.Parse(child.InnerText, culture);
+         	if (child != null && child.InnerText.Length > 0) this.IdKontrahenta = long.Parse(child.InnerText, culture);
 			child = XmlHelper.GetChildWithName(node, "Waga");
-         	if (child != null) this.Waga = decimal.Parse(child.InnerText, culture);
+         	if (child != null && child.InnerText.Length > 0) this.Waga = decimal.Parse(child.InnerText, culture);
 			child = XmlHelper.GetChildWithName(node, "Wysokosc");
-         	if (child != null) this.Wysokosc = decimal.Parse(child.InnerText, culture);
+         	if (child != null && child.InnerText.Length > 0) this.Wysokosc = decimal.Parse(child.InnerText, culture);
 			child = XmlHelper.GetChildWithName(node, "Szerokosc");
-         	if (child != null) this.Szerokosc = decimal.Parse(child.InnerText, culture);
+         	if (child != null && child.InnerText.Length > 0) this.Szerokosc = decimal.Parse(child.InnerText, culture);
 			child = XmlHelper.GetChildWithName(node, "Glebokosc");
-         	if (child != null) this.Glebokosc = decimal.Parse(child.InnerText, culture);
+         	if (child != null && child.InnerText.Length > 0) this.Glebokosc = decimal.Parse(child.InnerText, culture);
 			child = XmlHelper.GetChildWithName(node, "DataWaznosci");
          	// Under en-US, a numeric date such as "03/04/2019" is read month first, as 4 March.
          	// ISO-style text such as "2019-03-04T00:00:00" is read unambiguously.
-         	if (child != null) this.DataWaznosci = DateTime.Parse(child.InnerText, culture);
+         	if (child != null && child.InnerText.Length > 0) this.DataWaznosci = DateTime.Parse(child.InnerText, culture);
 			child = XmlHelper.GetChildWithName(node, "NumerPartii");
          	// Text columns take InnerText as is. An empty element gives an empty string, not null.
          	if (child != null) this.NumerPartii = child.InnerText;
 			child = XmlHelper.GetChildWithName(node, "IdDokumentuMagazynowego");
-         	if (child != null) this.IdDokumentuMagazynowego = long.Parse(child.InnerText, culture);
+         	if (child != null && child.InnerText.Length > 0) this.IdDokumentuMagazynowego = long.Parse(child.InnerText, culture);
 			child = XmlHelper.GetChildWithName(node, "IdPozycjiDokumentuHandlowego");
-         	if (child != null) this.IdPozycjiDokumentuHandlowego = long.Parse(child.InnerText, culture);
+         	if (child != null && child.InnerText.Length > 0) this.IdPozycjiDokumentuHandlowego = long.Parse(child.InnerText, culture);
 			child = XmlHelper.GetChildWithName(node, "IdDokumentuHandlowego");
-         	if (child != null) this.IdDokumentuHandlowego = long.Parse(child.InnerText, culture);
+         	if (child != null && child.InnerText.Length > 0) this.IdDokumentuHandlowego = long.Parse(child.InnerText, culture);
 			child = XmlHelper.GetChildWithName(node, "IdPozycjiRemanentu");
-         	if (child != null) this.IdPozycjiRemanentu = long.Parse(child.InnerText, culture);
+         	if (child != null && child.InnerText.Length > 0) this.IdPozycjiRemanentu = long.Parse(child.InnerText, culture);
 			child = XmlHelper.GetChildWithName(node, "CenaNettoZakupu");
-         	if (child != null) this.CenaNettoZakupu = decimal.Parse(child.InnerText, culture);
+         	if (child != null && child.InnerText.Length > 0) this.CenaNettoZakupu = decimal.Parse(child.InnerText, culture);
 			child = XmlHelper.GetChildWithName(node, "CenaBruttoZakupu");
-         	if (child != null) this.CenaBruttoZakupu = decimal.Parse(child.InnerText, culture);
+         	if (child != null && child.InnerText.Length > 0) this.CenaBruttoZakupu = decimal.Parse(child.InnerText, culture);
 			child = XmlHelper.GetChildWithName(node, "DodatkowyKosztNetto");
-         	if (child != null) this.DodatkowyKosztNetto = decimal.Parse(child.InnerText, culture);
+         	if (child != null && child.InnerText.Length > 0) this.DodatkowyKosztNetto = decimal.Parse(child.InnerText, culture);
 			child = XmlHelper.GetChildWithName(node, "DodatkowyKosztBrutto");
-         	if (child != null) this.DodatkowyKosztBrutto = decimal.Parse(child.InnerText, culture);
+         	if (child != null && child.InnerText.Length > 0) this.DodatkowyKosztBrutto = decimal.Parse(child.InnerText, culture);
 			child = XmlHelper.GetChildWithName(node, "Tekst1");
          	if (child != null) this.Tekst1 = child.InnerText;
 			child = XmlHelper.GetChildWithName(node, "Tekst2");
          	if (child != null) this.Tekst2 = child.InnerText;
 			child = XmlHelper.GetChildWithName(node, "Data1");
-         	if (child != null) this.Data1 = DateTime.Parse(child.InnerText, culture);
+         	if (child != null && child.InnerText.Length > 0) this.Data1 = DateTime.Parse(child.InnerText, culture);
 			child = XmlHelper.GetChildWithName(node, "Data2");
-         	if (child != null) this.Data2 = DateTime.Parse(child.InnerText, culture);
+         	if (child != null && child.InnerText.Length > 0) this.Data2 = DateTime.Parse(child.InnerText, culture);
 			child = XmlHelper.GetChildWithName(node, "KodKreskowy");
          	if (child != null) this.KodKreskowy = child.InnerText;
 			child = XmlHelper.GetChildWithName(node, "IdKodu");
-         	if (child != null) this.IdKodu = long.Parse(child.InnerText, culture);
+         	if (child != null && child.InnerText.Length > 0) this.IdKodu = long.Parse(child.InnerText, culture);
 			child = XmlHelper.GetChildWithName(node, "IdKontrahentaUID");
          	// The UID values are read only from child elements. new Guid throws FormatException on
          	// text that is not a GUID and ArgumentNullException on null.
