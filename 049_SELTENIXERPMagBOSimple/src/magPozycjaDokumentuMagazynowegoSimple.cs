@@ -347,8 +347,9 @@ public List<magTransakcjaSimple> magTransakcjaList;
 
             curNode=XmlHelper.GetChildWithName(node,"IdPozycji");
             // A missing element leaves the field at its default: 0 for the non-nullable ids, null
-            // for the nullable fields. An element that is present but empty or not numeric throws
-            // FormatException. A value beyond the type's range throws OverflowException.
+            // for the nullable fields, which an empty element also leaves null. Any other element that
+            // is present but empty or not numeric throws FormatException. A value beyond the type's
+            // range throws OverflowException.
             if (curNode != null) IdPozycji = Int64.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"IdDokumentuMagazynowego");
@@ -364,7 +365,7 @@ public List<magTransakcjaSimple> magTransakcjaList;
 
             curNode=XmlHelper.GetChildWithName(node,"RodzajTowaru");
             // Byte accepts only 0 to 255, so "300" throws OverflowException instead of wrapping.
-            if (curNode != null) RodzajTowaru = Byte.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) RodzajTowaru = Byte.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"Opis");
             if (curNode != null) Opis = curNode.InnerText;
@@ -374,87 +375,87 @@ public List<magTransakcjaSimple> magTransakcjaList;
             // thousands separators. "12.50" reads as 12.50, but "12,50" reads as 1250 without any
             // error. This applies to every Decimal field read here and in the attribute
             // constructor.
-            if (curNode != null) CenaNettoUzgodniona = Decimal.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) CenaNettoUzgodniona = Decimal.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"CenaBruttoUzgodniona");
-            if (curNode != null) CenaBruttoUzgodniona = Decimal.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) CenaBruttoUzgodniona = Decimal.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"RabatUzgodniony");
-            if (curNode != null) RabatUzgodniony = Decimal.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) RabatUzgodniony = Decimal.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"RabatUzgodnionyDokumentu");
-            if (curNode != null) RabatUzgodnionyDokumentu = Decimal.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) RabatUzgodnionyDokumentu = Decimal.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"CenaNettoUzgodnionaPoRabacie");
-            if (curNode != null) CenaNettoUzgodnionaPoRabacie = Decimal.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) CenaNettoUzgodnionaPoRabacie = Decimal.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"CenaBruttoUzgodnionaPoRabacie");
-            if (curNode != null) CenaBruttoUzgodnionaPoRabacie = Decimal.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) CenaBruttoUzgodnionaPoRabacie = Decimal.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"IdStawkiVat");
-            if (curNode != null) IdStawkiVat = Int32.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) IdStawkiVat = Int32.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"WartoscStawkiVat");
-            if (curNode != null) WartoscStawkiVat = Decimal.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) WartoscStawkiVat = Decimal.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"IdJednostkiMiary");
-            if (curNode != null) IdJednostkiMiary = Int32.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) IdJednostkiMiary = Int32.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"Ilosc");
-            if (curNode != null) Ilosc = Decimal.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) Ilosc = Decimal.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"Przelicznik");
-            if (curNode != null) Przelicznik = Decimal.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) Przelicznik = Decimal.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"IloscWJednostcePodstawowej");
-            if (curNode != null) IloscWJednostcePodstawowej = Decimal.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) IloscWJednostcePodstawowej = Decimal.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"Data");
             // DateTime.Parse with en-US accepts the ISO 8601 form that LINQ to XML writes.
             // Slash-separated text is read month first, so "1/2" means month 1, day 2.
-            if (curNode != null) Data = DateTime.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) Data = DateTime.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"LP");
-            if (curNode != null) LP = Int32.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) LP = Int32.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"IdMetodyWydawaniaTowaru");
             if (curNode != null) IdMetodyWydawaniaTowaru = Int32.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"IdPozycjiDoZwrotu");
-            if (curNode != null) IdPozycjiDoZwrotu = Int64.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) IdPozycjiDoZwrotu = Int64.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"IdPozycjiDokumentuHandlowego");
-            if (curNode != null) IdPozycjiDokumentuHandlowego = Int64.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) IdPozycjiDokumentuHandlowego = Int64.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"IdPozycjiRemanentu");
-            if (curNode != null) IdPozycjiRemanentu = Int64.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) IdPozycjiRemanentu = Int64.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"IdPartii");
-            if (curNode != null) IdPartii = Int64.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) IdPartii = Int64.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"IdPozycjiPrzesuniecia");
-            if (curNode != null) IdPozycjiPrzesuniecia = Int64.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) IdPozycjiPrzesuniecia = Int64.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"Indeks");
             if (curNode != null) Indeks = curNode.InnerText;
 
             curNode=XmlHelper.GetChildWithName(node,"WartoscNetto");
-            if (curNode != null) WartoscNetto = Decimal.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) WartoscNetto = Decimal.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"WartoscBrutto");
-            if (curNode != null) WartoscBrutto = Decimal.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) WartoscBrutto = Decimal.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"WartoscNettoBazowa");
-            if (curNode != null) WartoscNettoBazowa = Decimal.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) WartoscNettoBazowa = Decimal.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"WartoscBruttoBazowa");
-            if (curNode != null) WartoscBruttoBazowa = Decimal.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) WartoscBruttoBazowa = Decimal.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"WagaBrutto");
-            if (curNode != null) WagaBrutto = Decimal.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) WagaBrutto = Decimal.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"IdPozycjiRozliczeniaOpakowan");
-            if (curNode != null) IdPozycjiRozliczeniaOpakowan = Int64.Parse(curNode.InnerText, ci);
+            if (curNode != null && curNode.InnerText.Length > 0) IdPozycjiRozliczeniaOpakowan = Int64.Parse(curNode.InnerText, ci);
 
             curNode=XmlHelper.GetChildWithName(node,"IdDokumentuMagazynowegoUID");
             // Guid.Parse takes no culture, and empty or malformed text throws FormatException. The
