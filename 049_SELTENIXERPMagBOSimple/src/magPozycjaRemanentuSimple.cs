@@ -216,8 +216,9 @@ public magPozycjaRemanentuSimple()
     }
     /// <summary>
     /// Reads a line from child elements named after the columns. A missing element leaves the
-    /// property at its default: 0 for IdPozycji, null for the nullable ones. An element that is
-    /// present must hold parsable text, or Parse throws and the whole object fails to build.
+    /// property at its default: 0 for IdPozycji, null for the nullable ones, as does an empty
+    /// element for a nullable one. Any other element that is present must hold parsable text, or
+    /// Parse throws and the whole object fails to build.
     /// </summary>
     public magPozycjaRemanentuSimple(XmlNode node)
     {
@@ -253,13 +254,13 @@ public magPozycjaRemanentuSimple()
         }
 
         nodeIdDokumentu = XmlHelper.GetChildWithName(node, "IdDokumentu");
-        if ( nodeIdDokumentu != null )
+        if ( nodeIdDokumentu != null && nodeIdDokumentu.InnerText.Length > 0 )
         {
             this.IdDokumentu = long.Parse(nodeIdDokumentu.InnerText, ci);
         }
 
         nodeLP = XmlHelper.GetChildWithName(node, "LP");
-        if ( nodeLP != null )
+        if ( nodeLP != null && nodeLP.InnerText.Length > 0 )
         {
             // An int property: a value above 2147483647 throws OverflowException instead of
             // wrapping around.
@@ -267,61 +268,61 @@ public magPozycjaRemanentuSimple()
         }
 
         nodeIdTowaru = XmlHelper.GetChildWithName(node, "IdTowaru");
-        if ( nodeIdTowaru != null )
+        if ( nodeIdTowaru != null && nodeIdTowaru.InnerText.Length > 0 )
         {
             this.IdTowaru = long.Parse(nodeIdTowaru.InnerText, ci);
         }
 
         nodeIloscWedlugSystemu = XmlHelper.GetChildWithName(node, "IloscWedlugSystemu");
-        if ( nodeIloscWedlugSystemu != null )
+        if ( nodeIloscWedlugSystemu != null && nodeIloscWedlugSystemu.InnerText.Length > 0 )
         {
             this.IloscWedlugSystemu = decimal.Parse(nodeIloscWedlugSystemu.InnerText, ci);
         }
 
         nodeIloscStwierdzona = XmlHelper.GetChildWithName(node, "IloscStwierdzona");
-        if ( nodeIloscStwierdzona != null )
+        if ( nodeIloscStwierdzona != null && nodeIloscStwierdzona.InnerText.Length > 0 )
         {
             this.IloscStwierdzona = decimal.Parse(nodeIloscStwierdzona.InnerText, ci);
         }
 
         nodeIdMetodyWydawaniaTowaru = XmlHelper.GetChildWithName(node, "IdMetodyWydawaniaTowaru");
-        if ( nodeIdMetodyWydawaniaTowaru != null )
+        if ( nodeIdMetodyWydawaniaTowaru != null && nodeIdMetodyWydawaniaTowaru.InnerText.Length > 0 )
         {
             this.IdMetodyWydawaniaTowaru = int.Parse(nodeIdMetodyWydawaniaTowaru.InnerText, ci);
         }
 
         nodeIdJednostkiMiary = XmlHelper.GetChildWithName(node, "IdJednostkiMiary");
-        if ( nodeIdJednostkiMiary != null )
+        if ( nodeIdJednostkiMiary != null && nodeIdJednostkiMiary.InnerText.Length > 0 )
         {
             this.IdJednostkiMiary = int.Parse(nodeIdJednostkiMiary.InnerText, ci);
         }
 
         nodeIloscWJednostceMiary = XmlHelper.GetChildWithName(node, "IloscWJednostceMiary");
-        if ( nodeIloscWJednostceMiary != null )
+        if ( nodeIloscWJednostceMiary != null && nodeIloscWJednostceMiary.InnerText.Length > 0 )
         {
             this.IloscWJednostceMiary = decimal.Parse(nodeIloscWJednostceMiary.InnerText, ci);
         }
 
         nodePrzelicznik = XmlHelper.GetChildWithName(node, "Przelicznik");
-        if ( nodePrzelicznik != null )
+        if ( nodePrzelicznik != null && nodePrzelicznik.InnerText.Length > 0 )
         {
             this.Przelicznik = decimal.Parse(nodePrzelicznik.InnerText, ci);
         }
 
         nodeCenaNetto = XmlHelper.GetChildWithName(node, "CenaNetto");
-        if ( nodeCenaNetto != null )
+        if ( nodeCenaNetto != null && nodeCenaNetto.InnerText.Length > 0 )
         {
             this.CenaNetto = decimal.Parse(nodeCenaNetto.InnerText, ci);
         }
 
         nodeIdStawkiVat = XmlHelper.GetChildWithName(node, "IdStawkiVat");
-        if ( nodeIdStawkiVat != null )
+        if ( nodeIdStawkiVat != null && nodeIdStawkiVat.InnerText.Length > 0 )
         {
             this.IdStawkiVat = int.Parse(nodeIdStawkiVat.InnerText, ci);
         }
 
         nodeCenaBrutto = XmlHelper.GetChildWithName(node, "CenaBrutto");
-        if ( nodeCenaBrutto != null )
+        if ( nodeCenaBrutto != null && nodeCenaBrutto.InnerText.Length > 0 )
         {
             this.CenaBrutto = decimal.Parse(nodeCenaBrutto.InnerText, ci);
         }
