@@ -204,8 +204,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
         /// <summary>
         /// Reads child elements by name. A missing element leaves the field at its default, so a
-        /// missing IdPozycji gives 0 and a missing nullable gives null. A present but empty element
-        /// makes Parse throw.
+        /// missing IdPozycji gives 0 and a missing or empty nullable gives null. Any other present
+        /// but empty element makes Parse throw.
         /// </summary>
         public magPozycjaRozliczeniaOpakowanSimple(System.Xml.XmlNode node)
         {
@@ -219,31 +219,30 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             tempNode = node.GetChildWithName("IdPozycji");
             if (tempNode != null) this.IdPozycji = long.Parse(tempNode.InnerText, culture);
             tempNode = node.GetChildWithName("IdDokumentu");
-            if (tempNode != null) this.IdDokumentu = long.Parse(tempNode.InnerText, culture);
+            if (tempNode != null && tempNode.InnerText.Length > 0) this.IdDokumentu = long.Parse(tempNode.InnerText, culture);
             tempNode = node.GetChildWithName("IdPozycjiDokumentuMagazynowego");
-            if (tempNode != null) this.IdPozycjiDokumentuMagazynowego = long.Parse(tempNode.InnerText, culture);
+            if (tempNode != null && tempNode.InnerText.Length > 0) this.IdPozycjiDokumentuMagazynowego = long.Parse(tempNode.InnerText, culture);
             tempNode = node.GetChildWithName("IdPozycjiDokumentuHandlowego");
-            if (tempNode != null) this.IdPozycjiDokumentuHandlowego = long.Parse(tempNode.InnerText, culture);
+            if (tempNode != null && tempNode.InnerText.Length > 0) this.IdPozycjiDokumentuHandlowego = long.Parse(tempNode.InnerText, culture);
             tempNode = node.GetChildWithName("IdTowaru");
-            if (tempNode != null) this.IdTowaru = long.Parse(tempNode.InnerText, culture);
+            if (tempNode != null && tempNode.InnerText.Length > 0) this.IdTowaru = long.Parse(tempNode.InnerText, culture);
             tempNode = node.GetChildWithName("IdLokalizacjiMagazynu");
-            if (tempNode != null) this.IdLokalizacjiMagazynu = long.Parse(tempNode.InnerText, culture);
+            if (tempNode != null && tempNode.InnerText.Length > 0) this.IdLokalizacjiMagazynu = long.Parse(tempNode.InnerText, culture);
             tempNode = node.GetChildWithName("Opis");
             if (tempNode != null) this.Opis = tempNode.InnerText;
             tempNode = node.GetChildWithName("Kaucja");
-            if (tempNode != null) this.Kaucja = decimal.Parse(tempNode.InnerText, culture);
+            if (tempNode != null && tempNode.InnerText.Length > 0) this.Kaucja = decimal.Parse(tempNode.InnerText, culture);
             tempNode = node.GetChildWithName("WartoscKaucji");
-            if (tempNode != null) this.WartoscKaucji = decimal.Parse(tempNode.InnerText, culture);
+            if (tempNode != null && tempNode.InnerText.Length > 0) this.WartoscKaucji = decimal.Parse(tempNode.InnerText, culture);
             tempNode = node.GetChildWithName("CzyPozycjaModyfikowana");
-            // Only the exact text "1" gives true. "true", "True" and "0" all give false, so a
-            // value written as "true" does not come back as true.
-            if (tempNode != null) this.CzyPozycjaModyfikowana = tempNode.InnerText == "1" ? true : false;
+            // Only the exact text "1" or "true" gives true. "True" and "0" give false.
+            if (tempNode != null) this.CzyPozycjaModyfikowana = tempNode.InnerText == "1" || tempNode.InnerText == "true" ? true : false;
             tempNode = node.GetChildWithName("Mnoznik");
-            if (tempNode != null) this.Mnoznik = decimal.Parse(tempNode.InnerText, culture);
+            if (tempNode != null && tempNode.InnerText.Length > 0) this.Mnoznik = decimal.Parse(tempNode.InnerText, culture);
             tempNode = node.GetChildWithName("Wydano");
-            if (tempNode != null) this.Wydano = decimal.Parse(tempNode.InnerText, culture);
+            if (tempNode != null && tempNode.InnerText.Length > 0) this.Wydano = decimal.Parse(tempNode.InnerText, culture);
             tempNode = node.GetChildWithName("Przyjeto");
-            if (tempNode != null) this.Przyjeto = decimal.Parse(tempNode.InnerText, culture);
+            if (tempNode != null && tempNode.InnerText.Length > 0) this.Przyjeto = decimal.Parse(tempNode.InnerText, culture);
 
             // The UID elements are optional. A value that is present but not in a Guid format
             // throws from the Guid constructor.
@@ -287,7 +286,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             tempNode = node.GetAttributeValue("WartoscKaucji", false);
             if (tempNode != null) this.WartoscKaucji = decimal.Parse(tempNode, culture);
             tempNode = node.GetAttributeValue("CzyPozycjaModyfikowana", false);
-            // The same "1"-only rule as the element form applies to this attribute.
+            // Only "1" gives true in this attribute.
             if (tempNode != null) this.CzyPozycjaModyfikowana = tempNode == "1" ? true : false;
             tempNode = node.GetAttributeValue("Mnoznik", false);
             if (tempNode != null) this.Mnoznik = decimal.Parse(tempNode, culture);
@@ -299,8 +298,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
         /// <summary>
         /// Written as child elements, matching the element-based constructor, not the attribute
-        /// one. A null nullable gives an empty element, which that constructor would then fail to
-        /// parse.
+        /// one. A null nullable gives an empty element, which that constructor reads back as null.
         /// </summary>
         public XElement CreateXElementForColumns()
         {
