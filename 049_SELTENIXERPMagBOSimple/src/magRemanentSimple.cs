@@ -180,23 +180,24 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             //pobranie atrybutow obiektu
             child = XmlHelper.GetChildWithName(node, "IdDokumentu");
             // Each value is read only when its child element exists, so a missing element leaves
-            // the field at its default (0, null or empty). An element that is present but empty or
-            // malformed makes Parse throw a FormatException, and no partial object is returned.
+            // the field at its default (0, null or empty), and an empty element leaves a nullable
+            // field null. Any other element that is present but empty or malformed makes Parse
+            // throw a FormatException, and no partial object is returned.
             if (child != null) this.IdDokumentu = Int64.Parse(child.InnerText, cult);
             child = XmlHelper.GetChildWithName(node, "IdTypuDokumentu");
             if (child != null) this.IdTypuDokumentu = Int32.Parse(child.InnerText, cult);
             child = XmlHelper.GetChildWithName(node, "IdLokalizacji");
-            if (child != null) this.IdLokalizacji = Int64.Parse(child.InnerText, cult);
+            if (child != null && child.InnerText.Length > 0) this.IdLokalizacji = Int64.Parse(child.InnerText, cult);
             child = XmlHelper.GetChildWithName(node, "Numer");
             if (child != null) this.Numer = child.InnerText;
             child = XmlHelper.GetChildWithName(node, "DataWystawienia");
-            if (child != null) this.DataWystawienia = DateTime.Parse(child.InnerText, cult);
+            if (child != null && child.InnerText.Length > 0) this.DataWystawienia = DateTime.Parse(child.InnerText, cult);
             child = XmlHelper.GetChildWithName(node, "Wystawi");
             if (child != null) this.Wystawi = child.InnerText;
             child = XmlHelper.GetChildWithName(node, "Uwagi");
             if (child != null) this.Uwagi = child.InnerText;
             child = XmlHelper.GetChildWithName(node, "IdSesji");
-            if (child != null) this.IdSesji = Int64.Parse(child.InnerText, cult);
+            if (child != null && child.InnerText.Length > 0) this.IdSesji = Int64.Parse(child.InnerText, cult);
             child = XmlHelper.GetChildWithName(node, "IdStatusu");
             if (child != null) this.IdStatusu = Int32.Parse(child.InnerText, cult);
             child = XmlHelper.GetChildWithName(node, "Wartosc");
