@@ -156,9 +156,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             CultureInfo culture = new CultureInfo("en-US");
             XmlNode currentNode = null;
             XmlNodeList nodeList = null;
-            // A missing child element leaves the field at its default (0, null or empty); a
-            // present element with empty or badly formed text makes Parse throw FormatException
-            // and the whole constructor fails.
+            // A missing child element leaves the field at its default (0, null or empty), and an
+            // empty one leaves a nullable field null; any other present element with empty or
+            // badly formed text makes Parse throw FormatException and the whole constructor fails.
             currentNode = XmlHelper.GetChildWithName(node, "IdDokumentu");
             if (currentNode != null) IdDokumentu = long.Parse(currentNode.InnerText, culture);
             currentNode = XmlHelper.GetChildWithName(node, "Numer");
@@ -166,27 +166,27 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             currentNode = XmlHelper.GetChildWithName(node, "DataWystawienia");
             // DateTime.Parse with no style flags returns a value of Unspecified kind for text
             // without an offset; the same is true for DataOstatniejModyfikacji further down.
-            if (currentNode != null) DataWystawienia = DateTime.Parse(currentNode.InnerText, culture);
+            if (currentNode != null && currentNode.InnerText.Length > 0) DataWystawienia = DateTime.Parse(currentNode.InnerText, culture);
             currentNode = XmlHelper.GetChildWithName(node, "MiejsceWystawienia");
             if (currentNode != null) MiejsceWystawienia = currentNode.InnerText;
             currentNode = XmlHelper.GetChildWithName(node, "IdTypuDokumentu");
-            if (currentNode != null) IdTypuDokumentu = int.Parse(currentNode.InnerText, culture);
+            if (currentNode != null && currentNode.InnerText.Length > 0) IdTypuDokumentu = int.Parse(currentNode.InnerText, culture);
             currentNode = XmlHelper.GetChildWithName(node, "IdKontrahenta");
-            if (currentNode != null) IdKontrahenta = long.Parse(currentNode.InnerText, culture);
+            if (currentNode != null && currentNode.InnerText.Length > 0) IdKontrahenta = long.Parse(currentNode.InnerText, culture);
             currentNode = XmlHelper.GetChildWithName(node, "IdDokumentuMagazynowego");
-            if (currentNode != null) IdDokumentuMagazynowego = long.Parse(currentNode.InnerText, culture);
+            if (currentNode != null && currentNode.InnerText.Length > 0) IdDokumentuMagazynowego = long.Parse(currentNode.InnerText, culture);
             currentNode = XmlHelper.GetChildWithName(node, "IdDokumentuHandlowego");
-            if (currentNode != null) IdDokumentuHandlowego = long.Parse(currentNode.InnerText, culture);
+            if (currentNode != null && currentNode.InnerText.Length > 0) IdDokumentuHandlowego = long.Parse(currentNode.InnerText, culture);
             currentNode = XmlHelper.GetChildWithName(node, "WartoscKaucji");
             // With en-US rules a comma is read as a thousands separator, so a value written under
             // Polish rules such as "12,50" becomes 1250 rather than throwing.
-            if (currentNode != null) WartoscKaucji = decimal.Parse(currentNode.InnerText, culture);
+            if (currentNode != null && currentNode.InnerText.Length > 0) WartoscKaucji = decimal.Parse(currentNode.InnerText, culture);
             currentNode = XmlHelper.GetChildWithName(node, "Wystawil");
             if (currentNode != null) Wystawil = currentNode.InnerText;
             currentNode = XmlHelper.GetChildWithName(node, "Zatwierdzil");
             if (currentNode != null) Zatwierdzil = currentNode.InnerText;
             currentNode = XmlHelper.GetChildWithName(node, "IdLokalizacji");
-            if (currentNode != null) IdLokalizacji = long.Parse(currentNode.InnerText, culture);
+            if (currentNode != null && currentNode.InnerText.Length > 0) IdLokalizacji = long.Parse(currentNode.InnerText, culture);
             currentNode = XmlHelper.GetChildWithName(node, "NazwaKontrahenta");
             if (currentNode != null) NazwaKontrahenta = currentNode.InnerText;
             currentNode = XmlHelper.GetChildWithName(node, "NipKontrahenta");
@@ -292,8 +292,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         public XElement CreateXElementForColumns()
         {
             // Element names match those the element-reading constructor looks for, so its output
-            // can be read back for these columns. A null value gives an empty element, and reading
-            // that element back as a number or date throws rather than restoring null.
+            // can be read back for these columns. A null value gives an empty element, which reads
+            // back as null.
             XElement bElement = new XElement("magRozliczenieOpakowan",
                 new XElement("IdDokumentu", IdDokumentu),
                 new XElement("Numer", Numer),
