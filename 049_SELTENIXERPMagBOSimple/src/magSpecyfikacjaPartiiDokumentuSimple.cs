@@ -70,23 +70,23 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
             pomNode = XmlHelper.GetChildWithName(node, "IdSpecyfikacji");
             // A missing element leaves the property at its default: 0 here, null for the nullable
-            // ones below. Non-numeric text throws FormatException and out-of-range text throws
-            // OverflowException.
+            // ones below, which an empty element also leaves null. Non-numeric text throws
+            // FormatException and out-of-range text throws OverflowException.
             if (pomNode != null) this.IdSpecyfikacji = Int64.Parse(pomNode.InnerText, culture);
             pomNode = XmlHelper.GetChildWithName(node, "IdDokumentu");
-            if (pomNode != null) this.IdDokumentu = Int64.Parse(pomNode.InnerText, culture);
+            if (pomNode != null && pomNode.InnerText.Length > 0) this.IdDokumentu = Int64.Parse(pomNode.InnerText, culture);
             pomNode = XmlHelper.GetChildWithName(node, "IdPozycji");
-            if (pomNode != null) this.IdPozycji = Int64.Parse(pomNode.InnerText, culture);
+            if (pomNode != null && pomNode.InnerText.Length > 0) this.IdPozycji = Int64.Parse(pomNode.InnerText, culture);
             pomNode = XmlHelper.GetChildWithName(node, "IdPartii");
-            if (pomNode != null) this.IdPartii = Int64.Parse(pomNode.InnerText, culture);
+            if (pomNode != null && pomNode.InnerText.Length > 0) this.IdPartii = Int64.Parse(pomNode.InnerText, culture);
             pomNode = XmlHelper.GetChildWithName(node, "Ilosc");
-            if (pomNode != null) this.Ilosc = decimal.Parse(pomNode.InnerText, culture);
+            if (pomNode != null && pomNode.InnerText.Length > 0) this.Ilosc = decimal.Parse(pomNode.InnerText, culture);
             pomNode = XmlHelper.GetChildWithName(node, "IloscZrealizowana");
-            if (pomNode != null) this.IloscZrealizowana = decimal.Parse(pomNode.InnerText, culture);
+            if (pomNode != null && pomNode.InnerText.Length > 0) this.IloscZrealizowana = decimal.Parse(pomNode.InnerText, culture);
             pomNode = XmlHelper.GetChildWithName(node, "IloscZarezerwowana");
-            if (pomNode != null) this.IloscZarezerwowana = decimal.Parse(pomNode.InnerText, culture);
+            if (pomNode != null && pomNode.InnerText.Length > 0) this.IloscZarezerwowana = decimal.Parse(pomNode.InnerText, culture);
             pomNode = XmlHelper.GetChildWithName(node, "IdKodu");
-            if (pomNode != null) this.IdKodu = Int64.Parse(pomNode.InnerText, culture);
+            if (pomNode != null && pomNode.InnerText.Length > 0) this.IdKodu = Int64.Parse(pomNode.InnerText, culture);
             pomNode = XmlHelper.GetChildWithName(node, "IdKoduUID");
             // Throws FormatException when the text is not a valid Guid.
             if (pomNode != null) this.IdKoduUID = new Guid(pomNode.InnerText);
