@@ -98,8 +98,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
 		/// <summary>
 		/// Reads values from child elements named after the properties. A missing element leaves
-		/// that field at its default. A present but empty or malformed element makes Parse throw a
-		/// FormatException. A value beyond the Int64 or Decimal range throws an OverflowException.
+		/// that field at its default, and an empty one leaves a nullable field null. Any other
+		/// present but empty or malformed element makes Parse throw a FormatException. A value
+		/// beyond the Int64 or Decimal range throws an OverflowException.
 		/// </summary>
 		public magTransakcjaSimple(XmlNode node)
 		{
@@ -120,10 +121,10 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			if (child != null) this.IdLokalizacji = Int64.Parse(child.InnerText, ci);
 			child = XmlHelper.GetChildWithName(node, "Z_IdLokalizacji");
 			// Assigning the parsed long gives the nullable field a value. The field stays null
-			// only when the element is absent.
-			if (child != null) this.Z_IdLokalizacji = Int64.Parse(child.InnerText, ci);
+			// when the element is absent or empty.
+			if (child != null && child.InnerText.Length > 0) this.Z_IdLokalizacji = Int64.Parse(child.InnerText, ci);
 			child = XmlHelper.GetChildWithName(node, "DoIdLokalizacji");
-			if (child != null) this.DoIdLokalizacji = Int64.Parse(child.InnerText, ci);
+			if (child != null && child.InnerText.Length > 0) this.DoIdLokalizacji = Int64.Parse(child.InnerText, ci);
 			child = XmlHelper.GetChildWithName(node, "Ilosc");
 			if (child != null) this.Ilosc = Decimal.Parse(child.InnerText, ci);
 			child = XmlHelper.GetChildWithName(node, "IdPozycjiDokumentu");
@@ -133,15 +134,15 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			// text with a "T" separator is also accepted.
 			if (child != null) this.Data = DateTime.Parse(child.InnerText, ci);
 			child = XmlHelper.GetChildWithName(node, "IloscPoTransakcji");
-			if (child != null) this.IloscPoTransakcji = Decimal.Parse(child.InnerText, ci);
+			if (child != null && child.InnerText.Length > 0) this.IloscPoTransakcji = Decimal.Parse(child.InnerText, ci);
 			child = XmlHelper.GetChildWithName(node, "CenaNettoZakupu");
-			if (child != null) this.CenaNettoZakupu = Decimal.Parse(child.InnerText, ci);
+			if (child != null && child.InnerText.Length > 0) this.CenaNettoZakupu = Decimal.Parse(child.InnerText, ci);
 			child = XmlHelper.GetChildWithName(node, "CenaBruttoZakupu");
-			if (child != null) this.CenaBruttoZakupu = Decimal.Parse(child.InnerText, ci);
+			if (child != null && child.InnerText.Length > 0) this.CenaBruttoZakupu = Decimal.Parse(child.InnerText, ci);
 			child = XmlHelper.GetChildWithName(node, "DodatkowyKosztNetto");
-			if (child != null) this.DodatkowyKosztNetto = Decimal.Parse(child.InnerText, ci);
+			if (child != null && child.InnerText.Length > 0) this.DodatkowyKosztNetto = Decimal.Parse(child.InnerText, ci);
 			child = XmlHelper.GetChildWithName(node, "DodatkowyKosztBrutto");
-			if (child != null) this.DodatkowyKosztBrutto = Decimal.Parse(child.InnerText, ci);
+			if (child != null && child.InnerText.Length > 0) this.DodatkowyKosztBrutto = Decimal.Parse(child.InnerText, ci);
 
 			// new Guid accepts the usual hyphenated and braced forms. Any other text throws a
 			// FormatException.
