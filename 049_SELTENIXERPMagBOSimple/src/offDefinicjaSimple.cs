@@ -60,11 +60,11 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 this.Nazwa=childNode.InnerText;
             }
             childNode=XmlHelper.GetChildWithName(node,"CzyAktywna");
-            if(childNode != null)
+            if(childNode != null && childNode.InnerText.Length > 0)
             {
-                // Only the exact text "1" gives true; any other text, including "true", gives
-                // false. If the element is absent, the property stays null.
-                this.CzyAktywna=childNode.InnerText == "1" ? true:false;
+                // Only the exact text "1" or "true" gives true; any other text gives false. If
+                // the element is absent or empty, the property stays null.
+                this.CzyAktywna=childNode.InnerText == "1" || childNode.InnerText == "true" ? true:false;
             }
             childNode=XmlHelper.GetChildWithName(node,"Opis");
             if(childNode != null)
@@ -72,9 +72,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 this.Opis=childNode.InnerText;
             }
             childNode=XmlHelper.GetChildWithName(node,"CzySystemowa");
-            if(childNode != null)
+            if(childNode != null && childNode.InnerText.Length > 0)
             {
-                this.CzySystemowa=childNode.InnerText == "1" ? true:false;
+                this.CzySystemowa=childNode.InnerText == "1" || childNode.InnerText == "true" ? true:false;
             }
             childNode=XmlHelper.GetChildWithName(node,"SUID");
             if(childNode != null)
