@@ -39,13 +39,13 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             System.Xml.XmlNode tNode = null;
             System.Xml.XmlNodeList nodes = null;
             // A missing child element leaves the field at its default, for example 0 for
-            // IdPozycjiDefinicji or null for IdDefinicji; an empty numeric element makes int.Parse
-            // throw.
+            // IdPozycjiDefinicji or null for IdDefinicji, which an empty element also leaves null; an
+            // empty IdPozycjiDefinicji makes int.Parse throw.
             tNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdPozycjiDefinicji");
             if (tNode != null)
                 this.IdPozycjiDefinicji = int.Parse(tNode.InnerText, ci);
             tNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdDefinicji");
-            if (tNode != null)
+            if (tNode != null && tNode.InnerText.Length > 0)
                 this.IdDefinicji = int.Parse(tNode.InnerText, ci);
             tNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Nazwa");
             if (tNode != null)
@@ -89,7 +89,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         }
         /// <summary>
         /// A null IdDefinicji, Nazwa, Wartosc or Guids is written as an empty element; an empty
-        /// IdDefinicji would then fail int.Parse when read back.
+        /// IdDefinicji reads back as null.
         /// </summary>
         public System.Xml.Linq.XElement CreateXElementForColumns()
         {
