@@ -209,9 +209,10 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
         /// <summary>
         /// This builds the record from child elements of the node. A missing child leaves its
-        /// property at the default value. A child that is present but malformed throws from
-        /// Int64.Parse, DateTime.Parse, Convert.FromBase64String or the Guid constructor. That
-        /// throw stops the constructor, so later fields are never read.
+        /// property at the default value, and an empty one leaves a nullable number or date null. A
+        /// child that is present but malformed throws from Int64.Parse, DateTime.Parse,
+        /// Convert.FromBase64String or the Guid constructor. That throw stops the constructor, so
+        /// later fields are never read.
         /// </summary>
         public praPracownikSimple(XmlNode node)
         {
@@ -230,11 +231,11 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             childNode = XmlHelper.GetChildWithName(node, "Nazwisko");
             if (childNode != null) Nazwisko = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "Plec");
-            // Only the exact text "1" gives true. Any other text, including "true", "True" or an
+            // Only the exact text "1" or "true" gives true. Any other text, including "True" or an
             // empty element, leaves Plec false.
-            if (childNode != null) Plec = childNode.InnerText == "1" ? true : false;
+            if (childNode != null) Plec = childNode.InnerText == "1" || childNode.InnerText == "true" ? true : false;
             childNode = XmlHelper.GetChildWithName(node, "DataUrodzenia");
-            if (childNode != null) DataUrodzenia = DateTime.Parse(childNode.InnerText, ci);
+            if (childNode != null && childNode.InnerText.Length > 0) DataUrodzenia = DateTime.Parse(childNode.InnerText, ci);
             childNode = XmlHelper.GetChildWithName(node, "MiejsceUrodzenia");
             if (childNode != null) MiejsceUrodzenia = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "Zdjecie");
@@ -242,9 +243,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             // to null.
             if (childNode != null) Zdjecie = System.Convert.FromBase64String(childNode.InnerText);
             childNode = XmlHelper.GetChildWithName(node, "IdAdresuZameldowania");
-            if (childNode != null) IdAdresuZameldowania = Int64.Parse(childNode.InnerText, ci);
+            if (childNode != null && childNode.InnerText.Length > 0) IdAdresuZameldowania = Int64.Parse(childNode.InnerText, ci);
             childNode = XmlHelper.GetChildWithName(node, "IdAdresuDoKorespondencji");
-            if (childNode != null) IdAdresuDoKorespondencji = Int64.Parse(childNode.InnerText, ci);
+            if (childNode != null && childNode.InnerText.Length > 0) IdAdresuDoKorespondencji = Int64.Parse(childNode.InnerText, ci);
             childNode = XmlHelper.GetChildWithName(node, "NIP");
             if (childNode != null) NIP = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "PESEL");
@@ -252,7 +253,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             childNode = XmlHelper.GetChildWithName(node, "Stanowisko");
             if (childNode != null) Stanowisko = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "DataZatrudnienia");
-            if (childNode != null) DataZatrudnienia = DateTime.Parse(childNode.InnerText, ci);
+            if (childNode != null && childNode.InnerText.Length > 0) DataZatrudnienia = DateTime.Parse(childNode.InnerText, ci);
             childNode = XmlHelper.GetChildWithName(node, "ImieOjca");
             if (childNode != null) ImieOjca = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "ImieMatki");
@@ -264,7 +265,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             childNode = XmlHelper.GetChildWithName(node, "DokumentWydanyPrzez");
             if (childNode != null) DokumentWydanyPrzez = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "IdUrzeduSkarbowego");
-            if (childNode != null) IdUrzeduSkarbowego = Int64.Parse(childNode.InnerText, ci);
+            if (childNode != null && childNode.InnerText.Length > 0) IdUrzeduSkarbowego = Int64.Parse(childNode.InnerText, ci);
             childNode = XmlHelper.GetChildWithName(node, "Uwagi");
             if (childNode != null) Uwagi = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "IdS");
