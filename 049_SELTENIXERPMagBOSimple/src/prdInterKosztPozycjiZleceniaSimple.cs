@@ -72,14 +72,13 @@ namespace SELTENIX.ERP.Mag.BO.Simple
       XmlNodeList subNodes = null;
       subNode = XmlHelper.GetChildWithName(node, "IdIntersekcji");
       if (subNode != null) this.IdIntersekcji = long.Parse(subNode.InnerText, ci);
-      // A present but empty element makes long.Parse throw instead of yielding null; only a
-      // missing element keeps the value null.
+      // A missing or empty element keeps the value null.
       subNode = XmlHelper.GetChildWithName(node, "IdRecepturaPozycja");
-      if (subNode != null) this.IdRecepturaPozycja = long.Parse(subNode.InnerText, ci);
+      if (subNode != null && subNode.InnerText.Length > 0) this.IdRecepturaPozycja = long.Parse(subNode.InnerText, ci);
       subNode = XmlHelper.GetChildWithName(node, "IdZleceniePozycja");
-      if (subNode != null) this.IdZleceniePozycja = long.Parse(subNode.InnerText, ci);
+      if (subNode != null && subNode.InnerText.Length > 0) this.IdZleceniePozycja = long.Parse(subNode.InnerText, ci);
       subNode = XmlHelper.GetChildWithName(node, "Koszt");
-      if (subNode != null) this.Koszt = decimal.Parse(subNode.InnerText, ci);
+      if (subNode != null && subNode.InnerText.Length > 0) this.Koszt = decimal.Parse(subNode.InnerText, ci);
     }
 
     /// <summary>
@@ -107,7 +106,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
     public XElement CreateXElementForColumns()
 		{
 			// A null nullable value produces an empty element, which the element-reading
-			// constructor cannot parse back, so nulls do not survive a round trip.
+			// constructor reads back as null.
 			XElement element = new XElement("prdInterKosztPozycjiZlecenia",
 			new XElement("IdIntersekcji", this.IdIntersekcji),
 			new XElement("IdRecepturaPozycja", this.IdRecepturaPozycja),
