@@ -104,8 +104,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
         /// <summary>
         /// Reads one child element per column. A missing element leaves the field at its default: 0
-        /// for ids and Ilosc, null for nullable columns and NumerPartii. An element that is present
-        /// but empty still goes to Parse and throws FormatException.
+        /// for ids and Ilosc, null for nullable columns and NumerPartii. An empty element leaves a
+        /// nullable number or date null; any other element that is present but empty still goes to
+        /// Parse and throws FormatException.
         /// </summary>
         public prdPlanPozycjaSimple(XmlNode node)
         {
@@ -127,22 +128,22 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             childNode = XmlHelper.GetChildWithName(node, "Ilosc");
             if (childNode != null) this.Ilosc = decimal.Parse(childNode.InnerText, impersonalCultureInfo);
             childNode = XmlHelper.GetChildWithName(node, "DataWaznosci");
-            if (childNode != null) this.DataWaznosci = System.DateTime.Parse(childNode.InnerText, impersonalCultureInfo);
+            if (childNode != null && childNode.InnerText.Length > 0) this.DataWaznosci = System.DateTime.Parse(childNode.InnerText, impersonalCultureInfo);
             childNode = XmlHelper.GetChildWithName(node, "NumerPartii");
             // Taken as raw text, so an empty element gives an empty string rather than null.
             if (childNode != null) this.NumerPartii = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "KosztDodatkowy");
-            if (childNode != null) this.KosztDodatkowy = decimal.Parse(childNode.InnerText, impersonalCultureInfo);
+            if (childNode != null && childNode.InnerText.Length > 0) this.KosztDodatkowy = decimal.Parse(childNode.InnerText, impersonalCultureInfo);
             childNode = XmlHelper.GetChildWithName(node, "IdJednostkiMiary");
-            if (childNode != null) this.IdJednostkiMiary = int.Parse(childNode.InnerText, impersonalCultureInfo);
+            if (childNode != null && childNode.InnerText.Length > 0) this.IdJednostkiMiary = int.Parse(childNode.InnerText, impersonalCultureInfo);
             childNode = XmlHelper.GetChildWithName(node, "IloscWJednostcePodstawowej");
-            if (childNode != null) this.IloscWJednostcePodstawowej = decimal.Parse(childNode.InnerText, impersonalCultureInfo);
+            if (childNode != null && childNode.InnerText.Length > 0) this.IloscWJednostcePodstawowej = decimal.Parse(childNode.InnerText, impersonalCultureInfo);
             childNode = XmlHelper.GetChildWithName(node, "Przelicznik");
-            if (childNode != null) this.Przelicznik = decimal.Parse(childNode.InnerText, impersonalCultureInfo);
+            if (childNode != null && childNode.InnerText.Length > 0) this.Przelicznik = decimal.Parse(childNode.InnerText, impersonalCultureInfo);
             childNode = XmlHelper.GetChildWithName(node, "IdKoduKreskowego");
-            if (childNode != null) this.IdKoduKreskowego = long.Parse(childNode.InnerText, impersonalCultureInfo);
+            if (childNode != null && childNode.InnerText.Length > 0) this.IdKoduKreskowego = long.Parse(childNode.InnerText, impersonalCultureInfo);
             childNode = XmlHelper.GetChildWithName(node, "PlanowanaDataProdukcji");
-            if (childNode != null) this.PlanowanaDataProdukcji = System.DateTime.Parse(childNode.InnerText, impersonalCultureInfo);
+            if (childNode != null && childNode.InnerText.Length > 0) this.PlanowanaDataProdukcji = System.DateTime.Parse(childNode.InnerText, impersonalCultureInfo);
 
             // The UID references are plain GUID text. Malformed text throws FormatException from
             // the Guid constructor.
@@ -198,7 +199,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         /// <summary>
         /// Writes only the columns, in declaration order, under a root named prdPlanPozycja.
         /// References and UIDs are not included. A null nullable column becomes an empty element,
-        /// which the element constructor then fails to parse.
+        /// which the element constructor reads back as null.
         /// </summary>
         public XElement CreateXElementForColumns()
         {
