@@ -168,7 +168,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			CultureInfo info = new CultureInfo("en-US");
 			XmlNode subNode = null; XmlNodeList subNodeList = null;
 			// An absent element leaves the field at its default: 0 for keys, null for nullable
-			// dates and strings. Malformed text makes Parse throw instead.
+			// dates and strings; an empty one leaves a nullable date or id null. Malformed text makes
+			// Parse throw instead.
 			subNode = XmlHelper.GetChildWithName(node, "IdPlanu");
 			// Line items and orders are not read from XML, so the child lists stay null on this
 			// path.
@@ -176,15 +177,15 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			subNode = XmlHelper.GetChildWithName(node, "Numer");
 			if(subNode!=null) this.Numer = subNode.InnerText;
 			subNode = XmlHelper.GetChildWithName(node, "DataUtworzenia");
-			if(subNode!=null) this.DataUtworzenia = DateTime.Parse(subNode.InnerText, info);
+			if(subNode!=null && subNode.InnerText.Length > 0) this.DataUtworzenia = DateTime.Parse(subNode.InnerText, info);
 			subNode = XmlHelper.GetChildWithName(node, "DataOd");
-			if(subNode!=null) this.DataOd = DateTime.Parse(subNode.InnerText, info);
+			if(subNode!=null && subNode.InnerText.Length > 0) this.DataOd = DateTime.Parse(subNode.InnerText, info);
 			subNode = XmlHelper.GetChildWithName(node, "DataDo");
-			if(subNode!=null) this.DataDo = DateTime.Parse(subNode.InnerText, info);
+			if(subNode!=null && subNode.InnerText.Length > 0) this.DataDo = DateTime.Parse(subNode.InnerText, info);
 			subNode = XmlHelper.GetChildWithName(node, "IdTypuDokumentu");
 			if(subNode!=null) this.IdTypuDokumentu = int.Parse(subNode.InnerText, info);
 			subNode = XmlHelper.GetChildWithName(node, "IdLokalizacji");
-			if(subNode!=null) this.IdLokalizacji = long.Parse(subNode.InnerText, info);
+			if(subNode!=null && subNode.InnerText.Length > 0) this.IdLokalizacji = long.Parse(subNode.InnerText, info);
 			subNode = XmlHelper.GetChildWithName(node, "Utworzyl");
 			if(subNode!=null) this.Utworzyl = subNode.InnerText;
 			subNode = XmlHelper.GetChildWithName(node, "Uwagi");
