@@ -192,8 +192,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
 		/// <summary>
 		/// Reads the line from child elements. An element that is absent leaves its property at the
-		/// default: 0 for the long IDs and Ilosc, null for the nullable ones. An element that is
-		/// present but not valid makes the Parse call throw.
+		/// default: 0 for the long IDs and Ilosc, null for the nullable ones, which an empty element
+		/// also leaves null. An element that is present but not valid makes the Parse call throw.
 		/// </summary>
 		public prdZleceniePozycjaSimple(System.Xml.XmlNode node)
 		{
@@ -219,25 +219,25 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			n = XmlHelper.GetChildWithName(node, "DataWaznosci");
 			// The ISO 8601 text written by CreateXElementForColumns parses here. The date keeps
 			// whatever time part it was written with.
-			if (n != null) this.DataWaznosci = DateTime.Parse(n.InnerText, ci);
+			if (n != null && n.InnerText.Length > 0) this.DataWaznosci = DateTime.Parse(n.InnerText, ci);
 			
 			n = XmlHelper.GetChildWithName(node, "NumerPartii");
 			if (n != null) this.NumerPartii = n.InnerText;
 			
 			n = XmlHelper.GetChildWithName(node, "KosztDodatkowy");
-			if (n != null) this.KosztDodatkowy = decimal.Parse(n.InnerText, ci);
+			if (n != null && n.InnerText.Length > 0) this.KosztDodatkowy = decimal.Parse(n.InnerText, ci);
 			
 			n = XmlHelper.GetChildWithName(node, "IdJednostkiMiary");
-			if (n != null) this.IdJednostkiMiary = int.Parse(n.InnerText, ci);
+			if (n != null && n.InnerText.Length > 0) this.IdJednostkiMiary = int.Parse(n.InnerText, ci);
 			
 			n = XmlHelper.GetChildWithName(node, "IloscWJednostcePodstawowej");
-			if (n != null) this.IloscWJednostcePodstawowej = decimal.Parse(n.InnerText, ci);
+			if (n != null && n.InnerText.Length > 0) this.IloscWJednostcePodstawowej = decimal.Parse(n.InnerText, ci);
 			
 			n = XmlHelper.GetChildWithName(node, "Przelicznik");
-			if (n != null) this.Przelicznik = decimal.Parse(n.InnerText, ci);
+			if (n != null && n.InnerText.Length > 0) this.Przelicznik = decimal.Parse(n.InnerText, ci);
 			
 			n = XmlHelper.GetChildWithName(node, "IdKoduKreskowego");
-			if (n != null) this.IdKoduKreskowego = long.Parse(n.InnerText, ci);
+			if (n != null && n.InnerText.Length > 0) this.IdKoduKreskowego = long.Parse(n.InnerText, ci);
 			
 			// The Guid constructor throws FormatException if the text is not a GUID. Unlike the
 			// other values, these UID keys are read only from elements, not in the attribute form
