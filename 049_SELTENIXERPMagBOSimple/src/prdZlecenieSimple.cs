@@ -194,9 +194,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         
         /// <summary>
         /// Reads values from child elements named after the properties. A missing element leaves
-        /// the property at its default: zero, DateTime.MinValue, or null. An element that is
-        /// present but holds empty or malformed text makes the matching Parse call throw, and
-        /// construction is abandoned.
+        /// the property at its default: zero, DateTime.MinValue, or null, and an empty one leaves a
+        /// nullable property null. Any other element that is present but holds empty or malformed
+        /// text makes the matching Parse call throw, and construction is abandoned.
         /// </summary>
         public prdZlecenieSimple(XmlNode node)
         {
@@ -222,7 +222,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (nodeChild != null) Uwagi = nodeChild.InnerText; 
             
             nodeChild = XmlHelper.GetChildWithName(node, "IdLokalizacji");
-            if (nodeChild != null) IdLokalizacji = Int64.Parse(nodeChild.InnerText, enUS); 
+            if (nodeChild != null && nodeChild.InnerText.Length > 0) IdLokalizacji = Int64.Parse(nodeChild.InnerText, enUS); 
             
             nodeChild = XmlHelper.GetChildWithName(node, "DataWydaniaSkladnikow");
             if (nodeChild != null) DataWydaniaSkladnikow = DateTime.Parse(nodeChild.InnerText, enUS); 
@@ -237,16 +237,16 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (nodeChild != null) Wystawil = nodeChild.InnerText; 
             
             nodeChild = XmlHelper.GetChildWithName(node, "WartoscRw");
-            if (nodeChild != null) WartoscRw = Decimal.Parse(nodeChild.InnerText, enUS); 
+            if (nodeChild != null && nodeChild.InnerText.Length > 0) WartoscRw = Decimal.Parse(nodeChild.InnerText, enUS); 
             
             nodeChild = XmlHelper.GetChildWithName(node, "WartoscPw");
-            if (nodeChild != null) WartoscPw = Decimal.Parse(nodeChild.InnerText, enUS); 
+            if (nodeChild != null && nodeChild.InnerText.Length > 0) WartoscPw = Decimal.Parse(nodeChild.InnerText, enUS); 
             
             nodeChild = XmlHelper.GetChildWithName(node, "IdPracownika");
-            if (nodeChild != null) IdPracownika = Int64.Parse(nodeChild.InnerText, enUS); 
+            if (nodeChild != null && nodeChild.InnerText.Length > 0) IdPracownika = Int64.Parse(nodeChild.InnerText, enUS); 
             
             nodeChild = XmlHelper.GetChildWithName(node, "IdPlanu");
-            if (nodeChild != null) IdPlanu = Int64.Parse(nodeChild.InnerText, enUS); 
+            if (nodeChild != null && nodeChild.InnerText.Length > 0) IdPlanu = Int64.Parse(nodeChild.InnerText, enUS); 
             
             nodeChild = XmlHelper.GetChildWithName(node, "SUID");
             // new Guid throws on any text that is not a well-formed GUID. There is no TryParse
