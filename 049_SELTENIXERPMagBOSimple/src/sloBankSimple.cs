@@ -106,8 +106,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
         /// <summary>
         /// Element form. IdAdresuUID is read only here, from a GUID string, and a bad format
-        /// throws. Nullable Ids are set only when the element exists, and empty text throws instead
-        /// of giving null.
+        /// throws. Nullable Ids are set only when the element exists and is not empty; an empty one
+        /// gives null.
         /// </summary>
         public sloBankSimple(XmlNode node)
         {
@@ -121,12 +121,12 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             subNode = XmlHelper.GetChildWithName(node, "Nazwa");
             if (subNode != null) Nazwa = subNode.InnerText;
             subNode = XmlHelper.GetChildWithName(node, "IdAdresu");
-            if (subNode != null) IdAdresu = long.Parse(subNode.InnerText, enUS);
+            if (subNode != null && subNode.InnerText.Length > 0) IdAdresu = long.Parse(subNode.InnerText, enUS);
             subNode = XmlHelper.GetChildWithName(node, "IdBankuDoKursow");
-            if (subNode != null) IdBankuDoKursow = long.Parse(subNode.InnerText, enUS);
+            if (subNode != null && subNode.InnerText.Length > 0) IdBankuDoKursow = long.Parse(subNode.InnerText, enUS);
             subNode = XmlHelper.GetChildWithName(node, "CzyCentralaDoKursow");
-            // Only "1" counts as true.
-            if (subNode != null) CzyCentralaDoKursow = (subNode.InnerText == "1" ? true : false);
+            // Only "1" or "true" counts as true.
+            if (subNode != null) CzyCentralaDoKursow = (subNode.InnerText == "1" || subNode.InnerText == "true" ? true : false);
             subNode = XmlHelper.GetChildWithName(node, "IdAdresuUID");
             if (subNode != null) IdAdresuUID = new Guid(subNode.InnerText);
         }
@@ -156,7 +156,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
         /// <summary>
         /// IdAdresuUID and the relations are not written. A null IdAdresu or IdBankuDoKursow gives
-        /// an empty element, which the element reader cannot parse back as long.
+        /// an empty element, which the element reader reads back as null.
         /// </summary>
         public XElement CreateXElementForColumns()
         {
