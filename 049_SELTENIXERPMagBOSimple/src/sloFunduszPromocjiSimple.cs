@@ -125,8 +125,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
         /// <summary>
         /// Reads the element form. Only the four columns are read; all related lists stay null. A
-        /// missing element leaves its field at the default, so a missing StawkaNaliczenia stays
-        /// null rather than becoming zero.
+        /// missing element leaves its field at the default, so a missing or empty StawkaNaliczenia
+        /// stays null rather than becoming zero.
         /// </summary>
         public sloFunduszPromocjiSimple(XmlNode node)
         {    
@@ -146,7 +146,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             data = XmlHelper.GetChildWithName(node, "StawkaNaliczenia");
             // Parsed with the en-US culture, so the decimal separator must be a point, for example
             // "0.05".
-            if (data != null)
+            if (data != null && data.InnerText.Length > 0)
                 StawkaNaliczenia = decimal.Parse(data.InnerText, cInfo);
         }
 
