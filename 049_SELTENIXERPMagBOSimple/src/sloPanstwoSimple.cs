@@ -126,16 +126,15 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			if(node2 != null)
 				this.Nazwa = node2.InnerText;
 
-			// An empty IdWaluty node makes int.Parse throw instead of giving null, so a missing
-			// currency must be sent as a missing node.
+			// A missing or empty IdWaluty node gives null.
 			node2 = XmlHelper.GetChildWithName(node, "IdWaluty");
-			if(node2 != null)
+			if(node2 != null && node2.InnerText.Length > 0)
 				this.IdWaluty = int.Parse(node2.InnerText, ci);
 
-			// Only the exact text "1" gives true; "true", "True" or " 1" all read as false.
+			// Only the exact text "1" or "true" gives true; "True" or " 1" read as false.
 			node2 = XmlHelper.GetChildWithName(node, "CzyUE");
 			if(node2 != null)
-				this.CzyUE = (node2.InnerText == "1" ? true : false);
+				this.CzyUE = (node2.InnerText == "1" || node2.InnerText == "true" ? true : false);
 
 			node2 = XmlHelper.GetChildWithName(node, "IdWalutyUID");
 			if(node2 != null)
