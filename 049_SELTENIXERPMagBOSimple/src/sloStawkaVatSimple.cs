@@ -120,7 +120,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 		sub = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Wartosc");
 		// en-US parsing expects a dot as the decimal separator, so "23.00" parses and "23,00"
 		// throws FormatException.
-		if(sub != null) Wartosc = decimal.Parse(sub.InnerText, enUS);
+		if(sub != null && sub.InnerText.Length > 0) Wartosc = decimal.Parse(sub.InnerText, enUS);
 		
 	}public sloStawkaVatSimple(XmlNode node, string wersja)
 		{
@@ -140,8 +140,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 	}
 		
 		/// <summary>
-		/// A null Wartosc gives an empty Wartosc element, and decimal.Parse on its empty text then
-		/// throws if this output is read back.
+		/// A null Wartosc gives an empty Wartosc element, which the element constructor reads back
+		/// as null.
 		/// </summary>
 		public XElement CreateXElementForColumns()
 		{
