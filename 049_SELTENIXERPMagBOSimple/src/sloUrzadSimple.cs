@@ -95,8 +95,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             System.Xml.XmlNode tNode = null;
             System.Xml.XmlNodeList nodes = null;
             // Each field is set only when its child element exists; a missing element keeps the
-            // default, for example 0 for IdUrzedu or null for IdAdresu. An element that is present
-            // but empty or non-numeric makes Parse throw.
+            // default, for example 0 for IdUrzedu or null for IdAdresu, which an empty element also
+            // leaves null. Any other element that is present but empty or non-numeric makes Parse
+            // throw.
             tNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdUrzedu");
             if (tNode != null)
                 this.IdUrzedu = long.Parse(tNode.InnerText, ci);
@@ -110,7 +111,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (tNode != null)
                 this.IdS = tNode.InnerText;
             tNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdAdresu");
-            if (tNode != null)
+            if (tNode != null && tNode.InnerText.Length > 0)
                 this.IdAdresu = long.Parse(tNode.InnerText, ci);
             // SUID and DataOstatniejModyfikacji are read only in this element form; the attribute
             // form and CreateXElementForColumns skip them.
@@ -153,7 +154,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         /// <summary>
         /// Writes only the five table columns, without SUID, the modification date, the UID or the
         /// nested objects. A null IdAdresu gives an empty IdAdresu element, which the XmlNode
-        /// constructor would then fail to parse.
+        /// constructor reads back as null.
         /// </summary>
         public System.Xml.Linq.XElement CreateXElementForColumns()
         {
