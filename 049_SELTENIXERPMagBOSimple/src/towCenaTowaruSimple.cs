@@ -62,21 +62,22 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             System.Xml.XmlNode xmlNode = null;
 
             xmlNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdTowaru");
-            // A missing element leaves the field at its default (0 or null). An element that is
-            // present but empty or malformed makes Parse throw a FormatException.
+            // A missing element leaves the field at its default (0 or null), and an empty one leaves
+            // a nullable price null. Any other element that is present but empty or malformed makes
+            // Parse throw a FormatException.
             if (xmlNode != null) this.IdTowaru = long.Parse(xmlNode.InnerText, enUS);
             xmlNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdTypuCeny");
             if (xmlNode != null) this.IdTypuCeny = int.Parse(xmlNode.InnerText, enUS);
             xmlNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CenaNetto");
-            if (xmlNode != null) this.CenaNetto = decimal.Parse(xmlNode.InnerText, enUS);
+            if (xmlNode != null && xmlNode.InnerText.Length > 0) this.CenaNetto = decimal.Parse(xmlNode.InnerText, enUS);
             xmlNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CenaBrutto");
-            if (xmlNode != null) this.CenaBrutto = decimal.Parse(xmlNode.InnerText, enUS);
+            if (xmlNode != null && xmlNode.InnerText.Length > 0) this.CenaBrutto = decimal.Parse(xmlNode.InnerText, enUS);
             xmlNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Marza");
-            if (xmlNode != null) this.Marza = decimal.Parse(xmlNode.InnerText, enUS);
+            if (xmlNode != null && xmlNode.InnerText.Length > 0) this.Marza = decimal.Parse(xmlNode.InnerText, enUS);
             xmlNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Narzut");
-            if (xmlNode != null) this.Narzut = decimal.Parse(xmlNode.InnerText, enUS);
+            if (xmlNode != null && xmlNode.InnerText.Length > 0) this.Narzut = decimal.Parse(xmlNode.InnerText, enUS);
             xmlNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "KursWaluty");
-            if (xmlNode != null) this.KursWaluty = decimal.Parse(xmlNode.InnerText, enUS);
+            if (xmlNode != null && xmlNode.InnerText.Length > 0) this.KursWaluty = decimal.Parse(xmlNode.InnerText, enUS);
             xmlNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "SUID");
             // SUID, the modification date and the two UID links are read only from child elements.
             // The attribute constructor does not read them.
