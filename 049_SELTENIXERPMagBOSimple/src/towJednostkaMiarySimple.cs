@@ -213,7 +213,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
 		/// <summary>
 		/// Reads values from child elements. A missing element leaves the property at its default,
-		/// but an element that is present must parse. Malformed numbers, dates or GUIDs throw
+		/// and an empty one leaves a nullable number null, but any other element that is present
+		/// must parse. Malformed numbers, dates or GUIDs throw
 		/// FormatException, and any properties already set stay set.
 		/// </summary>
 		public towJednostkaMiarySimple(XmlNode node)
@@ -226,13 +227,13 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			tmp = XmlHelper.GetChildWithName(node, "IdJednostkiMiary");
 			if (tmp != null) this.IdJednostkiMiary = int.Parse(tmp.InnerText, ci);
 			tmp = XmlHelper.GetChildWithName(node, "IdTowaru");
-			if (tmp != null) this.IdTowaru = long.Parse(tmp.InnerText, ci);
+			if (tmp != null && tmp.InnerText.Length > 0) this.IdTowaru = long.Parse(tmp.InnerText, ci);
 			tmp = XmlHelper.GetChildWithName(node, "IdJednostkiPodstawowej");
-			if (tmp != null) this.IdJednostkiPodstawowej = int.Parse(tmp.InnerText, ci);
+			if (tmp != null && tmp.InnerText.Length > 0) this.IdJednostkiPodstawowej = int.Parse(tmp.InnerText, ci);
 			tmp = XmlHelper.GetChildWithName(node, "CzyPodzielna");
-			// Only the exact text "1" gives true. Every other value, including "true" or " 1",
+			// Only the exact text "1" or "true" gives true. Every other value, including " 1",
 			// gives false.
-			if (tmp != null) this.CzyPodzielna = tmp.InnerText == "1" ? true : false;
+			if (tmp != null) this.CzyPodzielna = tmp.InnerText == "1" || tmp.InnerText == "true" ? true : false;
 			tmp = XmlHelper.GetChildWithName(node, "Przelicznik");
 			if (tmp != null) this.Przelicznik = decimal.Parse(tmp.InnerText, ci);
 			tmp = XmlHelper.GetChildWithName(node, "Opis");
@@ -240,17 +241,17 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			tmp = XmlHelper.GetChildWithName(node, "IdS");
 			if (tmp != null) this.IdS = tmp.InnerText;
 			tmp = XmlHelper.GetChildWithName(node, "Wysokosc");
-			if (tmp != null) this.Wysokosc = decimal.Parse(tmp.InnerText, ci);
+			if (tmp != null && tmp.InnerText.Length > 0) this.Wysokosc = decimal.Parse(tmp.InnerText, ci);
 			tmp = XmlHelper.GetChildWithName(node, "Szerokosc");
-			if (tmp != null) this.Szerokosc = decimal.Parse(tmp.InnerText, ci);
+			if (tmp != null && tmp.InnerText.Length > 0) this.Szerokosc = decimal.Parse(tmp.InnerText, ci);
 			tmp = XmlHelper.GetChildWithName(node, "Glebokosc");
-			if (tmp != null) this.Glebokosc = decimal.Parse(tmp.InnerText, ci);
+			if (tmp != null && tmp.InnerText.Length > 0) this.Glebokosc = decimal.Parse(tmp.InnerText, ci);
 			tmp = XmlHelper.GetChildWithName(node, "WagaNetto");
-			if (tmp != null) this.WagaNetto = decimal.Parse(tmp.InnerText, ci);
+			if (tmp != null && tmp.InnerText.Length > 0) this.WagaNetto = decimal.Parse(tmp.InnerText, ci);
 			tmp = XmlHelper.GetChildWithName(node, "WagaBrutto");
-			if (tmp != null) this.WagaBrutto = decimal.Parse(tmp.InnerText, ci);
+			if (tmp != null && tmp.InnerText.Length > 0) this.WagaBrutto = decimal.Parse(tmp.InnerText, ci);
 			tmp = XmlHelper.GetChildWithName(node, "CzyMaOpakowanie");
-			if (tmp != null) this.CzyMaOpakowanie = tmp.InnerText == "1" ? true : false;
+			if (tmp != null) this.CzyMaOpakowanie = tmp.InnerText == "1" || tmp.InnerText == "true" ? true : false;
 			tmp = XmlHelper.GetChildWithName(node, "SUID");
 			// The synchronisation fields and the UID links are read only by this element-based
 			// constructor. The attribute-based constructor never sets them.
@@ -280,7 +281,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			tmp = XmlHelper.GetAttributeValue(node, "IdJednostkiPodstawowej", false);
 			if (tmp != null) this.IdJednostkiPodstawowej = int.Parse(tmp, ci);
 			tmp = XmlHelper.GetAttributeValue(node, "CzyPodzielna", false);
-			// As with elements, only "1" counts as true.
+			// Only "1" counts as true here.
 			if (tmp != null) this.CzyPodzielna = tmp == "1" ? true : false;
 			tmp = XmlHelper.GetAttributeValue(node, "Przelicznik", false);
 			if (tmp != null) this.Przelicznik = decimal.Parse(tmp, ci);
