@@ -277,7 +277,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (data != null)
                 IdTowaru = long.Parse(data.InnerText, cInfo);
             data = XmlHelper.GetChildWithName(node, "IdJednostki");
-            if (data != null)
+            if (data != null && data.InnerText.Length > 0)
                 IdJednostki = int.Parse(data.InnerText, cInfo);
             data = XmlHelper.GetChildWithName(node, "Ilosc");
             if (data != null)
@@ -286,10 +286,10 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (data != null)
                 KodWariantu = data.InnerText;
             data = XmlHelper.GetChildWithName(node, "CzyCenaIndywidualna");
-            // Only the exact text "1" sets the flag. Any other text, including "true" as written
-            // by CreateXElementForColumns, gives false.
+            // Only the exact text "1" or "true", as written by CreateXElementForColumns, sets the
+            // flag. Any other text gives false.
             if (data != null)
-                CzyCenaIndywidualna = (data.InnerText == "1" ? true : false);
+                CzyCenaIndywidualna = (data.InnerText == "1" || data.InnerText == "true" ? true : false);
             data = XmlHelper.GetChildWithName(node, "Nazwa");
             if (data != null)
                 Nazwa = data.InnerText;
