@@ -82,13 +82,12 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			tmpNode = XmlHelper.GetChildWithName(node, "IdTabeli");
 			if (tmpNode != null)IdTabeli = Int32.Parse(tmpNode.InnerText, nfi);
 			tmpNode = XmlHelper.GetChildWithName(node, "IdGrupy");
-			// An element that is present but empty throws a FormatException rather than giving
-			// null, because only a missing element is skipped.
-			if (tmpNode != null)IdGrupy = Int32.Parse(tmpNode.InnerText, nfi);
+			// A missing or empty element leaves the value null.
+			if (tmpNode != null && tmpNode.InnerText.Length > 0)IdGrupy = Int32.Parse(tmpNode.InnerText, nfi);
 			tmpNode = XmlHelper.GetChildWithName(node, "IdTypuCeny");
-			if (tmpNode != null)IdTypuCeny = Int32.Parse(tmpNode.InnerText, nfi);
+			if (tmpNode != null && tmpNode.InnerText.Length > 0)IdTypuCeny = Int32.Parse(tmpNode.InnerText, nfi);
 			tmpNode = XmlHelper.GetChildWithName(node, "Rabat");
-			if (tmpNode != null)Rabat = decimal.Parse(tmpNode.InnerText, nfi);
+			if (tmpNode != null && tmpNode.InnerText.Length > 0)Rabat = decimal.Parse(tmpNode.InnerText, nfi);
 			tmpNode = XmlHelper.GetChildWithName(node, "IdGrupyUID");
 			if (tmpNode != null)IdGrupyUID = new Guid(tmpNode.InnerText);
 			tmpNode = XmlHelper.GetChildWithName(node, "IdTypuCenyUID");
@@ -119,8 +118,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
 		#region Konwersje
 		/// <summary>
-		/// A null IdGrupy, IdTypuCeny or Rabat still produces an empty element, so the
-		/// element-based constructor would then fail to parse it.
+		/// A null IdGrupy, IdTypuCeny or Rabat still produces an empty element, which the
+		/// element-based constructor reads back as null.
 		/// </summary>
 		public XElement CreateXElementForColumns()
         {
