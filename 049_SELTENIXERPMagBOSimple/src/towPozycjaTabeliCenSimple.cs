@@ -63,7 +63,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
       
     /// <summary>
     /// Reads child elements; each absent element leaves its property unchanged, so nullable values
-    /// stay null and IdPozycji and IdTabeli stay 0.
+    /// stay null and IdPozycji and IdTabeli stay 0. An empty element leaves a nullable value null.
     /// </summary>
     public towPozycjaTabeliCenSimple(XmlNode node)
     {
@@ -78,30 +78,30 @@ namespace SELTENIX.ERP.Mag.BO.Simple
       // OverflowException.
       if (targetNode != null) this.IdTabeli = Int32.Parse(targetNode.InnerText, ci);
       targetNode = XmlHelper.GetChildWithName(node, "IdTowaru");
-      if (targetNode != null) this.IdTowaru = Int64.Parse(targetNode.InnerText, ci);
+      if (targetNode != null && targetNode.InnerText.Length > 0) this.IdTowaru = Int64.Parse(targetNode.InnerText, ci);
       targetNode = XmlHelper.GetChildWithName(node, "Indeks");
       if (targetNode != null) this.Indeks = targetNode.InnerText;
       targetNode = XmlHelper.GetChildWithName(node, "Nazwa");
       if (targetNode != null) this.Nazwa = targetNode.InnerText;
       targetNode = XmlHelper.GetChildWithName(node, "Rodzaj");
-      if (targetNode != null) this.Rodzaj = Int32.Parse(targetNode.InnerText, ci);
+      if (targetNode != null && targetNode.InnerText.Length > 0) this.Rodzaj = Int32.Parse(targetNode.InnerText, ci);
       targetNode = XmlHelper.GetChildWithName(node, "CenaNetto");
       // Prices use en-US parsing, so "12.50" reads as 12.50 while "12,50" throws FormatException.
-      if (targetNode != null) this.CenaNetto = Decimal.Parse(targetNode.InnerText, ci);
+      if (targetNode != null && targetNode.InnerText.Length > 0) this.CenaNetto = Decimal.Parse(targetNode.InnerText, ci);
       targetNode = XmlHelper.GetChildWithName(node, "CenaBrutto");
-      if (targetNode != null) this.CenaBrutto = Decimal.Parse(targetNode.InnerText, ci);
+      if (targetNode != null && targetNode.InnerText.Length > 0) this.CenaBrutto = Decimal.Parse(targetNode.InnerText, ci);
       targetNode = XmlHelper.GetChildWithName(node, "Rabat");
-      if (targetNode != null) this.Rabat = Decimal.Parse(targetNode.InnerText, ci);
+      if (targetNode != null && targetNode.InnerText.Length > 0) this.Rabat = Decimal.Parse(targetNode.InnerText, ci);
       targetNode = XmlHelper.GetChildWithName(node, "IdTypuCeny");
-      if (targetNode != null) this.IdTypuCeny = Int32.Parse(targetNode.InnerText, ci);
+      if (targetNode != null && targetNode.InnerText.Length > 0) this.IdTypuCeny = Int32.Parse(targetNode.InnerText, ci);
       targetNode = XmlHelper.GetChildWithName(node, "CenaStala");
-      if (targetNode != null) this.CenaStala = Decimal.Parse(targetNode.InnerText, ci);
+      if (targetNode != null && targetNode.InnerText.Length > 0) this.CenaStala = Decimal.Parse(targetNode.InnerText, ci);
       targetNode = XmlHelper.GetChildWithName(node, "CenaStalaBruttoNetto");
-      // Only "1" counts as true; any other text, including "true", sets false rather than leaving
-      // the value null.
-      if (targetNode != null) this.CenaStalaBruttoNetto = (targetNode.InnerText == "1") ? true : false;
+      // Only "1" or "true" counts as true; an empty element leaves the value null, and any other
+      // text sets false.
+      if (targetNode != null && targetNode.InnerText.Length > 0) this.CenaStalaBruttoNetto = (targetNode.InnerText == "1" || targetNode.InnerText == "true") ? true : false;
       targetNode = XmlHelper.GetChildWithName(node, "RodzajRabatu");
-      if (targetNode != null) this.RodzajRabatu = Int32.Parse(targetNode.InnerText, ci);
+      if (targetNode != null && targetNode.InnerText.Length > 0) this.RodzajRabatu = Int32.Parse(targetNode.InnerText, ci);
       // The two UIDs come only from elements; the attribute constructor and the writer both ignore
       // them.
       targetNode = XmlHelper.GetChildWithName(node, "IdTowaruUID");
@@ -158,8 +158,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
     public XElement CreateXElementForColumns()
     {
       XElement _target;
-      // A null nullable value becomes an empty element, and an empty element read back fails the
-      // numeric parse instead of staying null.
+      // A null nullable value becomes an empty element, which reads back as null.
       _target = new XElement("towPozycjaTabeliCen",
         new XElement("IdPozycji", this.IdPozycji),
         new XElement("IdTabeli", this.IdTabeli),
