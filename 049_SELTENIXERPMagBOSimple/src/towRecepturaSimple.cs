@@ -85,7 +85,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
         /// <summary>
         /// Reads child elements by name. A missing element leaves its property at the default, for
-        /// example 0 for IdReceptury, false for CzyDomyslna and null for the nullable ones.
+        /// example 0 for IdReceptury, false for CzyDomyslna and null for the nullable ones, which an
+        /// empty element also leaves null.
         /// </summary>
         public towRecepturaSimple(XmlNode node)
         {
@@ -99,10 +100,10 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (partNode != null)
                 IdReceptury = Int64.Parse(partNode.InnerText,ci);
             partNode = XmlHelper.GetChildWithName(node, "IdTypuReceptury");
-            if (partNode != null)
+            if (partNode != null && partNode.InnerText.Length > 0)
                 IdTypuReceptury = Int32.Parse(partNode.InnerText,ci);
             partNode = XmlHelper.GetChildWithName(node, "IdTowaru");
-            if (partNode != null)
+            if (partNode != null && partNode.InnerText.Length > 0)
                 IdTowaru = Int64.Parse(partNode.InnerText,ci);
             partNode = XmlHelper.GetChildWithName(node, "NazwaReceptury");
             if (partNode != null)
@@ -111,32 +112,32 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (partNode != null)
                 SciezkaDrzewka = partNode.InnerText;
             partNode = XmlHelper.GetChildWithName(node, "IdMagazynu");
-            if (partNode != null)
+            if (partNode != null && partNode.InnerText.Length > 0)
                 IdMagazynu = Int32.Parse(partNode.InnerText,ci);
             partNode = XmlHelper.GetChildWithName(node, "Opis");
             if (partNode != null)
                 Opis = partNode.InnerText;
             partNode = XmlHelper.GetChildWithName(node, "CzyDomyslna");
-            // Only the exact text "1" gives true. Any other text, including "true", gives false.
+            // Only the exact text "1" or "true" gives true. Any other text gives false.
             if (partNode != null)
-                CzyDomyslna = partNode.InnerText == "1" ? true : false;
+                CzyDomyslna = partNode.InnerText == "1" || partNode.InnerText == "true" ? true : false;
             partNode = XmlHelper.GetChildWithName(node, "Aktywna");
-            if (partNode != null)
+            if (partNode != null && partNode.InnerText.Length > 0)
                 Aktywna = Int64.Parse(partNode.InnerText,ci);
             partNode = XmlHelper.GetChildWithName(node, "IdJednostki");
-            if (partNode != null)
+            if (partNode != null && partNode.InnerText.Length > 0)
                 IdJednostki = Int32.Parse(partNode.InnerText,ci);
             partNode = XmlHelper.GetChildWithName(node, "Ilosc");
-            if (partNode != null)
+            if (partNode != null && partNode.InnerText.Length > 0)
                 Ilosc = Decimal.Parse(partNode.InnerText,ci);
             partNode = XmlHelper.GetChildWithName(node, "IdKoduKreskowego");
-            if (partNode != null)
+            if (partNode != null && partNode.InnerText.Length > 0)
                 IdKoduKreskowego = Int64.Parse(partNode.InnerText,ci);
             partNode = XmlHelper.GetChildWithName(node, "DataUtworzenia");
-            if (partNode != null)
+            if (partNode != null && partNode.InnerText.Length > 0)
                 DataUtworzenia = DateTime.Parse(partNode.InnerText,ci);
             partNode = XmlHelper.GetChildWithName(node, "IdRecepturySzablonu");
-            if (partNode != null)
+            if (partNode != null && partNode.InnerText.Length > 0)
                 IdRecepturySzablonu = Int64.Parse(partNode.InnerText,ci);
 
             partNode = XmlHelper.GetChildWithName(node, "IdTowaruUID");
@@ -193,7 +194,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (v != null)
                 Opis = v;
             v = XmlHelper.GetAttributeValue(node, "CzyDomyslna",false);
-            // As with elements, only "1" sets the flag.
+            // Only "1" sets the flag here.
             if (v != null)
                 CzyDomyslna = v == "1" ? true : false;
             v = XmlHelper.GetAttributeValue(node, "Aktywna",false);
