@@ -104,9 +104,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
             }
             tempNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CzyDostepny");
             if ((tempNode != null)) {
-                // Only the exact text "1" gives true. "true", "True", " 1" and an empty element
-                // all give false.
-                this.CzyDostepny = (tempNode.InnerText == "1" ? true : false);
+                // Only the exact text "1" or "true" gives true. "True", " 1" and an empty element
+                // give false.
+                this.CzyDostepny = (tempNode.InnerText == "1" || tempNode.InnerText == "true" ? true : false);
             }
             tempNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Nazwa");
             if ((tempNode != null)) {
@@ -157,8 +157,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
         }
         
         /// <summary>
-        /// CzyDostepny is written by LINQ to XML as "true" or "false", but both XML constructors
-        /// treat only "1" as true. A written value of true therefore reads back as false.
+        /// CzyDostepny is written by LINQ to XML as "true" or "false", which the element constructor
+        /// reads back; the attribute constructor treats only "1" as true.
         /// </summary>
         public System.Xml.Linq.XElement CreateXElementForColumns() {
             System.Xml.Linq.XName tempName = "towTowarEc";
