@@ -61,8 +61,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
       targetNode = XmlHelper.GetChildWithName(node, "IdMagazynu");
       if (targetNode != null) this.IdMagazynu = Int64.Parse(targetNode.InnerText, ci);
       targetNode = XmlHelper.GetChildWithName(node, "Niewidoczny");
-      // Only the exact text "1" gives true, so "true", "True" or "0" all read as false.
-      if (targetNode != null) this.Niewidoczny = (targetNode.InnerText == "1") ? true : false;
+      // Only the exact text "1" or "true" gives true, so "True" or "0" read as false.
+      if (targetNode != null) this.Niewidoczny = (targetNode.InnerText == "1" || targetNode.InnerText == "true") ? true : false;
       targetNode = XmlHelper.GetChildWithName(node, "IdMagazynuUID");
       // The UID values are read only from elements and are not written by
       // CreateXElementForColumns.
@@ -100,8 +100,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
     public XElement CreateXElementForColumns()
     {
       XElement _target;
-      // Niewidoczny is written as "true" or "false", which the readers above take as false because
-      // they only accept "1".
+      // Niewidoczny is written as "true" or "false", which the element reader above reads back;
+      // the attribute reader accepts only "1".
       _target = new XElement("towTowarMagazyn",
         new XElement("IdTowaru", this.IdTowaru),
         new XElement("IdMagazynu", this.IdMagazynu),
