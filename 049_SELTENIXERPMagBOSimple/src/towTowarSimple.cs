@@ -855,7 +855,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
 		/// <summary>
 		/// Reads a record written as child elements, one per column. A column whose element is
-		/// missing keeps its default value, so a partial element leaves the other fields untouched.
+		/// missing keeps its default value, so a partial element leaves the other fields untouched. An
+		/// empty element, as a null is written, leaves a nullable column null.
 		/// Numbers and dates are parsed with the en-US culture, so a decimal such as StanMinimalny
 		/// must use a dot: "12.5" gives 12.5 whatever the machine's locale.
 		/// </summary>
@@ -879,7 +880,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				Nazwa = subnode.InnerText;
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Rodzaj");
-			if(subnode != null)
+			if(subnode != null && subnode.InnerText.Length > 0)
 				Rodzaj = byte.Parse(subnode.InnerText, ci);
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Opis");
@@ -887,11 +888,11 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				Opis = subnode.InnerText;
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdStawkiVatZakupu");
-			if(subnode != null)
+			if(subnode != null && subnode.InnerText.Length > 0)
 				IdStawkiVatZakupu = int.Parse(subnode.InnerText, ci);
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdStawkiVatSprzedazy");
-			if(subnode != null)
+			if(subnode != null && subnode.InnerText.Length > 0)
 				IdStawkiVatSprzedazy = int.Parse(subnode.InnerText, ci);
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "PKWiU");
@@ -903,31 +904,31 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				SWW = subnode.InnerText;
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdJednostkiPodstawowej");
-			if(subnode != null)
+			if(subnode != null && subnode.InnerText.Length > 0)
 				IdJednostkiPodstawowej = int.Parse(subnode.InnerText, ci);
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdJednostkiZakupu");
-			if(subnode != null)
+			if(subnode != null && subnode.InnerText.Length > 0)
 				IdJednostkiZakupu = int.Parse(subnode.InnerText, ci);
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdJednostkiSprzedazy");
-			if(subnode != null)
+			if(subnode != null && subnode.InnerText.Length > 0)
 				IdJednostkiSprzedazy = int.Parse(subnode.InnerText, ci);
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdGrupy");
-			if(subnode != null)
+			if(subnode != null && subnode.InnerText.Length > 0)
 				IdGrupy = int.Parse(subnode.InnerText, ci);
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "StanMinimalny");
-			if(subnode != null)
+			if(subnode != null && subnode.InnerText.Length > 0)
 				StanMinimalny = decimal.Parse(subnode.InnerText, ci);
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "StanMaksymalny");
-			if(subnode != null)
+			if(subnode != null && subnode.InnerText.Length > 0)
 				StanMaksymalny = decimal.Parse(subnode.InnerText, ci);
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdProducenta");
-			if(subnode != null)
+			if(subnode != null && subnode.InnerText.Length > 0)
 				IdProducenta = long.Parse(subnode.InnerText, ci);
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IndeksProducenta");
@@ -939,7 +940,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				WwwProducenta = subnode.InnerText;
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CenaBazowa");
-			if(subnode != null)
+			if(subnode != null && subnode.InnerText.Length > 0)
 				CenaBazowa = decimal.Parse(subnode.InnerText, ci);
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Zdjecie");
@@ -947,7 +948,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				Zdjecie = Convert.FromBase64String(subnode.InnerText);
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdDostawcy");
-			if(subnode != null)
+			if(subnode != null && subnode.InnerText.Length > 0)
 				IdDostawcy = long.Parse(subnode.InnerText, ci);
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IndeksDostawcy");
@@ -959,7 +960,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				WwwDostawcy = subnode.InnerText;
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdMetodyWydawaniaTowaru");
-			if(subnode != null)
+			if(subnode != null && subnode.InnerText.Length > 0)
 				IdMetodyWydawaniaTowaru = int.Parse(subnode.InnerText, ci);
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdS");
@@ -967,14 +968,14 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				IdS = subnode.InnerText;
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdKoduKreskowego");
-			if(subnode != null)
+			if(subnode != null && subnode.InnerText.Length > 0)
 				IdKoduKreskowego = long.Parse(subnode.InnerText, ci);
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CzyVATMarza");
-			// Only the exact text "1" gives true. Any other text, including "0" and empty, gives
-			// false.
+			// Only the exact text "1" or "true" gives true. Any other text, including "0" and empty,
+			// gives false.
 			if(subnode != null)
-				CzyVATMarza = (subnode.InnerText == "1") ? true : false;
+				CzyVATMarza = (subnode.InnerText == "1" || subnode.InnerText == "true") ? true : false;
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdTypuTowaru");
 			if(subnode != null)
@@ -985,24 +986,24 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				CzasRealizacjiDostawy = int.Parse(subnode.InnerText, ci);
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdFunduszuPromocji");
-			if(subnode != null)
+			if(subnode != null && subnode.InnerText.Length > 0)
 				IdFunduszuPromocji = int.Parse(subnode.InnerText, ci);
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdDomyslnejKalkulacji");
-			if(subnode != null)
+			if(subnode != null && subnode.InnerText.Length > 0)
 				IdDomyslnejKalkulacji = int.Parse(subnode.InnerText, ci);
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CzyPojedynczaPartia");
 			if(subnode != null)
-				CzyPojedynczaPartia = (subnode.InnerText == "1") ? true : false;
+				CzyPojedynczaPartia = (subnode.InnerText == "1" || subnode.InnerText == "true") ? true : false;
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Aktywny");
-			if(subnode != null)
+			if(subnode != null && subnode.InnerText.Length > 0)
 				Aktywny = long.Parse(subnode.InnerText, ci);
 
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CzyWariantWymagany");
-			if(subnode != null)
-				CzyWariantWymagany = (subnode.InnerText == "1") ? true : false;
+			if(subnode != null && subnode.InnerText.Length > 0)
+				CzyWariantWymagany = (subnode.InnerText == "1" || subnode.InnerText == "true") ? true : false;
 
 			// The sync identity and the modification date are read only by this element-based
 			// reader. The attribute-based reader and the copy constructor do not set them.
@@ -1205,7 +1206,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				IdKoduKreskowego = long.Parse(nodeValue, ci);
 
 			nodeValue = SELTENIX.Core.Interfaces.XmlHelper.GetAttributeValue(node, "CzyVATMarza", false);
-			// Same rule as the element reader: only "1" means true.
+			// Only "1" means true here.
 			if(nodeValue != null)
 				CzyVATMarza = (nodeValue == "1") ? true : false;
 
