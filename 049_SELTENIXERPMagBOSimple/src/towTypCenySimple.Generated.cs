@@ -257,7 +257,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             XmlNode tempNode = null;
             tempNode = XmlHelper.GetChildWithName(node, "IdTypuCeny");
             // A missing child element leaves the property at its default. Text that is present but
-            // not a valid number throws FormatException, and an empty element does as well.
+            // not a valid number throws FormatException, and an empty element does as well, except
+            // for a nullable column, which it leaves null.
             if (tempNode != null) IdTypuCeny = Int32.Parse(tempNode.InnerText, invC);
             tempNode = XmlHelper.GetChildWithName(node, "Nazwa");
             if (tempNode != null) Nazwa = tempNode.InnerText;
@@ -268,16 +269,16 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             tempNode = XmlHelper.GetChildWithName(node, "IdS");
             if (tempNode != null) IdS = tempNode.InnerText;
             tempNode = XmlHelper.GetChildWithName(node, "IdWaluty");
-            if (tempNode != null) IdWaluty = Int32.Parse(tempNode.InnerText, invC);
+            if (tempNode != null && tempNode.InnerText.Length > 0) IdWaluty = Int32.Parse(tempNode.InnerText, invC);
             tempNode = XmlHelper.GetChildWithName(node, "IdTabeliKursow");
-            if (tempNode != null) IdTabeliKursow = Int64.Parse(tempNode.InnerText, invC);
+            if (tempNode != null && tempNode.InnerText.Length > 0) IdTabeliKursow = Int64.Parse(tempNode.InnerText, invC);
             tempNode = XmlHelper.GetChildWithName(node, "RodzajKursu");
-            if (tempNode != null) RodzajKursu = Int32.Parse(tempNode.InnerText, invC);
+            if (tempNode != null && tempNode.InnerText.Length > 0) RodzajKursu = Int32.Parse(tempNode.InnerText, invC);
             tempNode = XmlHelper.GetChildWithName(node, "IdBanku");
-            if (tempNode != null) IdBanku = Int64.Parse(tempNode.InnerText, invC);
+            if (tempNode != null && tempNode.InnerText.Length > 0) IdBanku = Int64.Parse(tempNode.InnerText, invC);
             tempNode = XmlHelper.GetChildWithName(node, "CzyStalaCena");
-            // Only the exact text "1" gives true. Any other text gives false.
-            if (tempNode != null) CzyStalaCena = (tempNode.InnerText == "1" ? true : false);
+            // Only the exact text "1" or "true" gives true. Any other text gives false.
+            if (tempNode != null) CzyStalaCena = (tempNode.InnerText == "1" || tempNode.InnerText == "true" ? true : false);
             // SUID, DataOstatniejModyfikacji and IdWalutyUID are read only by this element-based
             // constructor. The attribute constructor and CreateXElementForColumns do not handle
             // them.
@@ -324,7 +325,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             tempNode = XmlHelper.GetAttributeValue(node, "IdBanku", false);
             if (tempNode != null) IdBanku = Int64.Parse(tempNode, invC);
             tempNode = XmlHelper.GetAttributeValue(node, "CzyStalaCena", false);
-            // As with the element form, only "1" sets the flag.
+            // Only "1" sets the flag here.
             if (tempNode != null) CzyStalaCena = (tempNode == "1" ? true : false);
         }
 
