@@ -65,14 +65,14 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 		if(sub != null) Nazwa = sub.InnerText;
 		
 		sub = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CzyKontrolaStanow");
-		// Only the exact text "1" gives true; "true", "True" or "0" all give false.
-		if(sub != null) CzyKontrolaStanow = (sub.InnerText=="1")?true:false;
+		// Only the exact text "1" or "true" gives true; "True" or "0" give false.
+		if(sub != null) CzyKontrolaStanow = (sub.InnerText=="1" || sub.InnerText=="true")?true:false;
 		
 		sub = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CzyObslugaReceptur");
-		if(sub != null) CzyObslugaReceptur = (sub.InnerText=="1")?true:false;
+		if(sub != null) CzyObslugaReceptur = (sub.InnerText=="1" || sub.InnerText=="true")?true:false;
 		
 		sub = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CzySystemowy");
-		if(sub != null) CzySystemowy = (sub.InnerText=="1")?true:false;
+		if(sub != null) CzySystemowy = (sub.InnerText=="1" || sub.InnerText=="true")?true:false;
 		
 	}public towTypTowaruSimple(XmlNode node, string wersja)
 		{
@@ -98,8 +98,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 		
 		/// <summary>
 		/// Writes only the column values, not the child lists. Booleans are written as "true" or
-		/// "false", which the readers above turn into false, so this output does not read back
-		/// through them unchanged.
+		/// "false", which the element reader above reads back; the attribute reader takes only "1"
+		/// as true.
 		/// </summary>
 		public XElement CreateXElementForColumns()
 		{
