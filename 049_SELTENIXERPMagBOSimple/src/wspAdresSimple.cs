@@ -289,7 +289,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
         /// <summary>
         /// Reads values from child elements. A missing element leaves the property at its default,
         /// so 0 for IdAdresu and null for strings and nullable values. An element that is present
-        /// but empty sets a string to "", and for a number, Guid or date it throws FormatException.
+        /// but empty sets a string to "" and leaves the nullable IdPodmiotu null; for any other
+        /// number, Guid or date it throws FormatException.
         /// </summary>
         public wspAdresSimple(System.Xml.XmlNode node) {
             // Numbers and dates are parsed with en-US rules whatever the thread culture is, so a
@@ -334,7 +335,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
                 this.KodKraju = tempNode.InnerText;
             }
             tempNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdPodmiotu");
-            if ((tempNode != null)) {
+            if ((tempNode != null && tempNode.InnerText.Length > 0)) {
                 this.IdPodmiotu = long.Parse(tempNode.InnerText, provider);
             }
             // Only this element-based path reads SUID, DataOstatniejModyfikacji and IdPodmiotuUID.
@@ -408,7 +409,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
         /// <summary>
         /// Writes only the column fields as child elements named like the properties, so the
         /// element constructor can read them back. A null string or a null IdPodmiotu produces an
-        /// empty element. Reading that empty IdPodmiotu back fails in long.Parse.
+        /// empty element. That empty IdPodmiotu reads back as null.
         /// </summary>
         public System.Xml.Linq.XElement CreateXElementForColumns() {
             System.Xml.Linq.XName tempName = "wspAdres";
