@@ -137,7 +137,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (n != null)
                UIDDokumentu = new Guid(n.InnerText);
             n = XmlHelper.GetChildWithName(node, "UIDSesji");
-            if (n != null)
+            if (n != null && n.InnerText.Length > 0)
                UIDSesji = new Guid(n.InnerText);
             n = XmlHelper.GetChildWithName(node, "Dane");
             // Dane travels as Base64: the text "AQID" gives the three bytes 1, 2, 3, and an empty
@@ -145,19 +145,19 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (n != null)
                Dane = Convert.FromBase64String(n.InnerText);
             n = XmlHelper.GetChildWithName(node, "IdTypuDokumentu");
-            if (n != null)
+            if (n != null && n.InnerText.Length > 0)
                IdTypuDokumentu = Int32.Parse(n.InnerText, record);
             n = XmlHelper.GetChildWithName(node, "DataUtworzenia");
-            if (n != null)
+            if (n != null && n.InnerText.Length > 0)
                DataUtworzenia = DateTime.Parse(n.InnerText, record);
             n = XmlHelper.GetChildWithName(node, "DataModyfikacji");
-            if (n != null)
+            if (n != null && n.InnerText.Length > 0)
                DataModyfikacji = DateTime.Parse(n.InnerText, record);
             n = XmlHelper.GetChildWithName(node, "Status");
             if (n != null)
                Status = Int32.Parse(n.InnerText, record);
             n = XmlHelper.GetChildWithName(node, "IdUzytkownika");
-            if (n != null)
+            if (n != null && n.InnerText.Length > 0)
                IdUzytkownika = Int64.Parse(n.InnerText, record);
             n = XmlHelper.GetChildWithName(node, "IdRekordu");
             if (n != null)
