@@ -55,8 +55,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 		}
 		/// <summary>
 		/// Reads one child element per property; a missing element leaves that property at its
-		/// default (null, or 0 for IdDokumentu). A present but malformed element throws a format
-		/// exception and nothing is returned.
+		/// default (null, or 0 for IdDokumentu), as an empty element does for a nullable one. A
+		/// present but malformed element throws a format exception and nothing is returned.
 		/// </summary>
 		public wspDokumentSimple(XmlNode node) 
 		{
@@ -68,34 +68,33 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdDokumentu");
 			if (subnode != null) IdDokumentu = System.Convert.ToInt64(subnode.InnerText,culture);
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdTypuDokumentu");
-			if (subnode != null) IdTypuDokumentu = System.Convert.ToInt32(subnode.InnerText,culture);
+			if (subnode != null && subnode.InnerText.Length > 0) IdTypuDokumentu = System.Convert.ToInt32(subnode.InnerText,culture);
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "UID");
-			// The Guid constructor takes no culture and throws on an empty element, so an empty
-			// UID tag fails rather than giving null.
-			if (subnode != null) UID = new System.Guid(subnode.InnerText);
+			// The Guid constructor takes no culture. An empty UID tag gives null.
+			if (subnode != null && subnode.InnerText.Length > 0) UID = new System.Guid(subnode.InnerText);
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "UIDSesjiZakladaSemafor");
-			if (subnode != null) UIDSesjiZakladaSemafor = new System.Guid(subnode.InnerText);
+			if (subnode != null && subnode.InnerText.Length > 0) UIDSesjiZakladaSemafor = new System.Guid(subnode.InnerText);
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "DataZakladaniaSemafor");
-			if (subnode != null) DataZakladaniaSemafor = System.Convert.ToDateTime(subnode.InnerText, culture);
+			if (subnode != null && subnode.InnerText.Length > 0) DataZakladaniaSemafor = System.Convert.ToDateTime(subnode.InnerText, culture);
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "DataWygasnieciaSemafor");
-			if (subnode != null) DataWygasnieciaSemafor = System.Convert.ToDateTime(subnode.InnerText, culture);
+			if (subnode != null && subnode.InnerText.Length > 0) DataWygasnieciaSemafor = System.Convert.ToDateTime(subnode.InnerText, culture);
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "DataUtworzenia");
-			if (subnode != null) DataUtworzenia = System.Convert.ToDateTime(subnode.InnerText, culture);
+			if (subnode != null && subnode.InnerText.Length > 0) DataUtworzenia = System.Convert.ToDateTime(subnode.InnerText, culture);
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "DataOstatniejModyfikacji");
-			if (subnode != null) DataOstatniejModyfikacji = System.Convert.ToDateTime(subnode.InnerText, culture);
+			if (subnode != null && subnode.InnerText.Length > 0) DataOstatniejModyfikacji = System.Convert.ToDateTime(subnode.InnerText, culture);
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "KtoWprowadzil");
-			if (subnode != null) KtoWprowadzil = System.Convert.ToInt32(subnode.InnerText,culture);
+			if (subnode != null && subnode.InnerText.Length > 0) KtoWprowadzil = System.Convert.ToInt32(subnode.InnerText,culture);
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "KtoZmodyfikowal");
-			if (subnode != null) KtoZmodyfikowal = System.Convert.ToInt32(subnode.InnerText,culture);
+			if (subnode != null && subnode.InnerText.Length > 0) KtoZmodyfikowal = System.Convert.ToInt32(subnode.InnerText,culture);
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdS");
 			// An empty element sets IdS to an empty string, not null.
 			if (subnode != null) IdS = subnode.InnerText;
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "DataEksportuDoFK");
-			if (subnode != null) DataEksportuDoFK = System.Convert.ToDateTime(subnode.InnerText, culture);
+			if (subnode != null && subnode.InnerText.Length > 0) DataEksportuDoFK = System.Convert.ToDateTime(subnode.InnerText, culture);
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdLicznika");
-			if (subnode != null) IdLicznika = System.Convert.ToInt32(subnode.InnerText,culture);
+			if (subnode != null && subnode.InnerText.Length > 0) IdLicznika = System.Convert.ToInt32(subnode.InnerText,culture);
 			subnode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Licznik");
-			if (subnode != null) Licznik = System.Convert.ToInt32(subnode.InnerText,culture);
+			if (subnode != null && subnode.InnerText.Length > 0) Licznik = System.Convert.ToInt32(subnode.InnerText,culture);
 		}
 		/// <summary>
 		/// Same fields as the element form but read from attributes; the wersja argument only
@@ -138,8 +137,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			if (subnode != null) Licznik = System.Convert.ToInt32(subnode,culture);
 		}
 		/// <summary>
-		/// Writes every column, including null ones, as an empty element; the XML constructor then
-		/// tries to parse that empty text and fails for numbers, dates and Guids.
+		/// Writes every column, a null one as an empty element, which the XML constructor reads back
+		/// as null for numbers, dates and Guids.
 		/// </summary>
 		public XElement CreateXElementForColumns()
 		{
