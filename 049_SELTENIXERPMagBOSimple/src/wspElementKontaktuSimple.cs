@@ -103,8 +103,9 @@ public wspElementKontaktuSimple(IwspElementKontaktu item)
 }
 
 /// <summary>
-/// Reads columns from child elements; missing children leave defaults, and empty or malformed
-/// numbers and GUIDs throw. Numbers are parsed with en-US rules.
+/// Reads columns from child elements; missing children leave defaults, an empty IdPodmiotu
+/// stays null, and other empty or malformed numbers and GUIDs throw. Numbers are parsed with
+/// en-US rules.
 /// </summary>
 public wspElementKontaktuSimple(System.Xml.XmlNode node)
 {
@@ -118,7 +119,7 @@ public wspElementKontaktuSimple(System.Xml.XmlNode node)
 	temp = XmlHelper.GetChildWithName(node, "IdPodtypu");
 	if(temp != null) IdPodtypu = int.Parse(temp.InnerText, ci);
 	temp = XmlHelper.GetChildWithName(node, "IdPodmiotu");
-	if(temp != null) IdPodmiotu = long.Parse(temp.InnerText, ci);
+	if(temp != null && temp.InnerText.Length > 0) IdPodmiotu = long.Parse(temp.InnerText, ci);
 	temp = XmlHelper.GetChildWithName(node, "Wartosc");
 	if(temp != null) Wartosc = temp.InnerText;
 	temp = XmlHelper.GetChildWithName(node, "IdPodmiotuUID");
