@@ -126,10 +126,10 @@ namespace SELTENIX.ERP.Mag.BO.Simple
       if (child != null)
         IdPliku = long.Parse(child.InnerText, provider);
       child = XmlHelper.GetChildWithName(node, "TypObiektu");
-      if (child != null)
+      if (child != null && child.InnerText.Length > 0)
         TypObiektu = int.Parse(child.InnerText, provider);
       child = XmlHelper.GetChildWithName(node, "IdObiektu");
-      if (child != null)
+      if (child != null && child.InnerText.Length > 0)
         IdObiektu = long.Parse(child.InnerText, provider);
       child = XmlHelper.GetChildWithName(node, "Nazwa");
       if (child != null)
@@ -152,12 +152,12 @@ namespace SELTENIX.ERP.Mag.BO.Simple
       child = XmlHelper.GetChildWithName(node, "DataDodania");
       // DateDodania is parsed with en-US rules. These accept the ISO form that
       // CreateXElementForColumns writes, such as "2015-09-09T10:30:00".
-      if (child != null)
+      if (child != null && child.InnerText.Length > 0)
         DataDodania = DateTime.Parse(child.InnerText, provider);
       child = XmlHelper.GetChildWithName(node, "Rozmiar");
       // Rozmiar is a decimal rather than an integer, so a fractional size such as "1536.5" is
       // accepted.
-      if (child != null)
+      if (child != null && child.InnerText.Length > 0)
         Rozmiar = decimal.Parse(child.InnerText, provider);
     }
     
