@@ -183,8 +183,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
     	/// <summary>
     	/// Reads columns from child elements of node. A missing element leaves the property at its
-    	/// default (0, false or null). An element that is present must hold parseable text: an
-    	/// empty element reaches Parse or the Guid constructor and throws.
+    	/// default (0, false or null), as an empty element does for a nullable one. Any other
+    	/// element that is present must hold parseable text: an empty element reaches Parse or the
+    	/// Guid constructor and throws.
     	/// </summary>
     	public wspPodmiotSimple(XmlNode node)
     	{
@@ -197,40 +198,40 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (n != null)
                IdPodmiotu = Int64.Parse(n.InnerText, record);
             n = XmlHelper.GetChildWithName(node, "IdTypuPodmiotu");
-            if (n != null)
+            if (n != null && n.InnerText.Length > 0)
                IdTypuPodmiotu = Int32.Parse(n.InnerText, record);
             n = XmlHelper.GetChildWithName(node, "UID");
-            if (n != null)
+            if (n != null && n.InnerText.Length > 0)
                UID = new Guid(n.InnerText);
             n = XmlHelper.GetChildWithName(node, "UIDSesjiZakladaSemafor");
-            if (n != null)
+            if (n != null && n.InnerText.Length > 0)
                UIDSesjiZakladaSemafor = new Guid(n.InnerText);
             n = XmlHelper.GetChildWithName(node, "DataZakladaniaSemafor");
-            if (n != null)
+            if (n != null && n.InnerText.Length > 0)
                DataZakladaniaSemafor = DateTime.Parse(n.InnerText, record);
             n = XmlHelper.GetChildWithName(node, "DataWygasnieciaSemafor");
-            if (n != null)
+            if (n != null && n.InnerText.Length > 0)
                DataWygasnieciaSemafor = DateTime.Parse(n.InnerText, record);
             n = XmlHelper.GetChildWithName(node, "DataUtworzenia");
-            if (n != null)
+            if (n != null && n.InnerText.Length > 0)
                DataUtworzenia = DateTime.Parse(n.InnerText, record);
             n = XmlHelper.GetChildWithName(node, "DataOstatniejModyfikacji");
-            if (n != null)
+            if (n != null && n.InnerText.Length > 0)
                DataOstatniejModyfikacji = DateTime.Parse(n.InnerText, record);
             n = XmlHelper.GetChildWithName(node, "KtoWprowadzil");
-            if (n != null)
+            if (n != null && n.InnerText.Length > 0)
                KtoWprowadzil = Int32.Parse(n.InnerText, record);
             n = XmlHelper.GetChildWithName(node, "KtoZmodyfikowal");
-            if (n != null)
+            if (n != null && n.InnerText.Length > 0)
                KtoZmodyfikowal = Int32.Parse(n.InnerText, record);
             n = XmlHelper.GetChildWithName(node, "IdS");
             if (n != null)
                IdS = n.InnerText;
             n = XmlHelper.GetChildWithName(node, "CzyUsuniety");
-            // Only the exact text "1" sets true; any other text, such as "0" or an empty element,
-            // sets false.
+            // Only the exact text "1" or "true" sets true; any other text, such as "0" or an empty
+            // element, sets false.
             if (n != null)
-               CzyUsuniety = (n.InnerText == "1" ? true : false);
+               CzyUsuniety = (n.InnerText == "1" || n.InnerText == "true" ? true : false);
 		}
 
 
