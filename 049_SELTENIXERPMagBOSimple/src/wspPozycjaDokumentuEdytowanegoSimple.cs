@@ -124,8 +124,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
         /// <summary>
         /// Reads a line from child elements. A missing element leaves its field at the default, so
-        /// null for nullable fields, Guid.Empty for UIDPozycjiDokumentu and 0 for IdRekordu. Text
-        /// that does not parse throws FormatException and no object is produced.
+        /// null for nullable fields, Guid.Empty for UIDPozycjiDokumentu and 0 for IdRekordu; an empty
+        /// element also leaves a nullable field null. Text that does not parse throws
+        /// FormatException and no object is produced.
         /// </summary>
         public wspPozycjaDokumentuEdytowanegoSimple(XmlNode node)
         {
@@ -142,7 +143,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 UIDPozycjiDokumentu = new Guid(node2.InnerText);
             //UIDDokumentu
             node2 = XmlHelper.GetChildWithName(node, "UIDDokumentu");
-            if (node2 != null)
+            if (node2 != null && node2.InnerText.Length > 0)
                 UIDDokumentu = new Guid(node2.InnerText);
             //Dane
             node2 = XmlHelper.GetChildWithName(node, "Dane");
@@ -150,23 +151,23 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 Dane = System.Convert.FromBase64String(node2.InnerText);
             //CzyUsunieta
             node2 = XmlHelper.GetChildWithName(node, "CzyUsunieta");
-            if (node2 != null)
-                CzyUsunieta = node2.InnerText == "1";
+            if (node2 != null && node2.InnerText.Length > 0)
+                CzyUsunieta = node2.InnerText == "1" || node2.InnerText == "true";
             //IdLokalizacji
             node2 = XmlHelper.GetChildWithName(node, "IdLokalizacji");
-            if (node2 != null)
+            if (node2 != null && node2.InnerText.Length > 0)
                 IdLokalizacji = long.Parse(node2.InnerText, ic);
             //IdTowaru
             node2 = XmlHelper.GetChildWithName(node, "IdTowaru");
-            if (node2 != null)
+            if (node2 != null && node2.InnerText.Length > 0)
                 IdTowaru = long.Parse(node2.InnerText, ic);
             //IdPartii
             node2 = XmlHelper.GetChildWithName(node, "IdPartii");
-            if (node2 != null)
+            if (node2 != null && node2.InnerText.Length > 0)
                 IdPartii = long.Parse(node2.InnerText, ic);
             //Ilosc
             node2 = XmlHelper.GetChildWithName(node, "Ilosc");
-            if (node2 != null)
+            if (node2 != null && node2.InnerText.Length > 0)
                 Ilosc = decimal.Parse(node2.InnerText, ic);
             //IdRekordu
             node2 = XmlHelper.GetChildWithName(node, "IdRekordu");
