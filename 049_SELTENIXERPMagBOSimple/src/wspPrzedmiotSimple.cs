@@ -49,45 +49,45 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
 
             tmp_node = XmlHelper.GetChildWithName(node, "IdPrzedmiotu");
             // A missing element leaves the field at its default, 0 here and null for the nullable
-            // fields below.
+            // fields below, which an empty element also leaves null.
             if (tmp_node != null) IdPrzedmiotu = long.Parse(tmp_node.InnerText, ci);
 
             tmp_node = XmlHelper.GetChildWithName(node, "IdTypuPrzedmiotu");
-            if (tmp_node != null) IdTypuPrzedmiotu = long.Parse(tmp_node.InnerText, ci);
+            if (tmp_node != null && tmp_node.InnerText.Length > 0) IdTypuPrzedmiotu = long.Parse(tmp_node.InnerText, ci);
 
             tmp_node = XmlHelper.GetChildWithName(node, "UID");
-            if (tmp_node != null) UID = new Guid(tmp_node.InnerText);
+            if (tmp_node != null && tmp_node.InnerText.Length > 0) UID = new Guid(tmp_node.InnerText);
 
             tmp_node = XmlHelper.GetChildWithName(node, "UIDSesjiZakladaSemafor");
-            if (tmp_node != null) UIDSesjiZakladaSemafor = new Guid(tmp_node.InnerText);
+            if (tmp_node != null && tmp_node.InnerText.Length > 0) UIDSesjiZakladaSemafor = new Guid(tmp_node.InnerText);
 
             tmp_node = XmlHelper.GetChildWithName(node, "DataZakladaniaSemafor");
             // Dates are parsed with en-US culture. A text that cannot be parsed in that culture
             // throws FormatException rather than being skipped.
-            if (tmp_node != null) DataZakladaniaSemafor = DateTime.Parse(tmp_node.InnerText, ci);
+            if (tmp_node != null && tmp_node.InnerText.Length > 0) DataZakladaniaSemafor = DateTime.Parse(tmp_node.InnerText, ci);
 
             tmp_node = XmlHelper.GetChildWithName(node, "DataWygasnieciaSemafor");
-            if (tmp_node != null) DataWygasnieciaSemafor = DateTime.Parse(tmp_node.InnerText, ci);
+            if (tmp_node != null && tmp_node.InnerText.Length > 0) DataWygasnieciaSemafor = DateTime.Parse(tmp_node.InnerText, ci);
 
             tmp_node = XmlHelper.GetChildWithName(node, "DataUtworzenia");
-            if (tmp_node != null) DataUtworzenia = DateTime.Parse(tmp_node.InnerText, ci);
+            if (tmp_node != null && tmp_node.InnerText.Length > 0) DataUtworzenia = DateTime.Parse(tmp_node.InnerText, ci);
 
             tmp_node = XmlHelper.GetChildWithName(node, "DataOstatniejModyfikacji");
-            if (tmp_node != null) DataOstatniejModyfikacji = DateTime.Parse(tmp_node.InnerText, ci);
+            if (tmp_node != null && tmp_node.InnerText.Length > 0) DataOstatniejModyfikacji = DateTime.Parse(tmp_node.InnerText, ci);
 
             tmp_node = XmlHelper.GetChildWithName(node, "KtoWprowadzil");
-            if (tmp_node != null) KtoWprowadzil = int.Parse(tmp_node.InnerText, ci);
+            if (tmp_node != null && tmp_node.InnerText.Length > 0) KtoWprowadzil = int.Parse(tmp_node.InnerText, ci);
 
             tmp_node = XmlHelper.GetChildWithName(node, "KtoZmodyfikowal");
-            if (tmp_node != null) KtoZmodyfikowal = int.Parse(tmp_node.InnerText, ci);
+            if (tmp_node != null && tmp_node.InnerText.Length > 0) KtoZmodyfikowal = int.Parse(tmp_node.InnerText, ci);
 
             tmp_node = XmlHelper.GetChildWithName(node, "IdS");
             if (tmp_node != null) IdS = tmp_node.InnerText;
 
             tmp_node = XmlHelper.GetChildWithName(node, "CzyUsuniety");
-            // Only the exact text "1" gives true. "true" or "True" gives false, and that matters
-            // because the writer below emits bool values as "true"/"false".
-            if (tmp_node != null) CzyUsuniety = tmp_node.InnerText == "1" ? true : false;
+            // Only the exact text "1" or "true", as the writer below emits a true value, gives
+            // true. Any other text gives false.
+            if (tmp_node != null) CzyUsuniety = tmp_node.InnerText == "1" || tmp_node.InnerText == "true" ? true : false;
         }
 
         public wspPrzedmiotSimple(XmlNode node, string wersja) {
@@ -129,12 +129,12 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
             if (tmp_attribute != null) IdS = tmp_attribute;
 
             tmp_attribute = XmlHelper.GetAttributeValue(node, "CzyUsuniety", false);
-            // Same rule as the element form: only "1" counts as deleted.
+            // Only "1" counts as deleted here.
             if (tmp_attribute != null) CzyUsuniety = tmp_attribute == "1" ? true : false;
         }
         /// <summary>
-        /// A null nullable value gives an empty element, and reading that empty text back through
-        /// Guid or Parse throws. A value that is present, such as DataUtworzenia, is written in XML
+        /// A null nullable value gives an empty element, which the element constructor reads back as
+        /// null. A value that is present, such as DataUtworzenia, is written in XML
         /// date format, not en-US text.
         /// </summary>
         public XElement CreateXElementForColumns() {
