@@ -55,8 +55,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
   }
   /// <summary>
   /// Only properties whose child element exists are set; absent elements keep their defaults (0,
-  /// Guid.Empty, null). Numbers and dates parse with the en-US culture. A present but empty element
-  /// throws FormatException, so a nullable property stays null only when its element is absent.
+  /// Guid.Empty, null). Numbers and dates parse with the en-US culture. A nullable property stays
+  /// null when its element is absent or empty.
   /// </summary>
   public wspSlownikSimple(XmlNode node)
   {
@@ -71,34 +71,34 @@ namespace SELTENIX.ERP.Mag.BO.Simple
    resultNode = XmlHelper.GetChildWithName(node, "IdRekordu");
    if(resultNode!=null)IdRekordu = Int64.Parse(resultNode.InnerText,cu);
    resultNode = XmlHelper.GetChildWithName(node, "IdRekorduS");
-   if(resultNode!=null)IdRekorduS = Int64.Parse(resultNode.InnerText,cu);
+   if(resultNode!=null && resultNode.InnerText.Length > 0)IdRekorduS = Int64.Parse(resultNode.InnerText,cu);
    resultNode = XmlHelper.GetChildWithName(node, "IdRekorduT");
-   if(resultNode!=null)IdRekorduT = Int64.Parse(resultNode.InnerText,cu);
+   if(resultNode!=null && resultNode.InnerText.Length > 0)IdRekorduT = Int64.Parse(resultNode.InnerText,cu);
    resultNode = XmlHelper.GetChildWithName(node, "UID");
-   // Text in none of the Guid formats, including empty text, throws FormatException.
+   // Text in none of the Guid formats throws FormatException; empty text leaves null.
    if(resultNode!=null)UID = new Guid(resultNode.InnerText);
    resultNode = XmlHelper.GetChildWithName(node, "UIDSesjiZakladaSemafor");
-   if(resultNode!=null)UIDSesjiZakladaSemafor = new Guid(resultNode.InnerText);
+   if(resultNode!=null && resultNode.InnerText.Length > 0)UIDSesjiZakladaSemafor = new Guid(resultNode.InnerText);
    resultNode = XmlHelper.GetChildWithName(node, "DataZakladaniaSemafor");
    // XElement writes dates in ISO 8601 form. DateTime.Parse converts a trailing Z or offset to
    // local time.
-   if(resultNode!=null)DataZakladaniaSemafor = DateTime.Parse(resultNode.InnerText,cu);
+   if(resultNode!=null && resultNode.InnerText.Length > 0)DataZakladaniaSemafor = DateTime.Parse(resultNode.InnerText,cu);
    resultNode = XmlHelper.GetChildWithName(node, "DataWygasnieciaSemafor");
-   if(resultNode!=null)DataWygasnieciaSemafor = DateTime.Parse(resultNode.InnerText,cu);
+   if(resultNode!=null && resultNode.InnerText.Length > 0)DataWygasnieciaSemafor = DateTime.Parse(resultNode.InnerText,cu);
    resultNode = XmlHelper.GetChildWithName(node, "DataUtworzenia");
-   if(resultNode!=null)DataUtworzenia = DateTime.Parse(resultNode.InnerText,cu);
+   if(resultNode!=null && resultNode.InnerText.Length > 0)DataUtworzenia = DateTime.Parse(resultNode.InnerText,cu);
    resultNode = XmlHelper.GetChildWithName(node, "DataOstatniejModyfikacji");
-   if(resultNode!=null)DataOstatniejModyfikacji = DateTime.Parse(resultNode.InnerText,cu);
+   if(resultNode!=null && resultNode.InnerText.Length > 0)DataOstatniejModyfikacji = DateTime.Parse(resultNode.InnerText,cu);
    resultNode = XmlHelper.GetChildWithName(node, "KtoWprowadzil");
-   if(resultNode!=null)KtoWprowadzil = Int32.Parse(resultNode.InnerText,cu);
+   if(resultNode!=null && resultNode.InnerText.Length > 0)KtoWprowadzil = Int32.Parse(resultNode.InnerText,cu);
    resultNode = XmlHelper.GetChildWithName(node, "KtoZmodyfikowal");
-   if(resultNode!=null)KtoZmodyfikowal = Int32.Parse(resultNode.InnerText,cu);
+   if(resultNode!=null && resultNode.InnerText.Length > 0)KtoZmodyfikowal = Int32.Parse(resultNode.InnerText,cu);
    resultNode = XmlHelper.GetChildWithName(node, "IdS");
    if(resultNode!=null)IdS = resultNode.InnerText;
    resultNode = XmlHelper.GetChildWithName(node, "CzyUsuniety");
-   // Only the exact text "1" gives true. Any other text, including "true" or "True", gives false.
-   // A present element never leaves this null.
-   if(resultNode!=null)CzyUsuniety = (resultNode.InnerText=="1")?true:false;
+   // Only the exact text "1" or "true" gives true; an empty element leaves null. Any other
+   // text, including "True", gives false.
+   if(resultNode!=null && resultNode.InnerText.Length > 0)CzyUsuniety = (resultNode.InnerText=="1" || resultNode.InnerText=="true")?true:false;
    
   }
   /// <summary>
@@ -140,7 +140,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
    result = XmlHelper.GetAttributeValue(node, "IdS",false);
    if(result!=null)IdS = result;
    result = XmlHelper.GetAttributeValue(node, "CzyUsuniety",false);
-   // As in the element form, only "1" gives true.
+   // Only "1" gives true here.
    if(result!=null)CzyUsuniety = (result=="1")?true:false;
    
   }
