@@ -327,43 +327,44 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             XmlNodeList nodeList;
             //Simple properties
             node1 = XmlHelper.GetChildWithName(node, "IdTypuDokumentu");
-            // An absent child leaves the property at its default: 0, false or null. A child that
-            // is present but empty or non-numeric makes Parse throw FormatException.
+            // An absent child leaves the property at its default: 0, false or null, and an empty
+            // one leaves a nullable property null. Any other child that is present but empty or
+            // non-numeric makes Parse throw FormatException.
             if (node1 != null) IdTypuDokumentu = int.Parse(node1.InnerText, provider);
             node1 = XmlHelper.GetChildWithName(node, "Nazwa");
             if (node1 != null) Nazwa = node1.InnerText;
             node1 = XmlHelper.GetChildWithName(node, "Symbol");
             if (node1 != null) Symbol = node1.InnerText;
             node1 = XmlHelper.GetChildWithName(node, "KodKategorii");
-            if (node1 != null) KodKategorii = int.Parse(node1.InnerText, provider);
+            if (node1 != null && node1.InnerText.Length > 0) KodKategorii = int.Parse(node1.InnerText, provider);
             node1 = XmlHelper.GetChildWithName(node, "Kierunek");
-            if (node1 != null) Kierunek = int.Parse(node1.InnerText, provider);
+            if (node1 != null && node1.InnerText.Length > 0) Kierunek = int.Parse(node1.InnerText, provider);
             node1 = XmlHelper.GetChildWithName(node, "Korekta");
-            // Only the exact text "1" gives true. "true", "0", " 1" or an empty element all give
+            // Only the exact text "1" or "true" gives true. "0", " 1" or an empty element give
             // false.
-            if (node1 != null) Korekta = (node1.InnerText == "1" ? true : false);
+            if (node1 != null) Korekta = (node1.InnerText == "1" || node1.InnerText == "true" ? true : false);
             node1 = XmlHelper.GetChildWithName(node, "Faktura");
-            if (node1 != null) Faktura = (node1.InnerText == "1" ? true : false);
+            if (node1 != null) Faktura = (node1.InnerText == "1" || node1.InnerText == "true" ? true : false);
             node1 = XmlHelper.GetChildWithName(node, "SposobWyliczaniaDokumentu");
             // A byte holds 0 to 255, so text such as "256" or "-1" makes byte.Parse throw
             // OverflowException.
             if (node1 != null) SposobWyliczaniaDokumentu = byte.Parse(node1.InnerText, provider);
             node1 = XmlHelper.GetChildWithName(node, "CzySystemowy");
-            if (node1 != null) CzySystemowy = (node1.InnerText == "1" ? true : false);
+            if (node1 != null) CzySystemowy = (node1.InnerText == "1" || node1.InnerText == "true" ? true : false);
             node1 = XmlHelper.GetChildWithName(node, "WplywNaMagazyn");
-            if (node1 != null) WplywNaMagazyn = byte.Parse(node1.InnerText, provider);
+            if (node1 != null && node1.InnerText.Length > 0) WplywNaMagazyn = byte.Parse(node1.InnerText, provider);
             node1 = XmlHelper.GetChildWithName(node, "Zaliczka");
-            if (node1 != null) Zaliczka = (node1.InnerText == "1" ? true : false);
+            if (node1 != null) Zaliczka = (node1.InnerText == "1" || node1.InnerText == "true" ? true : false);
             node1 = XmlHelper.GetChildWithName(node, "Zagraniczny");
-            if (node1 != null) Zagraniczny = (node1.InnerText == "1" ? true : false);
+            if (node1 != null) Zagraniczny = (node1.InnerText == "1" || node1.InnerText == "true" ? true : false);
             node1 = XmlHelper.GetChildWithName(node, "Marza");
-            if (node1 != null) Marza = (node1.InnerText == "1" ? true : false);
+            if (node1 != null) Marza = (node1.InnerText == "1" || node1.InnerText == "true" ? true : false);
             node1 = XmlHelper.GetChildWithName(node, "Archiwalny");
-            // For the nullable flags an absent child keeps null, while any present child yields
-            // true or false. So null here means only that the element was missing.
-            if (node1 != null) Archiwalny = (node1.InnerText == "1" ? true : false);
+            // For the nullable flags an absent or empty child keeps null, while any other child
+            // yields true or false.
+            if (node1 != null && node1.InnerText.Length > 0) Archiwalny = (node1.InnerText == "1" || node1.InnerText == "true" ? true : false);
             node1 = XmlHelper.GetChildWithName(node, "Rolniczy");
-            if (node1 != null) Rolniczy = (node1.InnerText == "1" ? true : false);
+            if (node1 != null && node1.InnerText.Length > 0) Rolniczy = (node1.InnerText == "1" || node1.InnerText == "true" ? true : false);
         }
 
     //constructors from XmlNode
@@ -371,7 +372,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
     {
         // Reads the same properties from attributes instead of child elements. A null from
         // GetAttributeValue leaves the property at its default. The parsing rules match the
-        // element form, including "1" as the only value read as true.
+        // element form, except that "1" is the only value read as true.
         var provider = new System.Globalization.CultureInfo("en-US");
         string node1 = string.Empty;
         XmlNodeList nodeList;
