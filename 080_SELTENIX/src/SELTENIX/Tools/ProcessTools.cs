@@ -28,8 +28,11 @@ namespace SELTENIX.Tools
                     {
                         strRes += proc.StandardOutput.ReadToEnd();
                     });
+                // Standard output is read to its end first, so a large output cannot fill the pipe
+                // and keep the process from exiting.
+                string output = psi.RedirectStandardOutput ? proc.StandardOutput.ReadToEnd() : null;
                 bool bFinished = false;
-                // Polls every 100 ms and reads standard output only after the process has exited.
+                // Polls every 100 ms until the process has exited.
                 while (true)
                 {
                     //uruchamia sie rownolegle i odswierza dane
@@ -38,7 +41,7 @@ namespace SELTENIX.Tools
                     {
                         if (psi.RedirectStandardOutput)
                         {
-                            string res = proc.StandardOutput.ReadToEnd();
+                            string res = output + proc.StandardOutput.ReadToEnd();
                             // && binds tighter than ||, so a null result takes the error branch
                             // without checking StandardError.
                             if (res == null || res == string.Empty && proc.StandardError != null)
