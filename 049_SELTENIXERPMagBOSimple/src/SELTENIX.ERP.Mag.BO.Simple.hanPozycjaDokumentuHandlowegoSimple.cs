@@ -348,8 +348,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         /// <summary>
         /// Reads a line stored as child elements, one element per column. A column whose element is
         /// absent keeps its default, so the non-nullable IdPozycji, IdDokumentu and
-        /// IdMetodyWydawaniaTowaru stay 0 and CzyPozycjaKosztowa stays false. A present element
-        /// whose text does not parse throws FormatException.
+        /// IdMetodyWydawaniaTowaru stay 0 and CzyPozycjaKosztowa stays false. An empty element, as
+        /// the writer gives a null value, leaves a nullable column null. A present element whose
+        /// other text does not parse throws FormatException.
         /// </summary>
         public hanPozycjaDokumentuHandlowegoSimple(XmlNode node)
             : base()
@@ -367,79 +368,79 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             nodeTmp = XmlHelper.GetChildWithName(node, "IdDokumentu");
             if (nodeTmp != null) IdDokumentu = Int64.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "IdTowaru");
-            if (nodeTmp != null) IdTowaru = Int64.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) IdTowaru = Int64.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "Nazwa");
             if (nodeTmp != null) Nazwa = nodeTmp.InnerText;
             nodeTmp = XmlHelper.GetChildWithName(node, "RodzajTowaru");
-            if (nodeTmp != null) RodzajTowaru = Byte.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) RodzajTowaru = Byte.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "Opis");
             if (nodeTmp != null) Opis = nodeTmp.InnerText;
             nodeTmp = XmlHelper.GetChildWithName(node, "CenaNetto");
-            if (nodeTmp != null) CenaNetto = Decimal.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) CenaNetto = Decimal.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "CenaBrutto");
-            if (nodeTmp != null) CenaBrutto = Decimal.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) CenaBrutto = Decimal.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "Rabat");
-            if (nodeTmp != null) Rabat = Decimal.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) Rabat = Decimal.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "RabatDokumentu");
-            if (nodeTmp != null) RabatDokumentu = Decimal.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) RabatDokumentu = Decimal.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "CenaNettoPoRabacie");
-            if (nodeTmp != null) CenaNettoPoRabacie = Decimal.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) CenaNettoPoRabacie = Decimal.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "CenaBruttoPoRabacie");
-            if (nodeTmp != null) CenaBruttoPoRabacie = Decimal.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) CenaBruttoPoRabacie = Decimal.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "IdStawkiVat");
-            if (nodeTmp != null) IdStawkiVat = Int32.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) IdStawkiVat = Int32.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "WartoscStawkiVat");
-            if (nodeTmp != null) WartoscStawkiVat = Decimal.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) WartoscStawkiVat = Decimal.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "IdJednostkiMiary");
-            if (nodeTmp != null) IdJednostkiMiary = Int32.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) IdJednostkiMiary = Int32.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "Ilosc");
-            if (nodeTmp != null) Ilosc = Decimal.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) Ilosc = Decimal.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "Przelicznik");
-            if (nodeTmp != null) Przelicznik = Decimal.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) Przelicznik = Decimal.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "IloscWJednostcePodstawowej");
-            if (nodeTmp != null) IloscWJednostcePodstawowej = Decimal.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) IloscWJednostcePodstawowej = Decimal.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "IdPozOryginalnej");
-            if (nodeTmp != null) IdPozOryginalnej = Int64.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) IdPozOryginalnej = Int64.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "IdPozKorygowanej");
-            if (nodeTmp != null) IdPozKorygowanej = Int64.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) IdPozKorygowanej = Int64.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "IdPozOstatniej");
-            if (nodeTmp != null) IdPozOstatniej = Int64.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) IdPozOstatniej = Int64.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "Data");
-            if (nodeTmp != null) Data = DateTime.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) Data = DateTime.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "LP");
-            if (nodeTmp != null) LP = Int32.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) LP = Int32.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "IdLokalizacjiMagazynu");
-            if (nodeTmp != null) IdLokalizacjiMagazynu = Int64.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) IdLokalizacjiMagazynu = Int64.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "IdPartii");
-            if (nodeTmp != null) IdPartii = Int64.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) IdPartii = Int64.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "IdMetodyWydawaniaTowaru");
             if (nodeTmp != null) IdMetodyWydawaniaTowaru = Int32.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "IdS");
             if (nodeTmp != null) IdS = nodeTmp.InnerText;
             nodeTmp = XmlHelper.GetChildWithName(node, "IdParagonu");
-            if (nodeTmp != null) IdParagonu = Int64.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) IdParagonu = Int64.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "CenaBruttoZakupu");
-            if (nodeTmp != null) CenaBruttoZakupu = Decimal.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) CenaBruttoZakupu = Decimal.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "Indeks");
             if (nodeTmp != null) Indeks = nodeTmp.InnerText;
             nodeTmp = XmlHelper.GetChildWithName(node, "WartoscNetto");
-            if (nodeTmp != null) WartoscNetto = Decimal.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) WartoscNetto = Decimal.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "WartoscBrutto");
-            if (nodeTmp != null) WartoscBrutto = Decimal.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) WartoscBrutto = Decimal.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "WartoscNettoBazowa");
-            if (nodeTmp != null) WartoscNettoBazowa = Decimal.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) WartoscNettoBazowa = Decimal.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "WartoscBruttoBazowa");
-            if (nodeTmp != null) WartoscBruttoBazowa = Decimal.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) WartoscBruttoBazowa = Decimal.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "CzyPozycjaKosztowa");
-            // Only the exact text "1" gives true; "true", "0", an empty element or any other text
+            // Only the exact text "1" or "true" gives true; "0", an empty element or any other text
             // gives false.
-            if (nodeTmp != null) CzyPozycjaKosztowa = nodeTmp.InnerText == "1" ? true : false;
+            if (nodeTmp != null) CzyPozycjaKosztowa = nodeTmp.InnerText == "1" || nodeTmp.InnerText == "true" ? true : false;
             nodeTmp = XmlHelper.GetChildWithName(node, "IdFunduszuPromocji");
-            if (nodeTmp != null) IdFunduszuPromocji = Int32.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) IdFunduszuPromocji = Int32.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "WagaBrutto");
-            if (nodeTmp != null) WagaBrutto = Decimal.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) WagaBrutto = Decimal.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "IdGrupyPozycji");
-            if (nodeTmp != null) IdGrupyPozycji = Int64.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) IdGrupyPozycji = Int64.Parse(nodeTmp.InnerText, culture);
             nodeTmp = XmlHelper.GetChildWithName(node, "KodPromocji");
             if (nodeTmp != null) KodPromocji = nodeTmp.InnerText;
             nodeTmp = XmlHelper.GetChildWithName(node, "IdDokumentuUID");
@@ -558,8 +559,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             strAttr = XmlHelper.GetAttributeValue(node, "WartoscBruttoBazowa", false);
             if (strAttr != null) WartoscBruttoBazowa = Decimal.Parse(strAttr, culture);
             strAttr = XmlHelper.GetAttributeValue(node, "CzyPozycjaKosztowa", false);
-            // As in the element-based reader, only "1" marks the line as a cost line; any other
-            // attribute value gives false.
+            // Only "1" marks the line as a cost line; any other attribute value gives false.
             if (strAttr != null) CzyPozycjaKosztowa = strAttr == "1" ? true : false;
             strAttr = XmlHelper.GetAttributeValue(node, "IdFunduszuPromocji", false);
             if (strAttr != null) IdFunduszuPromocji = Int32.Parse(strAttr, culture);
