@@ -119,7 +119,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         public string Uwagi { get; set; }
         public Nullable<System.DateTime> DataOtrzymania { get; set; }
         /// <summary>
-        /// A flag with a single-letter name. From XML it is true only for the text "1".
+        /// A flag with a single-letter name. From an element it is true only for the text "1" or "true".
         /// </summary>
         public bool F { get; set; }
         public Nullable<long> IdFakturyDoParagonu { get; set; }
@@ -504,7 +504,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         /// <summary>
         /// Builds the copy from child elements, one element per column. An element that is absent
         /// leaves the property at its default: null for nullable types, 0 or false otherwise. An
-        /// element that is present is parsed and can throw on text that does not parse.
+        /// empty element, as the writer gives a null value, leaves a nullable property null. An
+        /// element with text is parsed and can throw on text that does not parse.
         /// </summary>
         public hanDokumentHandlowySimple(XmlNode node)
         {
@@ -521,33 +522,33 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             childNode = XmlHelper.GetChildWithName(node, "IdPlatnika");
             if (childNode != null) IdPlatnika = long.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "IdOdbiorcy");
-            if (childNode != null) IdOdbiorcy = long.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) IdOdbiorcy = long.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "IdTypuDokumentu");
-            if (childNode != null) IdTypuDokumentu = int.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) IdTypuDokumentu = int.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "SposobWyliczaniaDokumentu");
             if (childNode != null) SposobWyliczaniaDokumentu = byte.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "DataWystawienia");
             // DateTime.Parse with en-US accepts ISO 8601 text such as 2020-01-31T10:00:00 as well
             // as the US month-first form. A date like 01/02 is read as January 2.
-            if (childNode != null) DataWystawienia = DateTime.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) DataWystawienia = DateTime.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "DataSprzedazy");
-            if (childNode != null) DataSprzedazy = DateTime.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) DataSprzedazy = DateTime.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "Numer");
             if (childNode != null) Numer = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "NumerObcy");
             if (childNode != null) NumerObcy = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "WartoscNetto");
-            if (childNode != null) WartoscNetto = decimal.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) WartoscNetto = decimal.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "WartoscBrutto");
-            if (childNode != null) WartoscBrutto = decimal.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) WartoscBrutto = decimal.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "Narzut");
-            if (childNode != null) Narzut = decimal.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) Narzut = decimal.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "Rabat");
-            if (childNode != null) Rabat = decimal.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) Rabat = decimal.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "IdDokOryginalnego");
-            if (childNode != null) IdDokOryginalnego = long.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) IdDokOryginalnego = long.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "IdDokKorygowanego");
-            if (childNode != null) IdDokKorygowanego = long.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) IdDokKorygowanego = long.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "NazwaKontrahenta");
             if (childNode != null) NazwaKontrahenta = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "NipKontrahenta");
@@ -581,107 +582,107 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             childNode = XmlHelper.GetChildWithName(node, "KodPocztowyOdbiorcy");
             if (childNode != null) KodPocztowyOdbiorcy = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "IdWaluty");
-            if (childNode != null) IdWaluty = int.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) IdWaluty = int.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "IdLokalizacjiSprzedazy");
-            if (childNode != null) IdLokalizacjiSprzedazy = long.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) IdLokalizacjiSprzedazy = long.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "IdLokalizacjiMagazynu");
-            if (childNode != null) IdLokalizacjiMagazynu = long.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) IdLokalizacjiMagazynu = long.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "Gotowka");
-            if (childNode != null) Gotowka = decimal.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) Gotowka = decimal.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "IdKasyGotowkowej");
-            if (childNode != null) IdKasyGotowkowej = long.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) IdKasyGotowkowej = long.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "Karta");
-            if (childNode != null) Karta = decimal.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) Karta = decimal.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "IdKasyKarty");
-            if (childNode != null) IdKasyKarty = long.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) IdKasyKarty = long.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "InnyOpis");
             if (childNode != null) InnyOpis = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "Inny");
-            if (childNode != null) Inny = decimal.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) Inny = decimal.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "IdKasyInny");
-            if (childNode != null) IdKasyInny = long.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) IdKasyInny = long.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "Pozostalo");
-            if (childNode != null) Pozostalo = decimal.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) Pozostalo = decimal.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "TerminPlatnosci");
-            if (childNode != null) TerminPlatnosci = DateTime.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) TerminPlatnosci = DateTime.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "MiejsceWystawienia");
             if (childNode != null) MiejsceWystawienia = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "Wystawil");
             if (childNode != null) Wystawil = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "DataTransakcji");
-            if (childNode != null) DataTransakcji = DateTime.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) DataTransakcji = DateTime.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "Uwagi");
             if (childNode != null) Uwagi = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "DataOtrzymania");
-            if (childNode != null) DataOtrzymania = DateTime.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) DataOtrzymania = DateTime.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "F");
-            // A flag is true only for the exact text "1". Any other text, including "true" or
+            // A flag is true only for the exact text "1" or "true". Any other text, including
             // "True", sets it to false.
-            if (childNode != null) F = childNode.InnerText == "1";
+            if (childNode != null) F = childNode.InnerText == "1" || childNode.InnerText == "true";
             childNode = XmlHelper.GetChildWithName(node, "IdFakturyDoParagonu");
-            if (childNode != null) IdFakturyDoParagonu = long.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) IdFakturyDoParagonu = long.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "IdZamowienia");
-            if (childNode != null) IdZamowienia = long.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) IdZamowienia = long.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "IdPrzyczynyKorekty");
-            if (childNode != null) IdPrzyczynyKorekty = int.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) IdPrzyczynyKorekty = int.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "IdRachunkuBankowego");
-            if (childNode != null) IdRachunkuBankowego = long.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) IdRachunkuBankowego = long.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "TypIdentVATKontrahenta");
             if (childNode != null) TypIdentVATKontrahenta = int.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "TypIdentVATPlatnika");
             if (childNode != null) TypIdentVATPlatnika = int.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "KursDoDochodowego");
-            if (childNode != null) KursDoDochodowego = decimal.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) KursDoDochodowego = decimal.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "KursDoVAT");
-            if (childNode != null) KursDoVAT = decimal.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) KursDoVAT = decimal.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "WartoscNettoBazowa");
-            if (childNode != null) WartoscNettoBazowa = decimal.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) WartoscNettoBazowa = decimal.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "WartoscBruttoBazowa");
-            if (childNode != null) WartoscBruttoBazowa = decimal.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) WartoscBruttoBazowa = decimal.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "CzyTaxFree");
-            if (childNode != null) CzyTaxFree = childNode.InnerText == "1";
+            if (childNode != null) CzyTaxFree = childNode.InnerText == "1" || childNode.InnerText == "true";
             childNode = XmlHelper.GetChildWithName(node, "DokumentTozsamosciPlatnika");
             if (childNode != null) DokumentTozsamosciPlatnika = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "PanstwoPlatnika");
             if (childNode != null) PanstwoPlatnika = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "DoZaplaty");
-            if (childNode != null) DoZaplaty = decimal.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) DoZaplaty = decimal.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "DoZaplatyBazowa");
-            if (childNode != null) DoZaplatyBazowa = decimal.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) DoZaplatyBazowa = decimal.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "DokTozsamosciPlatnikaWydanyPrzez");
             if (childNode != null) DokTozsamosciPlatnikaWydanyPrzez = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "DokTozsamosciPlatnikaWydanyDnia");
-            if (childNode != null) DokTozsamosciPlatnikaWydanyDnia = DateTime.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) DokTozsamosciPlatnikaWydanyDnia = DateTime.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "NipOdbiorcy");
             if (childNode != null) NipOdbiorcy = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "IdKursu");
-            if (childNode != null) IdKursu = long.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) IdKursu = long.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "IdKursuVAT");
-            if (childNode != null) IdKursuVAT = long.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) IdKursuVAT = long.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "TypIdentVATOdbiorcy");
             if (childNode != null) TypIdentVATOdbiorcy = int.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "IdTypuMarza");
-            if (childNode != null) IdTypuMarza = int.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) IdTypuMarza = int.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "WagaBrutto");
-            if (childNode != null) WagaBrutto = decimal.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) WagaBrutto = decimal.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "CzyTrojstronnyUE");
-            if (childNode != null) CzyTrojstronnyUE = childNode.InnerText == "1";
+            if (childNode != null) CzyTrojstronnyUE = childNode.InnerText == "1" || childNode.InnerText == "true";
             childNode = XmlHelper.GetChildWithName(node, "CzyPotwierdzonyUE");
-            if (childNode != null) CzyPotwierdzonyUE = childNode.InnerText == "1";
+            if (childNode != null) CzyPotwierdzonyUE = childNode.InnerText == "1" || childNode.InnerText == "true";
             childNode = XmlHelper.GetChildWithName(node, "CzyWplywaNaFinanse");
-            if (childNode != null) CzyWplywaNaFinanse = childNode.InnerText == "1";
+            if (childNode != null) CzyWplywaNaFinanse = childNode.InnerText == "1" || childNode.InnerText == "true";
             childNode = XmlHelper.GetChildWithName(node, "IdOpiekuna");
-            if (childNode != null) IdOpiekuna = long.Parse(childNode.InnerText, provider);
+            if (childNode != null && childNode.InnerText.Length > 0) IdOpiekuna = long.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "CzyBezDokumentuMagazynowego");
-            if (childNode != null) CzyBezDokumentuMagazynowego = childNode.InnerText == "1";
+            if (childNode != null) CzyBezDokumentuMagazynowego = childNode.InnerText == "1" || childNode.InnerText == "true";
             childNode = XmlHelper.GetChildWithName(node, "StatusFiskalizacji");
             if (childNode != null) StatusFiskalizacji = byte.Parse(childNode.InnerText, provider);
             childNode = XmlHelper.GetChildWithName(node, "KodPromocji");
             if (childNode != null) KodPromocji = childNode.InnerText;
             childNode = XmlHelper.GetChildWithName(node, "OdbiorcaInnyNizKontrahent");
-            if (childNode != null) OdbiorcaInnyNizKontrahent = childNode.InnerText == "1";
+            if (childNode != null) OdbiorcaInnyNizKontrahent = childNode.InnerText == "1" || childNode.InnerText == "true";
             childNode = XmlHelper.GetChildWithName(node, "PlatnikInnyNizKontrahent");
-            if (childNode != null) PlatnikInnyNizKontrahent = childNode.InnerText == "1";
+            if (childNode != null) PlatnikInnyNizKontrahent = childNode.InnerText == "1" || childNode.InnerText == "true";
             // The SUID and the ...UID link values are read only by this constructor. The
             // attribute-based constructor and CreateXElementForColumns do not handle them. new
             // Guid throws FormatException when the text is not a GUID.
@@ -745,7 +746,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
         /// <summary>
         /// Builds the copy from attributes of a single element, one attribute per column, with the
-        /// same parsing rules as the element-based constructor. The wersja argument is not read in
+        /// same en-US parsing as the element-based constructor. The wersja argument is not read in
         /// the body shown.
         /// </summary>
         public hanDokumentHandlowySimple(XmlNode node, string wersja)
