@@ -905,9 +905,10 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
         
         /// <summary>
         /// Reads the record from child elements named after the properties. An element that is
-        /// missing leaves the property at its default: null, zero or false. An element that is
-        /// present but empty or malformed makes the Parse call throw. Parsing stops at the first
-        /// error, so no half-filled object is returned.
+        /// missing leaves the property at its default: null, zero or false. An empty element, as
+        /// the writer gives a null value, leaves a nullable property null. An element that is
+        /// malformed, or empty for a non-nullable number, makes the Parse call throw. Parsing
+        /// stops at the first error, so no half-filled object is returned.
         /// </summary>
         public konKontrahentSimple(System.Xml.XmlNode node) {
             // Numbers and dates are parsed with the en-US culture, so the input must use "." as
@@ -938,7 +939,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
                 Regon = item.InnerText;
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdAdresu");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 IdAdresu = long.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "KRS");
@@ -946,7 +947,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
                 KRS = item.InnerText;
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdGrupy");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 IdGrupy = int.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CzyPodatnikUE");
@@ -956,65 +957,65 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
                 CzyPodatnikUE = (item.InnerText == "1" || item.InnerText == "true" ? true : false);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdAdresuKorespondencyjnego");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 IdAdresuKorespondencyjnego = long.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdAdresuWysylki");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 IdAdresuWysylki = long.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdTypuCeny");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 IdTypuCeny = int.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CzyPlatnikVat");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 CzyPlatnikVat = (item.InnerText == "1" || item.InnerText == "true" ? true : false);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdOpiekuna");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 IdOpiekuna = long.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdBranzy");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 IdBranzy = int.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IloscPracownikow");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 IloscPracownikow = int.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "DomyslnyRabat");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 // The decimal is read in en-US format. For example, "12.5" gives 12.5, while
                 // "12,5" is read with the comma as a group separator and gives 125.
                 DomyslnyRabat = decimal.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "KredytKupiecki");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 KredytKupiecki = decimal.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "KredytDlaPrzeterminowanych");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 KredytDlaPrzeterminowanych = decimal.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "KredytBlokada");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 // KredytBlokada is a byte. Text outside 0–255, such as "256" or "-1", throws
                 // OverflowException.
                 KredytBlokada = byte.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdZrodlaPozyskania");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 IdZrodlaPozyskania = int.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "DataPozyskania");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 // DateTime.Parse keeps the kind the text implies. Text with an offset or a "Z" is
                 // converted to local time, and text without one stays unspecified.
                 DataPozyskania = DateTime.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "TerminNaleznosci");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 TerminNaleznosci = int.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Uwagi");
@@ -1026,23 +1027,23 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
                 Komunikat = item.InnerText;
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "KomunikatZawsze");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 KomunikatZawsze = (item.InnerText == "1" || item.InnerText == "true" ? true : false);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "KomunikatOd");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 KomunikatOd = DateTime.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "KomunikatDo");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 KomunikatDo = DateTime.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "KomunikatPokaz");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 KomunikatPokaz = (item.InnerText == "1" || item.InnerText == "true" ? true : false);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdRachunkuPodstawowego");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 IdRachunkuPodstawowego = long.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "PlatnoscGotowka");
@@ -1058,19 +1059,19 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
                 PlatnoscOdroczona = (item.InnerText == "1" || item.InnerText == "true" ? true : false);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "PlatnoscDomyslna");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 PlatnoscDomyslna = int.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdPlatnika");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 IdPlatnika = long.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CzyZgodaNaPrzetwarzanieMarketingowe");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 CzyZgodaNaPrzetwarzanieMarketingowe = (item.InnerText == "1" || item.InnerText == "true" ? true : false);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CzyZgodaNaOtrzymywaniePoczty");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 CzyZgodaNaOtrzymywaniePoczty = (item.InnerText == "1" || item.InnerText == "true" ? true : false);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdS");
@@ -1082,7 +1083,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
                 NumerGLN = item.InnerText;
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdTabeliCen");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 IdTabeliCen = int.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "PESEL");
@@ -1094,7 +1095,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
                 Rodzaj = int.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdPanstwa");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 IdPanstwa = int.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "NazwaDokumentuTozsamosci");
@@ -1110,7 +1111,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
                 DokumentWydanyPrzez = item.InnerText;
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "DokumentWydanyDnia");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 DokumentWydanyDnia = DateTime.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "NazwaDodatkowegoDokumentuTozsamosci");
@@ -1130,11 +1131,11 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
                 AdresEmail = item.InnerText;
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Aktywny");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 Aktywny = long.Parse(item.InnerText, provider);
             }
             item = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "SposobPobieraniaCen");
-            if ((item != null)) {
+            if (((item != null) && (item.InnerText.Length > 0))) {
                 SposobPobieraniaCen = int.Parse(item.InnerText, provider);
             }
             // System.Guid throws FormatException if the text is not a GUID in one of its accepted
@@ -1457,8 +1458,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
         /// <summary>
         /// Writes only the scalar columns, as one child element each, in the order they are
         /// declared. Synchronization fields, GUID keys and related records are left out. A null
-        /// value gives an empty element, not a missing one. So the element constructor will find
-        /// that element and try to parse empty text for numeric, date and GUID columns.
+        /// value gives an empty element, not a missing one, which the element constructor reads
+        /// back as null.
         /// </summary>
         public System.Xml.Linq.XElement CreateXElementForColumns() {
             // LINQ to XML formats values with XmlConvert, which ignores culture. Decimals use ".",
