@@ -129,9 +129,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
         /// <summary>
         /// Reads values from child elements named like the properties. A missing element leaves the
-        /// property at its default: zero for IdGrupyPozycji, null elsewhere. An element that is
-        /// present but empty or malformed makes Parse throw, so an empty element is not read as
-        /// null.
+        /// property at its default: zero for IdGrupyPozycji, null elsewhere. An empty element, as
+        /// the export gives a null value, leaves a nullable property null. An element that is
+        /// malformed makes Parse throw.
         /// </summary>
         public hanGrupaPozycjiDokumentuHandlowegoSimple(XmlNode node)
         {
@@ -143,7 +143,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (element != null)
                 this.IdGrupyPozycji = long.Parse(element.InnerText, simpleInvariantCulture); // 11 // long
             element = XmlHelper.GetChildWithName(node, "IdTowaru");
-            if (element != null)
+            if (element != null && element.InnerText.Length > 0)
                 this.IdTowaru = long.Parse(element.InnerText, simpleInvariantCulture); // 12 // Nullable<long>
             element = XmlHelper.GetChildWithName(node, "Nazwa");
             if (element != null)
@@ -152,46 +152,46 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             if (element != null)
                 this.Opis = element.InnerText; // 14 // string
             element = XmlHelper.GetChildWithName(node, "CenaNetto");
-            if (element != null)
+            if (element != null && element.InnerText.Length > 0)
                 this.CenaNetto = decimal.Parse(element.InnerText, simpleInvariantCulture); // 15 // Nullable<decimal>
             element = XmlHelper.GetChildWithName(node, "CenaBrutto");
-            if (element != null)
+            if (element != null && element.InnerText.Length > 0)
                 this.CenaBrutto = decimal.Parse(element.InnerText, simpleInvariantCulture); // 16 // Nullable<decimal>
             element = XmlHelper.GetChildWithName(node, "Rabat");
-            if (element != null)
+            if (element != null && element.InnerText.Length > 0)
                 this.Rabat = decimal.Parse(element.InnerText, simpleInvariantCulture); // 17 // Nullable<decimal>
             element = XmlHelper.GetChildWithName(node, "RabatDokumentu");
-            if (element != null)
+            if (element != null && element.InnerText.Length > 0)
                 this.RabatDokumentu = decimal.Parse(element.InnerText, simpleInvariantCulture); // 18 // Nullable<decimal>
             element = XmlHelper.GetChildWithName(node, "CenaNettoPoRabacie");
-            if (element != null)
+            if (element != null && element.InnerText.Length > 0)
                 this.CenaNettoPoRabacie = decimal.Parse(element.InnerText, simpleInvariantCulture); // 19 // Nullable<decimal>
             element = XmlHelper.GetChildWithName(node, "CenaBruttoPoRabacie");
-            if (element != null)
+            if (element != null && element.InnerText.Length > 0)
                 this.CenaBruttoPoRabacie = decimal.Parse(element.InnerText, simpleInvariantCulture); // 20 // Nullable<decimal>
             element = XmlHelper.GetChildWithName(node, "Ilosc");
-            if (element != null)
+            if (element != null && element.InnerText.Length > 0)
                 this.Ilosc = decimal.Parse(element.InnerText, simpleInvariantCulture); // 21 // Nullable<decimal>
             element = XmlHelper.GetChildWithName(node, "IdJednostkiMiary");
-            if (element != null)
+            if (element != null && element.InnerText.Length > 0)
                 this.IdJednostkiMiary = int.Parse(element.InnerText, simpleInvariantCulture); // 22 // Nullable<int>
             element = XmlHelper.GetChildWithName(node, "IdStawkiVat");
-            if (element != null)
+            if (element != null && element.InnerText.Length > 0)
                 this.IdStawkiVat = int.Parse(element.InnerText, simpleInvariantCulture); // 23 // Nullable<int>
             element = XmlHelper.GetChildWithName(node, "WartoscStawkiVat");
-            if (element != null)
+            if (element != null && element.InnerText.Length > 0)
                 this.WartoscStawkiVat = decimal.Parse(element.InnerText, simpleInvariantCulture); // 24 // Nullable<decimal>
             element = XmlHelper.GetChildWithName(node, "WartoscNetto");
-            if (element != null)
+            if (element != null && element.InnerText.Length > 0)
                 this.WartoscNetto = decimal.Parse(element.InnerText, simpleInvariantCulture); // 25 // Nullable<decimal>
             element = XmlHelper.GetChildWithName(node, "WartoscBrutto");
-            if (element != null)
+            if (element != null && element.InnerText.Length > 0)
                 this.WartoscBrutto = decimal.Parse(element.InnerText, simpleInvariantCulture); // 26 // Nullable<decimal>
             element = XmlHelper.GetChildWithName(node, "WartoscNettoBazowa");
-            if (element != null)
+            if (element != null && element.InnerText.Length > 0)
                 this.WartoscNettoBazowa = decimal.Parse(element.InnerText, simpleInvariantCulture); // 27 // Nullable<decimal>
             element = XmlHelper.GetChildWithName(node, "WartoscBruttoBazowa");
-            if (element != null)
+            if (element != null && element.InnerText.Length > 0)
                 this.WartoscBruttoBazowa = decimal.Parse(element.InnerText, simpleInvariantCulture); // 28 // Nullable<decimal>
             // Only this element-based constructor reads the two UID fields; the attribute-based
             // one and the export leave them out.
@@ -277,8 +277,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         public XElement CreateXElementForColumns()
         {
             // Export omits the UID fields and related objects. A null nullable value gives an
-            // empty element, and reading it back with the element constructor throws on Parse
-            // instead of restoring null.
+            // empty element, which the element constructor reads back as null.
             XElement newNode = new XElement("hanGrupaPozycjiDokumentuHandlowego",
                                              new XElement("IdGrupyPozycji", IdGrupyPozycji), // 1
                                              new XElement("IdTowaru", IdTowaru), // 2
