@@ -74,39 +74,40 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
             tmpNode = XmlHelper.GetChildWithName(node, "IdSalda");
             // A missing element leaves the property at its default: 0 for IdSalda, null for the
-            // rest. Text that is present but not a number throws FormatException, and a value too
-            // large for the type throws OverflowException.
+            // rest; an empty element, as the writer gives a null value, also leaves the rest null.
+            // Other text that is not a number throws FormatException, and a value too large for
+            // the type throws OverflowException.
             if (tmpNode != null) IdSalda = long.Parse(tmpNode.InnerText, ci);
 
             tmpNode = XmlHelper.GetChildWithName(node, "IdRaportu");
-            if (tmpNode != null) IdRaportu = long.Parse(tmpNode.InnerText, ci);
+            if (tmpNode != null && tmpNode.InnerText.Length > 0) IdRaportu = long.Parse(tmpNode.InnerText, ci);
 
             tmpNode = XmlHelper.GetChildWithName(node, "IdWaluty");
-            if (tmpNode != null) IdWaluty = int.Parse(tmpNode.InnerText, ci);
+            if (tmpNode != null && tmpNode.InnerText.Length > 0) IdWaluty = int.Parse(tmpNode.InnerText, ci);
 
             tmpNode = XmlHelper.GetChildWithName(node, "StanPoczatkowy");
-            if (tmpNode != null) StanPoczatkowy = decimal.Parse(tmpNode.InnerText, ci);
+            if (tmpNode != null && tmpNode.InnerText.Length > 0) StanPoczatkowy = decimal.Parse(tmpNode.InnerText, ci);
 
             tmpNode = XmlHelper.GetChildWithName(node, "Wplaty");
-            if (tmpNode != null) Wplaty = decimal.Parse(tmpNode.InnerText, ci);
+            if (tmpNode != null && tmpNode.InnerText.Length > 0) Wplaty = decimal.Parse(tmpNode.InnerText, ci);
 
             tmpNode = XmlHelper.GetChildWithName(node, "Wyplaty");
-            if (tmpNode != null) Wyplaty = decimal.Parse(tmpNode.InnerText, ci);
+            if (tmpNode != null && tmpNode.InnerText.Length > 0) Wyplaty = decimal.Parse(tmpNode.InnerText, ci);
 
             tmpNode = XmlHelper.GetChildWithName(node, "StanKoncowy");
-            if (tmpNode != null) StanKoncowy = decimal.Parse(tmpNode.InnerText, ci);
+            if (tmpNode != null && tmpNode.InnerText.Length > 0) StanKoncowy = decimal.Parse(tmpNode.InnerText, ci);
 
             tmpNode = XmlHelper.GetChildWithName(node, "StanPoczatkowyBazowy");
-            if (tmpNode != null) StanPoczatkowyBazowy = decimal.Parse(tmpNode.InnerText, ci);
+            if (tmpNode != null && tmpNode.InnerText.Length > 0) StanPoczatkowyBazowy = decimal.Parse(tmpNode.InnerText, ci);
 
             tmpNode = XmlHelper.GetChildWithName(node, "WplatyBazowe");
-            if (tmpNode != null) WplatyBazowe = decimal.Parse(tmpNode.InnerText, ci);
+            if (tmpNode != null && tmpNode.InnerText.Length > 0) WplatyBazowe = decimal.Parse(tmpNode.InnerText, ci);
 
             tmpNode = XmlHelper.GetChildWithName(node, "WyplatyBazowe");
-            if (tmpNode != null) WyplatyBazowe = decimal.Parse(tmpNode.InnerText, ci);
+            if (tmpNode != null && tmpNode.InnerText.Length > 0) WyplatyBazowe = decimal.Parse(tmpNode.InnerText, ci);
 
             tmpNode = XmlHelper.GetChildWithName(node, "StanKoncowyBazowy");
-            if (tmpNode != null) StanKoncowyBazowy = decimal.Parse(tmpNode.InnerText, ci);
+            if (tmpNode != null && tmpNode.InnerText.Length > 0) StanKoncowyBazowy = decimal.Parse(tmpNode.InnerText, ci);
 
             tmpNode = XmlHelper.GetChildWithName(node, "IdRaportuUID");
             // The UIDs are set only by this constructor. Text that is not a valid Guid throws
