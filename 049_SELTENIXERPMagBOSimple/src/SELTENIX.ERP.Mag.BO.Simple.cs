@@ -220,8 +220,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
         
         /// <summary>
         /// Reads columns from child elements. A missing element leaves the field at its default: 0
-        /// for IdKontaktu, null for the rest. Malformed text makes Parse, FromBase64String or the
-        /// Guid constructor throw, and the object is not created.
+        /// for IdKontaktu, null for the rest; an empty IdPodmiotu, as the writer gives a null
+        /// value, stays null. Malformed text makes Parse, FromBase64String or the Guid constructor
+        /// throw, and the object is not created.
         /// </summary>
         public konKontaktSimple(System.Xml.XmlNode node) {
             // A fixed en-US culture makes parsing independent of the thread culture.
@@ -234,7 +235,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
                 IdKontaktu = long.Parse(nodewsp.InnerText, culture);
             }
             nodewsp = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdPodmiotu");
-            if ((nodewsp != null)) {
+            if (((nodewsp != null) && (nodewsp.InnerText.Length > 0))) {
                 IdPodmiotu = long.Parse(nodewsp.InnerText, culture);
             }
             nodewsp = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Nazwa");
@@ -483,7 +484,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
         
         /// <summary>
         /// Reads columns from child elements with en-US parsing. A missing element leaves the field
-        /// at its default: 0 for IdOpakowaniaJednostkiMiary, null for the rest.
+        /// at its default: 0 for IdOpakowaniaJednostkiMiary, null for the rest. An empty element,
+        /// as the writer gives a null value, leaves a nullable column null.
         /// </summary>
         public towOpakowanieJednostkiMiarySimple(System.Xml.XmlNode node) {
             System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("en-US");
@@ -493,15 +495,15 @@ namespace SELTENIX.ERP.Mag.BO.Simple {
                 IdOpakowaniaJednostkiMiary = long.Parse(nodewsp.InnerText, culture);
             }
             nodewsp = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdJednostkiMiary");
-            if ((nodewsp != null)) {
+            if (((nodewsp != null) && (nodewsp.InnerText.Length > 0))) {
                 IdJednostkiMiary = int.Parse(nodewsp.InnerText, culture);
             }
             nodewsp = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdTowaru");
-            if ((nodewsp != null)) {
+            if (((nodewsp != null) && (nodewsp.InnerText.Length > 0))) {
                 IdTowaru = long.Parse(nodewsp.InnerText, culture);
             }
             nodewsp = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Ilosc");
-            if ((nodewsp != null)) {
+            if (((nodewsp != null) && (nodewsp.InnerText.Length > 0))) {
                 // With en-US, "12.5" parses as 12.5. Comma as a decimal separator is not read as
                 // one, so "12,5" is read as 125.
                 Ilosc = decimal.Parse(nodewsp.InnerText, culture);
