@@ -94,7 +94,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			childNode = XmlHelper.GetChildWithName(node, "Nazwa");
 			if (childNode != null) Nazwa = childNode.InnerText;
 			childNode = XmlHelper.GetChildWithName(node, "Typ");
-			if (childNode != null) Typ = Int32.Parse(childNode.InnerText, prov);
+			if (childNode != null && childNode.InnerText.Length > 0) Typ = Int32.Parse(childNode.InnerText, prov);
 
 
         }
@@ -127,9 +127,8 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 
           public XElement CreateXElementForColumns()
         {
-            // XElement writes a null Nullable value as an empty element. The element constructor
-            // cannot read an empty element back for numeric fields, because Parse throws on empty
-            // text.
+            // XElement writes a null Nullable value as an empty element, which the element
+            // constructor reads back as null.
             XElement element = new XElement("sloOpisDokumentu",
     new XElement("IdOpisu", this.IdOpisu),
     new XElement("IdTypuDokumentu", this.IdTypuDokumentu),
