@@ -43,5 +43,20 @@ namespace MagBO.Tests
             Assert.AreEqual(9L, wczytany.IdRachunku);
             Assert.IsTrue(wczytany.CzyPodstawowy);
         }
+
+        [TestMethod]
+        public void TradeDocumentCostLineWithNoPriceOrDate_ReadsBackFromItsOwnXml()
+        {
+            var pozycja = new hanPozycjaDokumentuHandlowegoSimple { IdPozycji = 3, IdDokumentu = 11, Nazwa = "Transport", Ilosc = 1M, CzyPozycjaKosztowa = true };
+
+            var wczytana = new hanPozycjaDokumentuHandlowegoSimple(AsNode(pozycja.CreateXElementForColumns()));
+
+            Assert.AreEqual(3L, wczytana.IdPozycji);
+            Assert.AreEqual(1M, wczytana.Ilosc);
+            Assert.IsTrue(wczytana.CzyPozycjaKosztowa);
+            Assert.IsNull(wczytana.CenaNetto);
+            Assert.IsNull(wczytana.IdTowaru);
+            Assert.IsNull(wczytana.Data);
+        }
     }
 }
