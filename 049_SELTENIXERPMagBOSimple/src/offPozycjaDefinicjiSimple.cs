@@ -6,6 +6,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         
         public SELTENIX.ERP.Mag.BO.Simple.offDefinicjaSimple offDefinicja;
         
+        [System.ThreadStatic]
+        private static bool copyingDefinicja;
+        
         #region IoffPozycjaDefinicjiDal
         public int IdPozycjiDefinicji { get; set; }
         public System.Nullable<int> IdDefinicji { get; set; }
@@ -20,15 +23,21 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         public offPozycjaDefinicjiSimple(SELTENIX.ERP.Mag.Interfaces.IoffPozycjaDefinicji item)
         {
             // Scalar columns are copied first; the nested definition is copied only when the
-            // source has one.
+            // source has one and no definition is already being copied on this thread.
             this.IdPozycjiDefinicji = item.IdPozycjiDefinicji;
             this.IdDefinicji = item.IdDefinicji;
             this.Nazwa = item.Nazwa;
             this.Wartosc = item.Wartosc;
             this.Guids = item.Guids;
             #region Extensions
-            if (item.offDefinicja != null) {
-                this.offDefinicja = new SELTENIX.ERP.Mag.BO.Simple.offDefinicjaSimple(item.offDefinicja);
+            if (item.offDefinicja != null && !copyingDefinicja) {
+                copyingDefinicja = true;
+                try {
+                    this.offDefinicja = new SELTENIX.ERP.Mag.BO.Simple.offDefinicjaSimple(item.offDefinicja);
+                }
+                finally {
+                    copyingDefinicja = false;
+                }
             }
             #endregion
         }
