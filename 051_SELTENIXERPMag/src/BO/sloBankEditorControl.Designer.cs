@@ -166,7 +166,7 @@ namespace SELTENIX.ERP.Mag.BO {
             this.czyCentralaDoKursow.Location = new System.Drawing.Point(136, 219);
             this.czyCentralaDoKursow.Name = "czyCentralaDoKursow";
             this.czyCentralaDoKursow.Properties.Caption = "";
-            this.czyCentralaDoKursow.Properties.CheckStyle = ~DevExpress.XtraEditors.Controls.CheckStyles.Standard;
+            this.czyCentralaDoKursow.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Radio;
             this.czyCentralaDoKursow.Properties.RadioGroupIndex = 1;
             this.czyCentralaDoKursow.Size = new System.Drawing.Size(85, 19);
             this.czyCentralaDoKursow.TabIndex = 65;
@@ -181,7 +181,7 @@ namespace SELTENIX.ERP.Mag.BO {
             this.checkEdit1.Location = new System.Drawing.Point(242, 219);
             this.checkEdit1.Name = "checkEdit1";
             this.checkEdit1.Properties.Caption = "";
-            this.checkEdit1.Properties.CheckStyle = ~DevExpress.XtraEditors.Controls.CheckStyles.Standard;
+            this.checkEdit1.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Radio;
             this.checkEdit1.Properties.RadioGroupIndex = 1;
             this.checkEdit1.Size = new System.Drawing.Size(85, 19);
             this.checkEdit1.TabIndex = 67;
