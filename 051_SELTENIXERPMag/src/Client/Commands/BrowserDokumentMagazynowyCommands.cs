@@ -214,9 +214,9 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                     cec.Finished(dsE);
                     return;
                 }
-                // When no rows come back, none of the selected documents matched the type or all
-                // already have a trade document.
-                if (dsE.Key.DataSet.Tables[0].Rows.Count == 0)
+                // When no rows locked in this run come back, none of the selected documents matched
+                // the type, all already have a trade document, or all are locked by another session.
+                if (!dsE.Key.DataSet.Tables[0].Rows.Cast<DataRow>().Any(r => (int)r["CzyZablokowany"] == 0))
                 {
 
                     MBox.LocalizationKey(lkBrakDokumentowMagazynowych).BoxType(MsgBoxType.Warning).Show();
@@ -577,6 +577,8 @@ namespace SELTENIX.ERP.Mag.Client.Commands
         void Disable(LocalizationKey causeKey)
         {
             string cause = causeKey.Localize();
+            if (Scope.Commands.ContainsKey("WystawParagon"))
+                Scope.Commands["WystawParagon"].SetStatus("typ", GinaCommandStatus.IsDisabled, cause);
             if (Scope.Commands.ContainsKey("WystawFaktureSprzedazy"))
                 Scope.Commands["WystawFaktureSprzedazy"].SetStatus("typ", GinaCommandStatus.IsDisabled, cause);
             if (Scope.Commands.ContainsKey("WystawFaktureWDT"))
@@ -610,6 +612,8 @@ namespace SELTENIX.ERP.Mag.Client.Commands
             {
                 if (Scope.Commands.ContainsKey("WystawFaktureSprzedazy"))
                     Scope.Commands["WystawFaktureSprzedazy"].SetStatus("typ", GinaCommandStatus.IsDisabled, lkNieDotyczyTegoTypuDokumentu.Localize());
+                if (Scope.Commands.ContainsKey("WystawParagon"))
+                    Scope.Commands["WystawParagon"].SetStatus("typ", GinaCommandStatus.IsDisabled, lkNieDotyczyTegoTypuDokumentu.Localize());
                 if (Scope.Commands.ContainsKey("WystawFaktureWDT"))
                     Scope.Commands["WystawFaktureWDT"].SetStatus("typ", GinaCommandStatus.IsDisabled, lkNieDotyczyTegoTypuDokumentu.Localize());
                 if (Scope.Commands.ContainsKey("WystawFaktureEksportowa"))
@@ -623,6 +627,8 @@ namespace SELTENIX.ERP.Mag.Client.Commands
             {
                 if (Scope.Commands.ContainsKey("WystawFaktureSprzedazy"))
                     Scope.Commands["WystawFaktureSprzedazy"].SetStatus("typ");
+                if (Scope.Commands.ContainsKey("WystawParagon"))
+                    Scope.Commands["WystawParagon"].SetStatus("typ");
                 if (Scope.Commands.ContainsKey("WystawFaktureWDT"))
                     Scope.Commands["WystawFaktureWDT"].SetStatus("typ");
                 if (Scope.Commands.ContainsKey("WystawFaktureEksportowa"))
