@@ -27,7 +27,8 @@ namespace SELTENIX.ERP.Mag.Client.Commands
 			openFileDialog1.FilterIndex = 2;
 			openFileDialog1.RestoreDirectory = true;
 
-			if (openFileDialog1.ShowDialog() == DialogResult.OK)
+			DialogResult dialogResult = openFileDialog1.ShowDialog();
+			if (dialogResult == DialogResult.OK)
 			{
 				try
 				{
@@ -52,8 +53,13 @@ namespace SELTENIX.ERP.Mag.Client.Commands
 				}
 			}
 
-			// Runs even when the dialog was cancelled; the record then gets an empty path and no
-			// data.
+			// Runs only when a file was chosen in the dialog.
+			if (dialogResult != DialogResult.OK)
+			{
+				cec.CancelIt = true;
+				cec.Completed();
+				return;
+			}
 			wspPlik.BeginNew(
 				(o, e) =>
 				{
