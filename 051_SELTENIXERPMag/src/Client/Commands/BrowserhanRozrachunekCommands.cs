@@ -316,9 +316,9 @@ namespace SELTENIX.ERP.Mag.Client.Commands
         // starts at the next item that has one.
         if (idPodmiotu > 0)
         {
-          if (idPodmiotu != (long)accessor["IdPodmiotu"]) { ok = false; break; }
+          if (accessor["IdPodmiotu"] != null && idPodmiotu != (long)accessor["IdPodmiotu"]) { ok = false; break; }
         }
-        else
+        else if (accessor["IdPodmiotu"] != null)
           idPodmiotu = (long)accessor["IdPodmiotu"];
         if (idWaluty > 0)
         {
