@@ -64,10 +64,10 @@ namespace SELTENIX.ERP.Mag.Client.Commands
         var typ = Scope.DataSet.Current;
         string context = null;
         // The payer kind is checked in this order: contractor, then employee, then office; the
-        // first matching property wins.
-        if (typ.HasProperty("IdKontrahenta"))
+        // first property with a value wins.
+        if (typ.HasProperty("IdKontrahenta") && typ.GetPropertyValue("IdKontrahenta") != null)
           context = typeof(konKontrahent).FullName;
-        else if (typ.HasProperty("IdPracownika"))
+        else if (typ.HasProperty("IdPracownika") && typ.GetPropertyValue("IdPracownika") != null)
           context = typeof(praPracownik).FullName;
         else if (typ.HasProperty("IdUrzedu"))
           context = typeof(sloUrzad).FullName;
@@ -149,7 +149,13 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                    UID = idDokumentu
                  };
 
-      // Types not listed here start no fetch and never complete cec.
+      // With no IdTypuDokumentu there is no document to edit, so the command ends.
+      if (typuDokumentu == null)
+      {
+        cec.Finished();
+        return;
+      }
+      // Types not listed here start no fetch and finish cec without opening anything.
       if (Cops.TypDokumentu(typuDokumentu) == typeof(hanDokumentHandlowy))
         hanDokumentHandlowy.BeginGet(sc, (o, e) =>
         {
@@ -201,6 +207,8 @@ namespace SELTENIX.ERP.Mag.Client.Commands
           else
             EdytujElement(cec, e.Object);
         });
+      else
+        cec.Finished();
      
     }
 
@@ -312,13 +320,18 @@ namespace SELTENIX.ERP.Mag.Client.Commands
     public void cmdPokazDokument(CommandExecutionContext cec)
     {
       var idDokument = (Int64)Scope.DataSet.Current.GetPropertyValueAccessor()["IdDokumentu"];
-      // The cast needs a non-null IdTypuDokumentu, unlike the edit command, which accepts null.
-      var idTypu = ((Int32)Scope.DataSet.Current.GetPropertyValueAccessor()["IdTypuDokumentu"]);
-      Type objType = Cops.TypDokumentu(idTypu);
+      // With no IdTypuDokumentu there is no document to show, so the command ends.
+      var idTypu = ((Int32?)Scope.DataSet.Current.GetPropertyValueAccessor()["IdTypuDokumentu"]);
+      if (idTypu == null)
+      {
+        cec.Finished();
+        return;
+      }
+      Type objType = Cops.TypDokumentu(idTypu.Value);
       if (objType == typeof(hanRozrachunek))
       {
-        // For a settlement type the row itself is the target, so its own id is selected.
-        idDokument = (Int64)Scope.DataSet.CurrentId;
+        // For a settlement type the settlement is the target, so its id is selected.
+        idDokument = (Int64)Scope.DataSet.Current.GetPropertyValueAccessor()["IdRozrachunku"];
       }
 
       new SELTENIX.Core.Client.Business.Scopes.BrowserScope(Scope)
