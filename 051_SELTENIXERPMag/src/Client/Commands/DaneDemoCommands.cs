@@ -37,6 +37,16 @@ namespace SELTENIX.ERP.Mag.Client.Commands
             // an empty document; otherwise the UI stays frozen.
             dp.ExecuteCompleted += (o, e) =>
                 {
+                    if (e.Error != null)
+                    {
+                        Sync.SynchronizeDelayed(0, () =>
+                        {
+                            Cops.Ui.UnFreeze();
+                        });
+                        cec.Finished(e);
+                        return;
+                    }
+
                     var doc = e.Object.DocumentXML;
 
                     if (doc != null)
@@ -44,7 +54,14 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                         // The file name holds only the application code, so a later run for the
                         // same application overwrites the earlier file.
                         string fileName = string.Format("c:\\temp\\Demo{0}.xml", Ops.VersionInfo.ApplicationCode);
-                        doc.Save(fileName);
+                        try
+                        {
+                            doc.Save(fileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            Cops.Ui.MsgException(ex);
+                        }
                     }
                     Cops.Ui.UnFreeze();
                     cec.Completed();
@@ -71,11 +88,23 @@ namespace SELTENIX.ERP.Mag.Client.Commands
             DataPortal<SnapshotDataXmlCreatorCommand> dp = new DataPortal<SnapshotDataXmlCreatorCommand>();
             dp.ExecuteCompleted += (o, e) =>
             {
+                if (e.Error != null)
+                {
+                    cec.Finished(e);
+                    return;
+                }
                 var doc = e.Object.DocumentXML;
                 // The timestamp, down to the second, is appended so that repeated snapshots don't
                 // overwrite each other.
                 string fileName = string.Format("c:\\temp\\Snapshot_{0}_{1}.xml", Ops.VersionInfo.ApplicationCode, DateTime.Now.ToString("yyyyMMdd.HHmmss"));
-                doc.Save(fileName);
+                try
+                {
+                    doc.Save(fileName);
+                }
+                catch (Exception ex)
+                {
+                    Cops.Ui.MsgException(ex);
+                }
                 cec.Completed();
             };
 
@@ -118,6 +147,15 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                     // Demo data is loaded only into an empty database. When data exists, the
                     // freeze is lifted, a message is shown and the command completes without
                     // loading anything.
+                    if (e.Error != null)
+                    {
+                        Sync.SynchronizeDelayed(0, () =>
+                        {
+                            Cops.Ui.UnFreeze();
+                        });
+                        cec.Finished(e);
+                        return;
+                    }
                     if (e.Object.DataExists)
                     {
                         Sync.SynchronizeDelayed(0, () =>
@@ -208,6 +246,11 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                 DataPortal<CheckExistingDataCommand> dp = new DataPortal<CheckExistingDataCommand>();
                 dp.ExecuteCompleted += (o, e) =>
                     {
+                        if (e.Error != null)
+                        {
+                            cec.Finished(e);
+                            return;
+                        }
                         if (e.Object.DataExists)
                         {
                             Sync.SynchronizeDelayed(0, () =>
