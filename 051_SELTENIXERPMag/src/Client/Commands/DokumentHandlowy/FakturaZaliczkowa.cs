@@ -22,7 +22,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy
         [CommandLocalization(DisplayName = "Dodaj fakturę zaliczkową", Synonyms = "Dodaj,Wystaw,Dopisz,Zarejestruj")]
         [AppVars(SettingsLine = "off:False")]
         [GinaCommand(RootKey = "CRUD", Frequency = -0.96f, CategoryKey = "Add", MakesProcessing = true)]
-        [PermissionsBusiness(ActionEnum = PermissionBusinessActionEnum.Edit, BoType = typeof(hanDokumentHandlowy), PropertyName = "IdTypuDokumentu", PropertyValue = 40L)]
+        [PermissionsBusiness(ActionEnum = PermissionBusinessActionEnum.Add, BoType = typeof(hanDokumentHandlowy), PropertyName = "IdTypuDokumentu", PropertyValue = 40L)]
         public void cmdDodajFaktureZaliczkowa(CommandExecutionContext cec)
         {
             DodajFaktureZaliczkowa(cec);
