@@ -89,7 +89,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy
                 // before the command is touched.
                 if (Scope == null || Scope.IsDisposing) return;
                 // A failed query leaves the command at its reset status.
-                if (dsE.Error == null && dsE.Key.DataSet.Tables[0].Rows.Count > 0)
+                if (dsE.Error == null && dsE.Key.DataSet.Tables[0].Rows.Count == 0)
                     Scope.Commands[cmdRozdzielenieKosztowNabycia].SetStatus(lkDostepneTylkoDlaDokumentowZawierajacychPozycjiKosztowe.Key, GinaCommandStatus.Hidden);
             });
         }
