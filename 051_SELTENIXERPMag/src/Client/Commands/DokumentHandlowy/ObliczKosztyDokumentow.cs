@@ -27,7 +27,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy
         }
 
         /// <summary>
-        /// The command becomes read-only only when every selected document has an even type id. An
+        /// The command becomes read-only unless every selected document has an even type id. An
         /// empty selection also counts as all even.
         /// </summary>
         private void CheckedOrCurrentChanged()
@@ -45,7 +45,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy
                 }
             }
             
-            if(czyWszyskieTypuSprzedaz)
+            if(!czyWszyskieTypuSprzedaz)
             Scope.Commands[cmdObliczKosztyDokumentow].SetStatus(ObliczKoszty.lkDostepneTylkoDlaDokumentowSprzedazy.Key, GinaCommandStatus.ReadOnly);
             else
                 Scope.Commands[cmdObliczKosztyDokumentow].SetStatus(ObliczKoszty.lkDostepneTylkoDlaDokumentowSprzedazy.Key, GinaCommandStatus.Normal);
