@@ -33,12 +33,12 @@ namespace SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy
         }
         public override void AfterCommandsRegistered()
         {
-            // Re-evaluated on every change of current record. The command is shown but disabled
+            // Re-evaluated on every change of current record. The command is enabled
             // when the record has IdKontrahenta, and hidden otherwise.
             Scope.AddHandler(ScopeEvent.AfterCurrentChanged, (o, e) =>
             {
                 if (Scope.DataSet.Current != null && Scope.DataSet.Current.HasProperty("IdKontrahenta"))
-                    Scope.Commands[cmdUpdateKontrahent].SetStatus(lkDostepneTylkoDlaKontrahenta.Key, GinaCommandStatus.Disabled);
+                    Scope.Commands[cmdUpdateKontrahent].SetStatus(lkDostepneTylkoDlaKontrahenta.Key, GinaCommandStatus.Enabled);
                 else Scope.Commands[cmdUpdateKontrahent].SetStatus(lkDostepneTylkoDlaKontrahenta.Key, GinaCommandStatus.Invisible);
             });
         }
