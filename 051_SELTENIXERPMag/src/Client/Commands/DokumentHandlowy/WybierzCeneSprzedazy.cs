@@ -94,6 +94,8 @@ namespace SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy
                 // On every move to another document the rate baseline and multiplier are reset, so
                 // a later rate change is measured against that document's own values and not the
                 // previous one's.
+                if (DokumentHandlowyCurrent == null)
+                    return;
                 UstawDomyslnaCeneDokumentu();
                 DokumentHandlowyCurrent.KursWalutyPrzedModyfikacja = DokumentHandlowyCurrent.KursWaluty;
                 PrzelicznikPrzedModyfikacja = DokumentHandlowyCurrent.PrzelicznikWaluty();
