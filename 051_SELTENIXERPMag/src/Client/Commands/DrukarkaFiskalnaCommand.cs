@@ -773,10 +773,10 @@ namespace SELTENIX.ERP.Mag.Client.Commands
         {
             DateTime _Data;
             /// <summary>
-            /// The format string is applied to the displayed value; with hh the hour is shown on a
-            /// 12-hour clock without an AM or PM marker.
+            /// The format string is applied to the displayed value; with HH the hour is shown on a
+            /// 24-hour clock.
             /// </summary>
-            [Bind(FormatString="yyy-MM-dd hh:mm:ss")]
+            [Bind(FormatString="yyy-MM-dd HH:mm:ss")]
             public DateTime Data { get { return _Data; } set { _Data = value; } }
             [GinaCommand]
             public void cmdWybierz()
