@@ -147,8 +147,8 @@ namespace SELTENIX.ERP.Mag.Client.Commands
 
         /// <summary>
         /// Sends the invoice to the current printer; when no printer is configured it reports
-        /// success without printing, and when the protocol cannot print invoices finished is never
-        /// called.
+        /// success without printing, and when the protocol cannot print invoices it likewise reports
+        /// success without printing.
         /// </summary>
         public static void BeginDrukujFaktureNaFP(BO.hanDokumentHandlowy faktura, AsyncHandler finished)
         {
@@ -158,6 +158,11 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                 return;
             }
             var fps = FiscalService.Instance;
+            if (!(fps.CurrentPrinter.FiscalProtocol is IFiscalPrintInvoiceProvider))
+            {
+                finished(null, AsyncArgs.Empty);
+                return;
+            }
             fps.CurrentPrinter.FiscalProtocol.ExecIfObjectIs<IFiscalPrintInvoiceProvider>(op =>
             {
                 // The freeze is scheduled on the UI thread first so the user sees the transmission
