@@ -37,7 +37,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                                 new ButtonCustomization(){ Button = System.Windows.Forms.DialogResult.Yes, Text = lkKonfiguracjaSystemuFK.Localize() }
                             }
                 }.Show();
-                if (res == MsgBoxResult.No)
+                if (res != MsgBoxResult.Yes)
                 {
                     cec.Finished();
                     return;
@@ -53,8 +53,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                     return;
                 }
             }
-            // If the message box returns neither Yes nor No, control reaches here with provider
-            // null.
+            // Control reaches here only with a configured provider.
             provider.UruchomEksport(cec, Scope);
 
             
