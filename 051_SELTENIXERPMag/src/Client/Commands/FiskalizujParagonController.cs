@@ -124,8 +124,8 @@ namespace SELTENIX.ERP.Mag.Client.Commands
         private static hanDokumentHandlowy dokumentHandlowy;
         private static string nazwaDlaInnejFormyPlatnosci;
         /// <summary>
-        /// Read by PrepareReceipt. It is set only when a register was loaded for a card payment, so
-        /// a call that skips that step keeps the value left by an earlier call.
+        /// Read by PrepareReceipt. Each call resets it to card payment and overwrites it when a
+        /// register is loaded for the card payment.
         /// </summary>
         private static int typPlatnosci;
 
@@ -146,6 +146,8 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                 ape.AssignResultBreakOnError(e);
             });
             yield return 1;
+            typPlatnosci = PlatnoscKarta;
+            nazwaDlaInnejFormyPlatnosci = null;
             // Runs only after the first step has resumed, so dokumentHandlowy is already set; a
             // failed load stops the executor before this point through AssignResultBreakOnError.
             if (dokumentHandlowy.Karta > 0 && dokumentHandlowy.IdKasyKarty.HasValue)
@@ -175,8 +177,8 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                 };
 
         /// <summary>
-        /// Entry point for a document that is already loaded. It skips the register lookup, so
-        /// typPlatnosci and nazwaDlaInnejFormyPlatnosci keep their earlier values. If no printer is
+        /// Entry point for a document that is already loaded. It loads only the card register when
+        /// one is needed. If no printer is
         /// configured or dok is null, it finishes with empty args and prints nothing.
         /// </summary>
         public static void BeginFiskalizujParagon(hanDokumentHandlowy dok, AsyncHandler finished)
@@ -187,6 +189,23 @@ namespace SELTENIX.ERP.Mag.Client.Commands
             }
 
             dokumentHandlowy = dok;
+            typPlatnosci = PlatnoscKarta;
+            nazwaDlaInnejFormyPlatnosci = null;
+            if (dok.Karta > 0 && dok.IdKasyKarty.HasValue)
+            {
+                finKasa.BeginGet(dok.IdKasyKarty.Value, (o, e) =>
+                {
+                    if (e.Error != null)
+                    {
+                        finished(null, new AsyncArgs { Error = e.Error });
+                        return;
+                    }
+                    typPlatnosci = e.Object.TypPlatnosci ?? 0;
+                    nazwaDlaInnejFormyPlatnosci = e.Object.MetodaPlatnosci;
+                    FiskalizujDokument(finished);
+                });
+                return;
+            }
 
             FiskalizujDokument(finished);
         }
