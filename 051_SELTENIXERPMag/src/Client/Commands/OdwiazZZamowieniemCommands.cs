@@ -38,9 +38,9 @@ namespace SELTENIX.ERP.Mag.Client.Commands
 					pa = Scope.DataSet.Current.GetPropertyValueAccessor();
 				}
 				// Disabled only when the current row has an order, Wartosc and DoRozliczenia are
-				// both set, and they are equal. A row with no order, or no current row, leaves the
+				// both set, and they differ. A row with no order, or no current row, leaves the
 				// command enabled.
-				if ((pa != null && pa["IdZamowienia"] != null && pa["Wartosc"] != null && pa["DoRozliczenia"] != null && (decimal)pa["Wartosc"] == (decimal)pa["DoRozliczenia"]))
+				if ((pa != null && pa["IdZamowienia"] != null && pa["Wartosc"] != null && pa["DoRozliczenia"] != null && (decimal)pa["Wartosc"] != (decimal)pa["DoRozliczenia"]))
 				{
 					Scope.Commands[cmdOdwiazZZamowieniem].SetStatus(lkPolecenieDostepneTylkoDlaNierozliczonych.Key, GinaCommandStatus.CommandVisibleButNotEnabled);
 				}
@@ -53,6 +53,11 @@ namespace SELTENIX.ERP.Mag.Client.Commands
 		[GinaCommand(IsDsCurrent = true, IsDsChecked = false)]
 		public void cmdOdwiazZZamowieniem(CommandExecutionContext cec)
 		{
+			if (Scope.DataSet.Current.GetPropertyValueAccessor()["IdZamowienia"] == null)
+			{
+				cec.Finished();
+				return;
+			}
 			var msg = new MsgBox() { LocalizationKey = lkOdwiazacDokumentOdZamowieniaCzyZaakceptowac, BoxType=MsgBoxType.Question, Buttons=MsgBoxButtons.YesNo };
 			if (msg.Show() == MsgBoxResult.Yes)
 			{
