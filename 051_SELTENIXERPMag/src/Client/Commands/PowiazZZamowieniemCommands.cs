@@ -97,11 +97,11 @@ namespace SELTENIX.ERP.Mag.Client.Commands
         // been settled at all.
         if (bag != null && bag["IdZamowienia"] == null && bag["Wartosc"] != null && bag["DoRozliczenia"] != null && (decimal)bag["Wartosc"] == (decimal)bag["DoRozliczenia"])
         {
-          Scope.Commands[cmdPowiazZZamowieniem].SetStatus(lkPolecenieDostepneTylkoDlaNierozliczonych.Key, GinaCommandStatus.Disabled);
+          Scope.Commands[cmdPowiazZZamowieniem].SetStatus(lkPolecenieDostepneTylkoDlaNierozliczonych.Key, GinaCommandStatus.Enabled);
         }
         else
         {
-          Scope.Commands[cmdPowiazZZamowieniem].SetStatus(lkPolecenieDostepneTylkoDlaNierozliczonych.Key, GinaCommandStatus.Hidden);
+          Scope.Commands[cmdPowiazZZamowieniem].SetStatus(lkPolecenieDostepneTylkoDlaNierozliczonych.Key, GinaCommandStatus.Disabled);
         }
 
       });
