@@ -58,7 +58,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                         // together; neither waits for the other.
                         PokazPowiazane(idZlcenia, 0, lkWydanoSkladniki);
                     }
-                    cec.Finished();
+                    if (cec != null) cec.Finished();
                 }
             });
         }
@@ -98,7 +98,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                         (Scope.DataSet as ICanRefreshCurrent).BeginRefreshCurrent((o2, e2) => { if (e2.Error != null) Cops.Ui.MsgException(e2.Error); });
                         PokazPowiazane(idZlcenia, 0, lkWydanoProdukty);
                     }
-                    cec.Finished();
+                    if (cec != null) cec.Finished();
                 }
             });
         }
@@ -130,7 +130,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                         // at least one element or this throws.
                         PokazPowiazane(idZlcenia, e.Object.RwIds[0], lkZlecenieZostaloWykonane);
                     }
-                    cec.Finished();
+                    if (cec != null) cec.Finished();
                 }
             });
         }
@@ -161,7 +161,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                     {
                         (Scope.DataSet as ICanRefreshCurrent).BeginRefreshCurrent((o2, e2) => { if (e2.Error != null) Cops.Ui.MsgException(e2.Error); });
                     }
-                    cec.Finished();
+                    if (cec != null) cec.Finished();
                 }
             });
         }
