@@ -170,6 +170,8 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                               
                         Scope.AddCommandHandler(ExecutionStage.After, "Save", (o, e) =>
                         {
+                            if (formScope == null)
+                                return;
                             long idBiezacy = (long)this.Scope.DataSet.CurrentId;
                             parKategoria p2;
                             // After a save the cached settings are cloned and marked clean so the
