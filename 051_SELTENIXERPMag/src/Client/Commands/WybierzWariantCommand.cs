@@ -187,6 +187,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                 // The unit of measure is passed to the dialog only when at least one batch entry
                 // already has a variant code; after the first match the loop stops.
                 // IdJednostkiMiary.Value throws if the line has no unit at that point.
+                if (PozycjaCurrent.magSpecyfikacjaPartiiDokumentus != null)
                 foreach (magSpecyfikacjaPartiiDokumentu sp2 in PozycjaCurrent.magSpecyfikacjaPartiiDokumentus)
                 {
                     if (sp2.IdKodu != null)
@@ -518,6 +519,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
 
                 // Batches already on the line are excluded from the lookup so that the same batch
                 // is not returned a second time.
+                if (PozycjaCurrent.magSpecyfikacjaPartiiDokumentus != null)
                 foreach (magSpecyfikacjaPartiiDokumentu sp2 in PozycjaCurrent.magSpecyfikacjaPartiiDokumentus)
                 {
                     if (sp2.IdPartii != null)
