@@ -222,10 +222,11 @@ namespace SELTENIX.ERP.Mag.Client.Commands
 							UstawPozycje(dok, fields, poz, true);
 
 						}
+						OtworzRozliczenia(cec, dok);
 					});
-					// The editor is opened straight away, without waiting for the query callback
-					// to add its lines.
-					OtworzRozliczenia(cec, dok);
+					// Without a query the editor is opened straight away.
+					else
+						OtworzRozliczenia(cec, dok);
 				}
 				else
 				{
