@@ -62,10 +62,11 @@ namespace SELTENIX.ERP.Mag.Client
                 ExecuteDataSetQuery.BeginExecute(getRachunek.Make(rachunekBankowy),
                     (o, e) => { if (e.Error == null) if (e.Object.DataSet.Tables[0].Rows.Count > 0) { var dr = e.Object.DataSet.Tables[0].Rows[0]; rachunek = dr[0].ToString(); nazwaOddzialu = dr[1].ToString(); swift = dr[2].ToString(); } ape.AssignResult(e); });
 
-                hanLokalizacja.BeginGet(idLokalizacji.Value, (o, e) => { lok = e.Object; ape.AssignResult(e); });
+                hanLokalizacja.BeginGet(idLokalizacji.Value, (o, e) => { if (e.Error == null) lok = e.Object; ape.AssignResult(e); });
                 // Two callbacks (account query and location) were started above, so this waits for
                 // both before lok and rachunek are read.
                 yield return 2;
+                if (lok == null) yield break;
 
                 var dfo = new DaneFirmy();
                 AssignHanLokalizacjaToDaneFirmy(lok, dfo, rachunek);
@@ -112,6 +113,8 @@ namespace SELTENIX.ERP.Mag.Client
                     Ops.Lokalizacje[1].NumerKonta = rachunek;
                     Ops.Lokalizacje[1].NazwaOddzialuBanku = nazwaOddzialu;
                     Ops.Lokalizacje[1].Swift = swift;
+                    Ops.Lokalizacje[1].NaglowekDokumentow = AssignParse(Ops.Lokalizacje[1].NaglowekDokumentowSzablon, Ops.Lokalizacje[1], false);
+                    Ops.Lokalizacje[1].StopkaDokumentow = AssignParse(Ops.Lokalizacje[1].StopkaDokumentowSzablon, Ops.Lokalizacje[1], false);
                 }
             }
         }
@@ -124,6 +127,7 @@ namespace SELTENIX.ERP.Mag.Client
         {
             hanLokalizacja.BeginGet(1, (o, e) =>
             {
+                if (e.Error != null) { finished2(o, new AsyncArgs { Error = e.Error }); return; }
                 e.Object.Nazwa = Ops.DaneFirmy.Nazwa;
                 e.Object.NazwaKrotka = Ops.DaneFirmy.NazwaKrotka;
                 e.Object.NIP = Ops.DaneFirmy.NIP;
@@ -316,14 +320,14 @@ namespace SELTENIX.ERP.Mag.Client
             if (df != Ops.DaneFirmy)
                 df.NumerKonta = Ops.DaneFirmy.NumerKonta;
 
-            // Runs before the address is copied, so address placeholders in the header and footer
-            // still show the old address.
-            ExtractDaneDokumentow(df, hanLokalizacja, true);
-
             df.AdresFirmy.UlicaLokal = hanLokalizacja.wspAdres.UlicaLokal;
             df.AdresFirmy.Miejscowosc = hanLokalizacja.wspAdres.Miejscowosc;
             df.AdresFirmy.KodKraju = hanLokalizacja.wspAdres.KodKraju;
             df.AdresFirmy.KodPocztowy = hanLokalizacja.wspAdres.KodPocztowy;
+
+            // Runs after the address is copied, so address placeholders in the header and footer
+            // show the new address.
+            ExtractDaneDokumentow(df, hanLokalizacja, true);
             
             df.UzyjLokalnejKonfiguracji = hanLokalizacja.CzyWlasnaKonfiguracja;
 
