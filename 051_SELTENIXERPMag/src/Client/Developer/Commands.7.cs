@@ -126,13 +126,13 @@ namespace SELTENIX.ERP.Mag.Client.Developer
                 }
                 c.Completed();
             };
-            act.BeginInvoke(cec, null, null);
+            act.BeginInvoke(cec, ZakonczBledem(act, cec), null);
         }
 
         [GinaCommand(RootKey = "Developer", IsDeveloper = true, CategoryKey = "TestyAdama")]
         public void cmdInitData(CommandExecutionContext cec)
         {
-            _InitData = new InitData(System.Windows.Forms.Application.StartupPath + "c:\\SELTENIX.DEV\\slowa.txt");
+            _InitData = new InitData("c:\\SELTENIX.DEV\\slowa.txt");
             cec.Completed();
         }
 
@@ -181,7 +181,7 @@ namespace SELTENIX.ERP.Mag.Client.Developer
                 }
                 c.Completed();
             };
-            act.BeginInvoke(cec, null, null);
+            act.BeginInvoke(cec, ZakonczBledem(act, cec), null);
         }
 
         /// <summary>
@@ -207,8 +207,27 @@ namespace SELTENIX.ERP.Mag.Client.Developer
                 }
                 c.Completed();
             };
-            act.BeginInvoke(cec, null, null);
+            act.BeginInvoke(cec, ZakonczBledem(act, cec), null);
         }
+        /// <summary>
+        /// Callback of a command run on a thread-pool thread: an exception thrown by the run ends
+        /// the command with that error.
+        /// </summary>
+        static AsyncCallback ZakonczBledem(Action<CommandExecutionContext> act, CommandExecutionContext cec)
+        {
+            return ar =>
+            {
+                try
+                {
+                    act.EndInvoke(ar);
+                }
+                catch (Exception ex)
+                {
+                    cec.Finished(ex);
+                }
+            };
+        }
+
         [GinaCommand(RootKey = "Developer", IsDeveloper = true, CategoryKey = "TestyAdama")]
         public void cmdDodaj100000FakturZakupu(CommandExecutionContext cec)
         {
@@ -223,7 +242,7 @@ namespace SELTENIX.ERP.Mag.Client.Developer
                 }
                 c.Completed();
             };
-            act.BeginInvoke(cec, null, null);
+            act.BeginInvoke(cec, ZakonczBledem(act, cec), null);
         }
         [GinaCommand(RootKey = "Developer", IsDeveloper = true, CategoryKey = "TestyAdama")]
         public void cmdDodajFaktureZ1000Pozycji(CommandExecutionContext cec)
@@ -238,7 +257,7 @@ namespace SELTENIX.ERP.Mag.Client.Developer
                 InitData.fakturaZakupuRand(1000);
                 cec.Completed();
             };
-            act.BeginInvoke(cec, null, null);
+            act.BeginInvoke(cec, ZakonczBledem(act, cec), null);
         }
 
 
