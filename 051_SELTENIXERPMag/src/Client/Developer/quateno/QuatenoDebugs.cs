@@ -151,7 +151,7 @@ namespace SELTENIX.ERP.Mag.Client.Developer.quateno
 			string s5 = new string(s2.ToCharArray());
 			// True even though s5 is a new instance copied from s2's characters.
 			var euq = s5 == s2;
-			var euq2 = s4.Equals(s3);
+			var euq2 = string.Equals(s4, s3);
 			
 		}
 
