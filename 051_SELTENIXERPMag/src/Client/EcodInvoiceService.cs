@@ -56,8 +56,10 @@ namespace SELTENIX.ERP.Mag.Client
                 });
             yield return 1;
 
-            // If the invoice load failed, faktura is null and this line throws instead of
-            // reporting the error through the executor.
+            // If the invoice load failed, faktura is null; stop here so the error recorded by the
+            // executor is reported to the caller.
+            if (faktura == null)
+                yield break;
             konKontrahent.BeginGet(faktura.IdKontrahenta, delegate(object o, DataPortalResult<konKontrahent> e)
                 {
                     kontrahent = e.Object;
