@@ -126,7 +126,7 @@ namespace SELTENIX.ERP.Mag.Client.Editors.Common
                     // Only successful additions advance the counter, so the final AktualnaWartosc
                     // is the number of lines added.
                     ape.AssignResultBreakOnError(e);
-                    if (e.Error == null)
+                    if (e.Error == null && e.Key)
                         p.AktualnaWartosc += 1; 
                 });
                 yield return 1;
