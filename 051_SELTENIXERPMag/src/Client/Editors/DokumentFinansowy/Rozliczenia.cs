@@ -317,6 +317,8 @@ namespace SELTENIX.ERP.Mag.Client.Editors.DokumentFinansowy
             {
                 if (e.PropertyDescriptor != null && e.PropertyDescriptor.Name == "KwotaRozliczenia")
                 {
+                    if (obliczenia)
+                        return;
                     // Setting the flag stops the new Suma from being spread back over the rows,
                     // which would overwrite the user's per-row choice.
                     obliczenia = true;
