@@ -130,7 +130,7 @@ namespace SELTENIX.ERP.Mag.Client.Editors.DokumentFinansowy
                 Rozliczenia.Dokument.NumerObcyProperty.Load(dok, (string)item["NumerObcy"]);
             Rozliczenia.Dokument.KwotaPierwotnaProperty.Load(dok, (decimal)item["Kwota"]);
             Rozliczenia.Dokument.TerminPlatnosciProperty.Load(dok, (DateTime)item["TerminPlatnosci"]);
-            Rozliczenia.Dokument.DataWystawieniaProperty.Load(dok, (DateTime?)item["DataWystawienia"]);
+            Rozliczenia.Dokument.DataWystawieniaProperty.Load(dok, item["DataWystawienia"] == DBNull.Value ? (DateTime?)null : (DateTime)item["DataWystawienia"]);
 
             // A null lock or the current session's own lock both count as unlocked, so a refresh
             // does not block this session's own documents.
