@@ -100,8 +100,7 @@ namespace SELTENIX.ERP.Mag.Client.Editors.DokumentFinansowy
             foreach (hanPrzedplataDokumentuHandlowego item in _hanDokumentHandlowy.hanPrzedplataDokumentuHandlowegos)
             {
                 var d = item;
-                // Dictionary.Add throws if two links on the document share one IdRozrachunku,
-                // including one live and one removed.
+                // Dictionary.Add throws if two live links on the document share one IdRozrachunku.
                 dp.Add(d.IdRozrachunku, d);
                 if (sb.Length > 0) sb.Append(",");
                 sb.Append(d.IdRozrachunku);
@@ -109,11 +108,14 @@ namespace SELTENIX.ERP.Mag.Client.Editors.DokumentFinansowy
             }
             // Removed links that were already saved still appear in the query and in dp, so their
             // amounts are added back and can be picked again; removed links that were never saved
-            // are skipped.
+            // are skipped. A saved removed link whose settlement has a live link again stays out of
+            // dp, but its amount is still added back to that settlement below.
+            var usunieteZapisane = new Dictionary<long, decimal>();
             foreach (hanPrzedplataDokumentuHandlowego item in _hanDokumentHandlowy.hanPrzedplataDokumentuHandlowegos.DeletedList)
             {
                 var d = item;
                 if (d.IsNew) continue;
+                if (dp.ContainsKey(d.IdRozrachunku)) { usunieteZapisane[d.IdRozrachunku] = d.Wartosc; continue; }
                 dp.Add(d.IdRozrachunku, d);
                 if (sb.Length > 0) sb.Append(",");
                 sb.Append(d.IdRozrachunku);
@@ -202,6 +204,8 @@ StoredProcedures.BeginExecuteDataSetQuery(q,
                             }
                             else
                             {
+                                if (usunieteZapisane.ContainsKey(roz.IdRozrachunku))
+                                    roz.DoRozliczania = roz.DoRozliczania + usunieteZapisane[roz.IdRozrachunku];
                                 roz.KwotaRozliczenia = dp[roz.IdRozrachunku].Wartosc;
                             }
                         }
@@ -279,7 +283,7 @@ StoredProcedures.BeginExecuteDataSetQuery(q,
                             zrozliczone.Add(zroz.IdRozrachunku, zroz);
 
                             //jeżeli nazielono wartość oznacza zmianę
-                            if (dp.ContainsKey(zroz.IdRozrachunku))
+                            if (dp.ContainsKey(zroz.IdRozrachunku) && _hanDokumentHandlowy.hanPrzedplataDokumentuHandlowegos.Contains(dp[zroz.IdRozrachunku]))
                             {
                                 dp[zroz.IdRozrachunku].Wartosc = zroz.KwotaRozliczenia;
                             }
