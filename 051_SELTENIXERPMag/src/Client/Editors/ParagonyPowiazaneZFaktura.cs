@@ -371,6 +371,7 @@ namespace SELTENIX.ERP.Mag.Client.Editors
                 if (!pozycja.IdParagonu.HasValue)
                     continue;
                 paragonid = pozycja.IdParagonu.Value;
+                SledzPozycjeParagonu(paragonid, pozycja);
                 if (!_wybraneParagony.ContainsKey(paragonid))
                     _wybraneParagony.Add(paragonid, paragonid);   
             }
@@ -391,8 +392,21 @@ namespace SELTENIX.ERP.Mag.Client.Editors
             {
                 if (!pozycja.IdParagonu.HasValue)
                     continue;
-                if (!_paragonydict.ContainsKey(pozycja.IdParagonu.Value))
-                    _paragonydict.Add(pozycja.IdParagonu.Value, new List<long>());
+                SledzPozycjeParagonu(pozycja.IdParagonu.Value, pozycja);
+            }
+        }
+
+        private void SledzPozycjeParagonu(long paragonid, hanPozycjaDokumentuHandlowego pozycja)
+        {
+            if (!_paragonydict.ContainsKey(paragonid))
+                _paragonydict.Add(paragonid, new List<long>());
+            if (!pozycja.IdPozOryginalnej.HasValue)
+                return;
+            long idpoz = pozycja.IdPozOryginalnej.Value;
+            if (!_pozycjedict.ContainsKey(idpoz))
+            {
+                _pozycjedict.Add(idpoz, pozycja);
+                _paragonydict[paragonid].Add(idpoz);
             }
         }
 
@@ -532,8 +546,8 @@ namespace SELTENIX.ERP.Mag.Client.Editors
             if (!dokument.Zaznaczony)
             {
                 // Unticking needs a _paragonydict entry for this receipt; if there is none, the
-                // indexer throws KeyNotFoundException. The second constructor adds empty entries
-                // for receipts already on the invoice so these can be unticked.
+                // indexer throws KeyNotFoundException. Both constructors add entries, with their
+                // lines, for receipts already on the invoice so these can be unticked.
                 foreach (long pozId in this._paragonydict[dokument.IdDokumentu])
                 {
                     // The invoice line list normally forbids removal, so it is opened only for
@@ -606,13 +620,16 @@ namespace SELTENIX.ERP.Mag.Client.Editors
                             // receipt is not marked as locked.
                             if (ez.Object.SemaphoreInfo.IsOwn == false)
                             {
+                                handler(this, AsyncArgs.Empty);
 
                                 WybierzDokumentyMagazynowy.lpDokumentJestZablokowanyPrzezUzytkownika.Localize(ez.Object.SemaphoreInfo.Owner).ShowIt();                                
                                 return;
                             }
                             dokument.CzyZablokowany = true;                    
+                            AktualizujPozycje(dokument, zaznaczony, handler);
                         });
                         Cops.Ui.Freeze(WybierzDokumentyMagazynowy.lkTrwaZablokowaniaDokumentu);
+                        return;
                     }
                 }
                 else
@@ -629,8 +646,8 @@ namespace SELTENIX.ERP.Mag.Client.Editors
                     Cops.Ui.Freeze(WybierzDokumentyMagazynowy.lkTrwaZablokowaniaDokumentu);
                 }
                 
-            // The ticked state is set here, before the lock callback has run, and the receipt's
-            // lines are then added or removed.
+            // The ticked state is set here, once a lock needed for ticking is held, and the
+            // receipt's lines are then added or removed.
             dokument.Zaznaczony = zaznaczony;
             //chowanie z listy
             if (!dokument.Zaznaczony)
