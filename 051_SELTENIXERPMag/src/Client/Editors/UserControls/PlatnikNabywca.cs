@@ -290,6 +290,8 @@ namespace SELTENIX.ERP.Mag.Client.Editors.UserControls
             if (TabKontrahentText == null) return;
             if (!nowy)
             {
+                xtraTabKontrahent.Text = TabKontrahentText;
+                xtraTabKontrahent.Tooltip = String.Empty;
                 _StanWybrany = true;
             }
             else
