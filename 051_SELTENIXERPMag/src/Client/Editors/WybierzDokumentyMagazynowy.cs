@@ -251,6 +251,8 @@ namespace SELTENIX.ERP.Mag.Client.Editors
 
         private void DodajPozycjeDokumentuHandlowego(DataRow dr)
         {
+            if (_pozycjedict.ContainsKey((long)dr["IdPozycji"]))
+                return;
             hanPozycjaDokumentuHandlowego dp = _hanDokumentHandlowy.hanPozycjaDokumentuHandlowegos.AddNew();
             hanPozycjaDokumentuHandlowego.NazwaProperty.Load(dp, (string)dr["Nazwa"]);
             hanPozycjaDokumentuHandlowego.RodzajTowaruProperty.Load(dp, (byte?)dr["RodzajTowaru"]);
@@ -338,8 +340,8 @@ namespace SELTENIX.ERP.Mag.Client.Editors
             _hanDokumentHandlowy.PrzeliczPodsumowania();
 
             // Records which warehouse line came from which warehouse document, so unchecking a
-            // document can remove exactly its lines. A line id already tracked is not tracked
-            // twice, but the line itself has already been added to the document above.
+            // document can remove exactly its lines. A line id already tracked was skipped at the
+            // start, so no line is added to the document twice.
             if (!_dokmagdict.ContainsKey(dp.IdDokumentuMagazynowego))
             {
                 _dokmagdict.Add(dp.IdDokumentuMagazynowego, new List<long>());
@@ -655,13 +657,16 @@ namespace SELTENIX.ERP.Mag.Client.Editors
                             if (!ez.Object.SemaphoreInfo.IsOwn)
                             {
                                 lpDokumentJestZablokowanyPrzezUzytkownika.Localize(ez.Object.SemaphoreInfo.Owner).ShowIt();
+                                handler(this, AsyncArgs.Empty);
                                 return;
                             }
 
                             dokument.CzyZablokowany = true;
+                            AktualizujPozycje(dokument, zaznaczony, handler);
                         }
                     );
                     Cops.Ui.Freeze(lkTrwaZablokowaniaDokumentu);
+                    return;
                 }
             }
             else
@@ -679,6 +684,7 @@ namespace SELTENIX.ERP.Mag.Client.Editors
                     }
 
                     dokument.CzyZablokowany = false;
+                    handler(this, AsyncArgs.Empty);
                 }
                 );
                 Cops.Ui.Freeze(lkTrwaZablokowaniaDokumentu);
@@ -691,17 +697,16 @@ namespace SELTENIX.ERP.Mag.Client.Editors
                 // ForceRemove is switched on only for the removal of this document's lines and
                 // switched off right after.
                 _hanDokumentHandlowy.hanPozycjaDokumentuHandlowegos.ForceRemove = true;
-                // The indexer expects the document to have an entry in the map. Each line is
+                // A document without an entry in the map has no lines to remove. Each line is
                 // removed from the document and from the line map before the document entry itself
                 // is dropped.
-                foreach (var id in _dokmagdict[dokument.IdDokumentu])
+                foreach (var id in _dokmagdict.ContainsKey(dokument.IdDokumentu) ? _dokmagdict[dokument.IdDokumentu] : new List<long>())
                 {
                     _hanDokumentHandlowy.hanPozycjaDokumentuHandlowegos.Remove(_pozycjedict[id]);
                     _pozycjedict.Remove(id);
                 }
                 _hanDokumentHandlowy.hanPozycjaDokumentuHandlowegos.ForceRemove = false;
                 _dokmagdict.Remove(dokument.IdDokumentu);
-                Sync.SynchronizeDelayed(0, () => handler(this, AsyncArgs.Empty));
 
             }
             else
