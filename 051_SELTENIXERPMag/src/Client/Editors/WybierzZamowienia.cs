@@ -354,7 +354,7 @@ namespace SELTENIX.ERP.Mag.Client.Editors
                         item1.Wybierz = false;
                         nieWzmDostajeTowaru = true;
                     }
-                    else if (item1.IloscZarezerwowana.Value < item1.Ilosc.Value - item1.IloscZrealizowana.Value)
+                    else if (item1.IloscZarezerwowana.Value < item1.Ilosc.Value - (item1.IloscZrealizowana ?? 0))
                     {
                         item1.IloscDoRealizacji = item1.IloscZarezerwowana;
                         dostajaNaWZMybykToda = true;
@@ -517,7 +517,7 @@ namespace SELTENIX.ERP.Mag.Client.Editors
                     if (!ph.IsNew)
                     {
                         _pozycjezamdict[pz.IdPozycji].IloscZrealizowana -= ph.Ilosc;
-                        _pozycjezamdict[pz.IdPozycji].IloscDoRealizacji += ph.Ilosc;
+                        _pozycjezamdict[pz.IdPozycji].IloscDoRealizacji = ph.Ilosc;
                         if (ph.RodzajTowaru == 1)
                             _pozycjezamdict[pz.IdPozycji].IloscZarezerwowana += ph.Ilosc;
                     }
