@@ -107,7 +107,7 @@ namespace SELTENIX.ERP.Mag.Client.Editors
     {
       if (e.ListChangedType != ListChangedType.ItemChanged)
         return;
-      if (!e.PropertyDescriptor.Name.Equals(hanZamowienie.WybierzProperty.Name))
+      if (e.PropertyDescriptor == null || !e.PropertyDescriptor.Name.Equals(hanZamowienie.WybierzProperty.Name))
         return;
       if (ustawieniewybierz)
         return;
@@ -165,7 +165,7 @@ namespace SELTENIX.ERP.Mag.Client.Editors
           {
             // Every order starts unselected. Previously chosen ones are then rebuilt from their
             // lines by UstawWybierz, after loading lines where needed.
-            item.Wybierz = false;
+            hanZamowienie.WybierzProperty.Load(item, false);
             if (item.hanPozycjaZamowienias != null)
             {
 
@@ -193,7 +193,7 @@ namespace SELTENIX.ERP.Mag.Client.Editors
       else
       {
         List<long> pozDok = PozycjeDokumentu();
-        hanZamowienies.ZamowieniaKontrahentaCriteria zcc = new hanZamowienies.ZamowieniaKontrahentaCriteria(magDokumentMagazynowy.IdTypuDokumentu.Value, magDokumentMagazynowy.IdKontrahenta.Value, typZamowienie, pozDok);
+        hanZamowienies.ZamowieniaKontrahentaCriteria zcc = new hanZamowienies.ZamowieniaKontrahentaCriteria(magDokumentMagazynowy.IdTypuDokumentu.Value, magDokumentMagazynowy.IdKontrahenta.Value, magDokumentMagazynowy.IdLokalizacji.Value, typZamowienie, pozDok);
         hanZamowienies.BeginGet(zcc, delegate(object o, Csla.DataPortalResult<hanZamowienies> e)
         {
           if (e.Error != null)
@@ -258,7 +258,7 @@ namespace SELTENIX.ERP.Mag.Client.Editors
               p.Wybierz = false;
               czyResztaOdznaczonych = true;
             }
-            else if (p.IloscZarezerwowana.Value < (p.Ilosc.Value - p.IloscZrealizowana.Value))
+            else if (p.IloscZarezerwowana.Value < (p.Ilosc.Value - (p.IloscZrealizowana ?? 0)))
             {
               p.IloscDoRealizacji = p.IloscZarezerwowana;
               czyRezerwacja = true;
@@ -425,7 +425,7 @@ namespace SELTENIX.ERP.Mag.Client.Editors
             // before this document: realized 8 with a saved line of 3 shows 5 realized and 3 to
             // fill.
             _pozycjezamdict[item.IdPozycji].IloscZrealizowana -= pozdok.Ilosc;
-            _pozycjezamdict[item.IdPozycji].IloscDoRealizacji += pozdok.Ilosc;
+            _pozycjezamdict[item.IdPozycji].IloscDoRealizacji = pozdok.Ilosc;
             if (pozdok.RodzajTowaru == 1)
               _pozycjezamdict[item.IdPozycji].IloscZarezerwowana += pozdok.Ilosc;
           }
