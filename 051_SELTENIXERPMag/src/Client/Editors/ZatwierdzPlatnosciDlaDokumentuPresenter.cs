@@ -88,15 +88,15 @@ namespace SELTENIX.ERP.Mag.Client.Editors
         public void cmdZaplacWszystkoKarta()
         {
             var doZaplaty = DokumentHandlowyCurrent.DoZaplaty;
-            if (WalidujKwoteKarty(doZaplaty.Value))
+            if (WalidujKwoteKarty((decimal)(doZaplaty - DokumentHandlowyCurrent.Przedplaty)))
             {
                 // Values are unlocked before the assignments so the three amounts can be
-                // overwritten. The two others are zeroed before Karta is set, so the whole amount
-                // due lands on the card.
+                // overwritten. The two others are zeroed before Karta is set, so the amount due
+                // less the prepayment lands on the card.
                 DokumentHandlowyCurrent.OdblokujWartosciPlatnosci();
                 DokumentHandlowyCurrent.Gotowka = 0;
                 DokumentHandlowyCurrent.Pozostalo = 0;
-                DokumentHandlowyCurrent.Karta = doZaplaty;
+                DokumentHandlowyCurrent.Karta = doZaplaty - DokumentHandlowyCurrent.Przedplaty;
                 // UstawPozostalo is called twice in each pay-all command. Keep both calls when
                 // changing the order of these steps.
                 DokumentHandlowyCurrent.UstawPozostalo();
@@ -110,12 +110,12 @@ namespace SELTENIX.ERP.Mag.Client.Editors
             var doZaplaty = DokumentHandlowyCurrent.DoZaplaty;
             // When validation fails the command does nothing, and the amounts stay as the user
             // left them.
-            if (WalidujKwoteGotowki(doZaplaty.Value))
+            if (WalidujKwoteGotowki((decimal)(doZaplaty - DokumentHandlowyCurrent.Przedplaty)))
             {
                 DokumentHandlowyCurrent.OdblokujWartosciPlatnosci();
                 DokumentHandlowyCurrent.Karta = 0;
                 DokumentHandlowyCurrent.Pozostalo = 0;
-                DokumentHandlowyCurrent.Gotowka = doZaplaty;
+                DokumentHandlowyCurrent.Gotowka = doZaplaty - DokumentHandlowyCurrent.Przedplaty;
                 DokumentHandlowyCurrent.UstawPozostalo();
                 DokumentHandlowyCurrent.UstawPozostalo();
             }
