@@ -741,7 +741,7 @@ namespace SELTENIX.ERP.Mag.Client.EngineCustomizations
                                             Cops.Ui.MsgException(ec.Error);
                                         else if (ec.Object.CzyIstniejaDomyslne)
                                         {
-                                            (c as IUwagiDokumentuProperty).Uwagi = ec.Object.Uwagi;
+                                            (insertScope.DataSet.Current as IUwagiDokumentuProperty).Uwagi = ec.Object.Uwagi;
                                         }
                                     }
                                 );
@@ -1061,9 +1061,9 @@ namespace SELTENIX.ERP.Mag.Client.EngineCustomizations
                 IParamOperator po3 = p.GetParamOperator("KontrolaStanow");
                 if (po3 != null)
                 {
-                    if (Cops.TypDokumentu(idTypuDokumentu) == typeof(magDokumentMagazynowy)
+                    if (idTypuDokumentu != null && (Cops.TypDokumentu(idTypuDokumentu) == typeof(magDokumentMagazynowy)
                         || Cops.TypDokumentu(idTypuDokumentu) == typeof(magRemanent)
-                        || idTypuDokumentu == 59
+                        || idTypuDokumentu == 59)
                         )
                     {
                         po3.Value = true;
@@ -1087,8 +1087,8 @@ namespace SELTENIX.ERP.Mag.Client.EngineCustomizations
                     // The non-zero stock filter is preset only when all of these hold, when the
                     // configuration flag is on, and when negative stock is not allowed online. The
                     // configuration entry must be a boxed bool.
-                    if(Cops.TypDokumentu(idTypuDokumentu) != typeof(SELTENIX.ERP.Mag.BO.hanZamowienie) 
-                        && idTypuDokumentu.Value % 2 == 0 && (bool)(SELTENIX.Core.Interfaces.Ops.Configurations["Handel.Dokumenty.FakturaSprzedazy.LookupTowarow.TylkoTowaryZeStanem"])
+                    if(idTypuDokumentu % 2 == 0 && Cops.TypDokumentu(idTypuDokumentu) != typeof(SELTENIX.ERP.Mag.BO.hanZamowienie) 
+                        && (bool)(SELTENIX.Core.Interfaces.Ops.Configurations["Handel.Dokumenty.FakturaSprzedazy.LookupTowarow.TylkoTowaryZeStanem"])
                         && (idTypuDokumentu != 48)
                         )
                     {
