@@ -91,10 +91,10 @@ namespace SELTENIX.ERP.Mag.Client.Factorys
         }
 
         // Another session holds the lock, so deletion is refused and that user's login is shown.
-        // Owner comes from a left join and may be DBNull, in which case the string cast throws.
+        // Owner comes from a left join and may be DBNull, in which case an empty login is shown.
         if (!(bool)e.Key.DataSet.Tables[1].Rows[0]["IsOwn"])
         {
-          string user = (string)e.Key.DataSet.Tables[1].Rows[0]["Owner"];
+          string user = e.Key.DataSet.Tables[1].Rows[0]["Owner"] as string ?? "";
           finished(this, new AsyncArgs<DataQueryResult>() { Error = new BussinesException(lkUzytkownikModyfikujeNieMoznaUsunac.Localize(user)) });
           return;
         }
