@@ -108,6 +108,7 @@ namespace SELTENIX.ERP.Mag.Client {
             validationCancelledOperator1.Editor = this.chooseKontrahent;
             this.chooseKontrahent.ValidationCancelledOperator = validationCancelledOperator1;
             this.chooseKontrahent.SizeChanged += new System.EventHandler(this.chooseKontrahent_SizeChanged);
+            this.chooseKontrahent.TextChanged += new System.EventHandler(this.chooseKontrahent_TextChanged);
             this.RodzajNumeruControl.BusinessBindingOperator = businessBindingOperator2;
             this.RodzajNumeruControl.EmptyResultsOperator = null;
             this.RodzajNumeruControl.ExtraActionsOperator = null;
