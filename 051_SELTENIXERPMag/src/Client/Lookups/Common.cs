@@ -192,11 +192,11 @@ namespace SELTENIX.ERP.Mag.Client.Lookups
             // Matching works on words. The search text is split on single spaces, and an element
             // matches only if it contains every non-empty word, so "ab cd" matches "xxcdab". Empty
             // parts come from repeated, leading or trailing spaces and are not counted. An
-            // all-blank search therefore matches every element. Only the element is lowered, so
-            // upper-case letters in the search never match.
+            // all-blank search therefore matches every element. Both the search and the element
+            // are lowered, so matching ignores case.
             var qe = new SimpleAsyncQueryEngine<string>() {Collection = lookupStrings, Selector = (element, searchString) =>
                                 {
-                                    var parts = ((string)searchString).Split(' ');
+                                    var parts = ((string)searchString).ToLower().Split(' ');
                                     var lowered = element.ToLower();
 
                                     int ecount = 0;
@@ -267,7 +267,7 @@ namespace SELTENIX.ERP.Mag.Client.Lookups
                                                 if (searchObject is string)
                                                 {
                                                     var searchString = (string)searchObject;
-                                                    var parts = searchString.Split(' ');
+                                                    var parts = searchString.ToLower().Split(' ');
                                                     var lowered = element.Value.ToLower();
 
                                                     int ecount = 0;
