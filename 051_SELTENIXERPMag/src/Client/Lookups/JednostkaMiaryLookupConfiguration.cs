@@ -230,7 +230,11 @@ namespace SELTENIX.ERP.Mag.Client.Lookups
             lookupItem.ExtraActionsOperator.Add(new AddNew()
                                                     {
                                                         OnPrepareObject =
-                                                            (ob, str) => ((sloJednostkaMiary) ob).Nazwa = str
+                                                            (ob, str) =>
+                                                                {
+                                                                    if (ob is sloJednostkaMiary)
+                                                                        ((sloJednostkaMiary) ob).Nazwa = str;
+                                                                }
                                                     });
             lookupItem.ExtraActionsOperator.Add(new SelectInBrowser());
             lookupItem.ExtraActionsOperator.Add(new EditSelected());
