@@ -58,7 +58,7 @@ namespace SELTENIX.ERP.Mag.Client.Lookups
             };
       // Ids of zero or below are excluded from the list.
       StaticWhere = "towTowar.IdTowaru>0";
-      PermissionObjectUidColumnName = "towar.IdTowaru";
+      PermissionObjectUidColumnName = "towTowar.IdTowaru";
     }
   }
 
@@ -81,7 +81,7 @@ namespace SELTENIX.ERP.Mag.Client.Lookups
               //wyszukiwanie w nazwie
               "towTowar.Nazwa", "towTowar.Indeks"
             };
-      PermissionObjectUidColumnName = "towar.IdTowaru";
+      PermissionObjectUidColumnName = "towTowar.IdTowaru";
     }
   }
 
@@ -104,7 +104,7 @@ namespace SELTENIX.ERP.Mag.Client.Lookups
             };
       // Ids of zero or below are excluded.
       StaticWhere = "towTowar.IdTowaru>0";
-      PermissionObjectUidColumnName = "towar.IdTowaru";
+      PermissionObjectUidColumnName = "towTowar.IdTowaru";
     }
   }
   //queque produkty oraz receptury
@@ -127,7 +127,7 @@ namespace SELTENIX.ERP.Mag.Client.Lookups
               //wyszukiwanie w nazwie
               "towTowar.Nazwa", "towTowar.Indeks", "towReceptura.NazwaReceptury"
             };
-      PermissionObjectUidColumnName = "towar.IdTowaru";
+      PermissionObjectUidColumnName = "towTowar.IdTowaru";
     }
   }
 
