@@ -31,9 +31,11 @@ namespace SELTENIX.ERP.Mag.Client.Lookups {
 			else if (dokument.IdTypuDokumentu == 3 || dokument.IdTypuDokumentu == 4)
 				typ = TypKasyEnum.Gotowka;
 			finKasa.BeginNew(new finKasa.TypKasyCriteria(typ), (o, e) => {
-				// On an error the processing marker added above is never removed.
-				if (((EventArgs)e).WhenErrorThenShow())
+				// On an error the processing marker added above is removed before returning.
+				if (((EventArgs)e).WhenErrorThenShow()) {
+					ProcessingController.Global.RemoveProcessing();
 					return;
+				}
 				if (OnPrepareObject != null)
 					OnPrepareObject(e.Object, Editor.Text);
 				insertScope.ObjectToEdit = e.Object;
