@@ -396,9 +396,9 @@ from  dbo.wspElementKontaktu
                                   "Nazwa",
                                   "KodKreskowy"
                                };
-            // This names a column of konKontrahent, while the select reads only from
+            // Permission filtering works on the barcode identifier of each row of
             // towKodKreskowy.
-            PermissionObjectUidColumnName = "konKontrahent.IdKontrahenta";
+            PermissionObjectUidColumnName = "IdKodu";
         }
     }
 
