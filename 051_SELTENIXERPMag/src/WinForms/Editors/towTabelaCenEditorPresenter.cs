@@ -780,9 +780,8 @@ namespace SELTENIX.ERP.Mag.WinForms.Editors
                 // straight on to the bulk edit or delete commands.
                 poz.Wybierz = true;
                 // With Zastap, the saved name and index are written back over the template's
-                // values. For rows that were appended rather than matched, the saved values are
-                // still the initial ones set above.
-                if (akcja == akcjaPrzyDodwaniuEnum.Zastap)
+                // values. Rows that were appended rather than matched keep the template's values.
+                if (czyTowarJuzZdefiniowany && akcja == akcjaPrzyDodwaniuEnum.Zastap)
                 {
                     poz.Nazwa = zachowanyNamepozycji;
                     poz.Indeks = zachowanyIndekspozycji;
