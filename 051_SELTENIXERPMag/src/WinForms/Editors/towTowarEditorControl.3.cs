@@ -232,30 +232,32 @@ namespace SELTENIX.ERP.Mag.WinForms.Editors
                 {
                     // Recipe items are not loaded yet, so they are fetched asynchronously. The
                     // callback releases the UI freeze only when the frozen counter falls back to
-                    // zero, then binds the loaded items and records their count in
-                    // IloscPozycjiProperty.
-                    CurrentReceptura.BeginGettowRecepturaPozycjas((o,e2)=>
+                    // zero, then binds the loaded items if their recipe is still current and
+                    // records their count in IloscPozycjiProperty.
+                    var receptura = CurrentReceptura;
+                    receptura.BeginGettowRecepturaPozycjas((o,e2)=>
                     {
 								frozenCount--;
                         if (frozenCount == 0)
                         {
                             Cops.Ui.UnFreeze();
                         }
-                        towRecepturaPozycjaBindingSource.DataSource = CurrentReceptura.towRecepturaPozycjas;
+                        if (receptura == CurrentReceptura)
+                            towRecepturaPozycjaBindingSource.DataSource = receptura.towRecepturaPozycjas;
                         // The item count is written through the property's Load call, using the
                         // collection that has just arrived, so the stored count matches what the
                         // grid shows.
-                        towReceptura.IloscPozycjiProperty.Load(CurrentReceptura, CurrentReceptura.towRecepturaPozycjas.Count);
+                        towReceptura.IloscPozycjiProperty.Load(receptura, receptura.towRecepturaPozycjas.Count);
                     });
 
-                    // The UI is frozen, and the counter raised, only when no freeze is already
-                    // active. A second request made while one is still loading therefore does not
-                    // stack another freeze.
+                    // The counter is raised for every request, and the UI is frozen only when no
+                    // freeze is already active. A second request made while one is still loading
+                    // therefore does not stack another freeze.
                     if (frozenCount == 0)
                     {
-								frozenCount++;
                         Cops.Ui.Freeze(lkTrwaPobieraniePozycjiReceptury);
                     }
+								frozenCount++;
                 }
             }
         }
