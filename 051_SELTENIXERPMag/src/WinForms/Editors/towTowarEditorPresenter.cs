@@ -574,9 +574,9 @@ namespace SELTENIX.ERP.Mag.WinForms.Editors {
 
             autoCompleteRepositoryItem.BusinessBindingOperator.OnApplyData += (o, e) => {
                 var poz = _view.towRecepturaPozycjaBindingSource.Current as towRecepturaPozycja;
-                // Clearing the warehouse sets only the object to null; IdMagazynu keeps its
-                // earlier value.
+                // Clearing the warehouse sets both IdMagazynu and the object to null.
                 if (e.FoundObject == null) {
+                    poz.IdMagazynu = null;
                     poz.magLokalizacja = null;
                 } else {
                     poz.IdMagazynu = (long)UnifiedValuesHelper.Get(e.FoundObject, "IdLokalizacji");
