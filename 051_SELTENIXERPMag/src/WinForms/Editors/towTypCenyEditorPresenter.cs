@@ -75,13 +75,14 @@ namespace SELTENIX.ERP.Mag.WinForms.Editors {
 					dodajCmd.BeginExecute(
 						(o, e) => {
 							if (e.Error != null) {
+								fscope.Commands["Close"].Execute();
 								e.Error.ShowIt();
 							} else {
 								if (e.Object.IsBreak) {
 									new MsgBox { BoxType = MsgBoxType.OK, LocalizationKey = lkPrzerwanoOperacjeWyliczaniaNowejCenyDlaTowarow }.Show();
 								}
-								// The progress window closes only on success; after an error it
-								// stays open.
+								// The progress window closes on success as well as after an
+								// error.
 								fscope.Commands["Close"].Execute();
 							}
 						});
