@@ -178,17 +178,18 @@ namespace SELTENIX.ERP.Mag.WinForms
             pobierzDaneAnalizy.BeginExecute((o2, e2) => {
                 if (e2.Error != null) {
                     // On error cec may be null, so the error then goes to Extenders.Process; the
-                    // success path below calls cec without that check.
+                    // success path below checks cec the same way.
                     if (cec != null) cec.Finished(e2);
                     else Extenders.Process(e2);
                 } else {
                     try {
                         // The pivot is fed from the first table of the returned data.
                         _view.PivotBindingSource.DataSource = e2.Object.OutputData.Tables[0];
-                        cec.Finished();
+                        if (cec != null) cec.Finished();
                     }
                     catch (System.Exception ex) {
-                        cec.Finished(ex);
+                        if (cec != null) cec.Finished(ex);
+                        else Extenders.Process(new AsyncArgs { Error = ex });
                     }
                 }
             });
