@@ -624,7 +624,16 @@ ORDER BY magDok.DataWystawienia,magPoz.LP";
                             }
                         }
                         else
+                        {
+                            i.Ilosc = (decimal)r["Ilosc"];
+                            i.CenaNettoZakupu = Math.Round((decimal)r["CenaNettoZakupu"] / kursWaluty, Konfig.Zaokraglanie, MidpointRounding.AwayFromZero);
+                            i.CenaBruttoZakupu = i.CenaNettoZakupu + (i.CenaNettoZakupu * ((this.PozycjaDokumentu.WartoscStawkiVat ?? 0) / 100));
+                            i.WartoscNettoZakupu = i.Ilosc * i.CenaNettoZakupu;
+                            i.WartoscBruttoZakupu = i.WartoscNettoZakupu + (i.WartoscNettoZakupu * ((this.PozycjaDokumentu.WartoscStawkiVat ?? 0) / 100));
+                            if (r["NazwaJednostkiMiary"] != DBNull.Value)
+                                i.NazwaJednostkiMiary = (string)r["NazwaJednostkiMiary"];
                             list.Add(i);
+                        }
                     }
 
                     // Jeżeli wszytko się uda to przenosimy do naszej metody pozyskane obiekty z odpowiednimi zapisami...
