@@ -206,7 +206,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
 
         /// <summary>
         /// The timer is stopped while a poll is in flight so requests never overlap. It restarts
-        /// after a failed poll or while Wartosc is below MaxWartosc.
+        /// after a failed poll, while no MaxWartosc is set yet, or while Wartosc is below MaxWartosc.
         /// </summary>
         private void RefreshProgress()
 		{
@@ -226,7 +226,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
 					_progress.CurrentProgressValue = (int)(((double)result.Wartosc) / (double)result.MaxWartosc * 100);
 					_progress.StatusDescription = result.Status;
 				}
-				if (result.Wartosc < result.MaxWartosc) { timer.Start(); }
+				if (result.MaxWartosc == 0 || result.Wartosc < result.MaxWartosc) { timer.Start(); }
 			});
 		}
 
