@@ -100,6 +100,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
                 itc.Wybor = WyborCurrent;
                 itc.BeginExecute((o, e) =>
                 {
+                    if (e.Error != null) { cec.Finished(e.Error); return; }
                     WyborCurrent.ObliczonePozycjeTabeli = e.Object.ObliczonePozycje;
                     // Closing comes after the results are assigned, so whoever opened the dialog
                     // finds them already stored on the selection.
