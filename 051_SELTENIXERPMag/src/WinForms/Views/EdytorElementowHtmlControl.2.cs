@@ -24,8 +24,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
         }
 
         /// <summary>
-        /// The placeholder goes in at the caret when the selection start reads "(0;2000)". Any
-        /// other value replaces the text in positions 0 to 2000 with the placeholder as plain text.
+        /// The placeholder goes in at the caret, whatever the selection start reads.
         /// </summary>
         public void Wstaw(string tab)
         {
@@ -36,10 +35,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
             }
             else
             {
-                var startPos = richEditControl1.Document.CreatePosition(0);
-                var endPos = richEditControl1.Document.CreatePosition(2000);
-                var range = richEditControl1.Document.CreateRange(startPos, endPos);
-                richEditControl1.Document.Replace(range,tab);
+                richEditControl1.Document.InsertHtmlText(richEditControl1.SelectionRange.Start, tab);
             }
         }
 
