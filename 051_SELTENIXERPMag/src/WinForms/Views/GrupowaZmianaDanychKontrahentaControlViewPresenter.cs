@@ -227,7 +227,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
                 sb.Append(string.Format("KredytDlaPrzeterminowanych={0},",WyborCurrent.KredytDlaPrzeterminowanych.ToString(System.Globalization.CultureInfo.InvariantCulture.NumberFormat)));
 
             if (WyborCurrent.CzyZmianaDataPozyskania)
-                sb.Append(string.Format("DataPozyskania='{0}',", WyborCurrent.DataPozyskania));
+                sb.Append(string.Format(System.Globalization.CultureInfo.InvariantCulture, "DataPozyskania='{0:yyyy-MM-ddTHH:mm:ss}',", WyborCurrent.DataPozyskania));
 
             if (WyborCurrent.CzyZmianaBranza)
                 sb.Append(string.Format("IdBranzy={0},", WyborCurrent.IdBranzy));
@@ -371,7 +371,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
                                 }
                                 else
                                 {
-                                    cec.Finished();
+                                    cec.Finished(e.Error);
 
                                     if (!Scope.IsDisposing)
                                         Scope.Commands["Close"].Execute();
