@@ -271,7 +271,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
                             }
                             else
                             {
-                                cec.Finished();
+                                cec.Finished(e.Error);
                                 if (!Scope.IsDisposing) Scope.Commands["Close"].Execute();
                             }
                         }
@@ -427,6 +427,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
                 {
                     // The spin editor limits depend on both what is changed and how, so they are
                     // recomputed after every selection.
+                    if (e.FoundObject == null) return;
                     _view.ZmianaCeny.Current.CoZmienic = (e.FoundObject as IdWithName).Key;
                     _view.UstawMinMaxDlaSpinEditWartosc();
                 };
@@ -448,6 +449,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
             }, true);
             lookupItem.BusinessBindingOperator.OnApplyData += (o, e) =>
                     {
+                        if (e.FoundObject == null) return;
                         _view.ZmianaCeny.Current.JakZmienic = (e.FoundObject as IdWithName).Key;
                         _view.UstawMinMaxDlaSpinEditWartosc();
                     };
@@ -783,6 +785,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
                     var value = (GrupowaZmianaDanychTowaruWybor)_view.WyborCurrent;
                     // This stores the unit parameter operator using the same 0–3 keys. A non-zero
                     // value counts as one selected change.
+                    if (e.FoundObject == null) return;
                     value.ParametrJakZmieniac = (e.FoundObject as IdWithName).Key;
             };
 
@@ -804,6 +807,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
             lookupItem.BusinessBindingOperator.OnApplyData += (o, e) =>
             {
                     var value = (GrupowaZmianaDanychTowaruWybor)_view.WyborCurrent;
+                    if (e.FoundObject == null) return;
                     value.ParametrKtoryZmianiac = (e.FoundObject as IdWithName).Key;
             };
 
