@@ -121,8 +121,8 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
         {
             var defKalk = current as towDefinicjaKalkulatoraCen;
             // The command caption shows its display name followed by the computed value of the
-            // current row, e.g. "Display: 12.50"; current must be a towDefinicjaKalkulatoraCen.
-            Scope.Commands[cmdPrzeniesZaznaczonaKwote].Text = Scope.Commands[cmdPrzeniesZaznaczonaKwote].DisplayName + ": " + defKalk.WartoscObliczona;
+            // current row, e.g. "Display: 12.50"; with no current row only the display name is shown.
+            Scope.Commands[cmdPrzeniesZaznaczonaKwote].Text = Scope.Commands[cmdPrzeniesZaznaczonaKwote].DisplayName + (defKalk != null ? ": " + defKalk.WartoscObliczona : "");
         }
 
         public void BeginInit(EventHandler finished)
