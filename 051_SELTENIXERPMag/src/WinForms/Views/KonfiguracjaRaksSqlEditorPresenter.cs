@@ -129,10 +129,11 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
                     };
                     cmd.BeginExecute((o1, e1) =>
                     {
+                        Cops.Ui.UnFreeze();
+                        if (e1.WhenErrorThenShow()) return;
                         // Stores the counter returned by the server, so the settings show where
                         // numbering continues.
                         this.KonfiguracjaRaksSql.NastepnyNumerFk = e1.Object.LicznikPoczatkowy;
-                        Cops.Ui.UnFreeze();
                         vs.Commands["Close"].Execute();
                     });
                     // Freezes after starting the command; the callback unfreezes and closes the
