@@ -161,6 +161,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
         {
             var settings = new Lookups.ListaKosztowLookupConfiguration.PozycjeZakupuSeettings();
             Lookups.ListaKosztowLookupConfiguration.MakePozycjeZakupuConfiguration(autoCompleteRepositoryItem, settings);
+            var domyslnyWhere = settings.AdditionalWhere;
 
             autoCompleteRepositoryItem.QueryOperator.QueryEngine.OnBeforeQueryStarted += delegate(object o, CancelEventArgs e)
             {
@@ -189,6 +190,8 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
                 }
                 if (sb.Length > 0)
                     settings.AdditionalWhere = sb.ToString();
+                else
+                    settings.AdditionalWhere = domyslnyWhere;
             };
 
             autoCompleteRepositoryItem.BusinessBindingOperator.OnApplyData +=
@@ -240,9 +243,18 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
             // hold the value in base currency.
             poz.WartoscNettoPozycjiZakupuWWalucie = (decimal)accessor["WartoscNetto"];
             poz.WartoscBruttoPozycjiZakupuWWalucie = (decimal)accessor["WartoscBrutto"];
-            var poza = _view.PozycjeKosztowe.Current;
+            var poza = ZnajdzPozycjeKosztowa(poz);
             // podzielimy koszty na pozycje zakupu
-            poza.PodzielKoszty();
+            if (poza != null)
+                poza.PodzielKoszty();
+        }
+
+        private ListaKosztow.PozycjaKosztowa ZnajdzPozycjeKosztowa(hanDodatkowyKoszt poz)
+        {
+            foreach (ListaKosztow.PozycjaKosztowa pk in ListaKosztow.Pozycje)
+                foreach (hanDodatkowyKoszt pz in pk.PozycjeZakupu)
+                    if (ReferenceEquals(pz, poz)) return pk;
+            return _view.PozycjeKosztowe.Current ?? _view.PozycjaKosztowaCurrent();
         }
         [SELTENIX.Core.Interfaces.GinaCommandAttribute(RootKey = "PozycjeDokumentu", IsDsEditable = true)]
         public void cmdWstawPozycjeZDokumentu(CommandExecutionContext cec)
@@ -355,9 +367,14 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
         public void cmdRozdzielProporcjonalnie(CommandExecutionContext cec)
         {
             ListaKosztow.PozycjaKosztowa poz = _view.PozycjeKosztowe.Current;
-            // If both the grid and the fallback have no current position, poz is null and the next
-            // line throws.
+            // If both the grid and the fallback have no current position, poz is null and the
+            // command finishes without splitting.
             if (poz == null) poz = _view.PozycjaKosztowaCurrent();
+            if (poz == null)
+            {
+                cec.Finished();
+                return;
+            }
             poz.PodzielKoszty();
             cec.Finished();
         }
