@@ -208,8 +208,9 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
             if (resSaveScope == MsgBoxResult.Yes)
                 {
 
-                // The save runs asynchronously, so setting e.Cancel in the callback happens after
-                // Validating has returned; the prompt result itself does not hold the bank change.
+                // The save runs asynchronously, so the bank change is held here until it has
+                // finished; leaving the field again afterwards applies the chosen bank.
+                e.Cancel = true;
                 ListaKursow.BeginSave(delegate(object os, DataPortalResult<IBusinessElement> es)
                                           {
                                               Cops.Ui.UnFreeze();
