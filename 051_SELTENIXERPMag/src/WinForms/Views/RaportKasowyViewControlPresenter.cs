@@ -221,6 +221,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
             Action findInLookup = () =>
             {
                 rap.ZakresOd = zakres.From;
+                var zakresDoKarty = rap.ZakresDo;
                 // The end date is turned into an exclusive bound at midnight of the next day. For
                 // example, 31.03 14:20 becomes 01.04 00:00, so the whole last day is counted. With
                 // no end date, ZakresDo stays as it was on the card.
@@ -241,6 +242,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
 
                     // The grid is rebound to the computed report object, so RaportKasowyCurrent
                     // refers to the result from now on, not to the card created in Created.
+                    ((RaportKasaBank)e.Object.Raport).ZakresDo = zakresDoKarty;
                     _view.BindingSource.DataSource = e.Object.Raport;
 
                     cec.Completed();
@@ -258,14 +260,13 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
 
         /// <summary>
         /// The found object must provide "IdKasy" as a long. An id of 0 or less is labelled
-        /// "wszystkie". A payment-card report always gets "wszystkie", because only the "Kasa" and
-        /// "Bank" kinds build a name.
+        /// "wszystkie". Otherwise the name is built from the found object for each report kind.
         /// </summary>
         private void SetNazwaKasy(RaportKasaBank raport, object foundObject)
         {
             raport.IdKasyBanku = (long)UnifiedValuesHelper.Get(foundObject, "IdKasy");
             var nazwaKasyBanku = "wszystkie";
-            if (raport.RodzajRaportu == "Kasa" && raport.IdKasyBanku > 0)
+            if ((raport.RodzajRaportu == "Kasa" || raport.RodzajRaportu == "Karty") && raport.IdKasyBanku > 0)
             {
                 nazwaKasyBanku =
                     string.Format("{0} ({1})",
