@@ -29,7 +29,8 @@ namespace SELTENIX.ERP.Mag.Winforms.Views
             _Synch.TylkoSprawdzKonfikty = false;
             // The command is sent with a clone, so the list bound to the grid in BeforeShow is not
             // the instance handed to the data portal.
-            var so = _Synch.SyncObiektList.Clone();
+            var m = _Synch.SyncObiektList;
+            var so = m.Clone();
             _Synch.SyncObiektList = so;
             // Runs asynchronously. On error the screen stays open and the error goes to cec; on
             // success the scope closes.
@@ -37,6 +38,7 @@ namespace SELTENIX.ERP.Mag.Winforms.Views
                 (o,e)=>{
                     if(e.Error!=null)
                     {
+                        _Synch.SyncObiektList = m;
                         cec.Finished(e.Error);
                     }
                     else
