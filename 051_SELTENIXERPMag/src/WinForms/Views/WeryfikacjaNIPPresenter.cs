@@ -174,14 +174,14 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
 
     /// <summary>
     /// When the view's first load ends, the callback sets the verify command's status under the
-    /// loading key to Disabled.
+    /// loading key to Enabled.
     /// </summary>
     public void AfterShow()
     {
       _view.operacja = "start";
       _view.BeginInit((o, e) =>
         {
-          Scope.Commands[cmdWeryfikujNIP].SetStatus(lkTrwaLadowaniaStronyGUS.Key, GinaCommandStatus.Disabled);
+          Scope.Commands[cmdWeryfikujNIP].SetStatus(lkTrwaLadowaniaStronyGUS.Key, GinaCommandStatus.Enabled);
         });
     }
 
