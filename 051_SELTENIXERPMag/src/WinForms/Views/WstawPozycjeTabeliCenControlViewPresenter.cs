@@ -78,6 +78,11 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
                                           var cmd = new ObliczPozycjeTabeliCenCommand() {Wybor = WyborCurrent};
                                           cmd.BeginExecute((o, e) =>
                                                                {
+                                                                   if (e.Error != null)
+                                                                   {
+                                                                       cec.Finished(e.Error);
+                                                                       return;
+                                                                   }
                                                                    // The computed rows are written back onto the choice
                                                                    // object before the scope closes, so the caller can
                                                                    // read them from it.
