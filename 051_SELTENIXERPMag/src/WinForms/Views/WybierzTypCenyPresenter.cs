@@ -182,9 +182,9 @@ namespace SELTENIX.ERP.Mag.Winforms.Views
                                                                        TypCenyData.KursDokumentu = e2.Object.AktualnyKurs ?? 0;
 
 
-                                                                       // Compares IdTypuCeny, not a currency ID, with the
-                                                                       // base currency ID.
-                                                                       if (TypCenyData.IdTypuCeny == Konfig.WalutaBazowa.IdWaluty)
+                                                                       // Compares the picked currency ID with the base
+                                                                       // currency ID.
+                                                                       if (idWaluty == Konfig.WalutaBazowa.IdWaluty)
                                                                           TypCenyData.KursDokumentu = 1;
 
                                                                        // A currency with a price type assigned also sets
@@ -243,6 +243,9 @@ namespace SELTENIX.ERP.Mag.Winforms.Views
          // current rate used to calculate prices.
          autoCompleteRepositoryItem.BusinessBindingOperator.OnApplyData += (o, e) =>
          {
+            if (e.FoundObject == null)
+               return;
+
             var accessor = e.FoundObject.GetPropertyValueAccessor();
 
             if (accessor == null)
@@ -252,7 +255,7 @@ namespace SELTENIX.ERP.Mag.Winforms.Views
             // pick was made.
             var current = TypCenyData;
             current.IdTypuCeny = (int)accessor["IdTypuCeny"];
-            current.IdWalutyCeny = (int)accessor["IdWaluty"];
+            current.IdWalutyCeny = (int)(accessor["IdWaluty"] ?? 0);
             current.WalutaCeny = (string)accessor["SymbolWaluty"];
             current.NazwaTypuCeny = (string)accessor["Nazwa"];
 
