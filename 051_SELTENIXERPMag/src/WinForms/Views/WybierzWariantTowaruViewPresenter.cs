@@ -232,6 +232,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
             protected override void AddBusinessRules()
             {
                 ValidationRules.AddRule<WariantTowaru>(IloscRuleHandler, IloscProperty);
+                ValidationRules.AddDependentProperty(StanProperty, IloscProperty);
             }
 
             public static LocalizationPattern lpIloscNieMozeBycWiekszaNiz = new LocalizationPattern("SELTENIX.ERP.Mag") { PurposeEnum = LocalizationPurposeEnum.CsLaBusinessValidation, Pattern = "IloscNieMozeBycWiekszaNiz{0}", PL = "Ilość nie może być większa niż {0}" };
@@ -431,9 +432,11 @@ left join dbo.towVwJednostkaMiary with (nolock) on tk.IdJednostki = towVwJednost
                         WariantTowaruCurrent.KodKreskowy = (string)p["KodKreskowy"];
                     if (p["Ilosc"] != null)
                         WariantTowaruCurrent.Stan = (decimal)p["Ilosc"];
-                    // A NULL price leaves Cena as it was.
+                    // A NULL price clears Cena.
                     if (p["Cena"] != null)
                         WariantTowaruCurrent.Cena = (decimal)p["Cena"];
+                    else
+                        WariantTowaruCurrent.Cena = null;
                     WariantTowaruCurrent.IdJednostkiMiary = (int)p["IdJednostkiMiary"];
                     WariantTowaruCurrent.JednostkaMiary = (string)p["JednostkaMiary"];
                     WariantTowaruCurrent.Mnoznik = (decimal)p["Mnoznik"];
