@@ -1046,7 +1046,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
 
         public void SetCurrentAfterReadEan(object newCurrent)
         {
-            if (PozycjaCurrent.TowarSimple.parKategoria == null)
+            if (PozycjaCurrent.TowarSimple == null || PozycjaCurrent.TowarSimple.parKategoria == null)
                 PobierzKategorie();
             _view.SetFocusAfterReadEAN(newCurrent);
         }
