@@ -194,12 +194,16 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
         /// </summary>
         private void CenaBruttoControl_Leave(object sender, EventArgs e)
         {
-            ((hanPozycjaZamowienia)BindingSource.DataSource).CenaBrutto = decimal.Parse(((DevExpress.XtraEditors.SpinEdit)sender).Text);
+            decimal cenaBrutto;
+            if (decimal.TryParse(((DevExpress.XtraEditors.SpinEdit)sender).Text, out cenaBrutto))
+                ((hanPozycjaZamowienia)BindingSource.DataSource).CenaBrutto = cenaBrutto;
         }
 
         private void CenaNettoControl_Leave(object sender, EventArgs e)
         {
-            ((hanPozycjaZamowienia)BindingSource.DataSource).CenaNetto = decimal.Parse(((DevExpress.XtraEditors.SpinEdit)sender).Text);
+            decimal cenaNetto;
+            if (decimal.TryParse(((DevExpress.XtraEditors.SpinEdit)sender).Text, out cenaNetto))
+                ((hanPozycjaZamowienia)BindingSource.DataSource).CenaNetto = cenaNetto;
         }
 
         private void BindingSource_CurrentChanged(object sender, EventArgs e)
@@ -482,7 +486,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
                 case 1:
                     // The product category is cloned, so parameter edits on this batch row do not
                     // change the product's own category.
-                    parKategoria kat = _presenter.PozycjaCurrent.TowarSimple.parKategoria.Clone();
+                    parKategoria kat = _presenter.PozycjaCurrent.TowarSimple.parKategoria == null ? null : _presenter.PozycjaCurrent.TowarSimple.parKategoria.Clone();
                     magSpecyfikacjaPartiiDokumentu parting = partieView.GetRow(e.RowHandle) as magSpecyfikacjaPartiiDokumentu;
                     // A new batch starts with the number "<auto>" and quantity 1. The line is then
                     // marked as itemised by batches.
