@@ -175,12 +175,20 @@ internal class hanPozycjaZamowieniaEditorPresenter: IPresenter, IDisposable, ISu
                 // with an empty list is not valid SQL.
                 if(wybranePartie.Length > 0)
                     settings.AdditionalWhere = string.Format("s.IdPartii not in ({0})",  wybranePartie.ToString());
+                else
+                    settings.AdditionalWhere = null;
             };
 
 
 
         lookupItem.BusinessBindingOperator.OnApplyData += (o, e) => { 
 
+            if (e.FoundObject == null)
+            {
+                _view.SpecyfikacjePartiiDokumentu.Current.IdPartii = null;
+                _view.SpecyfikacjePartiiDokumentu.Current.NumerPartii = null;
+                return;
+            }
             PropertyAccessor va = e.FoundObject.GetPropertyValueAccessor(); 
            
             _view.SpecyfikacjePartiiDokumentu.Current.NumerPartii = (string)va["NumerPartii"];
@@ -468,9 +476,9 @@ internal class hanPozycjaZamowieniaEditorPresenter: IPresenter, IDisposable, ISu
             var pozycja = PozycjaCurrent;
             var freeQuery = lookupItem.QueryOperator.QueryEngine as FreeQueryEngine;
             var queringMaker = freeQuery.QueryStringMaker as SqlQueryStringMaker;
-            // Unlike the specification lookup, this one reads the document's warehouse and throws
-            // when that warehouse is null.
-            settings.PartiaITowar.SetValuesAndUse(pozycja.IdTowaru, PozycjaCurrent.Zamowienie.IdLokalizacjiMagazynu.Value); 
+            // Unlike the specification lookup, this one reads the document's warehouse; a document
+            // with no warehouse filters on location 0.
+            settings.PartiaITowar.SetValuesAndUse(pozycja.IdTowaru, PozycjaCurrent.Zamowienie.IdLokalizacjiMagazynu ?? 0); 
         };
 
         lookupItem.BusinessBindingOperator.OnApplyData += this.BusinessBindingOperator_OnApplyData;
@@ -510,6 +518,8 @@ internal class hanPozycjaZamowieniaEditorPresenter: IPresenter, IDisposable, ISu
     {
         // Expiry date is copied only when the batch has one; the batch id is always copied and the
         // cast throws when it is null.
+        if (args.FoundObject == null)
+            return;
         if ( args.FoundObject.GetPropertyValueAccessor()["DataWaznosci"] != null)
             PozycjaCurrent.DataWaznosci = (DateTime?)args.FoundObject.GetPropertyValueAccessor()["DataWaznosci"];
         PozycjaCurrent.IdPartii = (Int64)args.FoundObject.GetPropertyValueAccessor()["IdPartii"];
@@ -613,10 +623,13 @@ internal class hanPozycjaZamowieniaEditorPresenter: IPresenter, IDisposable, ISu
         // failed check once it is removed.
         DokumentCurrent.PrzeliczPodsumowania();
         nowaPozycja.IloscZarezerwowana = PozycjaCurrent.IloscZarezerwowana;
-        // The line's warehouse becomes the order's warehouse; this throws when the line has no
-        // warehouse.
-        DokumentCurrent.IdLokalizacjiMagazynu = PozycjaCurrent.IdLokalizacjiMagazynu.Value;
-        DokumentCurrent.SymbolMagazynu = PozycjaCurrent.SymbolMagazynu;
+        // The line's warehouse becomes the order's warehouse; a line with no warehouse leaves the
+        // order's warehouse as it is.
+        if (PozycjaCurrent.IdLokalizacjiMagazynu.HasValue)
+        {
+            DokumentCurrent.IdLokalizacjiMagazynu = PozycjaCurrent.IdLokalizacjiMagazynu.Value;
+            DokumentCurrent.SymbolMagazynu = PozycjaCurrent.SymbolMagazynu;
+        }
         var czyBladWalidacji = WalidacjaPozycjiDokumentu.Waliduj(nowaPozycja, Scope);
         if (czyBladWalidacji == false)
         {
@@ -955,7 +968,7 @@ internal class hanPozycjaZamowieniaEditorPresenter: IPresenter, IDisposable, ISu
     {
         // After a barcode scan the product category may not be loaded yet; it is fetched before
         // focus moves on.
-        if (PozycjaCurrent.TowarSimple.parKategoria == null)
+        if (PozycjaCurrent.TowarSimple == null || PozycjaCurrent.TowarSimple.parKategoria == null)
             PobierzKategorie();
         _view.SetFocusAfterReadEAN(newCurrent);
     }
