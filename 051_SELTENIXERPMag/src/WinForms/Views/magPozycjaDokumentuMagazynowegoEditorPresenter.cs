@@ -343,6 +343,10 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
         /// </summary>
         void BusinessBindingOperator_OnApplyData(object o, ApplyDataArgs args)
         {
+            if (args.FoundObject == null)
+            {
+                return;
+            }
             PozycjaCurrent.NumerPartii = (string)args.FoundObject.GetPropertyValueAccessor()["NumerPartii"];
             if (args.FoundObject.GetPropertyValueAccessor()["DataWaznosci"] != null)
                 PozycjaCurrent.DataWaznosci = (DateTime?)args.FoundObject.GetPropertyValueAccessor()["DataWaznosci"];
