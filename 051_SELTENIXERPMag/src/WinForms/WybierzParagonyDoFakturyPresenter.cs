@@ -51,7 +51,7 @@ inner join [dbo].[wspDokument] d on par.IdDokumentu=d.IdDokumentu
 left join sysAktywnaSesja s on s.UIDSesji = d.UIDSesjiZakladaSemafor
 where par.IdTypuDokumentu=26 --and par.IdPlatnika in (1,{0})
 and par.IdWaluty={2} and (par.IdFakturyDoParagonu is null)-- or par.IdFakturyDoParagonu in ({1}))
-and par.IdLokalizacjiSprzedazy={3} and par.DataWystawienia>= '{4}' and par.DataWystawienia<='{5}'
+and par.IdLokalizacjiSprzedazy={3} and par.DataWystawienia>= '{4}' and par.DataWystawienia<'{5}'
 order by par.DataWystawienia",
             TestArgsValues = new	List<object[]>()
             {
@@ -226,7 +226,7 @@ where par.IdDokumentu={0}",
             // Dates are formatted as yyyyMMdd so the string literals in the query parse the same
             // way whatever the server's language setting is.
             var dataOd = pzf.DataOd.ToString("yyyyMMdd");
-            // DataDo is moved one day forward because the query compares DataWystawienia with <=,
+            // DataDo is moved one day forward because the query compares DataWystawienia with <,
             // so a receipt issued during the last day still falls in range; for example DataDo
             // 2024-03-31 becomes '20240401'.
             var dataDo = pzf.DataDo.AddDays(1).ToString("yyyyMMdd");
