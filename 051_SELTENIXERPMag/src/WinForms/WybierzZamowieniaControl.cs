@@ -296,6 +296,9 @@ namespace SELTENIX.ERP.Mag.WinForms {
         /// </summary>
         private void gridView1_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e) {
             SELTENIX.ERP.Mag.BO.hanZamowienie Zamowienie = (SELTENIX.ERP.Mag.BO.hanZamowienie)this.hanZamowieniegridView.GetFocusedRow();
+            if (Zamowienie == null) {
+                return;
+            }
             if (Zamowienie.hanPozycjaZamowienias == null) {
                 this._presenter.BeginPobierzPozycje(Zamowienie, (o, e2) => { /*NOP*/ });
             }
@@ -326,6 +329,10 @@ namespace SELTENIX.ERP.Mag.WinForms {
                     // Each item is classified. Non-goods and fully reserved goods are ticked.
                     // Goods with nothing reserved are unticked. Partly reserved goods keep their
                     // Wybierz value and only get their quantity capped.
+                    if (row.hanPozycjaZamowienias == null) {
+                        e.Cancel = true;
+                        return;
+                    }
                     foreach (var poz in row.hanPozycjaZamowienias) {
                         if (poz.RodzajTowaru == (byte)SELTENIX.ERP.Mag.Helpers.TypTowaru.Towar) {
                             if (poz.IloscZarezerwowana.Value == 0) {
