@@ -28,7 +28,8 @@ namespace SELTENIX.ERP.Mag.WinForms
             WybierzZamowienia.hanZamowienies.AllowRemove = false;
             foreach (hanZamowienie poz in WybierzZamowienia.hanZamowienies)
             {
-                poz.hanPozycjaZamowienias.AllowRemove = false;
+                if (poz.hanPozycjaZamowienias != null)
+                    poz.hanPozycjaZamowienias.AllowRemove = false;
             }
 
             _view.hanZamowienieBindingSource.DataSource = WybierzZamowienia.hanZamowienies;
@@ -124,7 +125,8 @@ namespace SELTENIX.ERP.Mag.WinForms
             {
                 if (poz.hanPozycjaZamowienias == null)
                     WybierzZamowienia.PobierzPozycjeZamowienia(poz,(o,e)=>UstawWybierz(poz));
-                UstawWybierz(poz);
+                else
+                    UstawWybierz(poz);
             }
             cec.Finished();
         }
