@@ -446,7 +446,7 @@ namespace SELTENIX.ERP.Mag.WinForms
 
                                 // This runs even when the load failed, so it reads whichever
                                 // customer the document already holds.
-                                if (!String.IsNullOrEmpty(dok.konKontrahent.KomunikatPrzyWyborzeNaDokument()))
+                                if (dok.konKontrahent != null && !String.IsNullOrEmpty(dok.konKontrahent.KomunikatPrzyWyborzeNaDokument()))
                                 {
                                     Core.Client.Interfaces.ObjectExtensions.ShowIt(dok.konKontrahent.KomunikatPrzyWyborzeNaDokument());
                                 }
