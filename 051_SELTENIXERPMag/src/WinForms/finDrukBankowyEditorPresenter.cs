@@ -176,8 +176,8 @@ namespace SELTENIX.ERP.Mag.WinForms
                 this.DrukBankowy.IdTypuDruku = 1;
             }
             // Each account list is fetched asynchronously and holds only the accounts linked to
-            // that contractor. When the contractor id is null, no fetch happens and the previously
-            // bound list stays.
+            // that contractor. When the contractor id is null, no fetch happens and the list is
+            // cleared.
             long? drpId = this.DrukBankowy.IdKontrahentaDo;
             if (drpId != null) finRachunekBankowys.BeginGet(new SqlQueryCriteria(String.Format(
                     @"IdRachunku in (select IdRachunku from dbo.konKontrahentRachunekBankowy where IdKontrahenta={0})", drpId.Value)), (o4, e4) =>
@@ -187,6 +187,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                         if (e4.Error == null) this._view.RachunkiDoBindingSource.DataSource = e4.Object;
                         else SELTENIX.Core.Interfaces.Extenders.Process(e4);    
                     });
+            else this._view.RachunkiDoBindingSource.DataSource = null;
             long? dr0 = ((finDrukBankowy)((Scope)this.Scope).DataSet.Current).IdKontrahentaOd;
             if (dr0 != null) finRachunekBankowys.BeginGet(new SqlQueryCriteria(String.Format(
                 @"IdRachunku in (select IdRachunku from dbo.konKontrahentRachunekBankowy where IdKontrahenta={0})", dr0.Value)), (o4, e4) =>
@@ -194,6 +195,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                     if (e4.Error == null) this._view.RachunkiOdBindingSource.DataSource = e4.Object;
                     else SELTENIX.Core.Interfaces.Extenders.Process(e4);
                 });
+            else this._view.RachunkiOdBindingSource.DataSource = null;
             
         }
 
