@@ -90,7 +90,8 @@ namespace SELTENIX.ERP.Mag.WinForms {
                     finKasa dok = finKasaCurrent;
                     if (e.FoundObject == null) {
                         dok.konKontrahent = null;
-                        return;
+                        if (e.Accepted)
+                            return;
                     }
                     if (e.Accepted) {
                         if (e.FoundObject == null) {
