@@ -363,7 +363,7 @@ namespace SELTENIX.ERP.Mag.WinForms
             PodmiotLookupConfiguration.MakeStandardConfiguration(properties);
             
             // Gives the key of the selected object by its type; with nothing selected, the
-            // document's own IdPodmiotu is used. That cast throws if IdPodmiotu is null.
+            // document's own IdPodmiotu is used, which may be null.
             properties.BusinessBindingOperator.OnGetUid = (fo, cuid) =>
             {
                 if (fo != null)
@@ -380,7 +380,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                 }
                 else
                 {
-                    return (long)UnifiedValuesHelper.Get(_view.BindingSource.Current, "IdPodmiotu");
+                    return UnifiedValuesHelper.Get(_view.BindingSource.Current, "IdPodmiotu");
                 }
             };
 
@@ -460,6 +460,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                                     else
                                     {
                                         dok.konKontrahent = e2.Object;
+                                        UstawCommandKontrahenta(dok);
                                         // The party's message is shown only when it is not empty.
                                         if (!string.IsNullOrEmpty(dok.konKontrahent.KomunikatPrzyWyborzeNaDokument()))
                                         {
