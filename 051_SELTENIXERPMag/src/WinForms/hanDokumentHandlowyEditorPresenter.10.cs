@@ -196,11 +196,11 @@ namespace SELTENIX.ERP.Mag.WinForms
 					else if (editor.FoundObject is towTowar)
 					{
 						var towar = (towTowar)editor.FoundObject;
-						// This assumes the line has a location. A product with no stock entry for
-						// that location counts as out of stock.
-						long idLokalizacji = pozycja.IdLokalizacjiMagazynu.Value;
+						// The check applies only when the line has a location. A product with no
+						// stock entry for that location counts as out of stock.
+						long? idLokalizacji = pozycja == null ? null : pozycja.IdLokalizacjiMagazynu;
 
-						if (!towar.StanMagazynowy.ContainsKey(idLokalizacji) || towar.StanMagazynowy[idLokalizacji].IloscDostepna <= 0m)
+						if (idLokalizacji.HasValue && (!towar.StanMagazynowy.ContainsKey(idLokalizacji.Value) || towar.StanMagazynowy[idLokalizacji.Value].IloscDostepna <= 0m))
 							BrakNaStanie(e, editor);
 					}
 				}
