@@ -53,7 +53,7 @@ namespace SELTENIX.ERP.Mag.WinForms
 					}
 					idTypuDokumentu = dok.IdTypuDokumentu;
 					// This list differs from the one above: 26 is included here, while 67 is not.
-					if (!(idTypuDokumentu.GetValueOrDefault() == 10 && idTypuDokumentu.HasValue || idTypuDokumentu.GetValueOrDefault() == 56 && idTypuDokumentu.HasValue || idTypuDokumentu.GetValueOrDefault() == 58 && idTypuDokumentu.HasValue || idTypuDokumentu.GetValueOrDefault() == 9 && idTypuDokumentu.HasValue || idTypuDokumentu.GetValueOrDefault() == 26 && idTypuDokumentu.HasValue || idTypuDokumentu.GetValueOrDefault() == 57 && idTypuDokumentu.HasValue))
+					if (!(idTypuDokumentu.GetValueOrDefault() == 10 && idTypuDokumentu.HasValue || idTypuDokumentu.GetValueOrDefault() == 56 && idTypuDokumentu.HasValue || idTypuDokumentu.GetValueOrDefault() == 58 && idTypuDokumentu.HasValue || idTypuDokumentu.GetValueOrDefault() == 9 && idTypuDokumentu.HasValue || idTypuDokumentu.GetValueOrDefault() == 26 && idTypuDokumentu.HasValue || idTypuDokumentu.GetValueOrDefault() == 34 && idTypuDokumentu.HasValue || idTypuDokumentu.GetValueOrDefault() == 57 && idTypuDokumentu.HasValue))
 					{
 						Scope.Commands[(Action<SELTENIX.Core.Client.Interfaces.CommandExecutionContext>)cmdWybierzZamowieniaKontrahenta].SetStatus("FakturaZaliczkowa", GinaCommandStatus.Invisible);
 					}
