@@ -200,6 +200,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                         // is started.
                         SELTENIX.ERP.Mag.BO.konKontrahent.BeginGet(new konKontrahent.DokumentHandlowyCriteria(dok.IdKontrahenta), (sender, e1) =>
                         {
+                            SELTENIX.ERP.Mag.Client.Cops.Ui.Unfreeze();
                             // Customer, payer, header and customer message are set only when no
                             // thread switch is needed. The button, payment and account-manager
                             // updates after this block run in either case.
@@ -239,12 +240,11 @@ namespace SELTENIX.ERP.Mag.WinForms
         internal void UstawKontrahent(hanDokumentHandlowy dok, konKontrahent kon)
         {
             dok.konKontrahent = kon;
-            // On this path the payer is cleared, not set to the customer, when the view says the
-            // payer is not different. This differs from the asynchronous path above, which copies
-            // the customer into the payer.
+            // On this path the payer is set to the customer when the view says the payer is not
+            // different, the same as the asynchronous path above.
             if (!_view.CzyPlatnikInny())
             {
-                dok.konPlatnik = null;
+                dok.konPlatnik = kon;
             }
             _view.UstawNaglowekPlatnikNabywca();
             if (!string.IsNullOrEmpty(dok.konKontrahent.KomunikatPrzyWyborzeNaDokument()))
