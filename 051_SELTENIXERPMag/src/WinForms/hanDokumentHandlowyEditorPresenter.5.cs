@@ -186,6 +186,7 @@ namespace SELTENIX.ERP.Mag.WinForms
             {
                 Scope.Commands[cmdWybierzDokumentyMagazynoweKontrahenta].SetStatus("BrakDokumentowMagazynowych", GinaCommandStatus.Hidden);
                 Scope.Commands[cmdWybierzParagonyKontrahenta].SetStatus("BrakParagonow", GinaCommandStatus.Hidden);
+                Scope.Commands[cmdWybierzZamowieniaKontrahenta].SetStatus("BrakZamowien", GinaCommandStatus.Hidden);
                 UsunPozycjiPowiazaneZDokumentemMagazynowym(current);
                 UsunPozycjiPowiazaneZZamowieniem(current);
                 UsunPozycjePowiazaneZParagonami(current);
