@@ -397,7 +397,7 @@ namespace SELTENIX.ERP.Mag.WinForms
             else
                 throw new NotSupportedException();
 
-            _WybierzZamowienia.PokazZamowieniaKontrahenta(typZamowienia, new AsyncHandler(delegate { cec.Finished(); }));
+            _WybierzZamowienia.PokazZamowieniaKontrahenta(typZamowienia, new AsyncHandler(delegate { if (cec != null) cec.Finished(); }));
         }
 
         [GinaCommand(RootKey = "", IsDsEditable = true)]
@@ -549,6 +549,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                             }
 
                             WstawPozycjeZPliku(idZadania, dok);
+                            cec.Finished();
                         });
                 }
                 catch (Exception ex)
@@ -584,7 +585,10 @@ namespace SELTENIX.ERP.Mag.WinForms
                 }
 
                 if (args.Error != null)
+                {
+                    Cops.Ui.UnFreeze(lkTrwaWczytaniaDanych);
                     throw args.Error;
+                }
 
                 if (args.Object.StatusPobierania == (int)StatusPobieraniaPozycji.BrakDanych)
                 {
@@ -611,7 +615,7 @@ namespace SELTENIX.ERP.Mag.WinForms
             });
             // The freeze is started after the asynchronous call is queued. Every path in the
             // callback, including cancellation and the empty-data case, ends with UnFreeze. The
-            // error path rethrows without unfreezing.
+            // error path unfreezes and then rethrows.
             Cops.Ui.Freeze(lkTrwaWczytaniaDanych);
         }
 
