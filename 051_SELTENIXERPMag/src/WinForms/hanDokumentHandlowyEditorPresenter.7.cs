@@ -504,9 +504,9 @@ namespace SELTENIX.ERP.Mag.WinForms
         if (e.FoundObject == null) return;
 
         var bankNBP = Konfig.IdBankuNBP;
-        // Rate date is the issue date, or when it is missing, the day after today in the session's
+        // Rate date is the issue date, or when it is missing, today in the session's
         // time zone.
-        var dataDoPobrania = DokumentHandlowyCurrent.DataWystawienia != null ? (DateTime)DokumentHandlowyCurrent.DataWystawienia : DateTime.UtcNow.Add(Ops.CurrentSession.UtcOffset).Date.AddDays(1);
+        var dataDoPobrania = DokumentHandlowyCurrent.DataWystawienia != null ? (DateTime)DokumentHandlowyCurrent.DataWystawienia : DateTime.UtcNow.Add(Ops.CurrentSession.UtcOffset).Date;
 
         var idWaluty = (int)e.FoundObject.GetPropertyValueAccessor()["IdWaluty"];
         finWaluta.BeginGet(new finWaluta.AktualnyKursCriteria(idWaluty, bankNBP, dataDoPobrania), delegate(object o2, DataPortalResult<finWaluta> e2)
