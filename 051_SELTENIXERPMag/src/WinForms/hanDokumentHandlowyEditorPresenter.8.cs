@@ -222,8 +222,8 @@ namespace SELTENIX.ERP.Mag.WinForms
             {
                 foreach (hanPozycjaDokumentuHandlowego temp in _view.PobierzZaznaczone())
                 {
-                    // All selected lines are given the same dv instance, so they share one object.
-                    temp.DataVAT = dv;
+                    // Each selected line is given its own copy of dv.
+                    temp.DataVAT = dv.Clone();
                 }
             });
             s.BeginRun(cec.CompletedAsyncHandler);
@@ -268,9 +268,8 @@ namespace SELTENIX.ERP.Mag.WinForms
                 if (cec != null) cec.Finished();
                 return;
             }
-            // For a saved document the settlement is loaded asynchronously, and the code below
-            // goes on without waiting for it. The callbacks further down dereference
-            // RozliczenieOpakowan, so they depend on this load having finished first.
+            // For a saved document the settlement is loaded asynchronously, and the rest of the
+            // method runs again from the load callback once RozliczenieOpakowan is set.
             if (DokumentHandlowyCurrent.RozliczenieOpakowan == null)
             {
                 if (DokumentHandlowyCurrent.IsNew)
@@ -284,14 +283,19 @@ namespace SELTENIX.ERP.Mag.WinForms
                     magRozliczenieOpakowan.BeginGet(crit, delegate (object sender, Csla.DataPortalResult<magRozliczenieOpakowan> e)
                     {
                         if (e.Error != null)
+                        {
+                            Ui.UnFreeze();
                             throw e.Error;
+                        }
                         DokumentHandlowyCurrent.RozliczenieOpakowan = e.Object;
                         _view.magPozycjaRozliczeniaOpakowansBindingSource.DataSource = DokumentHandlowyCurrent.RozliczenieOpakowan.magPozycjaRozliczeniaOpakowans;
                         Ui.UnFreeze();
+                        RozliczenieOpakowan(cec);
                     });
                     // Freeze is called after BeginGet is started, and the callback releases it
                     // with UnFreeze.
                     Ui.Freeze(ClientCommon.Customization.lkTrwaPobieranieDanych);
+                    return;
                 }
             }
 
@@ -312,6 +316,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                 Csla.DataPortal.BeginExecute<magPozycjaRozliczeniaOpakowans.PozycjeDokumentuMagazynowegoCommand>(
                     command, delegate (object sender, Csla.DataPortalResult<magPozycjaRozliczeniaOpakowans.PozycjeDokumentuMagazynowegoCommand> e)
                     {
+                        Ui.UnFreeze();
                         // A data portal error is rethrown inside the callback. In that case
                         // cec.Finished is not reached on this path.
                         if (e.Error != null)
@@ -329,7 +334,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                         _view.magPozycjaRozliczeniaOpakowansBindingSource.DataSource = pr;
                         if (cec != null) cec.Finished();
                     });
-                // Nothing in this method releases this freeze.
+                // The callback above releases this freeze.
                 Ui.Freeze(ClientCommon.Customization.lkTrwaPobieranieDanych);
             }
             // Lines without a unit of measure are skipped here and in the recalculation below.
