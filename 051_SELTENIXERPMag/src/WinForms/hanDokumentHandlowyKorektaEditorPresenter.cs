@@ -206,10 +206,11 @@ namespace SELTENIX.ERP.Mag.WinForms
 
         private void UstawKorektyLabel()
         {
-            // Both commands use "BrakKorekt" as the status key. They are Accessible only when
-            // IdOstatniejKorekty is nonzero.
+            // Both commands use "BrakKorekt" as the status key. The latest-correction command is
+            // Accessible only when IdOstatniejKorekty is nonzero, the corrected-document command
+            // only when IdDokKorygowanego has a value.
             Scope.Commands[cmdPokazOstatniaKorekte].SetStatus("BrakKorekt", hanDokumentHandlowy.IdOstatniejKorekty != 0 ? GinaCommandStatus.Accessible : GinaCommandStatus.NotAccessible);
-            Scope.Commands[cmdPokazDokumentKorygowany].SetStatus("BrakKorekt", hanDokumentHandlowy.IdOstatniejKorekty != 0 ? GinaCommandStatus.Accessible : GinaCommandStatus.NotAccessible);
+            Scope.Commands[cmdPokazDokumentKorygowany].SetStatus("BrakKorekt", hanDokumentHandlowy.IdDokKorygowanego.HasValue ? GinaCommandStatus.Accessible : GinaCommandStatus.NotAccessible);
         }
 
         public IView View
