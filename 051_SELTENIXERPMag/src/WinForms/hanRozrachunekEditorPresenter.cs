@@ -118,8 +118,8 @@ namespace SELTENIX.ERP.Mag.WinForms
 
 			// With no currency yet the rate controls keep their current state; otherwise a
 			// non-base currency unlocks rate selection.
-			if (hanRozrachunek.finWaluta != null)
-				UstawWidocznoscWalute(!hanRozrachunek.finWaluta.CzyWalutaBazowa);
+			if (roz != null && roz.finWaluta != null)
+				UstawWidocznoscWalute(!roz.finWaluta.CzyWalutaBazowa);
 		}
 
 		internal void InitLookupPlatnikRepositoryItem(SELTENIX.Core.Controls.AutoComplete.AutoCompleteRepositoryItem properties)
@@ -277,12 +277,12 @@ namespace SELTENIX.ERP.Mag.WinForms
 
 		private void UstawWidocznoscWalute(bool p)
 		{
-			// For a foreign currency the command goes to ReadOnly and for the base currency to
-			// Enabled, both under the Niedostepne status; the view receives the same flag.
+			// For a foreign currency the command goes to Enabled and for the base currency to
+			// ReadOnly, both under the Niedostepne status; the view receives the same flag.
 			if (p)
-				((Scope)Scope).Commands[cmdWybierzKursWalut].SetStatus(Cst.Status.Niedostepne, GinaCommandStatus.ReadOnly);
-			else
 				((Scope)Scope).Commands[cmdWybierzKursWalut].SetStatus(Cst.Status.Niedostepne, GinaCommandStatus.Enabled);
+			else
+				((Scope)Scope).Commands[cmdWybierzKursWalut].SetStatus(Cst.Status.Niedostepne, GinaCommandStatus.ReadOnly);
 
 			_view.UstawWidocznoscWalute(p);
 		}
