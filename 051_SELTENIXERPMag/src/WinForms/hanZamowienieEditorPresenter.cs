@@ -273,7 +273,7 @@ namespace SELTENIX.ERP.Mag.WinForms
         Scope.Commands[cmdDodajPozycje].SetEnabled(lkJestWTrakcieRezerwacjiZamowienia.Key, false);
         Scope.Commands[cmdDodajPozycjeZamowienia].SetEnabled(lkJestWTrakcieRezerwacjiZamowienia.Key, false);
         Scope.Commands[cmdPoprawPozycjeZamowienia].SetEnabled(lkJestWTrakcieRezerwacjiZamowienia.Key, false);
-        Scope.Commands[cmdPokazPartiePozycji].SetEnabled(lkBrakPozycjiDokumentu.Key, false);
+        Scope.Commands[cmdPokazPartiePozycji].SetEnabled(lkJestWTrakcieRezerwacjiZamowienia.Key, false);
         Scope.Commands[cmdUsunPozycjeZamowienia].SetEnabled(lkJestWTrakcieRezerwacjiZamowienia.Key, false);
 
         _view.UstawTrybRezerwacja();
@@ -1016,14 +1016,15 @@ namespace SELTENIX.ERP.Mag.WinForms
     [GinaCommand(IsDsEditable = true, RootKey = "PozycjeDokumentu")]    
     public void cmdDodajPozycje(CommandExecutionContext cec)
     {
-      // List events stay off while items are chosen and are switched back on only when selection
-      // succeeds.
+      // List events stay off while items are chosen and are switched back on when selection
+      // ends.
       ZamowienieCurrent.hanPozycjaZamowienias.RaiseListChangedEvents = false;
 
       WybierzTowaryUslugi.WybierzTowary(cec, this, delegate(object o, AsyncArgs e)
         {
         if (e.Error != null)
         {
+          ZamowienieCurrent.hanPozycjaZamowienias.RaiseListChangedEvents = true;
           SELTENIX.ERP.Mag.Client.Cops.Ui.MsgException(e.Error);
           return;
         }
