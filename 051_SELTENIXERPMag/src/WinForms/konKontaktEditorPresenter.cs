@@ -88,7 +88,7 @@ namespace SELTENIX.ERP.Mag.WinForms
             autoCompleteRepositoryItem.BusinessBindingOperator.OnApplyData += delegate (object o, ApplyDataArgs e)
             {
                 EventHandler<DataPortalResult<konKontrahent>> callback = null;
-                if (e.FoundObject != null)
+                if (e != null)
                 {
                     var kon = this._view.BindingSource.Current as konKontakt;
                     if (e.Accepted)
@@ -211,7 +211,7 @@ namespace SELTENIX.ERP.Mag.WinForms
             // element.
             typRepositoryItem.BusinessBindingOperator.OnGetUid = (o, e) => ((this._view.wspElementKontaktusBindingSource.Current == null) ? 0 : (this._view.wspElementKontaktusBindingSource.Current as wspElementKontaktu).IdTypu);
             typRepositoryItem.BusinessBindingOperator.OnApplyData += delegate (object o, ApplyDataArgs e) {
-                if (e != null)
+                if (e != null && e.FoundObject != null)
                 {
                     var element = this._view.wspElementKontaktusBindingSource.Current as wspElementKontaktu;
                     // The type id is set from the found row and the type object is fetched. If the
@@ -245,6 +245,10 @@ namespace SELTENIX.ERP.Mag.WinForms
                                     // the type is loaded.
                                     Ui.UnFreeze();
                                 }
+                            }
+                            else
+                            {
+                                Ui.UnFreeze();
                             }
                         });
                     // The freeze is set after the request starts and is released in the callbacks
