@@ -176,12 +176,15 @@ namespace SELTENIX.ERP.Mag.WinForms
 
             // Restores the bank account collection detached in the During stage. This handler is
             // registered only for Save, so after SaveAndClose the collection is not put back. tmp
-            // is never reset, so a later Save restores the same collection again.
+            // is cleared once the collection is put back.
             Scope.AddCommandHandler(ExecutionStage.After, "Save", (o, e) =>
             {
                 //przewracanie hacku dla kartoteki ticket 13979
                 if (tmp != null)
+                {
                     KontrahentCurrent.konKontrahentRachunekBankowys = tmp;
+                    tmp = null;
+                }
             });
 
             Scope.AddHandler(ScopeEvent.Opened,
@@ -596,7 +599,7 @@ namespace SELTENIX.ERP.Mag.WinForms
             // asynchronous completion.
             typRepositoryItem.BusinessBindingOperator.OnApplyData += delegate(object o, ApplyDataArgs e)
             {
-                if (e == null)
+                if (e == null || e.FoundObject == null)
                     return;
 
                 wspElementKontaktu element = _view.ElementKontaktuCurrent;
@@ -663,6 +666,12 @@ namespace SELTENIX.ERP.Mag.WinForms
                     if (e == null)
                         return;
                     wspElementKontaktu element = _view.ElementKontaktuCurrent;
+                    if (e.FoundObject == null)
+                    {
+                        element.IdPodtypu = 0;
+                        element.wspPodtypElementuKontaktu = null;
+                        return;
+                    }
                     element.IdPodtypu = (int)Extenders.GetPropertyValue(e.FoundObject, "IdPodtypu");
                     if (e.FoundObject is wspPodtypElementuKontaktu)
                     {
