@@ -206,6 +206,7 @@ namespace SELTENIX.ERP.Mag.WinForms {
 			            this._presenter.Scope.ViewForm.SetControlHeight(this.panelControl, platnikNabywca1.GetHeight(e.Key));
 			};
 			this.platnikNabywca1.ShowSmall();
+			this.platnikNabywca1.NowyKontrahent -= new EventHandler<global::SELTENIX.Core.Interfaces.EventArgs<string>>(this.platnikNabywca1_NowyKontrahent);
 			this.platnikNabywca1.NowyKontrahent += new EventHandler<global::SELTENIX.Core.Interfaces.EventArgs<string>>(this.platnikNabywca1_NowyKontrahent);
 			            
             global::SELTENIX.Core.Controls.ContextMenuMaker.MakeMenu( this.magPozycjaDokumentuMagazynowegosGridControl,
