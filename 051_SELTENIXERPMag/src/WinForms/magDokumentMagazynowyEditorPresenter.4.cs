@@ -414,6 +414,7 @@ namespace SELTENIX.ERP.Mag.WinForms
 							return;
 						}
 
+						SELTENIX.ERP.Mag.Client.Cops.Ui.Unfreeze();
 						DokumentMagazynowyCurrent.RozliczenieOpakowan = e.Object;
 						RozliczenieOpakowan(cec);
 					});
@@ -469,6 +470,12 @@ namespace SELTENIX.ERP.Mag.WinForms
 							_view.magPozycjaRozliczeniaOpakowansBindingSource.DataSource = DokumentMagazynowyCurrent.RozliczenieOpakowan.magPozycjaRozliczeniaOpakowans;
 							if (cec != null)
 								cec.Finished();
+						}
+						else
+						{
+							if (cec != null)
+								cec.Finished();
+							SELTENIX.ERP.Mag.Client.Cops.Ui.MsgException(e.Error);
 						}
 					});
 			}
