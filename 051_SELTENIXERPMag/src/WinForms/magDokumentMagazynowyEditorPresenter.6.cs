@@ -193,12 +193,9 @@ namespace SELTENIX.ERP.Mag.WinForms
                 // The UI is unfrozen first so it is released even when loading the customer
                 // failed.
                 SELTENIX.ERP.Mag.Client.Cops.Ui.UnFreeze();
-                if (e2.Error == null)
-                {
-                    dok.konKontrahent = e2.Object;
-                }
-                // On error the previously assigned customer stays in place and the steps below run
-                // against it.
+                if (e2.WhenErrorThenShow()) return;
+                dok.konKontrahent = e2.Object;
+                // On error the message is shown and the steps below are skipped.
                 if (!string.IsNullOrEmpty(dok.konKontrahent.KomunikatPrzyWyborzeNaDokument()))
                 {
                     SELTENIX.Core.Client.Interfaces.ObjectExtensions.ShowIt(dok.konKontrahent.KomunikatPrzyWyborzeNaDokument());
