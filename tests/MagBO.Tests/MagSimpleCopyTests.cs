@@ -276,6 +276,16 @@ namespace MagBO.Tests
             IList<ImagSpecyfikacjaPartiiDokumentu> ImagPozycjaDokumentuMagazynowego.magSpecyfikacjaPartiiDokumentus { get { return Nav<IList<ImagSpecyfikacjaPartiiDokumentu>>(N, "magSpecyfikacjaPartiiDokumentus"); } set { N["magSpecyfikacjaPartiiDokumentus"] = value; } }
             IList<ImagTransakcja> ImagPozycjaDokumentuMagazynowego.magTransakcjas { get { return Nav<IList<ImagTransakcja>>(N, "magTransakcjas"); } set { N["magTransakcjas"] = value; } }
         }
+        class Definicja : offDefinicjaSimple, IoffDefinicja
+        {
+            public readonly Dictionary<string, object> N = new Dictionary<string, object>();
+            IList<IoffPozycjaDefinicji> IoffDefinicja.offPozycjaDefinicjis { get { return Nav<IList<IoffPozycjaDefinicji>>(N, "offPozycjaDefinicjis"); } set { N["offPozycjaDefinicjis"] = value; } }
+        }
+        class PozycjaDefinicji : offPozycjaDefinicjiSimple, IoffPozycjaDefinicji
+        {
+            public readonly Dictionary<string, object> N = new Dictionary<string, object>();
+            IoffDefinicja IoffPozycjaDefinicji.offDefinicja { get { return Nav<IoffDefinicja>(N, "offDefinicja"); } set { N["offDefinicja"] = value; } }
+        }
 
 
         // A parent whose child list holds a child that points back at it. Copying the child and copying the parent
@@ -363,6 +373,23 @@ namespace MagBO.Tests
         {
             RodzicIDziecko(() => new PozycjaMagazynowa(), (r, d) => { d.N["magPozycjaDokumentuMagazynowegomagPozycjaDokumentuMagazynowego"] = r; r.N["magPozycjaDokumentuMagazynowegos"] = new List<ImagPozycjaDokumentuMagazynowego> { d }; },
                 z => new magPozycjaDokumentuMagazynowegoSimple(z), k => k.magPozycjaDokumentuMagazynowegomagPozycjaDokumentuMagazynowego, k => k.magPozycjaDokumentuMagazynowegoList);
+        }
+
+        [TestMethod]
+        public void CopyingADefinitionWhoseItemsLinkBackToIt_Ends()
+        {
+            var definicja = new Definicja { Nazwa = "Oferta" };
+            var pozycja = new PozycjaDefinicji { Nazwa = "Rabat" };
+            pozycja.N["offDefinicja"] = definicja;
+            definicja.N["offPozycjaDefinicjis"] = new List<IoffPozycjaDefinicji> { pozycja };
+
+            var kopiaDefinicji = new offDefinicjaSimple(definicja);
+            Assert.AreSame(kopiaDefinicji, kopiaDefinicji.offPozycjaDefinicjiList.Single().offDefinicja);
+
+            kroki = 0;
+            var kopiaPozycji = new offPozycjaDefinicjiSimple(pozycja);
+            Assert.AreEqual("Oferta", kopiaPozycji.offDefinicja.Nazwa);
+            Assert.AreSame(kopiaPozycji.offDefinicja, kopiaPozycji.offDefinicja.offPozycjaDefinicjiList.Single().offDefinicja);
         }
 
         [TestMethod]
