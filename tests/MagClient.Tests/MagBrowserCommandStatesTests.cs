@@ -12,9 +12,9 @@ using SELTENIX.ERP.Mag.BO;
 namespace MagClient.Tests
 {
     /// <summary>
-    /// 051's browser commands that follow the selected rows (settling, invoicing, customer change, cost balance),
-    /// the settlement browsers' document links and the demo data loading; where a job needs the database it ends in
-    /// the database error.
+    /// 051's browser commands that follow the selected rows (settling, invoicing, customer change, cost balance), the
+    /// price choice of a document editor, the settlement browsers' document links and the demo data loading; where a
+    /// job needs the database it ends in the database error.
     /// </summary>
     [TestClass]
     public class MagBrowserCommandStatesTests
@@ -100,6 +100,17 @@ namespace MagClient.Tests
             row.IdTypuDokumentu = (int)TypDokumentuEnum.FakturaZakupu;
             scope.DataSet.ObjectsInFocus.RaiseChanged();
             Assert.AreEqual(GinaCommandStatus.ReadOnly, command.Status);
+        }
+
+        [TestMethod]
+        public void Price_choice_of_a_warehouse_document_editor_lets_it_move_to_a_record()
+        {
+            var scope = new SingleBusinessViewScope(new Scope(null)) { ScopedType = typeof(magDokumentMagazynowy) };
+            var zrodlo = new BindingSource();
+            scope.DataSet = new EditorDataSet { Scope = scope, BindingSource = zrodlo };
+            CommandRegistrar.RegisterProviders(scope, new[] { typeof(SELTENIX.ERP.Mag.Client.ModuleInit).Assembly.GetType("SELTENIX.ERP.Mag.Client.Commands.DokumentHandlowy.WybierzCeneSprzedazy", true) });
+            zrodlo.DataSource = new[] { new Wiersz { IdDokumentu = 4 } };
+            Assert.AreEqual(4L, ((Wiersz)scope.DataSet.Current).IdDokumentu);
         }
 
         [TestMethod]
