@@ -583,8 +583,11 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                     }
 
                     var fps = FiscalService.Instance;
-                    // Does nothing, and never calls finished, if the protocol cannot print
-                    // invoices.
+                    if (!(fps.CurrentPrinter.FiscalProtocol is IFiscalPrintInvoiceProvider))
+                    {
+                        finished(null, AsyncArgs.Empty);
+                        return;
+                    }
                     fps.CurrentPrinter.FiscalProtocol.ExecIfObjectIs<IFiscalPrintInvoiceProvider>(op =>
                     {
                         Action<FiscalTransaction> PrintInvoice = invoice => op.PrintInvoice(invoice);
