@@ -55,6 +55,7 @@ namespace SELTENIX.ERP.Mag.BO
 
                 hanLokalizacja.BeginGet(idLokalizacji.Value, (o, e) => { lok = e.Object; ape.AssignResult(e); });
                 yield return 2;
+                if (lok == null) yield break;
 
                 var dfo = new DaneFirmy();
                 AssignHanLokalizacjaToDaneFirmy(lok, dfo, rachunek);
@@ -91,6 +92,8 @@ namespace SELTENIX.ERP.Mag.BO
                     Ops.Lokalizacje[1].NumerKonta = rachunek;
                     Ops.Lokalizacje[1].NazwaOddzialuBanku = nazwaOddzialu;
                     Ops.Lokalizacje[1].Swift = swift;
+                    Ops.Lokalizacje[1].NaglowekDokumentow = AssignParse(Ops.Lokalizacje[1].NaglowekDokumentowSzablon, Ops.Lokalizacje[1], false);
+                    Ops.Lokalizacje[1].StopkaDokumentow = AssignParse(Ops.Lokalizacje[1].StopkaDokumentowSzablon, Ops.Lokalizacje[1], false);
                 }
             }
         }
@@ -102,6 +105,7 @@ namespace SELTENIX.ERP.Mag.BO
         {
             hanLokalizacja.BeginGet(1, (o, e) =>
             {
+                if (e.Error != null) { finished2(o, new AsyncArgs { Error = e.Error }); return; }
                 e.Object.Nazwa = Ops.DaneFirmy.Nazwa;
                 e.Object.NazwaKrotka = Ops.DaneFirmy.NazwaKrotka;
                 e.Object.NIP = Ops.DaneFirmy.NIP;
