@@ -23,12 +23,12 @@ namespace SELTENIX.ERP.Mag.BO
             if (df != Ops.DaneFirmy && Ops.DaneFirmy != null)
                 df.NumerKonta = Ops.DaneFirmy.NumerKonta;
 
-            ExtractDaneDokumentow(df, hanLokalizacja, true);
-
             df.AdresFirmy.UlicaLokal = hanLokalizacja.wspAdres.UlicaLokal;
             df.AdresFirmy.Miejscowosc = hanLokalizacja.wspAdres.Miejscowosc;
             df.AdresFirmy.KodKraju = hanLokalizacja.wspAdres.KodKraju;
             df.AdresFirmy.KodPocztowy = hanLokalizacja.wspAdres.KodPocztowy;
+
+            ExtractDaneDokumentow(df, hanLokalizacja, true);
 
             df.UzyjLokalnejKonfiguracji = hanLokalizacja.CzyWlasnaKonfiguracja;
 
