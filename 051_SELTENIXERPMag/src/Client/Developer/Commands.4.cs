@@ -68,7 +68,7 @@ namespace SELTENIX.ERP.Mag.Client.Developer
             };
             // The delegate runs on a thread-pool thread and completes the command when Zestaw1
             // returns.
-            act.BeginInvoke(cec, null, null);
+            act.BeginInvoke(cec, ZakonczBledem(act, cec), null);
              
         }
 
@@ -309,7 +309,7 @@ namespace SELTENIX.ERP.Mag.Client.Developer
                 // loop ends.
                 this.cmdDodaj100Faktur(p);
             };
-            act.BeginInvoke(cec, null, null);
+            act.BeginInvoke(cec, ZakonczBledem(act, cec), null);
         }
 
         /// <summary>
@@ -342,7 +342,7 @@ namespace SELTENIX.ERP.Mag.Client.Developer
                 InitData.kontrahenciRand(2000);
                 c.Completed();
             };
-            act.BeginInvoke(cec, null, null);
+            act.BeginInvoke(cec, ZakonczBledem(act, cec), null);
 
         }
         /// <summary>
@@ -358,7 +358,7 @@ namespace SELTENIX.ERP.Mag.Client.Developer
                 InitData.artykulyRand(50000);
                 c.Completed();
             };
-            act.BeginInvoke(cec, null, null);
+            act.BeginInvoke(cec, ZakonczBledem(act, cec), null);
         }
     }
 
