@@ -42,6 +42,20 @@ namespace MagClient.Tests
         }
 
         [TestMethod]
+        public void FK_export_without_a_configured_system_ends_when_its_question_is_closed_without_an_answer()
+        {
+            Start();
+            Ops.Configurations["SystemFK.Program"] = null;
+            var provider = (RegisteredCommandsProvider)Activator.CreateInstance(MagType("SELTENIX.ERP.Mag.Client.Commands.EksportDoFkCommands"), true);
+            provider.Scope = new Scope(null) { IsMainScope = true };
+            Exception error = null;
+            var cec = new CommandExecutionContext(new CommandObject("EksportDoWybranegoSystemuFK", null), (o, e) => error = e.GetError());
+            provider.GetType().GetMethod("cmdEksportDoWybranegoSystemuFK").Invoke(provider, new object[] { cec });
+            Assert.IsTrue(cec.IsFinished, "the command never finished");
+            Assert.IsNull(error);
+        }
+
+        [TestMethod]
         public void The_FK_registry_matches_the_setting_exactly_and_gives_no_provider_for_an_empty_or_unknown_name()
         {
             Start();
