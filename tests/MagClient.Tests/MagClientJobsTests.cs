@@ -27,6 +27,16 @@ namespace MagClient.Tests
         }
 
         [TestMethod]
+        public void Company_data_save_ends_with_the_database_error_of_reading_the_main_location()
+        {
+            Exception error = null;
+            var done = new ManualResetEvent(false);
+            DaneFirmyController.BeginSaveDaneFirmy((o, e) => { error = e.Error; done.Set(); });
+            Assert.IsTrue(MagModuleTests.Wait(done, 60000), "the save never finished");
+            Assert.IsNotNull(error);
+        }
+
+        [TestMethod]
         public void Product_list_csv_export_reads_back_the_same_records_and_a_file_without_column_names_is_refused()
         {
             var provider = new FileConverterProviderListaTowarow();
