@@ -227,6 +227,8 @@ namespace SELTENIX.ERP.Mag.Client.Editors
         /// </summary>
         public static void DodajPozycjeDokumentuHandlowego(DataRow dr, hanDokumentHandlowy fakturaDetal, Dictionary<long, List<long>> paragonydict, Dictionary<long, hanPozycjaDokumentuHandlowego> pozycjedict)
         {
+            if (paragonydict != null && pozycjedict.ContainsKey((Int64)dr["IdPozycji"]))
+                return;
             hanPozycjaDokumentuHandlowego pdh = fakturaDetal.hanPozycjaDokumentuHandlowegos.AddNew();
 
             hanPozycjaDokumentuHandlowego.NazwaProperty.Load(pdh, (String)dr["Nazwa"]);
@@ -283,8 +285,8 @@ namespace SELTENIX.ERP.Mag.Client.Editors
             pdh.Validate();
             fakturaDetal.PrzeliczPodsumowania();
             // A null paragonydict means the line is added to the invoice without being tracked, so
-            // it cannot be removed later by unticking. A line id that is already tracked is not
-            // registered a second time.
+            // it cannot be removed later by unticking. A line id already tracked was skipped at the
+            // start, so no line is added to the invoice twice.
             if (paragonydict != null)
             {
                 if (!paragonydict.ContainsKey(idparagonu))
@@ -642,6 +644,7 @@ namespace SELTENIX.ERP.Mag.Client.Editors
                             return;
                         }
                         dokument.CzyZablokowany = false;
+                        handler(this, AsyncArgs.Empty);
                     });
                     Cops.Ui.Freeze(WybierzDokumentyMagazynowy.lkTrwaZablokowaniaDokumentu);
                 }
@@ -662,10 +665,6 @@ namespace SELTENIX.ERP.Mag.Client.Editors
                     this._fakturaDetal.hanPozycjaDokumentuHandlowegos.AllowRemove = false;
                 }
                 this._paragonydict.Remove(dokument.IdDokumentu);
-                Sync.SynchronizeDelayed(0, delegate
-                {
-                    handler(this, AsyncArgs.Empty);
-                });
             }
             //pokazywanie
             else
