@@ -171,7 +171,7 @@ StoredProcedures.BeginExecuteDataSetQuery(q,
                         Rozliczenia.Dokument.PozostaloProperty.Load(roz, Math.Abs((decimal)row["Saldo"]));
                         Rozliczenia.Dokument.DoRozliczaniaProperty.Load(roz, Math.Abs((decimal)row["Saldo"]));
                         Rozliczenia.Dokument.TerminPlatnosciProperty.Load(roz, (DateTime)row["TerminPlatnosci"]);
-                        Rozliczenia.Dokument.DataWystawieniaProperty.Load(roz, (DateTime?)(DateTime)row["DataWystawienia"]);
+                        Rozliczenia.Dokument.DataWystawieniaProperty.Load(roz, row["DataWystawienia"] == DBNull.Value ? (DateTime?)null : (DateTime)row["DataWystawienia"]);
                         if (row["IdDokumentu"] != DBNull.Value) roz.IdDokumentu = (long?)(long)row["IdDokumentu"];
                         if (row["IdTypuDokumentu"] != DBNull.Value) roz.IdTypuDokumentu = (int?)(int)row["IdTypuDokumentu"];
 
