@@ -73,6 +73,21 @@ namespace MagClient.Tests
         }
 
         [TestMethod]
+        public void Card_only_payer_pays_all_by_card_the_amount_due_less_prepayments()
+        {
+            var dok = OpenPayments(200m, 50m);
+            var platnik = konKontrahent.New();
+            platnik.PlatnoscKarta = true;
+            platnik.PlatnoscGotowka = false;
+            platnik.PlatnoscOdroczona = false;
+            dok.konPlatnik = platnik;
+
+            okno.Commands["ZaplacWszystkoKarta"].Execute();
+            Assert.AreEqual(150m, dok.Karta);
+            Assert.AreEqual(0m, dok.Gotowka);
+        }
+
+        [TestMethod]
         public void Cash_typed_over_the_amount_due_is_kept_and_the_overpayment_stops_the_confirmation()
         {
             var dok = OpenPayments(100m, 0m);
