@@ -183,11 +183,10 @@ namespace SELTENIX.ERP.PDC.Client.Lookups
                 Selector = (element, searchString) =>
                 {
                     // Splits the search text on single spaces and matches when every non-empty
-                    // part occurs in the lowercased element. Parts themselves are not lowercased,
-                    // so an uppercase letter in the search text finds nothing. Example: "ab cd"
-                    // matches "xxABxCD"; an all-blank search matches every element because length
-                    // drops to 0.
-                    var searchParts = ((String)searchString).Split(' ');
+                    // part occurs in the lowercased element. Parts are lowercased too, so case does
+                    // not matter. Example: "ab cd" matches "xxABxCD"; an all-blank search matches every
+                    // element because length drops to 0.
+                    var searchParts = ((String)searchString).ToLower().Split(' ');
                     var elementLower = element.ToLower();
                     
                     int matches=0;
@@ -266,7 +265,7 @@ namespace SELTENIX.ERP.PDC.Client.Lookups
                     {
 
                         var searchString = (String)searchObject;
-                        var searchParts = searchString.Split(' ');
+                        var searchParts = searchString.ToLower().Split(' ');
                         var elementLower = element.Value.ToLower();
 
                         int matches = 0;
