@@ -144,6 +144,17 @@ namespace MagClient.Tests
         }
 
         [TestMethod]
+        public void Unit_code_lookup_finds_a_code_typed_in_capitals()
+        {
+            MagModuleTests_Start();
+            var item = new AutoCompleteRepositoryItem();
+            SELTENIX.ERP.Mag.Client.Lookups.Common.MakeSelectFromStrings(item, new[] { "MTR", "KGM", "LTR" }, true);
+            object wynik = null;
+            item.QueryOperator.QueryEngine.BeginExecuteQuery("KG", (o, e) => wynik = e.Results);
+            CollectionAssert.AreEqual(new[] { "KGM" }, ((System.Collections.IList)wynik).Cast<string>().ToArray());
+        }
+
+        [TestMethod]
         public void Product_units_lookup_unions_the_products_base_sales_purchase_and_extra_units()
         {
             MagModuleTests_Start();
