@@ -98,6 +98,31 @@ namespace MagClient.Tests
         }
 
         [TestMethod]
+        public void Inserting_products_with_replace_gives_a_product_new_to_the_table_the_templates_name()
+        {
+            var tabela = towTabelaCen.New();
+            var istniejaca = Pozycja(tabela, 1, "Farba");
+            Open(typeof(towTabelaCen), tabela);
+            var info = editor.Presenter.GetType().Assembly.GetType("SELTENIX.ERP.Mag.WinForms.Editors.TowarInfo", true);
+            var towary = (System.Collections.IDictionary)Activator.CreateInstance(typeof(System.Collections.Generic.Dictionary<,>).MakeGenericType(typeof(long), info));
+            foreach (var id in new[] { 1L, 2L })
+            {
+                var ti = Activator.CreateInstance(info);
+                info.GetProperty("IdTowaru").SetValue(ti, id, null);
+                towary.Add(id, ti);
+            }
+            var wzorzec = towPozycjaTabeliCen.NewChild();
+            wzorzec.Nazwa = "z szablonu";
+            // The user picks two products, one already in the table, and answers "replace".
+            var dodaj = editor.Presenter.GetType().GetMethod("DodajPozycje", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            dodaj.Invoke(editor.Presenter, new[] { towary, wzorzec, Enum.Parse(dodaj.GetParameters()[2].ParameterType, "Zastap") });
+
+            Assert.AreEqual(2, tabela.towPozycjaTabeliCens.Count);
+            Assert.AreEqual("Farba", istniejaca.Nazwa);
+            Assert.AreEqual("z szablonu", tabela.towPozycjaTabeliCens.Single(p => p.IdTowaru == 2).Nazwa);
+        }
+
+        [TestMethod]
         public void Price_table_line_definition_form_turns_its_editors_on_by_the_kind_of_price_chosen()
         {
             MagModuleTests.Start();
