@@ -105,5 +105,27 @@ namespace MagClient.Tests
             Assert.IsFalse(okno.IsDisposing);
             okno.Commands["Close"].Execute();
         }
+
+        [TestMethod]
+        public void After_a_failed_confirmation_the_conflict_window_confirms_again_with_the_decisions_its_grid_shows()
+        {
+            MagModuleTests.Start();
+            var cukier = new SyncObiekt { Typ = "towTowar", Nazwa = "CU-1", Opis = "Cukier", CzyNowyObiekt = true, Wybrany = true, ListaObiektow = new SyncObiekty() };
+            var doc = new XmlDocument();
+            doc.LoadXml("<DokumentyMagazynowe/>");
+            var sync = new SynchronizacjaKartotekZPlikuCommand(doc, Guid.NewGuid(), true) { SyncObiektList = new SyncObiekty { cukier } };
+            var okno = new FormScope(new Scope(null) { IsMainScope = true }, "SynchronizacjaKonflikt");
+            okno.Elements["DS"] = sync;
+            okno.BeginRun(AsyncArgs.EmptyHandler);
+            var grid = (System.Windows.Forms.BindingSource)okno.View.GetType().GetField("BindingSource").GetValue(okno.View);
+
+            var cec = new CommandExecutionContext(new CommandObject("Potwierdz", null), AsyncArgs.EmptyHandler);
+            okno.Presenter.GetType().GetMethod("cmdPotwierdz").Invoke(okno.Presenter, new object[] { cec });
+            Assert.IsTrue(Wait(() => cec.IsFinished, 60000), "the confirmation never finished");
+            // The save met the missing database; the user drops the record in the grid before confirming again.
+            ((SyncObiekt)grid[0]).Wybrany = false;
+            Assert.IsFalse(sync.SyncObiektList[0].Wybrany);
+            okno.Commands["Close"].Execute();
+        }
     }
 }
