@@ -627,6 +627,10 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
                     // cannot be picked twice.
                     settings.AdditionalWhere = string.Format( "s.IdPartii not in ({0})", sb.ToString());
                 }
+                else
+                {
+                    settings.AdditionalWhere = null;
+                }
             };
             lookupItem.BusinessBindingOperator.OnApplyData += (o, e) =>
             {
@@ -1218,7 +1222,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
          public void SetCurrentAfterReadEan(object newCurrent)
         {
             //jesli brakuje kategorii towaru to ja sciagamy i mozna bedzie zastososowac
-            if( PozycjaCurrent.TowarSimple.parKategoria == null ) PobierzKategorie();
+            if( PozycjaCurrent.TowarSimple == null || PozycjaCurrent.TowarSimple.parKategoria == null ) PobierzKategorie();
 
             _view.SetFocusAfterReadEAN(newCurrent);
         }
