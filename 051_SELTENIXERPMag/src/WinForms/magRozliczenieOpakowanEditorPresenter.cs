@@ -315,7 +315,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                                     }
                                     // On a load error the previous customer stays attached, and
                                     // its message is shown instead.
-                                    if (!string.IsNullOrEmpty(dok.konKontrahent.KomunikatPrzyWyborzeNaDokument()))
+                                    if (dok.konKontrahent != null && !string.IsNullOrEmpty(dok.konKontrahent.KomunikatPrzyWyborzeNaDokument()))
                                     {
                                         dok.konKontrahent.KomunikatPrzyWyborzeNaDokument().ShowIt();
                                     }
