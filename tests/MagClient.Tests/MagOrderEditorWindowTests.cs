@@ -169,6 +169,39 @@ namespace MagClient.Tests
         }
 
         [TestMethod]
+        public void Order_line_saved_without_a_warehouse_joins_the_order_and_keeps_the_orders_warehouse()
+        {
+            var browser = Przegladarka("ZamowieniaOdOdbiorcow", new BindingSource { DataSource = new Zamowienie[0] });
+            var pln = finWaluta.New();
+            ((IPropertyLoader)pln).LoadProperty(finWaluta.IdWalutyProperty, 1);
+            Konfig.WalutaBazowa = pln;
+            InsertScope editor = null;
+            CommandRegistrar.Register(browser, "Add", null, cec =>
+            {
+                editor = new InsertScope(browser) { ScopedType = typeof(hanZamowienie), ObjectToEdit = cec.Parameter };
+                editor.BeginRun((o, e) => { });
+                cec.Finished();
+            }, null);
+            Assert.IsNull(Run(browser, "DodajZamowienieOdOdbiorcy"));
+            Assert.IsTrue(Until(() => editor != null && editor.ViewForm != null && editor.ViewForm.GetForm() != null, 10000), "the editor's window never came");
+            var zamowienie = (hanZamowienie)editor.DataSet.Current;
+            zamowienie.IdLokalizacjiMagazynu = 4;
+            editor.Commands["DodajPozycjeZamowienia"].MakeContext((o, e) => { }).Execute();
+            InsertScope linia = null;
+            Assert.IsTrue(Until(() => (linia = MagModuleTests.Start().ActiveScopes.OfType<InsertScope>().FirstOrDefault(s => s.ScopedType == typeof(hanPozycjaZamowienia))) != null
+                && linia.ViewForm != null && linia.ViewForm.GetForm() != null, 10000), "the line editor never came");
+            var pozycja = (hanPozycjaZamowienia)linia.DataSet.Current;
+            pozycja.IdTowaru = 7;
+            pozycja.NazwaTowaru = "Śruba";
+            pozycja.Ilosc = 3;
+            pozycja.IdLokalizacjiMagazynu = null;
+
+            Assert.IsNull(Run(linia, "ZatwierdzNowaPozycjeZamowieniaIZamknij"));
+            Assert.AreEqual(3m, zamowienie.hanPozycjaZamowienias.Single().Ilosc);
+            Assert.AreEqual(4L, zamowienie.IdLokalizacjiMagazynu);
+        }
+
+        [TestMethod]
         public void Customer_order_browser_offers_invoicing_only_for_orders_to_fulfil_with_no_advance_invoice_and_ends_at_the_orders_read()
         {
             var wiersze = new BindingSource { DataSource = new[]
