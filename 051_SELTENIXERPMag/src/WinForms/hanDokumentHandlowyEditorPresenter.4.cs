@@ -201,6 +201,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                         SELTENIX.ERP.Mag.BO.konKontrahent.BeginGet(new konKontrahent.DokumentHandlowyCriteria(dok.IdKontrahenta), (sender, e1) =>
                         {
                             SELTENIX.ERP.Mag.Client.Cops.Ui.Unfreeze();
+                            if (e1.WhenErrorThenShow()) return;
                             // Customer, payer, header and customer message are set only when no
                             // thread switch is needed. The button, payment and account-manager
                             // updates after this block run in either case.
