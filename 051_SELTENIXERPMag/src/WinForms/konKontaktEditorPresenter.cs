@@ -110,13 +110,10 @@ namespace SELTENIX.ERP.Mag.WinForms
                                 callback = delegate (object o2, DataPortalResult<konKontrahent> e2)
                                 {
                                     // The UI is unfrozen before the error check so it is released
-                                    // on failure as well; on error the contractor object stays as
-                                    // it was.
+                                    // on failure as well; on error the message is shown.
                                     Ui.UnFreeze();
-                                    if (e2.Error == null)
-                                    {
-                                        kon.konKontrahent = e2.Object;
-                                    }
+                                    if (e2.WhenErrorThenShow()) return;
+                                    kon.konKontrahent = e2.Object;
                                 };
                             }
                             konKontrahent.BeginGet(criteria, callback);
