@@ -325,11 +325,11 @@ namespace SELTENIX.ERP.Mag.WinForms
                     filestream = null;
                     dok.LoadXml(text);
 
-                    // Only the synchronization command is started here, and its result is ignored.
-                    // cec is not finished on this success path.
+                    // Only the synchronization command is started here; its end finishes cec.
                     var p = new SynchronizacjaKartotekZPlikuCommand(dok, idZadania, true);
                     Csla.DataPortal.BeginExecute(p, delegate(Object o, DataPortalResult<SynchronizacjaKartotekZPlikuCommand> r)
                     {
+                        cec.Finished(r);
                     });
                 }
                 catch (Exception e)
@@ -359,6 +359,7 @@ namespace SELTENIX.ERP.Mag.WinForms
 
                 if (r.Error != null)
                 {
+                    Ui.UnFreeze(lkTrwaWczytaniaDanych);
                     ClientOps.MsgException(r.Error);
                 }
                 else
@@ -390,8 +391,6 @@ namespace SELTENIX.ERP.Mag.WinForms
                     // null.
                     _view.SetForcus(pozycje.FirstOrDefault());
                     WalidacjaPozycjiDokumentu.SprawdzCzySaPowtorzonePozycje(DokumentMagazynowyCurrent, Scope);
-                    // This unfreeze runs only on success. On error the message is shown and the
-                    // freeze set below remains.
                     Ui.UnFreeze(lkTrwaWczytaniaDanych);
                 }
             });
@@ -411,13 +410,14 @@ namespace SELTENIX.ERP.Mag.WinForms
                 return;
             }
 
-            // Events stay off while products are picked. They are turned back on only in the
-            // success branch, so an error leaves them suspended.
+            // Events stay off while products are picked and are turned back on when picking
+            // ends.
             DokumentMagazynowyCurrent.magPozycjaDokumentuMagazynowegos.RaiseListChangedEvents = false;
             WybierzTowaryUslugi.WybierzTowary(cec, this, delegate(Object o, AsyncArgs e)
             {
                 if (e.Error != null)
                 {
+                    DokumentMagazynowyCurrent.magPozycjaDokumentuMagazynowegos.RaiseListChangedEvents = true;
                     Ui.MsgException(e.Error);
                 }
                 else
