@@ -143,6 +143,31 @@ namespace MagClient.Tests
         }
 
         [TestMethod]
+        public void Settlement_entry_editor_offers_the_rate_choice_for_a_foreign_currency()
+        {
+            MagModuleTests.Start();
+            hanRozrachunek rozrachunek = null;
+            hanRozrachunek.BeginNew((o, e) => rozrachunek = e.Object);
+            Assert.IsTrue(Until(() => rozrachunek != null, 10000), "no new settlement");
+            var eur = finWaluta.New();
+            ((IPropertyLoader)eur).LoadProperty(finWaluta.IdWalutyProperty, 2);
+            eur.Symbol = "EUR";
+            rozrachunek.finWaluta = eur;
+            var editor = new InsertScope(new Scope(null) { IsMainScope = true }) { ScopedType = typeof(hanRozrachunek), ObjectToEdit = rozrachunek };
+            AsyncArgs otwarcie = null;
+            try
+            {
+                editor.BeginRun((o, e) => otwarcie = e);
+                Assert.IsTrue(Until(() => editor.ViewForm != null && editor.ViewForm.GetForm() != null, 10000), "the editor's window never came: " + (otwarcie == null || otwarcie.Error == null ? "" : otwarcie.Error.GetBaseException().ToString()));
+                Assert.AreEqual(GinaCommandStatus.Enabled, editor.Commands["WybierzKursWalut"].Status);
+            }
+            finally
+            {
+                Zamknij(editor);
+            }
+        }
+
+        [TestMethod]
         public void Warehouse_document_choice_for_an_invoice_counts_the_ticked_documents_of_all_listed()
         {
             MagModuleTests.Start();
