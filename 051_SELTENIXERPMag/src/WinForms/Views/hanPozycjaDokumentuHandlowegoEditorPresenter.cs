@@ -674,6 +674,8 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
 
                 if (sb.Length > 0)
                     settings.AdditionalWhere = string.Format("s.IdPartii not in ({0})", sb.ToString());
+                else
+                    settings.AdditionalWhere = null;
             };
 
             lookupItem.BusinessBindingOperator.OnApplyData += delegate(object o, ApplyDataArgs e)
