@@ -124,10 +124,11 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
                     if (sb.Length > 0) sb.Append(" AND ");
                     sb.Append(string.Format(" NOT (p.IdDokumentu={0} and p.IdPozycji={1}) ", poz.IdDokumentu, poz.IdPozycji));
                 }
-                // With nothing to exclude, AdditionalWhere keeps the value from the previous
-                // query, so an exclusion can outlive the row it came from.
+                // With nothing to exclude, the previous query's exclusion is cleared.
                 if (sb.Length > 0)
                     settings.AdditionalWhere = sb.ToString();
+                else
+                    settings.AdditionalWhere = null;
             };
 
             autoCompleteRepositoryItem.BusinessBindingOperator.OnApplyData +=
