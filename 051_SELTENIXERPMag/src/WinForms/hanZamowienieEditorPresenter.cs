@@ -778,8 +778,9 @@ namespace SELTENIX.ERP.Mag.WinForms
 
       kontrahentRI.BusinessBindingOperator.OnApplyData += delegate(object o, ApplyDataArgs e)
       {
-        // An empty result leaves the order unchanged, even when the entry was accepted.
-        if (e.FoundObject == null)
+        // An accepted empty result leaves the order unchanged; typed text with no match goes on
+        // to the new-customer branch below.
+        if (e.FoundObject == null && e.Accepted)
         {
           return;
         }
@@ -817,8 +818,8 @@ namespace SELTENIX.ERP.Mag.WinForms
               }
 
               // Runs even when loading failed, using whichever customer object the order already
-              // holds.
-              if (!String.IsNullOrEmpty(dok.konKontrahent.KomunikatPrzyWyborzeNaDokument()))
+              // holds, if any.
+              if (dok.konKontrahent != null && !String.IsNullOrEmpty(dok.konKontrahent.KomunikatPrzyWyborzeNaDokument()))
               {
                 dok.konKontrahent.KomunikatPrzyWyborzeNaDokument().ShowIt();
               }
