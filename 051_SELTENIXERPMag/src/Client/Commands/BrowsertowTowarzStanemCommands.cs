@@ -16,9 +16,6 @@ namespace SELTENIX.ERP.Mag.Client.Commands
     /// </summary>
     class BrowsertowTowarzStanemCommands : RegisteredCommandsProvider
     {
-        private long? idDoZaznaczenia;
-        private bool refreshHandlerDodany;
-
         public override bool FitsScope(Scope scope)
         {
             return scope.EvalAs<IBusinessScope>(s => s.ScopedType == typeof(towTowar)) && scope is BrowserScope &&
@@ -114,19 +111,11 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                             (Scope as SelectScope).UidToSelect = id;
                             // The new row only exists after the list reloads, so it is selected
                             // from a Refresh handler instead of being selected straight away.
-                            idDoZaznaczenia = id;
-                            if (!refreshHandlerDodany)
-                            {
-                                refreshHandlerDodany = true;
-                                Scope.AddCommandHandler(ExecutionStage.Any, "Refresh", (o, a) =>
-                                    {
-                                        if (!idDoZaznaczenia.HasValue)
-                                            return;
-                                        long idSel = idDoZaznaczenia.Value;
-                                        idDoZaznaczenia = null;
-                                        Scope.DataSet.BeginSetCurrentById(idSel, (os, es) => Cops.Ui.ShowErrorIfErrorArgs(es));
-                                    });
-                            }
+                            // The handler runs once, at the next refresh.
+                            Scope.AddCommandHandlerOnce(ExecutionStage.Any, "Refresh", (o, a) =>
+                                {
+                                    Scope.DataSet.BeginSetCurrentById(id, (os, es) => Cops.Ui.ShowErrorIfErrorArgs(es));
+                                });
                             Scope.Commands["Refresh"].Execute();
                         });
 
