@@ -380,11 +380,11 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 		/// present in its own simple copy. A reference that is null on the source stays null here.
 		/// </summary>
 		public magDokumentMagazynowySimple(ImagDokumentMagazynowy item)
-			: this(item, null)
+			: this(item, true)
 		{
 		}
 
-		private magDokumentMagazynowySimple(ImagDokumentMagazynowy item, magDokumentMagazynowySimple parent)
+		private magDokumentMagazynowySimple(ImagDokumentMagazynowy item, bool copyParent)
 		{
 			this.IdDokumentu = item.IdDokumentu;
 			this.Numer = item.Numer;
@@ -468,11 +468,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			{
 				this.wspTypDokumentu = new wspTypDokumentuSimple(item.wspTypDokumentu);
 			}
-			if (parent != null)
-			{
-				this.ZDokument = parent;
-			}
-			else if (item.ZDokument != null)
+			if (copyParent && item.ZDokument != null)
 			{
 				this.ZDokument = new magDokumentMagazynowySimple(item.ZDokument);
 			}
@@ -484,7 +480,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				this.magDokumentMagazynowyList = new List<magDokumentMagazynowySimple>();
 				foreach (ImagDokumentMagazynowy element in item.magDokumentMagazynowys)
 				{
-					magDokumentMagazynowySimple elementX = new magDokumentMagazynowySimple(element, this);
+					magDokumentMagazynowySimple elementX = new magDokumentMagazynowySimple(element, false);
 					// Each child points back to this instance instead of keeping its own copy of
 					// the parent. The graph is cyclic after this, so code that walks it
 					// recursively must stop at these back references.
