@@ -31,8 +31,6 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         public List<hanRozrachunekSimple> hanRozrachunekList;
         public List<hanZamowienieSimple> hanZamowienieList;
         public List<magLokalizacjaSimple> magLokalizacjaList;
-        [ThreadStatic]
-        private static bool copyingChildLokalizacji;
         public long IdLokalizacji
         {
             get;
@@ -111,9 +109,12 @@ namespace SELTENIX.ERP.Mag.BO.Simple
         /// and stay null.
         /// </summary>
         public hanLokalizacjaSimple(SELTENIX.ERP.Mag.Interfaces.IhanLokalizacja item)
+            : this(item, true)
         {
-            bool pominNadlokalizacje = copyingChildLokalizacji;
-            copyingChildLokalizacji = false;
+        }
+
+        private hanLokalizacjaSimple(SELTENIX.ERP.Mag.Interfaces.IhanLokalizacja item, bool copyParent)
+        {
             IdLokalizacji = item.IdLokalizacji;
             Nazwa = item.Nazwa;
             NazwaKrotka = item.NazwaKrotka;
@@ -132,7 +133,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
             {
                 hanKonfiguracjaLokalizacji = new hanKonfiguracjaLokalizacjiSimple(item.hanKonfiguracjaLokalizacji);
             }
-            if(item.hanLokalizacjahanLokalizacja != null && !pominNadlokalizacje)
+            if(copyParent && item.hanLokalizacjahanLokalizacja != null)
             {
                 // The parent is copied as a new, separate object. Its own constructor copies its
                 // child collections again, so it is not the instance that holds this one in its
@@ -192,8 +193,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 {
                     // The child's constructor does not build its own copy of the parent. The
                     // next line sets the parent so the child points at this exact instance.
-                    copyingChildLokalizacji = true;
-                    var hanLokalizacjaSimpleTmp = new hanLokalizacjaSimple(si);
+                    var hanLokalizacjaSimpleTmp = new hanLokalizacjaSimple(si, false);
                     // Child locations link back through hanLokalizacjahanLokalizacja, not through
                     // a hanLokalizacja member like the other collections.
                     hanLokalizacjaSimpleTmp.hanLokalizacjahanLokalizacja = this;

@@ -75,7 +75,6 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 		public byte[] WersjaRekordu {get { return wersjaRekordu;}set { wersjaRekordu= value;}}
 		private System.Nullable<System.Guid>  suid;
 		private System.Nullable<System.DateTime>  dataOstatniejModyfikacji;
-		[ThreadStatic] private static bool pomijajNadLokalizacje;
 		/// <summary>
 		/// Leaves every reference and list null and every column at its default, for example
 		/// IdLokalizacji = 0.
@@ -87,9 +86,12 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 		/// and DataOstatniejModyfikacji are not copied here.
 		/// </summary>
 		public magLokalizacjaSimple(ImagLokalizacja item)
+			: this(item, true)
 		{
-			bool pominNadLokalizacje = pomijajNadLokalizacje;
-			pomijajNadLokalizacje = false;
+		}
+
+		private magLokalizacjaSimple(ImagLokalizacja item, bool copyParent)
+		{
 			IdLokalizacji = item.IdLokalizacji;
 			Nazwa = item.Nazwa;
 			Symbol = item.Symbol;
@@ -105,7 +107,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 			// the field null rather than holding an empty copy.
 			if (!object.ReferenceEquals(item.hanLokalizacja,null))
 			{hanLokalizacja = new hanLokalizacjaSimple(item.hanLokalizacja);}
-			if (!pominNadLokalizacje && !object.ReferenceEquals(item.magNadLokalizacja,null))
+			if (copyParent && !object.ReferenceEquals(item.magNadLokalizacja,null))
 			{magNadLokalizacja = new magLokalizacjaSimple(item.magNadLokalizacja);}
 			if (!object.ReferenceEquals(item.magStatusMagazynu,null))
 			{magStatusMagazynu = new magStatusMagazynuSimple(item.magStatusMagazynu);}
@@ -183,8 +185,7 @@ namespace SELTENIX.ERP.Mag.BO.Simple
 				magLokalizacjaList = new System.Collections.Generic.List<magLokalizacjaSimple>();
                 foreach (ImagLokalizacja c in item.magLokalizacjas)
 				{
-                    pomijajNadLokalizacje = true;
-                    magLokalizacjaSimple it = new magLokalizacjaSimple(c);
+                    magLokalizacjaSimple it = new magLokalizacjaSimple(c, false);
                      // The child's constructor skips building a parent copy from
                      // c.magNadLokalizacja, and this assignment sets its parent instead.
                      it.magNadLokalizacja = this;
