@@ -35,53 +35,16 @@ namespace SELTENIX.ERP.Konwertery.SubiektGT
                         string nazwaCeny;
                         while (reader.Read())
                         {
-                            nazwaCeny = (string)fa["twp_NazwaCeny1"];
-                            // Empty names are dropped, so list positions no longer match the
-                            // column numbers when a gap exists.
-                            if (nazwaCeny != string.Empty)
-                                lista.Add(new towTypCenySimple() { Nazwa = nazwaCeny });
-
-                            nazwaCeny = (string)fa["twp_NazwaCeny2"];
-                            if (nazwaCeny != string.Empty)
-                                lista.Add(new towTypCenySimple() { Nazwa = nazwaCeny });
-
-                            nazwaCeny = (string)fa["twp_NazwaCeny3"];
-                            if (nazwaCeny != string.Empty)
-                                lista.Add(new towTypCenySimple() { Nazwa = nazwaCeny });
-
-                            nazwaCeny = (string)fa["twp_NazwaCeny4"];
-                            if (nazwaCeny != string.Empty)
-                                lista.Add(new towTypCenySimple() { Nazwa = nazwaCeny });
-
-                            nazwaCeny = (string)fa["twp_NazwaCeny5"];
-                            if (nazwaCeny != string.Empty)
-                                lista.Add(new towTypCenySimple() { Nazwa = nazwaCeny });
-
-                            nazwaCeny = (string)fa["twp_NazwaCeny6"];
-                            if (nazwaCeny != string.Empty)
-                                lista.Add(new towTypCenySimple() { Nazwa = nazwaCeny });
-
-                            nazwaCeny = (string)fa["twp_NazwaCeny7"];
-                            if (nazwaCeny != string.Empty)
-                                lista.Add(new towTypCenySimple() { Nazwa = nazwaCeny });
-
-                            nazwaCeny = (string)fa["twp_NazwaCeny8"];
-                            if (nazwaCeny != string.Empty)
-                                lista.Add(new towTypCenySimple() { Nazwa = nazwaCeny });
-
-                            nazwaCeny = (string)fa["twp_NazwaCeny9"];
-                            if (nazwaCeny != string.Empty)
-                                lista.Add(new towTypCenySimple() { Nazwa = nazwaCeny });
-
-                            nazwaCeny = (string)fa["twp_NazwaCeny10"];
-                            if (nazwaCeny != string.Empty)
-                                lista.Add(new towTypCenySimple() { Nazwa = nazwaCeny });
-
                             for (int k = 1; k <= 10; k++)
                             {
                                 nazwaCeny = (string)fa["twp_NazwaCeny" + k];
+                                // Empty names are dropped, so list positions no longer match the
+                                // column numbers when a gap exists; numeryCen keeps the numbers.
                                 if (nazwaCeny != string.Empty)
+                                {
+                                    lista.Add(new towTypCenySimple() { Nazwa = nazwaCeny });
                                     numeryCen.Add(k, nazwaCeny);
+                                }
                             }
 
                             // Only the first row is read; the filter on twp_Id is expected to give
