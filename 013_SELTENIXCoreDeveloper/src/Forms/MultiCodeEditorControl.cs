@@ -90,11 +90,13 @@ namespace SELTENIX.Core.Developer.Forms
         }
 
         /// <summary>
-        /// Throws KeyNotFoundException for a module that was never passed to ShowModule.
+        /// A module that was never passed to ShowModule has no editor, so its loaded code is
+        /// returned as it is.
         /// </summary>
         internal string GetCodeFor(CodeModule prep)
         {
-            return codeEditors[prep].BoundString;
+            GinaHighlightSyntaxControl editor;
+            return codeEditors.TryGetValue(prep, out editor) ? editor.BoundString : prep.Code;
         }
     }
 }

@@ -7,7 +7,6 @@ using SELTENIX.Core.Interfaces;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
-using System.Collections.Generic;
 
 namespace SELTENIX.Core.Developer.Forms
 {
@@ -61,7 +60,7 @@ namespace SELTENIX.Core.Developer.Forms
 
             if (preprocessorModule != null)
             {
-                sb.Append(GetModuleCode(preprocessorModule));
+                sb.Append(_view.GetCodeFor(preprocessorModule));
                 // Each module must end on a newline, otherwise the next marker line would be glued
                 // onto the last line of code.
                 if (sb.Length > 0 && sb[sb.Length - 1] != '\n') sb.AppendLine();
@@ -74,25 +73,12 @@ namespace SELTENIX.Core.Developer.Forms
                 if (item == preprocessorModule) continue; // skip it; already appended
 
                 sb.AppendLine("///<CodeModule Name=\"" + item.Name + "\"/>");
-                sb.Append(GetModuleCode(item));
+                sb.Append(_view.GetCodeFor(item));
                 if (sb.Length > 0 && sb[sb.Length - 1] != '\n') sb.AppendLine();
             }
 
             var accumulatedCode = sb.ToString();
             return accumulatedCode;
-        }
-
-        // A module that was never opened has no editor, so its loaded code is used as it is.
-        private String GetModuleCode(CodeModule module)
-        {
-            try
-            {
-                return _view.GetCodeFor(module);
-            }
-            catch (KeyNotFoundException)
-            {
-                return module.Code;
-            }
         }
 
         [GinaCommand]
