@@ -87,8 +87,8 @@ namespace SELTENIX.ERP.Mag.Client.Editors
         [GinaCommand(RootKey = "Zaplata", IsDsEditable = true)]
         public void cmdZaplacWszystkoKarta()
         {
-            var doZaplaty = DokumentHandlowyCurrent.DoZaplaty;
-            if (WalidujKwoteKarty((decimal)(doZaplaty - DokumentHandlowyCurrent.Przedplaty)))
+            var doZaplaty = DokumentHandlowyCurrent.DoZaplaty - DokumentHandlowyCurrent.Przedplaty;
+            if (WalidujKwoteKarty(doZaplaty.Value))
             {
                 // Values are unlocked before the assignments so the three amounts can be
                 // overwritten. The two others are zeroed before Karta is set, so the amount due
@@ -96,7 +96,7 @@ namespace SELTENIX.ERP.Mag.Client.Editors
                 DokumentHandlowyCurrent.OdblokujWartosciPlatnosci();
                 DokumentHandlowyCurrent.Gotowka = 0;
                 DokumentHandlowyCurrent.Pozostalo = 0;
-                DokumentHandlowyCurrent.Karta = doZaplaty - DokumentHandlowyCurrent.Przedplaty;
+                DokumentHandlowyCurrent.Karta = doZaplaty;
                 // UstawPozostalo is called twice in each pay-all command. Keep both calls when
                 // changing the order of these steps.
                 DokumentHandlowyCurrent.UstawPozostalo();
@@ -107,15 +107,15 @@ namespace SELTENIX.ERP.Mag.Client.Editors
         [GinaCommand(RootKey = "Zaplata", IsDsEditable = true)]
         public void cmdZaplacWszystkoGotowka()
         {
-            var doZaplaty = DokumentHandlowyCurrent.DoZaplaty;
+            var doZaplaty = DokumentHandlowyCurrent.DoZaplaty - DokumentHandlowyCurrent.Przedplaty;
             // When validation fails the command does nothing, and the amounts stay as the user
             // left them.
-            if (WalidujKwoteGotowki((decimal)(doZaplaty - DokumentHandlowyCurrent.Przedplaty)))
+            if (WalidujKwoteGotowki(doZaplaty.Value))
             {
                 DokumentHandlowyCurrent.OdblokujWartosciPlatnosci();
                 DokumentHandlowyCurrent.Karta = 0;
                 DokumentHandlowyCurrent.Pozostalo = 0;
-                DokumentHandlowyCurrent.Gotowka = doZaplaty - DokumentHandlowyCurrent.Przedplaty;
+                DokumentHandlowyCurrent.Gotowka = doZaplaty;
                 DokumentHandlowyCurrent.UstawPozostalo();
                 DokumentHandlowyCurrent.UstawPozostalo();
             }
