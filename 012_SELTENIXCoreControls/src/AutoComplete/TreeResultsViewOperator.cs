@@ -238,7 +238,7 @@ namespace SELTENIX.Core.Controls.AutoComplete
                         }
                         else if (cs.Format != null)
                         {
-                            ApplyFormat(col.Format, cs.FormatType, cs.Format);
+                            GridResultsViewOperator.ApplyFormat(col.Format, cs.FormatType, cs.Format);
                         }
                     } // cols
                 }
@@ -258,29 +258,6 @@ namespace SELTENIX.Core.Controls.AutoComplete
                 nodeColumn.FieldName = "_Node";
                 nodeColumn.Name = "nodeColumn";
             }
-        }
-
-        /// <summary>
-        /// Only the first letter of the format string picks the type: 'n' gives Numeric, 'd' or 'g'
-        /// gives DateTime, anything else keeps the existing type. Non-date strings are then
-        /// upper-cased, so "n2" becomes "N2".
-        /// </summary>
-        internal static void ApplyFormat(FormatInfo formatInfo, string formatType, string formatString)
-        {
-            if (formatString.IndexOf('n') == 0)
-            {
-                formatInfo.FormatType = DevExpress.Utils.FormatType.Numeric;
-            }
-            else if (
-                formatString.IndexOf('d') == 0 ||
-                formatString.IndexOf('g') == 0
-            )
-            {
-                formatInfo.FormatType = DevExpress.Utils.FormatType.DateTime;
-                formatInfo.FormatString = formatString;
-                return;
-            }
-            formatInfo.FormatString = formatString.ToUpper();
         }
 
         void KillHook()
