@@ -344,11 +344,6 @@ namespace SELTENIX.ADM.BO
     {
 
         /// <summary>
-        /// Starts at DateTime.MinValue, so the first call in the process always writes.
-        /// </summary>
-        static DateTime lastUpdate;
-
-        /// <summary>
         /// Opens a short-lived context only for the activity write and disposes it afterward.
         /// </summary>
         internal static void UpdateSession()
@@ -367,7 +362,7 @@ namespace SELTENIX.ADM.BO
             var session = Sessions.Current;
 
             // The command runs inside the lock so that concurrent callers cannot both see a stale
-            // lastUpdate and write twice.
+            // lastUpdates and write twice.
             lock (lockobject)
             {
                 // The throttle uses local time while the stored value is UTC; only the interval
@@ -388,7 +383,7 @@ namespace SELTENIX.ADM.BO
                         session.UserId);
                     // Set only after the command succeeds, so a failed write is retried on the
                     // next call.
-                    lastUpdate = DateTime.Now;                    
+                    DateTime lastUpdate = DateTime.Now;                    
                     List<string> stale = new List<string>();
                     foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
                         if (entry.Value.AddMinutes(10) < lastUpdate) stale.Add(entry.Key);

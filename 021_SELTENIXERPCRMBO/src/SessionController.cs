@@ -12,10 +12,6 @@ namespace SELTENIX.ERP.CRM.BO
     public static class SessionController
     {
         /// <summary>
-        /// Czas ostatniej aktualizacji sesji
-        /// </summary>
-        private static DateTime lastUpdate;
-        /// <summary>
         /// Aktualizuje aktywna sesje w nowym kontekscie
         /// </summary>
         internal static void UpdateSession()
@@ -50,7 +46,7 @@ namespace SELTENIX.ERP.CRM.BO
                                      end",DateTime.UtcNow, session.SessionId.ToString(), session.UserId);
                 // This uses local time for the throttle check while the database gets UTC; the two
                 // must not be mixed.
-                lastUpdate = DateTime.Now;
+                DateTime lastUpdate = DateTime.Now;
                 List<string> stale = new List<string>();
                 foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
                     if (entry.Value.AddMinutes(10d) < lastUpdate) stale.Add(entry.Key);

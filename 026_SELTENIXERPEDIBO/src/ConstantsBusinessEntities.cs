@@ -294,7 +294,6 @@ namespace SELTENIX.ERP.EDI.BO
 
         static object lockobject = new object();
         static readonly Dictionary<string, DateTime> lastUpdates = new Dictionary<string, DateTime>();
-        static DateTime lastUpdate;
         internal static void UpdateSession()
         {
             using (DaLinqDataContext ctx = new DaLinqDataContext(ConstantsBusinessEntities.ConnectionString))
@@ -322,7 +321,7 @@ namespace SELTENIX.ERP.EDI.BO
                                         values ({1},{0},{2})
                                      end"
                         , DateTime.UtcNow, session.SessionId.ToString(), session.UserId);
-                    lastUpdate = DateTime.Now;
+                    DateTime lastUpdate = DateTime.Now;
                     List<string> stale = new List<string>();
                     foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
                         if (entry.Value.AddMinutes(10) < lastUpdate) stale.Add(entry.Key);

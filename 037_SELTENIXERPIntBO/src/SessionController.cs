@@ -9,7 +9,6 @@ namespace SELTENIX.ERP.Int.BO
     public static class SessionController
     {
         static object lockobject=new object();
-        static DateTime lastUpdate;
         static readonly Dictionary<string, DateTime> lastUpdates = new Dictionary<string, DateTime>();
         /// <summary>
         /// Opens its own context and disposes of it once the update is done.
@@ -41,7 +40,7 @@ namespace SELTENIX.ERP.Int.BO
                                         insert into dbo.sysAktywnaSesja (UIDSesji,DataUtworzenia,LoginUzytkownika)
                                         values ({1},{0},{2})
                                      end", DateTime.UtcNow, session.SessionId.ToString(), session.UserId);
-                    lastUpdate = DateTime.Now;
+                    DateTime lastUpdate = DateTime.Now;
                     List<string> stale = new List<string>();
                     foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
                         if (entry.Value.AddMinutes(10) < lastUpdate) stale.Add(entry.Key);

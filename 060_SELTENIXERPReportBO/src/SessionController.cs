@@ -9,7 +9,6 @@ namespace SELTENIX.ERP.Report.BO
     /// </summary>
     public static class SessionController
     {
-        private static DateTime lastUpdate;
         private static object lockobject = new Object();
         private static readonly Dictionary<string, DateTime> lastUpdates = new Dictionary<string, DateTime>();
 
@@ -49,7 +48,7 @@ namespace SELTENIX.ERP.Report.BO
                                         values ({1},{0},{2})
                                      end",
                         DateTime.UtcNow, session.SessionId.ToString(), session.UserId);
-                    lastUpdate = DateTime.Now;
+                    DateTime lastUpdate = DateTime.Now;
                     List<string> stale = new List<string>();
                     foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
                         if (entry.Value.AddMinutes(10) < lastUpdate) stale.Add(entry.Key);

@@ -8,7 +8,6 @@ namespace SELTENIX.ERP.Sta.BO
 {
     public static class SessionController {
         static object lockobject=new object();
-        private static DateTime lastUpdate;
         static readonly Dictionary<string, DateTime> lastUpdates = new Dictionary<string, DateTime>();
 
         internal static void UpdateSession()
@@ -31,7 +30,7 @@ namespace SELTENIX.ERP.Sta.BO
                                         insert into dbo.sysAktywnaSesja (UIDSesji,DataUtworzenia,LoginUzytkownika)
                                         values ({1},{0},{2})
                                      end", DateTime.UtcNow, ses.SessionId.ToString(), ses.UserId);
-                        lastUpdate = DateTime.Now;
+                        DateTime lastUpdate = DateTime.Now;
                         List<string> stale = new List<string>();
                         foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
                             if (entry.Value.AddMinutes(10) < lastUpdate) stale.Add(entry.Key);

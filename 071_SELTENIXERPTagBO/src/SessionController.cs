@@ -10,8 +10,6 @@ namespace SELTENIX.ERP.Tag.BO
     /// </summary>
     public static class SessionController
     {
-        private static DateTime lastUpdate;
-
         private static object lockobject = new object();
         private static readonly Dictionary<string, DateTime> lastUpdates = new Dictionary<string, DateTime>();
 
@@ -35,7 +33,7 @@ namespace SELTENIX.ERP.Tag.BO
                                         insert into dbo.sysAktywnaSesja (UIDSesji,DataUtworzenia,LoginUzytkownika)
                                         values ({1},{0},{2})
                                      end", DateTime.UtcNow, session.SessionId.ToString(), session.UserId);
-                    lastUpdate = DateTime.Now;
+                    DateTime lastUpdate = DateTime.Now;
                     List<string> stale = new List<string>();
                     foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
                         if (entry.Value.AddMinutes(10) < lastUpdate) stale.Add(entry.Key);

@@ -7,7 +7,6 @@ namespace SELTENIX.ERP.Uprawnienia.BO
 {
   public static class SessionController
   {
-    static DateTime lastUpdate = DateTime.MinValue;
     static object lockobject = new object();
     static readonly Dictionary<string, DateTime> lastUpdates = new Dictionary<string, DateTime>();
     internal static void UpdateSession()
@@ -37,7 +36,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
                                         insert into dbo.sysAktywnaSesja (UIDSesji,DataUtworzenia,LoginUzytkownika)
                                         values ({1},{0},{2})
                                      end", DateTime.UtcNow, s.SessionId.ToString(), s.UserId);
-          lastUpdate = DateTime.Now;
+          DateTime lastUpdate = DateTime.Now;
           List<string> stale = new List<string>();
           foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
             if (entry.Value.AddMinutes(10) < lastUpdate) stale.Add(entry.Key);
