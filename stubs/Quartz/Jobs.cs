@@ -42,17 +42,6 @@ namespace Quartz
         }
 
         public string Name { get; private set; }
-
-        public override bool Equals(object obj)
-        {
-            var other = obj as JobKey;
-            return other != null && other.Name == Name;
-        }
-
-        public override int GetHashCode()
-        {
-            return Name.GetHashCode();
-        }
     }
 
     /// <summary>
