@@ -109,6 +109,7 @@ namespace SELTENIX.ERP.Mag.WinForms
             DokumentMagazynowyCurrent.magPozycjaDokumentuMagazynowegos.RaiseListChangedEvents = false;
             WybierzTowaryUslugi.DodajPozycje(list, this, i =>
             {
+                DokumentMagazynowyCurrent.magPozycjaDokumentuMagazynowegos.RaiseListChangedEvents = true;
                 DokumentMagazynowyCurrent.magPozycjaDokumentuMagazynowegos.ResetBindings();
                 // The handler is called only after the bindings are reset, so the caller sees the
                 // full list; false is always passed here (as the result's argument).
