@@ -141,7 +141,8 @@ namespace SELTENIX.ERP.Mag.WinForms
 				{
 					// IDTABELI (2) selects the category assigned to the product, keyed by
 					// IdTowaru, which must have a value.
-					SELTENIX.ERP.Par.BO.parKategoria.IdRekorduCriteria criteria = new SELTENIX.ERP.Par.BO.parKategoria.IdRekorduCriteria(IDTABELI, magPartia.IdTowaru.Value);
+					SELTENIX.ERP.Mag.BO.magPartia partia = magPartia;
+					SELTENIX.ERP.Par.BO.parKategoria.IdRekorduCriteria criteria = new SELTENIX.ERP.Par.BO.parKategoria.IdRekorduCriteria(IDTABELI, partia.IdTowaru.Value);
                     SELTENIX.ERP.Par.BO.parKategoria.BeginGet(criteria, delegate(object o, Csla.DataPortalResult<SELTENIX.ERP.Par.BO.parKategoria> e)
                     {
 
@@ -166,7 +167,7 @@ namespace SELTENIX.ERP.Mag.WinForms
                         KategoriaTowaru = k;
                         // The second lookup uses table 47 with the batch id; it is nested so
                         // KategoriaTowaru is already set when its result arrives.
-                        SELTENIX.ERP.Par.BO.parKategoria.BeginGet(new SELTENIX.ERP.Par.BO.parKategoria.IdRekorduCriteria(47, magPartia.IdPartii)
+                        SELTENIX.ERP.Par.BO.parKategoria.BeginGet(new SELTENIX.ERP.Par.BO.parKategoria.IdRekorduCriteria(47, partia.IdPartii)
                             , delegate (object op, Csla.DataPortalResult<SELTENIX.ERP.Par.BO.parKategoria> ep)
                             {
                                 if (ep.Error != null)
@@ -179,18 +180,19 @@ namespace SELTENIX.ERP.Mag.WinForms
                                 // the product category, so edits do not change the shared object.
                                 if (ep.Object.IdKategorii == 0)
                                 {
-                                    k = KategoriaTowaru.Clone();
-                                    SELTENIX.ERP.Mag.BO.magPartia.parKategoriaProperty.Load(magPartia, k);
+                                    k = k.Clone();
+                                    SELTENIX.ERP.Mag.BO.magPartia.parKategoriaProperty.Load(partia, k);
                                 }
                                 else
                                 {
                                     // Only a batch-specific category also loads its stored
                                     // parameter values; the cloned product category leaves
                                     // Parametry untouched.
-                                    SELTENIX.ERP.Mag.BO.magPartia.parKategoriaProperty.Load(magPartia, ep.Object);
-                                    SELTENIX.ERP.Mag.BO.magPartia.ParametryProperty.Load(magPartia, ep.Object.PobierzParametry());
+                                    SELTENIX.ERP.Mag.BO.magPartia.parKategoriaProperty.Load(partia, ep.Object);
+                                    SELTENIX.ERP.Mag.BO.magPartia.ParametryProperty.Load(partia, ep.Object.PobierzParametry());
                                 }
-                                _view.UstawParametry(magPartia);
+                                if (ReferenceEquals(partia, magPartia))
+                                    _view.UstawParametry(partia);
                             }
                             );
                       
