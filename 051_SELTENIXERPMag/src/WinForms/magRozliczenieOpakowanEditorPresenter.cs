@@ -309,12 +309,14 @@ namespace SELTENIX.ERP.Mag.WinForms
                                     // failed.
                                     Cops.Ui.UnFreeze();
 
-                                    if (e2.Error == null)
+                                    // On a load error the error is shown and no customer stays
+                                    // attached.
+                                    if (e2.WhenErrorThenShow())
                                     {
-                                        dok.konKontrahent = e2.Object;
+                                        dok.konKontrahent = null;
+                                        return;
                                     }
-                                    // On a load error the previous customer stays attached, and
-                                    // its message is shown instead.
+                                    dok.konKontrahent = e2.Object;
                                     if (dok.konKontrahent != null && !string.IsNullOrEmpty(dok.konKontrahent.KomunikatPrzyWyborzeNaDokument()))
                                     {
                                         dok.konKontrahent.KomunikatPrzyWyborzeNaDokument().ShowIt();
