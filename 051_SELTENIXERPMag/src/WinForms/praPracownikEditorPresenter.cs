@@ -152,7 +152,7 @@ namespace SELTENIX.ERP.Mag.WinForms
       //W OnApplyData wyci¹gamy id typu i id podtypu z bindowanego obiektu, ³adujemy do aktualnego wiersza elementu
       typRepositoryItem.BusinessBindingOperator.OnApplyData += (o, e) =>
       {
-        if (e == null)
+        if (e == null || e.FoundObject == null)
         {
           return;
         }
@@ -251,9 +251,9 @@ namespace SELTENIX.ERP.Mag.WinForms
       KontrahentLookupConfiguration.MakeStandardConfiguration(autoCompleteRepositoryItem,Scope);
       autoCompleteRepositoryItem.BusinessBindingOperator.OnApplyData += (o, e) =>
       {
-        // Nothing happens when no object was found, even if the choice was not accepted. So the
-        // clear branch below runs only when an object exists.
-        if (e.FoundObject == null)
+        // Nothing happens when an accepted choice found no object. So the clear branch below
+        // also runs when no object was found.
+        if (e.FoundObject == null && e.Accepted)
         {
           return;
         }
