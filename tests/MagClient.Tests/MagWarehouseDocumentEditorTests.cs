@@ -177,6 +177,38 @@ namespace MagClient.Tests
                 Zamknij(editor);
             }
         }
+        [TestMethod]
+        public void Showing_the_recipe_of_a_production_order_line_without_one_ends_the_command()
+        {
+            Start();
+            var browser = new BrowserScope(new Scope(null) { IsMainScope = true }) { ScopedType = typeof(prdZlecenie) };
+            browser.DataSet = new BindingSourceDataSet(browser, new BindingSource { DataSource = new object[0] });
+            CommandRegistrar.RegisterProviders(browser, new[] { typeof(SELTENIX.ERP.Mag.Client.ModuleInit).Assembly.GetType("SELTENIX.ERP.Mag.Client.Commands.ZlecenieProdukcyjneKompletacjiCommand", true) });
+            InsertScope editor = null;
+            CommandRegistrar.Register(browser, "Add", null, cec =>
+            {
+                editor = new InsertScope(browser) { ScopedType = typeof(prdZlecenie), ObjectToEdit = cec.Parameter };
+                editor.BeginRun((o, e) => { });
+                cec.Finished();
+            }, null);
+            Assert.IsNull(Run(browser, "DodajZlecenieKompletacji"));
+            try
+            {
+                Assert.IsTrue(Until(() => editor != null && editor.ViewForm != null && editor.ViewForm.GetForm() != null, 10000), "the editor's window never came");
+                ((prdZlecenie)editor.DataSet.Current).prdZleceniePozycjas.AddNew();
+                var form = editor.ViewForm.GetForm();
+                var widok = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)form.Controls.Find("PozycjeGridControl", true).Concat(form.Controls.Find("prdZlecenieEditorControl..PozycjeGridControl", true)).First()).MainView;
+                Assert.IsTrue(Until(() => widok.RowCount == 1, 5000), "the new line never showed");
+                widok.FocusedRowHandle = 0;
+                Assert.IsTrue(Until(() => editor.Commands["UsunPozycjeZlecenia"].CanExecute, 5000), "a chosen line never enabled its commands");
+                Assert.IsNull(Run(editor, "PokazReceptureZAktualnejPozycjiZlecenia"));
+            }
+            finally
+            {
+                Zamknij(editor);
+            }
+        }
+
         /// <summary>A warehouse row of the warehouse list, as its query gives it.</summary>
         public class Magazyn
         {

@@ -111,6 +111,8 @@ namespace SELTENIX.ERP.Mag.WinForms
             if (_view.PozycjeZlecenia.Current.towReceptura == null)
             {
                 lkNieWybranoReceptury.ShowIt();
+                cec.CancelIt = true;
+                cec.Finished();
                 return;
             }
 
