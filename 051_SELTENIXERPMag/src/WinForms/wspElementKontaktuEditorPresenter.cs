@@ -90,6 +90,15 @@ namespace SELTENIX.ERP.Mag.WinForms
                 // callbacks then write to that same instance.
                 wspElementKontaktu element = _view.BindingSource.Current as wspElementKontaktu;
 
+                if (e.FoundObject == null)
+                {
+                    element.IdTypu = 0;
+                    element.IdPodtypu = 0;
+                    element.wspTypElementuKontaktu = null;
+                    element.wspPodtypElementuKontaktu = null;
+                    return;
+                }
+
                 element.IdTypu = (int)e.FoundObject.GetPropertyValue("IdTypu");
                 element.IdPodtypu = (int)e.FoundObject.GetPropertyValue("IdPodtypu");
                 
@@ -208,7 +217,14 @@ namespace SELTENIX.ERP.Mag.WinForms
                 wspElementKontaktu element = _view.BindingSource.Current as wspElementKontaktu;
 
                 // The chosen contact's IdKontaktu is stored as the element's IdPodmiotu. A cleared
-                // selection is not handled here, so FoundObject must not be null.
+                // selection clears the contact id and the contact object.
+                if (e.FoundObject == null)
+                {
+                    element.IdPodmiotu = null;
+                    element.konKontakt = null;
+                    return;
+                }
+
                 element.IdPodmiotu = (long)e.FoundObject.GetPropertyValue("IdKontaktu");
 
                 if (e.FoundObject is konKontakt)
