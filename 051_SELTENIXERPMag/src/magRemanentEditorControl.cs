@@ -59,7 +59,8 @@ namespace SELTENIX.ERP.Mag
 
         public void UstawParametry(BO.magPartiaRemanentu sp)
         {
-            if (_presenter.Scope.IsDisposing || _presenter.Scope.DataSet == null || sp.parKategoria == null) return;
+            if (_presenter.Scope.IsDisposing || _presenter.Scope.DataSet == null) return;
+            if (sp.parKategoria == null) { ParametryControlReal.Groups.Clear(); return; }
             // The panel starts hidden and is shown on the first batch that has a category, unless
             // the Parametry functionality is unavailable. It is never hidden again here.
             if (!ParametryControlReal.Visible && (sParametryFunctionalityRef.Value.Effective != FunctionalityStatus.Unavailable))
@@ -323,7 +324,7 @@ namespace SELTENIX.ERP.Mag
                 // no price.
                 SELTENIX.ERP.Mag.BO.magPartiaRemanentu spr = poz.magPartiaRemanentus[poz.magPartiaRemanentus.Count-1];
 
-                if (spr.IdPartii == null && (spr.CenaBrutto == null || spr.CenaNetto.Value == 0))
+                if (spr.IdPartii == null && (spr.CenaNetto == null || spr.CenaNetto.Value == 0))
                 {
                     e.Appearance.BackColor = Color.Salmon;
                     e.Appearance.ForeColor = Color.Black;
@@ -529,6 +530,7 @@ namespace SELTENIX.ERP.Mag
                 {
                     // Same colouring as the item grid. The colour is applied through
                     // pozycjaRemanentuGridView.
+                    if (i.IloscWedlugSystemu == null) return;
                     if (i.IloscWedlugSystemu.Value == i.IloscStwierdzona.Value)
                         e.Appearance.ForeColor = Color.Black;
                     else if (i.IloscWedlugSystemu.Value < i.IloscStwierdzona.Value)
