@@ -1197,7 +1197,7 @@ LEFT JOIN tagInterHoryzontalny with (nolock) on tagInterHoryzontalny.TableId=2 a
             // loads its own category by batch id from table 47.
             if (!magPartiaRemanentu.IdPartiiZapisany.HasValue)
             {//wycultane z magDuzy
-                if (PozycjaCurrent.TowarSimple.parKategoria != null)
+                if (PozycjaCurrent.TowarSimple != null && PozycjaCurrent.TowarSimple.parKategoria != null)
                 {
                     parKategoria clonedK = PozycjaCurrent.TowarSimple.parKategoria.Clone();
                     magPartiaRemanentu.parKategoriaProperty.Load(magPartiaRemanentu, clonedK);
@@ -1216,8 +1216,11 @@ LEFT JOIN tagInterHoryzontalny with (nolock) on tagInterHoryzontalny.TableId=2 a
                     }
                     else if (e.Object.IdKategorii == 0)
                     {
-                        parKategoria clonedK = PozycjaCurrent.TowarSimple.parKategoria.Clone();
-                        magPartiaRemanentu.parKategoriaProperty.Load(magPartiaRemanentu, clonedK);
+                        if (PozycjaCurrent.TowarSimple != null && PozycjaCurrent.TowarSimple.parKategoria != null)
+                        {
+                            parKategoria clonedK = PozycjaCurrent.TowarSimple.parKategoria.Clone();
+                            magPartiaRemanentu.parKategoriaProperty.Load(magPartiaRemanentu, clonedK);
+                        }
                     }
                     else
                     {
