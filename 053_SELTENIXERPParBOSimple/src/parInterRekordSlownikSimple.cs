@@ -57,11 +57,10 @@ namespace SELTENIX.ERP.Par.BO.Simple
 			childNode = XmlHelper.GetChildWithName(node, "IdParametru");
 			if (childNode != null) IdParametru = long.Parse(childNode.InnerText, culture);
 			childNode = XmlHelper.GetChildWithName(node, "IdTabeliSlownika");
-			// Parse is on the non-nullable type, so an element that is present but empty throws
-			// instead of giving null.
-			if (childNode != null) IdTabeliSlownika = int.Parse(childNode.InnerText, culture);
+			// An element that is present but empty leaves null.
+			if (childNode != null && childNode.InnerText.Length != 0) IdTabeliSlownika = int.Parse(childNode.InnerText, culture);
 			childNode = XmlHelper.GetChildWithName(node, "IdKategorii");
-			if (childNode != null) IdKategorii = long.Parse(childNode.InnerText, culture);
+			if (childNode != null && childNode.InnerText.Length != 0) IdKategorii = long.Parse(childNode.InnerText, culture);
 		}
 		
 		/// <summary>
@@ -128,7 +127,7 @@ namespace SELTENIX.ERP.Par.BO.Simple
      #region Create XML
       /// <summary>
       /// Nullable ids with no value are written as empty elements, which the element-style reader
-      /// above cannot parse back.
+      /// above reads back as null.
       /// </summary>
       public XElement CreateXElementForColumns() {
          XElement xElement =
