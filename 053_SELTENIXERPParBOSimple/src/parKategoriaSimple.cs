@@ -23,7 +23,10 @@ namespace SELTENIX.ERP.Par.BO.Simple
 		/// Copies scalar columns, then recurses into the parent, the table and every child
 		/// collection, so one call can copy a large part of the graph.
 		/// </summary>
-		public parKategoriaSimple(IparKategoria item) {
+		public parKategoriaSimple(IparKategoria item) : this(item, true, true) {
+		}
+		
+		private parKategoriaSimple(IparKategoria item, bool kopiujNadKategorie, bool kopiujPodkategorie) {
 			IdKategorii = item.IdKategorii;
 			IdTabeli = item.IdTabeli;
 			Nazwa = item.Nazwa;
@@ -33,8 +36,8 @@ namespace SELTENIX.ERP.Par.BO.Simple
 			Kolejnosc = item.Kolejnosc;
 			// The parent is copied as a new object, not shared, so NadKategoria here is a separate
 			// instance from the one that built this copy.
-			if (item.NadKategoria != null) {
-				NadKategoria = new parKategoriaSimple(item.NadKategoria);
+			if (kopiujNadKategorie && item.NadKategoria != null) {
+				NadKategoria = new parKategoriaSimple(item.NadKategoria, true, false);
 			}
 			if (item.parTabela != null) {
 				parTabela = new parTabelaSimple(item.parTabela);
@@ -60,12 +63,12 @@ namespace SELTENIX.ERP.Par.BO.Simple
 					parInterSlownikKategoriaWykluczenieList.Add(parInterSlownikKategoriaWykluczenieSimpleElement);
 				}
 			}
-			// Child categories get NadKategoria reset to this, replacing the separate parent copy
-			// their own constructor made.
-			if(item.parKategorias != null) {
+			// Child categories are copied without their parent and get NadKategoria set to this, so
+			// the copy does not walk back up the tree.
+			if(kopiujPodkategorie && item.parKategorias != null) {
 				parKategoriaList = new List<parKategoriaSimple>();
 				foreach(IparKategoria element in item.parKategorias) {
-					parKategoriaSimple parKategoriaSimpleElement = new parKategoriaSimple(element);
+					parKategoriaSimple parKategoriaSimpleElement = new parKategoriaSimple(element, false, true);
 					parKategoriaSimpleElement.NadKategoria = this;
 					parKategoriaList.Add(parKategoriaSimpleElement);
 				}
@@ -100,7 +103,7 @@ namespace SELTENIX.ERP.Par.BO.Simple
 			childNode = XmlHelper.GetChildWithName(node, "Nazwa");
 			if (childNode != null) Nazwa = childNode.InnerText;
 			childNode = XmlHelper.GetChildWithName(node, "IdNadKategorii");
-			if (childNode != null) IdNadKategorii = long.Parse(childNode.InnerText, culture);
+			if (childNode != null && childNode.InnerText.Length > 0) IdNadKategorii = long.Parse(childNode.InnerText, culture);
 			childNode = XmlHelper.GetChildWithName(node, "Sciezka");
 			if (childNode != null) Sciezka = childNode.InnerText;
 			childNode = XmlHelper.GetChildWithName(node, "Poziom");

@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.ERP.Par.BO.Simple;
+using SELTENIX.ERP.Par.Interfaces;
+
+namespace BibStaParModules.Tests
+{
+    /// <summary>
+    /// Plain copies of the parameters data (SELTENIX.ERP.Par.BO.Simple): built from a linked category tree, written
+    /// to XML and read back.
+    /// </summary>
+    [TestClass]
+    public class ParSimpleTests
+    {
+        // A tree whose children point back at their parent, as loaded business objects do. A copy that keeps walking
+        // it fails here instead of overflowing the stack, which would end the test run.
+        private static int kroki;
+        private static T Krok<T>(T value)
+        {
+            if (++kroki > 1000) throw new System.InvalidOperationException("The copy walks the tree without end.");
+            return value;
+        }
+
+        [TestInitialize]
+        public void Init() { kroki = 0; }
+
+        class Kategoria : parKategoriaSimple, IparKategoria
+        {
+            public IparKategoria N; public IList<IparKategoria> D;
+            IparKategoria IparKategoria.NadKategoria { get { return Krok(N); } set { N = value; } }
+            IList<IparKategoria> IparKategoria.parKategorias { get { return Krok(D); } set { D = value; } }
+            IparTabela IparKategoria.parTabela { get; set; }
+            IList<IparInterParametrKategoriaWykluczenie> IparKategoria.parInterParametrKategoriaWykluczenies { get; set; }
+            IList<IparInterSlownikKategoriaWykluczenie> IparKategoria.parInterSlownikKategoriaWykluczenies { get; set; }
+            IList<IparParametr> IparKategoria.parParametrs { get; set; }
+        }
+
+        [TestMethod]
+        public void CopyingACategoryWhoseLoadedParentListsIt_Ends()
+        {
+            var odziez = new Kategoria { IdKategorii = 1, Nazwa = "Odzież" };
+            var kurtki = new Kategoria { IdKategorii = 4, Nazwa = "Kurtki", IdNadKategorii = 1, N = odziez };
+            odziez.D = new List<IparKategoria> { kurtki };
+
+            var kopia = new parKategoriaSimple(kurtki);
+            Assert.AreEqual("Odzież", kopia.NadKategoria.Nazwa);
+
+            var kopiaNad = new parKategoriaSimple(odziez);
+            Assert.AreSame(kopiaNad, kopiaNad.parKategoriaList.Single().NadKategoria);
+            Assert.AreEqual("Kurtki", kopiaNad.parKategoriaList.Single().Nazwa);
+        }
+
+    }
+}
