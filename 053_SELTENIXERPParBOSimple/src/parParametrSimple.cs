@@ -277,7 +277,8 @@ namespace SELTENIX.ERP.Par.BO.Simple
 			tmpNode = XmlHelper.GetChildWithName(node, "IdParametru");
 			// If the element is present, its text must be a valid number. Empty or non-numeric
 			// text makes Parse throw FormatException, and a value outside the target type's range
-			// throws OverflowException. The same holds for every Parse call below.
+			// throws OverflowException. The same holds for every Parse call below, except that an
+			// empty element leaves a nullable property null.
 			if (tmpNode != null)
 				this.IdParametru = long.Parse(tmpNode.InnerText, ci);
 			
@@ -286,9 +287,8 @@ namespace SELTENIX.ERP.Par.BO.Simple
 				this.IdTabeli = int.Parse(tmpNode.InnerText, ci);
 			
 			tmpNode = XmlHelper.GetChildWithName(node, "IdKategorii");
-			// The nullable property stays null only when the element is absent. An empty element
-			// still goes through long.Parse and throws.
-			if (tmpNode != null)
+			// The nullable property stays null when the element is absent or empty.
+			if (tmpNode != null && tmpNode.InnerText.Length > 0)
 				this.IdKategorii = long.Parse(tmpNode.InnerText, ci);
 			
 			tmpNode = XmlHelper.GetChildWithName(node, "Nazwa");
@@ -296,10 +296,10 @@ namespace SELTENIX.ERP.Par.BO.Simple
 				this.Nazwa = tmpNode.InnerText;
 			
 			tmpNode = XmlHelper.GetChildWithName(node, "CzyPoleDodatkowe");
-			// Only the exact text "1" gives true. "true", "True", " 1", "0" and empty text all
+			// Only the exact text "1" or "true" gives true. "True", " 1", "0" and empty text all
 			// give false. The same rule applies to every Cz* flag below.
 			if (tmpNode != null)
-				this.CzyPoleDodatkowe = tmpNode.InnerText == "1" ? true : false;
+				this.CzyPoleDodatkowe = tmpNode.InnerText == "1" || tmpNode.InnerText == "true" ? true : false;
 			
 			tmpNode = XmlHelper.GetChildWithName(node, "TypDanych");
 			if (tmpNode != null)
@@ -311,14 +311,14 @@ namespace SELTENIX.ERP.Par.BO.Simple
 			
 			tmpNode = XmlHelper.GetChildWithName(node, "CzyMaSlownik");
 			if (tmpNode != null)
-				this.CzyMaSlownik = tmpNode.InnerText == "1" ? true : false;
+				this.CzyMaSlownik = tmpNode.InnerText == "1" || tmpNode.InnerText == "true" ? true : false;
 			
 			tmpNode = XmlHelper.GetChildWithName(node, "CzySlownikZewnetrzny");
 			if (tmpNode != null)
-				this.CzySlownikZewnetrzny = tmpNode.InnerText == "1" ? true : false;
+				this.CzySlownikZewnetrzny = tmpNode.InnerText == "1" || tmpNode.InnerText == "true" ? true : false;
 			
 			tmpNode = XmlHelper.GetChildWithName(node, "IdTabeliSlownikaZewnetrznego");
-			if (tmpNode != null)
+			if (tmpNode != null && tmpNode.InnerText.Length > 0)
 				this.IdTabeliSlownikaZewnetrznego = int.Parse(tmpNode.InnerText, ci);
 			
 			tmpNode = XmlHelper.GetChildWithName(node, "NazwaTabeliSlownika");
@@ -327,11 +327,11 @@ namespace SELTENIX.ERP.Par.BO.Simple
 			
 			tmpNode = XmlHelper.GetChildWithName(node, "CzyDodacSlownikAutomatycznie");
 			if (tmpNode != null)
-				this.CzyDodacSlownikAutomatycznie = tmpNode.InnerText == "1" ? true : false;
+				this.CzyDodacSlownikAutomatycznie = tmpNode.InnerText == "1" || tmpNode.InnerText == "true" ? true : false;
 			
 			tmpNode = XmlHelper.GetChildWithName(node, "CzyMultiwybor");
 			if (tmpNode != null)
-				this.CzyMultiwybor = tmpNode.InnerText == "1" ? true : false;
+				this.CzyMultiwybor = tmpNode.InnerText == "1" || tmpNode.InnerText == "true" ? true : false;
 			
 			tmpNode = XmlHelper.GetChildWithName(node, "WartoscDomyslna");
 			if (tmpNode != null)
@@ -339,15 +339,15 @@ namespace SELTENIX.ERP.Par.BO.Simple
 			
 			tmpNode = XmlHelper.GetChildWithName(node, "CzyWymagany");
 			if (tmpNode != null)
-				this.CzyWymagany = tmpNode.InnerText == "1" ? true : false;
+				this.CzyWymagany = tmpNode.InnerText == "1" || tmpNode.InnerText == "true" ? true : false;
 			
 			tmpNode = XmlHelper.GetChildWithName(node, "SposobPrezentacjiSlownika");
-			if (tmpNode != null)
+			if (tmpNode != null && tmpNode.InnerText.Length > 0)
 				this.SposobPrezentacjiSlownika = int.Parse(tmpNode.InnerText, ci);
 			
 			tmpNode = XmlHelper.GetChildWithName(node, "Kolejnosc");
 			// Kolejnosc is decimal, so fractional ordering values such as "2.25" are kept exactly.
-			if (tmpNode != null)
+			if (tmpNode != null && tmpNode.InnerText.Length > 0)
 				this.Kolejnosc = decimal.Parse(tmpNode.InnerText, ci);
 			
 			tmpNode = XmlHelper.GetChildWithName(node, "IdTypu");
@@ -355,7 +355,7 @@ namespace SELTENIX.ERP.Par.BO.Simple
 				this.IdTypu = int.Parse(tmpNode.InnerText, ci);
 			
 			tmpNode = XmlHelper.GetChildWithName(node, "LiczbaMiejscPoPrzecinku");
-			if (tmpNode != null)
+			if (tmpNode != null && tmpNode.InnerText.Length > 0)
 				this.LiczbaMiejscPoPrzecinku = int.Parse(tmpNode.InnerText, ci);
 			
 			tmpNode = XmlHelper.GetChildWithName(node, "WartoscMin");
@@ -367,7 +367,7 @@ namespace SELTENIX.ERP.Par.BO.Simple
 				this.WartoscMax = tmpNode.InnerText;
 			
 			tmpNode = XmlHelper.GetChildWithName(node, "LiczbaZnakow");
-			if (tmpNode != null)
+			if (tmpNode != null && tmpNode.InnerText.Length > 0)
 				this.LiczbaZnakow = int.Parse(tmpNode.InnerText, ci);
 		}
 
@@ -403,7 +403,7 @@ namespace SELTENIX.ERP.Par.BO.Simple
 				this.Nazwa = tmpXml;
 			
 			tmpXml = XmlHelper.GetAttributeValue(node, "CzyPoleDodatkowe", false);
-			// As in the element reader, only "1" sets a flag. Any other attribute text sets it to
+			// Unlike the element reader, only "1" sets a flag. Any other attribute text sets it to
 			// false.
 			if (tmpXml != null)
 				this.CzyPoleDodatkowe = tmpXml == "1" ? true : false;

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Xml;
+using System.Xml.Linq;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using SELTENIX.ERP.Par.BO.Simple;
 using SELTENIX.ERP.Par.Interfaces;
@@ -36,6 +38,13 @@ namespace BibStaParModules.Tests
             IList<IparParametr> IparKategoria.parParametrs { get; set; }
         }
 
+        static XmlNode AsNode(XElement element)
+        {
+            var doc = new XmlDocument();
+            doc.LoadXml(element.ToString());
+            return doc.DocumentElement;
+        }
+
         [TestMethod]
         public void CopyingACategoryWhoseLoadedParentListsIt_Ends()
         {
@@ -51,5 +60,19 @@ namespace BibStaParModules.Tests
             Assert.AreEqual("Kurtki", kopiaNad.parKategoriaList.Single().Nazwa);
         }
 
+        [TestMethod]
+        public void ParameterWithNoCategoryAndARequiredList_ReadsBackFromItsOwnXml()
+        {
+            var parametr = new parParametrSimple { IdParametru = 5, IdTabeli = 2, Nazwa = "Kolor", CzyMaSlownik = true, CzyWymagany = true, IdTypu = 1 };
+
+            var wczytany = new parParametrSimple(AsNode(parametr.CreateXElementForColumns()));
+
+            Assert.AreEqual(5L, wczytany.IdParametru);
+            Assert.IsNull(wczytany.IdKategorii);
+            Assert.IsNull(wczytany.Kolejnosc);
+            Assert.IsTrue(wczytany.CzyMaSlownik);
+            Assert.IsTrue(wczytany.CzyWymagany);
+            Assert.IsFalse(wczytany.CzyMultiwybor);
+        }
     }
 }
