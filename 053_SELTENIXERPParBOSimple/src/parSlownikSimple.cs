@@ -106,9 +106,8 @@ namespace SELTENIX.ERP.Par.BO.Simple
             currentNode = XmlHelper.GetChildWithName(node, "Wartosc");
             if (currentNode != null) this.Wartosc = System.Convert.ToString(currentNode.InnerText);
             currentNode = XmlHelper.GetChildWithName(node, "Kolejnosc");
-            // An empty Kolejnosc element makes Decimal.Parse throw, so a null value cannot be read
-            // back from element form.
-            if (currentNode != null) this.Kolejnosc = Decimal.Parse(currentNode.InnerText, provider);
+            // An empty Kolejnosc element is read back as a null value.
+            if (currentNode != null) this.Kolejnosc = string.IsNullOrEmpty(currentNode.InnerText) ? (decimal?)null : Decimal.Parse(currentNode.InnerText, provider);
         }
 
         /// <summary>
