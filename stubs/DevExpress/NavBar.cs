@@ -348,6 +348,7 @@ namespace DevExpress.XtraNavBar
             base.OnPaint(e);
             Graphics gr = e.Graphics;
             ArrangeElements();
+            if (CustomDrawBackground != null) CustomDrawBackground(this, new ViewInfo.CustomDrawObjectEventArgs(new DevExpress.Utils.Drawing.GraphicsCache(e), null, null));
             NavBarGroup act = ActiveGroup;
             if (IsPane && act != null)
             {

@@ -16,6 +16,7 @@ namespace DevExpress.XtraNavBar
     {
         public event CustomDrawNavBarElementEventHandler CustomDrawGroupCaption;
         public event CustomDrawObjectEventHandler CustomDrawGroupClientBackground;
+        public event CustomDrawObjectEventHandler CustomDrawBackground;
     }
 }
 

@@ -46,7 +46,19 @@ namespace SELTENIX.ERP.Par.WinForms.Controls
             currentNavBar.MouseMove += new MouseEventHandler(currentNavBar_MouseMove);
             currentNavBar.CustomDrawGroupCaption += new CustomDrawNavBarElementEventHandler(currentNavBar_CustomDrawGroupCaption);
             currentNavBar.CustomDrawGroupClientBackground += new CustomDrawObjectEventHandler(currentNavBar_CustomDrawGroupClientBackground);
+            currentNavBar.CustomDrawBackground += new CustomDrawObjectEventHandler(currentNavBar_CustomDrawBackground);
             _customButtons = new List<SimpleButton>();
+        }
+
+        private void currentNavBar_CustomDrawBackground(object sender, CustomDrawObjectEventArgs e)
+        {
+            // Each paint pass starts with the background, so the hit rectangles are rebuilt from here.
+            foreach (SimpleButton sb in CustomButtons)
+            {
+                List<Rectangle> rects = sb.Tag as List<Rectangle>;
+                if (rects != null)
+                    rects.Clear();
+            }
         }
 
         private void currentNavBar_CustomDrawGroupClientBackground(object sender, CustomDrawObjectEventArgs e)
@@ -98,14 +110,20 @@ namespace SELTENIX.ERP.Par.WinForms.Controls
             // Leaves a 2 px gap on the left so that neighbouring buttons do not touch.
             Rectangle r = new Rectangle(bounds.X + 2, bounds.Y, bounds.Width - 2, bounds.Height);
             SkinElementInfo info = new SkinElementInfo(element, r);
-            // Clears the skin glyph image so the button's own image is drawn instead of the
-            // open/close glyph.
+            // Clears the skin glyph image while this button is drawn, so the button's own image
+            // is drawn instead of the open/close glyph.
+            Image savedGlyph = null;
             if (info.Element.Glyph != null)
+            {
+                savedGlyph = info.Element.Glyph.Image;
                 info.Element.Glyph.Image = null;
+            }
             info.Cache = e.Cache;
             info.ImageIndex = imageIndex;
             info.State = ObjectState.Selected;            
             SkinElementPainter.Default.DrawObject(info);
+            if (info.Element.Glyph != null)
+                info.Element.Glyph.Image = savedGlyph;
             StringFormat sf = new StringFormat();
             sf.Alignment = StringAlignment.Center;
             sf.LineAlignment = StringAlignment.Center;
@@ -151,7 +169,7 @@ namespace SELTENIX.ERP.Par.WinForms.Controls
                     basep.DrawObject(argh);
                 
                 }
-                else if ((GroupButtonDisable.Keys.Contains(arg.Group.Name) && !GroupButtonDisable[arg.Group.Name]) ||
+                else if ((GroupButtonDisable.Keys.Contains(arg.Group.Name) && GroupButtonDisable[arg.Group.Name]) ||
                     (arg.Group is NavBarGroupWithButton && ((NavBarGroupWithButton)arg.Group).EnableButton))
                 {
                     BaseNavGroupPainter basep = currentNavBar.View.CreateGroupPainter(currentNavBar);
@@ -189,9 +207,9 @@ namespace SELTENIX.ERP.Par.WinForms.Controls
                             rects = new List<Rectangle>();
                             sb.Tag = rects;
                         }
-                        // A rectangle is appended on every paint and never cleared, so the list
-                        // keeps growing, and one button keeps a rectangle for each group it is
-                        // drawn in.
+                        // A rectangle is appended on every paint and the list is cleared when the
+                        // background is drawn, so one button keeps a rectangle for each group it
+                        // is drawn in.
                         rects.Add(r);
 
                         DrawButton(r, imageIndex, e, string.Empty, sb);
@@ -229,8 +247,8 @@ namespace SELTENIX.ERP.Par.WinForms.Controls
             if (hi.InGroupCaption)
             {
                 bool retval = false;
-                // The click check treats a flag of true as enabled, while the painting code
-                // enables on false; both accept NavBarGroupWithButton.EnableButton.
+                // The click check and the painting code both treat a flag of true as enabled;
+                // both accept NavBarGroupWithButton.EnableButton.
                 if ((GroupButtonDisable.Keys.Contains(hi.Group.Name) && GroupButtonDisable[hi.Group.Name]) ||
                        (hi.Group is NavBarGroupWithButton && ((NavBarGroupWithButton)hi.Group).EnableButton))
                 {
