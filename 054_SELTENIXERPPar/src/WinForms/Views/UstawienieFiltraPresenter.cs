@@ -545,7 +545,7 @@ namespace SELTENIX.ERP.Par.WinForms.Views
                     }
                     if (sl.Length > 0)
                     {
-                        if (sb.Length > 0)
+                        if (sb.Length > 0 && (IDTABELI == 2 || IDTABELI == 47))
                             sb.Append(" and ");
 
                         // For any table id other than 2 or 47, no dictionary condition is added,
