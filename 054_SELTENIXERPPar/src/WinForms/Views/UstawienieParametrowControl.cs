@@ -95,8 +95,8 @@ namespace SELTENIX.ERP.Par.WinForms.Views
                         dict.Add(p2.IdParametru, p2);
                 if (kategoria.parParametrs == null)
                 {
-                    // The callback fills the category's lists after this method has moved on, so
-                    // the copy of earlier values below sees only lists that were already loaded.
+                    // The callback fills the category's lists after this method has returned, then
+                    // copies earlier values and rebuilds the panel.
                     parKategoria.BeginGet(kategoria.IdKategorii, delegate(object o, DataPortalResult<parKategoria> e)
                     {
                         Cops.Ui.UnFreeze();
@@ -110,11 +110,16 @@ namespace SELTENIX.ERP.Par.WinForms.Views
                             parKategoria.parInterSlownikKategoriaWykluczeniesProperty.Load(kategoria, e.Object.parInterSlownikKategoriaWykluczenies);
                             parKategoria.parParametrsProperty.Load(kategoria, e.Object.parParametrs);
                             parKategoria.ParametryDziedziczoneProperty.Load(kategoria, e.Object.ParametryDziedziczone);
+                            PrzepisPorzednieWartosci(dict, kategoria.ParametryDziedziczone);
+                            PrzepisPorzednieWartosci(dict, kategoria.parParametrs);
+                            _presenter.parKategoria = kategoria;
+                            UstawParametry();
                         }
                     });
                     // Freeze follows BeginGet and the callback unfreezes first, on success or
                     // error, so the screen is not left frozen.
                     Cops.Ui.Freeze(Cops.lkTrwaPobieranieDanych);
+                    return;
                 }
                 PrzepisPorzednieWartosci(dict, kategoria.ParametryDziedziczone);
                 PrzepisPorzednieWartosci(dict, kategoria.parParametrs);
