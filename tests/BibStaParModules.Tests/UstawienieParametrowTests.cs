@@ -14,6 +14,17 @@ namespace BibStaParModules.Tests
     [TestClass]
     public class UstawienieParametrowTests
     {
+        /// <summary>Waits for the handle, handling window messages meanwhile (results come back through them).</summary>
+        static bool Wait(WaitHandle handle, int ms)
+        {
+            for (int i = 0; i < ms / 50; i++)
+            {
+                if (handle.WaitOne(50)) return true;
+                System.Windows.Forms.Application.DoEvents();
+            }
+            return handle.WaitOne(0);
+        }
+
         [TestMethod]
         public void Window_stays_open_when_saving_the_values_fails()
         {
@@ -31,10 +42,10 @@ namespace BibStaParModules.Tests
             Exception blad = null;
             presenter.cmdZatwierdz(new CommandExecutionContext(new CommandObject("cmdZatwierdz", null), (o, e) => { blad = e.Error; done.Set(); }));
 
-            Assert.IsTrue(done.WaitOne(60000), "the save did not finish");
+            Assert.IsTrue(Wait(done, 60000), "the save did not finish");
             // No database here: the save fails, and the values the user entered stay on screen.
             Assert.IsNotNull(blad);
-            Assert.IsFalse(zamkniete.WaitOne(2000), "the window closed although the values were not saved");
+            Assert.IsFalse(Wait(zamkniete, 2000), "the window closed although the values were not saved");
         }
 
         [TestMethod]

@@ -205,7 +205,8 @@ namespace SELTENIX.ERP.Par.WinForms.Views
             {
                 cec.Finished(e);
                 // Close runs only after cec.Finished has received the result.
-                Scope.Commands["Close"].Execute();
+                if (e.Error == null)
+                    Scope.Commands["Close"].Execute();
             });
         }
 
