@@ -250,11 +250,14 @@ namespace SELTENIX.ERP.Par.WinForms.Views
         [GinaCommand(RootKey = "ImportExport", IsDsEditable = true, IsDeveloper = true)]
         public void cmdExportujKategorie(CommandExecutionContext cec)
         {
+            int pozostalo = 1;
+            bool blad = false;
             foreach (parKategoria k in _parKategorias)
             {
                 if (k.parParametrs == null)
                 {
                     parKategoria p = k;
+                    pozostalo++;
                     parKategoria.BeginGet(p.IdKategorii,
                         delegate(object o, DataPortalResult<parKategoria> e)
                         {
@@ -262,18 +265,31 @@ namespace SELTENIX.ERP.Par.WinForms.Views
                             if (e.Error != null)
                             {
                                 e.Error.ShowIt();
+                                blad = true;
+                                if (--pozostalo == 0) ZapiszKategorie(cec, blad);
                                 return;
                             }
                             parKategoria.parInterParametrKategoriaWykluczeniesProperty.Load(p, e.Object.parInterParametrKategoriaWykluczenies);
                             parKategoria.parInterSlownikKategoriaWykluczeniesProperty.Load(p, e.Object.parInterSlownikKategoriaWykluczenies);
                             parKategoria.parParametrsProperty.Load(p, e.Object.parParametrs);
                             parKategoria.ParametryDziedziczoneProperty.Load(p, e.Object.ParametryDziedziczone);
+                            if (--pozostalo == 0) ZapiszKategorie(cec, blad);
                         }
                     );
                     Cops.Ui.Freeze(Cops.lkTrwaPobieranieDanych);
                 }
             }
             
+            if (--pozostalo == 0) ZapiszKategorie(cec, blad);
+        }
+
+        private void ZapiszKategorie(CommandExecutionContext cec, bool blad)
+        {
+            if (blad)
+            {
+                cec.Finished();
+                return;
+            }
             SaveFileDialog saveFileDialog1 = DialogOps.CreateSaveFileDialog();
             saveFileDialog1.RestoreDirectory = true;
             saveFileDialog1.Filter = "Data|*.dat";
