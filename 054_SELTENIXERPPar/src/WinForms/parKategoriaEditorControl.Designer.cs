@@ -115,7 +115,7 @@ namespace SELTENIX.ERP.Par.WinForms
          // wartoscLiczbowaDoLabel
          // 
          wartoscLiczbowaDoLabel.AutoSize = true;
-         wartoscLiczbowaDoLabel.Location = new System.Drawing.Point(644, 301);
+         wartoscLiczbowaDoLabel.Location = new System.Drawing.Point(644, 327);
          wartoscLiczbowaDoLabel.Name = "wartoscLiczbowaDoLabel";
          wartoscLiczbowaDoLabel.Size = new System.Drawing.Size(115, 13);
          wartoscLiczbowaDoLabel.TabIndex = 8;
@@ -124,7 +124,7 @@ namespace SELTENIX.ERP.Par.WinForms
          // wartoscLiczbowaOdLabel
          // 
          wartoscLiczbowaOdLabel.AutoSize = true;
-         wartoscLiczbowaOdLabel.Location = new System.Drawing.Point(644, 327);
+         wartoscLiczbowaOdLabel.Location = new System.Drawing.Point(644, 301);
          wartoscLiczbowaOdLabel.Name = "wartoscLiczbowaOdLabel";
          wartoscLiczbowaOdLabel.Size = new System.Drawing.Size(115, 13);
          wartoscLiczbowaOdLabel.TabIndex = 9;
