@@ -305,6 +305,7 @@ namespace SELTENIX.ERP.Par.WinForms
       {
          if (e.Link.ItemName == _presenter.parKategoria.IdKategorii.ToString())
             return;
+         PobierzAsync = true;
          UstawNavBar(long.Parse(e.Link.ItemName));
       }
 
@@ -371,6 +372,8 @@ namespace SELTENIX.ERP.Par.WinForms
             link = PobierzLink(_presenter.parKategoria.IdKategoriiPrzed.Value);
             indexC = navBarGroup1.ItemLinks.IndexOf(l);
             indexP = navBarGroup1.ItemLinks.IndexOf(link);
+            if (indexC < indexP)
+               indexP--;
             navBarGroup1.ItemLinks.Move(indexC, indexP);
             navBarGroup1.SelectedLink = l;
          }
@@ -379,7 +382,9 @@ namespace SELTENIX.ERP.Par.WinForms
             link = PobierzLink(_presenter.parKategoria.IdKategoriiPo.Value);
             indexC = navBarGroup1.ItemLinks.IndexOf(l);
             indexP = navBarGroup1.ItemLinks.IndexOf(link);
-            navBarGroup1.ItemLinks.Move(indexC, indexP + 1);
+            if (indexC > indexP)
+               indexP++;
+            navBarGroup1.ItemLinks.Move(indexC, indexP);
             navBarGroup1.SelectedLink = l;
          }
          UstawKolejnosc();
