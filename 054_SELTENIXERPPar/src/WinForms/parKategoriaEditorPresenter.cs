@@ -182,9 +182,9 @@ namespace SELTENIX.ERP.Par.WinForms
         public void cmdPrzeniesParametrNaGore(CommandExecutionContext cec)
         {
             parParametr parametr = _view.Parametry.Current;
-            // Stops when there is no current parameter or Kolejnosc is 0; UstawCommandParametru
-            // treats 1 as the first position and hides this command there.
-            if (parametr == null || parametr.Kolejnosc.Value == 0)
+            // Stops when there is no current parameter or it is already first (Kolejnosc 1 or
+            // less); UstawCommandParametru also hides this command there.
+            if (parametr == null || parametr.Kolejnosc.Value <= 1)
             {
                 cec.Finished();
                 return;
@@ -363,7 +363,7 @@ namespace SELTENIX.ERP.Par.WinForms
         {
             parParametr parametr = _view.Parametry.Current;
             parSlownik slownik = _view.Slowniki.Current;
-            if (parametr == null || slownik == null || slownik.Kolejnosc.Value == 0)
+            if (parametr == null || slownik == null || slownik.Kolejnosc.Value <= 1)
             {
                 cec.Finished();
                 return;
