@@ -133,6 +133,7 @@ namespace SELTENIX.ERP.PDC.BO
             info.AddValue("_ret", _ret);            
             info.AddValue("_objectdata", this._objectdata);
             info.AddValue("_methodName", this._methodName);
+            info.AddValue("_parameter", this._parameter);
             base.OnGetState(info, mode);
         }
 
@@ -146,6 +147,7 @@ namespace SELTENIX.ERP.PDC.BO
             _ret = (R)info.Values["_ret"].Value;
             this._objectdata = (byte[])info.Values["_objectdata"].Value;
             this._methodName = (string)info.Values["_methodName"].Value;
+            this._parameter = (P)info.Values["_parameter"].Value;
             base.OnSetState(info, mode);
         }
     }
