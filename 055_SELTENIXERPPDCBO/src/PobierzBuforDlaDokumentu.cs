@@ -95,7 +95,7 @@ namespace SELTENIX.ERP.PDC.BO
                     {
                         if (towar.IloscDostepna >= poz.IloscDoRealizacji && poz.IloscDoRealizacji!=null)
                             pozFak.IloscNaDokument = poz.IloscDoRealizacji.Value;
-                        else if (towar.IloscDostepna == 0)
+                        else if (towar.IloscDostepna <= 0)
                             {
                                 pozFak.IloscNaDokument = 0;
                                 this.CzyZostalyPominietePozycje = true;
@@ -169,8 +169,11 @@ where IdTowaru={0}
                     {
                         sqlCommand = "select CenaNetto,CenaBrutto from towCenaTowaru where IdTowaru={0} and IdTypuCeny={1}";
                         var cena = ctx.ExecuteQuery<CenaTowaru>(sqlCommand, idtowaru,this.IdTypuCeny).FirstOrDefault();
-                        towar.CenaNetto = cena.CenaNetto;
-                        towar.CenaBrutto = cena.CenaBrutto;
+                        if (cena != null)
+                        {
+                            towar.CenaNetto = cena.CenaNetto;
+                            towar.CenaBrutto = cena.CenaBrutto;
+                        }
                     }
                 }
                 this.Towary.Add(idtowaru, towar);
