@@ -16,7 +16,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 		private int _Status;
 		
 		private string _Numer;
-		private System.DateTime _Data;
+		private System.Nullable<System.DateTime> _Data;
 
 		private System.Nullable<System.DateTime> _DataDokumentu;
 		
@@ -83,7 +83,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 		{
 			get
 			{
-				return this._Data;
+				return this._Data.GetValueOrDefault();
 			}
 			set
 			{
