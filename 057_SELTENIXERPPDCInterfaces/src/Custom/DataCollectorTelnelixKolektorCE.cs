@@ -89,7 +89,7 @@ namespace SELTENIX.ERP.PDC.Interfaces.Custom
             bool ret = baza.Dodaj(1, nazwa, API_ServerTerm.RodzajBazyTow.rbWejscie);
 
 
-            // If the product base cannot be added, no rows are sent and no error is raised.
+            // If the product base cannot be added, no rows are sent and an error is raised.
             if (ret) // true, gdy udało się dodać bazę towarów
             {
                 foreach (SourceRow row in data)
@@ -101,6 +101,11 @@ namespace SELTENIX.ERP.PDC.Interfaces.Custom
                     // The quantity sent is QuantityProgram, not Quantity.
                     API_ServerTerm.Towar tow = baza.DodajTowar(row.Barcode, row.ProductName, (double)row.QuantityProgram, (double)row.PriceNet);
                 }
+            }
+            else
+            {
+                term.Zamknij();
+                throw new Exception("Nie udało się dodać bazy towarów na serwerze terminali (" + nazwa + ")");
             }
 
             term.Zamknij();
