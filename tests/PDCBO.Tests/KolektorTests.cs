@@ -75,6 +75,34 @@ namespace PDCBO.Tests
         }
 
         [TestMethod]
+        public void Goods_with_no_name_are_written_with_a_blank_name_column()
+        {
+            var def = Definicja("TXT");
+            def.UPole2 = "ProductName|6|Left";
+            IDataCollector kolektor = DataCollectorCreator.Create(Kolektor(), def);
+
+            kolektor.UploadData(new[] { new SourceRow { Barcode = "5901234123457" } });
+
+            var lines = File.ReadAllLines(Path.Combine(dir, "baza.txt")).Where(l => l.Length > 0).ToArray();
+            Assert.AreEqual(1, lines.Length);
+            StringAssert.StartsWith(lines[0], "5901234123457");
+            StringAssert.EndsWith(lines[0], "      ");
+        }
+
+        [TestMethod]
+        public void A_right_aligned_price_is_written_with_two_decimals_padded_to_its_width()
+        {
+            var def = Definicja("TXT");
+            def.UPole2 = "PriceNet|8|Right";
+            IDataCollector kolektor = DataCollectorCreator.Create(Kolektor(), def);
+
+            kolektor.UploadData(new[] { new SourceRow { Barcode = "5901234123457", PriceNet = 3.5m } });
+
+            var lines = File.ReadAllLines(Path.Combine(dir, "baza.txt")).Where(l => l.Length > 0).ToArray();
+            StringAssert.EndsWith(lines[0], "    3.50");
+        }
+
+        [TestMethod]
         public void Terminal_server_collector_is_chosen_by_its_definition_code()
         {
             IDataCollector kolektor = DataCollectorCreator.Create(Kolektor(), Definicja("TelnelixKolektorCE"));

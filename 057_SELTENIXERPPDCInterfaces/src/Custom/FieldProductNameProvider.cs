@@ -40,8 +40,8 @@ namespace SELTENIX.ERP.PDC.Interfaces.Custom
 
         public void AssignValue(SourceRow sourceRow, string value)
         {
-            // Stored as given, including null or empty; FieldFormater later calls GetType on the
-            // value, so a null name would fail at export.
+            // Stored as given, including null or empty; FieldFormater writes a null name as
+            // empty text at export.
             sourceRow.ProductName = value;
         }
 
@@ -219,8 +219,8 @@ namespace SELTENIX.ERP.PDC.Interfaces.Custom
 
     /// <summary>
     /// Builds a composite format string from the value's type and the field's alignment and width.
-    /// For example, a decimal with Right alignment and Size 10 gives "{0:0.00,10}", and 3.5m
-    /// becomes "      3.50".
+    /// For example, a decimal with Right alignment and Size 10 is first written as "0.00" text and
+    /// then formatted with "{0,10}", so 3.5m becomes "      3.50".
     /// </summary>
     public static class FieldFormater
     {
@@ -230,10 +230,10 @@ namespace SELTENIX.ERP.PDC.Interfaces.Custom
             // back with the same culture used in AssignValue.
             var ci = new CultureInfo("en-US");
             var fmt = "{0";
-            // The type is read from the runtime value, so a null value throws here before any
-            // formatting happens.
-            if (value.GetType() == typeof(decimal)) fmt = "{0:0.00";
-            else if (value.GetType() == typeof(string))
+            // The type is read from the runtime value; a null value matches neither type and is
+            // written as empty text.
+            if (value is decimal) value = ((decimal)value).ToString("0.00", ci);
+            else if (value is string)
             {
                 fmt = "{0";
                 // Only string values have the separator replaced with a space, so text cannot
