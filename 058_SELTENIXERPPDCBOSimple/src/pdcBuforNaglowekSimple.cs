@@ -114,8 +114,8 @@ namespace SELTENIX.ERP.PDC.BO.Simple
 
 		/// <summary>
 		/// Reads the header columns from child elements; lines are not read here. Data is not
-		/// nullable, so a missing Data child leaves it at DateTime.MinValue. A present but empty or
-		/// malformed child makes Parse throw.
+		/// nullable, so a missing Data child leaves it at DateTime.MinValue. An empty child of a
+		/// nullable column leaves it null; any other empty or malformed child makes Parse throw.
 		/// </summary>
 		public pdcBuforNaglowekSimple(System.Xml.XmlNode node)
 		{
@@ -135,16 +135,16 @@ namespace SELTENIX.ERP.PDC.BO.Simple
 			if (work != null)
 				Data = DateTime.Parse(work.InnerText, ci);
 			work = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "DataDokumentu");
-			if (work != null)
+			if (work != null && work.InnerText.Length > 0)
 				DataDokumentu = DateTime.Parse(work.InnerText, ci);
 			work = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdKolektora");
-			if (work != null)
+			if (work != null && work.InnerText.Length > 0)
 				IdKolektora = int.Parse(work.InnerText, ci);
 			work = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "NazwaTerminala");
 			if (work != null)
 				NazwaTerminala = work.InnerText;
 			work = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdUzytkownika");
-			if (work != null)
+			if (work != null && work.InnerText.Length > 0)
 				IdUzytkownika = int.Parse(work.InnerText, ci);
 		}
 
