@@ -91,6 +91,9 @@ namespace SELTENIX.ERP.PDC.BO.Simple
 			get { return _Indeks; }
 			set { _Indeks = value; }
 		}
+		[System.ThreadStatic]
+		private static bool _budowaNaglowka;
+
 		public pdcBuforPozycjaSimple() { }
 
 		/// <summary>
@@ -124,17 +127,28 @@ namespace SELTENIX.ERP.PDC.BO.Simple
 
 
 			// Builds a separate header copy, which makes its own line copies; this object is not
-			// in that list. A line with no header leaves pdcBuforNaglowek null.
-			if (item.pdcBuforNaglowek != null)
-				pdcBuforNaglowek = new pdcBuforNaglowekSimple(item.pdcBuforNaglowek);
+			// in that list, and those line copies leave their own pdcBuforNaglowek null. A line
+			// with no header leaves pdcBuforNaglowek null.
+			if (item.pdcBuforNaglowek != null && !_budowaNaglowka)
+			{
+				_budowaNaglowka = true;
+				try
+				{
+					pdcBuforNaglowek = new pdcBuforNaglowekSimple(item.pdcBuforNaglowek);
+				}
+				finally
+				{
+					_budowaNaglowka = false;
+				}
+			}
 
 
 		}
 
 		/// <summary>
 		/// Reads the columns from child elements. A missing child leaves the field at its default:
-		/// 0 for the ids and Status, null for the rest. A child that is present but empty or
-		/// non-numeric makes Parse throw.
+		/// 0 for the ids and Status, null for the rest. An empty child leaves a nullable number
+		/// null; any other empty or non-numeric number child makes Parse throw.
 		/// </summary>
 		public pdcBuforPozycjaSimple(System.Xml.XmlNode node)
 		{
@@ -155,22 +169,22 @@ namespace SELTENIX.ERP.PDC.BO.Simple
 			if (work != null)
 				KodKreskowy = work.InnerText;
 			work = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Ilosc");
-			if (work != null)
+			if (work != null && work.InnerText.Length > 0)
 				Ilosc = decimal.Parse(work.InnerText, ci);
 			work = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IloscDoRealizacji");
-			if (work != null)
+			if (work != null && work.InnerText.Length > 0)
 				IloscDoRealizacji = decimal.Parse(work.InnerText, ci);
 			work = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CenaNetto");
-			if (work != null)
+			if (work != null && work.InnerText.Length > 0)
 				CenaNetto = decimal.Parse(work.InnerText, ci);
 			work = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "CenaBrutto");
-			if (work != null)
+			if (work != null && work.InnerText.Length > 0)
 				CenaBrutto = decimal.Parse(work.InnerText, ci);
 			work = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdTowaru");
-			if (work != null)
+			if (work != null && work.InnerText.Length > 0)
 				IdTowaru = long.Parse(work.InnerText, ci);
 			work = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdJednostki");
-			if (work != null)
+			if (work != null && work.InnerText.Length > 0)
 				IdJednostki = long.Parse(work.InnerText, ci);
 			work = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Indeks");
 			if (work != null)
