@@ -165,8 +165,9 @@ namespace SELTENIX.ERP.PDC.BO.Simple
                 // ignored.
                 childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdDefinicji");
                 // A missing element leaves the property unchanged: 0 for IdDefinicji, null for the
-                // nullable numbers. An element that is present but empty or non-numeric makes
-                // int.Parse throw a FormatException, and the object is then never built.
+                // nullable numbers. An element that is present but non-numeric, or empty for
+                // IdDefinicji, makes int.Parse throw a FormatException, and the object is then
+                // never built. An empty element leaves a nullable number null.
                 if(childNode != null) IdDefinicji = int.Parse(childNode.InnerText, culture);
                 childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Nazwa");
                 // For text columns, InnerText is taken as it is, so an empty element gives an
@@ -181,11 +182,11 @@ namespace SELTENIX.ERP.PDC.BO.Simple
                 childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "DProgramArgs");
                 if(childNode != null) DProgramArgs = childNode.InnerText;
                 childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "DSeparator");
-                if(childNode != null) DSeparator = int.Parse(childNode.InnerText, culture);
+                if(childNode != null && childNode.InnerText.Length > 0) DSeparator = int.Parse(childNode.InnerText, culture);
                 childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "DPlik");
                 if(childNode != null) DPlik = childNode.InnerText;
                 childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "DStronaKodowa");
-                if(childNode != null) DStronaKodowa = int.Parse(childNode.InnerText, culture);
+                if(childNode != null && childNode.InnerText.Length > 0) DStronaKodowa = int.Parse(childNode.InnerText, culture);
                 childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "DPole1");
                 if(childNode != null) DPole1 = childNode.InnerText;
                 childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "DPole2");
@@ -211,11 +212,11 @@ namespace SELTENIX.ERP.PDC.BO.Simple
                 childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "UProgramArgs");
                 if(childNode != null) UProgramArgs = childNode.InnerText;
                 childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "USeparator");
-                if(childNode != null) USeparator = int.Parse(childNode.InnerText, culture);
+                if(childNode != null && childNode.InnerText.Length > 0) USeparator = int.Parse(childNode.InnerText, culture);
                 childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "UPlik");
                 if(childNode != null) UPlik = childNode.InnerText;
                 childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "UStronaKodowa");
-                if(childNode != null) UStronaKodowa = int.Parse(childNode.InnerText, culture);
+                if(childNode != null && childNode.InnerText.Length > 0) UStronaKodowa = int.Parse(childNode.InnerText, culture);
                 childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "UPole1");
                 if(childNode != null) UPole1 = childNode.InnerText;
                 childNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "UPole2");
