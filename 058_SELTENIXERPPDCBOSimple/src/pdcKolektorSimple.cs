@@ -47,8 +47,8 @@ namespace SELTENIX.ERP.PDC.BO.Simple
          XmlNode xn;
          XmlNodeList xnl;
          // A missing child element leaves the field at its default: 0 for the ids, null for the
-         // nullable ones. A present but empty or non-numeric element makes Int32.Parse throw
-         // FormatException.
+         // nullable ones. An empty element leaves a nullable field null. A present but non-numeric
+         // element, or an empty one for an id, makes Int32.Parse throw FormatException.
          xn = XmlHelper.GetChildWithName(node, "IdKolektora");
          if (xn != null) IdKolektora = Int32.Parse(xn.InnerText, en);
          xn = XmlHelper.GetChildWithName(node, "IdDefinicjiKolektora");
@@ -56,11 +56,11 @@ namespace SELTENIX.ERP.PDC.BO.Simple
          xn = XmlHelper.GetChildWithName(node, "Nazwa");
          if (xn != null) Nazwa = xn.InnerText;
          xn = XmlHelper.GetChildWithName(node, "NrPortu");
-         if (xn != null) NrPortu = Int32.Parse(xn.InnerText, en);
+         if (xn != null && xn.InnerText.Length > 0) NrPortu = Int32.Parse(xn.InnerText, en);
          xn = XmlHelper.GetChildWithName(node, "SzybkoscTransmisji");
-         if (xn != null) SzybkoscTransmisji = Int32.Parse(xn.InnerText, en);
+         if (xn != null && xn.InnerText.Length > 0) SzybkoscTransmisji = Int32.Parse(xn.InnerText, en);
          xn = XmlHelper.GetChildWithName(node, "IdUzytkownika");
-         if (xn != null) IdUzytkownika = Int32.Parse(xn.InnerText, en);
+         if (xn != null && xn.InnerText.Length > 0) IdUzytkownika = Int32.Parse(xn.InnerText, en);
       }
 
       /// <summary>

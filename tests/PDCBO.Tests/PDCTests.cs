@@ -73,6 +73,23 @@ namespace PDCBO.Tests
         }
 
         [TestMethod]
+        public void CollectorSimpleXml_WithNoPortSpeedOrUser_ReadsBackAsNull()
+        {
+            pdcKolektor kol = pdcKolektor.New();
+            kol.Nazwa = "Magazyn";
+            var simple = (SELTENIX.ERP.PDC.BO.Simple.pdcKolektorSimple)kol.MakeSimpleObject();
+            var doc = new System.Xml.XmlDocument();
+            doc.LoadXml(simple.CreateXElementForColumns().ToString());
+
+            var read = new SELTENIX.ERP.PDC.BO.Simple.pdcKolektorSimple(doc.DocumentElement);
+
+            Assert.AreEqual("Magazyn", read.Nazwa);
+            Assert.IsNull(read.NrPortu);
+            Assert.IsNull(read.SzybkoscTransmisji);
+            Assert.IsNull(read.IdUzytkownika);
+        }
+
+        [TestMethod]
         public void NewBuffer_ItemsAddedToItsListAreNewChildren()
         {
             pdcBuforNaglowek naglowek = pdcBuforNaglowek.New();
