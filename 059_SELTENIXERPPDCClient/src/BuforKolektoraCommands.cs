@@ -92,6 +92,11 @@ namespace SELTENIX.ERP.PDC.Client
             DataCollectorCreator creator = new DataCollectorCreator(idkolektora);
             creator.BeginCreate((o, e) =>
             {
+                if (e.Error != null)
+                {
+                    ape.AssignResultBreakOnError(new AsyncArgs() { Error = e.Error });
+                    return;
+                }
                 kolektor = e.Object.DataCollector as IDataCollector;
 
                 // Only this collector type asks whether to delete documents from the terminal
