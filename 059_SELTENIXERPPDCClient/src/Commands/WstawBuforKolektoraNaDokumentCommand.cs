@@ -50,8 +50,8 @@ namespace SELTENIX.ERP.PDC.Client.Commands
 			// Null when the scope is not a view scope or its presenter does not implement
 			// IDataCollInsertDocument; the "Select" handler dereferences it without a check.
 			IDataCollInsertDocument insertOnDocument = Scope.AsViewScope()==null?null:Scope.AsViewScope().Presenter as IDataCollInsertDocument;
-			// Set only by the successful fetch callback and read later by the "Finished" handler,
-			// so it stays null if the fetch failed or was refused.
+			// Set only by the successful fetch callback, which then inserts it onto the document;
+			// nothing is inserted if the fetch failed or was refused.
 			BuforDokument bufor = null;
 
 			form.AddCommandHandler(ExecutionStage.AfterExecute, "Select", (o, e) =>
@@ -101,6 +101,25 @@ namespace SELTENIX.ERP.PDC.Client.Commands
 						{
 							bufor = ebuf.Object.Bufor;
 							Sync.Synchronize(() => Cops.Ui.UnFreeze());
+							// The insert starts once the fetch has completed, after the Select has
+							// finished. Runs only when the presenter is an IDataCollInsertDocument.
+							Scope.AsViewScope().Presenter.ExecIfObjectIs((Action<IDataCollInsertDocument>)(u => {
+
+								u.BeginInsertDataCollectorBuffer(bufor, (oi, ei) =>
+								{
+									if (ei.Error != null)
+									{
+										Sync.Synchronize(() => Cops.Ui.UnFreeze());
+										Cops.Ui.MsgException(ei.Error);
+										return;
+									}
+									// The buffer's status is updated only after the insert has
+									// completed, and only then is the UI unfrozen.
+									var ustawStatus = new UstawStatusBufora(bufor);
+									ustawStatus.BeginExecute((ou, eu) => Sync.Synchronize(() => Cops.Ui.UnFreeze()));
+								});
+								Sync.Synchronize(() => Cops.Ui.Freeze(lkTrwaWstawianieBuforaNaDokument));
+							}));
 						}
 				});
 
@@ -108,22 +127,6 @@ namespace SELTENIX.ERP.PDC.Client.Commands
 				// unfreezing through Sync.
 				Cops.Ui.Freeze(lkTrwaPobieranieBufora);
 			});
-			
-			form.AddCommandHandler(ExecutionStage.Finished, "Select", (o, e) =>
-				{
-					// Runs only when the presenter is an IDataCollInsertDocument.
-					Scope.AsViewScope().Presenter.ExecIfObjectIs((Action<IDataCollInsertDocument>)(u => {
-
-						u.BeginInsertDataCollectorBuffer(bufor, (oi, ei) =>
-						{
-							// The buffer's status is updated only after the insert has completed,
-							// and only then is the UI unfrozen.
-							var ustawStatus = new UstawStatusBufora(bufor);
-							ustawStatus.BeginExecute((ou, eu) => Sync.Synchronize(() => Cops.Ui.UnFreeze()));
-						});
-						Sync.Synchronize(() => Cops.Ui.Freeze(lkTrwaWstawianieBuforaNaDokument));
-					}));
-				});
 
 			form.BeginRun((o, e) => cec.Finished());
 		}
