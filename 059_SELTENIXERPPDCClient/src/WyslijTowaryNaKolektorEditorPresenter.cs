@@ -139,6 +139,7 @@ namespace SELTENIX.ERP.PDC.Client
               {
               if (e.Error != null)
               {
+                 Sync.Synchronize(()=>Cops.Ui.UnFreeze());
                  cec.Finished(e.Error);
                  return;
               }
@@ -154,6 +155,7 @@ namespace SELTENIX.ERP.PDC.Client
                  {
                  if (e2.Error != null)
                  {
+                    Sync.Synchronize(()=>Cops.Ui.UnFreeze());
                     cec.Finished(e2.Error);
                     return;
                  }                 

@@ -78,5 +78,39 @@ namespace CrmEdiPdcModules.Tests
             foreach (var window in Application.OpenForms.Cast<Form>().Except(before).ToList())
                 window.Close();
         }
+
+        [TestMethod]
+        public void Sending_goods_to_a_collector_that_cannot_be_built_ends_with_the_error_and_lifts_the_freeze()
+        {
+            var core = SELTENIX.Client.Program.CreateCore(false);
+            var started = new System.Threading.ManualResetEvent(false);
+            new CoreInitiator(core, new InitialUi()).BeginLoadModules(new[] { "SELTENIX.ERP.PDC.Client", "SELTENIX.ERP.Mag" }, (o, e) => started.Set());
+            var end = System.DateTime.Now.AddSeconds(60);
+            while (!started.WaitOne(20) && System.DateTime.Now < end) Application.DoEvents();
+            Ops.Configurations = core.GetService<IConfigurations>();
+            var main = new FormScope(null, "Main") { IsMainScope = true };
+            core.MainScope = main;
+            main.RegisterCommands();
+            core.GetService<IBusinessRegistryService>().Browsers.Set(typeof(SELTENIX.ERP.Mag.BO.towTowar), "", new CreatedControlsCollectionElement { ControlType = typeof(TestList) });
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            var list = new BrowserScope(main) { ScopedType = typeof(SELTENIX.ERP.Mag.BO.towTowar) };
+            list.BeginRun((o, e) => { });
+            list.DataSet = new BindingSourceDataSet(list, new BindingSource { DataSource = new List<Towar> { new Towar { IdTowaru = 7 } } });
+            FormScope form = null;
+            core.ScopeBeginsRunning += (o, e) => form = form ?? o as FormScope;
+            list.Commands["WyslijTowaryZaznaczoneNaKolektor"].Execute((o, e) => { });
+            var view = (SELTENIX.ERP.PDC.Client.WyslijTowaryNaKolektorEditorControl)form.View;
+            ((WyslijTowaryNaKolektor)view.BindingSource.DataSource).IdKolektora = 1;
+
+            // With no database here, reading the collector fails.
+            AsyncArgs result = null;
+            new CommandExecutionContext(form.Commands["WyslijNaKolektor"], (o, e) => result = e).Execute();
+            end = System.DateTime.Now.AddSeconds(30);
+            while (result == null && System.DateTime.Now < end) Application.DoEvents();
+            Assert.IsNotNull(result.Error);
+            Assert.IsNull(((UiService)core.GetService<IUiService>()).FreezeText);
+            foreach (var window in Application.OpenForms.Cast<Form>().Except(before).ToList())
+                window.Close();
+        }
     }
 }
