@@ -244,17 +244,19 @@ namespace SELTENIX.ERP.Report.BO
             if(!omitMain)
                 tmp = tmp.Replace("{" + paramOp.Name + "}", GetSqlStringFromParamOperatorValue(paramOp, "", null));
 
+            int from = 0;
             while (true)
             {
                 var s1 = "{" + paramOp.Name;
-                var start = tmp.IndexOf(s1);
+                var start = tmp.IndexOf(s1, from);
                 
-                if (tmp.Length > start + s1.Length)
+                if (start != -1 && tmp.Length > start + s1.Length)
                 {
                     char c = tmp[start + s1.Length];
-                    if (Char.IsLetterOrDigit(c) || c == '_')
+                    if (Char.IsLetterOrDigit(c) || c == '_' || c == '}')
                     {
-                        start = -1;
+                        from = start + 1;
+                        continue;
                     }
                 }
                 

@@ -138,5 +138,23 @@ namespace ReportBO.Tests
             view.Query = "select 1 where {Filter}";
             Assert.AreEqual("select 1 where  1=1 ", new DataViewExecutor(view).MakeQuery());
         }
+
+        [TestMethod]
+        public void DataViewQuery_ParameterWhoseNameBeginsAnother_AllItsPlaceholdersPut()
+        {
+            rapWidokDanych view = rapWidokDanych.New();
+            view.Query = "select {OkresDo:From}, {Okres:From}";
+            view.Parametry =
+                "<Param Name='Okres' ValueType='SELTENIX.Core.Interfaces.Params.DateRange'/>" +
+                "<Param Name='OkresDo' ValueType='SELTENIX.Core.Interfaces.Params.DateRange'/>";
+            var ops = view.ParamOperators;
+            ops["Okres"].Value = new DateRange { From = new DateTime(2024, 1, 1), To = new DateTime(2024, 1, 31) };
+            ops["Okres"].UseValue = true;
+            ops["OkresDo"].Value = new DateRange { From = new DateTime(2024, 2, 1), To = new DateTime(2024, 2, 29) };
+            ops["OkresDo"].UseValue = true;
+
+            Assert.AreEqual("select '20240201', '20240101'", new DataViewExecutor(view).MakeQuery());
+        }
+
     }
 }
