@@ -113,7 +113,7 @@ UPDATE [rapRaport]
         private static string ToSql(string str)
         {
             if (str == null) return "null";
-            return str;
+            return "N'" + str.Replace("'", "''") + "'";
         }
 
         private static string ToSql(Guid? str)
