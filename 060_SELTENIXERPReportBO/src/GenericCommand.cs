@@ -106,6 +106,7 @@ namespace SELTENIX.ERP.Report.BO
             info.AddValue("_ret", _ret);
             info.AddValue("_objectdata", _objectdata);
             info.AddValue("_methodName", _methodName);
+            info.AddValue("_parameter", _parameter);
             base.OnGetState(info, mode);
         }
 
@@ -114,6 +115,7 @@ namespace SELTENIX.ERP.Report.BO
             _ret = (R)info.Values["_ret"].Value;
             _objectdata = (byte[])info.Values["_objectdata"].Value;
             _methodName = (string)info.Values["_methodName"].Value;
+            _parameter = (P)info.Values["_parameter"].Value;
             base.OnSetState(info, mode);
         }
     }
