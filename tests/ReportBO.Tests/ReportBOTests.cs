@@ -156,5 +156,15 @@ namespace ReportBO.Tests
             Assert.AreEqual("select '20240201', '20240101'", new DataViewExecutor(view).MakeQuery());
         }
 
+        [TestMethod]
+        public void IntRangeSetParam_WithoutValue_SerializedAndReadBack_StaysWithoutValue()
+        {
+            var op = new IntRangeSetParamOperator();
+
+            op.DeserializeValue(op.SerializeValue());
+
+            Assert.IsNull(op.Value);
+        }
+
     }
 }

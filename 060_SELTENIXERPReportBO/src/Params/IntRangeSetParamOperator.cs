@@ -41,6 +41,7 @@ namespace SELTENIX.ERP.Report.BO.Params
                 serializedValue = serializedValue.Substring(0, index);
             }
 
+            if (serializedValue.Length == 0) return;
             string[] ranges = serializedValue.Split('|');
             int len = ranges.Length;
 
