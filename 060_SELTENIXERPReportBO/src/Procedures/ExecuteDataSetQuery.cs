@@ -187,12 +187,31 @@ namespace SELTENIX.ERP.Report.BO.Procedures
         protected override void OnGetState(Csla.Serialization.Mobile.SerializationInfo info, Csla.Core.StateMode mode)
         {
             info.AddValue("_SqlQuery", _SqlQuery);
+            info.AddValue("_Uid", _Uid);
+            info.AddValue("_Cancel", _Cancel);
+            info.AddValue("TimeShiftOff", TimeShiftOff);
+            if (CommandTimeout != null) info.AddValue("CommandTimeout", CommandTimeout.Value);
+            if (_DataSet != null)
+            {
+                StringWriter writer = new StringWriter();
+                _DataSet.WriteXml(writer, XmlWriteMode.WriteSchema);
+                info.AddValue("_DataSet", writer.ToString());
+            }
             base.OnGetState(info, mode);
         }
 
         protected override void OnSetState(Csla.Serialization.Mobile.SerializationInfo info, Csla.Core.StateMode mode)
         {
             _SqlQuery = (String)info.Values["_SqlQuery"].Value;
+            if (info.Values.ContainsKey("_Uid")) _Uid = (Guid)info.Values["_Uid"].Value;
+            if (info.Values.ContainsKey("_Cancel")) _Cancel = (bool)info.Values["_Cancel"].Value;
+            if (info.Values.ContainsKey("TimeShiftOff")) TimeShiftOff = (bool)info.Values["TimeShiftOff"].Value;
+            CommandTimeout = info.Values.ContainsKey("CommandTimeout") ? (Int32?)(Int32)info.Values["CommandTimeout"].Value : null;
+            if (info.Values.ContainsKey("_DataSet"))
+            {
+                _DataSet = new DataSet();
+                _DataSet.ReadXml(new StringReader((String)info.Values["_DataSet"].Value), XmlReadMode.ReadSchema);
+            }
             base.OnSetState(info, mode);
         }
         #endregion
