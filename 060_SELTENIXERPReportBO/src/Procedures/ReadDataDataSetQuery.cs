@@ -90,6 +90,7 @@ namespace SELTENIX.ERP.Report.BO.Procedures
 			if (this.Cancel)
 			{
 				SqlCommand cancelCmd = null;
+				lock (commandsLocker)
 				if (Commands.TryGetValue(this.Uid, out cancelCmd))
 				{
 					cancelCmd.Cancel();
