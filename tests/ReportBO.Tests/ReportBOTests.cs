@@ -166,5 +166,21 @@ namespace ReportBO.Tests
             Assert.IsNull(op.Value);
         }
 
+        [TestMethod]
+        public void SimpleReport_WrittenAsColumnsAndReadBack_KeepsFlagsAndEmptyValues()
+        {
+            var report = new SELTENIX.ERP.Report.BO.Simple.rapRaportSimple { Klucz = "Raport.A", Systemowy = true, Zmodyfikowany = false };
+            var xml = new XmlDocument();
+            xml.LoadXml(report.CreateXElementForColumns().ToString());
+
+            var copy = new SELTENIX.ERP.Report.BO.Simple.rapRaportSimple(xml.DocumentElement);
+
+            Assert.AreEqual("Raport.A", copy.Klucz);
+            Assert.AreEqual(true, copy.Systemowy);
+            Assert.AreEqual(false, copy.Zmodyfikowany);
+            Assert.IsNull(copy.IdRodzajuWygladuRaportu);
+            Assert.IsNull(copy.DataUtworzenia);
+            Assert.IsNull(copy.Guid);
+        }
     }
 }

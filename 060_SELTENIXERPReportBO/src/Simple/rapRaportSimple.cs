@@ -109,8 +109,8 @@ namespace SELTENIX.ERP.Report.BO.Simple
             System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("en-US");
 			
             // A missing child element leaves the property at its default value (0, null or the
-            // type default), but an element that is present and empty makes the numeric, date and
-            // Guid parses throw.
+            // type default). An element that is present and empty leaves a nullable number, date
+            // or Guid null, but makes the non-nullable numeric parses throw.
             XmlNode nodeTmp = null;
 
             nodeTmp = XmlHelper.GetChildWithName(node, "IdRaportu");       
@@ -153,7 +153,7 @@ namespace SELTENIX.ERP.Report.BO.Simple
             if (nodeTmp != null) this.Klucz = nodeTmp.InnerText;
 
             nodeTmp = XmlHelper.GetChildWithName(node, "IdRodzajuWygladuRaportu");       
-            if (nodeTmp != null) this.IdRodzajuWygladuRaportu = int.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) this.IdRodzajuWygladuRaportu = int.Parse(nodeTmp.InnerText, culture);
 
             nodeTmp = XmlHelper.GetChildWithName(node, "Aplikacje");       
             if (nodeTmp != null) this.Aplikacje = nodeTmp.InnerText;
@@ -162,19 +162,19 @@ namespace SELTENIX.ERP.Report.BO.Simple
             if (nodeTmp != null) this.KodModuluBiznesowego = nodeTmp.InnerText;
 
             nodeTmp = XmlHelper.GetChildWithName(node, "Zmodyfikowany");       
-            // Only the exact text "1" gives true; "0", "true", "True" and an empty element all
-            // give false, so a value written as "true" by CreateXElementForColumns does not read
-            // back as true here.
-            if (nodeTmp != null) this.Zmodyfikowany = nodeTmp.InnerText == "1" ? true : false;
+            // The text "1" or "true" (in any letter case) gives true; "0", "false" and an empty
+            // element all give false, so a value written by CreateXElementForColumns reads back
+            // the same here.
+            if (nodeTmp != null) this.Zmodyfikowany = nodeTmp.InnerText == "1" || string.Equals(nodeTmp.InnerText, "true", StringComparison.OrdinalIgnoreCase) ? true : false;
 
             nodeTmp = XmlHelper.GetChildWithName(node, "Systemowy");       
-            if (nodeTmp != null) this.Systemowy = nodeTmp.InnerText == "1" ? true : false;
+            if (nodeTmp != null) this.Systemowy = nodeTmp.InnerText == "1" || string.Equals(nodeTmp.InnerText, "true", StringComparison.OrdinalIgnoreCase) ? true : false;
 
             nodeTmp = XmlHelper.GetChildWithName(node, "DataUtworzenia");       
-            if (nodeTmp != null) this.DataUtworzenia = DateTime.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) this.DataUtworzenia = DateTime.Parse(nodeTmp.InnerText, culture);
 
             nodeTmp = XmlHelper.GetChildWithName(node, "DataModyfikacji");       
-            if (nodeTmp != null) this.DataModyfikacji = DateTime.Parse(nodeTmp.InnerText, culture);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) this.DataModyfikacji = DateTime.Parse(nodeTmp.InnerText, culture);
 
             nodeTmp = XmlHelper.GetChildWithName(node, "Funkcjonalnosci");       
             if (nodeTmp != null) this.Funkcjonalnosci = nodeTmp.InnerText;
@@ -182,7 +182,7 @@ namespace SELTENIX.ERP.Report.BO.Simple
             nodeTmp = XmlHelper.GetChildWithName(node, "Guid");       
             // The Guid constructor throws FormatException on text that is not a valid Guid, and
             // that aborts the whole object.
-            if (nodeTmp != null) this.Guid = new Guid(nodeTmp.InnerText);
+            if (nodeTmp != null && nodeTmp.InnerText.Length > 0) this.Guid = new Guid(nodeTmp.InnerText);
 
         }
 
@@ -249,8 +249,7 @@ namespace SELTENIX.ERP.Report.BO.Simple
             if (attributeValue != null) this.KodModuluBiznesowego = attributeValue;
 
             attributeValue = XmlHelper.GetAttributeValue(node, "Zmodyfikowany", false);       
-            // As in the element reader, only "1" maps to true; any other attribute text maps to
-            // false.
+            // Only "1" maps to true; any other attribute text (also "true") maps to false.
             if (attributeValue != null) this.Zmodyfikowany = attributeValue == "1" ? true : false;
 
             attributeValue = XmlHelper.GetAttributeValue(node, "Systemowy", false);       
@@ -277,8 +276,8 @@ namespace SELTENIX.ERP.Report.BO.Simple
         {            
             // Element names match the names read by the XmlNode constructor, but values are
             // written with XElement's own formatting, so bools become "true"/"false" and null
-            // nullable values become empty elements, neither of which the reader parses back the
-            // same way.
+            // nullable values become empty elements, which the reader keeps null for numbers,
+            // dates and Guids but reads as false for bools.
             XElement element = new XElement("rapRaport",
 		        new XElement("IdRaportu", this.IdRaportu),
 		        new XElement("IdWidokuDanych", this.IdWidokuDanych),
