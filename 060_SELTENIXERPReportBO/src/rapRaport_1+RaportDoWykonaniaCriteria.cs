@@ -24,12 +24,16 @@ namespace SELTENIX.ERP.Report.BO
             protected override void OnGetState(Csla.Serialization.Mobile.SerializationInfo info, Csla.Core.StateMode mode)
             {
                 info.AddValue("_IdRaportu", this._IdRaportu);
+                info.AddValue("kluczRaportu", this.kluczRaportu);
+                info.AddValue("GetAllMasters", this.GetAllMasters);
                 base.OnGetState(info, mode);
             }
 
             protected override void OnSetState(Csla.Serialization.Mobile.SerializationInfo info, Csla.Core.StateMode mode)
             {
                 this._IdRaportu = (long)info.Values["_IdRaportu"].Value;
+                this.kluczRaportu = (string)info.Values["kluczRaportu"].Value;
+                this.GetAllMasters = (bool)info.Values["GetAllMasters"].Value;
                 base.OnSetState(info, mode);
             }
 
