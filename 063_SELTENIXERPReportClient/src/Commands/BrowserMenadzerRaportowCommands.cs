@@ -107,6 +107,7 @@ left join rapModul on rapmodul.idModulu = rapraport.idmodulu"
                     List<GrupaRaportowControl.Filter> filters = new List<GrupaRaportowControl.Filter>();
                     foreach (DataRow dr in e.Object.DataSet.Tables[0].Rows)
                     {
+                        if (dr.IsNull("IdModulu")) continue;
                         filters.Add(new GrupaRaportowControl.Filter()
                         {
                             CaptionKey = Cops.Localization.LocalizeString("InformationText", "ReportModule", (string)dr["Nazwa"]),
