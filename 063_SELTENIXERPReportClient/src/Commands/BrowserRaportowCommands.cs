@@ -29,6 +29,11 @@ namespace SELTENIX.ERP.Report.Client.Commands
                                                
                 rapRaport.BeginGet(rce, (o2, e2) =>
                 {
+                    if (e2.Error != null)
+                    {
+                        Cops.Ui.ShowErrorIfErrorArgs(e2);
+                        return;
+                    }
                     Cops.Reports.BeginExecuteReport(e2.Object, new ReportExecutionItems() { scope = Scope }, (o3, e3) =>
                         {
                             Cops.Ui.ShowErrorIfErrorArgs(e3);
