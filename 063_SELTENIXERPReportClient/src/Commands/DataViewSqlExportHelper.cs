@@ -80,8 +80,7 @@ UPDATE[rapWidokDanych]
                     }
                     StringBuilder sb = new StringBuilder();
                     rapWidokDanych wd = e.Object;
-                    // The two dates use .Value, so a row with either date unset throws here,
-                    // inside the callback, and finished is not called. The two flags turn null
+                    // An unset date becomes the SQL keyword null. The two flags turn null
                     // into 0.
                     string s =
                         string.Format(rapSqlString,
@@ -94,8 +93,8 @@ UPDATE[rapWidokDanych]
                         ToSql(wd.KodModuluBiznesowego),
                         wd.Zmodyfikowany.GetValueOrDefault() ? "1" : "0",
                         wd.Systemowy.GetValueOrDefault() ? "1" : "0",
-                        ToSql(wd.DataUtworzenia.Value.ToString("yyyyMMdd HH:mm:ss:fff")),
-                        ToSql(wd.DataModyfikacji.Value.ToString("yyyyMMdd HH:mm:ss:fff")),
+                        ToSql(wd.DataUtworzenia.HasValue ? wd.DataUtworzenia.Value.ToString("yyyyMMdd HH:mm:ss:fff") : null),
+                        ToSql(wd.DataModyfikacji.HasValue ? wd.DataModyfikacji.Value.ToString("yyyyMMdd HH:mm:ss:fff") : null),
                         ToSql(wd.Guid)
                         );
 
