@@ -174,11 +174,11 @@ namespace SELTENIX.ERP.Report.Client.Commands
 
         public override void AfterCommandsRegistered()
         {
-            // Re-checks printing availability when the current record changes, unless the command
-            // is still in its initial disabled state.
+            // Re-checks printing availability when the current record changes, once the document
+            // lookup has completed.
             Scope.AddHandler(ScopeEvent.CurrentDataViewSourceObjectChanged, (o, e) =>
             {
-                if (Scope.Commands[new Action<CommandExecutionContext>(cmdPrintDocument)].Status != GinaCommandStatus.Disabled)
+                if (this.documentItems != null)
                     Scope.Commands[new Action<CommandExecutionContext>(cmdPrintDocument)].SetEnabled(
                         "NoReports",
                         EnabledPrintingDocument());
