@@ -454,13 +454,18 @@ namespace SELTENIX.ERP.Report.Client.DevExpressEngine
 
         /// <summary>
         /// Opens the prepared report in the designer. Saving writes the layout back into
-        /// report.DefinicjaRaportu only, and nothing is persisted here. This callback does not
-        /// check e.Error.
+        /// report.DefinicjaRaportu only, and nothing is persisted here. On a preparation error
+        /// finished receives the Error and the designer is not opened.
         /// </summary>
         public static void BeginModifyReport(rapRaport report, AsyncHandler<ReportExecutionResult> finished)
         {
             BeginPrepareReport(report, (o, e) =>
             {
+                if (e.Error != null)
+                {
+                    finished(report, new AsyncArgs<ReportExecutionResult>() { Error = e.Error });
+                    return;
+                }
                 XtraReport rep = e.Key;
 
 
@@ -479,7 +484,7 @@ namespace SELTENIX.ERP.Report.Client.DevExpressEngine
         }
 
         /// <summary>
-        /// Takes over only SaveFileAs and stores the layout XML in the rapRaport instead of writing
+        /// Takes over SaveFile and SaveFileAs and stores the layout XML in the rapRaport instead of writing
         /// it to a file. It also stops later handlers, so no file dialog appears.
         /// </summary>
         class SaveCommandHandler : ICommandHandler
@@ -503,7 +508,7 @@ namespace SELTENIX.ERP.Report.Client.DevExpressEngine
 
             public bool CanHandleCommand(ReportCommand command, ref bool useNextHandler)
             {
-                bool result = command == ReportCommand.SaveFileAs;
+                bool result = command == ReportCommand.SaveFileAs || command == ReportCommand.SaveFile;
                 if (result)
                     useNextHandler = false;
                 return result;
@@ -640,13 +645,12 @@ namespace SELTENIX.ERP.Report.Client.DevExpressEngine
                     Cops.Log.Append("Report - set params after");
                 }
 
-                // The margins are read straight from report.ParamOperators with no null check,
-                // unlike the parameter loop above, so this step needs the collection to be
-                // present.
-                var marTop = report.ParamOperators.GetOrDefault("MarginesGorny");
+                // The margins are read from report.ParamOperators; when the collection is missing,
+                // the bands keep their heights.
+                var marTop = report.ParamOperators != null ? report.ParamOperators.GetOrDefault("MarginesGorny") : null;
                 AssignToBand(marTop, xRep.Bands[BandKind.TopMargin]);
 
-                var marBottom = report.ParamOperators.GetOrDefault("MarginesDolny");
+                var marBottom = report.ParamOperators != null ? report.ParamOperators.GetOrDefault("MarginesDolny") : null;
                 AssignToBand(marBottom, xRep.Bands[BandKind.BottomMargin]);
 
                 if (Ops.VersionInfo.ApplicationEdition == AppEditionEnum.Trial)
