@@ -382,6 +382,12 @@ namespace SELTENIX.ERP.Report.Client.DevExpressEngine
 
                     _finishedAsync((o, e) =>
                         {
+                            if (e.Error != null)
+                            {
+                                finished(tmp, new EventArgs<XtraReport> { Error = e.Error });
+                                return;
+                            }
+
                             if (tmp.Parameters.Count > 0)
                             {
                                 foreach (var p in tmp.Parameters.OfType<Parameter>())
@@ -415,10 +421,10 @@ namespace SELTENIX.ERP.Report.Client.DevExpressEngine
                             // --------------- MARGINESY DLA NAGLOWKA I STOPKI ------------------------
                             float pageMargin = 25.4f;
 
-                            var marginGora = report.ParamOperators.GetOrDefault("MarginesGorny");
+                            var marginGora = report.ParamOperators != null ? report.ParamOperators.GetOrDefault("MarginesGorny") : null;
                             AssignToBand(marginGora, tmp.Bands[BandKind.TopMargin]);
 
-                            var marginDol = report.ParamOperators.GetOrDefault("MarginesDolny");
+                            var marginDol = report.ParamOperators != null ? report.ParamOperators.GetOrDefault("MarginesDolny") : null;
                             AssignToBand(marginDol, tmp.Bands[BandKind.BottomMargin]);
                             // ------------------------------------------------------------------------
 
