@@ -56,6 +56,8 @@ namespace SELTENIX.ERP.Report.Client.Engines
 
                     dve.BeginGetDataSet(true, (o, e) =>
                     {
+                        try
+                        {
                         if (e.Error != null) {
                             finished(null, new AsyncArgs<ReportExecutionResult>(e.Error)); return;
                         }
@@ -142,6 +144,13 @@ namespace SELTENIX.ERP.Report.Client.Engines
                         }
 
                         finished(this, AsyncArgs<ReportExecutionResult>.Empty);
+                        }
+                        catch (Exception exc)
+                        {
+                            if (finished != null) {
+                                finished(rc, new AsyncArgs<ReportExecutionResult>(exc));
+                            }
+                        }
                     });
                 }
                 catch (Exception ex)
