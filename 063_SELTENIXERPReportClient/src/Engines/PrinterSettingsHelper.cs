@@ -15,6 +15,8 @@ namespace SELTENIX.ERP.Report.Client.Engines
         [DllImport("kernel32.dll")]
         public static extern IntPtr GlobalFree(IntPtr handle);
         [DllImport("kernel32.dll")]
+        private static extern IntPtr GlobalAlloc(uint flags, UIntPtr bytes);
+        [DllImport("kernel32.dll")]
         public static extern IntPtr GlobalLock(IntPtr handle);
 
         [DllImport("kernel32.dll")]
@@ -50,9 +52,9 @@ namespace SELTENIX.ERP.Report.Client.Engines
 
         internal static void AssignDevModeArray( PrinterSettings printerSettings,byte[] savedDevMode)
         {
-            // GetHdevmode returns a new global handle, so it is locked to write the saved bytes,
+            // A new movable global handle sized to the saved bytes is locked to write them,
             // unlocked, handed to SetHdevmode, and then freed here.
-            IntPtr pDevMode = printerSettings.GetHdevmode(printerSettings.DefaultPageSettings);
+            IntPtr pDevMode = GlobalAlloc(0x0002, new UIntPtr((uint)savedDevMode.Length));
             IntPtr pDev = GlobalLock(pDevMode);
             AssignDevModeArrayToPtr( pDev, savedDevMode);
             GlobalUnlock(pDevMode);
@@ -76,8 +78,8 @@ namespace SELTENIX.ERP.Report.Client.Engines
             to.PrinterName = from.PrinterName;
             IntPtr p1Dev = from.GetHdevmode();
             IntPtr p1 = GlobalLock(p1Dev);
-            // SetHdevmode is given the locked pointer, not the handle, before unlock and free.
-            to.SetHdevmode(p1);
+            // SetHdevmode is given the global handle, before unlock and free.
+            to.SetHdevmode(p1Dev);
             GlobalUnlock(p1Dev);
             GlobalFree(p1Dev);
         }
@@ -118,6 +120,7 @@ namespace SELTENIX.ERP.Report.Client.Engines
 
             if (!first)
             {
+                pdlg.hDevMode = GlobalAlloc(0x0002, new UIntPtr((uint)bs.Length));
                 pDev = GlobalLock(pdlg.hDevMode);
                 PrinterSettingsHelper.AssignDevModeArrayToPtr( pDev, bs);
             }
