@@ -47,17 +47,26 @@ namespace SELTENIX.ERP.Report.Client.Engines
             ExtendedDictionary<string, IReportingCommand> executionCommands = new ExtendedDictionary<string, IReportingCommand>();
             SimpleReportingCommand rc;
             rc = new SimpleReportingCommand("ShowInGrids") { IsDeployment = true };
+            SimpleReportingCommand gridCmd = rc;
             rc.Role = ReportCommandRole.ReportEditor;
             rc.BeginExecuteAction = delegate(IReportingCommandExecution rec, AsyncHandler<ReportExecutionResult> finished)
             {
-                // The try only covers starting the load. Exceptions thrown later, inside the
-                // asynchronous callbacks, do not reach this catch.
+                // The try covers starting the load; the data-set callback has its own, so an
+                // error there also reaches finished.
                 try
                 {
                     DataViewExecutor dve = new DataViewExecutor(rec.report.DataView as rapWidokDanych);
                     dve.BeginGetDataSet(true,
                     delegate(object ob, EventArgs<DataSetForReports> ev)
                     {
+                      try
+                      {
+                        if (ev.Error != null)
+                        {
+                            if (finished != null)
+                                finished(gridCmd, new AsyncArgs<ReportExecutionResult>() { Error = ev.Error });
+                            return;
+                        }
                         DataSet ds = ev.Key;
                         // The grid is shown from the first table only. The key includes the report
                         // name, so each report gets its own grid view.
@@ -67,10 +76,16 @@ namespace SELTENIX.ERP.Report.Client.Engines
                                 // finished is optional here; every other path checks it for null
                                 // before calling.
                                 if (finished != null)
-                                    finished(rc, AsyncArgs<ReportExecutionResult>.Empty);
+                                    finished(gridCmd, AsyncArgs<ReportExecutionResult>.Empty);
                             },
                             null
                         );
+                      }
+                      catch (Exception cbEx)
+                      {
+                          if (finished != null)
+                              finished(gridCmd, new AsyncArgs<ReportExecutionResult>() { Error = cbEx });
+                      }
                     }
                     );
 
@@ -78,7 +93,7 @@ namespace SELTENIX.ERP.Report.Client.Engines
                 catch (Exception ex)
                 {
                     if (finished != null)
-                        finished(rc, new AsyncArgs<ReportExecutionResult>() { Error = ex });
+                        finished(gridCmd, new AsyncArgs<ReportExecutionResult>() { Error = ex });
                 }
 
             };
