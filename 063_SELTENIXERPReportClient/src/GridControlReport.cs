@@ -112,7 +112,7 @@ namespace SELTENIX.ERP.Report.Client
             }
             else
             {
-                if (gc.Text != null)
+                if (!string.IsNullOrEmpty(gc.Text))
                 {
                     title = toRtf(gc.Text);
                 }
