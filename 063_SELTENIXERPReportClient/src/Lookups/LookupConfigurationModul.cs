@@ -14,7 +14,7 @@ namespace SELTENIX.ERP.Report.Client.Lookups
         new string[] { "Nazwa" }, "Nazwa", null
          );
       s.QueryOperator.LocateEntryStringEngine = Common.MakeLocateEngine(typeof(rapModul),
-        StandardQuerySettings.rapWidokDanychByUidQuery);
+        StandardQuerySettings.rapModulByUidQuery);
       ConfigureStandardOperators(s, item);
 
     }
