@@ -150,6 +150,27 @@ namespace ReportClient.Tests
         }
 
         [TestMethod]
+        public void Same_report_runs_a_second_time()
+        {
+            var reports = StartReports();
+            var devExpress = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DevExpress.Data.v14.1.dll");
+            if (!System.IO.File.Exists(devExpress))
+                System.IO.File.Copy(typeof(DevExpress.Data.IDisplayNameProvider).Assembly.Location, devExpress);
+            var report = ScriptReport("ZestawienieDwa", "Export",
+                "public class R : SELTENIX.ERP.Report.BO.Interfaces.ICodeRawReport {" +
+                " public SELTENIX.Core.Interfaces.ExtendedDictionary<string, SELTENIX.Core.Interfaces.IParamOperator> ParamOperators { get; set; }" +
+                " public SELTENIX.ERP.Report.BO.DataSetForReports DataSet { get; set; }" +
+                " public string RawOutput { get; set; }" +
+                " public void Execute() { } }");
+
+            Assert.IsNull(Run(reports, report, null, p => { }).Error);
+            var again = Run(reports, report, null, p => { });
+
+            // The export name parameter the first run added to the report is replaced, not added twice.
+            Assert.IsNull(again.Error, "" + again.Error);
+        }
+
+        [TestMethod]
         public void Script_without_a_report_class_or_an_unknown_engine_does_not_run()
         {
             var reports = StartReports();

@@ -66,9 +66,12 @@ namespace SELTENIX.ERP.Report.Client.ReportingUiViews
             pt.DefaultSerializedValue = "{ReportName} {Numer}";
             pt.DeserializeValue(pt.DefaultSerializedValue);
             pt.OperatorParams["RootFolder"] = "Export";
-            // Dictionary Add throws if "ExportTemplateName" is already present, so a second run
-            // against the same Report instance fails here.
-            Report.ParamOperators.Add("ExportTemplateName",pt);
+            // An "ExportTemplateName" entry left by an earlier run is replaced by the new one.
+            if (Report.ParamOperators != null)
+            {
+                paramElements.Remove(Report.ParamOperators.GetOrDefault("ExportTemplateName"));
+                Report.ParamOperators["ExportTemplateName"] = pt;
+            }
             paramElements.Add(pt);
 
             // The value manager is keyed per report, so each report keeps its own saved presets.
