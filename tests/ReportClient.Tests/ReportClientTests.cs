@@ -389,5 +389,19 @@ namespace ReportClient.Tests
                 else Assert.IsNull(result.Error, "a refused entry ends the start before the report list");
             }
         }
+
+        [TestMethod]
+        public void Export_name_template_keeps_the_report_name_beside_the_current_record_fields()
+        {
+            var reports = StartReports();
+            var scope = new ViewScope(null);
+            scope.DataSet = new SELTENIX.Core.Client.Business.DataSets.BindingSourceDataSet(scope,
+                new System.Windows.Forms.BindingSource { DataSource = new[] { new Towar { Nazwa = "Kawa" } } });
+            var resolve = reports.GetType().GetMethod("ResolveTemplate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            var report = ScriptReport("Cennik", "Export", "");
+
+            Assert.AreEqual("Cennik Kawa", resolve.Invoke(reports, new object[] { "{ReportName} {Nazwa}", report, scope }));
+            Assert.AreEqual("Cen", resolve.Invoke(reports, new object[] { "SubString[{ReportName},0,3]", report, scope }));
+        }
     }
 }

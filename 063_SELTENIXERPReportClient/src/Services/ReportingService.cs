@@ -138,7 +138,7 @@ namespace SELTENIX.ERP.Report.Client.Services
                     }
 
                     // The focused record is used only when the data set has a current row; the
-                    // document branch below does not check this.
+                    // document branch below checks this too.
                     if (binding.UseFocusedUid && sc.DataSet.Current != null)
                     {
                         string focusedName = currentName ?? Cops.Localization.LocalizeString("InformationText", "Aktualny");
@@ -183,7 +183,7 @@ namespace SELTENIX.ERP.Report.Client.Services
                         }
                     }
 
-                    if (binding.UseFocusedUid)
+                    if (binding.UseFocusedUid && sc.DataSet.Current != null)
                     {
                         string focusedName = currentName ?? Cops.Localization.LocalizeString("InformationText", "Aktualny");
 
@@ -618,7 +618,7 @@ namespace SELTENIX.ERP.Report.Client.Services
 
                         if (!localDri.TypeName.IsNullOrEmpty())
                             exItems.printedObjectData.BusinessType = Ops.BoTypes[localDri.TypeName];
-                        else
+                        else if (current != null)
                             exItems.printedObjectData.BusinessType = current.GetType();
                         exItems.printedObjectData.data = current;
                         // The current id is optional for printing, so a failure while reading it
@@ -642,8 +642,8 @@ namespace SELTENIX.ERP.Report.Client.Services
         }
 
         /// <summary>
-        /// Resolves an export name template. Functions run first, then object properties, then
-        /// static fields. With no current record only static fields are filled and any remaining
+        /// Resolves an export name template. Functions run first, then static fields, then
+        /// object properties. With no current record only static fields are filled and any remaining
         /// {…} placeholders are removed. On any exception the partially resolved text is returned.
         /// </summary>
         string ResolveTemplate(string value, SELTENIX.ERP.Report.BO.rapRaport raport, Scope scope)
@@ -655,8 +655,8 @@ namespace SELTENIX.ERP.Report.Client.Services
                 if (current != null) 
                 {
                     value = ProcessFunctions(current, value, raport);
-                    value = InjectObjectParams(value, current, raport);
                     value = InjectStaticData(value, raport);
+                    value = InjectObjectParams(value, current, raport);
                 }
                 else
                 {
@@ -742,8 +742,8 @@ namespace SELTENIX.ERP.Report.Client.Services
         /// <summary>
         /// Every {Name} becomes the current object's property value, or an empty string when the
         /// property is missing or null. Static placeholders are therefore cleared here unless the
-        /// object has properties with those names, which is why static data is filled afterwards
-        /// only for the remaining text.
+        /// object has properties with those names, which is why static data is filled before
+        /// this runs.
         /// </summary>
         string InjectObjectParams(string value, object current, SELTENIX.ERP.Report.BO.rapRaport raport)
         {
@@ -782,8 +782,8 @@ namespace SELTENIX.ERP.Report.Client.Services
             foreach (string s in parts)
             {
                 var trimmed = s.Trim();
-                trimmed = InjectObjectParams(trimmed, current, raport);
                 trimmed = InjectStaticData(trimmed, raport);
+                trimmed = InjectObjectParams(trimmed, current, raport);
                 ret.Add(trimmed);
             }
 
