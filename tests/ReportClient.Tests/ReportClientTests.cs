@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using SELTENIX.Core.Client.Interfaces;
@@ -402,6 +403,74 @@ namespace ReportClient.Tests
 
             Assert.AreEqual("Cennik Kawa", resolve.Invoke(reports, new object[] { "{ReportName} {Nazwa}", report, scope }));
             Assert.AreEqual("Cen", resolve.Invoke(reports, new object[] { "SubString[{ReportName},0,3]", report, scope }));
+        }
+
+        [TestMethod]
+        public void Report_dialog_opens_when_the_data_view_parameters_are_already_set()
+        {
+            var reports = StartReports();
+            GinaCoreService.Instance.RegisterAssemblyTypes(typeof(SELTENIX.ERP.Report.Client.Cops).Assembly);
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(null);
+            Sessions.Current = new StandardSession { User = new StandardUser { UserId = "1" } };
+            typeof(ParamValueCollectionManager).Assembly.GetType("SELTENIX.ERP.Konfiguracje.Client.Cops").GetProperty("Core").SetValue(null, GinaCoreService.Instance);
+            var pdf = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "report2_" + Guid.NewGuid().ToString("N") + ".pdf");
+            ViewScope dialog = null;
+            bool shown = false;
+            EventHandler opened = (o, e) =>
+            {
+                if (o is ViewScope && ((ViewScope)o).View is SELTENIX.ERP.Report.Client.Views.ExecuteReportControl)
+                {
+                    dialog = (ViewScope)o;
+                    dialog.AddHandler(ScopeEvent.Opened, (o2, e2) => shown = true);
+                }
+            };
+            GinaCoreService.Instance.ScopeInitiated += opened;
+            AsyncArgs<ReportExecutionResult> result = null;
+
+            // As the data view editor runs a report of the view it edits: its parameters are set already.
+            reports.BeginExecuteReport(ScriptReport("ZestawienieWidoku", "XtraReportsXml", ""), new ReportExecutionItems
+            {
+                documentFileName = pdf,
+                executionOptions = new ReportExecutionOptions { DataParamsInitiated = true }
+            }, (o, e) => result = e);
+            Pump(() => dialog != null);
+            GinaCoreService.Instance.ScopeInitiated -= opened;
+            Assert.IsNotNull(dialog, "the parameters dialog opens");
+            Assert.IsTrue(Pump(() => shown), "the dialog finishes opening");
+
+            dialog.Commands["ExportPdf"].Execute();
+            Assert.IsTrue(Pump(() => result != null), "the report did not finish");
+            Assert.IsNull(result.Error, "" + result.Error);
+        }
+
+        [TestMethod]
+        public void Range_set_editor_reopened_keeps_the_open_end_of_the_stored_set()
+        {
+            var op = new SELTENIX.ERP.Report.BO.Params.IntRangeSetParamOperator { Count = 3 };
+            op.DeserializeValue("1<5|6<");
+            var maker = (IParamEditorMaker)Activator.CreateInstance(typeof(SELTENIX.ERP.Report.Client.Cops).Assembly.GetType("SELTENIX.ERP.Report.Client.TmpParams.IntRangeSetMaker"));
+            var edit = (DevExpress.XtraEditors.PopupContainerEdit)maker.MakeParEditor(new ParEditWrapper { Operator = op }, null, null).CreateEditor();
+            var form = new System.Windows.Forms.Form();
+            form.Controls.Add(edit);
+            form.Show();
+            // The editor's result, read as the vendor's editor reads it on confirming: while the popup is still open.
+            var result = edit.GetType().GetMethod("GetPopupResult", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            try
+            {
+                // Opened and confirmed twice: the second opening finds its controls already showing the open end.
+                for (int i = 0; i < 2; i++)
+                {
+                    edit.ShowPopup();
+                    result.Invoke(edit, null);
+                    edit.CancelPopup();
+                    System.Windows.Forms.Application.DoEvents();
+                }
+            }
+            finally { form.Close(); }
+
+            var ranges = ((SELTENIX.ERP.Report.BO.Params.IntRangeSet)op.Value).List;
+            Assert.AreEqual("1<5|6<", string.Join("|", ranges.Select(r => r.From + "<" + r.To)));
         }
     }
 }

@@ -48,8 +48,8 @@ namespace SELTENIX.ERP.Report.Client.TmpParams
         /// <summary>
         /// A list is valid only if every range has a lower bound, only the last may be open-ended,
         /// each From &lt;= To, and ranges are strictly increasing without overlap. Example: [1-5,
-        /// 6-9, 10-∞] passes; [1-5, 5-9] fails. An empty list passes, but the Popup handler then
-        /// reads List[0].
+        /// 6-9, 10-∞] passes; [1-5, 5-9] fails. An empty list passes, and the Popup handler then
+        /// skips it.
         /// </summary>
         private static bool verify(List<IntRange> list)
         {
@@ -284,12 +284,16 @@ namespace SELTENIX.ERP.Report.Client.TmpParams
                     // keep whatever they last showed. Ranges beyond the available rows are
                     // dropped.
                     var rangeSet = oper.Value as IntRangeSet;
-                    if (rangeSet != null && verify(rangeSet.List))
+                    if (rangeSet != null && rangeSet.List.Count > 0 && verify(rangeSet.List))
                     {
                         odSpin1.Value = rangeSet.List[0].From.Value;
                         if (rangeSet.List[0].To.HasValue)
                         {
                             doSpin1.Value = rangeSet.List[0].To.Value;
+                            if (!doSpin1.Visible)
+                                infBut1.PerformClick();
+                            if (rows.Count > 0)
+                                rows[0].check.Checked = false;
                             for (int i = 1; i < rangeSet.List.Count; i++)
                             {
                                 int n = i - 1;
@@ -297,15 +301,20 @@ namespace SELTENIX.ERP.Report.Client.TmpParams
                                 {
                                     rows[n].check.Checked = true;
                                     if (rangeSet.List[i].To.HasValue)
+                                    {
+                                        if (!rows[n].spin.Visible)
+                                            rows[n].button.PerformClick();
                                         rows[n].spin.Value = rangeSet.List[i].To.Value;
-                                    else
+                                    }
+                                    else if (rows[n].spin.Visible)
                                         rows[n].button.PerformClick();
                                 }
                             }
                         }
                         else
                         {
-                            infBut1.PerformClick();
+                            if (doSpin1.Visible)
+                                infBut1.PerformClick();
                         }
                     }
 
@@ -371,7 +380,7 @@ namespace SELTENIX.ERP.Report.Client.TmpParams
                 odDoLabel.Visible = b;
                 spin.Visible = b;
                 button.Visible = b;
-                infLabel.Visible = b;
+                infLabel.Visible = false;
             }
         }
 
