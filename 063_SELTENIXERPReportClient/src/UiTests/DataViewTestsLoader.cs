@@ -54,7 +54,7 @@ namespace SELTENIX.ERP.Report.Client.UiTests
 							// Test values serialized as strings; a null entry later turns the
 							// parameter off instead of deserializing.
 							var testParams = param.GetSerializedTestValues();
-							valuesToCheck[param] = testParams;
+							valuesToCheck[param] = testParams ?? new List<string>();
 							list.Add(param);
 							if (param.IsRequired)
 							{
