@@ -64,6 +64,8 @@ namespace SELTENIX.ERP.Report.Client.UiTests
                         {
                             lti.Result = "Error";
                             lti.ResultExtended = "Error: " + e2.Error.Message;
+                            fi(lti, AsyncArgs.Empty);
+                            return;
                         }
                         // The exception handlers report into currentTi, so only one test can run
                         // at a time; overlapping tests would record errors against the wrong item.
@@ -75,7 +77,7 @@ namespace SELTENIX.ERP.Report.Client.UiTests
                             // against this test.
                             CommandExecutionContext.OnException += new EventHandler<AsyncArgs>(CommandExecutionContext_OnException);
                             System.Windows.Forms.Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
-                            // Runs even when loading failed, in which case e2.Object may be null.
+                            // Runs only when loading succeeded.
                             FillWithTestData(e2.Object);
                             Cops.Reports.BeginExecuteReport(
                                 e2.Object, 
