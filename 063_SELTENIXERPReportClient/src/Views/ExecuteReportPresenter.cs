@@ -664,9 +664,9 @@ namespace SELTENIX.ERP.Report.Client.Views
         public void BeginInit(EventHandler finished)
         {
             // When the caller has already initialised the data parameters, the value lists are not
-            // loaded and finished is not called here.
-            if (ExecutionOptions != null && ExecutionOptions.DataParamsInitiated) return;
+            // loaded and finished is called at once.
             _view.paramsControlA.TreeList.Visible = true;
+            if (ExecutionOptions != null && ExecutionOptions.DataParamsInitiated) { finished(this, EventArgs.Empty); return; }
             _view.BeginInitListyWartosci(this.ValueManager, finished);
         }
 
