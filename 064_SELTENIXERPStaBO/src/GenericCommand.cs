@@ -117,6 +117,7 @@ namespace SELTENIX.ERP.Sta.BO
       info.AddValue("_ret", _ret);
       info.AddValue("_objectdata", _objectdata);
       info.AddValue("_methodName", _methodName);
+      info.AddValue("_parameter", _parameter);
       base.OnGetState(info, mode);
     }
 
@@ -125,6 +126,7 @@ namespace SELTENIX.ERP.Sta.BO
       _ret = (R)info.Values["_ret"].Value;
       _objectdata = (byte[])info.Values["_objectdata"].Value;
       _methodName = (string)info.Values["_methodName"].Value;
+      _parameter = (P)info.Values["_parameter"].Value;
       base.OnSetState(info, mode);
     }
   }
