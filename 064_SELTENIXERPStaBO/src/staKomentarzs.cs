@@ -611,6 +611,7 @@ namespace SELTENIX.ERP.Sta.BO {
 			else 
 			{
 				_staKomentarzs = DataPortal.Fetch<staKomentarzs>(value); 
+				_staKomentarzs.MarkAsChild();
 			}
 
 			return _staKomentarzs;
@@ -628,6 +629,7 @@ namespace SELTENIX.ERP.Sta.BO {
 			else 
 			{
 				_staKomentarzs = DataPortal.Fetch<staKomentarzs>(value);
+				_staKomentarzs.MarkAsChild();
 			}
 
 			return _staKomentarzs;
