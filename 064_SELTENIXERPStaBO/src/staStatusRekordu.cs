@@ -456,7 +456,7 @@ namespace SELTENIX.ERP.Sta.BO
             if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
             {
                 staStatusRekordu o_staStatusRekordu = new staStatusRekordu();
-                o_staStatusRekordu.DataPortal_Delete(criteria);
+                Csla.Reflection.MethodCaller.CallMethod(o_staStatusRekordu, "DataPortal_Delete", criteria);
 			}
             else
                 DataPortal.Delete<staStatusRekordu>(criteria);
