@@ -676,7 +676,10 @@ private void DataPortal_Fetch_Generated(DaLinqDataContext ctx)
 				staRabatTypeCollection.MarkAsChild();
 			}
 			else
+			{
 				staRabatTypeCollection = DataPortal.Fetch<staStatusRekordus>(value);
+				staRabatTypeCollection.MarkAsChild();
+			}
 
 			return staRabatTypeCollection;
 		}
@@ -725,7 +728,10 @@ private void DataPortal_Fetch_Generated(DaLinqDataContext ctx)
 				staRabatTypeCollection.MarkAsChild();
 			}
 			else
+			{
 				staRabatTypeCollection = DataPortal.Fetch<staStatusRekordus>(value);
+				staRabatTypeCollection.MarkAsChild();
+			}
 
 			return staRabatTypeCollection;
 		}
