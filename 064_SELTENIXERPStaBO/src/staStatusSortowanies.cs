@@ -582,7 +582,10 @@ namespace SELTENIX.ERP.Sta.BO
         obj.MarkAsChild();
       }
       else
+      {
         obj = DataPortal.Fetch<staStatusSortowanies>(value);
+        obj.MarkAsChild();
+      }
       return obj;
     }
 
@@ -598,7 +601,10 @@ namespace SELTENIX.ERP.Sta.BO
         obj.MarkAsChild();
       }
       else
+      {
         obj = DataPortal.Fetch<staStatusSortowanies>(value);
+        obj.MarkAsChild();
+      }
       return obj;
     }
 
