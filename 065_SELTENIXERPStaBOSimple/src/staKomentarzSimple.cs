@@ -138,8 +138,8 @@ namespace SELTENIX.ERP.Sta.BO.Simple
         }
         /// <summary>
         /// Reads columns from child elements named after the properties. A missing element leaves
-        /// the field at its default (0 or null). An element with empty text makes Parse throw
-        /// FormatException instead of giving null.
+        /// the field at its default (0 or null). An element with empty text leaves a nullable
+        /// column null.
         /// </summary>
         public staKomentarzSimple(XmlNode node)
         {
@@ -153,22 +153,22 @@ namespace SELTENIX.ERP.Sta.BO.Simple
             if (childNode != null)
               IdKomentarza = Int64.Parse(childNode.InnerText, provider) ;
            childNode =  XmlHelper.GetChildWithName(node, "Id");
-            if (childNode != null)
+            if (childNode != null && !string.IsNullOrEmpty(childNode.InnerText))
               Id = Int64.Parse(childNode.InnerText, provider) ;
            childNode =  XmlHelper.GetChildWithName(node, "IdHistorii");
-            if (childNode != null)
+            if (childNode != null && !string.IsNullOrEmpty(childNode.InnerText))
               IdHistorii = Int64.Parse(childNode.InnerText, provider) ;
            // DateTime.Parse also accepts the ISO 8601 text that CreateXElementForColumns writes
            // for this column.
            childNode =  XmlHelper.GetChildWithName(node, "Data");
-            if (childNode != null)
+            if (childNode != null && !string.IsNullOrEmpty(childNode.InnerText))
               Data = DateTime.Parse(childNode.InnerText, provider) ;
            // Komentarz is taken as raw text, so an empty element gives an empty string, not null.
            childNode =  XmlHelper.GetChildWithName(node, "Komentarz");
             if (childNode != null)
               Komentarz = childNode.InnerText;
            childNode =  XmlHelper.GetChildWithName(node, "IdUzytkownika");
-            if (childNode != null)
+            if (childNode != null && !string.IsNullOrEmpty(childNode.InnerText))
               IdUzytkownika = Int32.Parse(childNode.InnerText, provider) ;
         }
         /// <summary>
