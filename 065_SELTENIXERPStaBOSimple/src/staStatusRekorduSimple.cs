@@ -135,15 +135,15 @@ namespace SELTENIX.ERP.Sta.BO.Simple
 			n = node.GetChildWithName("IdRekordu");
 			if (n!=null) this.IdRekordu = long.Parse(n.InnerText, prov);
 			n = node.GetChildWithName("IdStatusu");
-			if (n!=null) this.IdStatusu = long.Parse(n.InnerText, prov);
+			if (n!=null && !string.IsNullOrEmpty(n.InnerText)) this.IdStatusu = long.Parse(n.InnerText, prov);
 			n = node.GetChildWithName("Opis");
 			if (n!=null) this.Opis = n.InnerText;
 			n = node.GetChildWithName("Data");
 			// en-US rules read 03/04 as month first. The ISO 8601 form that XElement writes also
 			// parses here.
-			if (n!=null) this.Data = DateTime.Parse(n.InnerText, prov);
+			if (n!=null && !string.IsNullOrEmpty(n.InnerText)) this.Data = DateTime.Parse(n.InnerText, prov);
 			n = node.GetChildWithName("IdUzytkownika");
-			if (n!=null) this.IdUzytkownika = int.Parse(n.InnerText, prov);
+			if (n!=null && !string.IsNullOrEmpty(n.InnerText)) this.IdUzytkownika = int.Parse(n.InnerText, prov);
 			n = node.GetChildWithName("Id");
 			if (n!=null) this.Id = long.Parse(n.InnerText, prov);
 			n = node.GetChildWithName("IdStatusuUID");
