@@ -90,9 +90,8 @@ namespace SELTENIX.ERP.Sta.BO.Simple
                 this.IdStatusu = Int64.Parse(_child.InnerText, theCulture);
             
             _child = XmlHelper.GetChildWithName(node, "IdTabeli");
-            // Present but empty text throws rather than giving null, so a nullable column must be
-            // omitted, not written empty.
-            if (_child != null)
+            // Present but empty text keeps the default, the same as an omitted element.
+            if (_child != null && !String.IsNullOrEmpty(_child.InnerText))
                 this.IdTabeli = Int64.Parse(_child.InnerText, theCulture);
             
             _child = XmlHelper.GetChildWithName(node, "KodStatusu");
@@ -100,9 +99,9 @@ namespace SELTENIX.ERP.Sta.BO.Simple
                 this.KodStatusu = _child.InnerText;
             
             _child = XmlHelper.GetChildWithName(node, "CzySystemowy");
-            // Only the exact text "1" means true; "true", "True" or "0" all give false.
+            // The text "1" or "true" (any case) means true; anything else gives false.
             if (_child != null)
-                this.CzySystemowy = (_child.InnerText == "1" ? true : false);
+                this.CzySystemowy = (_child.InnerText == "1" || String.Equals(_child.InnerText, "true", StringComparison.OrdinalIgnoreCase) ? true : false);
             
             _child = XmlHelper.GetChildWithName(node, "Nazwa");
             if (_child != null)
@@ -114,14 +113,14 @@ namespace SELTENIX.ERP.Sta.BO.Simple
             
             _child = XmlHelper.GetChildWithName(node, "CzyPropozycja");
             if (_child != null)
-                this.CzyPropozycja = (_child.InnerText == "1" ? true : false);
+                this.CzyPropozycja = (_child.InnerText == "1" || String.Equals(_child.InnerText, "true", StringComparison.OrdinalIgnoreCase) ? true : false);
             
             _child = XmlHelper.GetChildWithName(node, "Kolor");
-            if (_child != null)
+            if (_child != null && !String.IsNullOrEmpty(_child.InnerText))
                 this.Kolor = Int32.Parse(_child.InnerText, theCulture);
             
             _child = XmlHelper.GetChildWithName(node, "KolorTla");
-            if (_child != null)
+            if (_child != null && !String.IsNullOrEmpty(_child.InnerText))
                 this.KolorTla = Int32.Parse(_child.InnerText, theCulture);
             
 
@@ -161,7 +160,7 @@ namespace SELTENIX.ERP.Sta.BO.Simple
                 this.KodStatusu = _childAtribute;
             
             _childAtribute = XmlHelper.GetAttributeValue(node, "CzySystemowy", false);
-            // As in the element reader, only "1" sets the flag.
+            // Unlike the element reader, only "1" sets the flag here.
             if (_childAtribute != null)
                 this.CzySystemowy = (_childAtribute == "1" ? true : false);
             
