@@ -86,7 +86,7 @@ namespace SELTENIX.ERP.Sta.BO.Simple
 			n = node.GetChildWithName("Id");
 			if (n!=null) this.Id = long.Parse(n.InnerText, prov);
 			n = node.GetChildWithName("IdHistorii");
-			if (n!=null) this.IdHistorii = long.Parse(n.InnerText, prov);
+			if (n!=null && !string.IsNullOrEmpty(n.InnerText)) this.IdHistorii = long.Parse(n.InnerText, prov);
 			n = node.GetChildWithName("IdPliku");
 			if (n!=null) this.IdPliku = long.Parse(n.InnerText, prov);
 		}
