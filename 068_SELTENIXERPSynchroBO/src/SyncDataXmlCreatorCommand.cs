@@ -674,9 +674,9 @@ WHERE RowNum BETWEEN ({4} - 1) * {5} + 1 AND {4} * {5}
                     }
                 }
 
-                // Unlike products, a head table with zero pages stays in the list here until
-                // Strona equals _IloscStron.
-                if (Strona == _IloscStron)
+                // As with products, a head table is removed once its last page is done, or at
+                // once when its count gave zero pages.
+                if (Strona == _IloscStron || (_IloscStron == 0 && TabelaStronicowana.Count > 0))
                 {
                     TabelaStronicowana.RemoveAt(0);
                     Strona = 0;
