@@ -40,6 +40,7 @@ namespace SELTENIX.ERP.Synchro.Client
           // start, and to have SQL connection settings.
           if (SynchronizacjaWTle.Instance.Synchronizacja != null && SynchronizacjaWTle.Instance.Synchronizacja.KonfiguracjaStanowiskaOdczytana != null && 
             SynchronizacjaWTle.Instance.Synchronizacja.KonfiguracjaStanowiskaOdczytana.UruchomAutomatycznie &&
+            SynchronizacjaWTle.Instance.Synchronizacja.SqlConnectionSetting != null &&
             SynchronizacjaWTle.Instance.Synchronizacja.SqlConnectionSetting.CzyUstawione())
           {
             // Waits 5000 ms after the app is shown. Since the app may close in that time, the core
