@@ -145,6 +145,8 @@ namespace SELTENIX.ERP.Tag.BO.Procedures
 		protected override void OnGetState(Csla.Serialization.Mobile.SerializationInfo info, Csla.Core.StateMode mode)
 		{
 			info.AddValue("_SqlQuery", _SqlQuery);
+			info.AddValue("_Uid", _Uid);
+			info.AddValue("_Cancel", _Cancel);
 
 			base.OnGetState(info, mode);
 		}
@@ -152,6 +154,8 @@ namespace SELTENIX.ERP.Tag.BO.Procedures
 		protected override void OnSetState(Csla.Serialization.Mobile.SerializationInfo info, Csla.Core.StateMode mode)
 		{
 			_SqlQuery = (string)info.Values["_SqlQuery"].Value;
+			_Uid = (Guid)info.Values["_Uid"].Value;
+			_Cancel = (bool)info.Values["_Cancel"].Value;
 
 			base.OnSetState(info, mode);
 		}
