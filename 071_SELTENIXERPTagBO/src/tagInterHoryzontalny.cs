@@ -309,7 +309,10 @@ namespace SELTENIX.ERP.Tag.BO
             if (Csla.ApplicationContext.LogicalExecutionLocation == Csla.ApplicationContext.LogicalExecutionLocations.Server)
             {
                 ret = new tagInterHoryzontalny();
-                ret.DataPortal_Fetch(criteria);
+                if (criteria is PrimaryKeysCriteria)
+                    ret.DataPortal_Fetch((PrimaryKeysCriteria)criteria);
+                else
+                    ret.DataPortal_Fetch(criteria);
             }
             else
                 ret = Csla.DataPortal.Fetch<tagInterHoryzontalny>(criteria);
@@ -326,7 +329,10 @@ namespace SELTENIX.ERP.Tag.BO
             {
                 ret = new tagInterHoryzontalny();
                 ret.Ctx = ctx;
-                ret.DataPortal_Fetch(criteria);
+                if (criteria is PrimaryKeysCriteria)
+                    ret.DataPortal_Fetch((PrimaryKeysCriteria)criteria);
+                else
+                    ret.DataPortal_Fetch(criteria);
             }
             else
                 ret = Csla.DataPortal.Fetch<tagInterHoryzontalny>(criteria);
@@ -346,7 +352,10 @@ namespace SELTENIX.ERP.Tag.BO
             if (Csla.ApplicationContext.LogicalExecutionLocation == Csla.ApplicationContext.LogicalExecutionLocations.Server)
             {
                 ret = new tagInterHoryzontalny();
-                ret.DataPortal_Fetch(criteria);
+                if (criteria is PrimaryKeysCriteria)
+                    ret.DataPortal_Fetch((PrimaryKeysCriteria)criteria);
+                else
+                    ret.DataPortal_Fetch(criteria);
             }
             else
                 ret = Csla.DataPortal.Fetch<tagInterHoryzontalny>(criteria);
@@ -364,7 +373,10 @@ namespace SELTENIX.ERP.Tag.BO
             {
                 ret = new tagInterHoryzontalny();
                 ret.Ctx = ctx;
-                ret.DataPortal_Fetch(criteria);
+                if (criteria is PrimaryKeysCriteria)
+                    ret.DataPortal_Fetch((PrimaryKeysCriteria)criteria);
+                else
+                    ret.DataPortal_Fetch(criteria);
             }
             else
                 ret = Csla.DataPortal.Fetch<tagInterHoryzontalny>(criteria);
@@ -450,7 +462,10 @@ namespace SELTENIX.ERP.Tag.BO
             if (Csla.ApplicationContext.LogicalExecutionLocation == Csla.ApplicationContext.LogicalExecutionLocations.Server)
             {
                 tagInterHoryzontalny obj = new tagInterHoryzontalny();
-                obj.DataPortal_Delete(criteria);
+                if (criteria is PrimaryKeysCriteria)
+                    obj.DataPortal_Delete((PrimaryKeysCriteria)criteria);
+                else
+                    obj.DataPortal_Delete(criteria);
             }
             else
             {
@@ -466,7 +481,10 @@ namespace SELTENIX.ERP.Tag.BO
             {
                 tagInterHoryzontalny obj = new tagInterHoryzontalny();
                 obj.Ctx = ctx;
-                obj.DataPortal_Delete(criteria);
+                if (criteria is PrimaryKeysCriteria)
+                    obj.DataPortal_Delete((PrimaryKeysCriteria)criteria);
+                else
+                    obj.DataPortal_Delete(criteria);
             }
             else
             {
@@ -1226,6 +1244,13 @@ p => 					 p.TableId == criteria.TableId &&  					 p.Id == criteria.Id);
         private void DataPortal_Delete(tagInterHoryzontalny item)
         {
             item.DataPortal_DeleteSelf();
+        }
+
+        private void DataPortal_Delete(PrimaryKeysCriteria criteria)
+        {
+            base.LoadProperty(TableIdProperty, criteria.TableId);
+            base.LoadProperty(IdProperty, criteria.Id);
+            DataPortal_DeleteSelf();
         }
 
 
