@@ -384,6 +384,7 @@ namespace SELTENIX.ERP.Tag.BO
 			}
 			else
 				item = Csla.DataPortal.Fetch<tagInterHoryzontalnys>(value);				
+			item.MarkAsChild();
 			return item;
 		}
 
@@ -399,6 +400,7 @@ namespace SELTENIX.ERP.Tag.BO
 			}
 			else
 				item = Csla.DataPortal.Fetch<tagInterHoryzontalnys>(value);				
+			item.MarkAsChild();
 			return item;
 		}
 
