@@ -501,6 +501,7 @@ public static tagInterWertykalnys GetChild(SqlQueryCriteria value)
 
 	}
 	
+	ret.MarkAsChild();
 	return ret;
 	
 }
@@ -521,6 +522,7 @@ internal static tagInterWertykalnys GetChild(SqlQueryCriteria value, DaLinqDataC
 
 
 	}
+	ret.MarkAsChild();
 	return ret;
 }
 
