@@ -1290,6 +1290,7 @@ namespace SELTENIX.ERP.Tag.BO
 			LoadProperty<byte>(CzySystemowyProperty, data.CzySystemowy);
 		}
 
+		[Transactional(TransactionalTypes.TransactionScope)]
 		protected override void DataPortal_Insert()
 		{
 			DataPortal_Insert_Generated();
