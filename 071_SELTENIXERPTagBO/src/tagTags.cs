@@ -316,6 +316,7 @@ namespace SELTENIX.ERP.Tag.BO
             else
                 // try to fetch remotly
                 returnObject = DataPortal.Fetch<tagTags>(value);
+            returnObject.MarkAsChild();
             return returnObject;
         }
         internal static tagTags GetChild(SqlQueryCriteria value, DaLinqDataContext ctx)
@@ -331,6 +332,7 @@ namespace SELTENIX.ERP.Tag.BO
             else
                 // try to fetch remotly
                 returnObject = DataPortal.Fetch<tagTags>(value);
+            returnObject.MarkAsChild();
             return returnObject;
         }
         public static tagTags Get(SqlQueryCriteria value)
