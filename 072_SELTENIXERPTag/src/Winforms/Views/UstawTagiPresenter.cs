@@ -119,6 +119,7 @@ namespace SELTENIX.ERP.Tag.Winforms.Views
 			DodajTagiDoElementTagi();
 			List.BeginSave((o, e) =>
 			{
+				if (e.Error != null) { cec.Finished(e.Error); return; }
 				cec.FinishAndCloseScope();
 			});
 		}
@@ -146,6 +147,7 @@ namespace SELTENIX.ERP.Tag.Winforms.Views
 				{
 					List.BeginSave(delegate(object o, Csla.Core.SavedEventArgs e)
 					{
+						if (e.Error != null) { cec.Finished(e.Error); return; }
 						foreach (Bo.WybierzTagi w in List)
 						{
 							// Rows are marked old after the save so they are not treated as new on
