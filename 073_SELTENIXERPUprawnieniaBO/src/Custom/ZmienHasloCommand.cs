@@ -52,7 +52,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Custom
         
         protected override void DataPortal_Execute()
         {
-            ExecuteDataSetQuery cmd = new ExecuteDataSetQuery(CheckUserCommand.getUserAndPrivQueryNew.Make(Ops.CurrentSession.User.UserLogin, StareHaslo,  QueryHelper.GetDecryptWherePart()));
+            ExecuteDataSetQuery cmd = new ExecuteDataSetQuery(CheckUserCommand.getUserAndPrivQueryNew.Make((Ops.CurrentSession.User.UserLogin ?? "").Replace("'", "''"), StareHaslo == null ? null : StareHaslo.Replace("'", "''"),  QueryHelper.GetDecryptWherePart()));
             DataPortal.Execute<ExecuteDataSetQuery>(cmd);
             System.Data.DataTable ret = cmd.DataSet.Tables[0];
             if (ret.Rows.Count == 0)
@@ -60,7 +60,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Custom
                 throw new LocalizationKeyException(lkNiepoprawneHaslo);
             }
 
-            cmd = new ExecuteDataSetQuery(CheckUserCommand.getUserAndPrivQueryNew.Make(Ops.CurrentSession.User.UserLogin, NoweHaslo, QueryHelper.GetDecryptWherePart()));
+            cmd = new ExecuteDataSetQuery(CheckUserCommand.getUserAndPrivQueryNew.Make((Ops.CurrentSession.User.UserLogin ?? "").Replace("'", "''"), NoweHaslo == null ? null : NoweHaslo.Replace("'", "''"), QueryHelper.GetDecryptWherePart()));
             DataPortal.Execute<ExecuteDataSetQuery>(cmd);
             ret = cmd.DataSet.Tables[0];
             if (ret.Rows.Count == 1)
