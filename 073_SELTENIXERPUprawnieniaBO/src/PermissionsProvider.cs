@@ -122,7 +122,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
                     finished(null, new AsyncArgs<MultiAccessResult>
                     {
                         Error = e.Error,
-                        Key = e.Object.Result
+                        Key = e.Object != null ? e.Object.Result : default(MultiAccessResult)
                     });
                 });
             }
