@@ -562,10 +562,8 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Schemas
                     relationship = new Relationship { TableRelated = Types[typeof(uprKontekst)], Name = "FK_StrukturaKontekstu_NadKontekst", PropertyName = "NadKontekst" };
                     relationship.RelationshipDetails = new System.Collections.Generic.List<SELTENIX.Core.Interfaces.Schema.IRelationshipDetail>();
                     relationshipDetails = relationship.RelationshipDetails;
-                    // The column pair is copied here exactly as written. Each side of a constraint
-                    // keeps its own RelationshipDetail list, and nothing checks that the two sides
-                    // agree.
-                    relationshipDetails.Add(new RelationshipDetail { Column = uprStrukturaKontekstu.ColumnsDictionary["IdKontekstu"], ColumnRelated = relationship.TableRelated.ColumnsDictionary["IdKontekstu"] });
+                    // Pairs IdNadKontekstu with the master key, as the detail side of this constraint does.
+                    relationshipDetails.Add(new RelationshipDetail { Column = uprStrukturaKontekstu.ColumnsDictionary["IdNadKontekstu"], ColumnRelated = relationship.TableRelated.ColumnsDictionary["IdKontekstu"] });
                     uprStrukturaKontekstu.Masters.Add(relationship);
                     #endregion
                     uprStrukturaKontekstu.Details = new System.Collections.Generic.List<SELTENIX.Core.Interfaces.Schema.IRelationship>();
