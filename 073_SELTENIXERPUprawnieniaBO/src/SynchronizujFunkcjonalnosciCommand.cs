@@ -45,12 +45,14 @@ namespace SELTENIX.ERP.Uprawnienia.BO
                         // Does not fit, delete it
                         current.Remove(item);
                         dict.Remove(item.Nazwa);
+                        somethingChanged = true;
                     }
                 }
                 else
                 {
                     // Delete
                     current.Remove(item);
+                    somethingChanged = true;
                 }
             }
             if (dict.Count > 0)
