@@ -244,6 +244,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
                         }
                         finally
                         {
+                            Ctx = null;
                             if (ctx.Connection.State == System.Data.ConnectionState.Open)
                                 ctx.Connection.Close();
                         }
@@ -335,6 +336,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
                         }
                         finally
                         {
+                            Ctx = null;
                             if (ctx.Connection.State == System.Data.ConnectionState.Open)
                                 ctx.Connection.Close();
                         }
@@ -434,6 +436,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
                         }
                         finally
                         {
+                            Ctx = null;
                             if (ctx.Connection.State == System.Data.ConnectionState.Open)
                                 ctx.Connection.Close();
                         }
@@ -1118,6 +1121,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
              {
                  if (result.Object != null)
                  {
+                     result.Object.MarkAsChild();
                      result.Object.MarkOld();
                  }
                  handlercompleted(sender, result);
