@@ -1390,6 +1390,7 @@ public void BeginGetStrukturaKontekstu1s(EventHandler<DataPortalResult<uprStrukt
 						{	
 							if (result.Object != null)
 							{
+								result.Object.MarkAsChild();
 								result.Object.MarkOld();
 							}
 							handlercompleted(sender, result);
