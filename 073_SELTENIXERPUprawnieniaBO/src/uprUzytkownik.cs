@@ -542,6 +542,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
 		[DoNotObfuscate]protected override void DataPortal_DeleteSelf()
 		{
 			bool omit = false;
+			OnDeleteBefore(ref omit);
 			if (!omit) DataPortal_DeleteSelf_Generated();
 		}
 

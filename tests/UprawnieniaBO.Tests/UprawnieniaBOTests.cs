@@ -38,6 +38,19 @@ namespace UprawnieniaBO.Tests
         }
 
         [TestMethod]
+        public void BuiltInAdministrator_DeletedThroughTheStaticDelete_IsRefused()
+        {
+            uprUzytkownik admin = uprUzytkownik.New();
+            uprUzytkownik.IdUzytkownikaProperty.Load(admin, 1);
+
+            var ex = Assert.ThrowsException<Csla.DataPortalException>(() => uprUzytkownik.Delete(admin));
+
+            var refusal = ex.InnerException as LocalizationKeyException;
+            Assert.IsNotNull(refusal, ex.ToString());
+            Assert.AreSame(uprUzytkownik.lkNieMoznaUsunacAdministratora, refusal.LocalizationKey);
+        }
+
+        [TestMethod]
         public void ActionFactory_New_GivesANewActionDescribedByTheSchema()
         {
             var factory = new uprAkcjaFactory();
