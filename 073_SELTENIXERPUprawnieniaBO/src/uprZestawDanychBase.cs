@@ -132,6 +132,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
 				{
 					if (result.Object != null)
 					{
+						result.Object.MarkAsChild();
 						result.Object.MarkOld();
 					}
 					handlercompleted(sender, result);
