@@ -581,6 +581,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
             }
             else
                 obj = DataPortal.Fetch<uprZestawDanychs>(value);
+            obj.MarkAsChild();
             return obj;
         }
         
@@ -596,6 +597,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
             }
             else
                 obj = DataPortal.Fetch<uprZestawDanychs>(value);
+            obj.MarkAsChild();
             return obj;
         }
         
