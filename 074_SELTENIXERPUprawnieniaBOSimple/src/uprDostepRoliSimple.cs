@@ -189,48 +189,48 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
             System.Xml.XmlNode propertyNode = null;
             System.Xml.XmlNodeList subNodes = null;
             // A missing element leaves its field untouched: Id stays 0 and the nullable IDs stay
-            // null. If an element is present, its text must hold a number; empty or non-numeric
-            // text makes int.Parse throw FormatException, and values outside the int range throw
-            // OverflowException.
+            // null. An empty element for a nullable ID also leaves it null. Otherwise the text must
+            // hold a number; non-numeric text (or empty text for Id) makes int.Parse throw
+            // FormatException, and values outside the int range throw OverflowException.
             propertyNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "Id");
             if ((propertyNode != null))
             {
                 this.Id = int.Parse(propertyNode.InnerText, cultureInfo);
             }
             propertyNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdRoli");
-            if ((propertyNode != null))
+            if ((propertyNode != null) && (propertyNode.InnerText.Length > 0))
             {
                 this.IdRoli = new Nullable<int>(int.Parse(propertyNode.InnerText, cultureInfo));
             }
             propertyNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdKontekstu");
-            if ((propertyNode != null))
+            if ((propertyNode != null) && (propertyNode.InnerText.Length > 0))
             {
                 this.IdKontekstu = new Nullable<int>(int.Parse(propertyNode.InnerText, cultureInfo));
             }
             propertyNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdAkcji");
-            if ((propertyNode != null))
+            if ((propertyNode != null) && (propertyNode.InnerText.Length > 0))
             {
                 this.IdAkcji = new Nullable<int>(int.Parse(propertyNode.InnerText, cultureInfo));
             }
             propertyNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdUprawnienia");
-            if ((propertyNode != null))
+            if ((propertyNode != null) && (propertyNode.InnerText.Length > 0))
             {
                 this.IdUprawnienia = new Nullable<int>(int.Parse(propertyNode.InnerText, cultureInfo));
             }
             // IdWartosci is the only ID held as long, so it is parsed with long.Parse and accepts
             // values beyond the int range.
             propertyNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdWartosci");
-            if ((propertyNode != null))
+            if ((propertyNode != null) && (propertyNode.InnerText.Length > 0))
             {
                 this.IdWartosci = new Nullable<long>(long.Parse(propertyNode.InnerText, cultureInfo));
             }
             propertyNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdWlasciwosci");
-            if ((propertyNode != null))
+            if ((propertyNode != null) && (propertyNode.InnerText.Length > 0))
             {
                 this.IdWlasciwosci = new Nullable<int>(int.Parse(propertyNode.InnerText, cultureInfo));
             }
             propertyNode = SELTENIX.Core.Interfaces.XmlHelper.GetChildWithName(node, "IdZestawuDanych");
-            if ((propertyNode != null))
+            if ((propertyNode != null) && (propertyNode.InnerText.Length > 0))
             {
                 this.IdZestawuDanych = new Nullable<int>(int.Parse(propertyNode.InnerText, cultureInfo));
             }
