@@ -153,9 +153,10 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
 				Nazwa = tmpNode.InnerText;
 
 			tmpNode = XmlHelper.GetChildWithName(node, "CzyTypBo");
-			// Only the exact text "1" gives true. Any other present text gives false, never null.
+			// The text "1" or "true" gives true, other text gives false, and an empty element
+			// gives null.
 			if (tmpNode != null)
-				CzyTypBo = (tmpNode.InnerText == "1" ? true : false);
+				CzyTypBo = (tmpNode.InnerText == string.Empty ? (bool?)null : (tmpNode.InnerText == "1" || tmpNode.InnerText == "true"));
 
 			tmpNode = XmlHelper.GetChildWithName(node, "AppVars");
 			if (tmpNode != null)

@@ -1,0 +1,29 @@
+using System.Xml;
+using System.Xml.Linq;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using SELTENIX.ERP.Uprawnienia.BO.Simple;
+
+namespace UprawnieniaBO.Tests
+{
+    /// <summary>
+    /// The permissions module's simple objects (074) read back the XML that they write themselves.
+    /// </summary>
+    [TestClass]
+    public class UprawnieniaSimpleTests
+    {
+        static XmlNode AsNode(XElement element)
+        {
+            var doc = new XmlDocument();
+            doc.LoadXml(element.ToString());
+            return doc.DocumentElement;
+        }
+
+        [TestMethod]
+        public void Context_ReadsBackItsOwnXml_WithItsBusinessTypeFlagSet()
+        {
+            var kontekst = new uprKontekstSimple(AsNode(new uprKontekstSimple { IdKontekstu = 4, Nazwa = "Towary", CzyTypBo = true }.CreateXElementForColumns()));
+
+            Assert.AreEqual(true, kontekst.CzyTypBo);
+        }
+    }
+}
