@@ -82,8 +82,8 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
 		}
 		
 		/// <summary>
-		/// A missing child element keeps the default; an element with empty text throws in
-		/// Int32.Parse rather than producing null.
+		/// A missing child element keeps the default; an empty IdKontekstu or IdNadKontekstu
+		/// element gives null.
 		/// </summary>
 		public uprStrukturaKontekstuSimple(XmlNode node)
 		{
@@ -95,12 +95,10 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
 			if (nodeElement!=null) IdStrukturyKOntekstu = Int32.Parse(nodeElement.InnerText, Culture);
 
 			nodeElement=XmlHelper.GetChildWithName(node,"IdKontekstu");
-			if (nodeElement!=null) IdKontekstu = Int32.Parse(nodeElement.InnerText, Culture);
+			if (nodeElement!=null && nodeElement.InnerText.Length > 0) IdKontekstu = Int32.Parse(nodeElement.InnerText, Culture);
 
 			nodeElement=XmlHelper.GetChildWithName(node,"IdNadKontekstu");
-			// Storing the parsed int in the nullable property gives a value, never null, once the
-			// element is present.
-			if (nodeElement!=null) IdNadKontekstu = Int32.Parse(nodeElement.InnerText, Culture);
+			if (nodeElement!=null && nodeElement.InnerText.Length > 0) IdNadKontekstu = Int32.Parse(nodeElement.InnerText, Culture);
 
 			nodeElement=XmlHelper.GetChildWithName(node,"NazwaNadrzednejWlasciwosci");
 			if (nodeElement!=null) NazwaNadrzednejWlasciwosci = nodeElement.InnerText;
@@ -130,8 +128,8 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
 		}
 
 		/// <summary>
-		/// Null ids and a null name produce empty elements, which the element-based reader cannot
-		/// parse back for the ids.
+		/// Null ids and a null name produce empty elements; the element-based reader reads the
+		/// empty ids back as null.
 		/// </summary>
 		public XElement CreateXElementForColumns()
 		{

@@ -25,5 +25,14 @@ namespace UprawnieniaBO.Tests
 
             Assert.AreEqual(true, kontekst.CzyTypBo);
         }
+
+        [TestMethod]
+        public void TopLevelStructure_ReadsBackItsOwnXml_WithNoParentContext()
+        {
+            var struktura = new uprStrukturaKontekstuSimple(AsNode(new uprStrukturaKontekstuSimple { IdStrukturyKOntekstu = 2, IdKontekstu = 4 }.CreateXElementForColumns()));
+
+            Assert.AreEqual(4, struktura.IdKontekstu);
+            Assert.IsNull(struktura.IdNadKontekstu);
+        }
     }
 }
