@@ -132,7 +132,7 @@ public class uprUzytkownikSimple : IuprUzytkownikDal, IBusinessSimpleElement, IS
 			new XElement("Haslo", this.Haslo),
 			new XElement("Login", this.Login),
 			new XElement("Opis", this.Opis),
-			new XElement("HasloHash", this.HasloHash),
+			new XElement("HasloHash", this.HasloHash != null ? Convert.ToBase64String(this.HasloHash) : null),
 			new XElement("DataUtworzenia", this.DataUtworzenia),
 			new XElement("DataModyfikacji", this.DataModyfikacji));
 		return xx;
