@@ -17,6 +17,9 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
         public Nullable<Guid> IdZestawuDanychUID;
 
         public uprZestawDanychSimple uprZestawDanych;
+
+        [ThreadStatic]
+        private static bool kopiowanieZestawu;
         
         public int IdWartosci { get; set; }
         public string Nazwa { get; set; }
@@ -30,8 +33,8 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
 
         /// <summary>
         /// Every scalar is read through the Dal interface, so the item must also implement it or
-        /// the cast throws. The parent data set is copied only when present, otherwise it stays
-        /// null.
+        /// the cast throws. The parent data set is copied only when present and not already being
+        /// copied on this thread, otherwise it stays null.
         /// </summary>
         public uprWartoscZestawuDanychSimple(IuprWartoscZestawuDanych item)
         {
@@ -43,9 +46,17 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
             this.WartoscSql = ((IuprWartoscZestawuDanychDal)item).WartoscSql;
             this.Guids = ((IuprWartoscZestawuDanychDal)item).Guids;
 
-            if (item.uprZestawDanych != null)
+            if (item.uprZestawDanych != null && !kopiowanieZestawu)
             {
-                this.uprZestawDanych = new uprZestawDanychSimple(item.uprZestawDanych);
+                kopiowanieZestawu = true;
+                try
+                {
+                    this.uprZestawDanych = new uprZestawDanychSimple(item.uprZestawDanych);
+                }
+                finally
+                {
+                    kopiowanieZestawu = false;
+                }
             }
         }
         public uprWartoscZestawuDanychSimple(XmlNode node)

@@ -1,7 +1,9 @@
+using System.Collections.Generic;
 using System.Xml;
 using System.Xml.Linq;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using SELTENIX.ERP.Uprawnienia.BO.Simple;
+using SELTENIX.ERP.Uprawnienia.Interfaces;
 
 namespace UprawnieniaBO.Tests
 {
@@ -33,6 +35,47 @@ namespace UprawnieniaBO.Tests
 
             Assert.AreEqual(4, struktura.IdKontekstu);
             Assert.IsNull(struktura.IdNadKontekstu);
+        }
+
+        class ZestawDanych : IuprZestawDanych
+        {
+            public int IdZestawuDanych { get; set; }
+            public int IdKontekstu { get; set; }
+            public string Nazwa { get; set; }
+            public string FormatZapytania { get; set; }
+            public string Filtr { get; set; }
+            IList<IuprWartoscZestawuDanych> wartosci;
+            int odczyty;
+            // A copy that copies the set again for each value reads the values endlessly; it fails here, not in a stack overflow that ends the test host.
+            public IList<IuprWartoscZestawuDanych> uprWartoscZestawuDanychs
+            {
+                get { if (++odczyty > 10) throw new AssertFailedException("the set's values are copied again and again"); return wartosci; }
+                set { wartosci = value; }
+            }
+        }
+
+        class WartoscZestawuDanych : IuprWartoscZestawuDanych, IuprWartoscZestawuDanychDal
+        {
+            public IuprZestawDanych uprZestawDanych { get; set; }
+            public int IdWartosci { get; set; }
+            public string Nazwa { get; set; }
+            public string Wartosc { get; set; }
+            public int IdZestawuDanych { get; set; }
+            public string PermissionPropertyName { get; set; }
+            public string WartoscSql { get; set; }
+            public string Guids { get; set; }
+        }
+
+        [TestMethod]
+        public void DataSetCopy_OfValuesPointingBackAtTheirSet_EndsWithEachValueOnTheCopy()
+        {
+            var zestaw = new ZestawDanych { IdZestawuDanych = 3, uprWartoscZestawuDanychs = new List<IuprWartoscZestawuDanych>() };
+            zestaw.uprWartoscZestawuDanychs.Add(new WartoscZestawuDanych { IdWartosci = 8, IdZestawuDanych = 3, uprZestawDanych = zestaw });
+
+            var kopia = new uprZestawDanychSimple(zestaw);
+
+            Assert.AreEqual(1, kopia.uprWartoscZestawuDanychList.Count);
+            Assert.AreSame(kopia, kopia.uprWartoscZestawuDanychList[0].uprZestawDanych);
         }
     }
 }
