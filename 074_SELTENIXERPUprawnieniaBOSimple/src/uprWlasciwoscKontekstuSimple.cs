@@ -82,16 +82,16 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
             temp = XmlHelper.GetChildWithName(node, "IdWlasciwosci");
             if (temp != null) IdWlasciwosci = int.Parse(temp.InnerText, ci);
             temp = XmlHelper.GetChildWithName(node, "IdKontekstu");
-            // A present IdKontekstu element must hold a number; empty text throws, so a null
-            // context can only be expressed by leaving the element out.
-            if (temp != null) IdKontekstu = int.Parse(temp.InnerText, ci);
+            // A present IdKontekstu element holds a number; an empty element or a missing one
+            // leaves the context null.
+            if (temp != null && !string.IsNullOrEmpty(temp.InnerText)) IdKontekstu = int.Parse(temp.InnerText, ci);
             temp = XmlHelper.GetChildWithName(node, "Nazwa");
             if (temp != null) Nazwa = temp.InnerText;
             temp = XmlHelper.GetChildWithName(node, "FromSql");
-            // Any text other than "1" yields false, so absence is the only way to keep this null.
-            if (temp != null) FromSql = (temp.InnerText == "1");
+            // "1" or "true" yields true, an empty element null, and any other text false.
+            if (temp != null) FromSql = (temp.InnerText == string.Empty ? (bool?)null : (temp.InnerText == "1" || temp.InnerText == "true"));
             temp = XmlHelper.GetChildWithName(node, "InUi");
-            if (temp != null) InUi = (temp.InnerText == "1");
+            if (temp != null) InUi = (temp.InnerText == string.Empty ? (bool?)null : (temp.InnerText == "1" || temp.InnerText == "true"));
         }
         /// <summary>
         /// wersja is ignored; the second parameter only distinguishes the attribute-reading
@@ -117,7 +117,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
     	public XElement CreateXElementForColumns()
         {
 	        // Null nullable values become empty elements and bools become "true"/"false", which
-	        // the child-element constructor reads back as false.
+	        // the child-element constructor reads back.
 	        XElement itemXElement = new XElement("uprWlasciwoscKontekstu",
                                                new XElement("IdWlasciwosci", IdWlasciwosci),
                                                new XElement("IdKontekstu", IdKontekstu),
