@@ -152,7 +152,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="uprKontekst_uprStrukturaKontekstu", Storage="_NadKontekst", ThisKey="IdNadKontekstu", OtherKey="IdKontekstu", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="uprKontekst_uprStrukturaKontekstu1", Storage="_NadKontekst", ThisKey="IdNadKontekstu", OtherKey="IdKontekstu", IsForeignKey=true)]
 		public uprKontekst NadKontekst
 		{
 			get

@@ -168,7 +168,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO.DAL
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="uprKontekst_uprStrukturaKontekstu", Storage="_StrukturaKontekstu1s", ThisKey="IdKontekstu", OtherKey="IdNadKontekstu")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="uprKontekst_uprStrukturaKontekstu1", Storage="_StrukturaKontekstu1s", ThisKey="IdKontekstu", OtherKey="IdNadKontekstu")]
 		public EntitySet<uprStrukturaKontekstu> StrukturaKontekstu1s
 		{
 			get

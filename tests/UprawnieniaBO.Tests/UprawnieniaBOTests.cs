@@ -64,5 +64,17 @@ namespace UprawnieniaBO.Tests
             CollectionAssert.AreEqual(new[] { "IdAkcji", "Nazwa" }, table.Columns.Select(c => c.Name).ToArray());
             Assert.IsTrue(table.Details.Cast<SELTENIX.Core.Interfaces.Schema.Relationship>().Any(d => d.PropertyName == "InterKontekstAkcjas"));
         }
+
+        [TestMethod]
+        public void DataContextMapping_PairsAContextsSubcontextsWithTheirParentContext()
+        {
+            var model = new System.Data.Linq.Mapping.AttributeMappingSource().GetModel(typeof(SELTENIX.ERP.Uprawnienia.BO.DAL.DaLinqDataContext));
+
+            var kontekst = model.GetMetaType(typeof(SELTENIX.ERP.Uprawnienia.BO.DAL.uprKontekst));
+            var struktura = model.GetMetaType(typeof(SELTENIX.ERP.Uprawnienia.BO.DAL.uprStrukturaKontekstu));
+
+            Assert.AreEqual("NadKontekst", kontekst.Associations.Single(a => a.ThisMember.Name == "StrukturaKontekstu1s").OtherMember.Name);
+            Assert.AreEqual("StrukturaKontekstu1s", struktura.Associations.Single(a => a.ThisMember.Name == "NadKontekst").OtherMember.Name);
+        }
     }
 }
