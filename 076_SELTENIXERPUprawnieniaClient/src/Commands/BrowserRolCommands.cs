@@ -92,7 +92,7 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Commands {
             // started; the Close handler below enables it again.
             cmd.SetEnabled(lkScopeRunning.Key, false);
             uprUzytkowniks.BeginGet((ob,eb) => {
-                if (eb.Error != null) { cec.Finished(eb); } else {
+                if (eb.Error != null) { cmd.SetEnabled(lkScopeRunning.Key, true); cec.Finished(eb); } else {
                 uprUzytkowniks us = eb.Object;
                 
                 var checkables = us.Select(o => new CheckableUzytkownik { RealObject = o });
