@@ -190,8 +190,10 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Commands
                         };
                     matrixScope.Elements["DataSource"] = dataSource;
                     matrixScope.Elements["DataType"] = typeof(CheckableRole);
+                    EventHandler reload = null;
                     matrixScope.AddCommandHandler(ExecutionStage.PostRun, "Close", (o1, e1) =>
                         {
+                            Scope.RemoveHandler(ScopeEvent.PostRun.ToString(), reload);
                             // The command is re-enabled only while it is still attached to a
                             // scope.
                             if (cmd.Scope != null)
@@ -264,7 +266,7 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Commands
                               };
 
                     // aktualizowanie zawartości panelu View w zależności od aktualnego uzytkownika
-                    Scope.AddHandler(ScopeEvent.PostRun, (o, e) =>
+                    Scope.AddHandler(ScopeEvent.PostRun, reload = (o, e) =>
                         { assignCurrent(); });
 
                     matrixScope.InputCommands.Add(new CommandObject() { Name = "SaveRoles", Attribute = new GinaCommandAttribute(), 
