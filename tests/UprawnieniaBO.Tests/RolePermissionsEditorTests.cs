@@ -1,3 +1,4 @@
+using System.Reflection;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using SELTENIX.ERP.Uprawnienia.BO;
 using SELTENIX.ERP.Uprawnienia.Client.Editors.Helpers;
@@ -76,6 +77,38 @@ namespace UprawnieniaBO.Tests
             fzu.ZabronionoWykonywania = false;
             Assert.AreEqual(false, fzu.ZabronionoOgladania);
             Assert.AreEqual(0, beu.funkcjonalnosciRoli.Count);
+        }
+
+        [TestMethod]
+        public void PropertyDeniedForReadingAndWriting_IsExportedWithBothDenials()
+        {
+            KontekstZUprawnieniami kzu; AkcjaZUprawnieniami usun;
+            var beu = NewEditor(out kzu, out usun);
+            foreach (var a in new[] { new { Id = 1, Nazwa = "All" }, new { Id = 2, Nazwa = "Read" }, new { Id = 3, Nazwa = "Write" } })
+            {
+                var akcja = (uprAkcja)new uprAkcjaFactory().New();
+                uprAkcja.IdAkcjiProperty.Load(akcja, a.Id);
+                akcja.Nazwa = a.Nazwa;
+                beu.AkcjeDict.Set(a.Id, a.Nazwa, akcja);
+            }
+            beu.interKontekstAkcja = uprInterKontekstAkcjas.NewChild();
+            var cena = uprWlasciwoscKontekstu.NewChild();
+            cena.IdKontekstu = kzu.kontekst.IdKontekstu;
+            cena.InUi = true;
+            cena.Nazwa = "Cena";
+            beu.wlasciwosci = uprWlasciwoscKontekstus.NewChild();
+            beu.wlasciwosci.Add(cena);
+            beu.kontekstyZUprawnieniami.Add(kzu);
+            var wzu = new WlasciwoscZUprawnieniami { beu = beu, kontekst = kzu.kontekst, wlasciwosc = cena };
+            wzu.ZabronionoRead = true;
+            wzu.ZabronionoWrite = true;
+
+            var eksport = typeof(BindowalnyEdytorUprawnien).Assembly.GetType("SELTENIX.ERP.Uprawnienia.Client.Editors.EksportRoli")
+                .GetMethod("EksportujDoSql", BindingFlags.Static | BindingFlags.NonPublic);
+            var sql = (string)eksport.Invoke(null, new object[] { beu.rola, beu });
+
+            StringAssert.Contains(sql, "where nazwa = 'Read'");
+            StringAssert.Contains(sql, "where nazwa = 'Write'");
         }
     }
 }

@@ -138,7 +138,7 @@ insert into uprFunkcjonalnoscRoli (IdRoli, IdFunkcjonalnosci, IdTypuZabronienia)
             sb.AppendFormat(UprawnienieRoliString2,
               EscapeSql(kontekstZUprawnieniami.kontekst.Nazwa),
               "Read",2, EscapeSql(wlasciwosc.wlasciwosc.Nazwa));
-          else
+          if (wlasciwosc.ZabronionoWrite != false)
             sb.AppendFormat(UprawnienieRoliString2,
               EscapeSql(kontekstZUprawnieniami.kontekst.Nazwa),
               "Write",2, EscapeSql(wlasciwosc.wlasciwosc.Nazwa));
