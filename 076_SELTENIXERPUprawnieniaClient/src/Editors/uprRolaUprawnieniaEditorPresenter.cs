@@ -291,11 +291,13 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Editors {
           beu.zestawyDanych = e.Object;
           // A synthetic "Wszystko" range with IdKontekstu -1 goes at index 0. It is stored in the
           // cached list, so every later editor sees it without it being inserted again.
-          var vzd = uprZestawDanych.NewChild();
-          e.Object.Insert(0, vzd);
-          vzd.Nazwa = lkWszystkieObiekty.Localize();
-          vzd.IdKontekstu = -1;
-          Cops.Registry.Cache["Uprawnienia.zestawyDanych"] = e.Object;
+          if (e.Error == null) {
+            var vzd = uprZestawDanych.NewChild();
+            e.Object.Insert(0, vzd);
+            vzd.Nazwa = lkWszystkieObiekty.Localize();
+            vzd.IdKontekstu = -1;
+            Cops.Registry.Cache["Uprawnienia.zestawyDanych"] = e.Object;
+          }
           ape.AssignResult(e);
         });
       } else beu.zestawyDanych = zestawyDanych;
