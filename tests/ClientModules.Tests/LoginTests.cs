@@ -173,6 +173,13 @@ namespace ClientModules.Tests
         }
 
         [TestMethod]
+        public void CanAccessObject_for_a_context_the_program_does_not_define_lets_it_through()
+        {
+            var service = Service(Dostep(2, 2, 1));
+            Assert.AreSame(AccessResult.AllowedContextNotExists, service.CanAccessObject("Nieznany", "Read", new object()));
+        }
+
+        [TestMethod]
         public void CanAccessContext_without_any_access_of_the_roles_refuses_and_an_access_to_everything_allows()
         {
             Assert.IsFalse(Service().CanAccessContext("Towar", "Read").Can);

@@ -75,6 +75,13 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Services
                 dostepyRol = e.Key.DostepyRolUzytkownika;
                 funkcjonalnosciRol = e.Key.FunkcjonalnosciRolUzytkownika;
                 currentUser = e.Key.Uzytkownik;
+                cachedPermissions = new DictionaryCascade<string, string, AccessResult>();
+                funcAccess.Clear();
+                conditionalContextAccess.Clear();
+                conditionalPropertyAccess.Clear();
+                hasConditionalContextAccess = null;
+                hasConditionalPropertyAccess = null;
+                _HasAllAllow = null;
                 finished(this, AsyncArgs.Empty);
             });
         }
@@ -1341,6 +1348,8 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Services
 
             uprKontekst ctx = contextsDictionary.GetByIndex1(contextName);
             uprAkcja action = actionsDictionary.GetByIndex1(actionName);
+            if (ctx == null) return AccessResult.AllowedContextNotExists;
+            if (action == null) return AccessResult.AllowedActionNotExists;
             int ctxId = ctx.IdKontekstu;
 
             Type t = Ops.BoTypes.GetOrDefault(contextName);
@@ -1597,6 +1606,7 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Services
             uprAkcja action = actionsDictionary.GetByIndex1(propertyActionName);
 
             if (ctx == null) return AccessResult.AllowedContextNotExists;
+            if (action == null) return AccessResult.AllowedActionNotExists;
 
             int ctxId = ctx.IdKontekstu;
             uprWlasciwoscKontekstu prop = null;
