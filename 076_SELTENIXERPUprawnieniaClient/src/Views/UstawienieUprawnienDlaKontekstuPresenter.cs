@@ -229,6 +229,11 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Views
 					// The next step runs only from the save callback, after the save has finished.
 					uk.BeginSave(delegate(object o, Csla.Core.SavedEventArgs e)
 								 {
+									 if (e.Error != null)
+									 {
+										 cec.Finished(e);
+										 return;
+									 }
 									 uk.MarkOld();
 									 doContinue(this, EventArgs.Empty);
 								 });
