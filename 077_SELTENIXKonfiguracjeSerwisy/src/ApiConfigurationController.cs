@@ -166,6 +166,7 @@ namespace SELTENIX.Konfiguracje.Serwisy
         public void SaveAccounts(ApiAccountsConfig accounts)
         {
             var filePath = GetAccountsConfigFilePath();
+            Directory.CreateDirectory(Path.GetDirectoryName(filePath));
 
             var xmls = new XmlSerializer(typeof(ApiAccountsConfig));
             FileStream fs = new FileStream(filePath, FileMode.Create);
