@@ -208,6 +208,7 @@ namespace SELTENIX.Konfiguracje.Serwisy
         public void SaveAccounts(AccountsConfig accounts)
         {
             var filePath = GetAccountsConfigFilePath();
+            Directory.CreateDirectory(ConfigDir);
 
             var xmls = new XmlSerializer(typeof(AccountsConfig));
             FileStream fs = new FileStream(filePath, FileMode.Create);

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using SELTENIX.Konfiguracje.Serwisy;
 
@@ -30,6 +31,27 @@ namespace KonfiguracjeSerwisy.Tests
             Assert.AreEqual(2, read.portsConfig.Ports.Count);
             Assert.AreEqual("8090", read.portsConfig.Ports[1].Port);
             Assert.AreEqual("8090", cc.GetCurrentInstancePort().Port);
+        }
+
+        [TestMethod]
+        public void HostingAccounts_SavedWhenTheFolderIsMissing()
+        {
+            // The folder is moved aside, as on a machine where nothing was saved yet, and put back after.
+            string dir = Path.Combine(ConfigFolder.Root, "SELTENIX");
+            Directory.Move(dir, dir + "-aside");
+            try
+            {
+                var cfg = new AccountsConfig();
+                cfg.Accounts.Add(new HostingAccount { AccountName = "pierwsza" });
+                ConfigurationController.Instance.SaveAccounts(cfg);
+                Assert.AreEqual("pierwsza", ConfigurationController.Instance.GetAccounts().Accounts[0].AccountName);
+            }
+            finally
+            {
+                if (Directory.Exists(dir))
+                    Directory.Delete(dir, true);
+                Directory.Move(dir + "-aside", dir);
+            }
         }
 
         [TestMethod]
