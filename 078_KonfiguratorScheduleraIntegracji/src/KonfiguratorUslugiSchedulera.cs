@@ -224,7 +224,13 @@ namespace KonfiguratorScheduleraIntegracji
 					MyDel d = delegate()
 				{
 					// Waits up to ten minutes before hiding the spinner and refreshing.
-					svc.WaitForStatus(ServiceControllerStatus.Stopped, new TimeSpan(0, 10, 0));
+					try
+					{
+						svc.WaitForStatus(ServiceControllerStatus.Stopped, new TimeSpan(0, 10, 0));
+					}
+					catch (System.ServiceProcess.TimeoutException)
+					{
+					}
 					Sync.SyncDelayed = delegate() {
 						processingControl.Visible = false;
 						RefreshServiceState();
@@ -239,7 +245,13 @@ namespace KonfiguratorScheduleraIntegracji
 					processingControl.Visible = true;
 					MyDel d = delegate()
 					{
-						svc.WaitForStatus(ServiceControllerStatus.Running, new TimeSpan(0, 10, 0));
+						try
+						{
+							svc.WaitForStatus(ServiceControllerStatus.Running, new TimeSpan(0, 10, 0));
+						}
+						catch (System.ServiceProcess.TimeoutException)
+						{
+						}
 						Sync.SyncDelayed = delegate()
 						{
 							processingControl.Visible = false;
