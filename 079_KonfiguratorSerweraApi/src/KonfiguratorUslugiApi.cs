@@ -207,7 +207,13 @@ namespace KonfiguratorSerweraApi
                     Sync.ExecUnsafe = delegate {
                                 // WaitForStatus throws a TimeoutException if Stopped is not
                                 // reached within 10 minutes.
-                                svc.WaitForStatus(ServiceControllerStatus.Stopped, new TimeSpan(0,10,0));
+                                try
+                                {
+                                    svc.WaitForStatus(ServiceControllerStatus.Stopped, new TimeSpan(0,10,0));
+                                }
+                                catch (System.ServiceProcess.TimeoutException)
+                                {
+                                }
                         Sync.SyncDelayed = delegate {
                             processingControl.Visible = false;
                             RefreshServiceState();
@@ -220,7 +226,13 @@ namespace KonfiguratorSerweraApi
                     processingControl.Visible = true;
                     Sync.ExecUnsafe = delegate
                     {
-                        svc.WaitForStatus(ServiceControllerStatus.Running, new TimeSpan(0, 10, 0));
+                        try
+                        {
+                            svc.WaitForStatus(ServiceControllerStatus.Running, new TimeSpan(0, 10, 0));
+                        }
+                        catch (System.ServiceProcess.TimeoutException)
+                        {
+                        }
                         Sync.SyncDelayed = delegate {
                             processingControl.Visible = false;
                             RefreshServiceState();
