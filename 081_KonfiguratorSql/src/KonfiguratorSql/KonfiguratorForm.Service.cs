@@ -81,8 +81,8 @@ namespace KonfiguratorSql
                  }
                  catch (Exception ex)
                  {
-                     // Called directly on the pool thread, with Success left null.
-                     finished(null, new AsyncArgs { Error = ex });
+                     // Queued to the UI thread, with Success left null.
+                     Sync.SyncDelayed = () => finished(null, new AsyncArgs { Error = ex });
                  }
             };
         }
