@@ -79,6 +79,8 @@ namespace KonfiguratorSql
 
         private void buttonStop_Click(object sender, EventArgs e)
         {
+            if (this.Current == null)
+                return;
             DoStopItem(this.Current);
         }
 
@@ -113,6 +115,8 @@ namespace KonfiguratorSql
 
         private void buttonStart_Click(object sender, EventArgs e)
         {
+            if (this.Current == null)
+                return;
             DoStartItem(this.Current);
 
         }
