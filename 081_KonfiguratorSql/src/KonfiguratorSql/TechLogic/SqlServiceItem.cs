@@ -466,18 +466,17 @@ namespace KonfiguratorSql.TechLogic
             }
 
 
-            // PropsItem is dereferenced here without a null check, so GetInfo needs instance
-            // settings attached.
-            if (PropsItem.UsesDynamicTcpPorts)
+            // Port details are listed only when instance settings are attached.
+            if (PropsItem != null && PropsItem.UsesDynamicTcpPorts)
             {
                 informacje.Append(indent).AppendLine("Stosuje dynamiczne porty TCP dla połączeń");
             }
-            if (PropsItem.StaticTcpPort != null)
+            if (PropsItem != null && PropsItem.StaticTcpPort != null)
             {
                 informacje.Append(indent).AppendLine(String.Format("Stosuje statyczny port TCP o numerze: {0}", PropsItem.StaticTcpPort));
             }
 
-            if (PropsItem.StaticTcpPort != null)
+            if (PropsItem != null && PropsItem.StaticTcpPort != null)
             {
                 if (IsStaticPortEnabledInFirewall == false)
                 {
@@ -531,7 +530,7 @@ namespace KonfiguratorSql.TechLogic
             }
             else // nieaktywny lub niezainstalowany
             {
-                if (PropsItem.StaticTcpPort != null && (IsStaticPortEnabledInFirewall != false || IsProgramEnabledInFirewall != false))
+                if (PropsItem != null && PropsItem.StaticTcpPort != null && (IsStaticPortEnabledInFirewall != false || IsProgramEnabledInFirewall != false))
                 {
                     informacje.Append(indent).AppendLine("Zdalny dostęp jest możliwy przez wskazanie portu TCP");
                 }
