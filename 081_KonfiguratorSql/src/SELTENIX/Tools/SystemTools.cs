@@ -275,9 +275,8 @@ namespace SELTENIX.Tools
                 return new Version(0, 0, 0, 0);
             }
 
-            // Throws if the DLL has no version resource, since the Version constructor rejects
-            // null.
-            return new Version(fileVersionInfo.FileVersion);
+            // Built from the numeric parts; a DLL without a version resource yields 0.0.0.0.
+            return new Version(fileVersionInfo.FileMajorPart, fileVersionInfo.FileMinorPart, fileVersionInfo.FileBuildPart, fileVersionInfo.FilePrivatePart);
         }
 
 
