@@ -55,7 +55,15 @@ namespace SELTENIX.Wcf.Services
                             // not reloaded.
                             watcher.Changed += (o, e) =>
                                 {
-                                    LoadFile();
+                                    try
+                                    {
+                                        LoadFile();
+                                    }
+                                    catch (Exception)
+                                    {
+                                        // The file may be locked or partly written; a later
+                                        // change event loads it again.
+                                    }
                                 };
                             watcher.EnableRaisingEvents = true;
                         }
