@@ -1,3 +1,5 @@
+using System;
+using System.Diagnostics;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using Microsoft.Win32;
 using SELTENIX.Tools;
@@ -29,6 +31,27 @@ namespace Konfiguratory.Tests
             {
                 Registry.LocalMachine.DeleteSubKeyTree(ServiceKey);
             }
+        }
+
+        /// <summary>
+        /// The configurators run InstallUtil through ProcessTools with its output redirected; a
+        /// program that prints nothing, its errors not redirected, still reports back.
+        /// </summary>
+        [TestMethod]
+        public void ProgramPrintingNothingWithErrorsNotRedirectedReportsBack()
+        {
+            var env = Screens.NewEnvironment();
+            var tools = typeof(ServicesController).Assembly.GetType("SELTENIX.Tools.ProcessTools");
+            object result = null;
+            Action<object> set = r => result = r;
+            var callback = Delegate.CreateDelegate(typeof(Action<>).MakeGenericType(tools.GetNestedType("ProcessFinishedStrings")), set.Target, set.Method);
+            var psi = new ProcessStartInfo("true") { UseShellExecute = false, RedirectStandardOutput = true };
+            tools.GetMethod("BeginRunPSI").Invoke(null, new object[] { psi, true, callback });
+            for (int i = 0; i < 100 && result == null; i++)
+                Screens.Pump(50);
+            Assert.IsNotNull(result, "the callback never ran");
+            Assert.AreEqual("", result.GetType().GetField("Output").GetValue(result));
+            env.Form.Close();
         }
     }
 }

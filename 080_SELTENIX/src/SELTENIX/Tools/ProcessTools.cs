@@ -42,9 +42,9 @@ namespace SELTENIX.Tools
                         if (psi.RedirectStandardOutput)
                         {
                             string res = output + proc.StandardOutput.ReadToEnd();
-                            // && binds tighter than ||, so a null result takes the error branch
-                            // without checking StandardError.
-                            if (res == null || res == string.Empty && proc.StandardError != null)
+                            // && binds tighter than ||, so a null result takes the error branch;
+                            // an empty one does only when StandardError is redirected.
+                            if (res == null || res == string.Empty && psi.RedirectStandardError)
                             {
                                 string err = proc.StandardError.ReadToEnd();
                                 if (returnErrorString)
