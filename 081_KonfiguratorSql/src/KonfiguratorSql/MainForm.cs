@@ -96,10 +96,16 @@ namespace KonfiguratorSql
 
 
                 // WaitForStatus waits up to 10 minutes and throws
-                // System.ServiceProcess.TimeoutException if the state is not reached. In that case
-                // the item is not refreshed.
-                curr.SvcController.WaitForStatus(System.ServiceProcess.ServiceControllerStatus.Stopped,
-                    new TimeSpan(0, 10, 0));
+                // System.ServiceProcess.TimeoutException if the state is not reached; the item is
+                // refreshed in either case.
+                try
+                {
+                    curr.SvcController.WaitForStatus(System.ServiceProcess.ServiceControllerStatus.Stopped,
+                        new TimeSpan(0, 10, 0));
+                }
+                catch (System.ServiceProcess.TimeoutException)
+                {
+                }
 
                 Sync.SyncDelayed =
                 delegate ()
@@ -136,8 +142,14 @@ namespace KonfiguratorSql
 
             Sync.ExecUnsafe = delegate ()
             {
-                curr.SvcController.WaitForStatus(System.ServiceProcess.ServiceControllerStatus.Running,
-                   new TimeSpan(0, 10, 0));
+                try
+                {
+                    curr.SvcController.WaitForStatus(System.ServiceProcess.ServiceControllerStatus.Running,
+                       new TimeSpan(0, 10, 0));
+                }
+                catch (System.ServiceProcess.TimeoutException)
+                {
+                }
 
                 Sync.SyncDelayed =
                     delegate ()
