@@ -95,6 +95,7 @@ namespace SELTENIX.Konfiguracje.Serwisy
         public void SaveConfig(SchedulerConfig accounts)
         {
             var filePath = GetAccountsConfigFilePath();
+            Directory.CreateDirectory(ConfigDir);
 
             var xmls = new XmlSerializer(typeof(SchedulerConfig));
             // FileMode.Create truncates an existing file before writing.
