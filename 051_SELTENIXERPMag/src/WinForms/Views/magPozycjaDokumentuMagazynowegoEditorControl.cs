@@ -319,11 +319,13 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
 
     public void UstawParametry(magSpecyfikacjaPartiiDokumentu sp)
     {
-      // The method returns quietly while the scope is being disposed or has no data set, or when
-      // the batch has no category. This covers calls from grid events that fire during teardown.
+      // The method returns quietly while the scope is being disposed or has no data set. This
+      // covers calls from grid events that fire during teardown. A batch without a category
+      // empties the panel.
       if ( _presenter == null || _presenter.Scope == null || _presenter.Scope.IsDisposing 
-        || _presenter.Scope.DataSet == null || sp == null || sp.parKategoria == null )
+        || _presenter.Scope.DataSet == null || sp == null )
         return;
+      if ( sp.parKategoria == null ) { ParametryControlReal.Groups.Clear(); return; }
 
       if ( ParametryControlReal.Visible == false && sParametryFunctionalityRef.Value.Effective != FunctionalityStatus.Denied )
         ParametryControlReal.Visible = true;
