@@ -455,8 +455,8 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
             if (_presenter == null || _presenter.Scope == null ||
                 _presenter.Scope.IsDisposing ||
                 _presenter.Scope.DataSet == null ||
-                sp == null ||
-                sp.parKategoria == null) return;
+                sp == null) return;
+            if (sp.parKategoria == null) { ParametryControlReal.Groups.Clear(); return; }
 
             // The parameters panel starts hidden and is shown the first time a batch with a
             // category arrives, unless the Parametry functionality is disabled.
