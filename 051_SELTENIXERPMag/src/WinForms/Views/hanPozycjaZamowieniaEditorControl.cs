@@ -377,10 +377,11 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
 
         public void UstawParametry(magSpecyfikacjaPartiiDokumentu sp)
         {
-            // Nothing is done while the scope is being disposed, without a data set, or when the
-            // batch has no category.
-            if (_presenter == null || _presenter.Scope == null || _presenter.Scope.IsDisposing || _presenter.Scope.DataSet == null || sp == null || sp.parKategoria == null)
+            // Nothing is done while the scope is being disposed or without a data set. A batch
+            // without a category empties the panel.
+            if (_presenter == null || _presenter.Scope == null || _presenter.Scope.IsDisposing || _presenter.Scope.DataSet == null || sp == null)
                 return;
+            if (sp.parKategoria == null) { ParametryControlReal.Groups.Clear(); return; }
             // The parameter panel starts hidden and is only shown when the Parametry functionality
             // is not disabled.
             if (!ParametryControlReal.Visible && sParametryFunctionalityRef.Value.Effective != FunctionalityStatus.Disabled)
