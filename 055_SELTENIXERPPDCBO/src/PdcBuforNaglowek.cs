@@ -925,7 +925,7 @@ namespace SELTENIX.ERP.PDC.BO
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
 				var tmp=new pdcBuforNaglowek();
-				tmp.DataPortal_Delete(criteria);
+				MethodCaller.CallMethod(tmp, "DataPortal_Delete", criteria);
 			}
 			else
 				DataPortal.Delete<pdcBuforNaglowek>(criteria);
@@ -1202,6 +1202,7 @@ namespace SELTENIX.ERP.PDC.BO
 			{
 				if (result.Object != null)
 				{
+					result.Object.MarkAsChild();
 					result.Object.MarkOld();
 				}
 				handlercompleted(sender, result);
