@@ -1147,6 +1147,7 @@ namespace SELTENIX.ERP.PDC.BO
             {
                 if (r.Object != null)
                 {
+                    r.Object.MarkAsChild();
                     r.Object.MarkOld();
                 }
                 handlercompleted(o, r);
