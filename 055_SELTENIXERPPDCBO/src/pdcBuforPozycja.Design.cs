@@ -1148,6 +1148,7 @@ namespace SELTENIX.ERP.PDC.BO
                 {
                     if (result.Object != null)
                     {
+                        result.Object.MarkAsChild();
                         result.Object.MarkOld();
 
                     }
