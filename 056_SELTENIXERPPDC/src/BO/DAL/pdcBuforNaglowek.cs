@@ -23,7 +23,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 		
 		private string _Numer;
 		
-		private System.DateTime _Data;
+		private System.Nullable<System.DateTime> _Data;
 		
 		private System.Nullable<System.DateTime> _DataDokumentu;
 		
@@ -136,7 +136,7 @@ namespace SELTENIX.ERP.PDC.BO.DAL
 		{
 			get
 			{
-				return this._Data;
+				return this._Data.GetValueOrDefault();
 			}
 			set
 			{
