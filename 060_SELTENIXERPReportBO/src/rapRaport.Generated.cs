@@ -674,7 +674,10 @@ namespace SELTENIX.ERP.Report.BO
             dp.FetchCompleted += (sender, result) =>
             {
                 if (result.Object != null)
+                {
+                    result.Object.MarkAsChild();
                     result.Object.MarkOld();
+                }
                 handlercompleted(sender, result);
             };
             dp.BeginFetch(criteria);
