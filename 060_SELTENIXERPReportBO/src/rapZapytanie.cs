@@ -240,6 +240,7 @@ public static void BeginGetChild(CriteriaBase criteria, EventHandler<DataPortalR
 	{
 		if(result.Object != null) 
 		{
+            result.Object.MarkAsChild();
             result.Object.MarkOld();
 		}
 		handlercompleted(sender, result);
