@@ -643,7 +643,7 @@ IdTaguProperty = RegisterBusinessProperty<long>(typeof(tagInterWertykalny), new 
 		public static void BeginGetChild(CriteriaBase criteria, EventHandler<DataPortalResult<tagInterWertykalny>> handlercompleted)
 		{
 			var dp = new DataPortal<tagInterWertykalny>();
-			dp.FetchCompleted += (sender, result) => { if (result.Object == null) return; result.Object.MarkOld(); };
+			dp.FetchCompleted += (sender, result) => { if (result.Object == null) return; result.Object.MarkAsChild(); result.Object.MarkOld(); };
 			dp.FetchCompleted += handlercompleted;
 			dp.BeginFetch(criteria);
 		}
