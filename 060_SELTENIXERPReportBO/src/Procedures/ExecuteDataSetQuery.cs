@@ -125,6 +125,7 @@ namespace SELTENIX.ERP.Report.BO.Procedures
             {
                 SqlCommand cmd = null;
 
+                lock (commandsLocker)
                 if (Commands.TryGetValue(Uid, out cmd))                
                 {                    
                     cmd.Cancel();
