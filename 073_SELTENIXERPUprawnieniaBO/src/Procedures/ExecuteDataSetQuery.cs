@@ -152,6 +152,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Procedures
             if (Cancel)
             {
                 SqlCommand command = null;
+                lock (commandsLocker)
                 if (Commands.TryGetValue(this.Uid, out command))
                 {
                     command.Cancel();
