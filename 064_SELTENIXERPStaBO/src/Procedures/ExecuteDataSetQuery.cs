@@ -91,6 +91,7 @@ namespace SELTENIX.ERP.Sta.BO.Procedures
         protected override void DataPortal_Execute() {
             if (Cancel) {
                 SqlCommand cmd = null;
+                lock (commandsLocker)
                 if (Commands.TryGetValue(Uid, out cmd)) {
                     cmd.Cancel();
                     lock (commandsLocker) {
