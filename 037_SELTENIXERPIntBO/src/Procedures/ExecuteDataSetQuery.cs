@@ -127,6 +127,7 @@ namespace SELTENIX.ERP.Int.BO.Procedures
             {
                 SqlCommand command = null;
                 
+                lock (commandsLocker)
                 if (Commands.TryGetValue(Uid, out command))
                 {
                     command.Cancel();
