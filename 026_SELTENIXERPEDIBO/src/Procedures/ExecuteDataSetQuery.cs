@@ -120,6 +120,7 @@ namespace SELTENIX.ERP.EDI.BO.Procedures
             if (Cancel)
             {
                 SqlCommand command = null;
+                lock (commandsLocker)
                 if (Commands.TryGetValue(Uid, out command))
                 {
                     command.Cancel();
