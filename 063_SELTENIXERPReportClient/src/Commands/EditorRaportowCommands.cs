@@ -23,6 +23,11 @@ namespace SELTENIX.ERP.Report.Client.Commands
                 var id = Scope.DataSet.CurrentId;
                 rapRaport.BeginGet(new rapRaport.RaportDoWykonaniaCriteria((long)id), (o, e) =>
                                                                                      {
+                                                                                         if (e.Error != null)
+                                                                                         {
+                                                                                             Cops.Ui.ShowErrorIfErrorArgs(e);
+                                                                                             return;
+                                                                                         }
                                                                                          Cops.Reports.BeginExecuteReport
                                                                                              (e.Object, new ReportExecutionItems
                                                                                                             {
