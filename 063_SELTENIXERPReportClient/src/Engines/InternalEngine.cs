@@ -64,7 +64,7 @@ using SELTENIX.ERP.Report.Client.DevExpressEngine;
                     {
                         // Reports failures through the callback so the caller sees the same path
                         // for sync and async errors.
-                        if (finished != null) finished(rc, new AsyncArgs<ReportExecutionResult>() { Error = err });
+                        if (finished != null) finished(rec.Command, new AsyncArgs<ReportExecutionResult>() { Error = err });
                     }
                 };
             result.Add(rc.NameKey, rc as IReportingCommand);
@@ -84,7 +84,7 @@ using SELTENIX.ERP.Report.Client.DevExpressEngine;
                 }
                 catch (Exception err)
                 {
-                    if (finished != null) finished(rc, new AsyncArgs<ReportExecutionResult>() { Error = err });
+                    if (finished != null) finished(rec.Command, new AsyncArgs<ReportExecutionResult>() { Error = err });
                 }
             };
             result.Add(rc.NameKey, rc as IReportingCommand);
