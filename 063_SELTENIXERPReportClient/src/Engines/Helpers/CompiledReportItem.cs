@@ -33,6 +33,7 @@ namespace SELTENIX.ERP.Report.Client.Engines.Helpers {
                 var dvExec = new DataViewExecutor(rr.rapWidokDanych);
                 Cops.Log.Append("Report - getds");
                 dvExec.BeginGetDataSet(true, (o, e) => {
+                  try {
                     if (e.Error != null) {
                         finished(null, new AsyncArgs<SELTENIX.Core.Client.Interfaces.ReportExecutionResult>() { Error = e.Error });
                         return;
@@ -115,11 +116,13 @@ namespace SELTENIX.ERP.Report.Client.Engines.Helpers {
 
                     // The compiled type runs with the data set loaded by the data view.
                     execItem.ExecCompiledItem(crep, rr, e.Key, finished);
-
+                  } catch (Exception exc) {
+                    if (finished != null) finished(rec, new AsyncArgs<ReportExecutionResult>() { Error = exc });
+                  }
                 });
             } catch (Exception ex) {
-                // Only exceptions thrown before the callback are caught here; exceptions inside
-                // the callback are not.
+                // Exceptions thrown before the callback are caught here; those inside it by its
+                // own catch.
                 if (finished != null) finished(rec, new AsyncArgs<ReportExecutionResult>() { Error = ex });
 			}
 		}
