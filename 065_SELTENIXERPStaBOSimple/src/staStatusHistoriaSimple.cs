@@ -110,11 +110,11 @@ namespace SELTENIX.ERP.Sta.BO.Simple
                 this.Id = long.Parse(tmpNode.InnerText, invCult);
 
             tmpNode = XmlHelper.GetChildWithName(node, "Data");
-            if (tmpNode != null)
+            if (tmpNode != null && !string.IsNullOrEmpty(tmpNode.InnerText))
                 this.Data = DateTime.Parse(tmpNode.InnerText, invCult);
 
             tmpNode = XmlHelper.GetChildWithName(node, "IdStatusu");
-            if (tmpNode != null)
+            if (tmpNode != null && !string.IsNullOrEmpty(tmpNode.InnerText))
                 this.IdStatusu = (long?)long.Parse(tmpNode.InnerText, invCult);
 
             tmpNode = XmlHelper.GetChildWithName(node, "Opis");
@@ -122,7 +122,7 @@ namespace SELTENIX.ERP.Sta.BO.Simple
                 this.Opis = tmpNode.InnerText;
 
             tmpNode = XmlHelper.GetChildWithName(node, "IdUzytkownika");
-            if (tmpNode != null)
+            if (tmpNode != null && !string.IsNullOrEmpty(tmpNode.InnerText))
                 this.IdUzytkownika = (int?)int.Parse(tmpNode.InnerText, invCult);
             // Only this constructor reads IdStatusuUID; the attribute form never sets it.
             tmpNode = XmlHelper.GetChildWithName(node, "IdStatusuUID");
