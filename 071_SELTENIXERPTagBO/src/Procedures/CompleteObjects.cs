@@ -169,6 +169,8 @@ namespace SELTENIX.ERP.Tag.BO.Procedures
     {
       // add our fields to the SerializationInfo
       info.AddValue("_SqlQuery", _SqlQuery);
+      info.AddValue("_Uid", _Uid);
+      info.AddValue("_Cancel", _Cancel);
       // let the base class do its own thing
       base.OnGetState(info, mode);
     }
@@ -177,6 +179,8 @@ namespace SELTENIX.ERP.Tag.BO.Procedures
     {
       // set values from the retrieved SerializationInfo
       _SqlQuery = (string)info.Values["_SqlQuery"].Value;
+      _Uid = (Guid)info.Values["_Uid"].Value;
+      _Cancel = (bool)info.Values["_Cancel"].Value;
       // let base class set its fields
       base.OnSetState(info, mode);
     }
