@@ -145,6 +145,8 @@ namespace SELTENIX.ERP.CRM.BO.Procedures
         protected override void OnGetState(SerializationInfo info, StateMode mode)
         {
             info.AddValue("_SqlQuery", _SqlQuery);
+            info.AddValue("uid", uid);
+            info.AddValue("cancel", cancel);
             base.OnGetState(info, mode);
         }
 
@@ -155,6 +157,8 @@ namespace SELTENIX.ERP.CRM.BO.Procedures
         protected override void OnSetState(SerializationInfo info, StateMode mode)
         {
             _SqlQuery = (string)info.Values["_SqlQuery"].Value;
+            uid = (Guid)info.Values["uid"].Value;
+            cancel = (bool)info.Values["cancel"].Value;
             base.OnSetState(info, mode);
         }
         protected override void OnGetChildren(Csla.Serialization.Mobile.SerializationInfo info, MobileFormatter formatter)
