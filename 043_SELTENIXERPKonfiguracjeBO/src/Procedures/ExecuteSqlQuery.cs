@@ -117,6 +117,8 @@ namespace SELTENIX.ERP.Konfiguracje.BO.Procedures
 		protected override void OnGetState(Csla.Serialization.Mobile.SerializationInfo info, Csla.Core.StateMode mode)
 		{
 			info.AddValue("_SqlQuery", _SqlQuery);
+			info.AddValue("_uid", _uid);
+			info.AddValue("_cancel", _cancel);
 			base.OnGetState(info, mode);
 		}
 
@@ -124,6 +126,8 @@ namespace SELTENIX.ERP.Konfiguracje.BO.Procedures
 			Csla.Serialization.Mobile.SerializationInfo info, Csla.Core.StateMode mode)
 		{
 			_SqlQuery = (string)info.Values["_SqlQuery"].Value;
+			_uid = (Guid)info.Values["_uid"].Value;
+			_cancel = (bool)info.Values["_cancel"].Value;
 			base.OnSetState(info, mode);
 		}
 		
