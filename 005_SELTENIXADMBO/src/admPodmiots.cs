@@ -332,6 +332,7 @@ namespace SELTENIX.ADM.BO
             }
             else
                 item = Csla.DataPortal.Fetch<admPodmiots>(value);
+            item.MarkAsChild();
             return item;
         }
 
@@ -347,6 +348,7 @@ namespace SELTENIX.ADM.BO
             }
             else
                 item = Csla.DataPortal.Fetch<admPodmiots>(value);
+            item.MarkAsChild();
             return item;
         }
         #endregion
