@@ -554,6 +554,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
                 item.MarkAsChild();
             }
             else item = Csla.DataPortal.Fetch<bibElements>(value);
+            item.MarkAsChild();
             return item;
         }
 
@@ -568,6 +569,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
                 item.MarkAsChild();
             }
             else item = Csla.DataPortal.Fetch<bibElements>(value);
+            item.MarkAsChild();
             return item;
         }
 
