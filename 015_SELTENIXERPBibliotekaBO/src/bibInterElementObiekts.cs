@@ -486,6 +486,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
             }
             else returnObj = DataPortal.Fetch<bibInterElementObiekts>(value);
 
+            returnObj.MarkAsChild();
             return returnObj;
         }
 
@@ -502,6 +503,7 @@ namespace SELTENIX.ERP.Biblioteka.BO
             }
             else returnObj = DataPortal.Fetch<bibInterElementObiekts>(value);
 
+            returnObj.MarkAsChild();
             return returnObj;
         }
 
