@@ -415,6 +415,7 @@ namespace SELTENIX.ERP.EDI.BO
             else
                 returnValue = DataPortal.Fetch<ediDokumentHandlowyPozycjas>(value);
 
+            returnValue.MarkAsChild();
             return returnValue;
         }
 
