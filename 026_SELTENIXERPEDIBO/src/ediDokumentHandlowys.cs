@@ -504,6 +504,7 @@ public static ediDokumentHandlowys GetChild(ediWariantCriteria value)
 					returnValue = DataPortal.Fetch<ediDokumentHandlowys>(value);
 			}
 
+			returnValue.MarkAsChild();
 			return returnValue;
 		}
 		
