@@ -443,6 +443,7 @@ namespace SELTENIX.ERP.EDI.BO
 				result = DataPortal.Fetch<ediWariantKontrahentas>(value);
 			}
 
+			result.MarkAsChild();
 			return result;
 		}
 
