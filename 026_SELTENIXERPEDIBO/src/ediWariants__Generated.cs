@@ -339,6 +339,7 @@ namespace SELTENIX.ERP.EDI.BO
           else
            returnValue = DataPortal.Fetch<ediWariants>(value);
 
+			returnValue.MarkAsChild();
 			return returnValue;
 		}
 
