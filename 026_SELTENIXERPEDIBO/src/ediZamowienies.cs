@@ -583,6 +583,7 @@ DataPortal<ediZamowienies> dp = new DataPortal<ediZamowienies>();
 			}
 			else
 				obj = DataPortal.Fetch<ediZamowienies>(value);
+			obj.MarkAsChild();
 			return obj;
 		}
 		
