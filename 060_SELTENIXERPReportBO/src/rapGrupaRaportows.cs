@@ -316,6 +316,7 @@ namespace SELTENIX.ERP.Report.BO
             }
             else
                 retVal = DataPortal.Fetch<rapGrupaRaportows>(value);
+            retVal.MarkAsChild();
             return retVal;
         }
        
@@ -331,6 +332,7 @@ namespace SELTENIX.ERP.Report.BO
             }
             else
                 retVal = DataPortal.Fetch<rapGrupaRaportows>(value);
+            retVal.MarkAsChild();
             return retVal;
         }
         
