@@ -473,6 +473,7 @@ namespace SELTENIX.ERP.Report.BO
             }
             else
                 item = Csla.DataPortal.Fetch<rapModuls>(value);
+            item.MarkAsChild();
             return item;
         }
         
@@ -494,6 +495,7 @@ namespace SELTENIX.ERP.Report.BO
             }
             else
                 item = Csla.DataPortal.Fetch<rapModuls>(value);
+            item.MarkAsChild();
             return item;
         }
         /// <summary>
