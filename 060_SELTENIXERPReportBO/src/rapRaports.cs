@@ -1104,6 +1104,7 @@ Add (rapRaport.GetChild(item));
             else
                 item = DataPortal.Fetch<rapRaports>(value); 
 
+             item.MarkAsChild();
              return item;
         }
         internal static rapRaports GetChild(SqlQueryCriteria value,DaLinqDataContext ctx) 
@@ -1119,6 +1120,7 @@ Add (rapRaport.GetChild(item));
             else
                 item = DataPortal.Fetch<rapRaports>(value); 
 
+             item.MarkAsChild();
              return item;
         }
         public static rapRaports Get(SqlQueryCriteria value)
