@@ -347,6 +347,7 @@ if ((result.Object == null))
 			{
 				item = DataPortal.Fetch<rapRodzajWygladuRaportus>(value);
 			}
+			item.MarkAsChild();
 			return item;
 		}
 		
@@ -364,6 +365,7 @@ if ((result.Object == null))
 			{
 				item = DataPortal.Fetch<rapRodzajWygladuRaportus>(value);
 			}
+			item.MarkAsChild();
 			return item;
 		}
 		
