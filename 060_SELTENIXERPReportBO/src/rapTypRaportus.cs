@@ -277,6 +277,7 @@ namespace SELTENIX.ERP.Report.BO
 				returnValue.MarkAsChild();
 			}
 			else returnValue = DataPortal.Fetch<rapTypRaportus>(value);
+			returnValue.MarkAsChild();
 			return returnValue;
 		}
 		internal static rapTypRaportus GetChild(SqlQueryCriteria value, DaLinqDataContext ctx)
@@ -290,6 +291,7 @@ namespace SELTENIX.ERP.Report.BO
 				returnValue.MarkAsChild();
 			}
 			else returnValue = DataPortal.Fetch<rapTypRaportus>(value);
+			returnValue.MarkAsChild();
 			return returnValue;
 		}
 		public static rapTypRaportus Get(SqlQueryCriteria value)
