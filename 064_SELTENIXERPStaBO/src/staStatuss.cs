@@ -373,6 +373,7 @@ namespace SELTENIX.ERP.Sta.BO
 			else
 				result = Csla.DataPortal.Fetch<staStatuss>(value);
 
+			result.MarkAsChild();
 			return result;
 		}
 		
@@ -391,6 +392,7 @@ namespace SELTENIX.ERP.Sta.BO
 			else
 				result = Csla.DataPortal.Fetch<staStatuss>(value);
 
+			result.MarkAsChild();
 			return result;
 		}
 		
