@@ -638,6 +638,7 @@ public staStatusRekordu GetParentstaStatusRekordu()
         }else
                 result = Csla.DataPortal.Fetch<staZalacznikDanegoStatusus>(value);
             
+            result.MarkAsChild();
             return result;
         
         }                
@@ -656,6 +657,7 @@ public staStatusRekordu GetParentstaStatusRekordu()
         }else
                 result = Csla.DataPortal.Fetch<staZalacznikDanegoStatusus>(value);
             
+            result.MarkAsChild();
             return result;
         
         }                
