@@ -1144,6 +1144,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO {
 				returnValue.MarkAsChild();
 			}
 			else returnValue = DataPortal.Fetch<uprDostepRolis>(value);
+			returnValue.MarkAsChild();
 			return returnValue;
 		}
 
@@ -1163,6 +1164,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO {
 				returnValue.MarkAsChild();
 			}
 			else returnValue = DataPortal.Fetch<uprDostepRolis>(value);
+			returnValue.MarkAsChild();
 			return returnValue;
 		}
 
