@@ -87,11 +87,10 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
             temp = XmlHelper.GetChildWithName(node, "Nazwa");
             if (temp != null) Nazwa = temp.InnerText;
             temp = XmlHelper.GetChildWithName(node, "CzyAktywna");
-            // Only the exact text "1" gives true; "true", "0", "" or any other text all give
-            // false, so a present element never leaves the value null.
-            if (temp != null) CzyAktywna = (temp.InnerText == "1");
+            // "1" or "true" gives true, an empty element null, and any other text false.
+            if (temp != null) CzyAktywna = (temp.InnerText == string.Empty ? (bool?)null : (temp.InnerText == "1" || temp.InnerText == "true"));
             temp = XmlHelper.GetChildWithName(node, "StopniowanieDostepu");
-            if (temp != null) StopniowanieDostepu = (temp.InnerText == "1");
+            if (temp != null) StopniowanieDostepu = (temp.InnerText == string.Empty ? (bool?)null : (temp.InnerText == "1" || temp.InnerText == "true"));
             temp = XmlHelper.GetChildWithName(node, "AppVars");
             if (temp != null) AppVars = temp.InnerText;
         }
@@ -118,8 +117,8 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
         
     	public XElement CreateXElementForColumns()
         {
-	        // XElement writes a bool? as "true"/"false" and a null value as an empty element, so
-	        // this output does not round-trip through the "1" checks in the constructors.
+	        // XElement writes a bool? as "true"/"false" and a null value as an empty element,
+	        // which the child-element constructor reads back.
 	        XElement itemXElement = new XElement("depFunkcjonalnosc",
                                                new XElement("IdFunkcjonalnosci", IdFunkcjonalnosci),
                                                new XElement("Nazwa", Nazwa),
