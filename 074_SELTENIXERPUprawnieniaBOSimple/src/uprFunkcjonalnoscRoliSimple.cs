@@ -89,15 +89,15 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
             XmlNode node2 = null;
             node2 = XmlHelper.GetChildWithName(node, "Id");
             // A missing child element leaves the property at its default (0 for Id, null for the
-            // nullable ids). An element with empty or non-numeric text throws FormatException, and
-            // a value outside the type's range throws OverflowException.
+            // nullable ids), and so does an empty one for a nullable id. Otherwise non-numeric text
+            // throws FormatException, and a value outside the type's range OverflowException.
             if (node2 != null) this.Id = System.Int64.Parse(node2.InnerText, cul); 
             node2 = XmlHelper.GetChildWithName(node, "IdRoli");
-            if (node2 != null) this.IdRoli = System.Int32.Parse(node2.InnerText, cul);
+            if (node2 != null && node2.InnerText.Length > 0) this.IdRoli = System.Int32.Parse(node2.InnerText, cul);
             node2 = XmlHelper.GetChildWithName(node, "IdFunkcjonalnosci");
-            if (node2 != null) this.IdFunkcjonalnosci = System.Int32.Parse(node2.InnerText, cul);
+            if (node2 != null && node2.InnerText.Length > 0) this.IdFunkcjonalnosci = System.Int32.Parse(node2.InnerText, cul);
             node2 = XmlHelper.GetChildWithName(node, "IdTypuZabronienia");
-            if (node2 != null) this.IdTypuZabronienia = System.Int32.Parse(node2.InnerText, cul);
+            if (node2 != null && node2.InnerText.Length > 0) this.IdTypuZabronienia = System.Int32.Parse(node2.InnerText, cul);
             node2 = XmlHelper.GetChildWithName(node, "IdRoliUID");
             // IdRoliUID is read only in this element-based form. The attribute-based constructor
             // never sets it, and CreateXElementForColumns does not write it. Text not in a Guid
