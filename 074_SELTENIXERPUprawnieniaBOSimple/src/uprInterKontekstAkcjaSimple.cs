@@ -64,11 +64,11 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
             temp = XmlHelper.GetChildWithName(node, "IdKontekstuAkcji");
             if (temp != null) IdKontekstuAkcji = int.Parse(temp.InnerText, ci);
             temp = XmlHelper.GetChildWithName(node, "IdKontekstu");
-            // Present elements are parsed with en-US culture; empty or non-numeric text throws
-            // rather than leaving the id null.
-            if (temp != null) IdKontekstu = int.Parse(temp.InnerText, ci);
+            // Present elements are parsed with en-US culture; an empty one leaves the id null, and
+            // non-numeric text throws.
+            if (temp != null && temp.InnerText.Length > 0) IdKontekstu = int.Parse(temp.InnerText, ci);
             temp = XmlHelper.GetChildWithName(node, "IdAkcji");
-            if (temp != null) IdAkcji = int.Parse(temp.InnerText, ci);
+            if (temp != null && temp.InnerText.Length > 0) IdAkcji = int.Parse(temp.InnerText, ci);
         }
         /// <summary>
         /// wersja is not used; it only selects attribute parsing over child-element parsing.
