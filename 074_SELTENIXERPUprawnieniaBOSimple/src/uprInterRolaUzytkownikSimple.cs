@@ -93,11 +93,11 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
 				IdRoliUzytkownika = int.Parse(tmpNode.InnerText, tmpCI);
 
 			tmpNode = XmlHelper.GetChildWithName(node, "IdRoli");
-			if (tmpNode != null)
+			if (tmpNode != null && tmpNode.InnerText.Length > 0)
 				IdRoli = int.Parse(tmpNode.InnerText, tmpCI);
 
 			tmpNode = XmlHelper.GetChildWithName(node, "IdUzytkownika");
-			if (tmpNode != null)
+			if (tmpNode != null && tmpNode.InnerText.Length > 0)
 				IdUzytkownika = int.Parse(tmpNode.InnerText, tmpCI);
 
 			tmpNode = XmlHelper.GetChildWithName(node, "IdRoliUID");
