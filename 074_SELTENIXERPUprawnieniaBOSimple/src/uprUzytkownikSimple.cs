@@ -95,9 +95,9 @@ public class uprUzytkownikSimple : IuprUzytkownikDal, IBusinessSimpleElement, IS
 		childNode = XmlHelper.GetChildWithName(node, "HasloHash");
 		if (childNode != null) HasloHash = Convert.FromBase64String(childNode.InnerText);
 		childNode = XmlHelper.GetChildWithName(node, "DataUtworzenia");
-		if (childNode != null) DataUtworzenia = DateTime.Parse(childNode.InnerText, culture);
+		if (childNode != null && childNode.InnerText.Length > 0) DataUtworzenia = DateTime.Parse(childNode.InnerText, culture);
 		childNode = XmlHelper.GetChildWithName(node, "DataModyfikacji");
-		if (childNode != null) DataModyfikacji = DateTime.Parse(childNode.InnerText, culture);
+		if (childNode != null && childNode.InnerText.Length > 0) DataModyfikacji = DateTime.Parse(childNode.InnerText, culture);
 		childNode = XmlHelper.GetChildWithName(node, "SUID");
 		if (childNode != null) SUID = new Guid(childNode.InnerText);
 		childNode = XmlHelper.GetChildWithName(node, "DataOstatniejModyfikacji");
