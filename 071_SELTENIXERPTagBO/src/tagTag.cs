@@ -287,7 +287,10 @@ namespace SELTENIX.ERP.Tag.BO
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
 			  obj = new tagTag();
-			  obj.DataPortal_Fetch(criteria);
+			  if (criteria is SingleCriteria<tagTag, long>)
+			    obj.DataPortal_Fetch((SingleCriteria<tagTag, long>)criteria);
+			  else
+			    obj.DataPortal_Fetch(criteria);
 			}
 			else
 			  obj = DataPortal.Fetch<tagTag>(criteria);
@@ -308,7 +311,10 @@ namespace SELTENIX.ERP.Tag.BO
 			{
 			  obj = new tagTag();
 			  obj.Ctx = ctx;
-			  obj.DataPortal_Fetch(criteria);
+			  if (criteria is SingleCriteria<tagTag, long>)
+			    obj.DataPortal_Fetch((SingleCriteria<tagTag, long>)criteria);
+			  else
+			    obj.DataPortal_Fetch(criteria);
 			}
 			else
 			  obj = DataPortal.Fetch<tagTag>(criteria);
@@ -333,7 +339,10 @@ namespace SELTENIX.ERP.Tag.BO
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
 			  obj = new tagTag();
-			  obj.DataPortal_Fetch(criteria);
+			  if (criteria is SingleCriteria<tagTag, long>)
+			    obj.DataPortal_Fetch((SingleCriteria<tagTag, long>)criteria);
+			  else
+			    obj.DataPortal_Fetch(criteria);
 			}
 			else
 			  obj = DataPortal.Fetch<tagTag>(criteria);
@@ -355,7 +364,10 @@ namespace SELTENIX.ERP.Tag.BO
 			{
 			  obj = new tagTag();
 			  obj.Ctx = ctx;
-			  obj.DataPortal_Fetch(criteria);
+			  if (criteria is SingleCriteria<tagTag, long>)
+			    obj.DataPortal_Fetch((SingleCriteria<tagTag, long>)criteria);
+			  else
+			    obj.DataPortal_Fetch(criteria);
 			}
 			else
 			  obj = DataPortal.Fetch<tagTag>(criteria);
@@ -460,7 +472,10 @@ namespace SELTENIX.ERP.Tag.BO
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
 				tagTag obj = new tagTag();
-				obj.DataPortal_Delete(criteria);
+				if (criteria is SingleCriteria<tagTag, long>)
+					obj.DataPortal_Delete((SingleCriteria<tagTag, long>)criteria);
+				else
+					obj.DataPortal_Delete(criteria);
 			}
 			else
 				DataPortal.Delete<tagTag>(criteria);
@@ -477,7 +492,10 @@ namespace SELTENIX.ERP.Tag.BO
 			{
 			  tagTag itemPlaceholder = new tagTag();
 			  itemPlaceholder.Ctx = ctx;
-				itemPlaceholder.DataPortal_Delete(criteria);
+				if (criteria is SingleCriteria<tagTag, long>)
+					itemPlaceholder.DataPortal_Delete((SingleCriteria<tagTag, long>)criteria);
+				else
+					itemPlaceholder.DataPortal_Delete(criteria);
 			}
 			else
 				DataPortal.Delete<tagTag>(criteria);
