@@ -457,7 +457,7 @@ namespace SELTENIX.ADM.BO
             if (Csla.ApplicationContext.LogicalExecutionLocation == Csla.ApplicationContext.LogicalExecutionLocations.Server)
             {
                 admHistoriaArchiwizacji obj = new admHistoriaArchiwizacji();
-                obj.DataPortal_Delete(criteria);
+                Csla.Reflection.MethodCaller.CallMethod(obj, "DataPortal_Delete", criteria);
             }
             else
             {
