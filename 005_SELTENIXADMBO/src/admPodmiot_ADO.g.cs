@@ -751,7 +751,7 @@ namespace SELTENIX.ADM.BO {
         internal static void Delete(CriteriaBase criteria) {
             if (Csla.ApplicationContext.LogicalExecutionLocation == Csla.ApplicationContext.LogicalExecutionLocations.Server) {
                 admPodmiot item = new admPodmiot();
-                item.DataPortal_Delete(criteria);
+                Csla.Reflection.MethodCaller.CallMethod(item, "DataPortal_Delete", criteria);
             } else
                 DataPortal.Delete<admPodmiot>(criteria);
         }
