@@ -1002,7 +1002,7 @@ namespace SELTENIX.ERP.CRM.BO {
       if (Csla.ApplicationContext.LogicalExecutionLocation == Csla.ApplicationContext.LogicalExecutionLocations.Server)
       {
         var obj = new crmObiektPowiazany();
-        obj.DataPortal_Delete(criteria);
+        Csla.Reflection.MethodCaller.CallMethod(obj, "DataPortal_Delete", criteria);
       }
       else
       {
