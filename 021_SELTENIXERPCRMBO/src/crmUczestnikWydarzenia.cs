@@ -465,7 +465,7 @@ namespace SELTENIX.ERP.CRM.BO
       if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Client)
       {
         crmUczestnikWydarzenia item = new crmUczestnikWydarzenia();
-        item.DataPortal_Delete(criteria);
+        MethodCaller.CallMethod(item, "DataPortal_Delete", criteria);
       }
       else
         DataPortal.Delete<crmUczestnikWydarzenia>(criteria);
