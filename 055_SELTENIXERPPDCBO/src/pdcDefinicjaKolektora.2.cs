@@ -721,15 +721,15 @@ namespace SELTENIX.ERP.PDC.BO
 
     /// <summary>
     /// A fresh instance is created only to carry out the delete by criteria; its property values
-    /// are not used. The overload that takes a context resolves DataPortal_Delete by reflection, so
-    /// the criteria type must match an existing overload.
+    /// are not used. Both overloads resolve DataPortal_Delete by reflection, so the criteria type
+    /// must match an existing overload.
     /// </summary>
     internal static void Delete(CriteriaBase criteria)
     {
       if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
       {
         pdcDefinicjaKolektora item = new pdcDefinicjaKolektora();
-        item.DataPortal_Delete(criteria);
+        MethodCaller.CallMethod(item, "DataPortal_Delete", criteria);
       }
       else
         DataPortal.Delete<pdcDefinicjaKolektora>(criteria);
