@@ -241,7 +241,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
                 // which gets the login, the password and the decrypt where-part as its three
                 // arguments.
                 String criteria = QueryHelper.GetDecryptWherePart();
-                ExecuteDataSetQuery q = new ExecuteDataSetQuery(CheckUserCommand.getUserAndPrivQueryNew.Make(new object[]{ UserName, UserPassword,criteria}));
+                ExecuteDataSetQuery q = new ExecuteDataSetQuery(CheckUserCommand.getUserAndPrivQueryNew.Make(new object[]{ (UserName ?? string.Empty).Replace("'", "''"), UserPassword == null ? null : UserPassword.Replace("'", "''"),criteria}));
 
                 DataPortal.Execute(q);
 
