@@ -374,7 +374,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
                   Csla.ApplicationContext.LogicalExecutionLocations.Server)
       {
         uprDostepRoli item = new uprDostepRoli();
-        item.DataPortal_Delete(criteria);
+        MethodCaller.CallMethod(item, "DataPortal_Delete", new object[]{criteria});
       }
       else
         DataPortal.Delete<uprDostepRoli>(criteria);
@@ -634,6 +634,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
       {
           if (result.Object != null)
           {
+              result.Object.MarkAsChild();
               result.Object.MarkOld();
           }
           handlercompleted(o, result);
