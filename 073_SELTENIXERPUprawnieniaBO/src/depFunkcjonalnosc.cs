@@ -1174,7 +1174,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
             if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
             {
                 depFunkcjonalnosc myItem = new depFunkcjonalnosc();
-                myItem.DataPortal_Delete(criteria);
+                Csla.Reflection.MethodCaller.CallMethod(myItem, "DataPortal_Delete", new object[] { criteria });
             }
             else
                 DataPortal.Delete<depFunkcjonalnosc>(criteria);
