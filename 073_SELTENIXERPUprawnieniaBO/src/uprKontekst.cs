@@ -1102,7 +1102,7 @@ public void BeginGetStrukturaKontekstu1s(EventHandler<DataPortalResult<uprStrukt
 			{
 				
 				uprKontekst  _v= new uprKontekst();
-				_v.DataPortal_Delete(criteria);
+				MethodCaller.CallMethod(_v, "DataPortal_Delete", criteria);
 			}
 			else
 				DataPortal.Delete<uprKontekst>(criteria);
