@@ -581,7 +581,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
 				var item = new uprZestawDanych();
-				item.DataPortal_Delete(criteria);
+				MethodCaller.CallMethod(item, "DataPortal_Delete", criteria);
 			}
 			else DataPortal.Delete<uprZestawDanych>(criteria);
 		}
