@@ -314,7 +314,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
             if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
             {
                 uprWartoscZestawuDanych child = new uprWartoscZestawuDanych();
-                child.DataPortal_Delete(criteria);
+                Csla.Reflection.MethodCaller.CallMethod(child, "DataPortal_Delete", criteria);
             }
             else
             {
