@@ -1041,7 +1041,7 @@ using System.Collections.Generic;
                 if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
                 {
                     var o = new uprRola();
-                    o.DataPortal_Delete(criteria);
+                    MethodCaller.CallMethod(o, "DataPortal_Delete", criteria);
                 }
                 else
                     DataPortal.Delete<uprRola>(criteria);
@@ -1275,6 +1275,7 @@ using System.Collections.Generic;
     			{
     				if (e.Object != null)
     				{
+    					e.Object.MarkAsChild();
     					e.Object.MarkOld();
     				}
     			    handlercompleted(o,e);
