@@ -1121,7 +1121,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
 				uprUzytkownik l_uprUzytkownik = new uprUzytkownik();
-				l_uprUzytkownik.DataPortal_Delete(criteria);
+				Csla.Reflection.MethodCaller.CallMethod(l_uprUzytkownik, "DataPortal_Delete", criteria);
 			}
 			else DataPortal.Delete<uprUzytkownik>(criteria);
 		}
@@ -1341,6 +1341,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
 				{
 					if (result.Object != null)
 					{
+						result.Object.MarkAsChild();
 						result.Object.MarkOld();
 					}
 					
