@@ -160,6 +160,7 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Commands
             {
                 if (eb.Error != null)
                 {
+                    cmd.SetEnabled(lkScopeRunning.Key, true);
                     cec.Finished(eb);
                 }
                 else
