@@ -142,7 +142,9 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Commands {
 
                 // Re-syncs the matrix with the selected role each time the role list regains
                 // focus.
-                Scope.AddHandler(ScopeEvent.FocusGiven, (o, e) => { assignCurrent(); });
+                EventHandler reload = (o, e) => { assignCurrent(); };
+                Scope.AddHandler(ScopeEvent.FocusGiven, reload);
+                matrixScope.AddCommandHandler(ExecutionStage.PostRun, CommandNames.Close, (o, e) => Scope.RemoveHandler(ScopeEvent.FocusGiven.ToString(), reload));
 
                 matrixScope.InputCommands.Add(new CommandObject {
                     Name = "SaveUzytkowniks",
