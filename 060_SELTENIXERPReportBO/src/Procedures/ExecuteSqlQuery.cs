@@ -101,12 +101,16 @@ namespace SELTENIX.ERP.Report.BO.Procedures
 		protected override void OnGetState(Csla.Serialization.Mobile.SerializationInfo info, Csla.Core.StateMode mode)
 		{
 			info.AddValue("_SqlQuery", _SqlQuery);
+			info.AddValue("uid", uid);
+			info.AddValue("cancel", cancel);
 			base.OnGetState(info, mode);
 		}
 
 		protected override void OnSetState(Csla.Serialization.Mobile.SerializationInfo info, Csla.Core.StateMode mode)
 		{
 			_SqlQuery = (string)info.Values["_SqlQuery"].Value;
+			uid = (Guid)info.Values["uid"].Value;
+			cancel = (bool)info.Values["cancel"].Value;
 			base.OnSetState(info, mode);
 
 		}

@@ -122,12 +122,16 @@ namespace SELTENIX.ERP.Sta.BO.Procedures
         protected override void OnGetState(Csla.Serialization.Mobile.SerializationInfo info, Csla.Core.StateMode mode)
         {
             info.AddValue("_SqlQuery", _SqlQuery);
+            info.AddValue("_uid", _uid);
+            info.AddValue("_cancel", _cancel);
             base.OnGetState(info, mode);
         }
 
         protected override void OnSetState(Csla.Serialization.Mobile.SerializationInfo info, Csla.Core.StateMode mode)
         {
             _SqlQuery = (string)info.Values["_SqlQuery"].Value;
+            _uid = (Guid)info.Values["_uid"].Value;
+            _cancel = (bool)info.Values["_cancel"].Value;
             base.OnSetState(info, mode);
         }
 
