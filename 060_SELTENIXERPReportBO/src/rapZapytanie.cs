@@ -973,7 +973,7 @@ public void BeginFetch(EventHandler<DataPortalResult<rapZapytanie>> handlercompl
 			if(ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
          	{
                 var obj = new rapZapytanie();
-				obj.DataPortal_Delete(criteria);
+				MethodCaller.CallMethod(obj, "DataPortal_Delete", criteria);
 			}
 		    else
 	      		DataPortal.Delete<rapZapytanie>(criteria);
