@@ -552,7 +552,7 @@ namespace SELTENIX.ERP.Sta.BO
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
 				staStatusHistoria dummy = new staStatusHistoria();
-				dummy.DataPortal_Delete(criteria);
+				MethodCaller.CallMethod(dummy, "DataPortal_Delete", criteria);
 			}
 			else
 				DataPortal.Delete<staStatusHistoria>(criteria);
