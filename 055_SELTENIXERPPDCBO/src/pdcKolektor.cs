@@ -734,7 +734,7 @@ namespace SELTENIX.ERP.PDC.BO
             if (Csla.ApplicationContext.LogicalExecutionLocation == Csla.ApplicationContext.LogicalExecutionLocations.Server)
             {
                 pdcKolektor item = new pdcKolektor();
-                item.DataPortal_Delete(criteria);
+                Csla.Reflection.MethodCaller.CallMethod(item, "DataPortal_Delete", criteria);
             }
             else DataPortal.Delete<pdcKolektor>(criteria);
         }
