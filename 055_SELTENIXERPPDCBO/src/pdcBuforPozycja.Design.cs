@@ -862,7 +862,7 @@ namespace SELTENIX.ERP.PDC.BO
             if (Csla.ApplicationContext.LogicalExecutionLocation == Csla.ApplicationContext.LogicalExecutionLocations.Client)
              {
              pdcBuforPozycja temp = new pdcBuforPozycja();
-             temp.DataPortal_Delete(criteria);}
+             MethodCaller.CallMethod(temp, "DataPortal_Delete", criteria);}
             else
             {
                 Csla.DataPortal.Delete<pdcBuforPozycja>(criteria);}
