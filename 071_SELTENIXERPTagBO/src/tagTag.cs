@@ -287,10 +287,7 @@ namespace SELTENIX.ERP.Tag.BO
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
 			  obj = new tagTag();
-			  if (criteria is SingleCriteria<tagTag, long>)
-			    obj.DataPortal_Fetch((SingleCriteria<tagTag, long>)criteria);
-			  else
-			    obj.DataPortal_Fetch(criteria);
+			  Csla.Reflection.MethodCaller.CallMethod(obj, "DataPortal_Fetch", criteria);
 			}
 			else
 			  obj = DataPortal.Fetch<tagTag>(criteria);
@@ -311,10 +308,7 @@ namespace SELTENIX.ERP.Tag.BO
 			{
 			  obj = new tagTag();
 			  obj.Ctx = ctx;
-			  if (criteria is SingleCriteria<tagTag, long>)
-			    obj.DataPortal_Fetch((SingleCriteria<tagTag, long>)criteria);
-			  else
-			    obj.DataPortal_Fetch(criteria);
+			  Csla.Reflection.MethodCaller.CallMethod(obj, "DataPortal_Fetch", criteria);
 			}
 			else
 			  obj = DataPortal.Fetch<tagTag>(criteria);
@@ -339,10 +333,7 @@ namespace SELTENIX.ERP.Tag.BO
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
 			  obj = new tagTag();
-			  if (criteria is SingleCriteria<tagTag, long>)
-			    obj.DataPortal_Fetch((SingleCriteria<tagTag, long>)criteria);
-			  else
-			    obj.DataPortal_Fetch(criteria);
+			  Csla.Reflection.MethodCaller.CallMethod(obj, "DataPortal_Fetch", criteria);
 			}
 			else
 			  obj = DataPortal.Fetch<tagTag>(criteria);
@@ -364,10 +355,7 @@ namespace SELTENIX.ERP.Tag.BO
 			{
 			  obj = new tagTag();
 			  obj.Ctx = ctx;
-			  if (criteria is SingleCriteria<tagTag, long>)
-			    obj.DataPortal_Fetch((SingleCriteria<tagTag, long>)criteria);
-			  else
-			    obj.DataPortal_Fetch(criteria);
+			  Csla.Reflection.MethodCaller.CallMethod(obj, "DataPortal_Fetch", criteria);
 			}
 			else
 			  obj = DataPortal.Fetch<tagTag>(criteria);
@@ -472,10 +460,7 @@ namespace SELTENIX.ERP.Tag.BO
 			if (ApplicationContext.LogicalExecutionLocation == ApplicationContext.LogicalExecutionLocations.Server)
 			{
 				tagTag obj = new tagTag();
-				if (criteria is SingleCriteria<tagTag, long>)
-					obj.DataPortal_Delete((SingleCriteria<tagTag, long>)criteria);
-				else
-					obj.DataPortal_Delete(criteria);
+				Csla.Reflection.MethodCaller.CallMethod(obj, "DataPortal_Delete", criteria);
 			}
 			else
 				DataPortal.Delete<tagTag>(criteria);
@@ -492,10 +477,7 @@ namespace SELTENIX.ERP.Tag.BO
 			{
 			  tagTag itemPlaceholder = new tagTag();
 			  itemPlaceholder.Ctx = ctx;
-				if (criteria is SingleCriteria<tagTag, long>)
-					itemPlaceholder.DataPortal_Delete((SingleCriteria<tagTag, long>)criteria);
-				else
-					itemPlaceholder.DataPortal_Delete(criteria);
+				Csla.Reflection.MethodCaller.CallMethod(itemPlaceholder, "DataPortal_Delete", criteria);
 			}
 			else
 				DataPortal.Delete<tagTag>(criteria);
