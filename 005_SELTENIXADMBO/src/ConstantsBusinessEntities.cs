@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using Csla.Data;
 using Csla; 
@@ -362,14 +361,13 @@ namespace SELTENIX.ADM.BO
             var session = Sessions.Current;
 
             // The command runs inside the lock so that concurrent callers cannot both see a stale
-            // lastUpdates and write twice.
+            // throttle and write twice.
             lock (lockobject)
             {
                 // The throttle uses local time while the stored value is UTC; only the interval
                 // matters here. The last write time is kept per session.
                 string sessionKey = session.SessionId.ToString();
-                DateTime sessionLast;
-                if (!lastUpdates.TryGetValue(sessionKey, out sessionLast) || sessionLast.AddMinutes(10) < DateTime.Now) 
+                if (sessionThrottle.IsDue(sessionKey)) 
                 {
                     // If no row is updated, the session row is created, using the current UTC time
                     // as its creation date.
@@ -383,18 +381,13 @@ namespace SELTENIX.ADM.BO
                         session.UserId);
                     // Set only after the command succeeds, so a failed write is retried on the
                     // next call.
-                    DateTime lastUpdate = DateTime.Now;                    
-                    List<string> stale = new List<string>();
-                    foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
-                        if (entry.Value.AddMinutes(10) < lastUpdate) stale.Add(entry.Key);
-                    foreach (string staleKey in stale) lastUpdates.Remove(staleKey);
-                    lastUpdates[sessionKey] = lastUpdate;
+                    sessionThrottle.Written(sessionKey);
                 }
             }
         }
         
         static object lockobject = new object();
-        static readonly Dictionary<string, DateTime> lastUpdates = new Dictionary<string, DateTime>();
+        static readonly SessionThrottle sessionThrottle = new SessionThrottle();
     }//class SessionController 
 
 

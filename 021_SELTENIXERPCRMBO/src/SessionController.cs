@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.CRM.BO.DAL;
 using static SELTENIX.Core.Interfaces.Ops;
@@ -34,8 +33,7 @@ namespace SELTENIX.ERP.CRM.BO
             { 
               // The last write time is kept per session, so each session is throttled on its own.
               string sessionKey = session.SessionId.ToString();
-              DateTime sessionLast;
-              if(!lastUpdates.TryGetValue(sessionKey, out sessionLast) || sessionLast.AddMinutes(10d)<DateTime.Now)
+              if (sessionThrottle.IsDue(sessionKey))
               {
                 // The first call updates the activity time; if no row exists yet, it inserts one,
                 // using the same UTC time as its creation date.
@@ -46,16 +44,11 @@ namespace SELTENIX.ERP.CRM.BO
                                      end",DateTime.UtcNow, session.SessionId.ToString(), session.UserId);
                 // This uses local time for the throttle check while the database gets UTC; the two
                 // must not be mixed.
-                DateTime lastUpdate = DateTime.Now;
-                List<string> stale = new List<string>();
-                foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
-                    if (entry.Value.AddMinutes(10d) < lastUpdate) stale.Add(entry.Key);
-                foreach (string staleKey in stale) lastUpdates.Remove(staleKey);
-                lastUpdates[sessionKey] = lastUpdate;
+                sessionThrottle.Written(sessionKey);
               }
             }
         }
         private static object lockobject = new object();
-        private static readonly Dictionary<string, DateTime> lastUpdates = new Dictionary<string, DateTime>();
+        private static readonly SessionThrottle sessionThrottle = new SessionThrottle();
     }
 }

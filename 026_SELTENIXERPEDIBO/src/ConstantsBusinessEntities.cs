@@ -3,7 +3,6 @@ using SELTENIX.ERP.EDI.BO.DAL;
 using static SELTENIX.Core.Interfaces.Ops;
 using SELTENIX.ERP.CslaExtensions;
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
 using System.Data.Common;
@@ -293,7 +292,7 @@ namespace SELTENIX.ERP.EDI.BO
     {
 
         static object lockobject = new object();
-        static readonly Dictionary<string, DateTime> lastUpdates = new Dictionary<string, DateTime>();
+        static readonly SessionThrottle sessionThrottle = new SessionThrottle();
         internal static void UpdateSession()
         {
             using (DaLinqDataContext ctx = new DaLinqDataContext(ConstantsBusinessEntities.ConnectionString))
@@ -310,8 +309,7 @@ namespace SELTENIX.ERP.EDI.BO
                 // Throttles each session's database writes to one every 10 minutes at most; a
                 // session's first call always writes.
                 string sessionKey = session.SessionId.ToString();
-                DateTime sessionLast;
-                if (!lastUpdates.TryGetValue(sessionKey, out sessionLast) || sessionLast.AddMinutes(10) < DateTime.Now)
+                if (sessionThrottle.IsDue(sessionKey))
                 {
                     // An upsert: it refreshes the activity time, or creates the row if it is
                     // missing. The time stored is UTC, while the throttle uses local time.
@@ -321,12 +319,7 @@ namespace SELTENIX.ERP.EDI.BO
                                         values ({1},{0},{2})
                                      end"
                         , DateTime.UtcNow, session.SessionId.ToString(), session.UserId);
-                    DateTime lastUpdate = DateTime.Now;
-                    List<string> stale = new List<string>();
-                    foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
-                        if (entry.Value.AddMinutes(10) < lastUpdate) stale.Add(entry.Key);
-                    foreach (string staleKey in stale) lastUpdates.Remove(staleKey);
-                    lastUpdates[sessionKey] = lastUpdate;
+                    sessionThrottle.Written(sessionKey);
                 }
             }
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using SELTENIX.ERP.Int.BO.DAL;
 using SELTENIX.Core.Interfaces;
 using Csla;
@@ -9,7 +8,7 @@ namespace SELTENIX.ERP.Int.BO
     public static class SessionController
     {
         static object lockobject=new object();
-        static readonly Dictionary<string, DateTime> lastUpdates = new Dictionary<string, DateTime>();
+        static readonly SessionThrottle sessionThrottle = new SessionThrottle();
         /// <summary>
         /// Opens its own context and disposes of it once the update is done.
         /// </summary>
@@ -30,8 +29,7 @@ namespace SELTENIX.ERP.Int.BO
                 // Writes each session at most once per 10 minutes of local time. For example, after
                 // a write at 12:00, that session's calls up to about 12:10 do nothing.
                 string sessionKey = session.SessionId.ToString();
-                DateTime sessionLast;
-                if (!lastUpdates.TryGetValue(sessionKey, out sessionLast) || sessionLast.AddMinutes(10) < DateTime.Now)
+                if (sessionThrottle.IsDue(sessionKey))
                 {
                     // Upsert: the row is inserted when this session has none yet. The times
                     // written are UTC, unlike the local-time throttle.
@@ -40,12 +38,7 @@ namespace SELTENIX.ERP.Int.BO
                                         insert into dbo.sysAktywnaSesja (UIDSesji,DataUtworzenia,LoginUzytkownika)
                                         values ({1},{0},{2})
                                      end", DateTime.UtcNow, session.SessionId.ToString(), session.UserId);
-                    DateTime lastUpdate = DateTime.Now;
-                    List<string> stale = new List<string>();
-                    foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
-                        if (entry.Value.AddMinutes(10) < lastUpdate) stale.Add(entry.Key);
-                    foreach (string staleKey in stale) lastUpdates.Remove(staleKey);
-                    lastUpdates[sessionKey] = lastUpdate;
+                    sessionThrottle.Written(sessionKey);
                 }
             }
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using SELTENIX.ERP.Report.BO.DAL;
 
 namespace SELTENIX.ERP.Report.BO
@@ -10,7 +9,7 @@ namespace SELTENIX.ERP.Report.BO
     public static class SessionController
     {
         private static object lockobject = new Object();
-        private static readonly Dictionary<string, DateTime> lastUpdates = new Dictionary<string, DateTime>();
+        private static readonly Core.Interfaces.SessionThrottle sessionThrottle = new Core.Interfaces.SessionThrottle();
 
         /// <summary>
         /// Uaktualnia sesja
@@ -38,8 +37,7 @@ namespace SELTENIX.ERP.Report.BO
                 // The last write time is kept per session, so each session's first call always
                 // writes and its later calls are skipped for 10 minutes.
                 string sessionKey = session.SessionId.ToString();
-                DateTime sessionLast;
-                if (!lastUpdates.TryGetValue(sessionKey, out sessionLast) || sessionLast.AddMinutes(10) < DateTime.Now)
+                if (sessionThrottle.IsDue(sessionKey))
                 {
                     //uaktualnia sesj co 10 minut
                     ctx.ExecuteCommand(@"update dbo.sysAktywnaSesja set DataOstatniejAktywnosci={0} where UIDSesji={1}
@@ -48,12 +46,7 @@ namespace SELTENIX.ERP.Report.BO
                                         values ({1},{0},{2})
                                      end",
                         DateTime.UtcNow, session.SessionId.ToString(), session.UserId);
-                    DateTime lastUpdate = DateTime.Now;
-                    List<string> stale = new List<string>();
-                    foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
-                        if (entry.Value.AddMinutes(10) < lastUpdate) stale.Add(entry.Key);
-                    foreach (string staleKey in stale) lastUpdates.Remove(staleKey);
-                    lastUpdates[sessionKey] = lastUpdate;
+                    sessionThrottle.Written(sessionKey);
                 }
             }
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Tag.BO.DAL;
 
@@ -11,7 +10,7 @@ namespace SELTENIX.ERP.Tag.BO
     public static class SessionController
     {
         private static object lockobject = new object();
-        private static readonly Dictionary<string, DateTime> lastUpdates = new Dictionary<string, DateTime>();
+        private static readonly SessionThrottle sessionThrottle = new SessionThrottle();
 
         //jesli sesja nie jest aktualizowana zbyt czesto
         internal static void UpdateSession()
@@ -25,20 +24,14 @@ namespace SELTENIX.ERP.Tag.BO
             lock (lockobject)
             {
                 string sessionKey = session.SessionId.ToString();
-                DateTime sessionLast;
-                if (!lastUpdates.TryGetValue(sessionKey, out sessionLast) || sessionLast.AddMinutes(10) < DateTime.Now)
+                if (sessionThrottle.IsDue(sessionKey))
                 {
                     ctx.ExecuteCommand(@"update dbo.sysAktywnaSesja set DataOstatniejAktywnosci={0} where UIDSesji={1}
                                      if @@rowcount=0 begin
                                         insert into dbo.sysAktywnaSesja (UIDSesji,DataUtworzenia,LoginUzytkownika)
                                         values ({1},{0},{2})
                                      end", DateTime.UtcNow, session.SessionId.ToString(), session.UserId);
-                    DateTime lastUpdate = DateTime.Now;
-                    List<string> stale = new List<string>();
-                    foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
-                        if (entry.Value.AddMinutes(10) < lastUpdate) stale.Add(entry.Key);
-                    foreach (string staleKey in stale) lastUpdates.Remove(staleKey);
-                    lastUpdates[sessionKey] = lastUpdate;
+                    sessionThrottle.Written(sessionKey);
                 }
             }
         }

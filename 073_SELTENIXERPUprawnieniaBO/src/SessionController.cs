@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using Csla;
 using SELTENIX.Core.Interfaces;
 
@@ -8,7 +7,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
   public static class SessionController
   {
     static object lockobject = new object();
-    static readonly Dictionary<string, DateTime> lastUpdates = new Dictionary<string, DateTime>();
+    static readonly SessionThrottle sessionThrottle = new SessionThrottle();
     internal static void UpdateSession()
     {
       using (var ctx = new DAL.DaLinqDataContext(ConstantsBusinessEntities.ConnectionString))
@@ -19,14 +18,13 @@ namespace SELTENIX.ERP.Uprawnienia.BO
     internal static void UpdateSession(DAL.DaLinqDataContext ctx)
     {
       var s = Sessions.Current;
-      // The check and the update of lastUpdates must happen under one lock so two threads cannot
+      // The throttle's check and update must happen under one lock so two threads cannot
       // both pass the ten-minute test.
       lock (lockobject)
       {
         // Throttles writes to one per ten minutes per session; the timestamps are kept per session.
         string key = s.SessionId.ToString();
-        DateTime last;
-        if (!lastUpdates.TryGetValue(key, out last) || last.AddMinutes(10) < DateTime.Now)
+        if (sessionThrottle.IsDue(key))
         {
           // Upserts the session row: the update runs first, and only when it touched no row is a
           // new one inserted, keyed by the session id string.
@@ -36,12 +34,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
                                         insert into dbo.sysAktywnaSesja (UIDSesji,DataUtworzenia,LoginUzytkownika)
                                         values ({1},{0},{2})
                                      end", DateTime.UtcNow, s.SessionId.ToString(), s.UserId);
-          DateTime lastUpdate = DateTime.Now;
-          List<string> stale = new List<string>();
-          foreach (KeyValuePair<string, DateTime> entry in lastUpdates)
-            if (entry.Value.AddMinutes(10) < lastUpdate) stale.Add(entry.Key);
-          foreach (string staleKey in stale) lastUpdates.Remove(staleKey);
-          lastUpdates[key] = lastUpdate;
+          sessionThrottle.Written(key);
         }
       }
     }
