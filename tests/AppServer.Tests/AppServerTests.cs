@@ -46,7 +46,7 @@ namespace AppServer.Tests
             ports.Ports.Add(new VersionPort { Version = VersionInfo.Instance.ApplicationVersion, Port = port });
             ConfigurationController.Instance.SavePorts(ports);
 
-            string bin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "010_SELTENIXBiznesWcfServerService", "bin", "Debug"));
+            string bin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "SELTENIX.Biznes.Wcf.Server.Service", "bin", "Debug"));
             var start = new ProcessStartInfo("mono-service", "--no-daemon -l:" + Path.Combine(root, "appserver.lock") + " SELTENIX.Biznes.Wcf.Server.Service.exe")
             {
                 WorkingDirectory = bin,
