@@ -8,7 +8,7 @@ using SELTENIX.Core.Interfaces;
 
 namespace MagClient.Tests
 {
-    /// <summary>The warehouse module's lookups (issue 15) as the editors configure them; no database.</summary>
+    /// <summary>The warehouse module's lookups as the editors configure them; no database.</summary>
     [TestClass]
     public class MagLookupsTests
     {
