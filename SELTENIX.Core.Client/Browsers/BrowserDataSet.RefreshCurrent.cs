@@ -15,7 +15,7 @@ namespace SELTENIX.Core.Client.Business
             var browserScope = Scope as BrowserScope;
             var presenter = Scope.Presenter as BaseBrowserPresenter;
             if (browserScope != null)
-                browserScope.UidToSelect = ((IDataSet)this).CurrentId;
+                browserScope.UidToSelect = CurrentId;
             presenter.BeginRefresh(finished);
         }
     }
