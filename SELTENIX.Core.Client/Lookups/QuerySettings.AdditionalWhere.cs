@@ -11,8 +11,7 @@ namespace SELTENIX.Core.Interfaces
             get { return AdditionalWhereFunc == null ? null : AdditionalWhereFunc(); }
             set
             {
-                string where = value;
-                AdditionalWhereFunc = where == null ? null : new System.Func<string>(() => where);
+                AdditionalWhereFunc = value == null ? null : new System.Func<string>(() => value);
             }
         }
     }
