@@ -71,9 +71,8 @@ namespace SELTENIX.Core.Client.Services
                 }
                 foreach (var field in (additionalFields ?? new string[0]).Where(f => f != null).Reverse())
                 {
-                    var name = field;
-                    var button = new Button { Text = name, AutoSize = true };
-                    button.Click += (s, e) => close(name);
+                    var button = new Button { Text = field, AutoSize = true };
+                    button.Click += (s, e) => close(field);
                     buttons.Controls.Add(button);
                 }
                 form.ShowDialog(MainForm);
