@@ -33,10 +33,9 @@ namespace SELTENIX.ERP.Mag.BO
             df.UzyjLokalnejKonfiguracji = hanLokalizacja.CzyWlasnaKonfiguracja;
 
             if (Ops.Configurations == null) return;
-            var s = getRachunek.Make(Ops.Configurations.GetValue(RachunekBankowyKey));
             // Sets the account asynchronously after this method returns; on error a message is
             // shown and the fields stay as they were.
-            ExecuteDataSetQuery.BeginExecute(s,
+            ExecuteDataSetQuery.BeginExecute(getRachunek.Make(Ops.Configurations.GetValue(RachunekBankowyKey)),
                 (o, e) =>
                 {
                     if (e.WhenErrorThenShow()) return;
