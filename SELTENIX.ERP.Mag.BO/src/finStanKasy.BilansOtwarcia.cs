@@ -79,7 +79,6 @@ namespace SELTENIX.ERP.Mag.BO
 					ctx.deletefinStanKasy(IdKasy, IdWaluty);
 				return;
 			}
-			decimal kwotaBOBazowa = KwotaBOBazowa ?? 0;
 			if (IsNew)
 			{
 				long? idRekordu = null;
