@@ -43,7 +43,7 @@ namespace SELTENIX.ERP.Mag.BO
 			var typ = ctx.towTypCenys.Where(t => t.IdWaluty == idWaluty).OrderBy(t => t.IdTypuCeny).FirstOrDefault();
 			if (typ == null)
 				return;
-			LoadProperty(IdTypuCenyProperty, (int?)typ.IdTypuCeny);
+			LoadProperty(IdTypuCenyProperty, typ.IdTypuCeny);
 			LoadProperty(NazwaTypuCenyProperty, typ.Nazwa);
 			LoadProperty(IdWalutyCenyProperty, typ.IdWaluty);
 		}
