@@ -1,6 +1,6 @@
 //--------------------------------------------------------------------------
 // The rest of SELTENIX.ERP.Mag.BO.KonfiguracjaRaksSql: the numbering of the counterparties' RaksSQL
-// accounts. The accounts themselves are 048's konKontrahentDaneFK.RaksKontoOdbiorcy; the setting is the
+// accounts. The accounts themselves are Mag.BO.DAL's konKontrahentDaneFK.RaksKontoOdbiorcy; the setting is the
 // configuration value "SystemFK.RaksSql.NumeracjaKont" (as the counterparty editor reads it), and the
 // last account number given is kept beside it under "SystemFK.RaksSql.NumeracjaKont.OstatniNumer" (as
 // NumeracjaIndeksuTowaru keeps the product indexes' last number).

@@ -100,7 +100,7 @@ namespace SELTENIX.ERP.Mag.BO
 		}
 
 		/// <summary>
-		/// Konto odbiorcy w systemie FK RaksSQL: 048's dbo.konKontrahentDaneFK.RaksKontoOdbiorcy (the row the
+		/// Konto odbiorcy w systemie FK RaksSQL: Mag.BO.DAL's dbo.konKontrahentDaneFK.RaksKontoOdbiorcy (the row the
 		/// accounts' renumbering PrzenumerujKontaRaks writes), read with the counterparty and written with it
 		/// through the row's add/update procedures when it changed.
 		/// </summary>
