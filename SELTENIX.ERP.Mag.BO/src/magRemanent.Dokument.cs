@@ -3,7 +3,7 @@
 // A stocktaking document of one warehouse: its lines (magPozycjaRemanentus) with the booked and counted
 // quantities, the values of its surpluses and shortages (PrzeliczWartoscDokumentu), its status
 // (StatusRemanentuEnum: suspended documents are edited on, approved ones no more) and its save with the
-// add/update procedures of 048. A new document for a warehouse is made by BeginNew(LokalizacjaCriteria).
+// database's add/update procedures. A new document for a warehouse is made by BeginNew(LokalizacjaCriteria).
 //---------------------------------------------------------------------------
 using System;
 using System.Collections.Generic;

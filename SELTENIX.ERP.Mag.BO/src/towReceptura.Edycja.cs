@@ -7,7 +7,7 @@ namespace SELTENIX.ERP.Mag.BO
 {
 	/// <summary>
 	/// Receptura edytowana w edytorze towaru (na liście towTowar.towRecepturas): kod kreskowy (wariant), opis, czy
-	/// domyślna, liczba pozycji; zapisywana z towarem procedurami 048, a z nią jej pobrane pozycje.
+	/// domyślna, liczba pozycji; zapisywana z towarem procedurami bazy, a z nią jej pobrane pozycje.
 	/// </summary>
 	public partial class towReceptura
 	{

@@ -7,7 +7,7 @@ namespace SELTENIX.ERP.Mag.BO
 {
 	/// <summary>
 	/// Pozycja receptury edytowana w edytorze towaru: składnik (towar, jego rodzaj), magazyn i jednostka jako obiekty
-	/// (ustawienie zmienia identyfikator i nazwy), wartość zakupu; zapisywana z recepturą procedurami 048.
+	/// (ustawienie zmienia identyfikator i nazwy), wartość zakupu; zapisywana z recepturą procedurami bazy.
 	/// </summary>
 	public partial class towRecepturaPozycja
 	{

@@ -15,7 +15,7 @@ namespace SELTENIX.ERP.Mag.BO
 
 		/// <summary>
 		/// Typ dokumentu handlowego jednocześnie rozchodującego i przychodującego towar. Żaden typ w drzewie
-		/// (TypDokumentuEnum, tabela wspTypDokumentu 048) nie jest tak nazwany: 0 nie pasuje do żadnego dokumentu.
+		/// (TypDokumentuEnum, tabela wspTypDokumentu) nie jest tak nazwany: 0 nie pasuje do żadnego dokumentu.
 		/// </summary>
 		public static readonly int IdJednoczesnegoRozchoduPrzychodu = (int)TypDokumentuEnum.None;
 
