@@ -88,7 +88,7 @@ namespace SELTENIX.ERP.Mag.BO
 		/// <summary>Dokument pozycji: z listy pozycji albo wskazany wprost.</summary>
 		public IDokument IDokument
 		{
-			get { return (IDokument)GetParentmagDokumentMagazynowy() ?? DokumentMagazynowy; }
+			get { return GetParentmagDokumentMagazynowy() ?? DokumentMagazynowy; }
 		}
 	}
 }
