@@ -41,7 +41,7 @@ namespace SELTENIX.ERP.Mag.BO
 			set
 			{
 				if (GetProperty(CzyKursZTabeliProperty) == value) return;
-				SetProperty(CzyKursZTabeliProperty, (bool?)value);
+				SetProperty(CzyKursZTabeliProperty, value);
 				if (value) IdBanku = null;
 				else IdTabeliKursow = null;
 			}
