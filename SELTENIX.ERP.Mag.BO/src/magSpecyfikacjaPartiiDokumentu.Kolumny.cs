@@ -24,10 +24,10 @@ namespace SELTENIX.ERP.Mag.BO
 		/// <summary>Czy towar partii ma jedną partię (jak TowarSimple.CzyPojedynczaPartia towaru pozycji); nie zapisywane.</summary>
 		public bool CzyPojedynczaPartia
 		{
-			get { return GetProperty<bool>(CzyPojedynczaPartiiProperty); }
-			set { SetProperty<bool>(CzyPojedynczaPartiiProperty, value); }
+			get { return GetProperty<bool>(CzyPojedynczaPartiaProperty); }
+			set { SetProperty<bool>(CzyPojedynczaPartiaProperty, value); }
 		}
-		public static BusinessPropertyInfo<bool> CzyPojedynczaPartiiProperty = RegisterBusinessProperty<bool>(typeof(magSpecyfikacjaPartiiDokumentu), new BusinessPropertyInfo<bool>("CzyPojedynczaPartia"));
+		public static BusinessPropertyInfo<bool> CzyPojedynczaPartiaProperty = RegisterBusinessProperty<bool>(typeof(magSpecyfikacjaPartiiDokumentu), new BusinessPropertyInfo<bool>("CzyPojedynczaPartia"));
 
 		[NotUndoable]
 		private bool _CzyAktualizowacPartie;
