@@ -2,7 +2,7 @@
 // SELTENIX.ERP.Mag.BO.hanLokalizacja
 // Business object over the [dbo].[hanLokalizacja] row (the module's pattern: see sloStawkaVat.cs), with the
 // members the warehouse client calls.
-// The company and its branches (location 1 is the company itself); see hanLokalizacja.2.cs for
+// The company and its branches (location 1 is the company itself); see hanLokalizacja.AdresKonfiguracja.cs for
 // its address, configuration and saving.
 //---------------------------------------------------------------------------
 using System;
