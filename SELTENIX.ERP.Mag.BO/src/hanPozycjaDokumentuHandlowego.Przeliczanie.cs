@@ -16,7 +16,7 @@ namespace SELTENIX.ERP.Mag.BO
 			{
 				SetProperty(sloStawkaVatProperty, value);
 				IdStawkiVat = value == null ? (int?)null : value.IdStawkiVat;
-				WartoscStawkiVat = value == null ? (decimal?)null : value.Wartosc;
+				WartoscStawkiVat = value == null ? null : value.Wartosc;
 			}
 		}
 		public static BusinessPropertyInfo<sloStawkaVat> sloStawkaVatProperty = RegisterBusinessProperty<sloStawkaVat>(typeof(hanPozycjaDokumentuHandlowego), new BusinessPropertyInfo<sloStawkaVat>("sloStawkaVat"));
