@@ -79,7 +79,7 @@ namespace SELTENIX.ERP.Mag.BO
 		/// <summary>Dokument pozycji: z listy pozycji albo wskazany wprost.</summary>
 		public IDokument IDokument
 		{
-			get { return (IDokument)GetParenthanDokumentHandlowy() ?? DokumentHandlowy; }
+			get { return GetParenthanDokumentHandlowy() ?? DokumentHandlowy; }
 		}
 
 		/// <summary>Nazwa stawki wynika z IdStawkiVat: ustawienie jej nie zmienia niczego poza nim.</summary>

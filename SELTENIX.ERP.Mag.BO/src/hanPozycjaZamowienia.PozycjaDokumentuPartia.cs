@@ -73,7 +73,7 @@ namespace SELTENIX.ERP.Mag.BO
 		/// <summary>Zamówienie pozycji: z listy pozycji albo wskazane wprost.</summary>
 		public IDokument IDokument
 		{
-			get { return (IDokument)GetParenthanZamowienie() ?? Zamowienie; }
+			get { return GetParenthanZamowienie() ?? Zamowienie; }
 		}
 
 		/// <summary>Nazwa stawki VAT pozycji (ze stawki); ustawienie jej nie zmienia niczego poza stawką.</summary>
