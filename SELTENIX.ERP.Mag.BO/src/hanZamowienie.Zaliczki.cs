@@ -77,7 +77,7 @@ namespace SELTENIX.ERP.Mag.BO
 		/// </summary>
 		public void UstawWartoscZaliczki(decimal wartosc)
 		{
-			LoadProperty(ZaliczkaProperty, (decimal?)wartosc);
+			LoadProperty(ZaliczkaProperty, wartosc);
 			OnPropertyChanged(ZaliczkaProperty.Name);
 		}
 	}
