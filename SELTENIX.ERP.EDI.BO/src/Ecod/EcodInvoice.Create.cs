@@ -4,7 +4,7 @@ using SELTENIX.ERP.Mag.BO;
 namespace SELTENIX.ERP.EDI.BO
 {
     /// <summary>
-    /// The invoice built from its objects already read on the client (051's EcodInvoiceService reads
+    /// The invoice built from its objects already read on the client (the Mag client's EcodInvoiceService reads
     /// the invoice, its buyer and payer and its warehouse documents, then calls Create): the same
     /// record as GenerateXmlDoc, with the currency, the buyer's GLN and the products' bar codes taken
     /// from the objects. The record (ediDokumentHandlowy) has no payer or warehouse-document columns,
