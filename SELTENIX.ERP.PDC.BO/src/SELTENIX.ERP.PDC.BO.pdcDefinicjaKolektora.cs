@@ -416,7 +416,7 @@ namespace SELTENIX.ERP.PDC.BO
 		#endregion
 
 		#region Pola
-		// The properties are registered in pdcDefinicjaKolektora.4.cs (these registrations stood twice).
+		// The properties are registered in pdcDefinicjaKolektora.Registrations.cs (these registrations stood twice).
         
 		/// <summary>
         /// Nazwa domyślna pól zawierających dostęp do właściwości 
