@@ -1,5 +1,5 @@
 // Stands in for DevExpress (v14.1) XtraReports printing, preview tool, designer and preview texts, as the
-// reports client (063) uses them: XtraReport.Print/PrintDialog/PrinterName and ExportTo... a file, the
+// reports client (SELTENIX.ERP.Report.Client) uses them: XtraReport.Print/PrintDialog/PrinterName and ExportTo... a file, the
 // printing system's StartPrint event, ReportPrintTool, the end-user designer (XRDesignFormEx with its
 // XRDesignPanel and command handlers) and PreviewLocalizer. No renderer: printing draws the report's
 // plain document (the rows the exports write) as text lines; the designer shows no design surface, only
