@@ -9,7 +9,7 @@ namespace SELTENIX.ERP.Mag.BO
 {
     /// <summary>
     /// The company data of the client (Ops.DaneFirmy, Ops.Lokalizacje) read from and written to the
-    /// locations (hanLokalizacja): the bodies of 051's DaneFirmyControllerOld, with the default bank
+    /// locations (hanLokalizacja): the bodies of SELTENIX.ERP.Mag's DaneFirmyControllerOld, with the default bank
     /// account key read from Ops.Configurations ("Domyslny.RachunekBankowy") and the logo file kept
     /// in the application's temporary folder.
     /// </summary>
