@@ -148,7 +148,7 @@ namespace SELTENIX.ERP.Mag.BO
         static string getShortPath(string longPath)
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder(300);
-            Int32 result = GetShortPathName(longPath, sb, 300);
+            GetShortPathName(longPath, sb, 300);
             return sb.ToString();
         }
 
