@@ -48,9 +48,8 @@ namespace SELTENIX.ERP.Mag.BO
             if (!onInit && idLokalizacji != null)
             {
                 hanLokalizacja lok = null;
-                var rachunekBankowy = Ops.Configurations.GetValue(RachunekBankowyKey);
 
-                ExecuteDataSetQuery.BeginExecute(getRachunek.Make(rachunekBankowy),
+                ExecuteDataSetQuery.BeginExecute(getRachunek.Make(Ops.Configurations.GetValue(RachunekBankowyKey)),
                     (o, e) => { if (e.Error == null) if (e.Object.DataSet.Tables[0].Rows.Count > 0) { var dr = e.Object.DataSet.Tables[0].Rows[0]; rachunek = dr[0].ToString(); nazwaOddzialu = dr[1].ToString(); swift = dr[2].ToString(); } ape.AssignResult(e); });
 
                 hanLokalizacja.BeginGet(idLokalizacji.Value, (o, e) => { lok = e.Object; ape.AssignResult(e); });
