@@ -3,7 +3,7 @@ using System.Data.Linq.Mapping;
 namespace SELTENIX.ERP.Mag.BO.DAL
 {
 	/// <summary>
-	/// Columns of the [dbo].[konKontrahent] row that the e-shop jobs (037) query by: names, tax id, e-mail.
+	/// Columns of the [dbo].[konKontrahent] row that the e-shop jobs of SELTENIX.ERP.Int.BO query by: names, tax id, e-mail.
 	/// </summary>
 	public partial class konKontrahent
 	{

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress XtraGrid (ColumnView events used by the statuses grid of module 067).
+// Stand-in for DevExpress XtraGrid (ColumnView events used by the statuses grid of SELTENIX.ERP.Sta).
 using System;
 
 namespace DevExpress.XtraGrid.Views.Base
