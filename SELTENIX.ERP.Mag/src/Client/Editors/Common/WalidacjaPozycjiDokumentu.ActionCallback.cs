@@ -13,7 +13,7 @@ namespace SELTENIX.ERP.Mag.Client.Editors.Common
         /// </summary>
         public static void Waliduj(IPozycjaDokumentu pozycja, Scope scope, Action<AsyncArgs<bool>> finished)
         {
-            Waliduj(pozycja, scope, (AsyncHandler)delegate(object sender, AsyncArgs args)
+            Waliduj(pozycja, scope, delegate(object sender, AsyncArgs args)
             {
                 if (args != null && args.Error != null)
                     finished(new AsyncArgs<bool>() { Error = args.Error });

@@ -11,7 +11,7 @@ namespace SELTENIX.ERP.Mag.Client.Editors.Common
         /// </summary>
         public static void DodajPozycje(List<object> list, IWybierzTowaryPresenter presenter, Action<int> handler)
         {
-            DodajPozycje(list, presenter, (SELTENIX.Core.Interfaces.AsyncHandler<int>)delegate(object o, SELTENIX.Core.Interfaces.AsyncArgs<int> e)
+            DodajPozycje(list, presenter, delegate(object o, SELTENIX.Core.Interfaces.AsyncArgs<int> e)
             {
                 handler(e == null ? 0 : e.Key);
             });
