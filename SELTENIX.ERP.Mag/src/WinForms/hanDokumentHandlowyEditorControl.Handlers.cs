@@ -586,7 +586,7 @@ namespace SELTENIX.ERP.Mag.WinForms
 			var pozycja = pozycjeGridView.GetFocusedRow() as hanPozycjaDokumentuHandlowego;
 			var dok = DokumentHandlowyCurrent;
 			if (be.EditValue == null || pozycja == null || dok == null || pozycjeGridView.FocusedColumn == null) return;
-			if (dok.IdTypuDokumentu != 53 && dok.IdTypuDokumentu != 9) return;
+			if (dok.IdTypuDokumentu != (int)TypDokumentuEnum.FakturaKosztuMarza && dok.IdTypuDokumentu != (int)TypDokumentuEnum.FakturaZakupu) return;
 			object stara = pozycjeGridView.GetFocusedRowCellValue(pozycjeGridView.FocusedColumn);
 			if (stara != null && Convert.ToDecimal(stara) == Convert.ToDecimal(be.EditValue)) return;
 			if (!WalidacjaPozycjaMarza(pozycja, dok))
