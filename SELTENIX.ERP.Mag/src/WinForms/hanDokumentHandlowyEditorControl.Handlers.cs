@@ -385,7 +385,7 @@ namespace SELTENIX.ERP.Mag.WinForms
 			if (dodatkowa != null) pozycje = pozycje.Concat(new[] { dodatkowa });
 			decimal marza = 0;
 			foreach (var p in pozycje.Where(p => p.CzyVATMarza))
-				marza += ((decimal?)p.WartoscBrutto ?? 0) - ((decimal?)p.WartoscZakupuBrutto ?? 0);
+				marza += (p.WartoscBrutto ?? 0) - (p.WartoscZakupuBrutto ?? 0);
 			return marza;
 		}
 
