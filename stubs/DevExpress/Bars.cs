@@ -278,7 +278,7 @@ namespace DevExpress.XtraBars
         internal void Rebuild()
         {
             if (Manager == null) return;
-            Control host = dockStyle == BarDockStyle.Standalone ? (Control)standalone : Manager.Form;
+            Control host = dockStyle == BarDockStyle.Standalone ? standalone : Manager.Form;
             if (host == null) { if (strip != null && strip.Parent != null) strip.Parent.Controls.Remove(strip); return; }
             if (strip == null)
             {

@@ -386,7 +386,7 @@ namespace DevExpress.XtraEditors
             buttonPanel = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, WrapContents = false, Margin = Padding.Empty, Padding = Padding.Empty };
             Controls.Add(buttonPanel);
             buttonPanel.SendToBack();
-            ((RepositoryItemButtonEdit)Properties).Buttons.CollectionChanged += delegate { BuildButtons(); };
+            Properties.Buttons.CollectionChanged += delegate { BuildButtons(); };
             BuildButtons();
         }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemButtonEdit(); }
@@ -801,7 +801,7 @@ namespace DevExpress.XtraEditors
         {
             decimal d;
             if (text.Length == 0) return Properties.AllowNullInput == DefaultBoolean.True ? null : (object)0m;
-            return decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out d) ? (object)d : EditValue;
+            return decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out d) ? d : EditValue;
         }
     }
 

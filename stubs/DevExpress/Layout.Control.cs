@@ -191,7 +191,7 @@ namespace DevExpress.XtraLayout
 
         bool IsShown(BaseLayoutItem item)
         {
-            for (BaseLayoutItem i = item; i != null; i = (BaseLayoutItem)i.Parent ?? ((LayoutGroup)i).ParentTabbedGroup as BaseLayoutItem)
+            for (BaseLayoutItem i = item; i != null; i = (BaseLayoutItem)i.Parent ?? ((LayoutGroup)i).ParentTabbedGroup)
             {
                 if (!i.Visible) return false;
                 LayoutControlGroup g = i as LayoutControlGroup;

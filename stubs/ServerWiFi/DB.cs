@@ -102,7 +102,7 @@ namespace ServerWiFi
 
         private static object Int(object o)
         {
-            return o is long ? (object)Convert.ToInt32(o) : o;
+            return o is long ? Convert.ToInt32(o) : o;
         }
 
         private const string Schema =
