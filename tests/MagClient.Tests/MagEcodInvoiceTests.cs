@@ -37,7 +37,7 @@ namespace MagClient.Tests
             var faktura = hanDokumentHandlowy.New();
             faktura.Numer = "FS/7/2026";
             faktura.NazwaKontrahenta = "Sklep Anna";
-            var pozycja = (hanPozycjaDokumentuHandlowego)faktura.hanPozycjaDokumentuHandlowegos.AddNew();
+            var pozycja = faktura.hanPozycjaDokumentuHandlowegos.AddNew();
             pozycja.LP = 1;
             pozycja.Nazwa = "Olej";
             pozycja.Indeks = "OL-1";

@@ -180,7 +180,7 @@ namespace MagClient.Tests
             dokument.IdTypuDokumentu = 3;
             dokument.IdPodmiotu = 7;
             dokument.IdWaluty = 1;
-            var pozycja = (SELTENIX.ERP.Mag.BO.hanPozycjaDokumentuFinansowego)dokument.hanPozycjaDokumentuFinansowegos.AddNew();
+            var pozycja = dokument.hanPozycjaDokumentuFinansowegos.AddNew();
             pozycja.IdRozrachunku = 41;
             dokument.hanRozrachunekRozliczenie.PozycjeRozliczenia.Add(new SELTENIX.ERP.Mag.BO.PozycjaRozliczenia { IdRozrachunku = 40 });
             var item = new AutoCompleteRepositoryItem();

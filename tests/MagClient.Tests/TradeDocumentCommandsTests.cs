@@ -89,12 +89,12 @@ namespace MagClient.Tests
         {
             Assert.AreEqual(TypDokumentuEnum.KorektaFakturySprzedazy, wspTypDokumentu.GetTypKorektyDokumentu(TypDokumentuEnum.FakturaWDT));
             Assert.AreEqual(TypDokumentuEnum.KorektaDokumentuZakupu, wspTypDokumentu.GetTypKorektyDokumentu(TypDokumentuEnum.FakturaRR));
-            Assert.AreEqual(TypDokumentuEnum.KorektaFakturySprzedazyDetalicznej, wspTypDokumentu.GetTypKorektyDokumentu((int?)(int)TypDokumentuEnum.FakturaSprzedazyDetalicznej));
+            Assert.AreEqual(TypDokumentuEnum.KorektaFakturySprzedazyDetalicznej, wspTypDokumentu.GetTypKorektyDokumentu((int)TypDokumentuEnum.FakturaSprzedazyDetalicznej));
             Assert.AreEqual(TypDokumentuEnum.KorektaFakturySprzedazy, wspTypDokumentu.GetTypKorektyDokumentu(TypDokumentuEnum.KorektaFakturySprzedazy));
             Assert.AreEqual(TypDokumentuEnum.KorektaZaliczkiZakupu, wspTypDokumentu.GetTypKorektyDokumentu(TypDokumentuEnum.FakturaZakupuProforma));
             Assert.AreEqual(TypDokumentuEnum.ZwrotZkasyDlaKupujacego, wspTypDokumentu.GetTypKorektyDokumentu(TypDokumentuEnum.Paragon));
             Assert.AreEqual(TypDokumentuEnum.None, wspTypDokumentu.GetTypKorektyDokumentu(TypDokumentuEnum.WZ));
-            Assert.AreEqual(TypDokumentuEnum.None, wspTypDokumentu.GetTypKorektyDokumentu((int?)null));
+            Assert.AreEqual(TypDokumentuEnum.None, wspTypDokumentu.GetTypKorektyDokumentu(null));
         }
 
         [TestMethod]

@@ -94,7 +94,7 @@ namespace PDCBO.Tests
         {
             pdcBuforNaglowek naglowek = pdcBuforNaglowek.New();
 
-            pdcBuforPozycja pozycja = ((System.ComponentModel.BindingList<pdcBuforPozycja>)naglowek.pdcBuforPozycjas).AddNew();
+            pdcBuforPozycja pozycja = naglowek.pdcBuforPozycjas.AddNew();
             pozycja.KodKreskowy = "5901234123457";
             pozycja.Ilosc = 2;
 

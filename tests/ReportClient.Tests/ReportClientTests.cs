@@ -286,7 +286,7 @@ namespace ReportClient.Tests
             lock (RecordingBox.All) Assert.IsTrue(RecordingBox.All.Exists(m => m != null && m.Contains("Tytul")), string.Join(" | ", RecordingBox.All));
             Assert.IsNull(result);
 
-            var title = (IParamOperator)report.ParamOperators["Tytul"];
+            var title = report.ParamOperators["Tytul"];
             title.Value = "Sprzedaz 2026";
             title.UseValue = true;
             dialog.Commands["ExportPdf"].Execute();

@@ -59,9 +59,9 @@ namespace Tag.Tests
         public void TagsList_NamesMustBeUnique_RemovedTagIsKeptAsDeleted()
         {
             tagTags list = tagTags.New();
-            var first = (tagTag)list.AddNew();
+            var first = list.AddNew();
             first.Nazwa = "A";
-            var second = (tagTag)list.AddNew();
+            var second = list.AddNew();
             second.Nazwa = "A";
 
             Assert.IsTrue(second.IsChild);
