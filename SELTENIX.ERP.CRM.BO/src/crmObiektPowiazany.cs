@@ -148,7 +148,7 @@ namespace SELTENIX.ERP.CRM.BO {
 
     public void BeginSave(EventHandler<DataPortalResult<IBusinessElement>> handler)
     {
-      BeginSave((object o, DataPortalResult<crmObiektPowiazany> r) => handler(o, new DataPortalResult<IBusinessElement>((IBusinessElement)r.Object, r.Error, r.UserState)));
+      BeginSave((object o, DataPortalResult<crmObiektPowiazany> r) => handler(o, new DataPortalResult<IBusinessElement>(r.Object, r.Error, r.UserState)));
     }
 
     public void BeginReFetchEntity(EventHandler<DataPortalResult<IBusinessElement>> handler)

@@ -248,7 +248,7 @@ namespace SELTENIX.ERP.Konfiguracje.BO
         /// </summary>
         public void BeginSave(EventHandler<DataPortalResult<IBusinessElement>> handler)
         {
-            BeginSave((object s, DataPortalResult<extElementRozwiazania> r) => handler(s, new DataPortalResult<IBusinessElement>((IBusinessElement)r.Object, r.Error, r.UserState)));
+            BeginSave((object s, DataPortalResult<extElementRozwiazania> r) => handler(s, new DataPortalResult<IBusinessElement>(r.Object, r.Error, r.UserState)));
         }
 
         /// <summary>

@@ -4,6 +4,6 @@ namespace SELTENIX.ERP.Mag.BO
 	public enum DokumentMagazynowyEnum
 	{
 		/// <summary>Dokument magazynowy przyjęcia (PZ), którym przyjmuje się partie.</summary>
-		DokumentMagazynowy = (int)TypDokumentuEnum.PZ,
+		DokumentMagazynowy = TypDokumentuEnum.PZ,
 	}
 }

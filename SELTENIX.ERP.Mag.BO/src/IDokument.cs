@@ -54,8 +54,8 @@ namespace SELTENIX.ERP.Mag.BO
 	{
 		public enum KierunekEnum
 		{
-			Rozchod = (int)KierunekDokumentuEnum.Rozchod,
-			Przychod = (int)KierunekDokumentuEnum.Przychod,
+			Rozchod = KierunekDokumentuEnum.Rozchod,
+			Przychod = KierunekDokumentuEnum.Przychod,
 		}
 	}
 

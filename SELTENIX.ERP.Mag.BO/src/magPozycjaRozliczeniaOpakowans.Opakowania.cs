@@ -177,7 +177,7 @@ namespace SELTENIX.ERP.Mag.BO
 				{
 					List<long> idPozycji = _idDokumentuHandlowego.HasValue
 						? (from m in ctx.magPozycjaDokumentuMagazynowegos
-						   join p in ctx.hanPozycjaDokumentuHandlowegos on m.IdPozycjiDokumentuHandlowego equals (long?)p.IdPozycji
+						   join p in ctx.hanPozycjaDokumentuHandlowegos on m.IdPozycjiDokumentuHandlowego equals p.IdPozycji
 						   where p.IdDokumentu == _idDokumentuHandlowego.Value
 						   select m.IdPozycji).ToList()
 						: _idPozycji;

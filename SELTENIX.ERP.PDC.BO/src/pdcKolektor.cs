@@ -1866,7 +1866,7 @@ namespace SELTENIX.ERP.PDC.BO
 
         public void BeginSave(EventHandler<DataPortalResult<IBusinessElement>> handler)
         {
-            BeginSave((object o, DataPortalResult<pdcKolektor> r) => handler(o, new DataPortalResult<IBusinessElement>((IBusinessElement)r.Object, r.Error, r.UserState)));
+            BeginSave((object o, DataPortalResult<pdcKolektor> r) => handler(o, new DataPortalResult<IBusinessElement>(r.Object, r.Error, r.UserState)));
         }
 
         public void ReFetchEntity()

@@ -55,7 +55,7 @@ namespace SELTENIX.ERP.Report.BO
                     if (!IsNew)
                         LoadProperty(rapRaportsProperty, rapRaports.GetChild(new rapRaports.rapGrupaRaportowCriteria(IdGrupyRaportow), Ctx));
                     else
-                        LoadProperty(rapRaportsProperty, rapRaports.NewChild((CriteriaBase)new rapRaports.rapGrupaRaportowCriteria(IdGrupyRaportow), Ctx));
+                        LoadProperty(rapRaportsProperty, rapRaports.NewChild(new rapRaports.rapGrupaRaportowCriteria(IdGrupyRaportow), Ctx));
                 }
                 return GetProperty(rapRaportsProperty);
             }

@@ -56,7 +56,7 @@ namespace SELTENIX.ERP.Report.BO
                     if (!IsNew)
                         LoadProperty(rapRaportsProperty, rapRaports.GetChild(new rapRaports.rapRodzajWygladuRaportuCriteria(IdRodzajuWygladuRaportu), Ctx));
                     else
-                        LoadProperty(rapRaportsProperty, rapRaports.NewChild((CriteriaBase)new rapRaports.rapRodzajWygladuRaportuCriteria(IdRodzajuWygladuRaportu), Ctx));
+                        LoadProperty(rapRaportsProperty, rapRaports.NewChild(new rapRaports.rapRodzajWygladuRaportuCriteria(IdRodzajuWygladuRaportu), Ctx));
                 }
                 return GetProperty(rapRaportsProperty);
             }

@@ -55,7 +55,7 @@ namespace SELTENIX.ERP.Report.BO
                     if (!IsNew)
                         LoadProperty(rapRaportsProperty, rapRaports.GetChild(new rapRaports.rapTypRaportuCriteria(IdTypuRaportu), Ctx));
                     else
-                        LoadProperty(rapRaportsProperty, rapRaports.NewChild((CriteriaBase)new rapRaports.rapTypRaportuCriteria(IdTypuRaportu), Ctx));
+                        LoadProperty(rapRaportsProperty, rapRaports.NewChild(new rapRaports.rapTypRaportuCriteria(IdTypuRaportu), Ctx));
                 }
                 return GetProperty(rapRaportsProperty);
             }

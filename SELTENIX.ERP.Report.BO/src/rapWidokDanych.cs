@@ -139,7 +139,7 @@ namespace SELTENIX.ERP.Report.BO
                     if (!IsNew)
                         LoadProperty(rapRaportsProperty, rapRaports.GetChild(new rapRaports.rapWidokDanychCriteria(IdWidokuDanych), Ctx));
                     else
-                        LoadProperty(rapRaportsProperty, rapRaports.NewChild((CriteriaBase)new rapRaports.rapWidokDanychCriteria(IdWidokuDanych), Ctx));
+                        LoadProperty(rapRaportsProperty, rapRaports.NewChild(new rapRaports.rapWidokDanychCriteria(IdWidokuDanych), Ctx));
                 }
                 return GetProperty(rapRaportsProperty);
             }

@@ -1548,7 +1548,7 @@ namespace SELTENIX.ERP.Sta.BO
 
 	public void BeginSave(EventHandler<DataPortalResult<IBusinessElement>> handler)
 	{
-	  this.BeginSave( (object o, DataPortalResult<staStatusHistoria> r) => handler(o, new DataPortalResult<IBusinessElement>((IBusinessElement)r.Object, r.Error, r.UserState)));
+	  this.BeginSave( (object o, DataPortalResult<staStatusHistoria> r) => handler(o, new DataPortalResult<IBusinessElement>(r.Object, r.Error, r.UserState)));
 	}
 	
 	public void BeginReFetchEntity(EventHandler<DataPortalResult<IBusinessElement>> handler)

@@ -1711,7 +1711,7 @@ namespace SELTENIX.ERP.Sta.BO
 
         public void BeginSave(EventHandler<DataPortalResult<SELTENIX.Core.Interfaces.IBusinessElement>> handler)
         {
-            this.BeginSave((object o, DataPortalResult<staStatusRekordu> r) => handler(o, new DataPortalResult<SELTENIX.Core.Interfaces.IBusinessElement>((SELTENIX.Core.Interfaces.IBusinessElement)r.Object, r.Error, r.UserState)));
+            this.BeginSave((object o, DataPortalResult<staStatusRekordu> r) => handler(o, new DataPortalResult<SELTENIX.Core.Interfaces.IBusinessElement>(r.Object, r.Error, r.UserState)));
         }
 
         public void BeginReFetchEntity(EventHandler<DataPortalResult<SELTENIX.Core.Interfaces.IBusinessElement>> handler)

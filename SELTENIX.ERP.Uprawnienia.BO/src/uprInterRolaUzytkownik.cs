@@ -62,7 +62,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO
         public uprUzytkownik Uzytkownik
         {
             get { return (uprUzytkownik)((IuprInterRolaUzytkownik)this).Uzytkownik; }
-            set { IdUzytkownika = value == null ? (int?)null : (int?)value.IdUzytkownika; }
+            set { IdUzytkownika = value == null ? (int?)null : value.IdUzytkownika; }
         }
 
         IuprRola IuprInterRolaUzytkownik.Rola

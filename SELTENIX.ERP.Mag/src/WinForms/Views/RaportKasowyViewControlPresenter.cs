@@ -242,7 +242,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
 
                     // The grid is rebound to the computed report object, so RaportKasowyCurrent
                     // refers to the result from now on, not to the card created in Created.
-                    ((RaportKasaBank)e.Object.Raport).ZakresDo = zakresDoKarty;
+                    e.Object.Raport.ZakresDo = zakresDoKarty;
                     _view.BindingSource.DataSource = e.Object.Raport;
 
                     cec.Completed();

@@ -805,7 +805,7 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
                                             // so the last batch added is carried from that action
                                             // to the focus calls.
                                             magSpecyfikacjaPartiiDokumentu sp = null;
-                                            ((ViewScope) vs).InputCommands.Add(new CommandObject()
+                                            vs.InputCommands.Add(new CommandObject()
                                                                                {
                                                                                    Name = "Zatwierdz",
                                                                                    Attribute = new GinaCommandAttribute(),

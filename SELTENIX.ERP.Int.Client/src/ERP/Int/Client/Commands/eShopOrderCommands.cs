@@ -88,7 +88,7 @@ namespace SELTENIX.ERP.Int.Client.Commands
         {
             // NumerZamowieniaKlienta holds the shop-side order number that goes into the URL. The
             // visibility rules above ensure IdDefinicjiSklepu is not null before this cast.
-            var orderId = ((object)Scope.DataSet.Current.GetPropertyValue("NumerZamowieniaKlienta")).ToString(); ;
+            var orderId = Scope.DataSet.Current.GetPropertyValue("NumerZamowieniaKlienta").ToString(); ;
             var idDefinicji = (int)Scope.DataSet.Current.GetPropertyValue("IdDefinicjiSklepu");
 
             // A cache hit opens the order at once. A miss loads the definition asynchronously,
