@@ -22,7 +22,7 @@ namespace SELTENIX.ERP.Report.Client.Commands
 			{
 				try
 				{
-					var bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+					var bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter() { Binder = new ImportTypesBinder() };
 					object objectExport;
 					using (var stream = ofd.OpenFile())
 						objectExport = bf.Deserialize(stream);

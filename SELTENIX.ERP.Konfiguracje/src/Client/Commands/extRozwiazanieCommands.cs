@@ -249,7 +249,7 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Commands
 				using (var fs = new System.IO.FileStream(ofd.FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read
 					, System.IO.FileShare.None))
 				{
-					var bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+					var bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter() { Binder = new ImportTypesBinder() };
 					var o = bf.Deserialize(fs);
 					var roz = (extRozwiazanie)o;
 					var rozNew = extRozwiazanie.New();

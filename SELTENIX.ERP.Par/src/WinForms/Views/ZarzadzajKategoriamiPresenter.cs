@@ -315,7 +315,7 @@ namespace SELTENIX.ERP.Par.WinForms.Views
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 FileStream fs = new System.IO.FileStream(openFileDialog1.FileName, System.IO.FileMode.Open);
-                BinaryFormatter deserializer = new BinaryFormatter();
+                BinaryFormatter deserializer = new BinaryFormatter() { Binder = new ImportTypesBinder() };
                 parKategorias parKategorias = (parKategorias)deserializer.Deserialize(fs);
                 fs.Close();
                 if(_parKategorias.Count > 0 && _parKategorias[0].IdTabeli == IDTABELI){
