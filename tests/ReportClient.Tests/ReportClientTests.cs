@@ -472,5 +472,25 @@ namespace ReportClient.Tests
             var ranges = ((SELTENIX.ERP.Report.BO.Params.IntRangeSet)op.Value).List;
             Assert.AreEqual("1<5|6<", string.Join("|", ranges.Select(r => r.From + "<" + r.To)));
         }
+
+        class ListRow : IUid { public object Uid { get { return 5L; } } }
+
+        [TestMethod]
+        public void Report_export_ends_with_the_error_of_the_report_read()
+        {
+            SynchronizationContext.SetSynchronizationContext(null);
+            Sync.Context = new SynchronizationContext();
+            var provider = (RegisteredCommandsProvider)Activator.CreateInstance(typeof(SELTENIX.ERP.Report.Client.Cops).Assembly.GetType("SELTENIX.ERP.Report.Client.Commands.DevCommands"), true);
+            var scope = new Scope(null);
+            scope.DataSet = new SELTENIX.Core.Client.Business.DataSets.BindingSourceDataSet(scope, new System.Windows.Forms.BindingSource { DataSource = new[] { new ListRow() } });
+            provider.Scope = scope;
+            AsyncArgs finished = null;
+            var cec = new CommandExecutionContext(new CommandObject("cmdExportReport", null), (o, e) => finished = e);
+            provider.GetType().GetMethod("cmdExportReport").Invoke(provider, new object[] { cec });
+
+            // Without the database the report is not read, and no file dialog opens.
+            Assert.IsTrue(Pump(() => finished != null), "the export never finished");
+            Assert.IsNotNull(finished.Error, "a report that was not read is not exported");
+        }
     }
 }

@@ -73,7 +73,7 @@ namespace SELTENIX.ERP.Report.Client.Commands
       rapRaport.BeginGet(w,
         (o,e)=>
           {
-            if (e.Error != null) { cec.Finished(); return; }
+            if (e.Error != null) { cec.Finished(e.Error); return; }
 			SaveFileDialog sfd = DialogOps.CreateSaveFileDialog();
 			sfd.RestoreDirectory = true;
 			sfd.DefaultExt = ".ilrex";
