@@ -149,7 +149,7 @@ namespace SELTENIX.ERP.Konfiguracje.Client.Commands
 			{
 				var ipocFolder = sol.KonfiguracjaClient;
 				var ipoc = extRozwiazanie.GetConfigValue(ipocFolder, "IsLocal");
-				var isLocal = ipoc == "true";
+				var isLocal = ipoc == "1" || ipoc == "true";
 				var rootPath = extRozwiazanie.GetConfigValue(ipocFolder, "RootPath");
 				sol.Konfiguracja = "";
 				sol.KonfiguracjaClient = "";
