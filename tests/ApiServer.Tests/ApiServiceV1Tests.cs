@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel;
@@ -37,6 +38,19 @@ namespace ApiServer.Tests
                 ex = Assert.ThrowsException<FaultException<ExceptionDetail>>(() => client.Tagi_PobierzTag("nie-ma-takiej", 1));
                 StringAssert.Contains(ex.Message, "sesji");
             }
+        }
+
+        [TestMethod]
+        public void V1_DataSetOfAClientSideReport_IsReturnedAsXmlThatParses()
+        {
+            var ds = new System.Data.DataSet("DataSet");
+            var table = ds.Tables.Add("Row");
+            table.Columns.Add("Nazwa");
+            table.Rows.Add("a");
+            table.Rows.Add("b");
+            var xml = (string)typeof(SELTENIX.ERP.API.Server.Services.ApiService).GetMethod("GetXmlFromDataSet", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(new SELTENIX.ERP.API.Server.Services.ApiService(), new object[] { ds });
+            Assert.AreEqual(2, System.Xml.Linq.XDocument.Parse(xml).Root.Elements("Row").Count());
         }
     }
 }

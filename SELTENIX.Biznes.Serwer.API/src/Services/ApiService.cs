@@ -1442,7 +1442,7 @@ where IdLokalizacji = @IdLokalizacji and IdTowaru = @IdTowaru";
             XmlWriterSettings settings = new XmlWriterSettings();
             settings.Indent = true;
 
-            settings.Encoding = System.Text.Encoding.UTF8;
+            settings.Encoding = new System.Text.UTF8Encoding(false);
             using (MemoryStream memoryStream = new MemoryStream())
             {
                 using (XmlWriter writer = XmlWriter.Create(memoryStream, settings))
