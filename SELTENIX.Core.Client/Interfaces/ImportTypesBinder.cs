@@ -34,7 +34,7 @@ namespace SELTENIX.Core.Client.Interfaces
                 || type == typeof(DateTimeOffset) || type == typeof(TimeSpan) || type == typeof(Guid) || type == typeof(Nullable<>)
                 || type.FullName == "System.UnitySerializationHolder")
                 return true;
-            return ValueNamespaces.Contains(type.Namespace) && !typeof(Delegate).IsAssignableFrom(type);
+            return ValueNamespaces.Contains(type.Namespace);
         }
     }
 }
