@@ -558,10 +558,10 @@ where k.NumerGLN = {0}", kontrahentEAN).SingleOrDefault();
             dok.Numer = naglowekLn.Elements[7];
 
             //uwaga na format daty w pliku!
-            if (!naglowekLn.Elements[22].IsNullOrEmpty()) dok.DataDokumentu = naglowekLn.GetDateTime(22); //moze jest w formacie rrrr-mm-dd               
-            // Element 23 is assigned last, so it replaces any date from element 22. Both the
-            // document date and the sale date end up with element 23.
+            // The sale date is element 23. The document date is element 22, or the sale date when
+            // element 22 is empty.
             dok.DataSprzedazy = dok.DataDokumentu = naglowekLn.GetDateTime(23);
+            if (!naglowekLn.Elements[22].IsNullOrEmpty()) dok.DataDokumentu = naglowekLn.GetDateTime(22); //moze jest w formacie rrrr-mm-dd               
             
             dok.Uwagi = naglowekLn.Elements[49];
             dok.Waluta = naglowekLn.Elements[47];
@@ -728,10 +728,10 @@ where k.NumerGLN = {0}", kontrahentEAN).SingleOrDefault();
 
             zam.Numer = naglowekLn.Elements[7];
 
-            // As for invoices, element 23 replaces the date from element 22. Orders have no
-            // separate sale date.
-            if (!naglowekLn.Elements[22].IsNullOrEmpty()) zam.DataDokumentu = naglowekLn.GetDateTime(22);
+            // As for invoices, the document date is element 22, or element 23 when element 22 is
+            // empty. Orders have no separate sale date.
             zam.DataDokumentu = naglowekLn.GetDateTime(23);
+            if (!naglowekLn.Elements[22].IsNullOrEmpty()) zam.DataDokumentu = naglowekLn.GetDateTime(22);
 
             zam.Uwagi = naglowekLn.Elements[49];
             zam.Waluta = naglowekLn.Elements[47];
