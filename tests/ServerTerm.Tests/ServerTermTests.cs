@@ -106,5 +106,26 @@ namespace ServerTerm.Tests
             Assert.AreEqual(StatusSerwera.Nie_aktywny, api.AktywnyServer());
             Assert.ThrowsException<Exception>(() => serwer.SetActiveFlag(StatusSerwera.Aktywny, new ApiOnlySTNotApi()));
         }
+
+        /// <summary>
+        /// A new-document handler that throws on the first event still receives the next one.
+        /// </summary>
+        [TestMethod]
+        public void NewDocumentEventStillArrivesAfterHandlerThrew()
+        {
+            var term = new API_ServerTerm.ServerTerm();
+            Assert.IsTrue(term.Otworz(dir));
+            Dokumenty dok = term.Dokumenty();
+            var klucz = new ApiOnlySTNotApi { OnlySTKnowIt = 564523 };
+            var zdarzenia = new System.Threading.SemaphoreSlim(0);
+            int ile = 0;
+            dok.Delegate_NoweDok = () => { zdarzenia.Release(); if (++ile == 1) throw new InvalidOperationException(); };
+
+            dok.NewObject(klucz);
+            Assert.IsTrue(zdarzenia.Wait(5000));
+            dok.NewObject(klucz);
+            Assert.IsTrue(zdarzenia.Wait(5000));
+            term.Zamknij();
+        }
     }
 }

@@ -70,33 +70,36 @@ namespace API_Private
         private void NewObject(object sender, ElapsedEventArgs e)
         {
             // The timer is disabled while the handler runs so ticks cannot overlap during a slow
-            // callback. It is re-enabled on every path out.
+            // callback. It is re-enabled on every path out, also when the callback throws.
             Timer.Enabled = false;
-            if (P != IntPtr.Zero || D != null)
+            try
             {
-                // The flag is read and then cleared. Several writes between two ticks produce a
-                // single callback, and any nonzero value counts as an event.
-                int t=N32.ReadVar();
-                N32.WriteVar(0);
-                if (t == 0)
+                if (P != IntPtr.Zero || D != null)
                 {
-                    Timer.Enabled = true;
-                    return;
-                }
-                // If both a managed delegate and a pointer are set, the managed delegate wins.
-                if (D != null)
-                {
-                    D();
-                }
-                else
-                {
-                    // The pointer is wrapped again on each event, so the native function must stay
-                    // valid for as long as the timer runs.
-                    DelNewObject DlgPtr = (DelNewObject)System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(P, typeof(DelNewObject));
-                    DlgPtr();
+                    // The flag is read and then cleared. Several writes between two ticks produce a
+                    // single callback, and any nonzero value counts as an event.
+                    int t=N32.ReadVar();
+                    N32.WriteVar(0);
+                    if (t == 0)
+                        return;
+                    // If both a managed delegate and a pointer are set, the managed delegate wins.
+                    if (D != null)
+                    {
+                        D();
+                    }
+                    else
+                    {
+                        // The pointer is wrapped again on each event, so the native function must stay
+                        // valid for as long as the timer runs.
+                        DelNewObject DlgPtr = (DelNewObject)System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(P, typeof(DelNewObject));
+                        DlgPtr();
+                    }
                 }
             }
-            Timer.Enabled = true;
+            finally
+            {
+                Timer.Enabled = true;
+            }
         }
 
         protected void DisposeTriger()
