@@ -127,5 +127,26 @@ namespace ServerTerm.Tests
             Assert.IsTrue(zdarzenia.Wait(5000));
             term.Zamknij();
         }
+
+        /// <summary>
+        /// A base-refresh handler that throws on the first request still answers the next one.
+        /// </summary>
+        [TestMethod]
+        public void BaseRefreshRequestStillAnsweredAfterHandlerThrew()
+        {
+            var term = new API_ServerTerm.ServerTerm();
+            Assert.IsTrue(term.Otworz(dir));
+            BazyTow baza = term.BazyTow();
+            var klucz = new ApiOnlySTNotApi { OnlySTKnowIt = 564523 };
+            var wywolania = new System.Threading.SemaphoreSlim(0);
+            int ile = 0;
+            baza.Delegacja_OdswiezBazeTow = (id, co) => { wywolania.Release(); if (++ile == 1) throw new InvalidOperationException(); return 7; };
+
+            baza.GetArticleFromGM(5, BazyTow.CoOdswiezyc.Nic, klucz);
+            Assert.IsTrue(wywolania.Wait(5000));
+            baza.GetArticleFromGM(5, BazyTow.CoOdswiezyc.Nic, klucz);
+            Assert.AreEqual(7, baza.WaitForGM(ApiOrderForGM.OrderIlosc, klucz));
+            term.Zamknij();
+        }
     }
 }

@@ -516,45 +516,48 @@ namespace API_ServerTerm
         private void SendArtFromGM(object sender, ElapsedEventArgs e)
         {
             Timer.Enabled = false;
-            if (_Event_OdswiezBazeTow != IntPtr.Zero || _Delegate_OdswiezBazeTow != null) 
+            try
             {
-                int id_bazy = s_id_bazy.ReadVar();
-                int Flaga = s_flaga.ReadVar();
-                // An id of 0 or less means no request is pending.
-                if (id_bazy <= 0)
+                if (_Event_OdswiezBazeTow != IntPtr.Zero || _Delegate_OdswiezBazeTow != null) 
                 {
-                    Timer.Enabled = true;
-                    return;
-                }
-                // The id is cleared and the flag set to -2 before the call, so WaitForGM sees the
-                // request as taken and keeps waiting.
-                s_id_bazy.WriteVar(0);
-                s_flaga.WriteVar(-2);
-                int n;
+                    int id_bazy = s_id_bazy.ReadVar();
+                    int Flaga = s_flaga.ReadVar();
+                    // An id of 0 or less means no request is pending.
+                    if (id_bazy <= 0)
+                        return;
+                    // The id is cleared and the flag set to -2 before the call, so WaitForGM sees the
+                    // request as taken and keeps waiting.
+                    s_id_bazy.WriteVar(0);
+                    s_flaga.WriteVar(-2);
+                    int n;
 
-                // The flag value written by GetArticleFromGM is passed back as the CoOdswiezyc
-                // order.
-                CoOdswiezyc Q = (CoOdswiezyc)Flaga;
-                if (_Delegate_OdswiezBazeTow != null)
-                {
-                    n = _Delegate_OdswiezBazeTow(id_bazy,Q);
+                    // The flag value written by GetArticleFromGM is passed back as the CoOdswiezyc
+                    // order.
+                    CoOdswiezyc Q = (CoOdswiezyc)Flaga;
+                    if (_Delegate_OdswiezBazeTow != null)
+                    {
+                        n = _Delegate_OdswiezBazeTow(id_bazy,Q);
+                    }
+                    else
+                    {
+                        Delegate_OdswiezBazeTow DlgPtr = (Delegate_OdswiezBazeTow)System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(_Event_OdswiezBazeTow, typeof(Delegate_OdswiezBazeTow));
+                        n = DlgPtr(id_bazy, Q);
+                    }
+                    // The handler's result is published as the answer: -1 for no change, otherwise the
+                    // line count.
+                    s_flaga.WriteVar(n);
                 }
                 else
                 {
-                    Delegate_OdswiezBazeTow DlgPtr = (Delegate_OdswiezBazeTow)System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(_Event_OdswiezBazeTow, typeof(Delegate_OdswiezBazeTow));
-                    n = DlgPtr(id_bazy, Q);
+                    // With no handler registered, any pending request is answered at once with -1.
+                    s_id_bazy.WriteVar(0);
+                    s_flaga.WriteVar(-1);
                 }
-                // The handler's result is published as the answer: -1 for no change, otherwise the
-                // line count.
-                s_flaga.WriteVar(n);
             }
-            else
+            finally
             {
-                // With no handler registered, any pending request is answered at once with -1.
-                s_id_bazy.WriteVar(0);
-                s_flaga.WriteVar(-1);
+                Timer.Enabled = true;
             }
-            Timer.Enabled = true;
         }
 
         /// <summary>
