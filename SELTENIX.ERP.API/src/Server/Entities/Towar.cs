@@ -125,11 +125,7 @@ namespace SELTENIX.ERP.API.Server.Entities
     {
         public long IdTowaru { get; set; }
         public long IdMagazynu { get; set; }
-        /// <summary>
-        /// This is a whole number, unlike the decimal reserved amount, so a fractional available
-        /// quantity cannot be carried here.
-        /// </summary>
-        public long IloscDostepna { get; set; }
+        public decimal IloscDostepna { get; set; }
         public decimal IloscZarezerwowana { get; set; }
         public string JednostkaMiary { get; set; }
     }

@@ -8,7 +8,7 @@ namespace SELTENIX.ERP.API.Server.Entities3
     {
         public long IdTowaru { get; set; }
         public long IdMagazynu { get; set; }
-        public long IloscDostepna { get; set; }
+        public decimal IloscDostepna { get; set; }
         public decimal IloscZarezerwowana { get; set; }
         public string JednostkaMiary { get; set; }
     }
