@@ -5,9 +5,10 @@ using System.Runtime.Serialization;
 namespace SELTENIX.Core.Client.Interfaces
 {
     /// <summary>
-    /// Binder for a BinaryFormatter that reads a file the user imports (a solution, a report, categories): the file may
-    /// hold only the program's own types (its SELTENIX assemblies and CSLA) and the plain values and collections of the
-    /// framework they are made of; any other type ends the read with a SerializationException before it is built.
+    /// Binder for a BinaryFormatter that reads a file the user imports (a solution, a report, categories, a recovered
+    /// document): the file may hold only the program's own types (its SELTENIX assemblies and CSLA) and the plain values
+    /// and collections of the framework they are made of; any other type ends the read with a SerializationException
+    /// before it is built.
     /// </summary>
     public sealed class ImportTypesBinder : SerializationBinder
     {

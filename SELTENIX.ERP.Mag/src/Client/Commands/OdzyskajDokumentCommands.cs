@@ -110,7 +110,7 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                         IBusinessElement rm = null;
                         using (System.IO.FileStream fs = new System.IO.FileStream(fd.FileName, System.IO.FileMode.Open))
                         {
-                            System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                            System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter() { Binder = new ImportTypesBinder() };
                             if (idFormatuDokumentu == 19) // magRemanent
                                 rm = (magRemanent)formatter.Deserialize(fs);                            
                             else if (typyDokumentow[idFormatuDokumentu].KodKategorii == 3)
