@@ -596,7 +596,8 @@ namespace SELTENIX.ERP.Uprawnienia.Client.Services
                     {
                         bool canEnter = false;
                         if (e.Error == null)
-                            if (e.Object.LoginStatus == LoginStatusEnum.UserExistsDb || e.Object.LoginStatus == LoginStatusEnum.UserExistsActiveDirectory)
+                            if (e.Object.LoginStatus == LoginStatusEnum.UserExistsDb || e.Object.LoginStatus == LoginStatusEnum.UserExistsActiveDirectory
+                                || e.Object.LoginStatus == LoginStatusEnum.UserOK || e.Object.LoginStatus == LoginStatusEnum.UserAdmin)
                                 canEnter = true;
 
                         LoginStatusEnum loginStatus = LoginStatusEnum.Invalid;
