@@ -169,7 +169,8 @@ namespace SELTENIX.Pobierz {
         void RozpocznijUruchamianie() {
             try {
                 Process.Start(appDownloadFileName);
-            } catch (Exception) {
+            } catch (Exception ex) {
+                MessageBox.Show("Nie udało się uruchomić instalatora:\r\n" + appDownloadFileName + "\r\n\r\n" + ex.Message);
             }
         }
 
