@@ -61,7 +61,8 @@ namespace CoreControls.Tests
     class ParamsParent : IParentOperations
     {
         public ParEditWrapper Wrapper;
-        public ParEditWrapper GetCurrentWrapper() { return Wrapper; }
+        public int Asked;
+        public ParEditWrapper GetCurrentWrapper() { Asked++; return Wrapper; }
         public void ShowEditor() { }
         public void CloseEditor() { }
         public void RefreshData() { }
@@ -116,6 +117,22 @@ namespace CoreControls.Tests
             {
                 SELTENIX.Core.Interfaces.Sync.Context = previous;
             }
+        }
+
+        [TestMethod]
+        public void ClickOnARecordEditorWhileReadOnlyDoesNotBlockLaterClicks()
+        {
+            var parent = new ParamsParent();
+            var item = (RepositoryItemButtonEdit)ParamEditorsMaker.Make(new ParEditWrapper { Operator = new BusinessElementParamOperator { Name = "Adres" } }, parent, null);
+            var edit = (ButtonEdit)item.CreateEditor();
+            edit.Properties.Assign(item);
+            var click = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            item.ReadOnly = true;
+            click.Invoke(edit, new object[] { EventArgs.Empty });
+            item.ReadOnly = false;
+            // No current wrapper here: a click that goes on to open the edit view fails once it has asked for it.
+            try { click.Invoke(edit, new object[] { EventArgs.Empty }); } catch (System.Reflection.TargetInvocationException) { }
+            Assert.AreEqual(1, parent.Asked, "the click after the editor became editable was ignored");
         }
     }
 }

@@ -34,11 +34,10 @@ namespace SELTENIX.Core.Controls.Params.EditorMakers
             popupEditorControl.Click += (o, e) =>
                 {
                     if (isRunning) return;
-                    // The flag is set before the read-only check, so a click on a read-only editor
-                    // leaves it set and later clicks are ignored.
-                    isRunning = true;
+                    // A click on a read-only editor leaves the flag clear, so later clicks still work.
                     if (popupEditorControl.ReadOnly)
                         return;
+                    isRunning = true;
 
                     ParEditWrapper wrapper = parentOperations.GetCurrentWrapper();
 
