@@ -125,5 +125,25 @@ namespace BibStaParModules.Tests
             Assert.IsTrue(buttons.All(b => b.Visibility == DevExpress.XtraBars.BarItemVisibility.Never), "Delete stays in the bar");
             list.ViewForm.GetForm().Close();
         }
+
+        [TestMethod]
+        public void Download_of_the_library_list_follows_the_row_that_becomes_current()
+        {
+            Start("SELTENIX.ERP.Biblioteka");
+            var list = new BrowserScope(new Scope(null) { IsMainScope = true }) { ScopedType = typeof(bibElement) };
+            list.BeginRun((o, e) => { });
+            var presenter = (SELTENIX.Core.Client.Business.BaseBrowserPresenter)list.Presenter;
+            // No database here: the first read fails and leaves the list empty.
+            for (int i = 0; i < 200 && presenter.LastError == null; i++) { Application.DoEvents(); Thread.Sleep(50); }
+            var download = list.Commands["PobierzPlikNaDysk"];
+            Assert.AreEqual(GinaCommandStatus.Disabled, download.GetStatusByCause("niedostepna"), "no row: nothing to download");
+            var rows = new System.Data.DataTable();
+            rows.Columns.Add("IdElementu", typeof(long));
+            rows.Columns.Add("IdTypuElementu", typeof(int));
+            rows.Rows.Add(5L, 1);
+            ((SELTENIX.Core.Client.Business.BrowserControl)list.View).BindingSource.DataSource = rows;
+            Assert.AreEqual(GinaCommandStatus.Enabled, download.GetStatusByCause("niedostepna"), "a file row became current but its download stays off");
+            list.ViewForm.GetForm().Close();
+        }
     }
 }

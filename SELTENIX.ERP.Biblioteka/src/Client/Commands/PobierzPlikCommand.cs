@@ -26,10 +26,8 @@ namespace SELTENIX.ERP.Biblioteka.Client.Commands
 
 		public override void AfterCommandsRegistered()
 		{
-			Scope.AddHandler(ScopeEvent.Initiated, delegate
+			EventHandler ustawDostepnosc = delegate
 			                                           	{
-			                                           		// Enablement is set only once, when the scope is
-			                                           		// initiated, from the row current at that moment.
 			                                           		if (GetCurrent() == null)
 			                                           		{
 					                                           	Scope.Commands[new Action<CommandExecutionContext>(cmdPobierzPlikNaDysk)].SetEnabled("niedostepna",false);
@@ -44,7 +42,15 @@ namespace SELTENIX.ERP.Biblioteka.Client.Commands
 					                                           	Scope.Commands[new Action<CommandExecutionContext>(cmdPobierzPlikNaDysk)].SetEnabled("niedostepna",b);
 																Scope.Commands[new Action<CommandExecutionContext>(cmdOtworzPlik)].SetEnabled("niedostepna",true);
 			                                           		}
-			                                           	});
+			                                           	};
+			Scope.AddHandler(ScopeEvent.Initiated, delegate
+			{
+				// Set from the row current now and again whenever the row GetCurrent reads changes.
+				var c = Scope.AsViewScope().Presenter.View as UstawElementyBibliotekiControl;
+				if (c != null) c.Pozycje.CurrentChanged += ustawDostepnosc;
+				else Scope.AddHandler(ScopeEvent.CurrentChanged, ustawDostepnosc);
+				ustawDostepnosc(this, EventArgs.Empty);
+			});
 			
 			base.AfterCommandsRegistered();
 		}
