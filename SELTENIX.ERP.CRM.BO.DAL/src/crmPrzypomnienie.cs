@@ -21,7 +21,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 		
 		private string _Typ;
 		
-		private short _CzasPrzed;
+		private System.Nullable<short> _CzasPrzed;
 		
 		private string _JednostkaCzasu;
 		
@@ -36,7 +36,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
     partial void OnIdWydarzeniaChanged();
     partial void OnTypChanging(string value);
     partial void OnTypChanged();
-    partial void OnCzasPrzedChanging(short value);
+    partial void OnCzasPrzedChanging(System.Nullable<short> value);
     partial void OnCzasPrzedChanged();
     partial void OnJednostkaCzasuChanging(string value);
     partial void OnJednostkaCzasuChanged();
@@ -124,7 +124,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="CzasPrzed", Storage="_CzasPrzed", DbType="SmallInt", UpdateCheck=UpdateCheck.Never)]
-		public short CzasPrzed
+		public System.Nullable<short> CzasPrzed
 		{
 			get
 			{
@@ -141,6 +141,15 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 					this.OnCzasPrzedChanged();
 				}
 			}
+		}
+		
+		/// <summary>
+		/// The business objects read an empty CzasPrzed (a reminder with only an absolute alarm time) as 0.
+		/// </summary>
+		short IcrmPrzypomnienieDal.CzasPrzed
+		{
+			get { return this.CzasPrzed.GetValueOrDefault(); }
+			set { this.CzasPrzed = value; }
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="JednostkaCzasu", Storage="_JednostkaCzasu", DbType="VarChar(20)", UpdateCheck=UpdateCheck.Never)]

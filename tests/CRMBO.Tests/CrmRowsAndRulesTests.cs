@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using SELTENIX.ERP.CslaExtensions.Validation;
 
@@ -25,6 +26,39 @@ namespace CRMBO.Tests
             link.CzyZaznaczony = true;
 
             CollectionAssert.AreEqual(new[] { "Nazwa", "SynchroOutlook", "CzyZaznaczony" }, names);
+        }
+
+        /// <summary>An always open connection to no server: the data context reads rows from a given reader.</summary>
+        private class OtwartePolaczenie : System.Data.Common.DbConnection
+        {
+            public override string ConnectionString { get { return ""; } set { } }
+            public override string Database { get { return ""; } }
+            public override string DataSource { get { return ""; } }
+            public override string ServerVersion { get { return "10.00.1600"; } }
+            public override System.Data.ConnectionState State { get { return System.Data.ConnectionState.Open; } }
+            public override void ChangeDatabase(string databaseName) { }
+            public override void Close() { }
+            public override void Open() { }
+            protected override System.Data.Common.DbTransaction BeginDbTransaction(System.Data.IsolationLevel isolationLevel) { return null; }
+            protected override System.Data.Common.DbCommand CreateDbCommand() { return new System.Data.SqlClient.SqlCommand(); }
+        }
+
+        [TestMethod]
+        public void AReminderRowWithOnlyAnAlarmTime_IsReadWithNoTimeBefore()
+        {
+            var tabela = new System.Data.DataTable();
+            tabela.Columns.Add("IdPrzypomnienia", typeof(long));
+            tabela.Columns.Add("CzasPrzed", typeof(short));
+            tabela.Columns.Add("CzasAlarmu", typeof(System.DateTime));
+            tabela.Rows.Add(1L, System.DBNull.Value, new System.DateTime(2026, 12, 14, 9, 0, 0));
+
+            using (var ctx = new SELTENIX.ERP.CRM.BO.DAL.DaLinqDataContext(new OtwartePolaczenie()))
+            {
+                var wiersz = ctx.Translate<SELTENIX.ERP.CRM.BO.DAL.crmPrzypomnienie>(tabela.CreateDataReader()).Single();
+                Assert.IsNull(wiersz.CzasPrzed);
+                Assert.AreEqual((short)0, ((SELTENIX.ERP.CRM.Interfaces.IcrmPrzypomnienieDal)wiersz).CzasPrzed);
+                Assert.AreEqual(new System.DateTime(2026, 12, 14, 9, 0, 0), wiersz.CzasAlarmu);
+            }
         }
 
         private class Pozycja { public int? Ilosc { get; set; } }
