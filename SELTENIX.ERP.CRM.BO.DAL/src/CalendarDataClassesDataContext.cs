@@ -952,7 +952,7 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 		
 		private string _Typ;
 		
-		private short _CzasPrzed;
+		private System.Nullable<short> _CzasPrzed;
 		
 		private string _JednostkaCzasu;
 		
@@ -1011,11 +1011,11 @@ namespace SELTENIX.ERP.CRM.BO.DAL
 		}
 		
 		/// <summary>
-		/// A SmallInt column bounds this to -32768..32767. The column is nullable but the property
-		/// is a plain short, so a row must carry a value here to be read.
+		/// A SmallInt column bounds this to -32768..32767. Null when the reminder stores only an
+		/// absolute alarm time (CzasAlarmu).
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="CzasPrzed", Storage="_CzasPrzed", DbType="SmallInt")]
-		public short CzasPrzed
+		public System.Nullable<short> CzasPrzed
 		{
 			get
 			{

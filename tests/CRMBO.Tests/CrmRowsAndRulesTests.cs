@@ -58,6 +58,7 @@ namespace CRMBO.Tests
                 Assert.IsNull(wiersz.CzasPrzed);
                 Assert.AreEqual((short)0, ((SELTENIX.ERP.CRM.Interfaces.IcrmPrzypomnienieDal)wiersz).CzasPrzed);
                 Assert.AreEqual(new System.DateTime(2026, 12, 14, 9, 0, 0), wiersz.CzasAlarmu);
+                Assert.IsNull(ctx.Translate<SELTENIX.ERP.CRM.BO.DAL.getcrmPrzypomnienieResult>(tabela.CreateDataReader()).Single().CzasPrzed);
             }
         }
 
