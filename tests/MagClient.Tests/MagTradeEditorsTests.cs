@@ -41,6 +41,17 @@ namespace MagClient.Tests
             Assert.IsFalse(anulowano);
         }
 
+        [TestMethod]
+        public void Document_discount_on_a_document_with_nothing_to_pay_takes_a_typed_amount_at_a_zero_rate()
+        {
+            var rabat = new SELTENIX.ERP.Mag.Winforms.Views.RabatDokumentuPresenter.RabatDokumentu();
+            rabat.KwotaRabatu = 5m;
+            Assert.AreEqual(0m, rabat.Rabat);
+            rabat.DoZaplaty = 2m;
+            Assert.AreEqual(-2m, rabat.KwotaRabatu);
+            Assert.AreEqual(0m, rabat.Rabat);
+        }
+
         /// <summary>The client with the warehouse module, started once for all the module's tests (MagModuleTests' start).</summary>
         static void Start()
         {

@@ -123,9 +123,8 @@ namespace SELTENIX.ERP.Mag.Winforms.Views
                 else
                     if (propertyName == "KwotaRabatu")
                     {
-                        // Divides by DoZaplatyDokumentu, so a zero document amount throws
-                        // DivideByZeroException here and in the DoZaplaty branch.
-                        Rabat = Math.Round(((KwotaRabatu / DoZaplatyDokumentu) * 100), 2, MidpointRounding.AwayFromZero);
+                        // A zero document amount gives a 0% rate here and in the DoZaplaty branch.
+                        Rabat = DoZaplatyDokumentu == 0 ? 0 : Math.Round(((KwotaRabatu / DoZaplatyDokumentu) * 100), 2, MidpointRounding.AwayFromZero);
                         DoZaplaty = DoZaplatyDokumentu - KwotaRabatu;
                     }
                     else
@@ -134,7 +133,7 @@ namespace SELTENIX.ERP.Mag.Winforms.Views
                             // The amount is exact here; only the derived percentage is rounded, so
                             // percentage times amount may not give back the amount exactly.
                             KwotaRabatu = DoZaplatyDokumentu - DoZaplaty;
-                            Rabat = Math.Round(((KwotaRabatu / DoZaplatyDokumentu) * 100), 2, MidpointRounding.AwayFromZero);
+                            Rabat = DoZaplatyDokumentu == 0 ? 0 : Math.Round(((KwotaRabatu / DoZaplatyDokumentu) * 100), 2, MidpointRounding.AwayFromZero);
                         }
                         else
                             if (propertyName == "WartoscDokumentu")
