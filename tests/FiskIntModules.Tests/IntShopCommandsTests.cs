@@ -64,6 +64,27 @@ namespace FiskIntModules.Tests
         }
 
         [TestMethod]
+        public void StockUpdate_OpensNoPickerWhenTheDefinitionCannotBeRead()
+        {
+            var core = IntModuleTests.Start("SELTENIX.ERP.Int.Client");
+            Ops.ServerType = ServerTypeEnum.SmartClient;
+            core.RegService<IExtrasService>(new Licencja("IntegracjaShoper"));
+            var main = new Scope(null) { IsMainScope = true };
+            var list = new BrowserScope(main) { ScopedType = typeof(intDefinicja) };
+            list.DataSet = new BindingSourceDataSet(list, new BindingSource { DataSource = new List<Definicja> { new Definicja { IdDefinicji = 7, Typ = "Shoper" } } });
+            list.RegisterCommands();
+            SelectScope picker = null;
+            SELTENIX.Core.Client.Interfaces.GinaCoreService.Instance.ScopeBeginsRunning += (o, e) => picker = picker ?? o as SelectScope;
+            AsyncArgs finished = null;
+            list.Commands["AktualizujStany"].Execute((o, e) => finished = e);
+            for (int i = 0; i < 600 && finished == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            // Without SQL Server the definition's fetch fails: the job ends with it and no product picker opens.
+            StringAssert.Contains(finished.Error.ToString(), "intDefinicja.DataPortal_Fetch");
+            Assert.IsNull(picker);
+            Ops.ServerType = default(ServerTypeEnum);
+        }
+
+        [TestMethod]
         public void The_list_shows_the_scheduler_stopped_where_the_services_cannot_be_listed()
         {
             IntModuleTests.Start("SELTENIX.ERP.Int.Client");

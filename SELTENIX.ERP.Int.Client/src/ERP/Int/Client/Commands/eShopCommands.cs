@@ -476,9 +476,9 @@ namespace SELTENIX.ERP.Int.Client.Commands
 						fscope.BeginRun();
 					});
 				});
-			});
 
-			form.BeginRun(cec.FinishedAsyncHandler);
+				form.BeginRun(cec.FinishedAsyncHandler);
+			});
 		}
 
 		[Permissions(Action = "Execute")]
