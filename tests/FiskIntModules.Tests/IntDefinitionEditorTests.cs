@@ -78,5 +78,36 @@ namespace FiskIntModules.Tests
             Assert.AreEqual(11, mapowanie.IdTypuIntegracji);
             editor.ViewForm.GetForm().Close();
         }
+
+        [TestMethod]
+        public void Status_mapping_takes_the_shop_status_chosen_after_the_statuses_were_reloaded()
+        {
+            var core = IntModuleTests.Start("SELTENIX.ERP.Int.Client");
+            core.CommandsProviderTypes.Add(typeof(SaveCommand));
+            Ops.Configurations = core.GetService<IConfigurations>();
+            var main = new Scope(null) { IsMainScope = true };
+            var definicja = intDefinicja.New(new SELTENIX.ERP.Int.BO.DAL.intDefinicja { Nazwa = "Sklep", Typ = "Shoper" });
+            definicja.intPozycjaDefinicjis = intPozycjaDefinicjis.NewChild();
+            definicja.intMapowanieStatusows = intMapowanieStatusows.NewChild();
+            var mapowanie = intMapowanieStatusow.NewChild();
+            definicja.intMapowanieStatusows.Add(mapowanie);
+            var editor = new UpdateScope(main) { ScopedType = typeof(intDefinicja), ObjectToEdit = definicja };
+            editor.BeginRun((o, e) => { });
+            var view = (SELTENIX.ERP.Int.WinForms.intDefinicjaEditorControl)editor.View;
+            // The shop's statuses are read, then read once more (the reload command).
+            view.InitStatusSklepuLookup(new System.Collections.Generic.List<SymbolWithName> { new SymbolWithName { Key = "1", Value = "Nowe" } });
+            var wyslane = new SymbolWithName { Key = "2", Value = "Wysłane" };
+            view.InitStatusSklepuLookup(new System.Collections.Generic.List<SymbolWithName> { new SymbolWithName { Key = "1", Value = "Nowe" }, wyslane });
+
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            var siatka = (DevExpress.XtraGrid.Views.Grid.GridView)view.GetType().GetField("gridView1", flags).GetValue(view);
+            ((System.Windows.Forms.BindingSource)siatka.GridControl.DataSource).DataMember = "intMapowanieStatusows";
+            siatka.FocusedRowHandle = 0;
+            siatka.FocusedColumn = (DevExpress.XtraGrid.Columns.GridColumn)view.GetType().GetField("colNazwaStatusuWSklepie", flags).GetValue(view);
+            siatka.ShowEditor();
+            ((SELTENIX.Core.Controls.AutoComplete.AutoCompleteTextEditor)siatka.ActiveEditor).AcceptObjectWithText(wyslane, wyslane.Value);
+            Assert.AreEqual("2", mapowanie.IdStatusuWSklepie);
+            editor.ViewForm.GetForm().Close();
+        }
     }
 }

@@ -362,12 +362,6 @@ using SELTENIX.ERP.Int.BO;
 
         #endregion
 
-        /// <summary>
-        /// Guards the OnApplyData subscription so repeated status lookup setups add only one
-        /// handler.
-        /// </summary>
-        private bool firstInitStatusSklepuLookup = true;
-
         public intDefinicjaEditorControl()
         {
             InitializeComponent();
@@ -486,25 +480,19 @@ using SELTENIX.ERP.Int.BO;
             colNazwaStatusuWSklepie.ColumnEdit = typStatusuPowiazania;
 
 
-            // A new repository item is built on every call, but only the first one's
-            // BusinessBindingOperator gets the handler. Later items are not wired up, so
-            // selections made through them are not written back.
-            if (firstInitStatusSklepuLookup)
-            {
-
-                var bbo = typStatusuPowiazania.BusinessBindingOperator;
-                bbo.OnApplyData += (o, e) =>
-                    {
-                        // Without a SymbolWithName found the link is left as it was. Current is
-                        // non-null while the user is editing a row.
-                        var fo = e.FoundObject as SymbolWithName;
-                        if (fo == null)
-                            return;
-                        MapowanieStatusow.Current.IdStatusuWSklepie = fo.Key;
-                    };
-
-                firstInitStatusSklepuLookup = false;
-            }
+            // A new repository item is built on every call, so each one's
+            // BusinessBindingOperator gets its own handler and selections made through the
+            // current item are written back.
+            var bbo = typStatusuPowiazania.BusinessBindingOperator;
+            bbo.OnApplyData += (o, e) =>
+                {
+                    // Without a SymbolWithName found the link is left as it was. Current is
+                    // non-null while the user is editing a row.
+                    var fo = e.FoundObject as SymbolWithName;
+                    if (fo == null)
+                        return;
+                    MapowanieStatusow.Current.IdStatusuWSklepie = fo.Key;
+                };
 
         }
 
