@@ -129,7 +129,8 @@ namespace ServerTerm.Tests
         }
 
         /// <summary>
-        /// A base-refresh handler that throws on the first request still answers the next one.
+        /// A base-refresh handler that throws on the first request answers it with -1 (received, nothing
+        /// done) and still answers the next one.
         /// </summary>
         [TestMethod]
         public void BaseRefreshRequestStillAnsweredAfterHandlerThrew()
@@ -144,6 +145,7 @@ namespace ServerTerm.Tests
 
             baza.GetArticleFromGM(5, BazyTow.CoOdswiezyc.Nic, klucz);
             Assert.IsTrue(wywolania.Wait(5000));
+            Assert.AreEqual(-1, baza.WaitForGM(ApiOrderForGM.OrderIlosc, klucz));
             baza.GetArticleFromGM(5, BazyTow.CoOdswiezyc.Nic, klucz);
             Assert.AreEqual(7, baza.WaitForGM(ApiOrderForGM.OrderIlosc, klucz));
             term.Zamknij();

@@ -554,6 +554,13 @@ namespace API_ServerTerm
                     s_flaga.WriteVar(-1);
                 }
             }
+            catch
+            {
+                // A handler that throws still answers the taken request with -1 (received, nothing
+                // done), so WaitForGM does not wait on -2 for its whole time.
+                s_flaga.WriteVar(-1);
+                throw;
+            }
             finally
             {
                 Timer.Enabled = true;
