@@ -53,5 +53,19 @@ namespace ClientModules.Tests
             list.ViewForm.GetForm().Close();
             Assert.IsNull(finished.Error);
         }
+
+        [TestMethod]
+        public void Ticking_a_label_for_several_records_leaves_confirm_enabled()
+        {
+            Start("SELTENIX.ERP.Tag");
+            var presenter = new SELTENIX.ERP.Tag.Winforms.Views.UstawTagiControl().IPresenter;
+            presenter.Scope = new FormScope(null, "UstawTagi");
+            CommandRegistrar.RegisterMethods(presenter.Scope, presenter, null);
+            // The handler the dialog hooks to the label list when several records are chosen.
+            var zaznacz = System.ComponentModel.TypeDescriptor.GetProperties(typeof(WybierzTagi))["Zaznacz"];
+            presenter.GetType().GetMethod("Object_ListChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(presenter, new object[] { null, new System.ComponentModel.ListChangedEventArgs(System.ComponentModel.ListChangedType.ItemChanged, 0, zaznacz) });
+            Assert.IsTrue(presenter.Scope.Commands["Zatwierdz"].CanExecute);
+        }
     }
 }

@@ -235,8 +235,8 @@ namespace SELTENIX.ERP.Tag.Winforms.Views
 						Scope.Commands[cmdZarzadzajTagami].Text = Cops.Localization.LocalizeString("CommandDisplayName", "ZarzadzajTagami");
 						Scope.Messages.Remove("DodajTagi");
 					}
-					// In multi-record mode, the first change to a tick clears the ZaznaczTagi
-					// enable set above.
+					// In multi-record mode, a change to a tick keeps confirming enabled under the
+					// ZaznaczTagi status set above.
 					if (ids.Count != 1) e.Object.ListChanged += new ListChangedEventHandler(Object_ListChanged);
 
 				}
@@ -248,7 +248,7 @@ namespace SELTENIX.ERP.Tag.Winforms.Views
 		{
 			if (Scope.Commands[cmdZatwierdz].Status == Core.Interfaces.GinaCommandStatus.Enabled)
 			{
-				if (e.PropertyDescriptor != null && e.PropertyDescriptor.Name == "Zaznacz") Scope.Commands[cmdZatwierdz].SetStatus(lkZaznaczTagi.Key, Core.Interfaces.GinaCommandStatus.Disabled);
+				if (e.PropertyDescriptor != null && e.PropertyDescriptor.Name == "Zaznacz") Scope.Commands[cmdZatwierdz].SetStatus(lkZaznaczTagi.Key, Core.Interfaces.GinaCommandStatus.Enabled);
 			}
 		}
 
