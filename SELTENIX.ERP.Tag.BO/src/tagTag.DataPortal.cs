@@ -167,12 +167,14 @@ namespace SELTENIX.ERP.Tag.BO
 		private void OnDataPortalUpdateAfter(SELTENIX.ERP.Tag.BO.DAL.DaLinqDataContext ctx)
 		{
 			//Po zmianie nazwy tagu należy zaktualizować wszystkie referencje w recordach tekstowych.
+			//Tekst to nazwy tagów rozdzielone ", ": zamieniana jest tylko cała nazwa, nie jej fragment w innej nazwie.
 			if (NazwaOryginalna != Nazwa)
 			{
 				string sqlComand =
-@"update ih set ih.Tagi=Replace(ih.Tagi,{0},{1})
+@"update ih set ih.Tagi=substring(left(r.Tagi,len(r.Tagi)-1),3,len(r.Tagi))
               from tagInterHoryzontalny ih
               inner join tagInterWertykalny iw on ih.TableId=iw.TableId and ih.Id=iw.Id
+              cross apply (select Replace(', '+ih.Tagi+',',', '+{0}+',',', '+{1}+',') as Tagi) r
               where iw.IdTagu={2}";
 				ctx.ExecuteCommand(sqlComand, NazwaOryginalna ?? string.Empty, Nazwa ?? string.Empty, IdTagu);
 			}
@@ -189,10 +191,12 @@ namespace SELTENIX.ERP.Tag.BO
 			//Przed usunięciem tagTag, należy usunąć referencję do niego w interHoryzontalnych
 			// tag nie isteniejący w tabeli wertykalnej jest usuwany z tekstów w tabeli horyzontalnej
 			// takie teksty są usuwane bo nie niosą nić wartościowego
+			// usuwana jest tylko cała nazwa (z separatorem ", "), nie jej fragment w innej nazwie
 			string sqlCommand =
-@"update ih set ih.Tagi=Replace(Replace(Replace(ih.Tagi,','+{0},''),{0}+',',''),{0},'')
+@"update ih set ih.Tagi=substring(left(r.Tagi,len(r.Tagi)-1),3,len(r.Tagi))
               from tagInterHoryzontalny ih
               inner join tagInterWertykalny iw on ih.TableId=iw.TableId and ih.Id=iw.Id
+              cross apply (select Replace(', '+ih.Tagi+',',', '+{0}+',',',') as Tagi) r
               where iw.IdTagu={1}
               delete ih
               from tagInterHoryzontalny ih
