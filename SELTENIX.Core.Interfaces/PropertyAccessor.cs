@@ -4,10 +4,12 @@ using System.Linq;
 
 namespace SELTENIX.Core.Interfaces
 {
-    /// <summary>Reads an object's properties by name (a DataRowView's or a DataRow's columns too).</summary>
+    /// <summary>Reads an object's properties by name (a DataRowView's or a DataRow's columns too, and a data reader's
+    /// columns at its current row).</summary>
     public partial class PropertyAccessor
     {
         readonly object target;
+        readonly System.Data.IDataRecord record;
 
         public PropertyAccessor(object target)
         {
@@ -16,6 +18,7 @@ namespace SELTENIX.Core.Interfaces
             if (row != null)
                 target = new System.Data.DataView(row.Table).Cast<System.Data.DataRowView>().First(v => v.Row == row);
             this.target = target;
+            record = target as System.Data.IDataRecord;
             Properties = TypeDescriptor.GetProperties(target).Cast<PropertyDescriptor>().ToList();
         }
 
@@ -23,7 +26,7 @@ namespace SELTENIX.Core.Interfaces
 
         public object this[string name]
         {
-            get { return Properties.First(p => p.Name == name).GetValue(target); }
+            get { return record != null ? record[name] : Properties.First(p => p.Name == name).GetValue(target); }
             set { Properties.First(p => p.Name == name).SetValue(target, value); }
         }
 
