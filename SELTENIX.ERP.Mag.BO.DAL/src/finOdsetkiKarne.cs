@@ -26,7 +26,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 		
 		private int _Id;
 		
-		private System.DateTime _DataOd;
+		private System.Nullable<System.DateTime> _DataOd;
 		
 		private int _IdTabeli;
 		
@@ -67,7 +67,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DataOd", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
-		public System.DateTime DataOd
+		public System.Nullable<System.DateTime> DataOd
 		{
 			get
 			{
@@ -82,6 +82,15 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.SendPropertyChanged("DataOd");
 				}
 			}
+		}
+		
+		/// <summary>
+		/// The business objects read an empty DataOd (a rate with no start date) as DateTime.MinValue.
+		/// </summary>
+		System.DateTime IfinOdsetkiKarneDal.DataOd
+		{
+			get { return this.DataOd.GetValueOrDefault(); }
+			set { this.DataOd = value; }
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IdTabeli", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]

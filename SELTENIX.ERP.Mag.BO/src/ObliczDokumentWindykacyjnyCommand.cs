@@ -76,8 +76,8 @@ namespace SELTENIX.ERP.Mag.BO
 			{
 				for (int i = 0; i < stopy.Count; i++)
 				{
-					DateTime poczatek = stopy[i].DataOd.Date > od ? stopy[i].DataOd.Date : od;
-					DateTime koniec = i + 1 < stopy.Count && stopy[i + 1].DataOd.Date < doDnia ? stopy[i + 1].DataOd.Date : doDnia;
+					DateTime poczatek = stopy[i].DataOd.GetValueOrDefault().Date > od ? stopy[i].DataOd.GetValueOrDefault().Date : od;
+					DateTime koniec = i + 1 < stopy.Count && stopy[i + 1].DataOd.GetValueOrDefault().Date < doDnia ? stopy[i + 1].DataOd.GetValueOrDefault().Date : doDnia;
 					if (koniec > poczatek)
 						okresy.Add(Tuple.Create(poczatek, koniec, stopy[i].Stopa));
 				}

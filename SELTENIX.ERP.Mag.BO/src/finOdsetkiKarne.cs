@@ -87,7 +87,7 @@ namespace SELTENIX.ERP.Mag.BO
 		{
 			LoadProperty<int>(IdProperty, data.Id);
 			LoadProperty<int>(IdTabeliProperty, data.IdTabeli);
-			LoadProperty<DateTime>(DataOdProperty, data.DataOd);
+			LoadProperty<DateTime>(DataOdProperty, data.DataOd.GetValueOrDefault());
 			LoadProperty<decimal>(StopaProperty, data.Stopa);
 		}
 	}

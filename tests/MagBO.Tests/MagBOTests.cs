@@ -161,6 +161,40 @@ namespace MagBO.Tests
             Assert.AreEqual(28, magDokumentMagazynowy.New(new magDokumentMagazynowy.TypDokumentuCriteria(TypDokumentuEnum.MM)).IdTypuDokumentu);
         }
 
+        /// <summary>An always open connection to no server: the data context reads rows from a given reader.</summary>
+        private class OtwartePolaczenie : System.Data.Common.DbConnection
+        {
+            public override string ConnectionString { get { return ""; } set { } }
+            public override string Database { get { return ""; } }
+            public override string DataSource { get { return ""; } }
+            public override string ServerVersion { get { return "10.00.1600"; } }
+            public override System.Data.ConnectionState State { get { return System.Data.ConnectionState.Open; } }
+            public override void ChangeDatabase(string databaseName) { }
+            public override void Close() { }
+            public override void Open() { }
+            protected override System.Data.Common.DbTransaction BeginDbTransaction(System.Data.IsolationLevel isolationLevel) { return null; }
+            protected override System.Data.Common.DbCommand CreateDbCommand() { return new System.Data.SqlClient.SqlCommand(); }
+        }
+
+        [TestMethod]
+        public void APenaltyRateRowWithNoStartDate_IsReadAsStartingFromTheEarliestDate()
+        {
+            var tabela = new System.Data.DataTable();
+            tabela.Columns.Add("Id", typeof(int));
+            tabela.Columns.Add("DataOd", typeof(System.DateTime));
+            tabela.Columns.Add("IdTabeli", typeof(int));
+            tabela.Columns.Add("Stopa", typeof(decimal));
+            tabela.Rows.Add(1, System.DBNull.Value, 2, 11.5M);
+
+            using (var ctx = new SELTENIX.ERP.Mag.BO.DAL.DaLinqDataContext(new OtwartePolaczenie()))
+            {
+                var wiersz = System.Linq.Enumerable.Single(ctx.Translate<SELTENIX.ERP.Mag.BO.DAL.finOdsetkiKarne>(tabela.CreateDataReader()));
+                Assert.IsNull(wiersz.DataOd);
+                Assert.AreEqual(System.DateTime.MinValue, ((SELTENIX.ERP.Mag.Interfaces.IfinOdsetkiKarneDal)wiersz).DataOd);
+                Assert.AreEqual(11.5M, wiersz.Stopa);
+            }
+        }
+
         [TestMethod]
         public void OrderLine_ObliczIlosc_TakesTheSumOfItsBatchSpecifications()
         {
