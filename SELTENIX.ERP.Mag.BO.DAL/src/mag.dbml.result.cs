@@ -875,7 +875,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 		
 		private long _IdPozycjiDokumentu;
 		
-		private System.DateTime _Data;
+		private System.Nullable<System.DateTime> _Data;
 		
 		private System.Nullable<decimal> _IloscPoTransakcji;
 		
@@ -1020,7 +1020,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="Data", Storage="_Data", DbType="DateTime")]
-		public System.DateTime Data
+		public System.Nullable<System.DateTime> Data
 		{
 			get
 			{

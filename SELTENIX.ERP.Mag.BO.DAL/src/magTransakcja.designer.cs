@@ -33,7 +33,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 		
 		private long _IdPozycjiDokumentu;
 		
-		private System.DateTime _Data;
+		private System.Nullable<System.DateTime> _Data;
 		
 		private System.Nullable<decimal> _IloscPoTransakcji;
 		
@@ -236,7 +236,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="Data", Storage="_Data", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
-        public System.DateTime Data
+        public System.Nullable<System.DateTime> Data
 		{
 			get
 			{
@@ -251,6 +251,15 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 					this.SendPropertyChanged("Data");
 				}
 			}
+		}
+		
+		/// <summary>
+		/// The business objects read an empty Data (a transaction with no date) as DateTime.MinValue.
+		/// </summary>
+		System.DateTime ImagTransakcjaDal.Data
+		{
+			get { return this.Data.GetValueOrDefault(); }
+			set { this.Data = value; }
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="IloscPoTransakcji", Storage="_IloscPoTransakcji", DbType="Decimal(18,6)", UpdateCheck=UpdateCheck.Never)]

@@ -126,7 +126,7 @@ namespace SELTENIX.ERP.Mag.BO
 			LoadProperty<System.Nullable<long>>(DoIdLokalizacjiProperty, data.DoIdLokalizacji);
 			LoadProperty<decimal>(IloscProperty, data.Ilosc);
 			LoadProperty<long>(IdPozycjiDokumentuProperty, data.IdPozycjiDokumentu);
-			LoadProperty<System.DateTime>(DataProperty, data.Data);
+			LoadProperty<System.DateTime>(DataProperty, data.Data.GetValueOrDefault());
 			LoadProperty<System.Nullable<decimal>>(IloscPoTransakcjiProperty, data.IloscPoTransakcji);
 			LoadProperty<System.Nullable<decimal>>(CenaNettoZakupuProperty, data.CenaNettoZakupu);
 			LoadProperty<System.Nullable<decimal>>(CenaBruttoZakupuProperty, data.CenaBruttoZakupu);

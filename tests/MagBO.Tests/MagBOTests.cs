@@ -196,6 +196,26 @@ namespace MagBO.Tests
         }
 
         [TestMethod]
+        public void AWarehouseTransactionRowWithNoDate_IsRead()
+        {
+            var tabela = new System.Data.DataTable();
+            tabela.Columns.Add("IdTransakcji", typeof(long));
+            tabela.Columns.Add("Ilosc", typeof(decimal));
+            tabela.Columns.Add("Data", typeof(System.DateTime));
+            tabela.Rows.Add(7L, 3M, System.DBNull.Value);
+
+            using (var ctx = new SELTENIX.ERP.Mag.BO.DAL.DaLinqDataContext(new OtwartePolaczenie()))
+            {
+                var wynik = System.Linq.Enumerable.Single(ctx.Translate<SELTENIX.ERP.Mag.BO.DAL.getmagTransakcjaResult>(tabela.CreateDataReader()));
+                Assert.IsNull(wynik.Data);
+                Assert.AreEqual(3M, wynik.Ilosc);
+                var wiersz = System.Linq.Enumerable.Single(ctx.Translate<SELTENIX.ERP.Mag.BO.DAL.magTransakcja>(tabela.CreateDataReader()));
+                Assert.IsNull(wiersz.Data);
+                Assert.AreEqual(7L, wiersz.IdTransakcji);
+            }
+        }
+
+        [TestMethod]
         public void OrderLine_ObliczIlosc_TakesTheSumOfItsBatchSpecifications()
         {
             hanZamowienie zamowienie = hanZamowienie.New(new hanZamowienie.TypDokumentuCriteria(TypDokumentuEnum.ZO));
