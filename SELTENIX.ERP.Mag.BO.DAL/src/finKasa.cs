@@ -586,8 +586,8 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 		}
 		
 		/// <summary>
-		/// Second link to hanDokumentHandlowy under the same association name, through IdKasyKarty
-		/// rather than IdKasyGotowkowej, so one document can point at two different registers.
+		/// Second link to hanDokumentHandlowy, under a name of its own (paired with KasaKarta), through
+		/// IdKasyKarty rather than IdKasyGotowkowej, so one document can point at two different registers.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="finKasa_hanDokumentHandlowy1", Storage="_hanDokumentHandlowy1s", ThisKey="IdKasy", OtherKey="IdKasyKarty")]
 		public EntitySet<hanDokumentHandlowy> hanDokumentHandlowy1s
