@@ -113,6 +113,35 @@ namespace MagClient.Tests
             Assert.AreEqual(4L, ((Wiersz)scope.DataSet.Current).IdDokumentu);
         }
 
+        public class Zamowienie : IUid
+        {
+            public long IdDokumentu { get; set; }
+            public bool? CzyDoRealizacji { get; set; }
+            public int IdTypuDokumentu { get; set; }
+            public int? IdTypuFaktury { get; set; }
+            public decimal WartoscBrutto { get; set; }
+            public decimal Zaliczka { get; set; }
+            public object Uid { get { return IdDokumentu; } }
+        }
+
+        [TestMethod]
+        public void Partial_advance_invoice_follows_the_order_that_becomes_current()
+        {
+            var scope = new BrowserScope(new Scope(null)) { ScopedType = typeof(hanZamowienie) };
+            var zrodlo = new BindingSource { DataSource = new[]
+            {
+                new Zamowienie { IdDokumentu = 1, CzyDoRealizacji = true, IdTypuDokumentu = (int)TypDokumentuEnum.ZamowienieOdbiorcy, WartoscBrutto = 1000m, Zaliczka = 200m },
+                new Zamowienie { IdDokumentu = 2, CzyDoRealizacji = true, IdTypuDokumentu = (int)TypDokumentuEnum.ZamowienieOdbiorcy, WartoscBrutto = 1000m, Zaliczka = 1000m },
+            } };
+            scope.DataSet = new BindingSourceDataSet(scope, zrodlo);
+            CommandRegistrar.RegisterProviders(scope, new[] { typeof(SELTENIX.ERP.Mag.Client.ModuleInit).Assembly.GetType("SELTENIX.ERP.Mag.Client.Commands.BrowserhanZamowienieFakturaZaliczkowaCommands", true) });
+            var command = scope.Commands["DodajFaktureZaliczkowaCzastkowa"];
+            scope.TriggerEvent(ScopeEvent.ProcessFinished);
+            Assert.AreEqual(GinaCommandStatus.Enabled, command.GetStatusByCause("DostepnaDlaZaliczkowe"), "an order with an amount left to invoice");
+            zrodlo.Position = 1;
+            Assert.AreEqual(GinaCommandStatus.Disabled, command.GetStatusByCause("DostepnaDlaZaliczkowe"), "the fully invoiced order became current but the command stays on");
+        }
+
         [TestMethod]
         public void Loading_demo_data_ends_in_the_database_error_of_the_check_for_existing_data()
         {

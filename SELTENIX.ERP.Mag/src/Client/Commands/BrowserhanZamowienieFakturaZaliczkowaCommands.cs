@@ -58,9 +58,9 @@ namespace SELTENIX.ERP.Mag.Client.Commands
         public override void AfterCommandsRegistered()
         {
             Scope.Commands[cmdDodajFaktureZaliczkowaCzastkowa].OnBeforeReadPermissions += new EventHandler(FakturaZaliczkowaCommands_OnBeforeReadPermissions);
-            // The command status is recomputed after each process finishes: it is disabled first,
-            // then enabled only when every condition below holds.
-            Scope.AddHandler(SELTENIX.Core.Client.Interfaces.ScopeEvent.ProcessFinished, delegate(object o, EventArgs e)
+            // The command status is recomputed after each process finishes and whenever the current
+            // row changes: it is disabled first, then enabled only when every condition below holds.
+            EventHandler ustawDostepnosc = delegate(object o, EventArgs e)
             {
                 if (Scope.Commands.ContainsKey("DodajFaktureZaliczkowaCzastkowa")) Scope.Commands[cmdDodajFaktureZaliczkowaCzastkowa].SetStatus("DostepnaDlaZaliczkowe",GinaCommandStatus.Disabled);
                 PropertyAccessor acc = null;
@@ -77,7 +77,9 @@ namespace SELTENIX.ERP.Mag.Client.Commands
                 {
                     Scope.Commands[cmdDodajFaktureZaliczkowaCzastkowa].SetStatus("DostepnaDlaZaliczkowe", GinaCommandStatus.Enabled);
                 }
-            });
+            };
+            Scope.AddHandler(SELTENIX.Core.Client.Interfaces.ScopeEvent.ProcessFinished, ustawDostepnosc);
+            Scope.AddHandler(SELTENIX.Core.Client.Interfaces.ScopeEvent.CurrentChanged, ustawDostepnosc);
         }
 
         private PermissionsAttribute GetPerms()
