@@ -203,6 +203,39 @@ namespace MagClient.Tests
             Assert.IsFalse(sql.Contains("not in"));
         }
 
+        [TestMethod]
+        public void A_settlement_whose_document_lock_is_not_taken_is_not_bound_to_the_payment_line()
+        {
+            MagModuleTests_Start();
+            var dokument = SELTENIX.ERP.Mag.BO.hanDokumentFinansowy.New();
+            dokument.IdTypuDokumentu = 3;
+            var pozycja = dokument.hanPozycjaDokumentuFinansowegos.AddNew();
+            var item = new AutoCompleteRepositoryItem();
+            Func<SELTENIX.ERP.Mag.BO.hanDokumentFinansowy> biezacy = () => dokument;
+            Func<SELTENIX.ERP.Mag.BO.hanPozycjaDokumentuFinansowego> biezacaPozycja = () => pozycja;
+            MagType("SELTENIX.ERP.Mag.Client.Lookups.RozrachunekPodmiotuLookupConfiguration")
+                .GetMethod("MakeDokumentFinansowyConfiguration", BindingFlags.Static | BindingFlags.Public)
+                .Invoke(null, new object[] { item, biezacy, biezacaPozycja });
+            var wyniki = new System.Data.DataTable();
+            wyniki.Columns.Add("IdRozrachunku", typeof(long));
+            wyniki.Columns.Add("Numer", typeof(string));
+            wyniki.Columns.Add("NumerObcy", typeof(string));
+            wyniki.Columns.Add("Saldo", typeof(decimal));
+            wyniki.Columns.Add("IdDokumentu", typeof(long));
+            var wiersz = wyniki.Rows.Add(40L, "FS/1/2026", null, -100m, 9L);
+            // The user picks the settlement; no database here, so the lock on its document is not taken.
+            var wybor = (ApplyDataHandler)typeof(BusinessBindingOperator).GetField("OnApplyData", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item.BusinessBindingOperator);
+            wybor(null, new ApplyDataArgs { FoundObject = wiersz, Accepted = true });
+            Assert.AreEqual(40L, pozycja.IdRozrachunku);
+            var koniec = DateTime.Now.AddSeconds(60);
+            while (pozycja.IdRozrachunku != null && DateTime.Now < koniec)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.IsNull(pozycja.IdRozrachunku, "the settlement stays bound without its document's lock");
+        }
+
         static Type Towar()
         {
             return MagType("SELTENIX.ERP.Mag.Client.Lookups.TowarLookupConfiguration");

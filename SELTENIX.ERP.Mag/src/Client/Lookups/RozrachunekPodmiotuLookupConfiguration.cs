@@ -1,6 +1,7 @@
 using DevExpress.XtraEditors.Repository;
 using SELTENIX.Core.Controls.AutoComplete;
 using SELTENIX.Core.Controls.AutoComplete.ExtraActions;
+using SELTENIX.Core.Client.Interfaces;
 using SELTENIX.Core.Interfaces;
 using SELTENIX.ERP.Mag.BO;
 using System;
@@ -198,6 +199,13 @@ namespace SELTENIX.ERP.Mag.Client.Lookups
                     BO.StoredProcedures.BeginExecuteDataSetQuery(sql, delegate(object op, EventArgs<BO.Procedures.ExecuteDataSetQuery> ep)
                     {
                         Ui.UnFreeze();
+                        // No row updated means another session holds the document's lock (or the
+                        // query failed): the settlement is then not bound to the position.
+                        if (ep.WhenErrorThenShow() || (int)ep.Key.DataSet.Tables[0].Rows[0][0] == 0)
+                        {
+                            if (ep.Error == null) WinForms.WybierzDokumentyMagazynoweDoFakturyControl.lkDokumentZablokowany.ShowIt();
+                            current.IdRozrachunku = null;
+                        }
                     });
                     Ui.Freeze(lkTrwaUstawieniaSemaforRozrachunku);
                     return false;
