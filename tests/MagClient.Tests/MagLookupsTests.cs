@@ -236,6 +236,43 @@ namespace MagClient.Tests
             Assert.IsNull(pozycja.IdRozrachunku, "the settlement stays bound without its document's lock");
         }
 
+        class ParameterRecordingProvider : IFreeQueryProvider, IParameterizedFreeQueryProvider
+        {
+            public string Sql;
+            public System.Collections.Generic.IDictionary<string, object> Parameters;
+            public string UidColumnName { get { return "Id"; } }
+            public Guid BeginExecuteSqlQuery(string sqlQuery, EventHandler<EventArgs<object>> callback)
+            {
+                return BeginExecuteSqlQuery(sqlQuery, new System.Collections.Generic.Dictionary<string, object>(), callback);
+            }
+            public Guid BeginExecuteSqlQuery(string sqlQuery, System.Collections.Generic.IDictionary<string, object> parameters, EventHandler<EventArgs<object>> callback)
+            {
+                Sql = sqlQuery;
+                Parameters = parameters;
+                callback(this, new EventArgs<object>(new System.Data.DataTable()));
+                return Guid.NewGuid();
+            }
+        }
+
+        [TestMethod]
+        public void Customer_search_marks_the_favourites_of_the_user_who_searches()
+        {
+            MagModuleTests_Start();
+            // The customer search the module registers for the navigator.
+            MagType("SELTENIX.ERP.Mag.Client.SearchServices.StandardServices").GetMethod("RegisterSearchServices", BindingFlags.Static | BindingFlags.Public).Invoke(null, null);
+            var engine = SELTENIX.Core.Client.Interfaces.GinaCoreService.Instance.GetService<SELTENIX.Core.Client.Interfaces.ICoreRegistryService>().SearchServices.Values.Select(u => u.QueryEngine).OfType<FreeQueryEngine>()
+                .Single(q => q.QueryStringMaker is SqlQueryStringMaker && ((SqlQueryStringMaker)q.QueryStringMaker).Settings.GetType() == MagType("SELTENIX.ERP.Mag.Client.SearchServices.StandardServices+KontrahentQuery"));
+            var provider = new ParameterRecordingProvider();
+            engine.FreeQueryProvider = provider;
+            var done = new ManualResetEvent(false);
+            engine.BeginExecuteQuery("ACME", (o, e) => done.Set());
+            Assert.IsTrue(Wait(done, 10000));
+            StringAssert.Contains(provider.Sql, "from dbo.konKontrahent");
+            Assert.IsFalse(provider.Sql.Contains("IdUzytkownika=1 "), "the favourites of user 1");
+            StringAssert.Contains(provider.Sql, "tagUlubioneElementy.IdUzytkownika=@idUzytkownika");
+            Assert.AreEqual(Ops.CurrentSession.UserIdInt, provider.Parameters["@idUzytkownika"]);
+        }
+
         static Type Towar()
         {
             return MagType("SELTENIX.ERP.Mag.Client.Lookups.TowarLookupConfiguration");

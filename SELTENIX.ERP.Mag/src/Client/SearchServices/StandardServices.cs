@@ -473,6 +473,8 @@ namespace SELTENIX.ERP.Mag.Client.SearchServices
             var t = typeof(B.konKontrahent);
 
             var query = Lookups.Common.MakeQueryEngine(t, new KontrahentQuery());
+            // The pinned marker is the favourites of the user who searches.
+            query.OnBeforeQueryStarted += (o, e) => query.Parameters["@idUzytkownika"] = Ops.CurrentSession.UserIdInt;
             var typeCaption = Cops.Localization.LocalizeString("BusinessTypeName1", t.Name);
             var image = Cops.Ui.GetImage(Cops.Ui.GetAssociatedImageName("Bo1",t.Name));
 
@@ -530,7 +532,7 @@ namespace SELTENIX.ERP.Mag.Client.SearchServices
     ,case when tagUlubioneElementy.Id is not null then '*' else '' end Przypiete
     from dbo.konKontrahent with (nolock)
     left join wspAdres with (nolock) on konKontrahent.IdAdresu = wspAdres.IdAdresu
-    left join tagUlubioneElementy with (nolock) on tagUlubioneElementy.IdUzytkownika=1 and tagUlubioneElementy.TableId=1 and konKontrahent.IdKontrahenta=tagUlubioneElementy.Id
+    left join tagUlubioneElementy with (nolock) on tagUlubioneElementy.IdUzytkownika=@idUzytkownika and tagUlubioneElementy.TableId=1 and konKontrahent.IdKontrahenta=tagUlubioneElementy.Id
     left join tagInterHoryzontalny with (nolock) on tagInterHoryzontalny.TableId=1 and tagInterHoryzontalny.Id=konKontrahent.IdKontrahenta
     ";
                 // The last entry repeats the Przypiete expression in full, because a select-list
