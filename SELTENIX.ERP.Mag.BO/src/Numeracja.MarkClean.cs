@@ -2,7 +2,7 @@ namespace SELTENIX.ERP.Mag.BO
 {
 	public partial class Numeracja
 	{
-		/// <summary>Oznacza numerację jako niezmienioną (np. przed ustawieniem w edytorze bieżącego okresu).</summary>
+		/// <summary>Oznacza numerację jako niezmienioną (np. po ustawieniu w edytorze bieżącego okresu).</summary>
 		public new void MarkClean()
 		{
 			base.MarkClean();

@@ -107,5 +107,33 @@ namespace MagClient.Tests
                     editor.ViewForm.GetForm().Close();
             }
         }
+
+        [TestMethod]
+        public void Numbering_editor_opened_without_changes_leaves_the_numbering_unchanged()
+        {
+            Start();
+            var numeracja = Numeracja.New("Numeracja.Handlowe.Dokument_12");
+            numeracja.Rok = 2020;
+            numeracja.NastepnyNumer = 1;
+            Ops.Configurations[numeracja.KluczOstatniegoNumeru(DateTime.Now.Year, DateTime.Now.Month, null)] = 0;
+            numeracja.MarkClean();
+            // The example number changes with the period set on opening and again with the last number read.
+            int przyklady = 0;
+            ((System.ComponentModel.INotifyPropertyChanged)numeracja).PropertyChanged += (o, e) => { if (e.PropertyName == "Przyklad") przyklady++; };
+            var editor = new UpdateScope(new Scope(null) { IsMainScope = true }) { ScopedType = typeof(Numeracja), ObjectToEdit = numeracja };
+            editor.BeginRun((o, e) => { });
+            try
+            {
+                Assert.IsTrue(Until(() => editor.ViewForm != null && editor.ViewForm.GetForm() != null, 10000), "the editor's window never came");
+                Assert.IsTrue(Until(() => przyklady >= 2, 10000), "the last number was never read");
+                Assert.AreEqual(DateTime.Now.Year, numeracja.Rok);
+                Assert.IsFalse(numeracja.IsDirty, "the editor's own period setting counts as a user change");
+            }
+            finally
+            {
+                if (editor.ViewForm != null && editor.ViewForm.GetForm() != null)
+                    editor.ViewForm.GetForm().Close();
+            }
+        }
     }
 }

@@ -149,18 +149,18 @@ namespace SELTENIX.ERP.Mag.WinForms
         }
 
         /// <summary>
-        /// Runs every time the current record changes: the clean mark is set before Rok and Miesiac
-        /// are overwritten with today's date, and the last number is then fetched for those values.
+        /// Runs every time the current record changes: Rok and Miesiac are overwritten with today's
+        /// date, the clean mark is set after them, and the last number is then fetched for those values.
         /// </summary>
         public void CurrentChanged(bool firstTime)
         {
-            Numeracja.MarkClean();
             Numeracja.Rok = DateTime.Now.Year;
             // Miesiac is set to the current month only when Okres is 1.
             if (Numeracja.Okres == 1)
             {
                 Numeracja.Miesiac = DateTime.Now.Month;
             }
+            Numeracja.MarkClean();
 
             // The controller is initialised and the property-changed handler attached only on the
             // first call, so that later record changes do not attach the handler again.
