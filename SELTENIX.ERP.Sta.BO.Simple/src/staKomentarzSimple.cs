@@ -117,7 +117,8 @@ namespace SELTENIX.ERP.Sta.BO.Simple
         public staKomentarzSimple() { }
         /// <summary>
         /// Copies every column from the source. The linked history and record-status objects are
-        /// wrapped in new Simple objects only when present; otherwise they stay null.
+        /// wrapped in new Simple objects only when present and this copy is not built into a list
+        /// of one of them (that copy sets the link); otherwise they stay null.
         /// </summary>
         public staKomentarzSimple(IstaKomentarz item)
         {
@@ -127,11 +128,11 @@ namespace SELTENIX.ERP.Sta.BO.Simple
         	Data = item.Data;
         	Komentarz = item.Komentarz;
         	IdUzytkownika = item.IdUzytkownika;
-        	if(item.staStatusHistoria != null)
+        	if(item.staStatusHistoria != null && !KopiaSimple.WLiscie)
         	{
         		staStatusHistoria = new staStatusHistoriaSimple(item.staStatusHistoria);
         	}
-        	if(item.staStatusRekordu != null)
+        	if(item.staStatusRekordu != null && !KopiaSimple.WLiscie)
         	{
         		staStatusRekordu = new staStatusRekorduSimple(item.staStatusRekordu);
         	}
@@ -221,5 +222,33 @@ namespace SELTENIX.ERP.Sta.BO.Simple
         #endregion
     }
     #endregion
+
+    /// <summary>
+    /// Tells a copy built from a business object whether it is being built into a child list of
+    /// another copy. Such a copy leaves its owners (status, record status, history) to the copy
+    /// that builds it, which sets the back-reference, so a graph whose objects point back at their
+    /// owners is copied once instead of without end.
+    /// </summary>
+    internal static class KopiaSimple
+    {
+        [ThreadStatic]
+        private static bool _wLiscie;
+
+        public static bool WLiscie { get { return _wLiscie; } }
+
+        public static T DoListy<T>(Func<T> kopia)
+        {
+            bool wLiscie = _wLiscie;
+            _wLiscie = true;
+            try
+            {
+                return kopia();
+            }
+            finally
+            {
+                _wLiscie = wLiscie;
+            }
+        }
+    }
 
 }

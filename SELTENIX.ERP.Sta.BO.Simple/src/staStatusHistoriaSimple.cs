@@ -49,12 +49,12 @@ namespace SELTENIX.ERP.Sta.BO.Simple
             this.Opis = (item as IstaStatusHistoriaDal).Opis;
             this.IdUzytkownika = (item as IstaStatusHistoriaDal).IdUzytkownika;
             
-            if (item.staStatus != null)
+            if (item.staStatus != null && !KopiaSimple.WLiscie)
             {
                 this.staStatus = new staStatusSimple(item.staStatus);
             }
 
-            if (item.staStatusRekordu != null)
+            if (item.staStatusRekordu != null && !KopiaSimple.WLiscie)
             {
                 this.staStatusRekordu = new staStatusRekorduSimple(item.staStatusRekordu);
             }
@@ -66,7 +66,7 @@ namespace SELTENIX.ERP.Sta.BO.Simple
                 this.staKomentarzList = new List<staKomentarzSimple>();
                 foreach (IstaKomentarz tmpItem in item.staKomentarzs)
                 {
-                    staKomentarzSimple tmpBoItem = new staKomentarzSimple(tmpItem);
+                    staKomentarzSimple tmpBoItem = KopiaSimple.DoListy(() => new staKomentarzSimple(tmpItem));
                     // Each child points back to this wrapper rather than to the source item, so
                     // the copied graph is self-contained.
                     tmpBoItem.staStatusHistoria = this;
@@ -79,7 +79,7 @@ namespace SELTENIX.ERP.Sta.BO.Simple
                 this.staZalacznikDanegoStatusuList = new List<staZalacznikDanegoStatusuSimple>();
                 foreach (IstaZalacznikDanegoStatusu tmpItem in item.staZalacznikDanegoStatusus)
                 {
-                    staZalacznikDanegoStatusuSimple tmpBoItem = new staZalacznikDanegoStatusuSimple(tmpItem);
+                    staZalacznikDanegoStatusuSimple tmpBoItem = KopiaSimple.DoListy(() => new staZalacznikDanegoStatusuSimple(tmpItem));
                     tmpBoItem.staStatusHistoria = this;
                     this.staZalacznikDanegoStatusuList.Add(tmpBoItem);
                 }

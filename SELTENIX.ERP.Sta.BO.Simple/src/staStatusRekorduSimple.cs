@@ -83,7 +83,7 @@ namespace SELTENIX.ERP.Sta.BO.Simple
 			this.IdUzytkownika = item.IdUzytkownika;
 			this.Id = item.Id;
 		
-			if (item.staStatus!=null)
+			if (item.staStatus!=null && !KopiaSimple.WLiscie)
 			{
 				this.staStatus = new staStatusSimple(item.staStatus);
 			}
@@ -95,7 +95,7 @@ namespace SELTENIX.ERP.Sta.BO.Simple
 				this.staKomentarzList = new List<staKomentarzSimple>();
 				foreach (var el in item.staKomentarzs)
 				{
-					var newEl = new staKomentarzSimple(el);
+					var newEl = KopiaSimple.DoListy(() => new staKomentarzSimple(el));
 					// Children point back to this instance, so parent and children reference each
 					// other. A walk that follows both directions never ends.
 					newEl.staStatusRekordu = this;
@@ -107,7 +107,7 @@ namespace SELTENIX.ERP.Sta.BO.Simple
 				this.staStatusHistoriaList = new List<staStatusHistoriaSimple>();
 				foreach (var el in item.staStatusHistorias)
 				{
-					var newEl = new staStatusHistoriaSimple(el);
+					var newEl = KopiaSimple.DoListy(() => new staStatusHistoriaSimple(el));
 					newEl.staStatusRekordu = this;
 					this.staStatusHistoriaList.Add(newEl);
 				}
@@ -117,7 +117,7 @@ namespace SELTENIX.ERP.Sta.BO.Simple
 				this.staZalacznikDanegoStatusuList = new List<staZalacznikDanegoStatusuSimple>();
 				foreach (var el in item.staZalacznikDanegoStatusus)
 				{
-					var newEl = new staZalacznikDanegoStatusuSimple(el);
+					var newEl = KopiaSimple.DoListy(() => new staZalacznikDanegoStatusuSimple(el));
 					newEl.staStatusRekordu = this;
 					this.staZalacznikDanegoStatusuList.Add(newEl);
 				}

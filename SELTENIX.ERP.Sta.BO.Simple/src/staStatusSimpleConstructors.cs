@@ -42,7 +42,7 @@ namespace SELTENIX.ERP.Sta.BO.Simple
                 staStatusHistoriaList = new List<staStatusHistoriaSimple>();
                 foreach (IstaStatusHistoria child in item.staStatusHistorias)
                 {
-                    var item1 = new staStatusHistoriaSimple(child);
+                    var item1 = KopiaSimple.DoListy(() => new staStatusHistoriaSimple(child));
                 	item1.staStatus = this;
                     staStatusHistoriaList.Add(item1);
                 }
@@ -52,7 +52,7 @@ namespace SELTENIX.ERP.Sta.BO.Simple
                 staStatusRekorduList = new List<staStatusRekorduSimple>();
                 foreach (IstaStatusRekordu child in item.staStatusRekordus)
                 {
-                    var item1 = new staStatusRekorduSimple(child);
+                    var item1 = KopiaSimple.DoListy(() => new staStatusRekorduSimple(child));
                 	item1.staStatus = this;
                     staStatusRekorduList.Add(item1);
                 }
@@ -62,7 +62,7 @@ namespace SELTENIX.ERP.Sta.BO.Simple
                 staStatusSortowanieList = new List<staStatusSortowanieSimple>();
                 foreach (IstaStatusSortowanie child in item.staStatusSortowanies)
                 {
-                    var item1 = new staStatusSortowanieSimple(child);
+                    var item1 = KopiaSimple.DoListy(() => new staStatusSortowanieSimple(child));
                 	item1.staStatus = this;
                     staStatusSortowanieList.Add(item1);
                 }

@@ -76,14 +76,15 @@ namespace SELTENIX.ERP.Sta.BO.Simple
         public staStatusSortowanieSimple() { }
         /// <summary>
         /// Copies the three columns. The linked status is wrapped in a new staStatusSimple only
-        /// when present.
+        /// when present and this copy is not built into that status's list (that copy sets the
+        /// link).
         /// </summary>
         public staStatusSortowanieSimple(IstaStatusSortowanie item)
         {
         	IdTabeli = item.IdTabeli;
         	IdStatusu = item.IdStatusu;
         	Sortowanie = item.Sortowanie;
-        	if(item.staStatus != null)
+        	if(item.staStatus != null && !KopiaSimple.WLiscie)
         	{
         		staStatus = new staStatusSimple(item.staStatus);
         	}

@@ -55,16 +55,15 @@ namespace SELTENIX.ERP.Sta.BO.Simple
 			this.IdHistorii = item.IdHistorii;
 			this.IdPliku = item.IdPliku;
 		
-			// Each parent is copied only if the source has it. Otherwise the field stays null.
-			if (item.staStatusHistoria!=null)
+			// Each parent is copied only if the source has it and this copy is not built into a
+			// parent's list (that copy sets the link). Otherwise the field stays null.
+			if (item.staStatusHistoria!=null && !KopiaSimple.WLiscie)
 			{
 				this.staStatusHistoria = new staStatusHistoriaSimple(item.staStatusHistoria);
 			}
 			
-			if (item.staStatusRekordu!=null)
+			if (item.staStatusRekordu!=null && !KopiaSimple.WLiscie)
 			{
-				// When this is built from a status record's attachment list, that record
-				// overwrites this copy with itself right afterwards.
 				this.staStatusRekordu = new staStatusRekorduSimple(item.staStatusRekordu);
 			}
 			
