@@ -65,7 +65,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
             	uprFunkcjonalnoscRoliList = new List<uprFunkcjonalnoscRoliSimple>();
             	foreach(IuprFunkcjonalnoscRoli dep in item.uprFunkcjonalnoscRolis)
         		{
-        			uprFunkcjonalnoscRoliSimple itemBO = new uprFunkcjonalnoscRoliSimple(dep);
+        			uprFunkcjonalnoscRoliSimple itemBO = KopiaSimple.DoListy(() => new uprFunkcjonalnoscRoliSimple(dep));
         			// Each copied role entry points back at this object, giving a two-way link
         			// between the copies.
         			itemBO.depFunkcjonalnosc = this;

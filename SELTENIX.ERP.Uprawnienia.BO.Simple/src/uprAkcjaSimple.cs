@@ -67,7 +67,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
 				DostepRoliList = new List<uprDostepRoliSimple>();
 				foreach (IuprDostepRoli itm in item.DostepRolis)
 				{
-					uprDostepRoliSimple tmp = new uprDostepRoliSimple(itm);
+					uprDostepRoliSimple tmp = KopiaSimple.DoListy(() => new uprDostepRoliSimple(itm));
 					tmp.Akcja = this;
 					this.DostepRoliList.Add(tmp);
 				}
@@ -77,7 +77,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
 				InterKontekstAkcjaList = new List<uprInterKontekstAkcjaSimple>();
 				foreach (IuprInterKontekstAkcja itm in item.InterKontekstAkcjas)
 				{
-					uprInterKontekstAkcjaSimple tmp = new uprInterKontekstAkcjaSimple(itm);
+					uprInterKontekstAkcjaSimple tmp = KopiaSimple.DoListy(() => new uprInterKontekstAkcjaSimple(itm));
 					tmp.Akcja = this;
 					this.InterKontekstAkcjaList.Add(tmp);
 				}

@@ -146,7 +146,8 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
         
         /// <summary>
         /// The IDs are copied as they are, even when null. Related objects are wrapped in their own
-        /// Simple types only when the source has them, so each reference stays null when the source
+        /// Simple types only when the source has them and this copy is not built into a list of one
+        /// of them (that copy sets the link), so each reference stays null when the source
         /// reference is null.
         /// </summary>
         public uprDostepRoliSimple(SELTENIX.ERP.Uprawnienia.Interfaces.IuprDostepRoli item)
@@ -159,23 +160,23 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
             this.IdWartosci = item.IdWartosci;
             this.IdWlasciwosci = item.IdWlasciwosci;
             this.IdZestawuDanych = item.IdZestawuDanych;
-            if ((item.Akcja != null))
+            if ((item.Akcja != null) && !KopiaSimple.WLiscie)
             {
                 this.Akcja = new uprAkcjaSimple(item.Akcja);
             }
-            if ((item.Kontekst != null))
+            if ((item.Kontekst != null) && !KopiaSimple.WLiscie)
             {
                 this.Kontekst = new uprKontekstSimple(item.Kontekst);
             }
-            if ((item.Rola != null))
+            if ((item.Rola != null) && !KopiaSimple.WLiscie)
             {
                 this.Rola = new uprRolaSimple(item.Rola);
             }
-            if ((item.Uprawnienie != null))
+            if ((item.Uprawnienie != null) && !KopiaSimple.WLiscie)
             {
                 this.Uprawnienie = new uprUprawnienieSimple(item.Uprawnienie);
             }
-            if ((item.uprWlasciwoscKontekstu != null))
+            if ((item.uprWlasciwoscKontekstu != null) && !KopiaSimple.WLiscie)
             {
                 this.uprWlasciwoscKontekstu = new uprWlasciwoscKontekstuSimple(item.uprWlasciwoscKontekstu);
             }
@@ -317,6 +318,34 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
                         new XElement("IdWlasciwosci", this.IdWlasciwosci),
                         new XElement("IdZestawuDanych", this.IdZestawuDanych)});
             return node;
+        }
+    }
+
+    /// <summary>
+    /// Tells a copy built from a business object whether it is being built into a child list of
+    /// another copy. Such a copy leaves its owners (action, context, role, permission, user,
+    /// functionality) to the copy that builds it, which sets the back-reference, so a graph whose
+    /// objects point back at their owners is copied once instead of without end.
+    /// </summary>
+    internal static class KopiaSimple
+    {
+        [ThreadStatic]
+        private static bool _wLiscie;
+
+        public static bool WLiscie { get { return _wLiscie; } }
+
+        public static T DoListy<T>(Func<T> kopia)
+        {
+            bool wLiscie = _wLiscie;
+            _wLiscie = true;
+            try
+            {
+                return kopia();
+            }
+            finally
+            {
+                _wLiscie = wLiscie;
+            }
         }
     }
 }

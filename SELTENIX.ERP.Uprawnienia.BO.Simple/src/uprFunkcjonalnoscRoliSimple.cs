@@ -64,13 +64,14 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
             this.IdRoli = item.IdRoli;
             this.IdFunkcjonalnosci = item.IdFunkcjonalnosci;
             this.IdTypuZabronienia = item.IdTypuZabronienia;
-            // Linked objects are wrapped only when present, so depFunkcjonalnosc and uprRola may
-            // stay null while their ids are set.
-            if (item.depFunkcjonalnosc != null)
+            // Linked objects are wrapped only when present and this copy is not built into a list
+            // of one of them (that copy sets the link), so depFunkcjonalnosc and uprRola may stay
+            // null while their ids are set.
+            if (item.depFunkcjonalnosc != null && !KopiaSimple.WLiscie)
             {
                 depFunkcjonalnosc = new depFunkcjonalnoscSimple(item.depFunkcjonalnosc);
             }
-            if (item.uprRola != null)
+            if (item.uprRola != null && !KopiaSimple.WLiscie)
             {
                 uprRola = new uprRolaSimple(item.uprRola);
             }

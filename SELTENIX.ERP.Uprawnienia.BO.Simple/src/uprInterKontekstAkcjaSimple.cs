@@ -43,13 +43,14 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
             IdKontekstuAkcji = item.IdKontekstuAkcji;
             IdKontekstu = item.IdKontekstu;
             IdAkcji = item.IdAkcji;
-            // Related objects are copied only when loaded in the source; the XML constructors
-            // never set them, so they stay null there.
-            if(item.Akcja != null)
+            // Related objects are copied only when loaded in the source and this copy is not built
+            // into a list of one of them (that copy sets the link); the XML constructors never set
+            // them, so they stay null there.
+            if(item.Akcja != null && !KopiaSimple.WLiscie)
             {
             	Akcja = new uprAkcjaSimple(item.Akcja);
             }
-            if(item.Kontekst != null)
+            if(item.Kontekst != null && !KopiaSimple.WLiscie)
             {
             	Kontekst = new uprKontekstSimple(item.Kontekst);
             }

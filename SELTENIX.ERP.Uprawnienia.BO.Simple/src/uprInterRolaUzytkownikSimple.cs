@@ -61,7 +61,8 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
 
 		/// <summary>
 		/// The role and the user are copied as new standalone objects with no link back to this
-		/// assignment.
+		/// assignment; a copy built into a list of one of them copies neither (that copy sets the
+		/// link).
 		/// </summary>
 		public uprInterRolaUzytkownikSimple(IuprInterRolaUzytkownik item)
 		{
@@ -69,11 +70,11 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
 			IdRoli = item.IdRoli;
 			IdUzytkownika = item.IdUzytkownika;
 
-			if (item.Rola!=null)
+			if (item.Rola!=null && !KopiaSimple.WLiscie)
 			{
 				Rola = new uprRolaSimple(item.Rola);
 			}
-			if (item.Uzytkownik != null)
+			if (item.Uzytkownik != null && !KopiaSimple.WLiscie)
 			{
 				Uzytkownik = new uprUzytkownikSimple(item.Uzytkownik);
 			}

@@ -95,7 +95,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
 				DostepRoliList = new List<uprDostepRoliSimple>();
 				foreach (IuprDostepRoli itm in item.DostepRolis)
 				{
-					uprDostepRoliSimple tmp = new uprDostepRoliSimple(itm);
+					uprDostepRoliSimple tmp = KopiaSimple.DoListy(() => new uprDostepRoliSimple(itm));
 					tmp.Kontekst = this;
 					this.DostepRoliList.Add(tmp);
 				}
@@ -105,7 +105,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
 				InterKontekstAkcjaList = new List<uprInterKontekstAkcjaSimple>();
 				foreach (IuprInterKontekstAkcja itm in item.InterKontekstAkcjas)
 				{
-					uprInterKontekstAkcjaSimple tmp = new uprInterKontekstAkcjaSimple(itm);
+					uprInterKontekstAkcjaSimple tmp = KopiaSimple.DoListy(() => new uprInterKontekstAkcjaSimple(itm));
 					tmp.Kontekst = this;
 					this.InterKontekstAkcjaList.Add(tmp);
 				}
@@ -115,7 +115,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
 				StrukturaKontekstuList = new List<uprStrukturaKontekstuSimple>();
 				foreach (IuprStrukturaKontekstu itm in item.StrukturaKontekstus)
 				{
-					uprStrukturaKontekstuSimple tmp = new uprStrukturaKontekstuSimple(itm);
+					uprStrukturaKontekstuSimple tmp = KopiaSimple.DoListy(() => new uprStrukturaKontekstuSimple(itm));
 					tmp.Kontekst = this;
 					this.StrukturaKontekstuList.Add(tmp);
 				}
@@ -128,7 +128,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
 				StrukturaKontekstu1List = new List<uprStrukturaKontekstuSimple>();
 				foreach (IuprStrukturaKontekstu itm in item.StrukturaKontekstu1s)
 				{
-					uprStrukturaKontekstuSimple tmp = new uprStrukturaKontekstuSimple(itm);
+					uprStrukturaKontekstuSimple tmp = KopiaSimple.DoListy(() => new uprStrukturaKontekstuSimple(itm));
 					tmp.NadKontekst = this;
 					this.StrukturaKontekstu1List.Add(tmp);
 				}

@@ -63,7 +63,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
 				this.DostepRoliList = new List<uprDostepRoliSimple>();
 				foreach(IuprDostepRoli element in item.DostepRolis)
 				{
-			        uprDostepRoliSimple simpleElement = new uprDostepRoliSimple(element);
+			        uprDostepRoliSimple simpleElement = KopiaSimple.DoListy(() => new uprDostepRoliSimple(element));
                     // The back-reference property name differs per child type: Rola for the first
                     // two collections, uprRola for the last.
                     simpleElement.Rola = this;
@@ -78,7 +78,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
 				this.InterRolaUzytkownikList = new List<uprInterRolaUzytkownikSimple>();
 				foreach(IuprInterRolaUzytkownik element in item.InterRolaUzytkowniks)
 				{
-			        uprInterRolaUzytkownikSimple simpleElement = new uprInterRolaUzytkownikSimple(element);
+			        uprInterRolaUzytkownikSimple simpleElement = KopiaSimple.DoListy(() => new uprInterRolaUzytkownikSimple(element));
                     simpleElement.Rola = this;
 
 
@@ -91,7 +91,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
 				this.uprFunkcjonalnoscRoliList = new List<uprFunkcjonalnoscRoliSimple>();
 				foreach(IuprFunkcjonalnoscRoli element in item.uprFunkcjonalnoscRolis)
 				{
-			        uprFunkcjonalnoscRoliSimple simpleElement = new uprFunkcjonalnoscRoliSimple(element);
+			        uprFunkcjonalnoscRoliSimple simpleElement = KopiaSimple.DoListy(() => new uprFunkcjonalnoscRoliSimple(element));
                     simpleElement.uprRola = this;
 
 

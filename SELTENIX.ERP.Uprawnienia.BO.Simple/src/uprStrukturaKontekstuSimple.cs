@@ -59,7 +59,8 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
 		
 		/// <summary>
 		/// The related contexts are copied as new objects, so changes to them do not reach the
-		/// source item.
+		/// source item; a copy built into a list of one of them copies neither (that copy sets the
+		/// link).
 		/// </summary>
 		public uprStrukturaKontekstuSimple(IuprStrukturaKontekstu item)
 		{
@@ -69,12 +70,12 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
 			this.NazwaNadrzednejWlasciwosci = item.NazwaNadrzednejWlasciwosci;
 			
 
-			if (item.Kontekst != null)
+			if (item.Kontekst != null && !KopiaSimple.WLiscie)
 			{
 				this.Kontekst=new uprKontekstSimple(item.Kontekst);
 			}
 
-			if (item.NadKontekst != null)
+			if (item.NadKontekst != null && !KopiaSimple.WLiscie)
 			{
 				this.NadKontekst=new uprKontekstSimple(item.NadKontekst);
 			}

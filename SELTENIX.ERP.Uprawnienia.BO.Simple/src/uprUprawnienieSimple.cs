@@ -48,7 +48,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
 				this.DostepRoliList = new List<uprDostepRoliSimple>();
 				foreach(IuprDostepRoli element in item.DostepRolis)
 				{
-			        uprDostepRoliSimple simpleElement = new uprDostepRoliSimple(element);
+			        uprDostepRoliSimple simpleElement = KopiaSimple.DoListy(() => new uprDostepRoliSimple(element));
                     // Sets the Uprawnienie side of the child's links; the child's Rola link is not
                     // set from here.
                     simpleElement.Uprawnienie = this;

@@ -72,7 +72,7 @@ public class uprUzytkownikSimple : IuprUzytkownikDal, IBusinessSimpleElement, IS
 		if (item.InterRolaUzytkowniks != null) {
 			InterRolaUzytkownikList = new List<uprInterRolaUzytkownikSimple>();
 			foreach (var innt in item.InterRolaUzytkowniks) {
-				var interRolaUzytkownik = new uprInterRolaUzytkownikSimple(innt);
+				var interRolaUzytkownik = KopiaSimple.DoListy(() => new uprInterRolaUzytkownikSimple(innt));
 				interRolaUzytkownik.Uzytkownik = this;
 				this.InterRolaUzytkownikList.Add(interRolaUzytkownik); 
 			}

@@ -64,7 +64,7 @@ namespace SELTENIX.ERP.Uprawnienia.BO.Simple
             	uprDostepRoliList = new List<uprDostepRoliSimple>();
             	foreach(IuprDostepRoli dep in item.uprDostepRolis)
         		{
-        			uprDostepRoliSimple itemBO = new uprDostepRoliSimple(dep);
+        			uprDostepRoliSimple itemBO = KopiaSimple.DoListy(() => new uprDostepRoliSimple(dep));
         			// Role-access entries point back at this copy, not at the source interface
         			// object.
         			itemBO.uprWlasciwoscKontekstu = this;
