@@ -9,34 +9,6 @@ using SELTENIX.Core.Interfaces;
 namespace SELTENIX.ERP.CRM.BO.Simple
 {
 	/// <summary>
-	/// Tells a copy built from a business object whether it is being built into a child list of
-	/// another copy. Such a copy leaves its owner (account, calendar or event) to the copy that
-	/// builds it, which sets the back-reference, so a graph whose objects point back at their
-	/// owners is copied once instead of without end.
-	/// </summary>
-	internal static class KopiaSimple
-	{
-		[ThreadStatic]
-		private static bool _wLiscie;
-
-		public static bool WLiscie { get { return _wLiscie; } }
-
-		public static T DoListy<T>(Func<T> kopia)
-		{
-			bool wLiscie = _wLiscie;
-			_wLiscie = true;
-			try
-			{
-				return kopia();
-			}
-			finally
-			{
-				_wLiscie = wLiscie;
-			}
-		}
-	}
-
-	/// <summary>
 	/// Flat copy of a calendar row with its Google and Outlook sync settings. It also holds the
 	/// linked Google account, the calendar's users and its events, each pointing back to this
 	/// object.

@@ -223,32 +223,4 @@ namespace SELTENIX.ERP.Sta.BO.Simple
     }
     #endregion
 
-    /// <summary>
-    /// Tells a copy built from a business object whether it is being built into a child list of
-    /// another copy. Such a copy leaves its owners (status, record status, history) to the copy
-    /// that builds it, which sets the back-reference, so a graph whose objects point back at their
-    /// owners is copied once instead of without end.
-    /// </summary>
-    internal static class KopiaSimple
-    {
-        [ThreadStatic]
-        private static bool _wLiscie;
-
-        public static bool WLiscie { get { return _wLiscie; } }
-
-        public static T DoListy<T>(Func<T> kopia)
-        {
-            bool wLiscie = _wLiscie;
-            _wLiscie = true;
-            try
-            {
-                return kopia();
-            }
-            finally
-            {
-                _wLiscie = wLiscie;
-            }
-        }
-    }
-
 }
