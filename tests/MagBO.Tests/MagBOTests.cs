@@ -1,5 +1,6 @@
 using Csla.Validation;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
+using Tests;
 using SELTENIX.ERP.Mag.BO;
 using SELTENIX.ERP.Mag.BO.Helpers;
 
@@ -159,21 +160,6 @@ namespace MagBO.Tests
             Assert.IsTrue(fz.IsNew);
             Assert.AreEqual(24, hanZamowienie.New(new hanZamowienie.TypDokumentuCriteria(TypDokumentuEnum.ZamowienieOdbiorcy)).IdTypuDokumentu);
             Assert.AreEqual(28, magDokumentMagazynowy.New(new magDokumentMagazynowy.TypDokumentuCriteria(TypDokumentuEnum.MM)).IdTypuDokumentu);
-        }
-
-        /// <summary>An always open connection to no server: the data context reads rows from a given reader.</summary>
-        private class OtwartePolaczenie : System.Data.Common.DbConnection
-        {
-            public override string ConnectionString { get { return ""; } set { } }
-            public override string Database { get { return ""; } }
-            public override string DataSource { get { return ""; } }
-            public override string ServerVersion { get { return "10.00.1600"; } }
-            public override System.Data.ConnectionState State { get { return System.Data.ConnectionState.Open; } }
-            public override void ChangeDatabase(string databaseName) { }
-            public override void Close() { }
-            public override void Open() { }
-            protected override System.Data.Common.DbTransaction BeginDbTransaction(System.Data.IsolationLevel isolationLevel) { return null; }
-            protected override System.Data.Common.DbCommand CreateDbCommand() { return new System.Data.SqlClient.SqlCommand(); }
         }
 
         [TestMethod]
