@@ -29,6 +29,7 @@ namespace SELTENIX.ERP.Mag.Client.Developer
             Dodaj100FakturZakupu();
             // Purchases go first so the stock exists before the sales draw on it.
             Dodaj100FakturSprzedazy();
+            cec.Completed();
         }
 
         void Dodaj100FakturZakupu()
