@@ -79,13 +79,14 @@ namespace SELTENIX.ERP.Par.BO.Simple
         {
             this.IdKategorii = item.IdKategorii;
             this.IdParametru = item.IdParametru;
-			// The related objects are copied only when present, so a copy made from an item
-			// without them keeps null references and only the ids are certain to be set.
-			if (item.parKategoria != null)
+			// The related objects are copied only when present and this copy is not built into a
+			// list of one of them (that copy sets the link), so a copy made from an item without
+			// them keeps null references and only the ids are certain to be set.
+			if (item.parKategoria != null && !KopiaSimple.WLiscie)
 			{
 				this.parKategoria = new parKategoriaSimple(item.parKategoria);
 			}
-			if (item.parParametr != null)
+			if (item.parParametr != null && !KopiaSimple.WLiscie)
 			{
 				this.parParametr = new parParametrSimple(item.parParametr);
 			}

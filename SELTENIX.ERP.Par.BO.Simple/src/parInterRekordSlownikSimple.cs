@@ -20,7 +20,7 @@ namespace SELTENIX.ERP.Par.BO.Simple
 		
 		/// <summary>
 		/// Each referenced object is copied in full, and those copies recurse into their own
-		/// collections.
+		/// collections, unless this copy is built into a list of one of them (that copy sets the link).
 		/// </summary>
 		public parInterRekordSlownikSimple(IparInterRekordSlownik item) {
 			IdTabeli = item.IdTabeli;
@@ -29,13 +29,13 @@ namespace SELTENIX.ERP.Par.BO.Simple
 			IdParametru = item.IdParametru;
 			IdTabeliSlownika = item.IdTabeliSlownika;
 			IdKategorii = item.IdKategorii;
-			if (item.parParametr != null) {
+			if (item.parParametr != null && !KopiaSimple.WLiscie) {
 				parParametr = new parParametrSimple(item.parParametr);
 			}
-			if (item.parSlownik != null) {
+			if (item.parSlownik != null && !KopiaSimple.WLiscie) {
 				parSlownik = new parSlownikSimple(item.parSlownik);
 			}
-			if (item.parTabela != null) {
+			if (item.parTabela != null && !KopiaSimple.WLiscie) {
 				parTabela = new parTabelaSimple(item.parTabela);
 			}
 		}

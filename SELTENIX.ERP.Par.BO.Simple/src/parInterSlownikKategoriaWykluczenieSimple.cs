@@ -18,16 +18,17 @@ namespace SELTENIX.ERP.Par.BO.Simple
 		}
 		
 		/// <summary>
-		/// Copies both ends of the link. The category copy recurses into its own exclusion lists,
-		/// so it holds a second copy of this link.
+		/// Copies both ends of the link, unless this copy is built into a list of one of them (that
+		/// copy sets the link). The category copy recurses into its own exclusion lists, so it holds
+		/// a second copy of this link.
 		/// </summary>
 		public parInterSlownikKategoriaWykluczenieSimple(IparInterSlownikKategoriaWykluczenie item) {
 			IdSlownika = item.IdSlownika;
 			IdKategorii = item.IdKategorii;
-			if (item.parKategoria != null) {
+			if (item.parKategoria != null && !KopiaSimple.WLiscie) {
 				parKategoria = new parKategoriaSimple(item.parKategoria);
 			}
-			if (item.parSlownik != null) {
+			if (item.parSlownik != null && !KopiaSimple.WLiscie) {
 				parSlownik = new parSlownikSimple(item.parSlownik);
 			}
 		}

@@ -21,7 +21,8 @@ namespace SELTENIX.ERP.Par.BO.Simple
 		
 		/// <summary>
 		/// Copies scalar columns, then recurses into the parent, the table and every child
-		/// collection, so one call can copy a large part of the graph.
+		/// collection, so one call can copy a large part of the graph. A copy built into a child
+		/// list of another copy leaves the parent and the table to that copy, which sets the link.
 		/// </summary>
 		public parKategoriaSimple(IparKategoria item) : this(item, true, true) {
 		}
@@ -36,20 +37,19 @@ namespace SELTENIX.ERP.Par.BO.Simple
 			Kolejnosc = item.Kolejnosc;
 			// The parent is copied as a new object, not shared, so NadKategoria here is a separate
 			// instance from the one that built this copy.
-			if (kopiujNadKategorie && item.NadKategoria != null) {
+			if (kopiujNadKategorie && item.NadKategoria != null && !KopiaSimple.WLiscie) {
 				NadKategoria = new parKategoriaSimple(item.NadKategoria, true, false);
 			}
-			if (item.parTabela != null) {
+			if (item.parTabela != null && !KopiaSimple.WLiscie) {
 				parTabela = new parTabelaSimple(item.parTabela);
 			}
 			//—parInterParametrKategoriaWykluczenieList
 			if(item.parInterParametrKategoriaWykluczenies != null) {
 				parInterParametrKategoriaWykluczenieList = new List<parInterParametrKategoriaWykluczenieSimple>();
 				foreach(IparInterParametrKategoriaWykluczenie element in item.parInterParametrKategoriaWykluczenies) {
-					parInterParametrKategoriaWykluczenieSimple parInterParametrKategoriaWykluczenieSimpleElement = new parInterParametrKategoriaWykluczenieSimple(element);
-					// Each exclusion copy already made its own parKategoria from the source; this
-					// overwrite points it back at this instance so the child links to its real
-					// owner.
+					parInterParametrKategoriaWykluczenieSimple parInterParametrKategoriaWykluczenieSimpleElement = KopiaSimple.DoListy(() => new parInterParametrKategoriaWykluczenieSimple(element));
+					// Each exclusion copy is built into this list, so it leaves its parKategoria to
+					// this instance, which links the child to its real owner here.
 					parInterParametrKategoriaWykluczenieSimpleElement.parKategoria = this;
 					parInterParametrKategoriaWykluczenieList.Add(parInterParametrKategoriaWykluczenieSimpleElement);
 				}
@@ -58,7 +58,7 @@ namespace SELTENIX.ERP.Par.BO.Simple
 			if(item.parInterSlownikKategoriaWykluczenies != null) {
 				parInterSlownikKategoriaWykluczenieList = new List<parInterSlownikKategoriaWykluczenieSimple>();
 				foreach(IparInterSlownikKategoriaWykluczenie element in item.parInterSlownikKategoriaWykluczenies) {
-					parInterSlownikKategoriaWykluczenieSimple parInterSlownikKategoriaWykluczenieSimpleElement = new parInterSlownikKategoriaWykluczenieSimple(element);
+					parInterSlownikKategoriaWykluczenieSimple parInterSlownikKategoriaWykluczenieSimpleElement = KopiaSimple.DoListy(() => new parInterSlownikKategoriaWykluczenieSimple(element));
 					parInterSlownikKategoriaWykluczenieSimpleElement.parKategoria = this;
 					parInterSlownikKategoriaWykluczenieList.Add(parInterSlownikKategoriaWykluczenieSimpleElement);
 				}
@@ -68,7 +68,7 @@ namespace SELTENIX.ERP.Par.BO.Simple
 			if(kopiujPodkategorie && item.parKategorias != null) {
 				parKategoriaList = new List<parKategoriaSimple>();
 				foreach(IparKategoria element in item.parKategorias) {
-					parKategoriaSimple parKategoriaSimpleElement = new parKategoriaSimple(element, false, true);
+					parKategoriaSimple parKategoriaSimpleElement = KopiaSimple.DoListy(() => new parKategoriaSimple(element, false, true));
 					parKategoriaSimpleElement.NadKategoria = this;
 					parKategoriaList.Add(parKategoriaSimpleElement);
 				}
@@ -77,7 +77,7 @@ namespace SELTENIX.ERP.Par.BO.Simple
 			if(item.parParametrs != null) {
 				parParametrList = new List<parParametrSimple>();
 				foreach(IparParametr element in item.parParametrs) {
-					parParametrSimple parParametrSimpleElement = new parParametrSimple(element);
+					parParametrSimple parParametrSimpleElement = KopiaSimple.DoListy(() => new parParametrSimple(element));
 					parParametrSimpleElement.parKategoria = this;
 					parParametrList.Add(parParametrSimpleElement);
 				}

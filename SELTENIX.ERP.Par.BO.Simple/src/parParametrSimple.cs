@@ -187,7 +187,8 @@ namespace SELTENIX.ERP.Par.BO.Simple
 		public parParametrSimple () { }
 
         /// <summary>
-        /// Copies every scalar value and then wraps each related object in its Simple counterpart.
+        /// Copies every scalar value and then wraps each related object in its Simple counterpart;
+        /// a copy built into a list of its category, table or type leaves all three to that copy.
         /// A source collection that is null stays null here rather than becoming an empty list, so
         /// callers must check for null before iterating.
         /// </summary>
@@ -216,15 +217,15 @@ namespace SELTENIX.ERP.Par.BO.Simple
 			this.WartoscMax = item.WartoscMax;
 			this.LiczbaZnakow = item.LiczbaZnakow;
 
-            if (item.parKategoria != null)
+            if (item.parKategoria != null && !KopiaSimple.WLiscie)
             {
 				this.parKategoria = new parKategoriaSimple(item.parKategoria);
             }
-            if (item.parTabela != null)
+            if (item.parTabela != null && !KopiaSimple.WLiscie)
             {
 				this.parTabela = new parTabelaSimple(item.parTabela);
             }
-            if (item.parTypParametru != null)
+            if (item.parTypParametru != null && !KopiaSimple.WLiscie)
             {
 				this.parTypParametru = new parTypParametruSimple(item.parTypParametru);
             }
@@ -233,7 +234,7 @@ namespace SELTENIX.ERP.Par.BO.Simple
 				this.parInterParametrKategoriaWykluczenieList = new List<parInterParametrKategoriaWykluczenieSimple>();
 				foreach (IparInterParametrKategoriaWykluczenie element in item.parInterParametrKategoriaWykluczenies)
 				{
-					parInterParametrKategoriaWykluczenieSimple simple = new parInterParametrKategoriaWykluczenieSimple(element);
+					parInterParametrKategoriaWykluczenieSimple simple = KopiaSimple.DoListy(() => new parInterParametrKategoriaWykluczenieSimple(element));
 					// Each child's back-reference is set to this new object, not to the source
 					// item, so the copied graph points only at Simple objects.
 					simple.parParametr = this;
@@ -245,7 +246,7 @@ namespace SELTENIX.ERP.Par.BO.Simple
 				this.parInterRekordSlownikList = new List<parInterRekordSlownikSimple>();
 				foreach (IparInterRekordSlownik element in item.parInterRekordSlowniks)
 				{
-					parInterRekordSlownikSimple simple = new parInterRekordSlownikSimple(element);
+					parInterRekordSlownikSimple simple = KopiaSimple.DoListy(() => new parInterRekordSlownikSimple(element));
 					simple.parParametr = this;
 					this.parInterRekordSlownikList.Add(simple);
 				}
@@ -255,7 +256,7 @@ namespace SELTENIX.ERP.Par.BO.Simple
 				this.parSlownikList = new List<parSlownikSimple>();
 				foreach (IparSlownik element in item.parSlowniks)
 				{
-					parSlownikSimple simple = new parSlownikSimple(element);
+					parSlownikSimple simple = KopiaSimple.DoListy(() => new parSlownikSimple(element));
 					simple.parParametr = this;
 					this.parSlownikList.Add(simple);
 				}

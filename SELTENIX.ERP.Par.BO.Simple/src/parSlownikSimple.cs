@@ -47,13 +47,13 @@ namespace SELTENIX.ERP.Par.BO.Simple
             this.Kolejnosc = item.Kolejnosc;
 
             // The parameter and table wrappers are built from the source objects and carry no back
-            // reference to this entry.
-            if (item.parParametr != null)
+            // reference to this entry; a copy built into a list of one of them leaves both to that copy.
+            if (item.parParametr != null && !KopiaSimple.WLiscie)
             {
                 parParametr = new parParametrSimple(item.parParametr);
             }
 
-            if (item.parTabela != null)
+            if (item.parTabela != null && !KopiaSimple.WLiscie)
             {
                 parTabela = new parTabelaSimple(item.parTabela);
             }
@@ -63,7 +63,7 @@ namespace SELTENIX.ERP.Par.BO.Simple
                 parInterRekordSlownikList = new List<parInterRekordSlownikSimple>();
                 foreach (IparInterRekordSlownik el in item.parInterRekordSlowniks)
                 {
-                    parInterRekordSlownikSimple element = new parInterRekordSlownikSimple(el);
+                    parInterRekordSlownikSimple element = KopiaSimple.DoListy(() => new parInterRekordSlownikSimple(el));
                     // Each child points back to this copy rather than to the source item, so the
                     // copied graph is linked to itself.
                     element.parSlownik = this;
@@ -78,7 +78,7 @@ namespace SELTENIX.ERP.Par.BO.Simple
                 parInterSlownikKategoriaWykluczenieList = new List<parInterSlownikKategoriaWykluczenieSimple>();
                 foreach (IparInterSlownikKategoriaWykluczenie el in item.parInterSlownikKategoriaWykluczenies)
                 {
-                    parInterSlownikKategoriaWykluczenieSimple element = new parInterSlownikKategoriaWykluczenieSimple(el);
+                    parInterSlownikKategoriaWykluczenieSimple element = KopiaSimple.DoListy(() => new parInterSlownikKategoriaWykluczenieSimple(el));
                     element.parSlownik = this;
                     parInterSlownikKategoriaWykluczenieList.Add(element);
                 }

@@ -19,8 +19,8 @@ namespace SELTENIX.ERP.Par.BO.Simple
 		}
 		
 		/// <summary>
-		/// The categories copied here each build their own separate table copy through
-		/// parKategoriaSimple; the loop below then points them back to this instance.
+		/// The children copied here are built into this copy's lists, so they leave their table to
+		/// it; each loop below points them back to this instance.
 		/// </summary>
 		public parTabelaSimple(IparTabela item) {
 			IdTabeli = item.IdTabeli;
@@ -30,9 +30,9 @@ namespace SELTENIX.ERP.Par.BO.Simple
 			if(item.parInterRekordSlowniks != null) {
 				parInterRekordSlownikList = new List<parInterRekordSlownikSimple>();
 				foreach(IparInterRekordSlownik element in item.parInterRekordSlowniks) {
-					parInterRekordSlownikSimple parInterRekordSlownikSimpleElement = new parInterRekordSlownikSimple(element);
-					// Overwrites the separate table copy the link row made of itself so every
-					// child shares this instance.
+					parInterRekordSlownikSimple parInterRekordSlownikSimpleElement = KopiaSimple.DoListy(() => new parInterRekordSlownikSimple(element));
+					// The link row leaves its table to this copy, so every child shares this
+					// instance.
 					parInterRekordSlownikSimpleElement.parTabela = this;
 					parInterRekordSlownikList.Add(parInterRekordSlownikSimpleElement);
 				}
@@ -41,7 +41,7 @@ namespace SELTENIX.ERP.Par.BO.Simple
 			if(item.parKategorias != null) {
 				parKategoriaList = new List<parKategoriaSimple>();
 				foreach(IparKategoria element in item.parKategorias) {
-					parKategoriaSimple parKategoriaSimpleElement = new parKategoriaSimple(element);
+					parKategoriaSimple parKategoriaSimpleElement = KopiaSimple.DoListy(() => new parKategoriaSimple(element));
 					parKategoriaSimpleElement.parTabela = this;
 					parKategoriaList.Add(parKategoriaSimpleElement);
 				}
@@ -50,7 +50,7 @@ namespace SELTENIX.ERP.Par.BO.Simple
 			if(item.parParametrs != null) {
 				parParametrList = new List<parParametrSimple>();
 				foreach(IparParametr element in item.parParametrs) {
-					parParametrSimple parParametrSimpleElement = new parParametrSimple(element);
+					parParametrSimple parParametrSimpleElement = KopiaSimple.DoListy(() => new parParametrSimple(element));
 					parParametrSimpleElement.parTabela = this;
 					parParametrList.Add(parParametrSimpleElement);
 				}
@@ -59,7 +59,7 @@ namespace SELTENIX.ERP.Par.BO.Simple
 			if(item.parSlowniks != null) {
 				parSlownikList = new List<parSlownikSimple>();
 				foreach(IparSlownik element in item.parSlowniks) {
-					parSlownikSimple parSlownikSimpleElement = new parSlownikSimple(element);
+					parSlownikSimple parSlownikSimpleElement = KopiaSimple.DoListy(() => new parSlownikSimple(element));
 					parSlownikSimpleElement.parTabela = this;
 					parSlownikList.Add(parSlownikSimpleElement);
 				}

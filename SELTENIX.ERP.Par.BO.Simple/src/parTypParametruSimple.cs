@@ -41,7 +41,7 @@ namespace SELTENIX.ERP.Par.BO.Simple
                 parParametrList = new List<parParametrSimple>();
                 foreach (IparParametr el in item.parParametrs)
                 {
-                    parParametrSimple element = new parParametrSimple(el);
+                    parParametrSimple element = KopiaSimple.DoListy(() => new parParametrSimple(el));
                     // Each parameter copy points back to this type copy, keeping the copied graph
                     // linked to itself.
                     element.parTypParametru = this;

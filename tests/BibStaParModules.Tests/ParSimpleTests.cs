@@ -38,6 +38,13 @@ namespace BibStaParModules.Tests
             IList<IparParametr> IparKategoria.parParametrs { get; set; }
         }
 
+        class SlownikWykluczenie : parInterSlownikKategoriaWykluczenieSimple, IparInterSlownikKategoriaWykluczenie
+        {
+            public IparKategoria K;
+            IparKategoria IparInterSlownikKategoriaWykluczenie.parKategoria { get { return Krok(K); } set { K = value; } }
+            IparSlownik IparInterSlownikKategoriaWykluczenie.parSlownik { get; set; }
+        }
+
         static XmlNode AsNode(XElement element)
         {
             var doc = new XmlDocument();
@@ -58,6 +65,19 @@ namespace BibStaParModules.Tests
             var kopiaNad = new parKategoriaSimple(odziez);
             Assert.AreSame(kopiaNad, kopiaNad.parKategoriaList.Single().NadKategoria);
             Assert.AreEqual("Kurtki", kopiaNad.parKategoriaList.Single().Nazwa);
+        }
+
+        [TestMethod]
+        public void CopyingACategoryWithADictionaryExclusionPointingBackAtIt_EndsWithTheLinkOnTheCopy()
+        {
+            var kurtki = new Kategoria { IdKategorii = 4, Nazwa = "Kurtki" };
+            var wykluczenie = new SlownikWykluczenie { IdSlownika = 7, IdKategorii = 4, K = kurtki };
+            ((IparKategoria)kurtki).parInterSlownikKategoriaWykluczenies = new List<IparInterSlownikKategoriaWykluczenie> { wykluczenie };
+
+            var kopia = new parKategoriaSimple(kurtki);
+
+            Assert.AreSame(kopia, kopia.parInterSlownikKategoriaWykluczenieList.Single().parKategoria);
+            Assert.AreEqual(7L, kopia.parInterSlownikKategoriaWykluczenieList.Single().IdSlownika);
         }
 
         [TestMethod]
