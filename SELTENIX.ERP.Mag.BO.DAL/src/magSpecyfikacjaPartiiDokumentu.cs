@@ -93,12 +93,6 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			{
 				if ((this._IdDokumentu != value))
 				{
-					// A key column cannot change while its reference is loaded or assigned, or the
-					// key and the entity would disagree; set the reference instead.
-					if (this._hanPozycjaDokumentuHandlowego.HasLoadedOrAssignedValue)
-					{
-						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-					}
 					this.SendPropertyChanging();
 					this._IdDokumentu = value;
 					this.SendPropertyChanged("IdDokumentu");

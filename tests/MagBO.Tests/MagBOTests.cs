@@ -202,6 +202,18 @@ namespace MagBO.Tests
         }
 
         [TestMethod]
+        public void BatchSpecificationRow_TakesItsDocumentIdAfterItsTradeLineIsSet()
+        {
+            var wiersz = new SELTENIX.ERP.Mag.BO.DAL.magSpecyfikacjaPartiiDokumentu();
+            wiersz.hanPozycjaDokumentuHandlowego = new SELTENIX.ERP.Mag.BO.DAL.hanPozycjaDokumentuHandlowego { IdPozycji = 4 };
+
+            wiersz.IdDokumentu = 9;
+
+            Assert.AreEqual(9L, wiersz.IdDokumentu);
+            Assert.AreEqual(4L, wiersz.IdPozycji);
+        }
+
+        [TestMethod]
         public void OrderLine_ObliczIlosc_TakesTheSumOfItsBatchSpecifications()
         {
             hanZamowienie zamowienie = hanZamowienie.New(new hanZamowienie.TypDokumentuCriteria(TypDokumentuEnum.ZO));
