@@ -182,5 +182,22 @@ namespace ReportBO.Tests
             Assert.IsNull(copy.DataUtworzenia);
             Assert.IsNull(copy.Guid);
         }
+
+        [TestMethod]
+        public void ReadDataQuery_SentThroughTheMobilePortal_KeepsCancelUidTimeoutAndResult()
+        {
+            var query = new SELTENIX.ERP.Report.BO.Procedures.ReadDataDataSetQuery("select 1") { Cancel = true, CommandTimeout = 900 };
+            var result = new System.Data.DataSet("ReturnDataset");
+            result.Tables.Add("T").Columns.Add("Xml", typeof(string));
+            result.Tables[0].Rows.Add("<a/>");
+            typeof(SELTENIX.ERP.Report.BO.Procedures.ReadDataDataSetQuery).GetField("_DataSet", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(query, result);
+
+            var copy = (SELTENIX.ERP.Report.BO.Procedures.ReadDataDataSetQuery)Csla.Serialization.Mobile.MobileFormatter.Deserialize(Csla.Serialization.Mobile.MobileFormatter.Serialize(query));
+
+            Assert.AreEqual(query.Uid, copy.Uid);
+            Assert.IsTrue(copy.Cancel);
+            Assert.AreEqual(900, copy.CommandTimeout);
+            Assert.AreEqual("<a/>", copy.DataSet.Tables[0].Rows[0][0]);
+        }
     }
 }

@@ -7,6 +7,7 @@ using Csla.Serialization.Mobile;
 using System.Data.SqlClient;
 using System.Data.Common;
 using System.Data;
+using System.IO;
 using SmartAssembly.Attributes;
 
 namespace SELTENIX.ERP.Report.BO.Procedures
@@ -136,12 +137,29 @@ namespace SELTENIX.ERP.Report.BO.Procedures
 		protected override void OnGetState(SerializationInfo info, StateMode mode)
 		{
 			info.AddValue("_SqlQuery", _SqlQuery);
+            info.AddValue("Uid", Uid);
+            info.AddValue("Cancel", Cancel);
+            if (CommandTimeout != null) info.AddValue("CommandTimeout", CommandTimeout.Value);
+            if (_DataSet != null)
+            {
+                StringWriter writer = new StringWriter();
+                _DataSet.WriteXml(writer, XmlWriteMode.WriteSchema);
+                info.AddValue("_DataSet", writer.ToString());
+            }
             base.OnGetState(info, mode);
 		}
         
         protected override void OnSetState(SerializationInfo info, StateMode mode)
 		{
 			_SqlQuery = (string)info.Values["_SqlQuery"].Value;
+            if (info.Values.ContainsKey("Uid")) Uid = (Guid)info.Values["Uid"].Value;
+            if (info.Values.ContainsKey("Cancel")) Cancel = (bool)info.Values["Cancel"].Value;
+            CommandTimeout = info.Values.ContainsKey("CommandTimeout") ? (int?)(int)info.Values["CommandTimeout"].Value : null;
+            if (info.Values.ContainsKey("_DataSet"))
+            {
+                _DataSet = new DataSet();
+                _DataSet.ReadXml(new StringReader((string)info.Values["_DataSet"].Value), XmlReadMode.ReadSchema);
+            }
             base.OnSetState(info, mode);
 		}
         
