@@ -156,14 +156,15 @@ namespace SELTENIX.ERP.CRM.Client
                 }
             });
 
-            // Runs when the Wybierz command finishes. It assumes a row is selected; if the list is
-            // empty, Current is null and reading the path fails.
+            // Runs when the Wybierz command finishes. With no row selected (an empty list) Current
+            // is null and the calendar keeps its path.
             vs.AddCommandHandler(ExecutionStage.Finished, "Wybierz", (o, e) =>
               {
                 var kalOut = vs.DataSet.Current as KalendarzOutlook;
                 // Only the path string is written back to the calendar being edited; the
                 // KalendarzOutlook wrapper exists only to give the list a bindable column.
-                crmKalendarzCurrent.KalendarzOutlook = kalOut.SciezkaKalendarza;
+                if (kalOut != null)
+                  crmKalendarzCurrent.KalendarzOutlook = kalOut.SciezkaKalendarza;
 
                 vs.Commands["Close"].Execute();
               });
