@@ -128,10 +128,6 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			{
 				if ((this._IdPozycji != value))
 				{
-					if (this._magPartia.HasLoadedOrAssignedValue)
-					{
-						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-					}
 					// SendPropertyChanging runs before the field is written, so the tracker can
 					// take the original value. The inequality test above keeps a same-value
 					// assignment from marking the entity as modified.
@@ -582,6 +578,10 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 			{
 				if ((this._IdPartii != value))
 				{
+					if (this._magPartia.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._IdPartii = value;
 					this.SendPropertyChanged("IdPartii");

@@ -214,6 +214,18 @@ namespace MagBO.Tests
         }
 
         [TestMethod]
+        public void OrderLineRow_TakesItsIdAfterItsBatchIsSet()
+        {
+            var wiersz = new SELTENIX.ERP.Mag.BO.DAL.hanPozycjaZamowienia();
+            wiersz.magPartia = new SELTENIX.ERP.Mag.BO.DAL.magPartia { IdPartii = 6 };
+
+            wiersz.IdPozycji = 8;
+
+            Assert.AreEqual(8L, wiersz.IdPozycji);
+            Assert.AreEqual(6L, wiersz.IdPartii);
+        }
+
+        [TestMethod]
         public void OrderLine_ObliczIlosc_TakesTheSumOfItsBatchSpecifications()
         {
             hanZamowienie zamowienie = hanZamowienie.New(new hanZamowienie.TypDokumentuCriteria(TypDokumentuEnum.ZO));
