@@ -47,5 +47,15 @@ namespace Konfiguratory.Tests
                 Registry.LocalMachine.DeleteSubKeyTree(InstanceKey);
             }
         }
+
+        [TestMethod]
+        public void SqlLoginPasswordWithASemicolonStaysThePassword()
+        {
+            var cs = SELTENIX.Tools.SqlTools.MakeConnectionString(new SELTENIX.Tools.SqlTools.ConnectionStringData { serverName = "srv", userName = "sa", pwdName = "ab;Integrated Security=true" });
+
+            var parts = new System.Data.SqlClient.SqlConnectionStringBuilder(cs);
+            Assert.AreEqual("ab;Integrated Security=true", parts.Password);
+            Assert.IsFalse(parts.IntegratedSecurity);
+        }
     }
 }

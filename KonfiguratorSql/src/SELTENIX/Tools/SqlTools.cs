@@ -274,49 +274,54 @@ namespace SELTENIX.Tools
 
         /// <summary>
         /// Example: a SQL login to .\SQLEXPRESS as user sa, with no database, timeout 0 and pooling
-        /// off, gives "Data Source=.\SQLEXPRESS;Integrated Security=false;User Id =sa; Password
-        /// =...;Connect Timeout=20;". Values are inserted as given.
+        /// off, gives "Data Source=.\SQLEXPRESS;Integrated Security=False;User ID=sa;Password
+        /// =...;Connect Timeout=20". Values are quoted where needed, so a ';' or '=' in one stays
+        /// inside it.
         /// </summary>
         public static string MakeConnectionString(ConnectionStringData connectionData)
         {
-             string connectionResult =null;
+            var connectionResult = new SqlConnectionStringBuilder();
+            connectionResult.DataSource = connectionData.serverName ?? "";
 
             if (!connectionData.integratedUser)
             {
-                connectionResult = String.Format(connectionUPTemplate, connectionData.serverName, connectionData.userName, connectionData.pwdName);
+                connectionResult.IntegratedSecurity = false;
+                connectionResult.UserID = connectionData.userName ?? "";
+                connectionResult.Password = connectionData.pwdName ?? "";
             }
             else
             {
-                connectionResult = String.Format(connectionIUTemplate, connectionData.serverName);
+                connectionResult.IntegratedSecurity = true;
             }
 
             // Skipped only for null; an empty name still adds the keyword.
             if (connectionData.databaseName != null)
-                connectionResult += String.Format("Initial Catalog={0};", connectionData.databaseName);
+                connectionResult.InitialCatalog = connectionData.databaseName;
 
             // Zero or a negative value falls back to 20 seconds.
             if (connectionData.connectionTimeout > 0)
-                connectionResult += "Connect Timeout=" + connectionData.connectionTimeout + ";";
+                connectionResult.ConnectTimeout = connectionData.connectionTimeout;
             else // default timeout
-                connectionResult += "Connect Timeout=20;";
+                connectionResult.ConnectTimeout = 20;
 
             // With pooling off nothing is added, which leaves the SqlClient defaults in effect.
             if (connectionData.usePooling)
             {
+                connectionResult.Pooling = true;
                 // Zero or a negative size falls back to 100.
                 if (connectionData.maxPoolSize > 0)
-                    connectionResult += "Pooling=true;Max Pool Size=" + connectionData.maxPoolSize + ";";
+                    connectionResult.MaxPoolSize = connectionData.maxPoolSize;
                 else
-                    connectionResult += "Pooling=true;Max Pool Size=100;";
+                    connectionResult.MaxPoolSize = 100;
             }
 
             if (connectionData.appName != null)
-                connectionResult += "Application Name=" + connectionData.appName + ";";
+                connectionResult.ApplicationName = connectionData.appName;
 
             if (connectionData.asynchronousProcessing)
-                connectionResult += "Asynchronous Processing=true;";
+                connectionResult.AsynchronousProcessing = true;
 
-            return connectionResult;
+            return connectionResult.ConnectionString;
         }
 
         public class ConnectionStringData 
@@ -340,12 +345,6 @@ namespace SELTENIX.Tools
                 return new ConnectionStringData(){ serverName = serverName, databaseName = databaseName, userName = userName, pwdName = pwdName, integratedUser = integratedUser, usePooling = usePooling, maxPoolSize = maxPoolSize, appName = appName, connectionTimeout = connectionTimeout, asynchronousProcessing = asynchronousProcessing};
             }
         }
-
-        /// <summary>
-        /// The placeholders are server, user and password, in that order.
-        /// </summary>
-        private static string connectionUPTemplate = "Data Source={0};Integrated Security=false;User Id ={1}; Password ={2};"; // { ServerName }, { UserName }, { Password }
-        private static string connectionIUTemplate = "Data Source={0};Integrated Security=true;"; // { ServerName }
 
     }
 }
