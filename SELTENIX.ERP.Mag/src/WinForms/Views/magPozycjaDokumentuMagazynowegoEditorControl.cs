@@ -174,17 +174,21 @@ namespace SELTENIX.ERP.Mag.WinForms.Views
 
     /// <summary>
     /// The typed text is parsed and written straight to the business object on leave, so the agreed
-    /// price is updated even if binding has not pushed the value yet. decimal.Parse throws on empty
-    /// or non-numeric text.
+    /// price is updated even if binding has not pushed the value yet. Empty or non-numeric text is
+    /// left to the binding.
     /// </summary>
     private void CenaBruttoControl_Leave(object sender, EventArgs e)
     {
-      (BindingSource.DataSource as magPozycjaDokumentuMagazynowego).CenaBruttoUzgodniona = decimal.Parse( (sender as DevExpress.XtraEditors.SpinEdit).Text );
+      decimal cena;
+      if ( decimal.TryParse( (sender as DevExpress.XtraEditors.SpinEdit).Text, out cena ) )
+        (BindingSource.DataSource as magPozycjaDokumentuMagazynowego).CenaBruttoUzgodniona = cena;
     }
 
     private void CenaNettoControl_Leave(object sender, EventArgs e)
     {
-      (BindingSource.DataSource as magPozycjaDokumentuMagazynowego).CenaNettoUzgodniona = decimal.Parse( (sender as DevExpress.XtraEditors.SpinEdit).Text );
+      decimal cena;
+      if ( decimal.TryParse( (sender as DevExpress.XtraEditors.SpinEdit).Text, out cena ) )
+        (BindingSource.DataSource as magPozycjaDokumentuMagazynowego).CenaNettoUzgodniona = cena;
     }
 
     internal void UstawFocusNaTowar()
