@@ -188,7 +188,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 hanDokumentHandlowy = new hanDokumentHandlowySimple(item.hanDokumentHandlowy);
             }
 
-            if (item.hanGrupaPozycjiDokumentuHandlowego != null)
+            // A line built into a group's line list leaves its group to that group's copy, which
+            // sets the link.
+            if (item.hanGrupaPozycjiDokumentuHandlowego != null && !KopiaSimple.WLiscie)
             {
                 hanGrupaPozycjiDokumentuHandlowego = new hanGrupaPozycjiDokumentuHandlowegoSimple(item.hanGrupaPozycjiDokumentuHandlowego);
             }

@@ -121,8 +121,9 @@ namespace SELTENIX.ERP.Mag.BO.Simple
                 hanPozycjaDokumentuHandlowegoList = new List<hanPozycjaDokumentuHandlowegoSimple>(); foreach (var hanPozycjaDokumentuHandlowegoElement in item.hanPozycjaDokumentuHandlowegos)
                 {
                     // Each line item points back to this group, so line items and child groups
-                    // share one parent object rather than separate copies.
-                    hanPozycjaDokumentuHandlowegoSimple simpleItem = new hanPozycjaDokumentuHandlowegoSimple(hanPozycjaDokumentuHandlowegoElement); simpleItem.hanGrupaPozycjiDokumentuHandlowego = this; hanPozycjaDokumentuHandlowegoList.Add(simpleItem);
+                    // share one parent object rather than separate copies. A line built here
+                    // leaves its group to this copy instead of copying it again.
+                    hanPozycjaDokumentuHandlowegoSimple simpleItem = KopiaSimple.DoListy(() => new hanPozycjaDokumentuHandlowegoSimple(hanPozycjaDokumentuHandlowegoElement)); simpleItem.hanGrupaPozycjiDokumentuHandlowego = this; hanPozycjaDokumentuHandlowegoList.Add(simpleItem);
                 }
             }
         }

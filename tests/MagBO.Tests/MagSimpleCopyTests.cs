@@ -327,6 +327,19 @@ namespace MagBO.Tests
         }
 
         [TestMethod]
+        public void CopyingALineGroupWhoseLinesPointBackAtIt_EndsWithEachLineOnTheCopy()
+        {
+            var grupa = new Grupa { Nazwa = "Zestaw" };
+            var pozycja = new Pozycja { Nazwa = "Olej" };
+            pozycja.N["hanGrupaPozycjiDokumentuHandlowego"] = grupa;
+            grupa.N["hanPozycjaDokumentuHandlowegos"] = new List<IhanPozycjaDokumentuHandlowego> { pozycja };
+
+            var kopia = new hanGrupaPozycjiDokumentuHandlowegoSimple(grupa);
+
+            Assert.AreSame(kopia, kopia.hanPozycjaDokumentuHandlowegoList.Single().hanGrupaPozycjiDokumentuHandlowego);
+        }
+
+        [TestMethod]
         public void CopyingADocumentLineWhoseParentLineListsIt_Ends()
         {
             RodzicIDziecko(() => new Pozycja(), (r, d) => { d.N["hanPozycjaDokumentuHandlowegohanPozycjaDokumentuHandlowego"] = r; r.N["hanPozycjaDokumentuHandlowegos"] = new List<IhanPozycjaDokumentuHandlowego> { d }; },
