@@ -341,7 +341,7 @@ namespace SELTENIX.ERP.Mag.BO.DAL
 		}
 
 		/// <summary>
-		/// This and the next set share the association name with konKontrahents but join on
+		/// This and the next set have association names of their own, apart from konKontrahents, and join on
 		/// different contractor columns: correspondence address and shipping address. One
 		/// contractor can therefore appear in several of the three sets.
 		/// </summary>
