@@ -165,5 +165,39 @@ namespace KonfiguracjeReportClient.Tests
             var saved = Wait(f => scope.Commands["SaveAndClose"].Execute(f));
             Assert.IsInstanceOfType(saved.Error, typeof(Csla.DataPortalException));
         }
+
+        [TestMethod]
+        public void ParameterValueSet_SavedIntoTheSelectedSetOfTheSaveDialog_IsReportedWhenTheDialogCloses()
+        {
+            Sessions.Current = new StandardSession { User = new StandardUser { UserId = "5" }, DeviceName = "PC1" };
+            var core = GinaCoreService.Instance ?? SELTENIX.Client.Program.CreateCore(false);
+            typeof(ParamValueCollectionManager).Assembly.GetType("SELTENIX.ERP.Konfiguracje.Client.Cops").GetProperty("Core").SetValue(null, core);
+            core.Forms.Set("ParamValuesSave", "", new CreatedControlsCollectionElement { ControlType = typeof(ParamValuesSaveControl) });
+            var manager = new ParamValueCollectionManager();
+            manager.Init("Raport.Sprzedaz", new List<IParamOperator>(), null);
+            // (the list read for the place, with one saved set and its values in it; made here, as no SQL Server answers)
+            manager.listaWartosci = (konfListaWartosciParametrows)Activator.CreateInstance(typeof(konfListaWartosciParametrows), true);
+            var item = konfListaWartosciParametrow.NewChild();
+            item.Nazwa = "Zestaw A";
+            Assert.IsNotNull(item.konfWartoscParametrus);
+            typeof(Csla.BusinessBase<konfListaWartosciParametrow>).GetMethod("MarkOld", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, null);
+            manager.listaWartosci.Add(item);
+            FormScope dialog = null;
+            core.ScopeBeginsRunning += (o, e) => dialog = dialog ?? o as FormScope;
+            AsyncArgs<IParamValueHeader> reported = null;
+            var context = SynchronizationContext.Current;
+
+            manager.BeginShowSave(false, item, (o, e) => reported = e);
+            AsyncArgs saved = null;
+            dialog.Commands["SaveToSelectedValueSet"].Execute((o, e) => saved = e);
+            for (int i = 0; saved == null && i < 500; i++) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(10); }
+            Assert.IsNull(saved.Error);
+            dialog.Commands["Close"].Execute();
+            // (the dialog made WinForms' context this thread's current one, pumped here only)
+            SynchronizationContext.SetSynchronizationContext(context);
+
+            Assert.IsNull(reported.Error);
+            Assert.AreSame(item, reported.Key);
+        }
     }
 }

@@ -237,7 +237,14 @@ namespace SELTENIX.ERP.Konfiguracje.Client.EngineCustomizations
             {
                 IParamValueHeader saved = null;
 
-                valueSaveManagerScope.AddCommandHandler(ExecutionStage.After, "SaveAndClose", (o, e) => {});
+                // The composite form saves through its own commands; the set saved last is kept and
+                // reported on Close, so finished receives null when nothing was saved.
+                valueSaveManagerScope.AddCommandHandler(ExecutionStage.After, "SaveAsNewValueSet", (o, e) => {
+                    saved = (IParamValueHeader)valueSaveManagerScope.Elements["AddedItem"];
+                });
+                valueSaveManagerScope.AddCommandHandler(ExecutionStage.After, "SaveToSelectedValueSet", (o, e) => {
+                    saved = (IParamValueHeader)valueSaveManagerScope.DataSet.Current;
+                });
                 valueSaveManagerScope.AddCommandHandler(ExecutionStage.After, "Close", (o, e) => {
                     finished(this, new AsyncArgs<IParamValueHeader> { Key = saved });
                 });
