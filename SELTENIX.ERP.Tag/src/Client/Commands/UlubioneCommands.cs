@@ -36,6 +36,9 @@ namespace SELTENIX.ERP.Tag.Client.Commands
                 // LastIndexOf returns -1 and the whole name stays.
                 int LastIndex = ClassName.LastIndexOf(".");
                 ClassName = ClassName.Substring(LastIndex + 1);
+                // Every type listed in BibliotekaElementTypes shares the single table name
+                // "bibElement", as in the single record view.
+                if (Cops.Core.GetService<Services.TaggingService>().BibliotekaElementTypes.Contains(ClassName)) ClassName = "bibElement";
                 object currentId = Scope.DataSet.CurrentId;
                 var currentAccessor = Scope.DataSet.Current.GetPropertyValueAccessor();
                 // Flips the pin flag: 1 becomes 0 and any other value becomes 1. The record shows
