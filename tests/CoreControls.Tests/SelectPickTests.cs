@@ -68,6 +68,17 @@ namespace CoreControls.Tests
         public void RefreshData() { }
     }
 
+    /// <summary>An editor of shops.</summary>
+    public class ShopEditor : UserControl, IView, IPresenter
+    {
+        public IPresenter IPresenter { get { return this; } }
+        public IView View { get { return this; } set { } }
+        public ViewScope Scope { get; set; }
+        public void Created() { }
+        public void BeforeShow() { }
+        public void AfterShow() { }
+    }
+
     [TestClass]
     public class SelectPickTests
     {
@@ -133,6 +144,25 @@ namespace CoreControls.Tests
             // No current wrapper here: a click that goes on to open the edit view fails once it has asked for it.
             try { click.Invoke(edit, new object[] { EventArgs.Empty }); } catch (System.Reflection.TargetInvocationException) { }
             Assert.AreEqual(1, parent.Asked, "the click after the editor became editable was ignored");
+        }
+
+        [TestMethod]
+        public void ClickOnARecordEditorEditsTheValueOfTheRowNowCurrent()
+        {
+            var core = SELTENIX.Client.Program.CreateCore(false);
+            core.GetService<IBusinessRegistryService>().Editors.Set(typeof(Shop), "", new CreatedControlsCollectionElement { ControlType = typeof(ShopEditor) });
+            SingleBusinessViewScope opened = null;
+            core.ScopeBeginsRunning += (o, e) => opened = opened ?? o as SingleBusinessViewScope;
+            var first = new BusinessElementParamOperator { Name = "Adres", ValueType = typeof(Shop), Value = new Shop { Id = 1 } };
+            var current = new BusinessElementParamOperator { Name = "Adres", ValueType = typeof(Shop), Value = new Shop { Id = 2 } };
+            var parent = new ParamsParent { Wrapper = new ParEditWrapper { Operator = current } };
+            var item = (RepositoryItemButtonEdit)ParamEditorsMaker.Make(new ParEditWrapper { Operator = first }, parent, new Scope(null) { IsMainScope = true });
+            var edit = (ButtonEdit)item.CreateEditor();
+            edit.Properties.Assign(item);
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(edit, new object[] { EventArgs.Empty });
+            Assert.IsNotNull(opened, "the click opens the edit view");
+            opened.Commands["Close"].Execute();
+            Assert.AreSame(current.Value, opened.ObjectToEdit);
         }
     }
 }

@@ -57,7 +57,7 @@ namespace SELTENIX.Core.Controls.Params.EditorMakers
                     {
                         scope = new Client.Business.Scopes.UpdateScope(parentScope);
                         scope.ScopedType = po.ValueType;
-                        scope.ObjectToEdit = po.Value;
+                        scope.ObjectToEdit = wrapper.Operator.Value;
                     }
                     
                     scope.UiTarget = SELTENIX.Core.Client.UiTargets.ModalTarget.Main;
