@@ -71,9 +71,9 @@ namespace SELTENIX.Core.Client.DxGui.UiImplementations
         public class WinSize : Bindable
         {
             [BindAttribute]
-            public int? Width { get { return (int?)base.Value; } set { base.Value = value; } }
+            public int? Width { get; set; }
             [BindAttribute]
-            public int? Height { get { return (int?)base.Value; } set { base.Value = value; } }
+            public int? Height { get; set; }
         }
 
         // # functionalities
